@@ -1,0 +1,14 @@
+namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results
+{
+    /// <summary>
+    /// Tension warnings start at 100 and compression warnings at 200. A new code continues its own
+    /// group's range.
+    /// </summary>
+    public static class WarningsConstantsWSD
+    {
+        public const int WNG_COMPRESSION_FIXED_FREE_END_CONDITION_IN_BRACED_FRAME_MEMBERS = 200;
+        public const int WNG_COMPRESSION_PIN_PIN_END_RESTRAINT_IN_MOMENT_FRAME_MEMBER = 201;
+        public const int WNG_COMPRESSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE = 202;
+        public const int WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIUM_VALUE = 100;
+    }
+}

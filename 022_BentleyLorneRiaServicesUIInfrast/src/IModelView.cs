@@ -1,0 +1,11 @@
+using System;
+namespace Bentley.LorneRia.Services.UI.Infrastructure
+{
+    /// <summary>
+    /// Raised as ModelImageFocus with plain EventHandler arguments.
+    /// </summary>
+    public interface IModelView
+    {
+        event EventHandler ModelImageFocus;
+    }
+}

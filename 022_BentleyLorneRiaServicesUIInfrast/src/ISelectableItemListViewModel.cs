@@ -1,0 +1,14 @@
+using Bentley.LorneRia.Constructs.SelectableItemList;
+using Microsoft.Practices.Unity;
+using System.Collections;
+using System.Resources;
+
+namespace Bentley.LorneRia.Services.UI.Infrastructure
+{
+    public interface ISelectableItemListViewModel
+    {
+        SelectableItemListStructure Structure { get; set; }
+        void RemoveItems(IList items);
+        ResourceManager ResourceManager { get; }
+    }
+}

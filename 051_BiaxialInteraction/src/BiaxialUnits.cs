@@ -1,0 +1,33 @@
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using System;
+
+namespace BiaxialInteraction
+{
+    public static class BiaxialUnits
+    {
+        static BiaxialUnits()
+        {
+            SetUnits(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degree,
+                Force = ForceUnit.Kip,
+                Length = LengthUnit.Inch,
+                Mass = MassUnit.Lb,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit,
+                TemperatureChange = TemperatureChangeUnit.Fahrenheit,
+                Time = TimeUnit.Second
+            });
+        }
+
+        public static UnitSystem Base { get; private set; }
+
+        public static void SetUnits(UnitSystemSpec system)
+        {
+            if (!system.IsFullyDefined())
+                throw new Exception("Specified UnitSystemSpec must be valid (check IsFullyDefined())");
+
+            Base = new UnitSystem(system);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using SteelSectionsLibrary;
+
+namespace SteelDesignLibrary
+{
+    /// <summary>
+    /// Tub shape. It keeps the typed section and inherits every calculation.
+    /// </summary>
+    class CSectionAAHSTOTubGeometricCalculations : CSectionGeometricDesignCalculations
+    {
+        public CSectionAAHSTOTubGeometricCalculations(ISectionAASSHTOTub Section) : base(Section)
+        {
+            mSection = Section;
+        }
+
+        private readonly ISectionAASSHTOTub mSection;
+    }    
+}

@@ -1,0 +1,18 @@
+using SteelSectionsLibrary;
+
+namespace SteelDesignLibrary
+{
+    /// <summary>
+    /// Used for both cold-formed C shapes, with and without lips. All calculations are inherited.
+    /// </summary>
+    internal class CSectionCFCWithoutLipsGeometricDesignCalculations : CSectionGeometricDesignCalculations
+    {
+        public CSectionCFCWithoutLipsGeometricDesignCalculations(ISectionColdFormedCWithoutLips Section) : base(Section)
+        {
+            mSection = Section;
+        }
+
+        private readonly ISectionColdFormedCWithoutLips mSection;
+
+    }
+}

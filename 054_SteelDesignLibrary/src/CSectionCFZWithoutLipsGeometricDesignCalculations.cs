@@ -1,0 +1,17 @@
+using SteelSectionsLibrary;
+
+namespace SteelDesignLibrary
+{
+    /// <summary>
+    /// Used for cold-formed Z with and without lips. All calculations are inherited.
+    /// </summary>
+    class CSectionCFZWithoutLipsGeometricDesignCalculations : CSectionGeometricDesignCalculations
+    {
+        public CSectionCFZWithoutLipsGeometricDesignCalculations(ISectionColdFormedZWithoutLips Section) : base(Section)
+        {
+            mSection = Section;
+        }
+
+        private readonly ISectionColdFormedZWithoutLips mSection;
+    }
+}

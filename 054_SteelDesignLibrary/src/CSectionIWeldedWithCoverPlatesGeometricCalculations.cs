@@ -1,0 +1,14 @@
+using SteelSectionsLibrary;
+
+namespace SteelDesignLibrary
+{
+    class CSectionIWeldedWithCoverPlatesGeometricCalculations : CSectionGeometricDesignCalculations
+    {
+        public CSectionIWeldedWithCoverPlatesGeometricCalculations(ISectionIWeldedWithCoverPlates Section) : base(Section)
+        {
+            mSection = Section;
+        }
+
+        private readonly ISectionIWeldedWithCoverPlates mSection;
+    }
+}

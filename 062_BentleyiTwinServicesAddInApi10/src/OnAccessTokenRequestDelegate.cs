@@ -1,0 +1,10 @@
+#pragma warning disable SA1649 // File name should match first type name
+namespace Bentley.iTwinServicesAddIn.Api_1_0
+#pragma warning restore SA1649 // File name should match first type name
+{
+    /// <summary>
+    /// Delegate to request access token
+    /// </summary>
+    /// <returns>Requested access token</returns>
+    public delegate string OnAccessTokenRequestDelegate();
+}

@@ -1,0 +1,3 @@
+namespace Bentley.Structural.Ism.Api_9_0
+{
+} // Ism api namespace

@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Media;
+
+namespace Bentley.LorneRia.DesktopControls.Drawing
+{
+    internal class LineStripGeometryData : BaseGeometryData
+    {
+
+        /// <summary>
+        /// Points pass through unchanged. The bounds are the box of all points.
+        /// </summary>
+        public LineStripGeometryData(Point[] points, Pen pen, GeometryType geometryType)
+            : base(points, pen, geometryType)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,212 @@
+using System.Collections.Generic;
+using Bentley.Structural.SteelDesign;
+using Bentley.Structural.AiscSteelDesign.AISC360_05;
+using Bentley.Structural.AiscSteelDesign.AISC360_10;
+using Bentley.Structural.AiscSteelDesign.AISC360_10.Member;
+using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
+using SteelSectionsLibrary;
+using Bentley.Structural.AiscSteelDesign;
+using Quantity = Bentley.Structural.Units.Quantity;
+using Bentley.LorneRia.Core;
+using Bentley.LorneRia.Services;
+using Bentley.LorneRia.Resources;
+
+namespace Bentley.LorneRia.SteelMemberDesign.AISC
+{
+    /// <summary>
+    /// Adapts the 2010 code library to the shared AISC interfaces. One instance acts as design,
+    /// member and results object, so the methods returning those interfaces hand back this same
+    /// instance.
+    /// </summary>
+    internal class AISC360Design_10 : AISC360Design, IAISCDesign, IAISCMember, IAISCDesignResults
+    {
+        // AISC 2010 specific variables
+        IAISC360_10Code m_code;
+
+        bool m_useMBMASpecialConsiderations;
+
+        IMemberDesign2010 m_member;
+
+        ITaperedMemberDesign2010 m_taperedMember;
+
+        IMemberDesignResults2010 m_memberDesignResults;
+        
+        
+
+
+        //*************************************************************************************
+        /// <summary>
+        /// Constructor for AISC_10 design
+        /// </summary>
+        public AISC360Design_10(DesignMethod designMethod,
+                                bool considerSeismicProvisions,
+                                bool useMBMASpecialConsiderations)
+            : base(designMethod)
+        {
+            m_useMBMASpecialConsiderations = useMBMASpecialConsiderations;
+            // This writes to the shared AISCSteelDesign configuration, not to this instance.
+            AISCSteelDesign.Configuration.IncludeSeismicProvisions = considerSeismicProvisions;
+
+            // Only ASD and LRFD map to a library design method; any other value throws.
+            switch (designMethod)
+            {
+                case DesignMethod.ASD: m_code = AISCSteelDesign.CreateAISC360_10Code(EDesignMethod.eDM_ASD); break;
+                case DesignMethod.LRFD: m_code = AISCSteelDesign.CreateAISC360_10Code(EDesignMethod.eDM_LRFD); break;
+                default:
+                    throw new System.ArgumentException("Invalid design method");
+            }
+        }
+
+        /// <summary>
+        /// Which member field is set depends on both the section type and the MBMA flag. Other
+        /// section types set neither field and leave any member from an earlier call in place.
+        /// </summary>
+        public IAISCMember CreateMemberDesign(DesignStationAISC station,  Quantity MemberLength, MemberSectionType memberSectionType)
+        {
+            switch (memberSectionType)
+            {
+                case MemberSectionType.SingleAngle:
+                case MemberSectionType.DoubleAngleLong:
+                    // Non-tapered Angles
+                    m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
+                    break;
+
+                case MemberSectionType.TaperedILeft:
+                case MemberSectionType.TaperedIRight:
+                    if (m_useMBMASpecialConsiderations)
+                    {
+                        // The as cast yields null when the section is not an ISectionBuiltUpI, and
+                        // that null is passed on to the library.
+                        m_taperedMember = m_code.CreateTaperedMember(station.Section as ISectionBuiltUpI, station.Material, (double)MemberLength.Value);
+                    }
+                    else
+                    {
+                        m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
+                    }
+                    break;
+            }
+            return (AISC360Design_10)this;
+        }
+
+        //*************************************************************************************
+        public CForces CreateForces()
+        {
+            return m_code.CreateForces();
+        }
+
+        //*************************************************************************************
+        public IReferenceConverter ReferenceConverter()
+        {
+            return m_code.ReferenceConverter;
+        }
+
+
+        #region AISC_10_member_properties
+
+        /// <summary>
+        /// Property for Design Criteria of IMemberDesign2010 object
+        /// </summary>
+        public IMemberDesignCriteria2005 DesignCriteria
+        {
+            get
+            {
+                // Returns null rather than throwing when only a tapered member exists.
+                if (m_member == null)
+                    return null;
+
+                return m_member.Criteria;
+            }
+        }
+
+        /// <summary>
+        /// Property for Single Angle Design Criteria of IMemberDesign2010 object.
+        /// </summary>
+        public ISingleAngleMemberDesignCriteria2005 SingleAngleDesignCriteria
+        {
+            get
+            {
+                if (m_member == null)
+                {
+                    return m_taperedMember.Criteria.SingleAngleMemberDesignCriteria;
+                }
+                else
+                {
+                    return m_member.Criteria.SingleAngleMemberDesignCriteria;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Property for Design Criteria of ITaperedMemberDesign2010 object
+        /// </summary>
+        public ITaperedMemberDesignCriteria2005 TaperedDesignCriteria
+        {
+            get
+            {
+                // Unlike DesignCriteria, this throws instead of returning null.
+                if (m_taperedMember == null)
+                {
+                    throw new System.ArgumentException("Member is not tapered");
+                }
+                else
+                {
+                    return m_taperedMember.Criteria;
+                }
+            }
+        }
+
+        #endregion
+
+        #region AISC_10_checking
+        #region IAISC360DesignResults Members
+
+        /// <summary>
+        /// AISC_10 method run checks for member and tapered member object
+        /// </summary>
+        public IAISCDesignResults Design(CForces Forces)
+        {
+            // If earlier calls have set both fields, the plain member takes precedence over the
+            // tapered one.
+            if (m_member != null)
+            {
+                m_memberDesignResults = m_member.Check(Forces);
+            }
+            else if (m_taperedMember != null)
+            {
+                m_memberDesignResults = m_taperedMember.Check(Forces);
+            }
+
+            // When neither member exists, results from any earlier Design call stay as they were.
+            return (AISC360Design_10)this;
+        }
+
+        /// <summary>
+        /// Property to return the design results
+        /// </summary>
+        public IMemberDesignResults2005 DesignResults
+        {
+            // The 2010 results are exposed through the 2005 interface. The as cast yields null if
+            // the result object does not implement it.
+            get { return m_memberDesignResults as IMemberDesignResults2005; }
+        }
+
+        /// <summary>
+        /// Returns the code check warnings that have occurred
+        /// </summary>
+        public IReadOnlyList<int> Warnings
+        {
+            get { return m_memberDesignResults.Warnings; }
+        }
+
+        /// <summary>
+        /// Returns the forces used in calulations
+        /// </summary>
+        public CForces Forces
+        {
+            get { return m_memberDesignResults.Forces; }
+        }
+
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,67 @@
+using Bentley.LorneRia.Resources;
+using SteelDesignLibrary;
+using NBRSteelDesignLibrary.NBR_8800_08.Results;
+using System.Collections.Generic;
+
+namespace Bentley.LorneRia.SteelMemberDesign
+{
+    /// <summary>
+    /// Reports the major-axis shear check for the Brazilian steel code. Only the Vrdr list decides
+    /// the governing capacity, so its critical combination is the one every line below is reported
+    /// at.
+    /// </summary>
+    internal class NBRDesignCheckShearMajorAxis : NBRDesignCheck
+    {
+        private readonly ISteelDesignRepoter m_reporter;
+
+        private IShearCapacities08 GetCapacities()
+        {
+            return GetResults().DesignResults.ShearCapacities;
+        }
+
+        private IShearIntermediateResults08 GetIntermediateResults()
+        {
+            return GetResults().DesignResults.ShearIntermediateResults;
+        }
+
+        /// <summary>
+        /// Vrdr is the only list offered for selection, so no other shear result can set the
+        /// critical combination or the governing ratio.
+        /// </summary>
+        protected override IEnumerable<ICapacityList> GetSignificantCapacities(INBRDesignResults results)
+        {
+            var list = new List<ICapacityList>
+            {
+                results.DesignResults.ShearCapacities.Vrdr
+            };
+            return list;
+        }
+
+        public NBRDesignCheckShearMajorAxis(ISteelDesignRepoter reporter)
+        {
+            m_reporter = reporter;
+        }
+
+        public override void Report()
+        {
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MAJOR_TITLE, GetCriticalCapacity(), Core.DataType.RATIO);
+            // Read after the title line is written and reused for every sub-line, so all
+            // intermediate values come from the same load combination.
+            var criticalComboIndex = GetCriticalCapacity().CriticalForce;
+
+            // When Vrdr is null only the title line is written and all shear detail lines are
+            // skipped.
+            if (GetCapacities().Vrdr != null)
+            {
+                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VRD, GetCapacities().Vrdr, Core.DataType.RATIO);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AW, GetIntermediateResults().Awr, criticalComboIndex, Core.DataType.AREA_ONE);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA, GetIntermediateResults().Lambdar, criticalComboIndex, Core.DataType.COUNT_ONE);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KV, GetIntermediateResults().Kvr, criticalComboIndex, Core.DataType.COUNT_ONE);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_R, GetIntermediateResults().Lambdar, criticalComboIndex, Core.DataType.COUNT_ONE);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_P, GetIntermediateResults().Lambdapr, criticalComboIndex, Core.DataType.COUNT_ONE);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_TAU_HSS, GetIntermediateResults().TauHSSCirc, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VPL, GetIntermediateResults().Vplr, criticalComboIndex, Core.DataType.RATIO);
+            }
+        }
+    }
+}

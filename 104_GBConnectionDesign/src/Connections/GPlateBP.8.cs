@@ -1,0 +1,23 @@
+using ConnectionDesignFramework;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Model;
+using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Joint;
+using GBConnectionDesign.Shared;
+using SteelConnectionElements;
+
+namespace GBConnectionDesign.Connections
+{
+    public partial class GPlateBP : SteelConnection, IGPlateBP, IConnection
+    {
+
+        /// <summary>
+        /// Resetting the connection only reassigns its default variable values; it does nothing
+        /// else.
+        /// </summary>
+        public override void ResetToDefaults()
+        {
+            AssignDefaultVariablesValue();
+        }
+    }
+}

@@ -1,0 +1,1 @@
+namespace SteelFrameConnectionElements.Design;

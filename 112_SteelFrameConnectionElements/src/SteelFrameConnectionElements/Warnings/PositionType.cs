@@ -1,0 +1,10 @@
+namespace SteelFrameConnectionElements.Warnings;
+
+/// <summary>
+/// Beam is zero, so an unset value of this type reads as Beam.
+/// </summary>
+public enum PositionType
+{
+    Beam = 0,
+    Support = 1
+}
