@@ -95,7 +95,7 @@ namespace Bentley.SProStaad.ConcreteDesign
                 string str2 = string.Empty;
                 // Only ACI maps to an add-on file. Any other code leaves the path empty, so
                 // nothing is loaded and CreateFrameDesignDriver returns 0.
-                if (DesignCodeTypes == FrameDesignEnums.DesignCodeTypes.ACI)
+                if (DesignCodeTypes == FrameDesignEnums.DesignCodeTypes.ACI_318_14)
                 {
                     str1 = "Bentley.SProStaad.ConcreteDesign.Codes.ACI.dll";
                     str2 = string.Format((IFormatProvider)CultureInfo.InvariantCulture, "{0}\\{1}", (object)directoryName, (object)str1);
