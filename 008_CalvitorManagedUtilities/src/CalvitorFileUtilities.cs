@@ -114,6 +114,7 @@ namespace CalvitorManagedUtilities
             }
 
             // Folders are created first so each file copy has its target directory.
+            Directory.CreateDirectory(destPath);
             foreach (string dirPath in Directory.GetDirectories(sourcePath, "*", SearchOption.AllDirectories))
                 Directory.CreateDirectory(dirPath.Replace(sourcePath, destPath));
 
