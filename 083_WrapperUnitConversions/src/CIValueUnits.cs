@@ -17,19 +17,19 @@ namespace WrapperUnitConversions
         /// The enum properties are implemented explicitly, so they can be reached only through
         /// IValueUnits.
         /// </summary>
-        ELength IValueUnits.Length => mIValueUnits.Length;
+        ELength IValueUnits.Length => (ELength)mIValueUnits.Length;
         public String LengthString => mIValueUnits.LengthString;
-        ELength IValueUnits.SmallLength => mIValueUnits.SmallLength;
+        ELength IValueUnits.SmallLength => (ELength)mIValueUnits.SmallLength;
         public String SmallLengthString => mIValueUnits.SmallLengthString;
-        EForce IValueUnits.Force => mIValueUnits.Force;
+        EForce IValueUnits.Force => (EForce)mIValueUnits.Force;
         public String ForceString => mIValueUnits.ForceString;
-        EArea IValueUnits.Area => mIValueUnits.Area;
+        EArea IValueUnits.Area => (EArea)mIValueUnits.Area;
         public String AreaString => mIValueUnits.AreaString;
-        EMoment IValueUnits.Moment => mIValueUnits.Moment;
+        EMoment IValueUnits.Moment => (EMoment)mIValueUnits.Moment;
         public String MomentString => mIValueUnits.MomentString;
-        EStress IValueUnits.Stress => mIValueUnits.Stress;
+        EStress IValueUnits.Stress => (EStress)mIValueUnits.Stress;
         public String StressString => mIValueUnits.StressString;
-        EUnitWeight IValueUnits.UnitWeight => mIValueUnits.UnitWeight;
+        EUnitWeight IValueUnits.UnitWeight => (EUnitWeight)mIValueUnits.UnitWeight;
         public String UnitWeightString => mIValueUnits.UnitWeightString;
         [ComVisible(false)]
         public UnitConversions.IValueUnits GetInterface() { return mIValueUnits; }

@@ -19,6 +19,6 @@ namespace WrapperUnitConversions
         public Double lb => UnitConversions.Force.lb;
         public Double N => UnitConversions.Force.N;
         public Double kN => UnitConversions.Force.kN;
-        public Double Factor(EUnits Units) => UnitConversions.Force.Factor(Units);
+        public Double Factor(EUnits Units) => UnitConversions.Force.Factor((UnitConversions.EUnits)Units);
     }
 }

@@ -41,6 +41,6 @@ namespace WrapperUnitConversions
         /// <summary>
         /// Each value is read from the library on every access.
         /// </summary>
-        public Double Factor(EUnits Units) => UnitConversions.Length.Factor(Units);
+        public Double Factor(EUnits Units) => UnitConversions.Length.Factor((UnitConversions.EUnits)Units);
     }
 }

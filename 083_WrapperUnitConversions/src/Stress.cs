@@ -18,6 +18,6 @@ namespace WrapperUnitConversions
         public Double Pa => UnitConversions.Stress.Pa;
         public Double MPa => UnitConversions.Stress.MPa;
         public Double kPa => UnitConversions.Stress.kPa;
-        public Double Factor(EUnits Units) => UnitConversions.Stress.Factor(Units);
+        public Double Factor(EUnits Units) => UnitConversions.Stress.Factor((UnitConversions.EUnits)Units);
     }
 }

@@ -12,8 +12,8 @@ namespace WrapperUnitConversions
         /// <summary>
         /// Setting this changes the unit system shared by every client of the library.
         /// </summary>
-        public EUnits Current { get => UnitConversions.Units.Current; set => UnitConversions.Units.Current = value; }
+        public EUnits Current { get => (EUnits)UnitConversions.Units.Current; set => UnitConversions.Units.Current = (UnitConversions.EUnits)value; }
         public Int32 CurrentAsInteger => UnitConversions.Units.CurrentAsInteger;
-        public EUnits StringToEUnits(String Label) { return UnitConversions.Units.StringToEUnits(Label); }
+        public EUnits StringToEUnits(String Label) { return (EUnits)UnitConversions.Units.StringToEUnits(Label); }
     }
 }
