@@ -10,6 +10,7 @@ namespace Bentley.Staad.Utils.Geometry.Geom3D
         /// </summary>
         public Transformation3D()
         {
+            _Init();
         }
 
         private void _Init()
