@@ -2,8 +2,9 @@ namespace Bentley.iTwinServicesAddIn
 {
     using System.Linq;
     using System.Threading.Tasks;
+    using Grpc.Core;
 
-    using Protobuf.AnalyticalServicesWorkflowMethods;
+    using static Protobuf.AnalyticalServicesWorkflowMethods;
 
     using Api_2_0;
     using Helpers;

@@ -9,8 +9,8 @@ namespace Bentley.iTwinServicesAddIn
     using Api_2_0;
     using Grpc.Core;
     using Protobuf;
-    using Protobuf.GlobalEventMethods;
-    using Protobuf.UrlMethods;
+    using static Protobuf.GlobalEventMethods;
+    using static Protobuf.UrlMethods;
     using AssemblyResolver;
 
     /// <summary>

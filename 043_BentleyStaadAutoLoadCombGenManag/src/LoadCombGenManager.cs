@@ -1190,7 +1190,7 @@ namespace Bentley.Staad.AutoLoadCombGenManager
                     //
                     //    If the load type is a "Additive", generate a single loadcase consisting of the composite of all load cases of that type
                     //
-                    if (loadcode.CombinationMethod[loadRow.LoadCategory] == ECombinationMethod.cmAdditive)
+                    if (loadcode.CombinationMethod[loadRow.LoadCategory] == ECombinationMethod.cmAggregate)
                     {
                         CombinationLoadAndFactors combinLoadAndFactor = new CombinationLoadAndFactors(-1);
                         foreach (int loadID in loadRow.loadListPrimary)

@@ -24,6 +24,21 @@ namespace Bentley.iTwinServicesAddIn.Api_2_0
         /// Tasks are being handled
         /// </summary>
         Tasks,
+
+        /// <summary>
+        /// Percentage of the operation
+        /// </summary>
+        Percentage,
+
+        /// <summary>
+        /// Segments are being handled
+        /// </summary>
+        Segments,
+
+        /// <summary>
+        /// Files are being handled
+        /// </summary>
+        File,
     }
 
     /// <summary>

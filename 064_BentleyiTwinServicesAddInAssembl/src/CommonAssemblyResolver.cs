@@ -56,5 +56,9 @@ namespace Bentley.iTwinServicesAddIn.AssemblyResolver
         ISMCommunication,
         ConnectClientCommunication,
         ApiImplementation,
+        // The names the local server API (Bentley.iTwinServicesAddIn) and the connect client
+        // communication app set.
+        LocalServer = ApiImplementation,
+        ConnectClient = ConnectClientCommunication,
     }
 }

@@ -209,8 +209,7 @@ namespace Bentley.Staad.UnitConverter.Core
                 // with an .xml extension.
                 var dllPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 const string masterFileName = "Bentley.Staad.UnitConverter.Master";
-                m_masterDataFile = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}\\{1}.xml"
-                                        , dllPath, masterFileName);
+                m_masterDataFile = Path.Combine(dllPath, masterFileName + ".xml");
 
                 if (File.Exists(m_masterDataFile) == false)
                     return false;

@@ -5,7 +5,6 @@ using DataManaged;
 using DataManaged.Common;
 using DataManaged.GeneralMode;
 using DataManaged.MatJob;
-using DataManaged.CAD;
 
 
 
@@ -33,7 +32,7 @@ namespace DBMediator
                 // does not undo CleanTable, so the caller gets false after the table has already
                 // been cleaned.
                 dbTransaction.CleanTable("RadialGridTableDataCirc");
-                dbTransaction.MakeDBTransactionForManagedObjects(pRadialGridTableCircM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pRadialGridTableCircM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -96,7 +95,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pIsoFootDesignDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pIsoFootDesignDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -137,7 +136,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pIsoSoilBearingChineseDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pIsoSoilBearingChineseDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -181,7 +180,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pIsoFootOutputGrpDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pIsoFootOutputGrpDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -230,7 +229,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pJobNodeArrangeM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pJobNodeArrangeM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -267,7 +266,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootDesignDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootDesignDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -304,7 +303,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootOutputDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootOutputDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -341,7 +340,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootPedReinfM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootPedReinfM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -378,7 +377,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootPedDataM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pCombFootPedDataM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -420,7 +419,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pPilePositionDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPilePositionDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -461,7 +460,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pStrapFootDesignDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pStrapFootDesignDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -507,7 +506,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pJobNodeArrangeTableM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pJobNodeArrangeTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -543,7 +542,7 @@ namespace DBMediator
         }
         public Boolean SaveStrapFootOutputDetails(StrapFootOutputDetails[] pStrapFootOutputDetailsM)
         {
-            dbTransaction.MakeDBTransactionForManagedObjects(pStrapFootOutputDetailsM, DBOperationType.Save);
+            dbTransaction.MakeDBTransactionForManagedObjects(pStrapFootOutputDetailsM, DBOperationType.Insert);
             return true;
         }
         #endregion
@@ -584,7 +583,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pGeometryDataM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pGeometryDataM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -624,7 +623,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pDesParamDataM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pDesParamDataM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -665,7 +664,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pOutputDataM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOutputDataM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -707,7 +706,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pPileCapDesignDetailsM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPileCapDesignDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -752,7 +751,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pPanelBoundaryNodeTableM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPanelBoundaryNodeTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -798,7 +797,7 @@ namespace DBMediator
                 // SaveRadialGridTableCirc applies: a save that throws after the clean returns
                 // false with the clean already done.
                 dbTransaction.CleanTable("ftMatGridControlNodeTable");
-                dbTransaction.MakeDBTransactionForManagedObjects(pGridControlNodeTableM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pGridControlNodeTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -842,7 +841,7 @@ namespace DBMediator
                 // Same clean-then-save order as SaveGridControlNodeTable. The string must stay
                 // equal to the ftMatGridLine_X_Table type name used on the next line.
                 dbTransaction.CleanTable("ftMatGridLine_X_Table");
-                dbTransaction.MakeDBTransactionForManagedObjects(pGridXM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pGridXM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -885,7 +884,7 @@ namespace DBMediator
                 // Same clean-then-save order as SaveGridX. The string must stay equal to the
                 // ftMatGridLine_Z_Table type name used on the next line.
                 dbTransaction.CleanTable("ftMatGridLine_Z_Table");
-                dbTransaction.MakeDBTransactionForManagedObjects(pGridZM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pGridZM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -926,7 +925,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pPlateNodeCoordM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPlateNodeCoordM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -967,7 +966,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMatBoundaryM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMatBoundaryM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)
@@ -1008,7 +1007,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMeshBoundaryM, DBOperationType.Save);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMeshBoundaryM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception e)

@@ -60,7 +60,7 @@ namespace DBMediator
             {
                 // This save does not call CleanTable first. Compare the savers further down that
                 // clear their table before inserting.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMeshHeaderInfoM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMeshHeaderInfoM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -109,7 +109,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMeshCoorInfoTableM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMeshCoorInfoTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -153,7 +153,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMatCuttingInfoTableM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMatCuttingInfoTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -206,7 +206,7 @@ namespace DBMediator
             try
             {
                 // Like SaveMeshHeaderInfo, this does not clear the table before inserting.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMatBeamDesignInputsM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMatBeamDesignInputsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -254,7 +254,7 @@ namespace DBMediator
             try
             {
                 // No CleanTable call precedes this insert.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pBeamPropertyTableM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pBeamPropertyTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -302,7 +302,7 @@ namespace DBMediator
             try
             {
                 // No CleanTable call precedes this insert.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pBeamOffsetDataM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pBeamOffsetDataM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -350,7 +350,7 @@ namespace DBMediator
             try
             {
                 // No CleanTable call precedes this insert.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pBeamSpringTableM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pBeamSpringTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -396,7 +396,7 @@ namespace DBMediator
             try
             {
                 // No CleanTable call precedes this insert.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pPlatePropTableM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pPlatePropTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -443,7 +443,7 @@ namespace DBMediator
             try
             {
                 // No CleanTable call precedes this insert.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pElementIncidentM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pElementIncidentM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -494,7 +494,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("ftMatGridInterval_Table");
                 // The clear and the insert are separate calls. If this insert throws, the method
                 // returns false and does nothing to restore the rows the clear removed.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pGridIntervalM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pGridIntervalM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -542,7 +542,7 @@ namespace DBMediator
             {
                 // Unlike SaveGridInterval, this save does not clear ftMatPanelInfoTable before
                 // inserting.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pPanelInfoDataM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pPanelInfoDataM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -590,7 +590,7 @@ namespace DBMediator
             {
                 // Unlike SaveSectionDisp, this does not clear the table first, although both store
                 // displacement records.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pNodeDispM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pNodeDispM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -641,7 +641,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("SectionDisp");
                 // If this insert fails after the clear, false is returned and the cleared rows are
                 // not put back by this method.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pSectionDispM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pSectionDispM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -689,7 +689,7 @@ namespace DBMediator
             try
             {
                 // SupportReaction is not cleared before this insert, unlike SectionForce below.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pSupportReactionM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pSupportReactionM, DBOperationType.Insert);
 
                 return true;
             }
@@ -736,7 +736,7 @@ namespace DBMediator
             try
             {
                 // PlateStress is not cleared before this insert, unlike SectionForce below.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pPlateStressM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pPlateStressM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -787,7 +787,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("SectionForce");
                 // A failure here leaves the result of the clear in place, and the method only
                 // reports false.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pSectionForceM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pSectionForceM, DBOperationType.Insert);
 
                 return true;
             }
@@ -835,7 +835,7 @@ namespace DBMediator
             try
             {
                 // No CleanTable call precedes this insert.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pSoilContactInfoM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pSoilContactInfoM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -886,7 +886,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("FootCount");
                 // If the insert throws, the table stays as the clear left it and false is
                 // returned.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pFootCountM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pFootCountM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -941,7 +941,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("VerticalVesselJobData");
                 // A failure here is reported only as false; this method does not restore the rows
                 // that were cleared.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pVerticalVesselJobDataM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pVerticalVesselJobDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -997,7 +997,7 @@ namespace DBMediator
 
                 // If this insert throws after the clear, false is returned and this method does
                 // not restore the earlier rows.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootGeometryDataM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootGeometryDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1050,7 +1050,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("OctFootPrimLoad");
 
                 // A throw here is caught and turned into false after the clear has already run.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootPrimLoadM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootPrimLoadM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1104,7 +1104,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("OctFootWindLoad");
 
                 // A throw here is caught and turned into false after the clear has already run.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pWindLoadDataM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pWindLoadDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1155,7 +1155,7 @@ namespace DBMediator
                 // The clear is called with only the table name and must stay ahead of the insert.
                 this.dbTransaction.CleanTable("OctFootDesParam");
                 // A throw here is caught and turned into false after the clear has already run.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootDesparamDataM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootDesparamDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1207,7 +1207,7 @@ namespace DBMediator
                 this.dbTransaction.CleanTable("OctFootTestLoad");
 
                 // A throw here is caught and turned into false after the clear has already run.
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootTestLoadM, DBOperationType.InsertR);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pOctFootTestLoadM, DBOperationType.Insert);
 
                 return true;
             }

@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SQLite;
 using DataManaged;
-using DataManaged.PlantIntegrator;
 using DataManaged.PlantMode;
-using DataManaged.PlantMode.TitanSpecific;
-using DataManaged.StressAnalysis;
-using DataManaged.StressAnalysis.Titan;
-using DataManaged.TitanCommon;
 
 namespace DBMediator
 {
@@ -35,7 +30,7 @@ namespace DBMediator
                 // Every record goes in as a new row. Saving three records leaves exactly those
                 // three rows, whatever the table held before. An empty array still runs the clean
                 // above.
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootDistLoadM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootDistLoadM, DBOperationType.Insert);
 
                 return true;
             }
@@ -105,7 +100,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctFootConcLoad");
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootConcLoadM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootConcLoadM, DBOperationType.Insert);
 
                 return true;
             }
@@ -161,7 +156,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctFootSeismicLoad");
-                dbTransaction.MakeDBTransactionForManagedObjects(pSeismicLoadDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pSeismicLoadDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -218,7 +213,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctPileCapDesParam");
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctPileCapDesParamM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctPileCapDesParamM, DBOperationType.Insert);
 
                 return true;
             }
@@ -276,7 +271,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctFootAllowableLoadComb");
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctAllowableLoadCombDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctAllowableLoadCombDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -333,7 +328,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctFootUltimateLoadComb");
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctUltimateLoadCombDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctUltimateLoadCombDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -389,7 +384,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctFootPilePos");
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootPilePositionDetailsM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootPilePositionDetailsM, DBOperationType.Insert);
 
                 return true;
             }
@@ -446,7 +441,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExchangerCombinedPilePositionData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerCombinedPilePositionDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerCombinedPilePositionDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -503,7 +498,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExchangerChannelEndPilePositionData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerChannelEndPilePositionDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerChannelEndPilePositionDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -559,7 +554,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExchangerShellEndPilePositionData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerShellEndPilePositionDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerShellEndPilePositionDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -617,7 +612,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExchangerOnPileCombinedDesParamData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerOnPileCombinedDesParamDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerOnPileCombinedDesParamDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -673,7 +668,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExchangerOnPileChannelEndDesParamData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerOnPileChannelEndDesParamDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerOnPileChannelEndDesParamDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -729,7 +724,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExchangerOnPileShellEndDesParamData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerOnPileShellEndDesParamDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExchangerOnPileShellEndDesParamDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -786,7 +781,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("OctFootOutputData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootOutputDetailsM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pOctFootOutputDetailsM, DBOperationType.Insert);
 
                 return true;
             }
@@ -843,7 +838,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("SquareVesselOutputData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pSquareVesselOutputGrpDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pSquareVesselOutputGrpDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -908,7 +903,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExJob");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExJobPageDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExJobPageDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -968,7 +963,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExGeometry");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExGeometry, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExGeometry, DBOperationType.Insert);
 
                 return true;
             }
@@ -1028,7 +1023,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExIsoGeometry");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExIsolatedGeometryM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExIsolatedGeometryM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1093,7 +1088,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExPrimLoad");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExPrimLoadM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExPrimLoadM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1155,7 +1150,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExWindLoad");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExWindLoadDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExWindLoadDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1219,7 +1214,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExDesParam");
-                dbTransaction.MakeDBTransactionForManagedObjects(pExchangerDesignParameterM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pExchangerDesignParameterM, DBOperationType.Insert);
 
                 return true;
             }
@@ -1280,7 +1275,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable("HeatExSeismicLoad");
-                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExSeismicLoadDataM, DBOperationType.ADD);
+                dbTransaction.MakeDBTransactionForManagedObjects(pHeatExSeismicLoadDataM, DBOperationType.Insert);
 
                 return true;
             }

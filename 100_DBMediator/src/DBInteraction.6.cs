@@ -49,7 +49,7 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upserts the given records without clearing the table first. Returns false when the save
+        /// Inserts the given records without clearing the table first. Returns false when the save
         /// throws and true otherwise; nothing is reported about how many rows were written.
         /// </summary>
         public bool SaveMiscLoad(MiscLoadDetails[] pMiscLoadDetailsM)
@@ -59,7 +59,7 @@ namespace DBMediator
                 // The array is handed on without any check. A null or empty array goes straight to
                 // MakeDBTransactionForManagedObjects, and any exception it raises becomes a false
                 // return.
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -102,7 +102,7 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only; existing rows not in the array are kept. MiscAllowableLoadComb is also
+        /// Insert only; existing rows not in the array are kept. MiscAllowableLoadComb is also
         /// saved by SaveAllowableLoadCombinationDataComb, SaveReadAllowableLoadCombinations and
         /// SaveGradeBeamAllowableLoadComb, all with this same body.
         /// </summary>
@@ -110,7 +110,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -153,7 +153,7 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only. MiscUltimateLoadComb is also written by SaveMiscUltimateLoadComb,
+        /// Insert only. MiscUltimateLoadComb is also written by SaveMiscUltimateLoadComb,
         /// SaveUltimateLoadCombinations and SaveGradeBeamUltimateLoadComb, with the same body in
         /// each.
         /// </summary>
@@ -161,7 +161,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscUltimateLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscUltimateLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -207,7 +207,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscIsoOutputGrpDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscIsoOutputGrpDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -260,10 +260,10 @@ namespace DBMediator
                 // merge with earlier rows. The clean runs before the array is touched, so it
                 // happens even when the array is empty or null.
                 dbTransaction.CleanTable("MiscIsoOutputGrpDetails");
-                // If this upsert throws, the method returns false after the table has already been
+                // If this insert throws, the method returns false after the table has already been
                 // cleared. Whether that clear is undone depends on dbTransaction, not on anything
                 // in this method, so a false return does not prove the old rows are still there.
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscIsoOutputGrpDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscIsoOutputGrpDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -311,7 +311,7 @@ namespace DBMediator
                 // Clears the combined footing table before writing, so the array must hold every
                 // record that should remain, not just the changed ones.
                 dbTransaction.CleanTable("MiscCombFootDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombFootDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombFootDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -356,10 +356,10 @@ namespace DBMediator
             try
             {
                 // MiscCombLoadDetails is cleared before saving, while MiscLoadCombDetails, a
-                // different record type with a similar name, is only ever upserted by the Save
+                // different record type with a similar name, is only ever inserted by the Save
                 // methods in this class. Keep the two rules apart when editing either one.
                 dbTransaction.CleanTable("MiscCombLoadDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombLoadDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -396,7 +396,7 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only, with no clean, so stored rows missing from the array stay. The same record
+        /// Insert only, with no clean, so stored rows missing from the array stay. The same record
         /// type is also written by SaveMiscLoadCombinationDataIso, SaveMiscLoadCombinations and
         /// SaveGradeBeamLoadComb, so a save through any of them can change what the matching Read
         /// methods return.
@@ -405,7 +405,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombLoadDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -445,7 +445,7 @@ namespace DBMediator
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -485,14 +485,14 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only. The array holds MiscUltimateLoadComb records, and rows not passed in are
+        /// Insert only. The array holds MiscUltimateLoadComb records, and rows not passed in are
         /// kept.
         /// </summary>
         public bool SaveMiscUltimateLoadComb(MiscUltimateLoadComb[] pMiscCombinedFootOutputDetailsM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombinedFootOutputDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombinedFootOutputDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -541,7 +541,7 @@ namespace DBMediator
                 // Clears the output table before writing, so the saved rows are exactly this
                 // array. An empty array leaves the table empty.
                 dbTransaction.CleanTable("MiscCombinedFootOutputDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombinedFootOutputDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscCombinedFootOutputDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -589,9 +589,9 @@ namespace DBMediator
             try
             {
                 // Clears the pile cap design table first, so records not passed in are removed,
-                // even if the upsert that follows fails.
+                // even if the insert that follows fails.
                 dbTransaction.CleanTable("MiscPileCapDesignDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscPileCapDesignDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscPileCapDesignDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -647,7 +647,7 @@ namespace DBMediator
                 // literal against the type, so a rename on either side has to be made by hand in
                 // both places.
                 dbTransaction.CleanTable("PilePositionDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pPilePositionDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPilePositionDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -688,13 +688,13 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Same as SaveMiscLoad: upsert only, no clean.
+        /// Same as SaveMiscLoad: insert only, no clean.
         /// </summary>
         public bool SaveMiscLoadToolKit(MiscLoadDetails[] pMiscLoadDetailsM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -733,13 +733,13 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only; rows not in the array are kept.
+        /// Insert only; rows not in the array are kept.
         /// </summary>
         public bool SaveReadAllowableLoadCombinations(MiscAllowableLoadComb[] pMiscAllowableLoadCombM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -778,13 +778,13 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only; the other MiscUltimateLoadComb savers write the same record type.
+        /// Insert only; the other MiscUltimateLoadComb savers write the same record type.
         /// </summary>
         public bool SaveUltimateLoadCombinations(MiscUltimateLoadComb[] pMiscUltimateLoadCombM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscUltimateLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscUltimateLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -822,13 +822,13 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only, unlike SaveMiscLoadComb, which clears its table first.
+        /// Insert only, unlike SaveMiscLoadComb, which clears its table first.
         /// </summary>
         public bool SaveMiscLoadCombinations(MiscLoadCombDetails[] pMiscLoadCombDetailsM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadCombDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadCombDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -876,11 +876,11 @@ namespace DBMediator
         {
             try
             {
-                // Clears the grade beam table before the upsert. The grade beam combination
-                // records saved further down are only upserted, so stale rows there are kept while
+                // Clears the grade beam table before the insert. The grade beam combination
+                // records saved further down are only inserted, so stale rows there are kept while
                 // rows here are replaced.
                 dbTransaction.CleanTable("MiscGradeFootDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscGradeFootDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscGradeFootDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -930,7 +930,7 @@ namespace DBMediator
             {
                 // Grade beam load rows are replaced wholesale; the array is the complete new set.
                 dbTransaction.CleanTable("MiscGradeLoadDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscGradeLoadDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscGradeLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -972,14 +972,14 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only, although the grade beam footing and load tables are cleared before their
+        /// Insert only, although the grade beam footing and load tables are cleared before their
         /// saves.
         /// </summary>
         public bool SaveGradeBeamAllowableLoadComb(MiscAllowableLoadComb[] pMiscAllowableLoadCombM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscAllowableLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1018,13 +1018,13 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only; rows already stored and not in the array remain.
+        /// Insert only; rows already stored and not in the array remain.
         /// </summary>
         public bool SaveGradeBeamUltimateLoadComb(MiscUltimateLoadComb[] pMiscUltimateLoadCombM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscUltimateLoadCombM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscUltimateLoadCombM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1062,13 +1062,13 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Upsert only; MiscLoadCombDetails is never cleared by this class.
+        /// Insert only; MiscLoadCombDetails is never cleared by this class.
         /// </summary>
         public bool SaveGradeBeamLoadComb(MiscLoadCombDetails[] pMiscLoadCombDetailsM)
         {
             try
             {
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadCombDetailsM, DBOperationType.UPSERT);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscLoadCombDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)

@@ -8,13 +8,7 @@ using DataManaged.GeneralMode;
 using DataManaged.ToolkitMode;
 
 using DataManaged.MatJob;
-using DataManaged.TowerMode;
-using DataManaged.FoundationMode;
-using DataManaged.Paid;
 
-using DataManaged.CableTrayMode;
-using DataManaged.HVACDuctMode;
-using DataManaged.PipelineMode;
 
 namespace DBMediator
 {
@@ -70,7 +64,7 @@ namespace DBMediator
                 // separate calls, so when the insert throws, false comes back after the clear has
                 // already been issued.
                 dbTransaction.CleanTable("MiscGradeFootOutputDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscGradeFootOutputDetailsM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscGradeFootOutputDetailsM, DBOperationType.Insert);
 
                 return true;
             }
@@ -115,7 +109,7 @@ namespace DBMediator
                 // The stored drilled design rows are replaced as a whole, so the array must hold
                 // every row that should remain.
                 dbTransaction.CleanTable("MiscDrilledDesignDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscDrilledDesignDetailsM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscDrilledDesignDetailsM, DBOperationType.Insert);
 
                 return true;
             }
@@ -159,7 +153,7 @@ namespace DBMediator
             {
                 // The previous drilled output rows are removed before the new set is written.
                 dbTransaction.CleanTable("MiscDrilledOuputData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMiscDrilledOuputDataM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMiscDrilledOuputDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -204,7 +198,7 @@ namespace DBMediator
                 // The complete soil profile is replaced. Layers left out of the array do not
                 // survive the save.
                 dbTransaction.CleanTable("MiscDrilledSoilProfile");
-                dbTransaction.MakeDBTransactionForManagedObjects(pDrillSoilProfileM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pDrillSoilProfileM, DBOperationType.Insert);
 
                 return true;
             }
@@ -249,7 +243,7 @@ namespace DBMediator
             {
                 // All stored bearing capacity rows are replaced by pSoilDataM.
                 dbTransaction.CleanTable("VariableBearingCapacityData");
-                dbTransaction.MakeDBTransactionForManagedObjects(pSoilDataM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pSoilDataM, DBOperationType.Insert);
 
                 return true;
             }
@@ -294,7 +288,7 @@ namespace DBMediator
                 // All mesh vertices are cleared before the insert, so the array must hold the
                 // complete mesh.
                 dbTransaction.CleanTable("ftMatMeshVertextInfo");
-                dbTransaction.MakeDBTransactionForManagedObjects(pMeshVertextInfoM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pMeshVertextInfoM, DBOperationType.Insert);
 
                 return true;
             }
@@ -336,7 +330,7 @@ namespace DBMediator
                 // There is no CleanTable here. The rows are added to whatever the table already
                 // holds, so replacing the offsets needs the table emptied first, for example
                 // through DropTable.
-                dbTransaction.MakeDBTransactionForManagedObjects(pComJobColumnOffsetM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pComJobColumnOffsetM, DBOperationType.Insert);
 
                 return true;
             }
@@ -432,7 +426,7 @@ namespace DBMediator
                 // Details and vertices are cleared and saved independently. Saving one leaves the
                 // other table unchanged, so callers that change both must save both.
                 dbTransaction.CleanTable("IrregularSurfaceLoadDetails");
-                dbTransaction.MakeDBTransactionForManagedObjects(pIrregularLoadDetailsM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pIrregularLoadDetailsM, DBOperationType.Insert);
 
                 return true;
             }
@@ -450,7 +444,7 @@ namespace DBMediator
                 // The whole vertex table is cleared, not just one load case or item. The array
                 // must therefore hold the vertices of every surface load, or the rest are lost.
                 dbTransaction.CleanTable("IrregularSurfaceLoadVertices");
-                dbTransaction.MakeDBTransactionForManagedObjects(pIrregularLoadDetailsM, DBOperationType.CREATE);
+                dbTransaction.MakeDBTransactionForManagedObjects(pIrregularLoadDetailsM, DBOperationType.Insert);
 
                 return true;
             }
@@ -493,7 +487,7 @@ namespace DBMediator
 			{
 				// As with the column offsets, nothing is cleared. The modal rows are added to the
 				// existing contents of the table.
-				dbTransaction.MakeDBTransactionForManagedObjects(pModalFrequenciesAndMassParticipationsM, DBOperationType.CREATE);
+				dbTransaction.MakeDBTransactionForManagedObjects(pModalFrequenciesAndMassParticipationsM, DBOperationType.Insert);
 
 				return true;
 			}

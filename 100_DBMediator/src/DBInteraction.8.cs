@@ -17,10 +17,10 @@ namespace DBMediator
             try
             {
                 // The table is emptied first so it ends up holding only the records passed in.
-                // AddOrUpdate on its own would leave stored rows that are missing from the new
+                // Insert on its own would leave stored rows that are missing from the new
                 // array.
                 this.dbTransaction.CleanTable("BentleyCONNECTProjectInfo");
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pCONNECTProjectInfoM, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pCONNECTProjectInfoM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -31,14 +31,14 @@ namespace DBMediator
         }
 
         /// <summary>
-        /// Adds or updates base blocks without clearing first, so rows not in the array stay
+        /// Inserts base blocks without clearing first, so rows not in the array stay
         /// stored. The other private Save methods follow the same rule for their own types.
         /// </summary>
         private bool SaveMachineBaseData(MachineBaseBlock[] pMachineBaseData)
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineBaseData, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineBaseData, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -52,7 +52,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachinePiers, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachinePiers, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -66,7 +66,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineOpenings, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineOpenings, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -80,7 +80,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineLoadData, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineLoadData, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -94,7 +94,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineAxialForces, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineAxialForces, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -108,7 +108,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineDynamicForces, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineDynamicForces, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -122,7 +122,7 @@ namespace DBMediator
         {
             try
             {
-                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineSoilParameters, DBOperationType.AddOrUpdate);
+                this.dbTransaction.MakeDBTransactionForManagedObjects(pMachineSoilParameters, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)

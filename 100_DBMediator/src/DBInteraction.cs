@@ -276,7 +276,7 @@ namespace DBMediator
                 // empty array still leaves the table cleared. The two calls are separate: if the
                 // insert throws, the clean has already been issued and false is returned.
                 dbTransaction.CleanTable(Tables.VersionInfo.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pVersionInfoM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pVersionInfoM, DBOperationType.Insert);
                 // True here only means neither call threw. The insert call's own outcome is not
                 // checked by this method. The same holds for every save method below.
                 return true;
@@ -324,7 +324,7 @@ namespace DBMediator
                 // Project details are replaced as a whole array, so sending a single entry leaves
                 // a single row.
                 dbTransaction.CleanTable(Tables.ProjectDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pProjectDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pProjectDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -370,7 +370,7 @@ namespace DBMediator
                 // The whole review history is rewritten. Entries missing from the array are
                 // dropped from the table.
                 dbTransaction.CleanTable(Tables.ReviewHistory.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pReviewHistoryM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pReviewHistoryM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -416,7 +416,7 @@ namespace DBMediator
                 // Replaces every stored node. Rows in other geometry tables, such as pile or beam
                 // geometry, stay as they were.
                 dbTransaction.CleanTable(Tables.NodeGeometry.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pNodeGeometryM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pNodeGeometryM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -463,7 +463,7 @@ namespace DBMediator
                 // Replaces every stored pile position row in the PileGeometry table. Node and beam
                 // geometry are not touched.
                 dbTransaction.CleanTable(Tables.PileGeometry.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pPileGeometryM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPileGeometryM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -510,7 +510,7 @@ namespace DBMediator
                 // Replaces every stored beam geometry row. Beam loads live in BeamLoadDetails and
                 // are not cleared here.
                 dbTransaction.CleanTable(Tables.BeamGeometry.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pBeamGeometryM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pBeamGeometryM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -564,7 +564,7 @@ namespace DBMediator
                 // Replaces all stored load details, not just the rows a ReadLoadDetails query
                 // would select.
                 dbTransaction.CleanTable(Tables.LoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pLoadDetailsM, DBOperationType.Insert);
                 return true;
 
             }
@@ -618,7 +618,7 @@ namespace DBMediator
             {
                 // Replaces all combined load rows, whatever query is later used to read them back.
                 dbTransaction.CleanTable(Tables.CombinedLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pCombinedLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pCombinedLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -664,7 +664,7 @@ namespace DBMediator
                 // Replaces only the node load rows. The other load kinds each have their own table
                 // and save method.
                 dbTransaction.CleanTable(Tables.NodeLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pNodeLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pNodeLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -709,7 +709,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable(Tables.PointLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pPointLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pPointLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -754,7 +754,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable(Tables.QuadLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pQuadLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pQuadLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -798,7 +798,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable(Tables.CircularLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pCircularLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pCircularLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -842,7 +842,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable(Tables.LineLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pLineLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pLineLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -886,7 +886,7 @@ namespace DBMediator
             try
             {
                 dbTransaction.CleanTable(Tables.BeamLoadDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pBeamLoadDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pBeamLoadDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -940,7 +940,7 @@ namespace DBMediator
                 // All job code rows are removed before the new ones are inserted. A
                 // ReadJobCodeDetails query afterwards sees only this array.
                 dbTransaction.CleanTable(Tables.JobCodeDetails.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pJobCodeDetailsM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pJobCodeDetailsM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception)
@@ -990,7 +990,7 @@ namespace DBMediator
                 // X-axis and Z-axis stirrup inputs sit in separate tables. Saving one leaves the
                 // other unchanged.
                 dbTransaction.CleanTable(Tables.StirrupInputAlongXAxis.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pSaveStirrupAlongXAxisM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pSaveStirrupAlongXAxisM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1038,7 +1038,7 @@ namespace DBMediator
             {
                 // Saving Z-axis stirrup input leaves the X-axis table as it was.
                 dbTransaction.CleanTable(Tables.StirrupInputAlongZAxis.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pStirrupAlongZAxisM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pStirrupAlongZAxisM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1087,7 +1087,7 @@ namespace DBMediator
                 // LinearGridTableData, LinearGridTableDataX and LinearGridTableDataZ are three
                 // separate tables. Each save here replaces only its own table.
                 dbTransaction.CleanTable(Tables.LinearGridTableData.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pLinearGridTableM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pLinearGridTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1136,7 +1136,7 @@ namespace DBMediator
                 // Replaces only the X direction grid rows. The plain and Z direction tables are
                 // not touched.
                 dbTransaction.CleanTable(Tables.LinearGridTableDataX.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pLinearGridTableXM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pLinearGridTableXM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1185,7 +1185,7 @@ namespace DBMediator
                 // Replaces only the Z direction grid rows. The plain and X direction tables are
                 // not touched.
                 dbTransaction.CleanTable(Tables.LinearGridTableDataZ.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pLinearGridTableZM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pLinearGridTableZM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1234,7 +1234,7 @@ namespace DBMediator
                 // RadialGridTableData, RadialGridTableDataRad and RadialGridTableDataCirc are
                 // separate tables. This save replaces only the first.
                 dbTransaction.CleanTable(Tables.RadialGridTableData.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pRadialGridTableM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pRadialGridTableM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)
@@ -1283,7 +1283,7 @@ namespace DBMediator
                 // Replaces only the radial direction rows; the other radial grid tables keep their
                 // data.
                 dbTransaction.CleanTable(Tables.RadialGridTableDataRad.ToString());
-                dbTransaction.MakeDBTransactionForManagedObjects(pRadialGridTableRadM, DBOperationType.DBOperationInsert);
+                dbTransaction.MakeDBTransactionForManagedObjects(pRadialGridTableRadM, DBOperationType.Insert);
                 return true;
             }
             catch (Exception ex)

@@ -152,11 +152,11 @@ namespace DBMediator
 
             Type t = managedObject.GetType();
 
-            if(operationType == DBOperationType.INSERT)
+            if(operationType == DBOperationType.Insert)
             {
                 createRelatedTablesIfNotExistInDB(t.FullName);
             }
-            else if(operationType == DBOperationType.UPDATE || operationType == DBOperationType.DELETE)
+            else if(operationType == DBOperationType.Update || operationType == DBOperationType.Delete)
             {
                 if (!checkIfRelatedTablesExistInDB(t.FullName))
                 {
@@ -208,7 +208,7 @@ namespace DBMediator
                 }
 
                 Type t = managedObjects[0].GetType();
-                if (operationType == DBOperationType.INSERT)
+                if (operationType == DBOperationType.Insert)
                 {
                     // Tables are created first and keys assigned next, both before any SQL is
                     // written below.
@@ -216,7 +216,7 @@ namespace DBMediator
                     resolvePrimaryKeyIssue(managedObjects, t.FullName); // if are all object's primary keys value set to zero then we will set auto increament in property values..
                 }
 
-                if (operationType == DBOperationType.UPDATE || operationType == DBOperationType.DELETE)
+                if (operationType == DBOperationType.Update || operationType == DBOperationType.Delete)
                 {
                     if (!checkIfRelatedTablesExistInDB(t.FullName))
                     {

@@ -40,7 +40,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Cast a IModelInfo in any DLL to the local interface.
         /// </summary>
-        public static IModelInfo Cast(IModelInfo value)
+        public static IModelInfo Cast(this IModelInfo value)
         {
             return value;
         }
@@ -48,7 +48,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Cast an IModelHubAction in any DLL to the local delegate.
         /// </summary>
-        public static IModelHubAction Cast(IModelHubAction value)
+        public static IModelHubAction Cast(this IModelHubAction value)
         {
             return CastDelegate<IModelHubAction>(value);
         }
@@ -56,7 +56,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Cast an IModelHubListAction in any DLL to the local delegate.
         /// </summary>
-        public static IModelHubListAction Cast(IModelHubListAction value)
+        public static IModelHubListAction Cast(this IModelHubListAction value)
         {
             // Wraps rather than converts. The source delegate runs each time the wrapper is
             // invoked, and its list is copied into a new list on every call.
@@ -66,7 +66,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Cast a IProgress in any DLL to the local interface.
         /// </summary>
-        public static IProgress Cast(IProgress value)
+        public static IProgress Cast(this IProgress value)
         {
             return value;
         }
@@ -74,7 +74,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Cast a ProgressUnit in any DLL to the local enum.
         /// </summary>
-        public static ProgressUnit Cast(ProgressUnit value)
+        public static ProgressUnit Cast(this ProgressUnit value)
         {
             // Matched by integer value, not by name.
             return CastEnum<ProgressUnit, ProgressUnit>(value);
@@ -108,7 +108,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Fluent method to cast a IModelInfo in any DLL to the local version 2.0 interface.
         /// </summary>
-        public static Api_2_0.IModelInfo Cast_2_0(Api_2_0.IModelInfo value)
+        public static Api_2_0.IModelInfo Cast_2_0(this Api_2_0.IModelInfo value)
         {
             return value;
         }
@@ -116,7 +116,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Fluent method to cast an IModelHubAction in any DLL to the local version 2.0 delegate.
         /// </summary>
-        public static Api_2_0.IModelHubAction Cast_2_0(Api_2_0.IModelHubAction value)
+        public static Api_2_0.IModelHubAction Cast_2_0(this Api_2_0.IModelHubAction value)
         {
             return CastDelegate<Api_2_0.IModelHubAction>(value);
         }
@@ -124,7 +124,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Fluent method to cast an IModelHubListAction in any DLL to the local version 2.0 delegate.
         /// </summary>
-        public static Api_2_0.IModelHubListAction Cast_2_0(Api_2_0.IModelHubListAction value)
+        public static Api_2_0.IModelHubListAction Cast_2_0(this Api_2_0.IModelHubListAction value)
         {
             return CastDelegate<Api_2_0.IModelHubListAction>(value);
         }
@@ -132,7 +132,7 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         /// <summary>
         /// Fluently casts a IProgress in any DLL to the local version 2.0 interface.
         /// </summary>
-        public static Api_2_0.IProgress Cast_2_0(Api_2_0.IProgress value)
+        public static Api_2_0.IProgress Cast_2_0(this Api_2_0.IProgress value)
         {
             return value;
         }

@@ -177,7 +177,7 @@ namespace Bentley.Staad.Gui.Shared.Helpers
                                     int.TryParse(rightStr, out BYito);
                                     iSpaceIndex = rightStr.Length;
                                 }
-                                rightStr = StringHelper.Right(rightStr, rightStr.Length - iSpaceIndex - 1);
+                                rightStr = StringHelper.Right(rightStr, rightStr.Length - iSpaceIndex);
                                 strListToParse = rightStr;
                                 length = 0;
                             }

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Gui.Tests.SharedUtilities
 {
+    [Collection("ConfigDirectory")]
     public class IniTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "g1ini_" + Guid.NewGuid().ToString("N"));

@@ -1,0 +1,105 @@
+using System.IO;
+using System.Linq;
+using DataManaged;
+using DataManaged.Common;
+using DBMediator;
+using Xunit;
+
+namespace Database.Tests.DBMediator
+{
+    /// <summary>
+    /// The job database shares one open file and two holder files in the temp folder, so these
+    /// tests run one after another.
+    /// </summary>
+    [Collection("JobDatabase")]
+    public class JobDatabaseTests
+    {
+        private static string NewJobFile()
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+        }
+
+        [Fact]
+        public void JobFileKeepsSavedObjectsOfTwoKinds()
+        {
+            string file = NewJobFile();
+            var wrapper = new DBInteractionWrapper();
+            wrapper.CloseDatabase();
+            Assert.True(wrapper.OpenDatabase(file));
+            try
+            {
+                Assert.True(File.Exists(file));
+                Assert.True(wrapper.SaveVersionInfo(new[] { new VersionInfo { VersionID = 1, Version = 5, Build = 2, ProjectType = 1 } }));
+                Assert.True(wrapper.SaveNodeGeometry(new[]
+                {
+                    new NodeGeometry { NodeID = 3, XCoor = 1.5, YCoor = 0, ZCoor = -2.25 },
+                    new NodeGeometry { NodeID = 7, XCoor = 4, YCoor = 1, ZCoor = 0.125 }
+                }));
+
+                var version = Assert.Single(wrapper.ReadVersionInfo());
+                Assert.Equal(new[] { 1, 5, 2, 1 }, new[] { version.VersionID, version.Version, version.Build, version.ProjectType });
+                var nodes = wrapper.ReadNodeGeometry().OrderBy(n => n.NodeID).ToArray();
+                Assert.Equal(new[] { 3, 7 }, nodes.Select(n => n.NodeID));
+                Assert.Equal(new[] { 1.5, 4 }, nodes.Select(n => n.XCoor));
+                Assert.Equal(new[] { -2.25, 0.125 }, nodes.Select(n => n.ZCoor));
+            }
+            finally
+            {
+                wrapper.CloseDatabase();
+            }
+        }
+
+        [Fact]
+        public void CleaningGeneralModeLoadsEmptiesTheirTables()
+        {
+            var wrapper = new DBInteractionWrapper();
+            wrapper.CloseDatabase();
+            wrapper.OpenDatabase(NewJobFile());
+            try
+            {
+                wrapper.SavePointLoadDetails(new[] { new PointLoadDetails { LoadCaseID = 1, ItemID = 1, FY = -10, ForceUnit = "kN" } });
+                Assert.Single(wrapper.ReadPointLoadDetails());
+
+                Assert.True(wrapper.CleanDataForGeneralModeLoads());
+
+                Assert.Empty(wrapper.ReadPointLoadDetails());
+            }
+            finally
+            {
+                wrapper.CloseDatabase();
+            }
+        }
+
+        [Fact]
+        public void UpdateRewritesTheRowWithTheSameKey()
+        {
+            string file = NewJobFile();
+            using (var transaction = new DBTransaction(file))
+            {
+                // Keys left at zero on a multi-object insert are numbered 1, 2, ...
+                Assert.True(transaction.MakeDBTransactionForManagedObjects(new object[]
+                {
+                    new NodeGeometry { XCoor = 1 },
+                    new NodeGeometry { XCoor = 2 }
+                }, DBOperationType.Insert));
+
+                Assert.True(transaction.MakeDBTransactionForManagedObject(new NodeGeometry { NodeID = 2, XCoor = 9, YCoor = 3 }, DBOperationType.Update));
+
+                var nodes = transaction.GetObjectsFromDB(new NodeGeometry()).Cast<NodeGeometry>().OrderBy(n => n.NodeID).ToArray();
+                Assert.Equal(new[] { 1, 2 }, nodes.Select(n => n.NodeID));
+                Assert.Equal(new double[] { 1, 9 }, nodes.Select(n => n.XCoor));
+                Assert.Equal(3, nodes[1].YCoor);
+            }
+        }
+
+        [Fact]
+        public void FileThatIsNotSqliteIsRefused()
+        {
+            string text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            File.WriteAllText(text, "this is a plain text file, not a job database\n");
+
+            Assert.False(DBTransaction.IsValidSQLiteFile(text));
+            Assert.False(DBTransaction.IsValidSQLiteFile(""));
+        }
+    }
+}
