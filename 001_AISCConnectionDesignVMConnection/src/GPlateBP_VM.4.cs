@@ -6,7 +6,6 @@ using General.Core.Contracts;
 using General.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using System;
-using Bentley.Structural.Units.Serialization;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Framework.UnitManager;

@@ -1,6 +1,5 @@
 using System;
 using Bentley.Structural.Units;
-using Bentley.Structural.UnitServices;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;

@@ -7,7 +7,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
 using General.DesktopControls.PropertyEditor;
-using Bentley.Str.Units;
 
 // conenction type specific name space
 using AISCConnectionDesign.Connections;

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Steel_NoUI_Algorithm_CommandLine;
 
 
-using Bentley.Str.Units;
+using Bentley.Structural.Units;
 using General.Core;
 using General.Core.Globalization;
 using General.DesktopControls;

@@ -20,7 +20,6 @@ using SnapCatalogFilter;
 using SteelFrameConnectionElements;
 using System;
 using System.Runtime.CompilerServices;
-using u = Bentley.Structural.Units.UomCatalog;
 using us = General.Structural.Units.SpecificationQuantityBuilder;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesignVM.UiUtilities.Messages;

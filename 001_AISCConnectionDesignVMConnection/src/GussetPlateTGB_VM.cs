@@ -5,7 +5,6 @@ using General.DesktopControls.RegionZonesControl;
 using General.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using Bentley.Str.Units;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;

@@ -23,7 +23,7 @@ namespace SteelSectionsLibrary
 		public double t => mt;
 
 		public CSectionCH(string Name, double D, double t)
-			: base(Name, EShape.CircularHollow)
+			: base(Name, EShape.CircularTube)
 		{
 			mD = D;
 			mt = t;

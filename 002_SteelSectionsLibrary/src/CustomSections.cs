@@ -1212,6 +1212,7 @@ namespace SteelSectionsLibrary
         {
             // CreateCustom builds the same object as new CSectionCustom with these arguments.
             ISectionCustom Custom = CreateCustom(name, true, ESectionType.eClosedThinWalled);
+            Custom.ComponentShapes = EShape.BuiltUpClosedBoxMadeWithChannels;
             IPoint[] P = new IPoint[12];
             // Two lipped channels face each other with their lips side by side, t apart at x = 0
             // and x = t. The webs at x = −B + t and x = B give a midline width of 2B − t.

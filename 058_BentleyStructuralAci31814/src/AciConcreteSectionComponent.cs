@@ -1,6 +1,5 @@
 using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.GeometryApi1;
-using Bentley.Structural.Dep.MathExtensions;
 
 namespace Bentley.Structural.Aci318_14
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.ConcreteDesignCore.MathExtensions;
 
 namespace Bentley.Structural.Aci318_14
 {

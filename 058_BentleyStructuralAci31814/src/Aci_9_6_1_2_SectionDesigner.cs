@@ -1,6 +1,5 @@
 using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.ConcreteDesignCore.MathExtensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

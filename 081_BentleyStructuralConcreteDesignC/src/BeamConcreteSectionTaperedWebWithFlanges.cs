@@ -7,8 +7,6 @@ using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.Re
 using Bentley.Structural.ConcreteDesignCore.Shear;
 using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.GeometryAndMeshApi;
-using Bentley.Structural.UnitsApi;
-using Bentley.Structural.UnitsApi.Units.SI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

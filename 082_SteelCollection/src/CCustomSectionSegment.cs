@@ -238,6 +238,8 @@ namespace SteelCollection
         /// <summary>
         /// Keeps only the part of the edge with local y of at least 0. An edge wholly below the
         /// axis yields an empty array, and a crossing edge has its lower end moved to the crossing.
+        /// The kept part is closed down to the local x axis, so the result is the trapezoid under
+        /// the edge, whose areas summed around the outline give the area above the axis.
         /// </summary>
         private void GeneratePositiveSegmentLine(Axis Axis, out xyz[] Line)
         {
@@ -265,6 +267,7 @@ namespace SteelCollection
                             Line[1] = Intersection;
                     }
                 }
+                Line = new xyz[] { Line[0], Line[1], new xyz(Line[1].x, 0.0), new xyz(Line[0].x, 0.0) };
             }
         }
 

@@ -44,10 +44,10 @@ namespace SteelCollection
             switch (Segment)
             {
                 case ESectionSegment.eWeb:
-                    // Web is d when eLongLegsUp, otherwise b, and the flange takes the other leg.
-                    if (this.LegsBackToBack == ELegsBackToBack.eLongLegsUp) { return this.md; } else { return this.mb; }
+                    // Web is d when eLLBB, otherwise b, and the flange takes the other leg.
+                    if (this.LegsBackToBack == ELegsBackToBack.eLLBB) { return this.md; } else { return this.mb; }
                 case ESectionSegment.eFlange:
-                    if (this.LegsBackToBack == ELegsBackToBack.eLongLegsUp) { return this.mb; } else { return this.md; }
+                    if (this.LegsBackToBack == ELegsBackToBack.eLLBB) { return this.mb; } else { return this.md; }
             }
             return 0.0;
         }
@@ -70,8 +70,8 @@ namespace SteelCollection
         private void FillBuiltUpProperties()
         {
             CSteelCustomSection SteelSection = new CSteelCustomSection("L", false, ESectionType.eOpenThinWalled);
-            double LongLeg = this.LegsBackToBack == ELegsBackToBack.eLongLegsUp ? this.md : this.mb;
-            double ShortLeg = this.LegsBackToBack == ELegsBackToBack.eLongLegsUp ? this.mb : this.md;
+            double LongLeg = this.LegsBackToBack == ELegsBackToBack.eLLBB ? this.md : this.mb;
+            double ShortLeg = this.LegsBackToBack == ELegsBackToBack.eLLBB ? this.mb : this.md;
             double Thk = this.mt;
 
             IPoint LeftUpper = SteelSection.AddPoint(0.0, 0.0);
@@ -83,7 +83,7 @@ namespace SteelCollection
             SteelSection.CalculateProperties();
             // Ri is the smaller of the two radii, so the weaker axis governs.
             BuiltUpPropertiest.Ri = Math.Min(SteelSection.RrrP, SteelSection.RttP);
-            BuiltUpPropertiest.Rib = this.LegsBackToBack == ELegsBackToBack.eLongLegsUp ? SteelSection.Rtt : SteelSection.Rrr;
+            BuiltUpPropertiest.Rib = this.LegsBackToBack == ELegsBackToBack.eLLBB ? SteelSection.Rtt : SteelSection.Rrr;
             // For ShortLeg = 100, Rgc = 28 and s = 10, H is 2 * (50 - 28) + 10 = 54.
             BuiltUpPropertiest.H = 2.0 * (ShortLeg / 2.0 - SteelSection.Rgc) + this.s;
         }

@@ -45,6 +45,8 @@ namespace SteelCollection
         private double mIwy = 0.0;
 
         private ESectionType mType;
+
+        private double mToleranceFactor = 1.0;
 #endregion
 
 
@@ -57,6 +59,15 @@ namespace SteelCollection
             {
                 mBuiltUpProperties = new CSectionBuiltUpProperties();
             }
+        }
+
+        /// <summary>
+        /// ToleranceFactor is the size of a typical product of inertia in the units in use; the
+        /// product of inertia snaps to zero below the zero tolerance times this factor.
+        /// </summary>
+        public CSteelCustomSection(string Name, bool BuiltUp, ESectionType Type, double ToleranceFactor) : this(Name, BuiltUp, Type)
+        {
+            mToleranceFactor = ToleranceFactor;
         }
 #endregion
 
@@ -243,6 +254,20 @@ namespace SteelCollection
                 return mMiny;
             }
         }
+        public MathExtensions.XYZ.xyz GravityCenter
+        {
+            get
+            {
+                return mGravityCenter;
+            }
+        }
+        public MathExtensions.XYZ.xyz PrincipalPlasticCenter
+        {
+            get
+            {
+                return mPrincipalPlasticCenter;
+            }
+        }
         public double MaxRP
         {
             get
@@ -384,7 +409,7 @@ namespace SteelCollection
             }
             // Snapping a tolerance-level product of inertia to exactly zero lets the
             // principal-angle test see symmetric sections as unrotated.
-            if (MathExtensions.MathEx.IsZero(mIrt))
+            if (MathExtensions.MathEx.IsZero(mIrt / mToleranceFactor))
             {
                 mIrt = 0.0;
             }

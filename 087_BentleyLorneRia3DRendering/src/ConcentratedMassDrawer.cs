@@ -2,7 +2,6 @@ using Bentley.GeometryNET;
 using Bentley.Staad.GraphicsCoreApi;
 using Bentley.LorneRia.Core;
 using Bentley.LorneRia.Core.Extensions;
-using Bentley.LorneRia.Core.MathExtensions;
 using Bentley.LorneRia.Core.Testing;
 using Bentley.LorneRia.Interop;
 using Bentley.LorneRia.Services;

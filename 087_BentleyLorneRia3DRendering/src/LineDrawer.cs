@@ -1,7 +1,6 @@
 using Bentley.GeometryNET;
 using Bentley.Staad.GraphicsCoreApi;
 using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Core.MathExtensions;
 using Bentley.LorneRia.Interop;
 using Bentley.LorneRia.Services;
 using System;

@@ -2,7 +2,6 @@ using Bentley.GeometryNET;
 using Bentley.Staad.GraphicsCoreApi;
 using Bentley.Structural.Units;
 using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Core.MathExtensions;
 using Bentley.LorneRia.Interop;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Structural.DataProviders;

@@ -2,7 +2,6 @@ using Bentley.GeometryNET;
 using Bentley.Staad.GraphicsCoreApi;
 using Bentley.Structural.Units;
 using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Core.MathExtensions;
 using Bentley.LorneRia.Interop;
 
 namespace Bentley.LorneRia._3DRendering

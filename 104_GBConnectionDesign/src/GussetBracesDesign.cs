@@ -3,7 +3,6 @@ using System;
 using General.Data;
 using General.DxfDrawing;
 
-using Bentley.Structural.Units.Objects;
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Design;

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Design.Database;
 using General.DataRepository.Database;
 using SteelFrameConnectionElements.Database;
 using General.DataRepository.Database.Modifiers;
-using Bentley.Str.Dep.MathExtensions;
 
 namespace GBConnectionDesign
 {

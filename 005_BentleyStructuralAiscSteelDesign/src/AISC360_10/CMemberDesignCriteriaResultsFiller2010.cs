@@ -1,4 +1,3 @@
-using Bentley.MathExtensions;
 using Bentley.Structural.SteelDesign;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_10

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.MathExtensions;
+using MathExtensions;
 using Bentley.Structural.SteelDesign;
 using SteelSectionsLibrary;
 

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using Bentley.Structural.UnitConversions;
-using Bentley.Structural.MathExtensions.XYZ;
+using MathExtensions.XYZ;
 using Bentley.Structural.SteelSectionsLibrary;
-using Bentley.Structural.MathExtensions;
+using MathExtensions;
 
 namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 {

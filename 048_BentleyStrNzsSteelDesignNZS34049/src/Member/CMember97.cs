@@ -1,5 +1,4 @@
 using System;
-using DepMathExtensions;
 using SteelSectionsLibrary;
 using Bentley.Structural.SteelDesign;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;

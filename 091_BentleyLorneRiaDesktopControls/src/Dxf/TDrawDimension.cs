@@ -7,8 +7,6 @@ using Bentley.LorneRia.Data;
 using Bentley.LorneRia.DesktopControls.Controls;
 using Bentley.LorneRia.DesktopControls.Elements;
 using Bentley.LorneRia.DesktopControls.Drawing;
-using Bentley.Str.UnitsFormat;
-using Bentley.Str.Dep.Units;
 using MathExtensions;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf

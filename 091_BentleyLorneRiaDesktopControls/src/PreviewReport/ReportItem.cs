@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Bentley.Str.Units;
 
 namespace Bentley.LorneRia.DesktopControls.PreviewReport
 {

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using Bentley.Str.Units;
 
 namespace GBConnectionDesign.Connections
 {

@@ -1,7 +1,6 @@
 using System;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Exception;
-using Bentley.Str.UnitsApi1;
 using MathExtensions;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Report;

@@ -6,7 +6,6 @@ using General.DataRepository;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using SteelConnectionElements;
-using Bentley.Str.UnitsApi;
 using ConnectionDesignFramework.Joint;
 using General.Core.Api.UnitsApi;
 

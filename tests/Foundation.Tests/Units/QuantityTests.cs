@@ -3,7 +3,7 @@ using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using Xunit;
 
-namespace Foundation.Tests.Units
+namespace Foundation.Tests.UnitsOfMeasure
 {
     /// <summary>
     /// The units library: conversions per dimension, factories read back in other units, text

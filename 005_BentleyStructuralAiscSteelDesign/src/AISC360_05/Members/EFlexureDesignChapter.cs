@@ -10,7 +10,6 @@ using Bentley.Structural.AiscSteelDesign.SectionClassifier;
 using Bentley.Structural.AiscSteelDesign.Rounding;
 using Bentley.Structural.GeometryExtensions;
 using Bentley.Structural.SteelSections;
-using Bentley.Structural.MathExtensions;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 {

@@ -2,7 +2,6 @@ using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
 using Bentley.Structural.SteelDesign.Utilities;
-using Bentley.UP.MathExtensions;
 using System;
 using Bentley.Structural.SteelDesign;
 using SectionProperties = Bentley.Structural.SteelDesign.SectionProperties;

@@ -1,7 +1,7 @@
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using Bentley.Structural.MathExtensions;
+using MathExtensions;
 using Bentley.Structural.SteelDesign;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Design;
-using Bentley.Str.Units;
 using General.Core;
 using GBConnectionDesign.GB50017_2013.Design;
 

@@ -1,4 +1,3 @@
-using Bentley.Structural.UnitsUtility;
 using ConnectionDesignFramework.Database;
 using MathExtensions;
 using MathExtensions.XYZ;

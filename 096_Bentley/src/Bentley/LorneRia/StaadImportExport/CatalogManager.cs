@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using Bentley.LorneRia.Services.Geometry;
-using Structure = Bentley.Structural.Units.Structure;
-using Unit = Bentley.Structural.Units.Unit;
 using Quantity = Bentley.Structural.Units.Quantity;
 using Bentley.LorneRia.Core;
 using SectionShape = Bentley.LorneRia.Services.ModelData.SectionShape;

@@ -10,8 +10,6 @@ using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services.BIM.ModelGeneral;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.DataServices;
-using Bentley.Structural.DataServices.UnitsTypeConversion;
-using Bentley.Structural.DataServices.UnitsTypeConversion.Extensions;
 using Bentley.Structural.Units;
 using STAADLibBentley;
 using View = Bentley.LorneRia.Data.View;

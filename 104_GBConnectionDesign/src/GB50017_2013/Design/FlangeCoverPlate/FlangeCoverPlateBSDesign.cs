@@ -1,5 +1,4 @@
 using System;
-using Bentley.Structural.UnitsApi;
 using GBConnectionDesign.GB50017_2013.Calcs;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;

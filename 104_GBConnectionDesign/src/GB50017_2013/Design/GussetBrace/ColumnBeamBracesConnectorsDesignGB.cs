@@ -1,7 +1,6 @@
 using GBConnectionDesign.Loads;
 using General.Data;
 using ConnectionDesignFramework.Database;
-using Bentley.Structural.MathExtensions;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;

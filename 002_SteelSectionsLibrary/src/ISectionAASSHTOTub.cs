@@ -1,0 +1,10 @@
+namespace SteelSectionsLibrary
+{
+    /// <summary>
+    /// Tub girder.
+    /// </summary>
+    public interface ISectionAASSHTOTub : ISection
+    {
+
+    }
+}

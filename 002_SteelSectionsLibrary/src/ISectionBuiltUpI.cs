@@ -1,0 +1,20 @@
+namespace SteelSectionsLibrary
+{
+    /// <summary>
+    /// Welded I section with unequal flanges.
+    /// </summary>
+    public interface ISectionBuiltUpI : ISectionBuiltUp
+    {
+        double d { get; }
+
+        double bfTop { get; }
+
+        double bfBot { get; }
+
+        double tw { get; }
+
+        double tfTop { get; }
+
+        double tfBot { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SteelSectionsLibrary
+{
+    /// <summary>
+    /// Cold-formed Z with lips of depth d.
+    /// </summary>
+    public interface ISectionColdFormedZWithLips : ISectionColdFormedZWithoutLips
+    {
+        double d { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SteelSectionsLibrary
+{
+    /// <summary>
+    /// Four angles.
+    /// </summary>
+    public interface ISectionQuadAngle : ISection
+    {
+
+    }
+}

@@ -1,0 +1,20 @@
+namespace SteelSectionsLibrary
+{
+    /// <summary>
+    /// Tee.
+    /// </summary>
+    public interface ISectionT : ISection
+    {
+        double d { get; }
+
+        double bf { get; }
+
+        double tw { get; }
+
+        double tf { get; }
+
+        double k { get; }
+
+        double k1 { get; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace SteelCollection
+{
+    /// <summary>
+    /// Solid bar.
+    /// </summary>
+    public interface ISteelBarSection : ISteelSection
+    {
+        double d { get; }
+
+        double t { get; }
+
+        EBarShape BarShape { get; }
+    }
+}

@@ -1,0 +1,22 @@
+namespace SteelCollection
+{
+    /// <summary>
+    /// Two channels back to back, s apart.
+    /// </summary>
+    public interface ISteelI2CSection : ISteelBuiltUpSection
+    {
+        double d { get; }
+
+        double bf { get; }
+
+        double tw { get; }
+
+        double tf { get; }
+
+        double k { get; }
+
+        double k1 { get; }
+
+        double s { get; }
+    }
+}
