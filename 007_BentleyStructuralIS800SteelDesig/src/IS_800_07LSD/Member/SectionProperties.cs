@@ -5,8 +5,6 @@ using SteelSectionsLibrary;
 using System;
 using static System.Math;
 using static MathExtensions.MathEx;
-using static MathExtensions.MathEx.GeometricPoint;
-using static MathExtensions.FunctionSolver;
 using static Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode.IDesignCode07LSD;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member

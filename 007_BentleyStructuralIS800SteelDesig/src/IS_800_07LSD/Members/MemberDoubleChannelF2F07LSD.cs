@@ -10,8 +10,6 @@ using static System.Math;
 using static Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode.IDesignCode07LSD;
 using static UnitConversions.Stress;
 using static MathExtensions.MathEx;
-using static MathExtensions.MathEx.GeometricPoint;
-using static MathExtensions.FunctionSolver;
 using static Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier.CSectionClassifier;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers;
 
