@@ -114,7 +114,7 @@ namespace Bentley.LorneRia.Meshing
                     shell.Story = surface.Story;
                     // Set to zero before the axis is aligned, so an earlier rotation on the shell
                     // is never kept as it was.
-                    shell.Rotation = Quantity.FromA(0, AngleUnit.Degree);
+                    shell.Rotation = Quantity.FromA(0, AngleUnit.Degrees);
                     shell.TryAlignLocalAxisTo(localAxis);
                     shell.IgnoreSelfWeight = surface.IgnoreSelfWeight;
                     shell.MatAxialBehaviour = surface.MatAxialBehaviour;

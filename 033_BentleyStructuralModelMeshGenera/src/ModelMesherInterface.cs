@@ -146,23 +146,23 @@ namespace Bentley.Structural.ModelMeshGenerator
       switch (unitSystem)
       {
         case ModelUnitSystem.Imperial:
-          m_unitSystemSpec.Force = ForceUnit.Kip;
-          m_unitSystemSpec.Length = LengthUnit.Foot;
-          m_unitSystemSpec.Mass = MassUnit.Pound;
+          m_unitSystemSpec.Force = ForceUnit.KPF;
+          m_unitSystemSpec.Length = LengthUnit.Feet;
+          m_unitSystemSpec.Mass = MassUnit.LB;
           m_unitSystemSpec.TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit;
           m_unitSystemSpec.TemperatureChange = TemperatureChangeUnit.Fahrenheit;
-          m_unitSystemSpec.Time = TimeUnit.Second;
-          m_unitSystemSpec.Angle = AngleUnit.Degree;
+          m_unitSystemSpec.Time = TimeUnit.Seconds;
+          m_unitSystemSpec.Angle = AngleUnit.Degrees;
           GlobalUnitSystem.Set(m_unitSystemSpec, "Imperial");
           break;
         case ModelUnitSystem.Metric:
-          m_unitSystemSpec.Force = ForceUnit.Newton;
-          m_unitSystemSpec.Length = LengthUnit.Meter;
-          m_unitSystemSpec.Mass = MassUnit.Kilogram;
+          m_unitSystemSpec.Force = ForceUnit.Newtons;
+          m_unitSystemSpec.Length = LengthUnit.Meters;
+          m_unitSystemSpec.Mass = MassUnit.Kilograms;
           m_unitSystemSpec.TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius;
           m_unitSystemSpec.TemperatureChange = TemperatureChangeUnit.Celsius;
-          m_unitSystemSpec.Time = TimeUnit.Second;
-          m_unitSystemSpec.Angle = AngleUnit.Radian;
+          m_unitSystemSpec.Time = TimeUnit.Seconds;
+          m_unitSystemSpec.Angle = AngleUnit.Radians;
           GlobalUnitSystem.Set(m_unitSystemSpec, "Metric");
           break;
       }

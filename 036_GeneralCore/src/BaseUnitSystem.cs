@@ -22,17 +22,17 @@ namespace General.Core {
       switch (unitsSystem) {
         case UnitSystems.English:
           unitSpec.Angle = AngleUnit.Degrees;
-          unitSpec.Force = ForceUnit.Kilopounds;
+          unitSpec.Force = ForceUnit.KPF;
           unitSpec.Length = LengthUnit.USSurveyFeetInches;
-          unitSpec.Mass = MassUnit.Pounds;
+          unitSpec.Mass = MassUnit.LB;
           unitSpec.TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit;
           unitSpec.TemperatureChange = TemperatureChangeUnit.Fahrenheit;
           unitSpec.Time = TimeUnit.Seconds;
           break;
         case UnitSystems.Metric:
           unitSpec.Angle = AngleUnit.Degrees;
-          unitSpec.Force = ForceUnit.Kilonewtons;
-          unitSpec.Length = LengthUnit.Millimeters;
+          unitSpec.Force = ForceUnit.KILONEWTONS;
+          unitSpec.Length = LengthUnit.mm;
           unitSpec.Mass = MassUnit.Kilograms;
           unitSpec.TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius;
           unitSpec.TemperatureChange = TemperatureChangeUnit.Celsius;

@@ -58,21 +58,21 @@ namespace General.Core {
             return UniversalUnit.MillimetersPer1Centimeter;
 
           // Força
-          case UniversalUnit.Newtons:
-          case UniversalUnit.Kilonewtons:
+          case UniversalUnit.Newton:
+          case UniversalUnit.KiloNewton:
           case UniversalUnit.Meganewtons:
-          case UniversalUnit.TonnesForce:
-          case UniversalUnit.Poundsf:
-          case UniversalUnit.KilopoundsForce:
+          case UniversalUnit.MetricTonForce:
+          case UniversalUnit.PoundForce:
+          case UniversalUnit.KiloPoundForce:
           case UniversalUnit.KiloPoundsfPer1FootInch:
-            return UniversalUnit.Newtons;
+            return UniversalUnit.Newton;
 
           // Temperatura Abs
-          case UniversalUnit.Celsius:
+          case UniversalUnit.DegreeCelsius:
           case UniversalUnit.Kelvin:
-          case UniversalUnit.Fahrenheit:
+          case UniversalUnit.DegreeFahrenheit:
           case UniversalUnit.Rankine:
-            return UniversalUnit.Celsius;
+            return UniversalUnit.DegreeCelsius;
 
           // Àngle
           case UniversalUnit.Arc:
@@ -89,8 +89,8 @@ namespace General.Core {
             return UniversalUnit.Miliseconds;
 
           // Longitud
-          case UniversalUnit.Meters:
-          case UniversalUnit.Centimeters:
+          case UniversalUnit.Meter:
+          case UniversalUnit.Centimeter:
           case UniversalUnit.Millimeters:
           case UniversalUnit.USSurveyFeetDecimal:
           case UniversalUnit.USSurveyFeetInches:
@@ -99,9 +99,9 @@ namespace General.Core {
 
           // Massa
           case UniversalUnit.Kilograms:
-          case UniversalUnit.Tonnes:
-          case UniversalUnit.Pounds:
-          case UniversalUnit.EnglishTonnes:
+          case UniversalUnit.MetricTonMass:
+          case UniversalUnit.PoundMass:
+          case UniversalUnit.ShortTonMass:
             return UniversalUnit.Kilograms;
 
           default:
@@ -131,7 +131,7 @@ namespace General.Core {
             return Quantity.ParseOptions.PreserveDefinedUnits;
           case UniversalUnitType.Force:
             return Quantity.ParseOptions.PreserveDefinedUnit;
-          case UniversalUnitType.Temperature:
+          case UniversalUnitType.TemperatureAbsolute:
             return Quantity.ParseOptions.PreserveDefinedUnitAbsolute;
           case UniversalUnitType.Angle:
             return Quantity.ParseOptions.PreserveDefinedUnitArc;

@@ -135,17 +135,17 @@ namespace General.Core
 
     private static ICalculator In (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (LengthUnit.In, Bentley.Structural.Units.GlobalUnitSystem.Length.In, ref Data);
+      return GetCalculator (LengthUnit.Inch, Bentley.Structural.Units.GlobalUnitSystem.Length.In, ref Data);
     }
 
     private static ICalculator Cm (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (LengthUnit.cm, Bentley.Structural.Units.GlobalUnitSystem.Length.cm, ref Data);
+      return GetCalculator (LengthUnit.Centimeters, Bentley.Structural.Units.GlobalUnitSystem.Length.cm, ref Data);
     }
 
     private static ICalculator M (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (LengthUnit.m, Bentley.Structural.Units.GlobalUnitSystem.Length.m, ref Data);
+      return GetCalculator (LengthUnit.Meters, Bentley.Structural.Units.GlobalUnitSystem.Length.m, ref Data);
     }
 
     private static ICalculator Mm (IEquationNode Node, ref UnitsData Data)
@@ -155,37 +155,37 @@ namespace General.Core
 
     private static ICalculator Ft (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (LengthUnit.ft, Bentley.Structural.Units.GlobalUnitSystem.Length.ft, ref Data);
+      return GetCalculator (LengthUnit.Feet, Bentley.Structural.Units.GlobalUnitSystem.Length.ft, ref Data);
     }
 
     private static ICalculator Kg (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (ForceUnit.kg, Bentley.Structural.Units.GlobalUnitSystem.Force.kg, ref Data);
+      return GetCalculator (ForceUnit.KilogramsForce, Bentley.Structural.Units.GlobalUnitSystem.Force.kg, ref Data);
     }
 
     private static ICalculator Kip (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (ForceUnit.kip, Bentley.Structural.Units.GlobalUnitSystem.Force.kip, ref Data);
+      return GetCalculator (ForceUnit.KPF, Bentley.Structural.Units.GlobalUnitSystem.Force.kip, ref Data);
     }
 
     private static ICalculator KN (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (ForceUnit.kN, Bentley.Structural.Units.GlobalUnitSystem.Force.kN, ref Data);
+      return GetCalculator (ForceUnit.KILONEWTONS, Bentley.Structural.Units.GlobalUnitSystem.Force.kN, ref Data);
     }
 
     private static ICalculator Lb (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (ForceUnit.lb, Bentley.Structural.Units.GlobalUnitSystem.Force.lb, ref Data);
+      return GetCalculator (ForceUnit.POUNDS, Bentley.Structural.Units.GlobalUnitSystem.Force.lb, ref Data);
     }
 
     private static ICalculator N (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (ForceUnit.N, Bentley.Structural.Units.GlobalUnitSystem.Force.N, ref Data);
+      return GetCalculator (ForceUnit.Newtons, Bentley.Structural.Units.GlobalUnitSystem.Force.N, ref Data);
     }
 
     private static ICalculator Ton (IEquationNode Node, ref UnitsData Data)
     {
-      return GetCalculator (ForceUnit.ton, Bentley.Structural.Units.GlobalUnitSystem.Force.ton, ref Data);
+      return GetCalculator (ForceUnit.MetricTon, Bentley.Structural.Units.GlobalUnitSystem.Force.ton, ref Data);
     }
 
     /// <summary>
@@ -246,13 +246,13 @@ namespace General.Core
       {
         switch (LengthSymbol.Value)
         {
-          case LengthUnit.m:
+          case LengthUnit.Meters:
             return "ton_m";
-          case LengthUnit.cm:
+          case LengthUnit.Centimeters:
             return "ton_cm";
-          case LengthUnit.ft:
+          case LengthUnit.Feet:
             return "kip_ft";
-          case LengthUnit.In:
+          case LengthUnit.Inch:
             return "kip_in";
           case LengthUnit.mm:
             return "kN_mm";
@@ -264,17 +264,17 @@ namespace General.Core
       {
         switch (ForceSymbol.Value)
         {
-          case ForceUnit.N:
+          case ForceUnit.Newtons:
             return "N_m";
-          case ForceUnit.kN:
+          case ForceUnit.KILONEWTONS:
             return "kN_m";
-          case ForceUnit.lb:
+          case ForceUnit.POUNDS:
             return "lb_ft";
-          case ForceUnit.kg:
+          case ForceUnit.KilogramsForce:
             return "kg_m";
-          case ForceUnit.kip:
+          case ForceUnit.KPF:
             return "kip_ft";
-          case ForceUnit.ton:
+          case ForceUnit.MetricTon:
             return "ton_m";
           default:
             return string.Empty;
@@ -286,96 +286,96 @@ namespace General.Core
         // case. Examples: lb with cm gives 'lb_in', and N with ft gives 'N_m'.
         switch (ForceSymbol.Value)
         {
-          case ForceUnit.N:
+          case ForceUnit.Newtons:
             switch (LengthSymbol.Value)
             {
-              case LengthUnit.m:
+              case LengthUnit.Meters:
                 return "N_m";
-              case LengthUnit.cm:
+              case LengthUnit.Centimeters:
                 return "N_mm";
-              case LengthUnit.In:
+              case LengthUnit.Inch:
                 return "N_mm";
-              case LengthUnit.ft:
+              case LengthUnit.Feet:
                 return "N_m";
               case LengthUnit.mm:
                 return "N_mm";
               default:
                 return string.Empty;
             }
-          case ForceUnit.kN:
+          case ForceUnit.KILONEWTONS:
             switch (LengthSymbol.Value)
             {
-              case LengthUnit.m:
+              case LengthUnit.Meters:
                 return "kN_m";
-              case LengthUnit.cm:
+              case LengthUnit.Centimeters:
                 return "kN_mm";
-              case LengthUnit.In:
+              case LengthUnit.Inch:
                 return "kN_mm";
-              case LengthUnit.ft:
+              case LengthUnit.Feet:
                 return "kN_m";
               case LengthUnit.mm:
                 return "kN_mm";
               default:
                 return string.Empty;
             }
-          case ForceUnit.lb:
+          case ForceUnit.POUNDS:
             switch (LengthSymbol.Value)
             {
-              case LengthUnit.m:
+              case LengthUnit.Meters:
                 return "lb_ft";
-              case LengthUnit.cm:
+              case LengthUnit.Centimeters:
                 return "lb_in";
-              case LengthUnit.In:
+              case LengthUnit.Inch:
                 return "lb_in";
-              case LengthUnit.ft:
+              case LengthUnit.Feet:
                 return "lb_ft";
               case LengthUnit.mm:
                 return "lb_in";
               default:
                 return string.Empty;
             }
-          case ForceUnit.kg:
+          case ForceUnit.KilogramsForce:
             switch (LengthSymbol.Value)
             {
-              case LengthUnit.m:
+              case LengthUnit.Meters:
                 return "kg_m";
-              case LengthUnit.cm:
+              case LengthUnit.Centimeters:
                 return "kg_cm";
-              case LengthUnit.In:
+              case LengthUnit.Inch:
                 return "kg_cm";
-              case LengthUnit.ft:
+              case LengthUnit.Feet:
                 return "kg_m";
               case LengthUnit.mm:
                 return "kg_cm";
               default:
                 return string.Empty;
             }
-          case ForceUnit.kip:
+          case ForceUnit.KPF:
             switch (LengthSymbol.Value)
             {
-              case LengthUnit.m:
+              case LengthUnit.Meters:
                 return "kip_ft";
-              case LengthUnit.cm:
+              case LengthUnit.Centimeters:
                 return "kip_in";
-              case LengthUnit.In:
+              case LengthUnit.Inch:
                 return "kip_in";
-              case LengthUnit.ft:
+              case LengthUnit.Feet:
                 return "kip_ft";
               case LengthUnit.mm:
                 return "kip_in";
               default:
                 return string.Empty;
             }
-          case ForceUnit.ton:
+          case ForceUnit.MetricTon:
             switch (LengthSymbol.Value)
             {
-              case LengthUnit.m:
+              case LengthUnit.Meters:
                 return "ton_m";
-              case LengthUnit.cm:
+              case LengthUnit.Centimeters:
                 return "ton_cm";
-              case LengthUnit.In:
+              case LengthUnit.Inch:
                 return "ton_cm";
-              case LengthUnit.ft:
+              case LengthUnit.Feet:
                 return "ton_m";
               case LengthUnit.mm:
                 return "ton_cm";

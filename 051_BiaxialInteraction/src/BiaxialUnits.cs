@@ -10,13 +10,13 @@ namespace BiaxialInteraction
         {
             SetUnits(new UnitSystemSpec
             {
-                Angle = AngleUnit.Degree,
-                Force = ForceUnit.Kip,
+                Angle = AngleUnit.Degrees,
+                Force = ForceUnit.KPF,
                 Length = LengthUnit.Inch,
-                Mass = MassUnit.Lb,
+                Mass = MassUnit.LB,
                 TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit,
                 TemperatureChange = TemperatureChangeUnit.Fahrenheit,
-                Time = TimeUnit.Second
+                Time = TimeUnit.Seconds
             });
         }
 

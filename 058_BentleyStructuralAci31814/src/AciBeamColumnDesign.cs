@@ -18,7 +18,7 @@ namespace Bentley.Structural.Aci318_14
         /// Radian for the service.  1 * conversion factor to the user defined unit.
         /// </summary>
         public static double Radian
-            => UnitConverter.ConversionFactor(AngleUnit.RADIAN,
+            => UnitConverter.ConversionFactor(AngleUnit.Radians,
                 ConcreteDesignCore.CurrentUnits.CurrentUnitSystem.Angle);
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Bentley.Structural.Aci318_14
         /// Inch for the service.  1 * conversion factor to the user defined unit.
         /// </summary>
         public static double Inch
-            => UnitConverter.ConversionFactor(LengthUnit.INCH,
+            => UnitConverter.ConversionFactor(LengthUnit.Inch,
                 ConcreteDesignCore.CurrentUnits.CurrentUnitSystem.Length);
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Bentley.Structural.Aci318_14
         /// Pound for the service.  1 * conversion factor to the user defined unit.
         /// </summary>
         public static double Pound
-            => UnitConverter.ConversionFactor(ForceUnit.POUND,
+            => UnitConverter.ConversionFactor(ForceUnit.POUNDS,
                 ConcreteDesignCore.CurrentUnits.CurrentUnitSystem.Force);
 
         /// <summary>
@@ -59,21 +59,21 @@ namespace Bentley.Structural.Aci318_14
         /// Degree for the service.  1 * conversion factor to the user defined unit.
         /// </summary>
         public static double Degree
-            => UnitConverter.ConversionFactor(AngleUnit.DEGREE,
+            => UnitConverter.ConversionFactor(AngleUnit.Degrees,
                 ConcreteDesignCore.CurrentUnits.CurrentUnitSystem.Angle);
 
         /// <summary>
         /// Pound Mass for the service.  1 * conversion factor to the user defined unit.
         /// </summary>
         public static double PoundMass
-            => UnitConverter.ConversionFactor(MassUnit.POUNDMASS,
+            => UnitConverter.ConversionFactor(MassUnit.LB,
                 ConcreteDesignCore.CurrentUnits.CurrentUnitSystem.Mass);
 
         /// <summary>
         /// Foot for the service.  1 * conversion factor to the user defined unit.
         /// </summary>
         public static double Foot
-            => UnitConverter.ConversionFactor(LengthUnit.FOOT,
+            => UnitConverter.ConversionFactor(LengthUnit.Feet,
                 ConcreteDesignCore.CurrentUnits.CurrentUnitSystem.Length);
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace Bentley.Structural.ConcreteDesignCore
         {
             get
             {
-                return UnitConverter.ConversionFactor( UnitsApi1.AngleUnit.UNIT_RADIAN,
+                return UnitConverter.ConversionFactor( UnitsApi1.AngleUnit.Radians,
                     CurrentUnits.CurrentUnitSystem.Angle );
             }
         }
@@ -30,7 +30,7 @@ namespace Bentley.Structural.ConcreteDesignCore
         {
             get
             {
-                return UnitConverter.ConversionFactor( UnitsApi1.AngleUnit.UNIT_DEGREE,
+                return UnitConverter.ConversionFactor( UnitsApi1.AngleUnit.Degrees,
                     CurrentUnits.CurrentUnitSystem.Angle );
             }
         }
@@ -47,7 +47,7 @@ namespace Bentley.Structural.ConcreteDesignCore
         {
             get
             {
-                return UnitConverter.ConversionFactor( UnitsApi1.LengthUnit.UNIT_MILLIMETER,
+                return UnitConverter.ConversionFactor( UnitsApi1.LengthUnit.mm,
                     CurrentUnits.CurrentUnitSystem.Length );
             }
         }
@@ -64,7 +64,7 @@ namespace Bentley.Structural.ConcreteDesignCore
         {
             get
             {
-                return UnitConverter.ConversionFactor( UnitsApi1.ForceUnit.UNIT_NEWTON,
+                return UnitConverter.ConversionFactor( UnitsApi1.ForceUnit.Newtons,
                     CurrentUnits.CurrentUnitSystem.Force );
             }
         }

@@ -164,7 +164,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             // intersection.
             double maxLength = shape.BoundingBox().DiagonalLength();
 
-            double tolerance = 0.1 * UnitConverter.ConversionFactor(LengthUnit.Millimeter, CurrentUnits.CurrentUnitSystem.Length); // tolerance to compare if the distance is effectively zero (0.1 mm in the current unit)
+            double tolerance = 0.1 * UnitConverter.ConversionFactor(LengthUnit.mm, CurrentUnits.CurrentUnitSystem.Length); // tolerance to compare if the distance is effectively zero (0.1 mm in the current unit)
 
             // First, check if the offset values are all the same.
             // If the new distances for offsetting are the same, we can just use the normal offsetting algorithm.
@@ -254,7 +254,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             // signs of the classification axes.
             bool isCounterClockwise = topShape.Surface(0).Perimeter.IsCcw();
             // The same 0.1 mm expressed in current units, passed to ToPolyline for each perimeter.
-            double convertedFactorLength = 0.1 * UnitConverter.ConversionFactor(LengthUnit.Millimeter, CurrentUnits.CurrentUnitSystem.Length);
+            double convertedFactorLength = 0.1 * UnitConverter.ConversionFactor(LengthUnit.mm, CurrentUnits.CurrentUnitSystem.Length);
             for (int i = 0; i < topShapeCount; i++)
             {
                 IPolyline2D currentTopShapePolyline = topShape.Surface(i).Perimeter.ToPolyline(convertedFactorLength);

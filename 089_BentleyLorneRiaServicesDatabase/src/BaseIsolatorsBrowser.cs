@@ -53,47 +53,47 @@ namespace Bentley.LorneRia.Services.Database
             {
                 // Every default is zero. Quantities carry the listed force, time and length units.
                 case BASE_ISOLATOR_TYPE_LRB:
-                    properties.Add("Ke1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Ce1", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.SEC, LengthUnit.INCH));
-                    properties.Add("Ke2", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Ce2", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.SEC, LengthUnit.INCH));
-                    properties.Add("Ke3", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Ce3", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.SEC, LengthUnit.INCH));
+                    properties.Add("Ke1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Ce1", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.Seconds, LengthUnit.Inch));
+                    properties.Add("Ke2", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Ce2", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.Seconds, LengthUnit.Inch));
+                    properties.Add("Ke3", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Ce3", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.Seconds, LengthUnit.Inch));
                     properties.Add("A", 0.0);
                     properties.Add("Y", 0.0);
                     properties.Add("B", 0.0);
-                    properties.Add("Kc1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Kt1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("K2", Quantity.FromL(0.0, LengthUnit.INCH));
-                    properties.Add("Fy2", Quantity.FromL(0.0, LengthUnit.INCH));
+                    properties.Add("Kc1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Kt1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("K2", Quantity.FromL(0.0, LengthUnit.Inch));
+                    properties.Add("Fy2", Quantity.FromL(0.0, LengthUnit.Inch));
                     properties.Add("A2", 0.0);
-                    properties.Add("K3", Quantity.FromL(0.0, LengthUnit.INCH));
-                    properties.Add("Fy3", Quantity.FromL(0.0, LengthUnit.INCH));
+                    properties.Add("K3", Quantity.FromL(0.0, LengthUnit.Inch));
+                    properties.Add("Fy3", Quantity.FromL(0.0, LengthUnit.Inch));
                     properties.Add("A3", 0.0);
                     break;
 
                 // Key names are case-sensitive and differ from LRB, for example kc1 against Kc1
                 // and GAMMA against Y. CreateBaseIsolator filters on these exact spellings.
                 case BASE_ISOLATOR_TYPE_FPS:
-                    properties.Add("Ke1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Ce1", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.SEC, LengthUnit.INCH));
-                    properties.Add("Ke2", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Ce2", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.SEC, LengthUnit.INCH));
-                    properties.Add("Ke3", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("Ce3", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.SEC, LengthUnit.INCH));
+                    properties.Add("Ke1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Ce1", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.Seconds, LengthUnit.Inch));
+                    properties.Add("Ke2", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Ce2", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.Seconds, LengthUnit.Inch));
+                    properties.Add("Ke3", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("Ce3", Quantity.FromF_T_PER_L(0.0, ForceUnit.KPF, TimeUnit.Seconds, LengthUnit.Inch));
                     properties.Add("A", 0.0);
                     properties.Add("GAMMA", 0.0);
                     properties.Add("BETA", 0.0);
-                    properties.Add("kc1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
-                    properties.Add("kt1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.INCH));
+                    properties.Add("kc1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                    properties.Add("kt1", Quantity.FromF_PER_L(0.0, ForceUnit.KPF, LengthUnit.Inch));
                     properties.Add("W", Quantity.FromF(0.0, ForceUnit.KPF));
-                    properties.Add("R2", Quantity.FromL(0.0, LengthUnit.INCH));
-                    properties.Add("Dy2", Quantity.FromL(0.0, LengthUnit.INCH));
+                    properties.Add("R2", Quantity.FromL(0.0, LengthUnit.Inch));
+                    properties.Add("Dy2", Quantity.FromL(0.0, LengthUnit.Inch));
                     properties.Add("u2max", 0.0);
                     properties.Add("u2min", 0.0);
                     properties.Add("a2", 0.0);
-                    properties.Add("R3", Quantity.FromL(0.0, LengthUnit.INCH));
-                    properties.Add("Dy3", Quantity.FromL(0.0, LengthUnit.INCH));
+                    properties.Add("R3", Quantity.FromL(0.0, LengthUnit.Inch));
+                    properties.Add("Dy3", Quantity.FromL(0.0, LengthUnit.Inch));
                     properties.Add("u3max", 0.0);
                     properties.Add("u3min", 0.0);
                     properties.Add("a3", 0.0);

@@ -112,11 +112,11 @@ namespace Bentley.LorneRia.Services.Database
             {
                 // Rho is a mass density, so it is compared with 100 kg/m³.
                 case "Rho":
-                    return (Quantity)initValue > Quantity.FromM_PER_L3(100.0, MassUnit.KG, LengthUnit.METER);
+                    return (Quantity)initValue > Quantity.FromM_PER_L3(100.0, MassUnit.Kilograms, LengthUnit.Meters);
 
                 // Gamma is a weight density, so it is compared with 100 kN/m³.
                 case "Gamma":
-                    return (Quantity)initValue > Quantity.FromF_PER_L3(100.0, ForceUnit.KN, LengthUnit.METER);
+                    return (Quantity)initValue > Quantity.FromF_PER_L3(100.0, ForceUnit.KILONEWTONS, LengthUnit.Meters);
 
                 default:
                     if (initValue is Quantity)
@@ -152,9 +152,9 @@ namespace Bentley.LorneRia.Services.Database
             // units the number of Gamma equals the number of Rho.
             var systemUnits = new UnitSystemSpec
             {
-                Force = ForceUnit.LBF,
+                Force = ForceUnit.POUNDS,
                 Mass = MassUnit.LB,
-                Length = LengthUnit.FOOT
+                Length = LengthUnit.Feet
             };
             switch (key)
             {
@@ -177,7 +177,7 @@ namespace Bentley.LorneRia.Services.Database
                         qGamma = qGamma.ConvertTo(systemUnits);
                         // 150 lbf/ft³ becomes 150 lb/ft³. The numeric value carries over, which is
                         // where the division by g happens.
-                        return Quantity.FromM_PER_L3(qGamma.Value, MassUnit.LB, LengthUnit.FOOT);
+                        return Quantity.FromM_PER_L3(qGamma.Value, MassUnit.LB, LengthUnit.Feet);
                     }
 
                 case "Gamma":
@@ -186,7 +186,7 @@ namespace Bentley.LorneRia.Services.Database
                         var qRho = (Quantity)GetValue(properties, template, "Rho");
                         qRho = qRho.ConvertTo(systemUnits);
                         // 490 lb/ft³ becomes 490 lbf/ft³.
-                        return Quantity.FromF_PER_L3(qRho.Value, ForceUnit.LBF, LengthUnit.FOOT);
+                        return Quantity.FromF_PER_L3(qRho.Value, ForceUnit.POUNDS, LengthUnit.Feet);
                     }
 
                 default:

@@ -25,11 +25,11 @@ namespace Bentley.LorneRia.Services.Database
 		{
 			var properties = new PropertyList();
 
-			properties.Add<Quantity>("E", Quantity.FromF_PER_L2(0.0, ForceUnit.Kips, LengthUnit.Inches));
-			properties.Add<Quantity>("G", Quantity.FromF_PER_L2(0.0, ForceUnit.Kips, LengthUnit.Inches));
+			properties.Add<Quantity>("E", Quantity.FromF_PER_L2(0.0, ForceUnit.KPF, LengthUnit.Inch));
+			properties.Add<Quantity>("G", Quantity.FromF_PER_L2(0.0, ForceUnit.KPF, LengthUnit.Inch));
 			properties.Add<double>("Mu", 0.0);
-			properties.Add<Quantity>("Gamma", Quantity.FromF_PER_L3(0.0, ForceUnit.Kips, LengthUnit.Inches));
-			properties.Add<Quantity>("Alpha", Quantity.FromONE_PER_Temp(0.0,TemperatureChangeUnit.DegreesFahrenheit));
+			properties.Add<Quantity>("Gamma", Quantity.FromF_PER_L3(0.0, ForceUnit.KPF, LengthUnit.Inch));
+			properties.Add<Quantity>("Alpha", Quantity.FromONE_PER_Temp(0.0,TemperatureChangeUnit.Fahrenheit));
 			properties.Add<double>("CDAMP", 0.0);
 
 			var propertySet = PropertySet.New(properties, MaterialType.Generic);

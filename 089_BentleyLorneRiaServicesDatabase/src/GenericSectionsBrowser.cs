@@ -24,12 +24,12 @@ namespace Bentley.LorneRia.Services.Database
 		{
 			var properties = new PropertyList();
 
-			properties.Add<Quantity>("Ax", Quantity.FromL2(0, LengthUnit.Inches));
-			properties.Add<Quantity>("Ay", Quantity.FromL2(0, LengthUnit.Inches));
-			properties.Add<Quantity>("Az", Quantity.FromL2(0, LengthUnit.Inches));
-			properties.Add<Quantity>("Ixx", Quantity.FromL4(0, LengthUnit.Inches));
-			properties.Add<Quantity>("Iyy", Quantity.FromL4(0, LengthUnit.Inches));
-			properties.Add<Quantity>("Izz", Quantity.FromL4(0, LengthUnit.Inches));
+			properties.Add<Quantity>("Ax", Quantity.FromL2(0, LengthUnit.Inch));
+			properties.Add<Quantity>("Ay", Quantity.FromL2(0, LengthUnit.Inch));
+			properties.Add<Quantity>("Az", Quantity.FromL2(0, LengthUnit.Inch));
+			properties.Add<Quantity>("Ixx", Quantity.FromL4(0, LengthUnit.Inch));
+			properties.Add<Quantity>("Iyy", Quantity.FromL4(0, LengthUnit.Inch));
+			properties.Add<Quantity>("Izz", Quantity.FromL4(0, LengthUnit.Inch));
 
 			var propertySet = PropertySet.New(properties, SectionType.Generic);
 			return propertySet;

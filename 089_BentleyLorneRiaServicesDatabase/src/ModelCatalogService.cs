@@ -1060,9 +1060,9 @@ namespace Bentley.LorneRia.Services.Database
             {
                 propertyList.Add("Thickness", Quantity.FromL(0.0, Structural.UnitsApi1.LengthUnit.Inch));
                 propertyList.Add("SupportedShapes", string.Empty);
-                propertyList.Add("Fy", Quantity.FromF_PER_L2(0.0, Structural.UnitsApi1.ForceUnit.Kip,
+                propertyList.Add("Fy", Quantity.FromF_PER_L2(0.0, Structural.UnitsApi1.ForceUnit.KPF,
                                                              Structural.UnitsApi1.LengthUnit.Inch));
-                propertyList.Add("Fu", Quantity.FromF_PER_L2(0.0, Structural.UnitsApi1.ForceUnit.Kip,
+                propertyList.Add("Fu", Quantity.FromF_PER_L2(0.0, Structural.UnitsApi1.ForceUnit.KPF,
                                                              Structural.UnitsApi1.LengthUnit.Inch));
 
             }

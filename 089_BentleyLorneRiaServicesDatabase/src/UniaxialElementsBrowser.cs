@@ -100,86 +100,86 @@ namespace Bentley.LorneRia.Services.Database {
                 case UNIAXIAL_ELEMENT_TYPE_BILINEAR_HARDENING:
                     // Every default is zero. Stiffnesses are pounds per foot, damping is
                     // pound-seconds per foot, and forces are pounds.
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("KO", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("KO", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     properties.Add("Fyt", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
-                    properties.Add("Kpt", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Kpt", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     // IHRT and IHRC are plain doubles rather than quantities, so they carry no
                     // unit.
                     properties.Add("IHRT", 0.0);
                     properties.Add("Fyc", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
-                    properties.Add("Kpc", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Kpc", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     properties.Add("IHRC", 0.0);
                     break;
 
                 case UNIAXIAL_ELEMENT_TYPE_TRILINEAR_HARDENING:
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("KO", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("KO", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     properties.Add("Fyt", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
                     properties.Add("FuOT", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
                     // Displacement defaults use inches even though stiffnesses use feet, so one
                     // type mixes both length units.
-                    properties.Add("DuOT", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("KfT", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("DuOT", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("KfT", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     properties.Add("FuhT", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
                     properties.Add("Fyc", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
                     properties.Add("FuOC", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
-                    properties.Add("DuOC", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("KfC", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("DuOC", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("KfC", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     properties.Add("FuhC", Bentley.Structural.Units.Quantity.FromF(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS));
-                    properties.Add("Dm", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("Du", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
+                    properties.Add("Dm", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("Du", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
                     break;
 
                 case UNIAXIAL_ELEMENT_TYPE_TRILINEAR_MONOTONIC:
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     // Stiffness and displacement alternate per segment: Kt1/Dt1, Kt2/Dt2, then Kt3
                     // with no end displacement. Compression repeats this with Kc and Dc.
-                    properties.Add("Kt1", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Dt1", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("Kt2", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Dt2", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("Kt3", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Kc1", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Dc1", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("Kc2", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Dc2", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("Kc3", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Kt1", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Dt1", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("Kt2", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Dt2", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("Kt3", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Kc1", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Dc1", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("Kc2", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Dc2", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("Kc3", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     break;
 
                 // Gap and Hook build identical property lists; a change to one likely belongs in
                 // both.
                 case UNIAXIAL_ELEMENT_TYPE_GAP:
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("D", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("K", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("D", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("K", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     break;
 
                 case UNIAXIAL_ELEMENT_TYPE_HOOK:
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("D", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.INCHES));
-                    properties.Add("K", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("D", Bentley.Structural.Units.Quantity.FromL(0, Bentley.Structural.UnitsApi1.LengthUnit.Inch));
+                    properties.Add("K", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     break;
 
                 case UNIAXIAL_ELEMENT_TYPE_VISCOUS:
                     // Every type starts with Ke and Ce, built the same way in each case.
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("C", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("C", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     // n is a plain double with no unit, unlike the quantities around it.
                     properties.Add("n", 0.0);
                     break;
 
                 case UNIAXIAL_ELEMENT_TYPE_VISCOUS_ELASTIC:
-                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("K", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
-                    properties.Add("C", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.SECONDS, Bentley.Structural.UnitsApi1.LengthUnit.FEET));
+                    properties.Add("Ke", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("Ce", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("K", Bentley.Structural.Units.Quantity.FromF_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
+                    properties.Add("C", Bentley.Structural.Units.Quantity.FromF_T_PER_L(0, Bentley.Structural.UnitsApi1.ForceUnit.POUNDS, Bentley.Structural.UnitsApi1.TimeUnit.Seconds, Bentley.Structural.UnitsApi1.LengthUnit.Feet));
                     properties.Add("n", 0.0);
                     break;
 

@@ -107,7 +107,7 @@ namespace Bentley.LorneRia.ModelingTools
             // Y. The sign comes from the local X component of UnitY × source. For example, a
             // source along the local Z gives UnitY × UnitZ = UnitX, so X > 0 and the result is
             // +90. A source along −Z gives −90.
-            return Quantity.FromA(sign * x.AngleTo(sourceOrientation).Degrees, AngleUnit.Degree);
+            return Quantity.FromA(sign * x.AngleTo(sourceOrientation).Degrees, AngleUnit.Degrees);
         }
 
         private IEnumerable<Node> GetLinkedNodes()

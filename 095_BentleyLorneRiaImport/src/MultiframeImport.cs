@@ -2141,11 +2141,11 @@ namespace Bentley.LorneRia.Import
                             case "E":
                                 // E, G and the strengths are taken as kips per square inch, unit
                                 // weight as kips per cubic inch, and expansion as per kelvin.
-                                propertyValue = Quantity.FromF_PER_L2(E, ForceUnit.Kips, LengthUnit.Inches);
+                                propertyValue = Quantity.FromF_PER_L2(E, ForceUnit.KPF, LengthUnit.Inch);
                                 break;
 
                             case "G":
-                                propertyValue = Quantity.FromF_PER_L2(G, ForceUnit.Kips, LengthUnit.Inches);
+                                propertyValue = Quantity.FromF_PER_L2(G, ForceUnit.KPF, LengthUnit.Inch);
                                 break;
 
                             case "Mu":
@@ -2153,7 +2153,7 @@ namespace Bentley.LorneRia.Import
                                 break;
 
                             case "Gamma":
-                                propertyValue = Quantity.FromF_PER_L3(Gamma, ForceUnit.Kips, LengthUnit.Inches);
+                                propertyValue = Quantity.FromF_PER_L3(Gamma, ForceUnit.KPF, LengthUnit.Inch);
                                 break;
 
                             case "Alpha":
@@ -2164,12 +2164,12 @@ namespace Bentley.LorneRia.Import
                             // Concrete templates name their strengths Fck and Fcu, which take the
                             // Fy and Fu values.
                             case "Fck":
-                                propertyValue = Quantity.FromF_PER_L2(Fy, ForceUnit.Kips, LengthUnit.Inches);
+                                propertyValue = Quantity.FromF_PER_L2(Fy, ForceUnit.KPF, LengthUnit.Inch);
                                 break;
 
                             case "Fu":
                             case "Fcu":
-                                propertyValue = Quantity.FromF_PER_L2(Fu, ForceUnit.Kips, LengthUnit.Inches);
+                                propertyValue = Quantity.FromF_PER_L2(Fu, ForceUnit.KPF, LengthUnit.Inch);
                                 break;
 
                             default:
@@ -3264,8 +3264,8 @@ namespace Bentley.LorneRia.Import
 
             // The DistanceTo result is taken as inches.
             var arrayLength = item.Node1.DistanceTo(item.Node2);
-            item.Distance1 = Quantity.FromL(0.0, LengthUnit.Inches);
-            item.Distance2 = Quantity.FromL(arrayLength, LengthUnit.Inches);
+            item.Distance1 = Quantity.FromL(0.0, LengthUnit.Inch);
+            item.Distance2 = Quantity.FromL(arrayLength, LengthUnit.Inch);
 
             if (axisSystem == 1)
             {

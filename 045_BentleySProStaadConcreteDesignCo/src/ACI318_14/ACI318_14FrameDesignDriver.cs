@@ -58,13 +58,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             ACIUnitSystem = new UnitSystemSpec()
             {
-                Length = LengthUnit.LENGTH_INCH,
-                Force = ForceUnit.FORCE_US_KIP,
-                Angle = AngleUnit.ANGLE_US_DEGREE,
+                Length = LengthUnit.Inch,
+                Force = ForceUnit.KPF,
+                Angle = AngleUnit.Degrees,
                 Mass = MassUnit.MASS_US_SLUG,
-                Time = TimeUnit.TIME_SI_SECOND,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.TEMPERATURE_SI_C,
-                TemperatureChange = TemperatureChangeUnit.TEMPERATURE_SI_DC
+                Time = TimeUnit.Seconds,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius
             };
             ACICalculator.SetCurrentUnitSystem(ACIUnitSystem);
         }
@@ -77,13 +77,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             ACIUnitSystem = new UnitSystemSpec()
             {
-                Length = LengthUnit.LENGTH_METRE,
-                Force = ForceUnit.FORCE_KN,
-                Angle = AngleUnit.ANGLE_US_DEGREE,
-                Mass = MassUnit.MASS_KG,
-                Time = TimeUnit.TIME_SI_SECOND,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.TEMPERATURE_SI_C,
-                TemperatureChange = TemperatureChangeUnit.TEMPERATURE_SI_DC
+                Length = LengthUnit.Meters,
+                Force = ForceUnit.KILONEWTONS,
+                Angle = AngleUnit.Degrees,
+                Mass = MassUnit.Kilograms,
+                Time = TimeUnit.Seconds,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+                TemperatureChange = TemperatureChangeUnit.Celsius
             };
             ACICalculator.SetCurrentUnitSystem(ACIUnitSystem);
         }

@@ -52,8 +52,8 @@ namespace Bentley.Structural.Units
             public static LengthUnit Unit => s_current.Spec.Length;
 
             public static double mm => Of(UniversalUnit.Millimeters);
-            public static double cm => Of(UniversalUnit.Centimeters);
-            public static double m => Of(UniversalUnit.Meters);
+            public static double cm => Of(UniversalUnit.Centimeter);
+            public static double m => Of(UniversalUnit.Meter);
             public static double In => Of(UniversalUnit.InchInternational);
             public static double ft => Of(UniversalUnit.FootInternational);
             public static double mm2 => mm * mm;
@@ -67,12 +67,12 @@ namespace Bentley.Structural.Units
         {
             public static ForceUnit Unit => s_current.Spec.Force;
 
-            public static double N => Of(UniversalUnit.Newtons);
-            public static double kN => Of(UniversalUnit.Kilonewtons);
+            public static double N => Of(UniversalUnit.Newton);
+            public static double kN => Of(UniversalUnit.KiloNewton);
             public static double kg => Of(UniversalUnit.KilogramsForce);
-            public static double ton => Of(UniversalUnit.TonnesForce);
-            public static double lb => Of(UniversalUnit.Poundsf);
-            public static double kip => Of(UniversalUnit.KilopoundsForce);
+            public static double ton => Of(UniversalUnit.MetricTonForce);
+            public static double lb => Of(UniversalUnit.PoundForce);
+            public static double kip => Of(UniversalUnit.KiloPoundForce);
         }
 
         public static class Mass

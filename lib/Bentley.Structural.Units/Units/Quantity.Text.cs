@@ -155,32 +155,32 @@ namespace Bentley.Structural.Units
         // Symbols a user may write. Entries read differently with MassPresent are in s_massSymbols.
         private static readonly Dictionary<string, UnitPower[]> s_symbols = new Dictionary<string, UnitPower[]>
         {
-            { "m", U(UniversalUnit.Meters) }, { "cm", U(UniversalUnit.Centimeters) }, { "mm", U(UniversalUnit.Millimeters) },
+            { "m", U(UniversalUnit.Meter) }, { "cm", U(UniversalUnit.Centimeter) }, { "mm", U(UniversalUnit.Millimeters) },
             { "km", U(UniversalUnit.Kilometer) }, { "in", U(UniversalUnit.InchInternational) }, { "inch", U(UniversalUnit.InchInternational) },
             { "inches", U(UniversalUnit.InchInternational) }, { "\"", U(UniversalUnit.InchInternational) }, { "ft", U(UniversalUnit.FootInternational) },
             { "feet", U(UniversalUnit.FootInternational) }, { "foot", U(UniversalUnit.FootInternational) }, { "'", U(UniversalUnit.FootInternational) },
             { "yd", U(UniversalUnit.Yard) }, { "mi", U(UniversalUnit.MileInternational) },
-            { "N", U(UniversalUnit.Newtons) }, { "daN", U(UniversalUnit.DekaNewton) }, { "kN", U(UniversalUnit.Kilonewtons) },
-            { "MN", U(UniversalUnit.Meganewtons) }, { "kgf", U(UniversalUnit.KilogramsForce) }, { "tf", U(UniversalUnit.TonnesForce) },
-            { "tonf", U(UniversalUnit.TonnesForce) }, { "lbf", U(UniversalUnit.Poundsf) }, { "lbs", U(UniversalUnit.Poundsf) },
-            { "kip", U(UniversalUnit.KilopoundsForce) }, { "kips", U(UniversalUnit.KilopoundsForce) }, { "k", U(UniversalUnit.KilopoundsForce) },
-            { "lb", U(UniversalUnit.Poundsf) }, { "kg", U(UniversalUnit.KilogramsForce) }, { "t", U(UniversalUnit.TonnesForce) },
-            { "ton", U(UniversalUnit.TonnesForce) }, { "lbm", U(UniversalUnit.Pounds) }, { "slug", U(UniversalUnit.Slug) },
+            { "N", U(UniversalUnit.Newton) }, { "daN", U(UniversalUnit.DekaNewton) }, { "kN", U(UniversalUnit.KiloNewton) },
+            { "MN", U(UniversalUnit.Meganewtons) }, { "kgf", U(UniversalUnit.KilogramsForce) }, { "tf", U(UniversalUnit.MetricTonForce) },
+            { "tonf", U(UniversalUnit.MetricTonForce) }, { "lbf", U(UniversalUnit.PoundForce) }, { "lbs", U(UniversalUnit.PoundForce) },
+            { "kip", U(UniversalUnit.KiloPoundForce) }, { "kips", U(UniversalUnit.KiloPoundForce) }, { "k", U(UniversalUnit.KiloPoundForce) },
+            { "lb", U(UniversalUnit.PoundForce) }, { "kg", U(UniversalUnit.KilogramsForce) }, { "t", U(UniversalUnit.MetricTonForce) },
+            { "ton", U(UniversalUnit.MetricTonForce) }, { "lbm", U(UniversalUnit.PoundMass) }, { "slug", U(UniversalUnit.Slug) },
             { "s", U(UniversalUnit.Seconds) }, { "sec", U(UniversalUnit.Seconds) }, { "ms", U(UniversalUnit.Miliseconds) },
             { "rad", U(UniversalUnit.Radians) }, { "deg", U(UniversalUnit.Degrees) }, { "°", U(UniversalUnit.Degrees) },
-            { "°C", U(UniversalUnit.Celsius) }, { "°F", U(UniversalUnit.Fahrenheit) }, { "K", U(UniversalUnit.Kelvin) },
+            { "°C", U(UniversalUnit.DegreeCelsius) }, { "°F", U(UniversalUnit.DegreeFahrenheit) }, { "K", U(UniversalUnit.Kelvin) },
             { "Δ°C", U(UniversalUnit.DegreeCelsiusChange) }, { "Δ°F", U(UniversalUnit.DegreeFahrenheitChange) },
-            { "Pa", U(UniversalUnit.Newtons, UniversalUnit.Meters, -2) }, { "kPa", U(UniversalUnit.Kilonewtons, UniversalUnit.Meters, -2) },
-            { "MPa", U(UniversalUnit.Newtons, UniversalUnit.Millimeters, -2) }, { "GPa", U(UniversalUnit.Kilonewtons, UniversalUnit.Millimeters, -2) },
-            { "psi", U(UniversalUnit.Poundsf, UniversalUnit.InchInternational, -2) }, { "ksi", U(UniversalUnit.KilopoundsForce, UniversalUnit.InchInternational, -2) },
-            { "psf", U(UniversalUnit.Poundsf, UniversalUnit.FootInternational, -2) }, { "ksf", U(UniversalUnit.KilopoundsForce, UniversalUnit.FootInternational, -2) },
-            { "pcf", U(UniversalUnit.Poundsf, UniversalUnit.FootInternational, -3) },
+            { "Pa", U(UniversalUnit.Newton, UniversalUnit.Meter, -2) }, { "kPa", U(UniversalUnit.KiloNewton, UniversalUnit.Meter, -2) },
+            { "MPa", U(UniversalUnit.Newton, UniversalUnit.Millimeters, -2) }, { "GPa", U(UniversalUnit.KiloNewton, UniversalUnit.Millimeters, -2) },
+            { "psi", U(UniversalUnit.PoundForce, UniversalUnit.InchInternational, -2) }, { "ksi", U(UniversalUnit.KiloPoundForce, UniversalUnit.InchInternational, -2) },
+            { "psf", U(UniversalUnit.PoundForce, UniversalUnit.FootInternational, -2) }, { "ksf", U(UniversalUnit.KiloPoundForce, UniversalUnit.FootInternational, -2) },
+            { "pcf", U(UniversalUnit.PoundForce, UniversalUnit.FootInternational, -3) },
         };
 
         private static readonly Dictionary<string, UnitPower[]> s_massSymbols = new Dictionary<string, UnitPower[]>
         {
-            { "lb", U(UniversalUnit.Pounds) }, { "lbs", U(UniversalUnit.Pounds) }, { "kg", U(UniversalUnit.Kilograms) },
-            { "t", U(UniversalUnit.Tonnes) }, { "ton", U(UniversalUnit.Tonnes) },
+            { "lb", U(UniversalUnit.PoundMass) }, { "lbs", U(UniversalUnit.PoundMass) }, { "kg", U(UniversalUnit.Kilograms) },
+            { "t", U(UniversalUnit.MetricTonMass) }, { "ton", U(UniversalUnit.MetricTonMass) },
         };
 
         private static UnitPower[] U(UniversalUnit unit) => new[] { new UnitPower(unit, 1) };

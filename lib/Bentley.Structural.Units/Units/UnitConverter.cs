@@ -3,8 +3,8 @@ using Bentley.Structural.UnitsApi1;
 namespace Bentley.Structural.Units
 {
     /// <summary>
-    /// Size of one unit expressed in another unit of the same kind, e.g. ConversionFactor(Inches,
-    /// Millimeters) is 25.4.
+    /// Size of one unit expressed in another unit of the same kind, e.g. ConversionFactor(Inch, mm)
+    /// is 25.4.
     /// </summary>
     public static class UnitConverter
     {

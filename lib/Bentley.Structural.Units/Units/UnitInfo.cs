@@ -39,8 +39,8 @@ namespace Bentley.Structural.Units
             Add(UniversalUnit.CentimetersPer1Meter, UniversalUnitType.NonDimensional, 0.01, "cm/m", "cpm");
             Add(UniversalUnit.MillimetersPer1Centimeter, UniversalUnitType.NonDimensional, 0.1, "mm/cm", "mpc");
 
-            Add(UniversalUnit.Meters, UniversalUnitType.Length, 1, "m", "m");
-            Add(UniversalUnit.Centimeters, UniversalUnitType.Length, 0.01, "cm", "cm");
+            Add(UniversalUnit.Meter, UniversalUnitType.Length, 1, "m", "m");
+            Add(UniversalUnit.Centimeter, UniversalUnitType.Length, 0.01, "cm", "cm");
             Add(UniversalUnit.Millimeters, UniversalUnitType.Length, 0.001, "mm", "mm");
             Add(UniversalUnit.Kilometer, UniversalUnitType.Length, 1000, "km", "km");
             Add(UniversalUnit.InchInternational, UniversalUnitType.Length, Inch, "in", "in");
@@ -52,20 +52,20 @@ namespace Bentley.Structural.Units
             Add(UniversalUnit.MileInternational, UniversalUnitType.Length, 63360 * Inch, "mi", "mi");
             Add(UniversalUnit.MileSurvey, UniversalUnitType.Length, 5280 * SurveyFoot, "mi", "mis");
 
-            Add(UniversalUnit.Newtons, UniversalUnitType.Force, 1, "N", "nw");
+            Add(UniversalUnit.Newton, UniversalUnitType.Force, 1, "N", "nw");
             Add(UniversalUnit.DekaNewton, UniversalUnitType.Force, 10, "daN", "dn");
-            Add(UniversalUnit.Kilonewtons, UniversalUnitType.Force, 1e3, "kN", "kn");
+            Add(UniversalUnit.KiloNewton, UniversalUnitType.Force, 1e3, "kN", "kn");
             Add(UniversalUnit.Meganewtons, UniversalUnitType.Force, 1e6, "MN", "mn");
             Add(UniversalUnit.KilogramsForce, UniversalUnitType.Force, Gravity, "kgf", "kf");
-            Add(UniversalUnit.TonnesForce, UniversalUnitType.Force, 1000 * Gravity, "tf", "tf");
-            Add(UniversalUnit.Poundsf, UniversalUnitType.Force, Pound * Gravity, "lbf", "lf");
-            Add(UniversalUnit.KilopoundsForce, UniversalUnitType.Force, 1000 * Pound * Gravity, "kip", "kp");
+            Add(UniversalUnit.MetricTonForce, UniversalUnitType.Force, 1000 * Gravity, "tf", "tf");
+            Add(UniversalUnit.PoundForce, UniversalUnitType.Force, Pound * Gravity, "lbf", "lf");
+            Add(UniversalUnit.KiloPoundForce, UniversalUnitType.Force, 1000 * Pound * Gravity, "kip", "kp");
             Add(UniversalUnit.KiloPoundsfPer1FootInch, UniversalUnitType.Force, 1000 * Pound * Gravity, "kip", "kpi");
 
             Add(UniversalUnit.Kilograms, UniversalUnitType.Mass, 1, "kg", "kg");
-            Add(UniversalUnit.Tonnes, UniversalUnitType.Mass, 1000, "t", "tn");
-            Add(UniversalUnit.Pounds, UniversalUnitType.Mass, Pound, "lbm", "lm");
-            Add(UniversalUnit.EnglishTonnes, UniversalUnitType.Mass, 2000 * Pound, "ton", "st");
+            Add(UniversalUnit.MetricTonMass, UniversalUnitType.Mass, 1000, "t", "tn");
+            Add(UniversalUnit.PoundMass, UniversalUnitType.Mass, Pound, "lbm", "lm");
+            Add(UniversalUnit.ShortTonMass, UniversalUnitType.Mass, 2000 * Pound, "ton", "st");
             Add(UniversalUnit.Slug, UniversalUnitType.Mass, Pound * Gravity / (12 * Inch), "slug", "sl");
 
             Add(UniversalUnit.Seconds, UniversalUnitType.Time, 1, "s", "s");
@@ -78,8 +78,8 @@ namespace Bentley.Structural.Units
             Add(UniversalUnit.Arc, UniversalUnitType.Angle, System.Math.PI / 648000, "″", "ac");
             Add(UniversalUnit.TurnsPerRevolution, UniversalUnitType.Angle, 2 * System.Math.PI, "rev", "tr");
 
-            Add(UniversalUnit.Celsius, UniversalUnitType.TemperatureAbsolute, 1, "°C", "dc", 273.15);
-            Add(UniversalUnit.Fahrenheit, UniversalUnitType.TemperatureAbsolute, 5.0 / 9.0, "°F", "df", 273.15 - 32 * 5.0 / 9.0);
+            Add(UniversalUnit.DegreeCelsius, UniversalUnitType.TemperatureAbsolute, 1, "°C", "dc", 273.15);
+            Add(UniversalUnit.DegreeFahrenheit, UniversalUnitType.TemperatureAbsolute, 5.0 / 9.0, "°F", "df", 273.15 - 32 * 5.0 / 9.0);
             Add(UniversalUnit.Kelvin, UniversalUnitType.TemperatureAbsolute, 1, "K", "kv");
             Add(UniversalUnit.Rankine, UniversalUnitType.TemperatureAbsolute, 5.0 / 9.0, "°R", "rk");
 

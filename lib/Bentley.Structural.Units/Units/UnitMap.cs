@@ -12,15 +12,15 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case LengthUnit.Millimeters: return UniversalUnit.Millimeters;
-                case LengthUnit.Centimeters: return UniversalUnit.Centimeters;
-                case LengthUnit.Meters: return UniversalUnit.Meters;
-                case LengthUnit.Kilometers: return UniversalUnit.Kilometer;
-                case LengthUnit.Inches: return UniversalUnit.InchInternational;
+                case LengthUnit.mm: return UniversalUnit.Millimeters;
+                case LengthUnit.Centimeters: return UniversalUnit.Centimeter;
+                case LengthUnit.Meters: return UniversalUnit.Meter;
+                case LengthUnit.Kilometer: return UniversalUnit.Kilometer;
+                case LengthUnit.Inch: return UniversalUnit.InchInternational;
                 case LengthUnit.Feet: return UniversalUnit.FootInternational;
                 case LengthUnit.FEET_FRACTION: return UniversalUnit.FootInternational;
-                case LengthUnit.Yards: return UniversalUnit.Yard;
-                case LengthUnit.USSurveyFeet: return UniversalUnit.USSurveyFeet;
+                case LengthUnit.Yard: return UniversalUnit.Yard;
+                case LengthUnit.USSurveyFoot: return UniversalUnit.USSurveyFeet;
                 case LengthUnit.USSurveyFeetInches: return UniversalUnit.USSurveyFeetInches;
                 default: throw new ArgumentOutOfRangeException(nameof(unit), unit, "Length unit not set");
             }
@@ -30,13 +30,13 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case ForceUnit.Newtons: return UniversalUnit.Newtons;
-                case ForceUnit.Kilonewtons: return UniversalUnit.Kilonewtons;
+                case ForceUnit.Newtons: return UniversalUnit.Newton;
+                case ForceUnit.KILONEWTONS: return UniversalUnit.KiloNewton;
                 case ForceUnit.KilogramsForce: return UniversalUnit.KilogramsForce;
-                case ForceUnit.MetricTon: return UniversalUnit.TonnesForce;
-                case ForceUnit.Pounds: return UniversalUnit.Poundsf;
-                case ForceUnit.POUNDS_MASS: return UniversalUnit.Poundsf;
-                case ForceUnit.Kips: return UniversalUnit.KilopoundsForce;
+                case ForceUnit.MetricTon: return UniversalUnit.MetricTonForce;
+                case ForceUnit.POUNDS: return UniversalUnit.PoundForce;
+                case ForceUnit.POUNDS_MASS: return UniversalUnit.PoundForce;
+                case ForceUnit.KPF: return UniversalUnit.KiloPoundForce;
                 default: throw new ArgumentOutOfRangeException(nameof(unit), unit, "Force unit not set");
             }
         }
@@ -46,8 +46,8 @@ namespace Bentley.Structural.Units
             switch (unit)
             {
                 case MassUnit.Kilograms: return UniversalUnit.Kilograms;
-                case MassUnit.Pounds: return UniversalUnit.Pounds;
-                case MassUnit.Slugs: return UniversalUnit.Slug;
+                case MassUnit.LB: return UniversalUnit.PoundMass;
+                case MassUnit.MASS_US_SLUG: return UniversalUnit.Slug;
                 default: throw new ArgumentOutOfRangeException(nameof(unit), unit, "Mass unit not set");
             }
         }
@@ -75,8 +75,8 @@ namespace Bentley.Structural.Units
         {
             switch (unit)
             {
-                case TemperatureAbsoluteUnit.Celsius: return UniversalUnit.Celsius;
-                case TemperatureAbsoluteUnit.Fahrenheit: return UniversalUnit.Fahrenheit;
+                case TemperatureAbsoluteUnit.Celsius: return UniversalUnit.DegreeCelsius;
+                case TemperatureAbsoluteUnit.Fahrenheit: return UniversalUnit.DegreeFahrenheit;
                 case TemperatureAbsoluteUnit.Kelvin: return UniversalUnit.Kelvin;
                 default: throw new ArgumentOutOfRangeException(nameof(unit), unit, "Temperature unit not set");
             }

@@ -94,8 +94,8 @@ namespace Bentley.Structural.Units
             private readonly UnitSystem m_system;
             internal ForceScale(UnitSystem system) { m_system = system; }
 
-            public double Newton => m_system.Of(UniversalUnit.Newtons);
-            public double Kip => m_system.Of(UniversalUnit.KilopoundsForce);
+            public double Newton => m_system.Of(UniversalUnit.Newton);
+            public double Kip => m_system.Of(UniversalUnit.KiloPoundForce);
         }
 
         public sealed class StressScale
@@ -103,8 +103,8 @@ namespace Bentley.Structural.Units
             private readonly UnitSystem m_system;
             internal StressScale(UnitSystem system) { m_system = system; }
 
-            public double MPa => m_system.Of(UniversalUnit.Newtons) / Math.Pow(m_system.Of(UniversalUnit.Millimeters), 2);
-            public double Ksi => m_system.Of(UniversalUnit.KilopoundsForce) / Math.Pow(m_system.Of(UniversalUnit.InchInternational), 2);
+            public double MPa => m_system.Of(UniversalUnit.Newton) / Math.Pow(m_system.Of(UniversalUnit.Millimeters), 2);
+            public double Ksi => m_system.Of(UniversalUnit.KiloPoundForce) / Math.Pow(m_system.Of(UniversalUnit.InchInternational), 2);
         }
 
         /// <summary>

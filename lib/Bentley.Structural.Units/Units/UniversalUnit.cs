@@ -1,8 +1,7 @@
 namespace Bentley.Structural.Units
 {
     /// <summary>
-    /// Every unit a Quantity can be expressed in. The names after each first name are the other
-    /// spellings the callers use for the same unit.
+    /// Every unit a Quantity can be expressed in.
     /// </summary>
     public enum UniversalUnit
     {
@@ -12,8 +11,8 @@ namespace Bentley.Structural.Units
         MillimetersPer1Centimeter,
 
         // Length
-        Meters,
-        Centimeters,
+        Meter,
+        Centimeter,
         Millimeters,
         Kilometer,
         InchInternational,
@@ -26,21 +25,21 @@ namespace Bentley.Structural.Units
         MileSurvey,
 
         // Force
-        Newtons,
+        Newton,
         DekaNewton,
-        Kilonewtons,
+        KiloNewton,
         Meganewtons,
         KilogramsForce,
-        TonnesForce,
-        Poundsf,
-        KilopoundsForce,
+        MetricTonForce,
+        PoundForce,
+        KiloPoundForce,
         KiloPoundsfPer1FootInch,
 
         // Mass
         Kilograms,
-        Tonnes,
-        Pounds,
-        EnglishTonnes,
+        MetricTonMass,
+        PoundMass,
+        ShortTonMass,
         Slug,
 
         // Time
@@ -56,30 +55,13 @@ namespace Bentley.Structural.Units
         TurnsPerRevolution,
 
         // Temperature reading
-        Celsius,
-        Fahrenheit,
+        DegreeCelsius,
+        DegreeFahrenheit,
         Kelvin,
         Rankine,
 
         // Temperature change
         DegreeCelsiusChange,
         DegreeFahrenheitChange,
-
-        Meter = Meters,
-        Centimeter = Centimeters,
-        Millimeter = Millimeters,
-        Kilometers = Kilometer,
-        Inches = InchInternational,
-        Feet = FootInternational,
-        Newton = Newtons,
-        KiloNewton = Kilonewtons,
-        MetricTonForce = TonnesForce,
-        PoundForce = Poundsf,
-        KiloPoundForce = KilopoundsForce,
-        MetricTonMass = Tonnes,
-        PoundMass = Pounds,
-        ShortTonMass = EnglishTonnes,
-        DegreeCelsius = Celsius,
-        DegreeFahrenheit = Fahrenheit,
     }
 }

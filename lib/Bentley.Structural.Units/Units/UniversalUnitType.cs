@@ -14,7 +14,5 @@ namespace Bentley.Structural.Units
         Angle,
         TemperatureAbsolute,
         TemperatureChange,
-
-        Temperature = TemperatureAbsolute,
     }
 }

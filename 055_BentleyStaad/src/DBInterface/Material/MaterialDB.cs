@@ -152,13 +152,13 @@ namespace Bentley.Staad.DBInterface.Material
             LengthUnit baseUnit = GlobalUnitSystem.Length.Unit;
             switch (baseUnit)
             {
-                case LengthUnit.Foot:
+                case LengthUnit.Feet:
                 case LengthUnit.Inch:
                 case LengthUnit.USSurveyFoot:
                     return UnitSystems.English;
-                case LengthUnit.Meter:
-                case LengthUnit.Millimeter:
-                case LengthUnit.Centimeter:
+                case LengthUnit.Meters:
+                case LengthUnit.mm:
+                case LengthUnit.Centimeters:
                 case LengthUnit.Kilometer:
                     return UnitSystems.Metric;
 
@@ -321,13 +321,13 @@ namespace Bentley.Staad.DBInterface.Material
                 var baseUnit = GlobalUnitSystem.Length.Unit;
                 switch (baseUnit)
                 {
-                    case LengthUnit.Foot:
+                    case LengthUnit.Feet:
                     case LengthUnit.Inch:
                     case LengthUnit.USSurveyFoot:
                         return Quantity.ParsePersistenceString(strValues[0]);
-                    case LengthUnit.Meter:
-                    case LengthUnit.Millimeter:
-                    case LengthUnit.Centimeter:
+                    case LengthUnit.Meters:
+                    case LengthUnit.mm:
+                    case LengthUnit.Centimeters:
                     case LengthUnit.Kilometer:
                         return Quantity.ParsePersistenceString(strValues[1]);
                 }

@@ -83,15 +83,15 @@ namespace Bentley.Staad.DBInterface.Section
             // every access.
             switch (stt.GlobalUnitSystem.Length.Unit)
             {
-                case LengthUnit.Meter:
-                case LengthUnit.Millimeter:
-                case LengthUnit.Centimeter:
+                case LengthUnit.Meters:
+                case LengthUnit.mm:
+                case LengthUnit.Centimeters:
                 case LengthUnit.Kilometer:
                     {
-                        return stt.Quantity.FromL(25.0, LengthUnit.Millimeter);
+                        return stt.Quantity.FromL(25.0, LengthUnit.mm);
                     }
                 case LengthUnit.Inch:
-                case LengthUnit.Foot:
+                case LengthUnit.Feet:
                 case LengthUnit.Yard:
                     {
                         return stt.Quantity.FromL(1.0, LengthUnit.Inch);
@@ -626,8 +626,8 @@ namespace Bentley.Staad.DBInterface.Section
                     {
                         propList.Add("CW", DefaultDepth);       // Cover Plate Width
                         propList.Add("CT", 2 * DefaultThickness);      // Cover Plate Thickness
-                        propList.Add("FC", stt.Quantity.FromF_PER_L2(0.0, ForceUnit.Kip, LengthUnit.Inch));
-                        propList.Add("CD", stt.Quantity.FromF_PER_L3(0.0, ForceUnit.Kip, LengthUnit.Inch));
+                        propList.Add("FC", stt.Quantity.FromF_PER_L2(0.0, ForceUnit.KPF, LengthUnit.Inch));
+                        propList.Add("CD", stt.Quantity.FromF_PER_L3(0.0, ForceUnit.KPF, LengthUnit.Inch));
                         break;
                     }
                 case "TC":

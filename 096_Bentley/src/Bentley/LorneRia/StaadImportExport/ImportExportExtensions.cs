@@ -113,12 +113,12 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (unit)
             {
-                case LengthUnit.CENTIMETERS: return STAADLibBentley.LengthUnit.Cm;
-                case LengthUnit.MILLIMETERS: return STAADLibBentley.LengthUnit.Mm;
-                case LengthUnit.METERS: return STAADLibBentley.LengthUnit.M;
-                case LengthUnit.FEET:
+                case LengthUnit.Centimeters: return STAADLibBentley.LengthUnit.Cm;
+                case LengthUnit.mm: return STAADLibBentley.LengthUnit.Mm;
+                case LengthUnit.Meters: return STAADLibBentley.LengthUnit.M;
+                case LengthUnit.Feet:
                 case LengthUnit.FEET_FRACTION: return STAADLibBentley.LengthUnit.foot;
-                case LengthUnit.INCHES: return STAADLibBentley.LengthUnit.In;
+                case LengthUnit.Inch: return STAADLibBentley.LengthUnit.In;
                 default: return STAADLibBentley.LengthUnit.M;
             }
         }
@@ -131,12 +131,12 @@ namespace Bentley.LorneRia.StaadImportExport
             switch (unit)
             {
                 case Structural.UnitsApi1.ForceUnit.KILONEWTONS: return STAADLibBentley.ForceUnit.KN;
-                case Structural.UnitsApi1.ForceUnit.KILOGRAM_FORCE: return STAADLibBentley.ForceUnit.kg;
-                case Structural.UnitsApi1.ForceUnit.POUNDS_FORCE: return STAADLibBentley.ForceUnit.Kip;
-                case Structural.UnitsApi1.ForceUnit.NEWTONS: return STAADLibBentley.ForceUnit.N;
+                case Structural.UnitsApi1.ForceUnit.KilogramsForce: return STAADLibBentley.ForceUnit.kg;
+                case Structural.UnitsApi1.ForceUnit.POUNDS: return STAADLibBentley.ForceUnit.Kip;
+                case Structural.UnitsApi1.ForceUnit.Newtons: return STAADLibBentley.ForceUnit.N;
                 case Structural.UnitsApi1.ForceUnit.POUNDS_MASS: return STAADLibBentley.ForceUnit.lb;
-                case Structural.UnitsApi1.ForceUnit.KPS: return STAADLibBentley.ForceUnit.Kip;
-                case Structural.UnitsApi1.ForceUnit.MT: return STAADLibBentley.ForceUnit.MTon;
+                case Structural.UnitsApi1.ForceUnit.KPF: return STAADLibBentley.ForceUnit.Kip;
+                case Structural.UnitsApi1.ForceUnit.MetricTon: return STAADLibBentley.ForceUnit.MTon;
                 default:return STAADLibBentley.ForceUnit.KN;
             }
         }
@@ -150,11 +150,11 @@ namespace Bentley.LorneRia.StaadImportExport
             switch (unit)
             {
                 case STAADLibBentley.ForceUnit.KN: return Structural.UnitsApi1.ForceUnit.KILONEWTONS;
-                case STAADLibBentley.ForceUnit.kg: return Structural.UnitsApi1.ForceUnit.KILOGRAM_FORCE;
-                case STAADLibBentley.ForceUnit.Kip: return Structural.UnitsApi1.ForceUnit.POUNDS_FORCE;
-                case STAADLibBentley.ForceUnit.N: return Structural.UnitsApi1.ForceUnit.NEWTONS;
+                case STAADLibBentley.ForceUnit.kg: return Structural.UnitsApi1.ForceUnit.KilogramsForce;
+                case STAADLibBentley.ForceUnit.Kip: return Structural.UnitsApi1.ForceUnit.POUNDS;
+                case STAADLibBentley.ForceUnit.N: return Structural.UnitsApi1.ForceUnit.Newtons;
                 case STAADLibBentley.ForceUnit.lb: return Structural.UnitsApi1.ForceUnit.POUNDS_MASS;
-                case STAADLibBentley.ForceUnit.MTon: return Structural.UnitsApi1.ForceUnit.MT;
+                case STAADLibBentley.ForceUnit.MTon: return Structural.UnitsApi1.ForceUnit.MetricTon;
                 default: return Structural.UnitsApi1.ForceUnit.KILONEWTONS;
             }
         }
@@ -167,12 +167,12 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (unit)
             {
-                case STAADLibBentley.LengthUnit.Cm: return Structural.UnitsApi1.LengthUnit.CENTIMETERS;
-                case STAADLibBentley.LengthUnit.Mm: return Structural.UnitsApi1.LengthUnit.MILLIMETERS;
-                case STAADLibBentley.LengthUnit.M: return Structural.UnitsApi1.LengthUnit.METERS;
-                case STAADLibBentley.LengthUnit.Ft: case STAADLibBentley.LengthUnit.foot: return Structural.UnitsApi1.LengthUnit.FEET;
-                case STAADLibBentley.LengthUnit.In: return Structural.UnitsApi1.LengthUnit.INCHES;
-                default: return Structural.UnitsApi1.LengthUnit.METERS;
+                case STAADLibBentley.LengthUnit.Cm: return Structural.UnitsApi1.LengthUnit.Centimeters;
+                case STAADLibBentley.LengthUnit.Mm: return Structural.UnitsApi1.LengthUnit.mm;
+                case STAADLibBentley.LengthUnit.M: return Structural.UnitsApi1.LengthUnit.Meters;
+                case STAADLibBentley.LengthUnit.Ft: case STAADLibBentley.LengthUnit.foot: return Structural.UnitsApi1.LengthUnit.Feet;
+                case STAADLibBentley.LengthUnit.In: return Structural.UnitsApi1.LengthUnit.Inch;
+                default: return Structural.UnitsApi1.LengthUnit.Meters;
             }
         }
 
@@ -209,13 +209,13 @@ namespace Bentley.LorneRia.StaadImportExport
         /// </summary>
         public static UnitSystemSpec DefaultEnglish = new UnitSystemSpec()
         {
-            Angle = AngleUnit.DEGREES,
-            Force = Structural.UnitsApi1.ForceUnit.POUNDS_FORCE,
-            Length = Structural.UnitsApi1.LengthUnit.INCHES,
-            Mass = MassUnit.POUNDS,
-            TemperatureAbsolute = TemperatureAbsoluteUnit.FAHRENHEIT,
-            TemperatureChange = TemperatureChangeUnit.FAHRENHEIT,
-            Time = TimeUnit.SECONDS,
+            Angle = AngleUnit.Degrees,
+            Force = Structural.UnitsApi1.ForceUnit.POUNDS,
+            Length = Structural.UnitsApi1.LengthUnit.Inch,
+            Mass = MassUnit.LB,
+            TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit,
+            TemperatureChange = TemperatureChangeUnit.Fahrenheit,
+            Time = TimeUnit.Seconds,
         };
 
         /// <summary>
@@ -224,13 +224,13 @@ namespace Bentley.LorneRia.StaadImportExport
         /// </summary>
         public static UnitSystemSpec DefaultSI = new UnitSystemSpec()
         {
-            Angle = AngleUnit.DEGREES,
+            Angle = AngleUnit.Degrees,
             Force = Structural.UnitsApi1.ForceUnit.KILONEWTONS,
-            Length = Structural.UnitsApi1.LengthUnit.METERS,
-            Mass = MassUnit.KILOGRAMS,
-            TemperatureAbsolute = TemperatureAbsoluteUnit.CELSIUS,
-            TemperatureChange = TemperatureChangeUnit.CELSIUS,
-            Time = TimeUnit.SECONDS,
+            Length = Structural.UnitsApi1.LengthUnit.Meters,
+            Mass = MassUnit.Kilograms,
+            TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
+            TemperatureChange = TemperatureChangeUnit.Celsius,
+            Time = TimeUnit.Seconds,
         };
 
         /// <summary>

@@ -524,18 +524,18 @@ namespace Bentley.LorneRia.StaadImportExport
                 case UnitSystems.SI:
                     rUnits = new UnitSystemSpec
                     {
-                        Length = LengthUnit.M,
-                        Time = TimeUnit.S,
-                        Force = ForceUnit.KN
+                        Length = LengthUnit.Meters,
+                        Time = TimeUnit.Seconds,
+                        Force = ForceUnit.KILONEWTONS
                     };
                     break;
                 case UnitSystems.US:
                 case UnitSystems.Imperial:
                     rUnits = new UnitSystemSpec
                     {
-                        Length = LengthUnit.Ft,
-                        Time = TimeUnit.S,
-                        Force = ForceUnit.Kip
+                        Length = LengthUnit.Feet,
+                        Time = TimeUnit.Seconds,
+                        Force = ForceUnit.KPF
                     };
                     break;
                 default:

@@ -36,7 +36,7 @@ namespace Bentley.LorneRia.StaadImportExport
             // time-history loads. The comparer removes duplicate start times.
             var values = new HashSet<Quantity>(new QuantityComparer())
             {
-                Quantity.FromT(0.0, TimeUnit.SecsBig)
+                Quantity.FromT(0.0, TimeUnit.Seconds)
             };
 
             foreach(ITimeHistoryLoadCase tlc in m_stdpModel.LoadCases.TimeHistoryLoadCases)
