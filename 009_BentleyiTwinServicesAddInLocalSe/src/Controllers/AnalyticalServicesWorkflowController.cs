@@ -35,7 +35,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Controllers
       m_analyticalServicesWorkflowService.UseChangeManagementUi = data.UseChangeManagementUi;
       m_analyticalServicesWorkflowService.CommitMessage = data.CommitMessage ?? string.Empty;
       m_analyticalServicesWorkflowService.IsCommitMajor = data.IsCommitMajor;
-      Licensing.LicensingFeatures feature = data.UseChangeManagementUi ? Licensing.LicensingFeatures.OpenSaveSyncPushUI : Licensing.LicensingFeatures.OpenSaveSyncPush;
+      Licensing.LicensingFeatures feature = data.UseChangeManagementUi ? Licensing.LicensingFeatures.LocalSyncPushWithUI : Licensing.LicensingFeatures.LocalSyncPush;
       Licensing.MarkFeature(feature);
       bool success = m_analyticalServicesWorkflowService.RequestPush();
       if (m_analyticalServicesWorkflowService.IsLastOperationCancelled)
@@ -50,7 +50,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Controllers
     public IActionResult Pull([FromBody] AnalyticalServicesOperationData data)
     {
       m_analyticalServicesWorkflowService.UseChangeManagementUi = data.UseChangeManagementUi;
-      Licensing.LicensingFeatures feature = data.UseChangeManagementUi ? Licensing.LicensingFeatures.OpenSaveSyncPullUI : Licensing.LicensingFeatures.OpenSaveSyncPull;
+      Licensing.LicensingFeatures feature = data.UseChangeManagementUi ? Licensing.LicensingFeatures.LocalSyncPullWithUI : Licensing.LicensingFeatures.LocalSyncPull;
       Licensing.MarkFeature(feature);
       bool success = m_analyticalServicesWorkflowService.RequestPull();
       if (m_analyticalServicesWorkflowService.IsLastOperationCancelled)

@@ -186,7 +186,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Controllers
     [HttpGet("[action]/{timestamp}")]
     public IActionResult FileExists(string path = null)
     {
-      return Ok(File.Exists(path));
+      return Ok(System.IO.File.Exists(path));
     }
 
     [HttpPost("[action]/{encodedUrl}")]

@@ -253,8 +253,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Controllers
             m_analyticalServicesWorkflowService.UseChangeManagementUi = data.UseChangeManagementUi;
             m_analyticalServicesWorkflowService.CommitMessage = data.CommitMessage ?? string.Empty;
             Licensing.MarkFeature(data.UseChangeManagementUi
-                ? Licensing.LicensingFeatures.AnalyticalServicesNewWfCm
-                : Licensing.LicensingFeatures.AnalyticalServicesNewWfSelectingIModel);
+                ? Licensing.LicensingFeatures.IModelHubNewWithUI
+                : Licensing.LicensingFeatures.IModelHubNew);
             m_modelService.RequestNewModel();
             return m_analyticalServicesWorkflowService.IsLastOperationCancelled
                 ? new StatusCodeResult(499)
@@ -268,8 +268,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Controllers
             m_analyticalServicesWorkflowService.UseChangeManagementUi = data.UseChangeManagementUi;
             m_analyticalServicesWorkflowService.CommitMessage = data.NamedVersion ?? string.Empty;
             Licensing.MarkFeature(data.UseChangeManagementUi
-                ? Licensing.LicensingFeatures.AnalyticalServicesPushWfCm
-                : Licensing.LicensingFeatures.AnalyticalServicesPushWfSelectingIModel);
+                ? Licensing.LicensingFeatures.IModelHubPushWithUI
+                : Licensing.LicensingFeatures.IModelHubPush);
             var pushSuccess = m_modelService.RequestPush();
             var nvSuccess = false;
             if (m_analyticalServicesWorkflowService.IsLastOperationCancelled)
@@ -290,8 +290,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Controllers
             m_analyticalServicesWorkflowService.UseChangeManagementUi = data.UseChangeManagementUi;
             m_analyticalServicesWorkflowService.CommitMessage = data.CommitMessage ?? string.Empty;
             Licensing.MarkFeature(data.UseChangeManagementUi
-                ? Licensing.LicensingFeatures.AnalyticalServicesPullWfCm
-                : Licensing.LicensingFeatures.AnalyticalServicesPullWfSelectingIModel);
+                ? Licensing.LicensingFeatures.IModelHubPullWithUI
+                : Licensing.LicensingFeatures.IModelHubPull);
             var success = m_modelService.RequestPull();
             return m_analyticalServicesWorkflowService.IsLastOperationCancelled
                 ? new StatusCodeResult(499)

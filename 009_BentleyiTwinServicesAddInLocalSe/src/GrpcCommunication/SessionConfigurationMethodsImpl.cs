@@ -3,6 +3,7 @@ using Bentley.iTwinServicesAddIn.LocalServer.Hubs;
 using Bentley.iTwinServicesAddIn.LocalServer.Services;
 using Bentley.iTwinServicesAddIn.LocalServer.Services.Models;
 using Bentley.iTwinServicesAddIn.Protobuf;
+using ModelOffset = Bentley.iTwinServicesAddIn.Protobuf.ModelOffset;
 using Grpc.Core;
 using Microsoft.Extensions.Logging;
 

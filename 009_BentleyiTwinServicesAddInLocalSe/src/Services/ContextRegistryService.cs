@@ -1,6 +1,6 @@
 using Bentley.iTwinServicesAddIn.LocalServer.Services.Http;
 using Bentley.iTwinServicesAddIn.LocalServer.Services.Models;
-using Bentley.iTwinServicesAddIn.LocalServer.Startup;
+using static Bentley.iTwinServicesAddIn.LocalServer.Startup;
 using System;
 using System.Collections.Generic;
 using System.Linq;

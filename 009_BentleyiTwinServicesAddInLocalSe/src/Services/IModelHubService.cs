@@ -1,6 +1,6 @@
 using Bentley.iTwinServicesAddIn.LocalServer.Services.Http;
 using Bentley.iTwinServicesAddIn.LocalServer.Services.Models;
-using Bentley.iTwinServicesAddIn.LocalServer.Startup;
+using static Bentley.iTwinServicesAddIn.LocalServer.Startup;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using Bentley.iTwinServicesAddIn.LocalServer.Startup;
+using static Bentley.iTwinServicesAddIn.LocalServer.Startup;
 using Bentley.Structural.Licensing.Managed;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
