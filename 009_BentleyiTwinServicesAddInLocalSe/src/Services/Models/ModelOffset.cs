@@ -104,7 +104,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Models
                 case UserUnit.Imperial:
                     unitSymbol = "ft";
                     break;
-                case UserUnit.Unspecified:
+                case UserUnit.Undefined:
                     unitSymbol = "";
                     break;
             }
