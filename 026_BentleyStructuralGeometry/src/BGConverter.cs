@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
+using Bentley.Structural.GeometryApi1;
 
 namespace Bentley.Structural.Geometry
 {

@@ -379,7 +379,7 @@ namespace Bentley.Structural.Geometry
     /// <summary>
     /// Return the type of curve.
     /// </summary>
-    public override Curve2DType CurveType => (Curve2DType)Curve2DTypes.EllipticalArc2D;
+    public override Curve2DType CurveType => Curve2DType.EllipticalArc;
 
     /// <summary>
     /// Return true if the arc is already closed.

@@ -54,7 +54,7 @@ namespace Bentley.Structural.Geometry
 		/// <summary>
 		/// The direction is normalized, so the ray parameter is distance from startPoint.
 		/// </summary>
-		public static DRay3d CreateDRay3d(DPoint3d startPoint, DPoint3d endPoint)
+		public static DRay3d CreateDRay3d(this DPoint3d startPoint, DPoint3d endPoint)
 		{
 			var dir = endPoint - startPoint;
 			dir.NormalizeInPlace();
@@ -80,7 +80,7 @@ namespace Bentley.Structural.Geometry
 		/// and tolerance 0.01, fraction 1.0005 gives 10.005, which is inside; fraction -0.002 gives
 		/// -0.02, which is outside.
 		/// </summary>
-		public static bool IsOutOfLine(double fraction,double length, double tolerance)
+		public static bool IsOutOfLine(this double fraction,double length, double tolerance)
 		{
 			double dist = fraction * length;
 			return (dist < -tolerance || dist > length + tolerance);

@@ -328,7 +328,7 @@ namespace Bentley.Structural.Geometry
         /// <summary>
         /// Returns the type of this curve
         /// </summary>
-        public override Curve2DType CurveType { get { return Curve2DType.LineSegment2D; } }
+        public override Curve2DType CurveType { get { return Curve2DType.LineSegment; } }
 
         /// <summary>
         /// Returns false, as line segments are never closed

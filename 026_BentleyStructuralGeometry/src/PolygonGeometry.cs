@@ -894,7 +894,7 @@ namespace Bentley.Structural.Geometry
                 var nextVectorLength = vectorNext.Magnitude;
                 if (vectorLength < DOUBLE_ZERO_TOLERANCE || nextVectorLength < DOUBLE_ZERO_TOLERANCE)
                 {
-                    return CurveVector.InOutClassification.kInOutBoundary;
+                    return CurveVector.InOutClassification.On;
                 }
 
                 vector.NormalizeInPlace();
@@ -905,7 +905,7 @@ namespace Bentley.Structural.Geometry
 
                 if (vectorMagnitude * nextVectorMagnitude <= DOUBLE_ZERO_TOLERANCE)
                 {
-                    return CurveVector.InOutClassification.kInOutBoundary;
+                    return CurveVector.InOutClassification.On;
                 }
 
                 // find angle between point to both now its points
@@ -913,7 +913,7 @@ namespace Bentley.Structural.Geometry
                 // This uses EQUAL_ANGLE_RAD_TOLERANCE (0.005 rad) rather than
                 // DOUBLE_ZERO_TOLERANCE, so the boundary band is wider than in CalcAngleSum.
                 if (Math.Abs(Math.Abs(dblAngle.Radians) - Math.PI) < EQUAL_ANGLE_RAD_TOLERANCE)
-                    return CurveVector.InOutClassification.kInOutBoundary;
+                    return CurveVector.InOutClassification.On;
 
                 var crossProduct = vector.CrossProduct(vectorNext);
                 crossProduct.NormalizeInPlace();
@@ -926,9 +926,9 @@ namespace Bentley.Structural.Geometry
 
             // Only a sum within 0.005 rad of a full turn is In. Every other sum is Out.
             if (Math.Abs(TWOPI - Math.Abs(sum)) < EQUAL_ANGLE_RAD_TOLERANCE)
-                return CurveVector.InOutClassification.kInOutIn;
+                return CurveVector.InOutClassification.In;
 
-            return CurveVector.InOutClassification.kInOutOut;
+            return CurveVector.InOutClassification.Out;
         }
 
         /// <summary>
@@ -1079,16 +1079,17 @@ namespace Bentley.Structural.Geometry
                 var trimmedPrimitiveType = trimmedCurvePrimitive.GetCurvePrimitiveType();
                 switch (trimmedPrimitiveType)
                 {
-                    case CurvePrimitive.CurvePrimitiveType.DgnCurveVector_PrimitiveType_Line:
+                    case CurvePrimitive.CurvePrimitiveType.Line:
                         // Segments of length 0.01 or less are skipped. Both ends are added without
                         // a duplicate check, so joined segments repeat their shared point.
-                        if (trimmedCurvePrimitive.TryGetLine(out DSegment3d segment) && Math.Abs(segment.Length) > 0.01)
+                        DSegment3d segment = default;
+                        if (trimmedCurvePrimitive.TryGetLine(ref segment) && Math.Abs(segment.Length) > 0.01)
                         {
                             trimmedCurvePolygon.Add(segment.StartPoint);
                             trimmedCurvePolygon.Add(segment.EndPoint);
                         }
                         break;
-                    case CurvePrimitive.CurvePrimitiveType.DgnCurveVector_PrimitiveType_LineString:
+                    case CurvePrimitive.CurvePrimitiveType.LineString:
                         IList<DPoint3d> point3DList = new List<DPoint3d>();
                         if (!trimmedCurvePrimitive.TryGetLineString(point3DList))
                             break;
@@ -1110,7 +1111,7 @@ namespace Bentley.Structural.Geometry
                         }
 
                         break;
-                    case CurvePrimitive.CurvePrimitiveType.DgnCurveVector_PrimitiveType_CurveVector:
+                    case CurvePrimitive.CurvePrimitiveType.Region:
                         // Nested loops are appended to the same list; BreakPolygon later splits
                         // them where points repeat.
                         trimmedCurvePolygon.AddRange(GetPointList(trimmedCurvePrimitive.GetChildCurveVector()));

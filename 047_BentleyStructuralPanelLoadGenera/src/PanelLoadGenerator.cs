@@ -23,24 +23,24 @@ namespace Bentley.Structural.PanelLoadGenerator
             var yieldingLinesPath = new YieldingLinesPath();
             // The cast requires Edges to be a List<Edge> at run time. Any other collection type
             // gives null here.
-            var virtualEdgeList = new List<Edge>((panel.Edges as List<Edge>).FindAll(o => o.ParentSegmentSpec == SegmentSpec.VIRTUAL));
-            var boundaryCondition = EBoundaryCondition.FIXED;
+            var virtualEdgeList = new List<Edge>((panel.Edges as List<Edge>).FindAll(o => o.ParentSegmentSpec == SegmentSpec.Virtual));
+            var boundaryCondition = EBoundaryCondition.Pinned;
             for (var index = 0; index < panel.Nodes.Count(); index++)
             {
                 var nextNodeIndex = index + 1;
                 if (panel.Nodes.Count() == nextNodeIndex)
                     nextNodeIndex = 0;
-                // Without virtual edges every point stays FIXED. Otherwise each point carries the
+                // Without virtual edges every point stays Pinned. Otherwise each point carries the
                 // condition of the side running to the next node, and the last node wraps to the
                 // first.
                 if (virtualEdgeList.Count() > 0)
                     boundaryCondition = GetNodeBoundaryCondition(panel.Nodes.ElementAt(index), panel.Nodes.ElementAt(nextNodeIndex), virtualEdgeList);
                 switch (orthogonalPlane)
                 {
-                    case OrthogonalPlane.X:
+                    case OrthogonalPlane.XZ:
                         yieldingLinesPath.AddPoint(panel.Nodes.ElementAt(index).X, panel.Nodes.ElementAt(index).Z, boundaryCondition);
                         break;
-                    case OrthogonalPlane.Y:
+                    case OrthogonalPlane.YZ:
                         yieldingLinesPath.AddPoint(panel.Nodes.ElementAt(index).Y, panel.Nodes.ElementAt(index).Z, boundaryCondition);
                         break;
                     default:
@@ -58,16 +58,16 @@ namespace Bentley.Structural.PanelLoadGenerator
             {
                 // The nested ifs try the reversed direction when the same-direction match fails.
                 // An edge whose ends match the two nodes in either order falls through and marks
-                // the side as DISCONTINUOUS.
+                // the side as Free.
                 if (!edge.StartNode.Point.IsWithinTolerance(node1.Point, m_yieldLineTolerance.LengthTolerance) || !edge.EndNode.Point.IsWithinTolerance(node2.Point, m_yieldLineTolerance.LengthTolerance))// same || opposite direction
                     if (!edge.StartNode.Point.IsWithinTolerance(node2.Point, m_yieldLineTolerance.LengthTolerance))
                         continue;
                     else if (!edge.EndNode.Point.IsWithinTolerance(node1.Point, m_yieldLineTolerance.LengthTolerance))
                         continue;
 
-                return EBoundaryCondition.DISCONTINUOUS;
+                return EBoundaryCondition.Free;
             }
-            return EBoundaryCondition.FIXED;
+            return EBoundaryCondition.Pinned;
         }
 
         double GetThirdCoordinateOfYieldPoint(Panel panel, OrthogonalPlane orthogonalPlane, double coordA, double coordB)
@@ -78,9 +78,9 @@ namespace Bentley.Structural.PanelLoadGenerator
             // The divisor is the coefficient of the solved axis: B for Y on the X plane, A for X
             // on the Y plane, C for Z otherwise. Example: the plane z - 2 = 0 (A = B = 0, C = 1, D
             // = -2) gives z = 2 for any x, y.
-            if (OrthogonalPlane.X == orthogonalPlane)
+            if (OrthogonalPlane.XZ == orthogonalPlane)
                 return (-1.0 * (A * coordA + C * coordB + D) / B);
-            else if (OrthogonalPlane.Y == orthogonalPlane)
+            else if (OrthogonalPlane.YZ == orthogonalPlane)
                 return (-1.0 * (B * coordA + C * coordB + D) / A);
 
             return (-1.0 * (A * coordA + B * coordB + D) / C);
@@ -255,12 +255,12 @@ namespace Bentley.Structural.PanelLoadGenerator
                     // for plane Y, (X, Y) otherwise. The 3D point is rebuilt in X, Y, Z order
                     // below.
                     double third3rdCoordinate = GetThirdCoordinateOfYieldPoint(panel, orthogonalPlane, point2d.x, point2d.y);
-                    if (OrthogonalPlane.X == orthogonalPlane)
+                    if (OrthogonalPlane.XZ == orthogonalPlane)
                     {
                         if (!PanelMathUtilities.IsNodeAlreadyPresentInNodeList(yieldedAreaCandidate, point2d.x, third3rdCoordinate, point2d.y))
                             yieldedAreaCandidate.Add(new DPoint3d(point2d.x, third3rdCoordinate, point2d.y));
                     }
-                    else if (OrthogonalPlane.Y == orthogonalPlane)
+                    else if (OrthogonalPlane.YZ == orthogonalPlane)
                     {
                         if (!PanelMathUtilities.IsNodeAlreadyPresentInNodeList(yieldedAreaCandidate, third3rdCoordinate, point2d.x, point2d.y))
                             yieldedAreaCandidate.Add(new DPoint3d(third3rdCoordinate, point2d.x, point2d.y));

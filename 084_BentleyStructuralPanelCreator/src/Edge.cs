@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Structs;
 
 namespace Bentley.Structural.PanelCreator
 {

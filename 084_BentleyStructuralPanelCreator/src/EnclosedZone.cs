@@ -101,14 +101,14 @@ namespace Bentley.Structural.PanelCreator
             var point = new DPoint3d(xCoord, yCoord, zCoord);
             // A point ON the outline becomes a Boundary node and a point IN becomes Internal.
             // OUTSIDE or UNKNOWN throws. Nearness to existing nodes is not checked, only the id.
-            CurveVector.InOutClassification inOut = PolygonGeometry.GetInOutClassificationForPoint(m_boundingPolygon, point);
-            if (inOut == CurveVector.InOutClassification.OUTSIDE || inOut == CurveVector.InOutClassification.UNKNOWN)
+            CurveVector.InOutClassification inOut = PolygonGeometry.GetInOutClassificationForPoint(m_boundingPolygon, point, PolygonGeometry.DOUBLE_ZERO_TOLERANCE);
+            if (inOut == CurveVector.InOutClassification.Out || inOut == CurveVector.InOutClassification.Unknown)
             {
                 ExceptionHelper.ThrowInvalidOperation("Node " + nodeId + " not inside enclosed zone.");
             }
             if (!m_nodes.ContainsKey(nodeId))
             {
-                var newNode = new Node(nodeId, point, inOut == CurveVector.InOutClassification.IN ? NodeKind.Internal : NodeKind.Boundary);
+                var newNode = new Node(nodeId, point, inOut == CurveVector.InOutClassification.In ? NodeKind.Internal : NodeKind.Boundary);
                 m_nodes.Add(nodeId, newNode);
             }
             else
@@ -203,7 +203,7 @@ namespace Bentley.Structural.PanelCreator
                 sLines.Add(new SLine(segment.Line, key, segment.StartNode.Id, segment.EndNode.Id));
             }
 
-            var modelIntersectionCollector = new ModelIntersectionCollector(nodeProximityTolerance, new List<Type>());
+            var modelIntersectionCollector = new ModelIntersectionCollector(nodeProximityTolerance, new List<Type>(), null);
             modelIntersectionCollector.OnEnumerateNodes += () => sNodes;
             modelIntersectionCollector.OnEnumerateLines += () => sLines;
 
@@ -332,9 +332,8 @@ namespace Bentley.Structural.PanelCreator
             // Generated ids are "ZI1", "ZI2" and so on, and the counter only increases. If a
             // caller-supplied node already uses the id, this throws.
             string newNodeId = GetNextNodeId();
-            bool boolpoint = false;
-            // With check2D false the containment test is done in 3D.
-            if (!PolygonGeometry.IsPointWithinPolygon(point, m_boundingPolygon, check2D: boolpoint))
+            // A point on the outline counts as within.
+            if (!PolygonGeometry.IsPointWithinPolygon(point, m_boundingPolygon, PolygonGeometry.DOUBLE_ZERO_TOLERANCE, PolygonGeometry.DOUBLE_ZERO_TOLERANCE, true))
             {
                 ExceptionHelper.ThrowInvalidOperation("Node " + newNodeId + " not inside enclosed zone.");
             }

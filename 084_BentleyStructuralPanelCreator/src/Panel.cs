@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Structs;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -4,7 +4,6 @@ using System.Linq;
 namespace Bentley.Structural.PanelCreator
 {
   using Bentley.GeometryNET;
-  using Bentley.GeometryNET.Structs;
 
   public class ZoneOpening
   {

@@ -26,7 +26,7 @@ namespace Bentley.GeometryNET
         {
         }
 
-        internal DPoint3d(DPoint3d point)
+        public DPoint3d(DPoint3d point)
             : this(point.X, point.Y, point.Z)
         {
         }

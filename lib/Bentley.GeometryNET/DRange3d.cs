@@ -123,7 +123,7 @@ namespace Bentley.GeometryNET
             return !other.IsNull && other.Low.X >= Low.X && other.High.X <= High.X && other.Low.Y >= Low.Y && other.High.Y <= High.Y;
         }
 
-        internal bool ContainsXY(DPoint3d point)
+        public bool ContainsXY(DPoint3d point)
         {
             return point.X >= Low.X && point.X <= High.X && point.Y >= Low.Y && point.Y <= High.Y;
         }

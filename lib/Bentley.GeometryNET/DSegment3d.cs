@@ -50,6 +50,13 @@ namespace Bentley.GeometryNET
             return DPoint3d.Interpolate(StartPoint, fraction, EndPoint);
         }
 
+        /// <summary>The point and the derivative with respect to the fraction (the segment's direction).</summary>
+        public DPoint3d PointAtFraction(double fraction, out DVector3d derivative)
+        {
+            derivative = Direction;
+            return PointAtFraction(fraction);
+        }
+
         /// <summary>The fraction of the projection of the point on the (unbounded) line; 0 for a degenerate segment.</summary>
         public double FractionAtPoint(DPoint3d point)
         {

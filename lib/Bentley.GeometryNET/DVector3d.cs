@@ -37,7 +37,7 @@ namespace Bentley.GeometryNET
         {
         }
 
-        internal static DVector3d FromXYZ(double x, double y, double z)
+        public static DVector3d FromXYZ(double x, double y, double z)
         {
             return new DVector3d(x, y, z);
         }

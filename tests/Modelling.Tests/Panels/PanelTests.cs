@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Bentley.GeometryNET;
+using Bentley.Structural.Geometry;
+using Bentley.Structural.PanelCreator;
+using Bentley.Structural.PanelLoadGenerator;
+using Xunit;
+
+namespace Modelling.Tests.Panels
+{
+    public class PanelTests
+    {
+        private static EnclosedZone RectangularZone(double width, double height)
+        {
+            var zone = new EnclosedZone("Z1", new List<Node>
+            {
+                new Node("N1", 0, 0, 0), new Node("N2", width, 0, 0), new Node("N3", width, height, 0), new Node("N4", 0, height, 0)
+            });
+            zone.AddSegment("S1", "N1", "N2");
+            zone.AddSegment("S2", "N2", "N3");
+            zone.AddSegment("S3", "N3", "N4");
+            zone.AddSegment("S4", "N4", "N1");
+            return zone;
+        }
+
+        private static double Area(Polygon polygon)
+        {
+            DPoint3d centroid;
+            double area;
+            ((CurveVector)polygon).CentroidAreaXY(out centroid, out area);
+            return Math.Abs(area);
+        }
+
+        [Fact]
+        public void ZoneWithOneInternalSegmentFormsTwoPanels()
+        {
+            var zone = RectangularZone(6, 4);
+            zone.AddNode("N5", 3, 0, 0);
+            zone.AddNode("N6", 3, 4, 0);
+            zone.AddSegment("S5", "N5", "N6");
+
+            Assert.True(zone.Discretize(0.001));
+            zone.FormPanels();
+
+            Assert.Equal(2, zone.Panels.Count);
+            Assert.All(zone.Panels, panel => Assert.Equal(4, panel.Nodes.Count));
+            Assert.Equal(NodeKind.Boundary, zone.GetNode("N5").NodeKind);
+        }
+
+        [Fact]
+        public void NodeOutsideTheZoneIsRejected()
+        {
+            var zone = RectangularZone(6, 4);
+
+            Assert.ThrowsAny<Exception>(() => zone.AddNode("N9", 7, 1, 0));
+        }
+
+        [Fact]
+        public void SquarePanelSendsAQuarterOfItsAreaAndLoadToEachMember()
+        {
+            var zone = RectangularZone(4, 4);
+            var generator = new PanelLoadGenerator();
+
+            var areas = generator.CalculateTributaryAreas(zone);
+            var loads = generator.TransferLoadtoMember(areas, zone, 2.0, 4);
+
+            Assert.Equal(new[] { "S1", "S2", "S3", "S4" }, areas.Keys.OrderBy(k => k));
+            foreach (var member in areas.Keys)
+            {
+                Assert.Equal(4.0, areas[member].Sum(Area), 6);
+                Assert.Equal(8.0, loads[member].Sum(l => l.LoadContribution), 6);
+            }
+        }
+    }
+}
