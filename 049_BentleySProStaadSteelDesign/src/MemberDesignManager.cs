@@ -97,30 +97,30 @@ namespace Bentley.SProStaad.SteelDesign
                 String dllPath = String.Empty;
                 switch (designCodeType)
                 {
-                    case MemberDesignEnums.DesignCodeTypes.Codes_AISC_41397:
-                    case MemberDesignEnums.DesignCodeTypes.Codes_AISC_49103:
+                    case MemberDesignEnums.DesignCodeTypes.AISC_360_2005:
+                    case MemberDesignEnums.DesignCodeTypes.AISC_360_2010:
                         dllName = "Bentley.SProStaad.SteelDesign.Codes.AISC.dll";
                         // Modules are looked up in the same folder as this assembly.
-                        dllPath = String.Format(CultureInfo.InvariantCulture, "{0}\\{1}", dllDirectory, dllName);
+                        dllPath = Path.Combine(dllDirectory, dllName);
                         break;
-                    case MemberDesignEnums.DesignCodeTypes.Codes_IS800_1984:
-                    case MemberDesignEnums.DesignCodeTypes.Codes_IS800_2007:
+                    case MemberDesignEnums.DesignCodeTypes.IS_800_2007_WSD:
+                    case MemberDesignEnums.DesignCodeTypes.IS_800_2007_LSD:
                         dllName = "Bentley.SProStaad.SteelDesign.Codes.IS800.dll";
-                        dllPath = String.Format(CultureInfo.InvariantCulture, "{0}\\{1}", dllDirectory, dllName);
+                        dllPath = Path.Combine(dllDirectory, dllName);
                         break;
-                    case MemberDesignEnums.DesignCodeTypes.Codes_CISC9_16:
-                    case MemberDesignEnums.DesignCodeTypes.Codes_CISC10_19:
-                    case MemberDesignEnums.DesignCodeTypes.Codes_CAN_CSA_S16_14:
+                    case MemberDesignEnums.DesignCodeTypes.CSAS16_09:
+                    case MemberDesignEnums.DesignCodeTypes.CSAS16_19:
+                    case MemberDesignEnums.DesignCodeTypes.CSAS16_14:
                         dllName = "Bentley.SProStaad.SteelDesign.Codes.CanS16.dll";
-                        dllPath = String.Format(CultureInfo.InvariantCulture, "{0}\\{1}", dllDirectory, dllName);
+                        dllPath = Path.Combine(dllDirectory, dllName);
                         break;
-                    case MemberDesignEnums.DesignCodeTypes.Codes_NZS3404_1997:
+                    case MemberDesignEnums.DesignCodeTypes.NZS3404_97:
                         dllName = "Bentley.SProStaad.SteelDesign.Codes.NZS3404.dll";
-                        dllPath = String.Format(CultureInfo.InvariantCulture, "{0}\\{1}", dllDirectory, dllName);
+                        dllPath = Path.Combine(dllDirectory, dllName);
                         break;
-                    case MemberDesignEnums.DesignCodeTypes.Codes_AISI_2016:
+                    case MemberDesignEnums.DesignCodeTypes.AISI2016:
                         dllName = "Bentley.SProStaad.SteelDesign.Codes.AISI2016.dll";
-                        dllPath = String.Format(CultureInfo.InvariantCulture, "{0}\\{1}", dllDirectory, dllName);
+                        dllPath = Path.Combine(dllDirectory, dllName);
                         break;
                 }
                 // A code type with no case here leaves the path empty, so no module is loaded and

@@ -193,7 +193,7 @@ namespace Bentley.SProStaad.SteelDesign.Common.Helpers
                 case MemberDesignEnums.SectionTypes.SolidRound:
                     // Whether the section is solid or hollow is decided by the section's Shape,
                     // not by sectionType. A solid bar writes its diameter into both D and t.
-                    if (genericSection.Shape == EShape.cscCircular)
+                    if (genericSection.Shape == EShape.SolidCircle)
                     {
                         ISectionCircularBar circularBar = genericSection as ISectionCircularBar;
                         sectionProperties[(int)SteelSectionDataForMass.D] = circularBar.d;
@@ -397,40 +397,40 @@ namespace Bentley.SProStaad.SteelDesign.Common.Helpers
 
             switch (shape)
             {
-                case EShape.cscAngle:
+                case EShape.Angle:
                     sectionType = MemberDesignEnums.SectionTypes.Angle;
                     break;
 
-                case EShape.cscDoubleAngle:
+                case EShape.DoubleAngle:
                     sectionType = MemberDesignEnums.SectionTypes.DAngleWS;
                     break;
 
-                case EShape.cscISection:
-                case EShape.cscISectionW:
+                case EShape.I:
+                case EShape.BuiltUpI:
                     sectionType = MemberDesignEnums.SectionTypes.WF;
                     break;
 
-                case EShape.cscTees:
+                case EShape.Tee:
                     sectionType = MemberDesignEnums.SectionTypes.Tee;
                     break;
 
-                case EShape.cscChannel:
+                case EShape.Channel:
                     sectionType = MemberDesignEnums.SectionTypes.Channel;
                     break;
 
-                case EShape.cscBox:
+                case EShape.Box:
                     sectionType = MemberDesignEnums.SectionTypes.HSSRect;
                     break;
 
-                case EShape.cscCH:
+                case EShape.CircularTube:
                     sectionType = MemberDesignEnums.SectionTypes.HSSRound;
                     break;
 
-                case EShape.cscStarAngle:
+                case EShape.StarAngle:
                     sectionType = MemberDesignEnums.SectionTypes.StarAngle;
                     break;
 
-                case EShape.cscIWithCoverPlates:
+                case EShape.IWithCoverPlates:
                     sectionType = MemberDesignEnums.SectionTypes.I_CPlate;
                     break;
 
