@@ -54,6 +54,14 @@ namespace SteelSectionsLibrary
 
         public IPoint PrincipalPlasticCenter => new CSectionCustomPoint(new SteelCollection.CPoint(mCustom.PrincipalPlasticCenter));
 
+        public double MaxR => mCustom.MaxR;
+
+        public double MinR => mCustom.MinR;
+
+        public double MaxT => mCustom.MaxT;
+
+        public double MinT => mCustom.MinT;
+
         public double MaxRP => mCustom.MaxRP;
 
         public double MinRP => mCustom.MinRP;
@@ -86,6 +94,16 @@ namespace SteelSectionsLibrary
         public void Smooth(int StepCount)
         {
             mCustom.Smooth(StepCount);
+        }
+
+        /// <summary>
+        /// Empties the points and segments.
+        /// </summary>
+        public void Clear()
+        {
+            mCustom.Clear();
+            mPoints.Clear();
+            mSegments.Clear();
         }
 
         public void CalculateBasicProperties()

@@ -30,6 +30,7 @@ namespace SteelSectionsLibrary
         ColdFormedZWithLips,
         ColdFormedZWithoutLips,
         ColdFormedHat,
+        ColdFormedHatWithLips,
         ColdFormedCylindricalTube,
         ColdFormedEqualLegAngles,
         ColdFormedEqualLegAnglesWithoutLips,

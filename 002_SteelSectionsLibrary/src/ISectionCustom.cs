@@ -17,6 +17,8 @@ namespace SteelSectionsLibrary
 
         void CalculateProperties();
 
+        void Clear();
+
         IList<IPoint> Points { get; }
 
         IList<ISectionCustomSegment> Segments { get; }
@@ -30,6 +32,14 @@ namespace SteelSectionsLibrary
         IPoint GravityCenter { get; }
 
         IPoint PrincipalPlasticCenter { get; }
+
+        double MaxR { get; }
+
+        double MinR { get; }
+
+        double MaxT { get; }
+
+        double MinT { get; }
 
         double MaxRP { get; }
 

@@ -155,18 +155,18 @@ namespace Bentley.Structural.SteelDesign
                     return new CSectionIGeometricDesignCalculations(Section as ISectionI);
                 case EShape.Box:
                     return new CSectionBoxGeometricDesignCalculations(Section as ISectionBox);
-                case EShape.CH:
+                case EShape.CircularTube:
                     return new CSectionCHGeometricDesignCalculations(Section as ISectionCH);
-                case EShape.L:
+                case EShape.Angle:
                     return new CSectionLGeometricDesignCalculations(Section as ISectionL);
-                case EShape.T:
+                case EShape.Tee:
                     return new CSectionTGeometricDesignCalculations(Section as ISectionT);
-                case EShape.BuiltUp_I:
-                case EShape.Tapered:
+                case EShape.BuiltUpI:
+                case EShape.AnyCustomI:
                     return new CSectionBuiltUpIGeometricDesignCalculations(Section as ISectionBuiltUpI);
-                case EShape.C:
+                case EShape.Channel:
                     return new CSectionCGeometricDesignCalculations(Section as ISectionC);
-                case EShape.Z:
+                case EShape.Zed:
                     return new CSectionZGeometricDesignCalculations(Section as ISectionZ);
                 case EShape.Custom:
                     return new CSectionCustomGeometricDesignCalculations(Section as ISectionCustom);
@@ -176,11 +176,11 @@ namespace Bentley.Structural.SteelDesign
                     return new CSectionI2CGeometricDesignCalculations(Section as ISectionI2C);
                 case EShape.TwoCFaceToFace:
                     return new CSection2CFaceToFaceGeometricDesignCalculations(Section as ISection2CFaceToFace);
-                // Rod and Plate use the base helper, with no shape-specific overrides.
-                case EShape.Rod:
-                case EShape.Plate:
+                // Solid bars (SolidCircle, SolidRectangle) use the base helper, with no shape-specific overrides.
+                case EShape.SolidCircle:
+                case EShape.SolidRectangle:
                     return new CSectionGeometricDesignCalculations(Section);
-                case EShape.IWithChannelCoverPlate:
+                case EShape.IWithChannelCaps:
                     return new CSectionIWithChannelCapGeometricDesignCalculations(Section as ISectionIWithChannelCap);
                 case EShape.IWithCoverPlates:
                     return new CSectionIWithCoverPlatesGeometricCalculations(Section as ISectionIWithCoverPlates);
@@ -190,9 +190,9 @@ namespace Bentley.Structural.SteelDesign
                     return new CSectionStarAngleGeometricDesignCalculations(Section as ISectionStarAngle);
                 case EShape.ColdFormedEqualLegAnglesWithoutLips:
                     return new CSectionColdFormedLWithoutLipsGeometricDesignCalculations(Section as ISectionColdFormedEqualLegAnglesWithoutLips);
-                case EShape.ColdFormedEqualLegAnglesWithLips:
+                case EShape.ColdFormedEqualLegAngles:
                     return new CSectionColdFormedLWithLipsGeometricDesignCalculations(Section as ISectionColdFormedEqualLegAnglesWithLips);
-                case EShape.ColdFormedHatWithoutLips:
+                case EShape.ColdFormedHat:
                     return new CSectionColdFormedHatWithoutLipsGeometricDesignCalculations(Section as ISectionColdFormedHatWithoutLips);
                 case EShape.ColdFormedHatWithLips:
                     return new CSectionColdFormedHatWithLipsGeometricDesignCalculations(Section as ISectionColdFormedHatWithLips);
@@ -206,18 +206,17 @@ namespace Bentley.Structural.SteelDesign
                     return new CSectionColdFormedZWithoutLipsGeometricDesignCalculations(Section as ISectionColdFormedZWithoutLips);
                 case EShape.ColdFormedCWithLips:
                     return new CSectionColdFormedCWithLipsGeometricDesignCalculations(Section as ISectionColdFormedCWithLips);
-                case EShape.ColdFormedCWithoutLips:
+                case EShape.ColdFormedC:
                     return new CSectionColdFormedCWithoutLipsGeometricDesignCalculations(Section as ISectionColdFormedCWithoutLips);
-                case EShape.ColdFormedI2CWithLips:
+                case EShape.ColdFormedI2C:
                     return new CSectionColdFormedI2CWithLipsGeometricDesignCalculations(Section as ISectionColdFormedI2CWithLips);
                 case EShape.ColdFormedI2CWithoutLips:
                     return new CSectionColdFormedI2CWithoutLipsGeometricDesignCalculations(Section as ISectionColdFormedI2CWithoutLips);
                 case EShape.ColdFormedCBox:
                     return new CSectionColdFormedCBoxGeometricDesignCalculations(Section as ISectionColdFormedCBox);
-                // None, and any shape value not listed here, falls back to the base helper. A
+                // Any shape value not listed here falls back to the base helper. A
                 // newly added EShape value without its own case gets base geometry without any
                 // error.
-                case EShape.None:
                 default:
                     return new CSectionGeometricDesignCalculations(Section);
             }

@@ -171,6 +171,14 @@ namespace Bentley.Structural.SteelDesign
             s.Peek().AddReference(new CReference(referenceNumber, priority));
         }
 
+        /// <summary>
+        /// A reference given without a priority counts as a normal (Medium) one.
+        /// </summary>
+        public void AddReference(int referenceNumber)
+        {
+            AddReference(referenceNumber, EPriority.Medium);
+        }
+
         public void AddReference(CReference reference)
         {
             if (!s_trackReferences || reference == null)

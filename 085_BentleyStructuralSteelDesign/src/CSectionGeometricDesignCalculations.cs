@@ -709,7 +709,7 @@ namespace Bentley.Structural.SteelDesign
             {
                 // This uses the segment's Orientation property, not its R/T extent as in the
                 // counts above.
-                if (!segment.IsJoin && segment.Orientation == ESegmentOrientation.Web)
+                if (!segment.IsJoin && segment.Orientation == ESegmentOrientation.Vertical)
                 {
                     result = System.Math.Max(result, segment.Thickness);
                 }
@@ -723,7 +723,7 @@ namespace Bentley.Structural.SteelDesign
             var result = MathEx.INFINITE;
             foreach (var segment in mSection.Segments)
             {
-                if (!segment.IsJoin && segment.Orientation == ESegmentOrientation.Flange)
+                if (!segment.IsJoin && segment.Orientation == ESegmentOrientation.Horizontal)
                 {
                     result = System.Math.Min(result, segment.Thickness);
                 }
