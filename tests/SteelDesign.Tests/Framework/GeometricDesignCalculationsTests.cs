@@ -14,7 +14,7 @@ namespace SteelDesign.Tests.Framework
         public void ISection_MatchesHandWorkedGeometry()
         {
             // d = 300, bf = 200, tw = 10, tf = 20, k = 35.
-            var calculations = new CSectionIGeometricDesignCalculations(Sections.CreateI("I", 300, 200, 10, 20, 35, 20));
+            var calculations = new CSectionIGeometricDesignCalculations(SteelSectionsLibrary.Sections.CreateI("I", 300, 200, 10, 20, 35, 20));
 
             Assert.Equal(230.0, calculations.GetClearDistanceBetweenFlanges(), 9);     // 300 - 2 x 35
             Assert.Equal(280.0, calculations.GetDistanceBetweenFlangeCentroids(), 9);  // 300 - 20
@@ -26,7 +26,7 @@ namespace SteelDesign.Tests.Framework
         public void Channel_MatchesHandWorkedGeometry()
         {
             // d = 200, bf = 80, tw = 12, tf = 10, k = 25: here the web is the thicker plate.
-            var calculations = new CSectionCGeometricDesignCalculations(Sections.CreateC("C", 200, 80, 12, 10, 25, 15));
+            var calculations = new CSectionCGeometricDesignCalculations(SteelSectionsLibrary.Sections.CreateC("C", 200, 80, 12, 10, 25, 15));
 
             Assert.Equal(150.0, calculations.GetClearDistanceBetweenFlanges(), 9);     // 200 - 2 x 25
             Assert.Equal(190.0, calculations.GetDistanceBetweenFlangeCentroids(), 9);  // 200 - 10
