@@ -2,7 +2,6 @@ using Bentley.Structural;
 using Bentley.Structural.SteelDesign;
 using SteelSectionsLibrary;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD;
-using Bentley.Structural.IS800SteelDesignLibrary.DesignCode;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary
 {

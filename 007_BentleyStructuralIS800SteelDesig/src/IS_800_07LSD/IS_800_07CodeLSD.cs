@@ -35,9 +35,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD
         {
             m_resultCalculator = new CResultCalculator();
             m_designCode = CreateDesignCode(m_resultCalculator);
-            // Every construction sets Units.Current to hkN_m, replacing whatever units were
+            // Every construction sets Units.Current to kN_m, replacing whatever units were
             // current before.
-            Units.Current = EUnits.hkN_m;
+            Units.Current = EUnits.kN_m;
             m_referenceConverter = new References07LSD();
         }
 
@@ -61,48 +61,48 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD
 
             switch (section.Shape)
             {
-                case EShape.ANGLE:
+                case EShape.Angle:
                     member = new MemberL07LSD(m_designCode, (ISectionL)section, material, length);
                     break;
-                case EShape.HOLLOW_RECTANGULAR:
+                case EShape.Box:
                     member = new MemberHollowRectangular07LSD(m_designCode, (ISectionBox)section, material, length);
                     break;
-                case EShape.BUILT_UP_I:
+                case EShape.BuiltUpI:
                     member = new MemberBuiltUpI07LSD(m_designCode, (ISectionBuiltUpI)section, material, length);
                     break;
-                case EShape.CHANNEL:
+                case EShape.Channel:
                     member = new MemberC07LSD(m_designCode, (ISectionC)section, material, length);
                     break;
-                case EShape.HOLLOW_CIRCULAR:
+                case EShape.CircularTube:
                     member = new MemberHollowCircular07LSD(m_designCode, (ISectionCH)section, material, length);
                     break;
-                case EShape.ROUND_SOLID_BAR:
+                case EShape.SolidCircle:
                     member = new MemberSolidCircular07LSD(m_designCode, (ISectionCircularBar)section, material, length);
                     break;
-                case EShape.DOUBLE_ANGLES_LONG_LEG:
+                case EShape.DoubleAngle:
                     member = new MemberT2L07LSD(m_designCode, (ISectionDoubleAngle)section, material, length);
                     break;
-                case EShape.STAR_ANGLE:
+                case EShape.StarAngle:
                     member = new MemberStarAngle07LSD(m_designCode, (ISectionStarAngle)section, material, length);
                     break;
-                case EShape.I_SHAPE:
+                case EShape.I:
                     member = new MemberI07LSD(m_designCode, (ISectionI)section, material, length);
                     break;
-                case EShape.CROSS_SECTION_OF_2_CHANNELS_BACK_TO_BACK:
+                case EShape.I2C:
                     member = new MemberI2C07LSD(m_designCode, (ISectionI2C)section, material, length);
                     break;
-                case EShape.CROSS_SECTION_OF_2_CHANNELS_FACE_TO_FACE:
+                case EShape.TwoCFaceToFace:
                     member = new MemberDoubleChannelF2F07LSD(m_designCode, (ISection2CFaceToFace)section, material, length);
                     break;
-                case EShape.I_SHAPE_WITH_COVER_PLATES:
+                case EShape.IWithCoverPlates:
                     member = new MemberIWithCoverPlates07LSD(m_designCode, (ISectionIWithCoverPlates)section, material, length);
                     break;
-                case EShape.T:
+                case EShape.Tee:
                     member = new MemberT07LSD(m_designCode, (ISectionT)section, material, length);
                     break;
                 // Shapes without a dedicated member class have to be entered as CUSTOM; every
                 // other unlisted shape reaches the default and throws.
-                case EShape.CUSTOM:
+                case EShape.Custom:
                     member = new MemberCustom07LSD(m_designCode, (ISectionCustom)section, material, length);
                     break;
                 default:

@@ -5,6 +5,7 @@ using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode;
 
 using SteelDesign = Bentley.Structural.SteelDesign;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
 {
@@ -38,7 +39,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
 
             // Sets the shared current unit system, which applies to every user of UnitConversions,
             // not only this object.
-            UnitConversions.Units.Current = UnitConversions.EUnits.EnglishInch;
+            UnitConversions.Units.Current = UnitConversions.EUnits.kip_in;
 
             m_referenceConverter = new References07WSD();
         }
@@ -63,11 +64,11 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
             Member.Member07WSD member = null;
             switch (section.Shape)
             {
-                case SteelSectionsLibrary.EShape.SingleAngle:
+                case SteelSectionsLibrary.EShape.Angle:
                     member = new Members.MemberL07WSD(m_designCode, (SteelSectionsLibrary.ISectionL)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.HollowRectangular:
+                case SteelSectionsLibrary.EShape.Box:
                     member = new Members.MemberHollowRectangular07WSD(m_designCode, (SteelSectionsLibrary.ISectionBox)section, material, length);
                     break;
 
@@ -75,15 +76,15 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
                     member = new Members.MemberBuiltUpI07WSD(m_designCode, (SteelSectionsLibrary.ISectionBuiltUpI)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.CShape:
+                case SteelSectionsLibrary.EShape.Channel:
                     member = new Members.MemberC07WSD(m_designCode, (SteelSectionsLibrary.ISectionC)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.HollowCircular:
+                case SteelSectionsLibrary.EShape.CircularTube:
                     member = new Members.MemberHollowCircular07WSD(m_designCode, (SteelSectionsLibrary.ISectionCH)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.CircularBar:
+                case SteelSectionsLibrary.EShape.SolidCircle:
                     member = new Members.MemberSolidCircular07WSD(m_designCode, (SteelSectionsLibrary.ISectionCircularBar)section, material, length);
                     break;
 
@@ -95,15 +96,15 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
                     member = new Members.MemberStarAngle07WSD(m_designCode, (SteelSectionsLibrary.ISectionStarAngle)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.IShape:
+                case SteelSectionsLibrary.EShape.I:
                     member = new Members.MemberI07WSD(m_designCode, (SteelSectionsLibrary.ISectionI)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.I2ShapeBackToBack:
+                case SteelSectionsLibrary.EShape.I2C:
                     member = new Members.MemberI2C07WSD(m_designCode, (SteelSectionsLibrary.ISectionI2C)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.I2ShapeFaceToFace:
+                case SteelSectionsLibrary.EShape.TwoCFaceToFace:
                     member = new Members.MemberDoubleChannelF2F07WSD(m_designCode, (SteelSectionsLibrary.ISection2CFaceToFace)section, material, length);
                     break;
 
@@ -111,7 +112,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
                     member = new Members.MemberIWithCoverPlates07WSD(m_designCode, (SteelSectionsLibrary.ISectionIWithCoverPlates)section, material, length);
                     break;
 
-                case SteelSectionsLibrary.EShape.TShape:
+                case SteelSectionsLibrary.EShape.Tee:
                     member = new Members.MemberT07WSD(m_designCode, (SteelSectionsLibrary.ISectionT)section, material, length);
                     break;
 

@@ -4,6 +4,7 @@ using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
 using Bentley.Structural.SteelDesign;
 using SteelSectionsLibrary;
 using System.Collections.Generic;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
 {

@@ -1,4 +1,3 @@
-using Bentley.Structural.IS800SteelDesignLibrary.Common;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
@@ -261,7 +260,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
             // When shear buckling applies, the compression-flange elastic modulus is taken with
             // the shear area removed. Only the major-axis elastic and plastic moduli have this
             // branch; the minor-axis moduli always use the section class.
-            if (GetMember().IsShearBucklingApply())
+            if (GetMember().IsShearBucklingApply(GetMember().ShearBucklingCoefficientKvy()))
             {
                 return GetMember().EffectiveElasticSectionModulusForCompFlangeAboutMajorExcludingShearArea(GetPositiveMomentr());
             }
@@ -295,7 +294,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
 
         private double? GetZprEffective()
         {
-            if (GetMember().IsShearBucklingApply())
+            if (GetMember().IsShearBucklingApply(GetMember().ShearBucklingCoefficientKvy()))
             {
                 return GetMember().EffectivePlasticSectionModulusMajorExcludingShearArea();
             }

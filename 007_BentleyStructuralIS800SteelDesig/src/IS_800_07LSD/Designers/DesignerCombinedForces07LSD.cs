@@ -247,9 +247,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
 
         private double? GetKz()
         {
-            // The factor is computed from slenderness and axial ratio only for sway analysis, and
+            // The factor is computed from slenderness and axial ratio only for first-order analysis, and
             // is 1.0 for any other analysis type.
-            if (GetMember().StructuralAnalysisType == EStructuralAnalysis.Sway)
+            if (GetMember().StructuralAnalysisType == AnalysisType.FirstOrderElastic)
             {
                 return m_designCode.K(m_LambdaZ.Value, m_nz.Value);
             }
@@ -258,7 +258,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
 
         private double? GetKy()
         {
-            if (GetMember().StructuralAnalysisType == EStructuralAnalysis.Sway)
+            if (GetMember().StructuralAnalysisType == AnalysisType.FirstOrderElastic)
             {
                 return m_designCode.K(m_LambdaY.Value, m_ny.Value);
             }

@@ -189,9 +189,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
             Results.SectionClassificatioIntermediateResults.FlangeElementClassification[Index] = m_flangeElementClassification.SlendernessClassification;
             Results.SectionClassificatioIntermediateResults.WebElementClassification[Index] = m_webElementClassification.SlendernessClassification;
 
-            // For CES, I_WF and ICF shapes only the flange slender limit is recorded. All other
+            // For Channel, I and Angle shapes only the flange slender limit is recorded. All other
             // shapes also record the web slender limit.
-            if (GetMember().Section.Shape == EShape.CES || GetMember().Section.Shape == EShape.I_WF || GetMember().Section.Shape == EShape.ICF)
+            if (GetMember().Section.Shape == EShape.Channel || GetMember().Section.Shape == EShape.I || GetMember().Section.Shape == EShape.Angle)
             {
                 Results.SectionClassificationCapacities.FlangeSlenderLimit[Index] = m_flangeSemicompactLimit;
             }

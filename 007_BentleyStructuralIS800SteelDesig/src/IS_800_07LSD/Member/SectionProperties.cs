@@ -1,5 +1,4 @@
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode;
-using Bentley.Structural.IS800SteelDesignLibrary.Utility;
 using MathExtensions;
 using SteelSectionsLibrary;
 using System;

@@ -1,4 +1,3 @@
-using Bentley.Structural.IS800SteelDesignLibrary.Utility;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member
 {

@@ -117,15 +117,15 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         /// </summary>
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
-            SectionClassifier.AddSectionType(ESectionType.eI);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
             CSectionClassifier.Point[] point = new CSectionClassifier.Point[4];
             point[0] = SectionClassifier.AddPointInSection(m_section.bf, -m_section.d/2+m_section.tf/2);
             point[1] = SectionClassifier.AddPointInSection(m_section.tw/2, -m_section.d/2+m_section.tf/2);
             point[2] = SectionClassifier.AddPointInSection(m_section.tw/2, m_section.d/2-m_section.tf/2);
             point[3] = SectionClassifier.AddPointInSection(m_section.bf, m_section.d/2-m_section.tf/2);
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.eNormal, ESegmentOrientation.eReal, point[0], point[1], m_section.bf, m_section.tf);
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.eNormal, ESegmentOrientation.eReal, point[2], point[3], m_section.bf, m_section.tf);
-            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.eWeb, ESegmentOrientation.eVertical, point[1], point[2], m_section.d - 2 * m_section.tf, m_section.tw);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, point[0], point[1], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, point[2], point[3], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web_I_C, ESegmentOrientation.Vertical, point[1], point[2], m_section.d - 2 * m_section.tf, m_section.tw);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         public override EShape GetShape()
         {
-            return EShape.C;
+            return EShape.Channel;
         }
 
 

@@ -40,18 +40,16 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         {
             switch (SegmentType)
             {
-                // Join segments, and any type not listed, are treated as an outstanding flange of
-                // a welded section.
-                case ESegmentType.eNormal: return EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection;
-                case ESegmentType.eJoin: return EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection;
-                // Tapered and variable segments are both classified as a long-leg angle.
-                case ESegmentType.eTaper: return EElementType.Long_Leg_Angle;
-                case ESegmentType.eVarible: return EElementType.Long_Leg_Angle;
-                case ESegmentType.eInternal: return EElementType.InternalElementOfCompressionFlange;
-                case ESegmentType.eStem: return EElementType.Stem_T;
-                case ESegmentType.eWeb: return EElementType.Web_I;
-                case ESegmentType.eBox: return EElementType.Web_Box;
-                case ESegmentType.eTube: return EElementType.Wall_CircularHollowTube;
+                // Any type not listed is treated as an outstanding flange of a welded section.
+                case ESegmentType.Flange_I_C: return EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection;
+                // Both angle legs are classified as a long-leg angle.
+                case ESegmentType.Long_Leg_Angle: return EElementType.Long_Leg_Angle;
+                case ESegmentType.Short_Leg_Angle: return EElementType.Long_Leg_Angle;
+                case ESegmentType.Flange_RectangularHSS: return EElementType.InternalElementOfCompressionFlange;
+                case ESegmentType.Stem_Tee: return EElementType.Stem_T;
+                case ESegmentType.Web_I_C: return EElementType.Web_I;
+                case ESegmentType.Web_RectangularHSS: return EElementType.Web_Box;
+                case ESegmentType.Wall_CircularHSS: return EElementType.Wall_CircularHollowTube;
                 default: return EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection;
             }
 
@@ -123,7 +121,12 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         {
             // A segment counts as unstiffened exactly when its type is in
             // CSectionClassifier.FLANGE_SEGMENT_TYPES.
-            return Array.IndexOf(CSectionClassifier.FLANGE_SEGMENT_TYPES, GetSegmentType(Segment)) != -1;
+            return Array.IndexOf(CSectionClassifier.FLANGE_SEGMENT_TYPES, GetElementType(GetSegmentType(Segment))) != -1;
+        }
+
+        private bool IsStiffened(int Segment)
+        {
+            return Array.IndexOf(CSectionClassifier.WEB_SEGMENT_TYPES, GetElementType(GetSegmentType(Segment))) != -1;
         }
 
         private ESegmentType GetSegmentType(int Segment)
@@ -212,7 +215,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             {
                 if (!IsJoin(Segment))
                 {
-                    if (GetSegmentType(Segment) == ESegmentType.eBox || GetSegmentType(Segment) == ESegmentType.eTube)
+                    if (GetSegmentType(Segment) == ESegmentType.Web_RectangularHSS || GetSegmentType(Segment) == ESegmentType.Wall_CircularHSS)
                     {
                         double currMaxT = Math.Max(m_section.Segments[Segment].StartPoint.T, m_section.Segments[Segment].EndPoint.T);
                         double currMinT = Math.Min(m_section.Segments[Segment].StartPoint.T, m_section.Segments[Segment].EndPoint.T);
@@ -257,9 +260,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             {
                 if (!IsJoin(Segment))
                 {
-                    if ((GetSegmentType(Segment) == ESegmentType.eBox)
-                        || (GetSegmentType(Segment) == ESegmentType.eInternal)
-                        || (GetSegmentType(Segment) == ESegmentType.eTube))
+                    if ((GetSegmentType(Segment) == ESegmentType.Web_RectangularHSS)
+                        || (GetSegmentType(Segment) == ESegmentType.Flange_RectangularHSS)
+                        || (GetSegmentType(Segment) == ESegmentType.Wall_CircularHSS))
                     {
                         if (!minThickness.HasValue)
                             minThickness = m_section.Segments[Segment].Thickness;

@@ -86,7 +86,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         }
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
-            SectionClassifier.AddSectionType(ESectionType.Unknown);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
 
             // Eight points, four per channel. The element calls below refer to them by index, so
             // the order must stay as written.
@@ -107,17 +107,17 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
             // All four flanges are registered as compression outstands with width bf and thickness
             // tf, whatever the sign of the moment.
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.EdgeStiffened, ESegmentOrientation.InPlus, pnts[0], pnts[1], m_section.bf, m_section.tf);
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.EdgeStiffened, ESegmentOrientation.InPlus, pnts[2], pnts[3], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, pnts[0], pnts[1], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, pnts[2], pnts[3], m_section.bf, m_section.tf);
 
 
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.EdgeStiffened, ESegmentOrientation.InPlus, pnts[4], pnts[5], m_section.bf, m_section.tf);
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.EdgeStiffened, ESegmentOrientation.InPlus, pnts[6], pnts[7], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, pnts[4], pnts[5], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, pnts[6], pnts[7], m_section.bf, m_section.tf);
 
             // The web length is d − 2·tf, the same value ClearDepthOfWeb returns. pnts[1]–pnts[2]
             // is the right web and pnts[5]–pnts[6] the left web.
-            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web, ESegmentOrientation.Vertical, pnts[1], pnts[2], m_section.d - 2 * m_section.tf, m_section.tw);
-            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web, ESegmentOrientation.Vertical, pnts[5], pnts[6], m_section.d - 2 * m_section.tf, m_section.tw);
+            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web_I_C, ESegmentOrientation.Vertical, pnts[1], pnts[2], m_section.d - 2 * m_section.tf, m_section.tw);
+            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web_I_C, ESegmentOrientation.Vertical, pnts[5], pnts[6], m_section.d - 2 * m_section.tf, m_section.tw);
         }
         public override double ClearDepthOfWeb()
         {
@@ -195,7 +195,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         }
         public override EShape GetShape()
         {
-            return EShape.N2C;
+            return EShape.TwoCFaceToFace;
         }
         /// <summary>
         /// Only the moments, the reduced moment capacities and the alphas are used. N, Nd, Mdz and

@@ -99,7 +99,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             CSectionClassifier.Point Zero = new CSectionClassifier.Point(0, 0);
             // A single tube element is added with both end points at the origin; it carries D as
             // its size and t as its thickness.
-            SectionClassifier.AddElement(EElementType.Wall_CircularHollowTube, ESegmentType.eTube, ESegmentOrientation.eReal, Zero, Zero, m_section.D, m_section.t);
+            SectionClassifier.AddElement(EElementType.Wall_CircularHollowTube, ESegmentType.Wall_CircularHSS, ESegmentOrientation.Horizontal, Zero, Zero, m_section.D, m_section.t);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         public override EShape GetShape()
         {
-            return EShape.HSCH;
+            return EShape.CircularTube;
         }
 
          public override double Mndz(double Mdz, double n)

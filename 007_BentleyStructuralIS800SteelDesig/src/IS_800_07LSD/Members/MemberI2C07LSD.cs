@@ -1,7 +1,6 @@
 using System;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
-using Bentley.Structural.IS800SteelDesignLibrary.SectionCategory;
 using SteelSectionsLibrary;
 using MathExtensions;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
@@ -149,7 +148,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
             // 1) Set I Section Type 
-            SectionClassifier.AddSectionType(ESectionType.I);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
 
             // 2) Create elements
             var points = new CSectionClassifier.Point[8];
@@ -168,17 +167,17 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             points[7] = SectionClassifier.AddPointInSection(-0.5 * m_section.s - m_section.bf, 0.5 * m_section.d - 0.5 * m_section.tf);
 
             // Add Flange Elements
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.PlainHorizontal, ESegmentOrientation.Right, points[0], points[1], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, points[0], points[1], m_section.bf, m_section.tf);
             // Every flange, top and bottom of both channels, is entered as a compression outstand
             // of full width bf. Each is classified as if compressed, whatever the moment sign.
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.PlainHorizontal, ESegmentOrientation.Right, points[2], points[3], m_section.bf, m_section.tf);
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.PlainHorizontal, ESegmentOrientation.Right, points[4], points[5], m_section.bf, m_section.tf);
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.PlainHorizontal, ESegmentOrientation.Right, points[6], points[7], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, points[2], points[3], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, points[4], points[5], m_section.bf, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_I_C, ESegmentOrientation.Horizontal, points[6], points[7], m_section.bf, m_section.tf);
             // Add Web Element
-            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.PlainVertical, ESegmentOrientation.Top, points[1], points[2], m_section.d - 2 * m_section.tf, m_section.tw);
+            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web_I_C, ESegmentOrientation.Vertical, points[1], points[2], m_section.d - 2 * m_section.tf, m_section.tw);
             // Each web joins its own flange points (1–2 and 5–6) and takes the clear depth d -
             // 2tf, e.g. 300 - 2*10 = 280.
-            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.PlainVertical, ESegmentOrientation.Top, points[5], points[6], m_section.d - 2 * m_section.tf, m_section.tw);
+            SectionClassifier.AddElement(EElementType.Web_Channel, ESegmentType.Web_I_C, ESegmentOrientation.Vertical, points[5], points[6], m_section.d - 2 * m_section.tf, m_section.tw);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
-using Bentley.Structural.IS800SteelDesignLibrary.SectionCategory;
 using SteelSectionsLibrary;
 using MathExtensions;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
@@ -111,7 +110,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
             // 1) Set I Section Type 
-            SectionClassifier.AddSectionType(ESectionType.I);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
 
             // 2) Create points
             var points = SectionClassifier.AddPointInSection(0, m_section.d - m_section.tf);
@@ -141,58 +140,58 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             if (m_section.b1 < m_section.bf)
             {
                 // Add Compressio Flange Elements
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points4, points5, m_section.b1, m_section.t1);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points4, points5, m_section.b1, m_section.t1);
                 // These are the halves either side of the web, each (b1 - tw)/2 wide: b1 = 180 and
                 // tw = 8 give 86.
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points4, points1, (m_section.b1 - m_section.tw) / 2, m_section.tf);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points1, points5, (m_section.b1 - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points4, points1, (m_section.b1 - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points1, points5, (m_section.b1 - m_section.tw) / 2, m_section.tf);
 
                 // Add Compression Cover Plates Elements
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points4, points, (m_section.bf - m_section.b1) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points4, points, (m_section.bf - m_section.b1) / 2, m_section.tf);
                 // The flange strip beyond the plate edge on each side is (bf - b1)/2 thick tf: bf
                 // = 200 and b1 = 180 give 10.
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points5, points2, (m_section.bf - m_section.b1) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points5, points2, (m_section.bf - m_section.b1) / 2, m_section.tf);
             }
             else
             {
                 // The flange lies wholly under the wider plate, so it is entered as internal at
                 // full width bf.
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points, points2, m_section.bf, m_section.t1);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points, points1, (m_section.bf - m_section.tw) / 2, m_section.tf);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points1, points2, (m_section.bf - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points, points2, m_section.bf, m_section.t1);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points, points1, (m_section.bf - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points1, points2, (m_section.bf - m_section.tw) / 2, m_section.tf);
 
                 // The plate overhang beyond the flange edge on each side has thickness t1: b1 =
                 // 250 and bf = 200 give 25.
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points4, points, (m_section.b1 - m_section.bf) / 2, m_section.t1);
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points5, points2, (m_section.b1 - m_section.bf) / 2, m_section.t1);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points4, points, (m_section.b1 - m_section.bf) / 2, m_section.t1);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points5, points2, (m_section.b1 - m_section.bf) / 2, m_section.t1);
             }
 
             // The bottom plate is split by the same rule using b2 and t2. Its elements are also
             // typed as compression, so both flanges are classified as compressed.
             if (m_section.b2 < m_section.bf)
             {
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points10, points11, m_section.b2, m_section.t2);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points10, points3, (m_section.b2 - m_section.tw) / 2, m_section.tf);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points3, points11, (m_section.b2 - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points10, points11, m_section.b2, m_section.t2);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points10, points3, (m_section.b2 - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points3, points11, (m_section.b2 - m_section.tw) / 2, m_section.tf);
 
                 // The bottom outstands are the flange strips outside a narrower plate, each (bf -
                 // b2)/2 wide.
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points7, points10, (m_section.bf - m_section.b2) / 2, m_section.tf);
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points11, points8, (m_section.bf - m_section.b2) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points7, points10, (m_section.bf - m_section.b2) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points11, points8, (m_section.bf - m_section.b2) / 2, m_section.tf);
             }
             else
             {
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points7, points8, m_section.bf, m_section.t2);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points7, points3, (m_section.bf - m_section.tw) / 2, m_section.tf);
-                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.InternalHorizontal, ESegmentOrientation.Right, points3, points8, (m_section.bf - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points7, points8, m_section.bf, m_section.t2);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points7, points3, (m_section.bf - m_section.tw) / 2, m_section.tf);
+                SectionClassifier.AddElement(EElementType.InternalElementOfCompressionFlange, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points3, points8, (m_section.bf - m_section.tw) / 2, m_section.tf);
 
                 // The bottom plate overhangs the flange by (b2 - bf)/2 on each side.
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points10, points7, (m_section.b2 - m_section.bf) / 2, m_section.t2);
-                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.ExposedHorizontal, ESegmentOrientation.Right, points8, points11, (m_section.b2 - m_section.bf) / 2, m_section.t2);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points10, points7, (m_section.b2 - m_section.bf) / 2, m_section.t2);
+                SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfWeldedSection, ESegmentType.Cover_Plate, ESegmentOrientation.Horizontal, points8, points11, (m_section.b2 - m_section.bf) / 2, m_section.t2);
             }
 
             // Add Web Element
-            SectionClassifier.AddElement(EElementType.Web_I, ESegmentType.PlainVertical, ESegmentOrientation.Top, points1, points3, m_section.d - 2 * m_section.tf, m_section.tw);
+            SectionClassifier.AddElement(EElementType.Web_I, ESegmentType.Web_I_C, ESegmentOrientation.Vertical, points1, points3, m_section.d - 2 * m_section.tf, m_section.tw);
         }
 
         /// <summary>
@@ -384,7 +383,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         /// <returns>The shape.</returns>
         public override EShape GetShape()
         {
-            return EShape.IWcp;
+            return EShape.IWithCoverPlates;
         }
 
 

@@ -242,7 +242,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         public override EShape GetShape()
         {
-            return EShape.AngleSection;
+            return EShape.Angle;
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
             // add section type
-            SectionClassifier.AddSectionType(ESectionType.RolledOrBuiltUpSection);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
 
             // The points lie on the leg centrelines with the heel at the origin. Each toe point
             // sits t/2 short of the leg length. Example: b = 75, t = 8 puts point 0 at 71.
@@ -279,18 +279,18 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             sectionPoints[2] = SectionClassifier.AddPointInSection(0, m_section.d - m_section.t / 2);
 
             // The short-leg element runs from the heel to the b toe but carries the full width b.
-            SectionClassifier.AddElement(EElementType.Short_Leg_Angle, ESegmentType.Internal,
-                    ESegmentOrientation.Par, sectionPoints[1], sectionPoints[0], m_section.b, m_section.t);
+            SectionClassifier.AddElement(EElementType.Short_Leg_Angle, ESegmentType.Short_Leg_Angle,
+                    ESegmentOrientation.Horizontal, sectionPoints[1], sectionPoints[0], m_section.b, m_section.t);
 
             // The long leg is added as an outstand normal to the b leg, running from its toe back
             // to the heel.
-            SectionClassifier.AddElement(EElementType.Long_Leg_Angle, ESegmentType.Outstand,
-                    ESegmentOrientation.Normal, sectionPoints[2], sectionPoints[1], m_section.d, m_section.t);
+            SectionClassifier.AddElement(EElementType.Long_Leg_Angle, ESegmentType.Long_Leg_Angle,
+                    ESegmentOrientation.Vertical, sectionPoints[2], sectionPoints[1], m_section.d, m_section.t);
 
             // This element runs toe to toe and carries the width d + b, so the combined leg width
             // is classified against t.
-            SectionClassifier.AddElement(EElementType.Sum_Legs_Angle, ESegmentType.Outstand,
-                    ESegmentOrientation.Par, sectionPoints[0], sectionPoints[2],
+            SectionClassifier.AddElement(EElementType.Sum_Legs_Angle, ESegmentType.Long_Leg_Angle,
+                    ESegmentOrientation.Horizontal, sectionPoints[0], sectionPoints[2],
                     m_section.d + m_section.b, m_section.t);
         }
     }

@@ -87,7 +87,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
             Point pnt = new Point(0, 0);
-            SectionClassifier.AddElement(EElementType.Wall_CircularHollowTube, ESegmentType.CircularWall, ESegmentOrientation.InPlus, pnt, pnt, m_section.d, m_section.d);
+            SectionClassifier.AddElement(EElementType.Wall_CircularHollowTube, ESegmentType.Wall_CircularHSS, ESegmentOrientation.Horizontal, pnt, pnt, m_section.d, m_section.d);
         }
         /// <summary>
         /// This follows the same Pos/Neg pairing as the other sections: positive moment uses
@@ -152,7 +152,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         /// </summary>
         public override EShape GetShape()
         {
-            return EShape.CircularHollowPipe;
+            return EShape.SolidCircle;
         }
         /// <summary>
         /// Both axes use the same round/pipe reduction with the same n.

@@ -74,7 +74,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         }
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
-            SectionClassifier.AddSectionType(ESectionType.Unknown);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
             // Three points per angle. The second angle mirrors the first through the origin. The
             // legs run along centrelines offset by t/2.
             Point[] pnts = new Point[2 * 3];
@@ -89,17 +89,17 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
             // Each short-leg element spans from the long-leg tip, pnts[1], to the short-leg tip,
             // pnts[2], with length Breadth.
-            SectionClassifier.AddElement(EElementType.Short_Leg_Angle, ESegmentType.SingleLegAngle, ESegmentOrientation.InPlus, pnts[1], pnts[2], m_section.Breadth, m_section.Thickness);
-            SectionClassifier.AddElement(EElementType.Short_Leg_Angle, ESegmentType.SingleLegAngle, ESegmentOrientation.InPlus, pnts[4], pnts[5], m_section.Breadth, m_section.Thickness);
+            SectionClassifier.AddElement(EElementType.Short_Leg_Angle, ESegmentType.Short_Leg_Angle, ESegmentOrientation.Horizontal, pnts[1], pnts[2], m_section.Breadth, m_section.Thickness);
+            SectionClassifier.AddElement(EElementType.Short_Leg_Angle, ESegmentType.Short_Leg_Angle, ESegmentOrientation.Horizontal, pnts[4], pnts[5], m_section.Breadth, m_section.Thickness);
 
             // Each long leg runs from the heel, pnts[0], to its tip, pnts[1].
-            SectionClassifier.AddElement(EElementType.Long_Leg_Angle, ESegmentType.DoubleLegAngle, ESegmentOrientation.Vertical, pnts[0], pnts[1], m_section.Depth, m_section.Thickness);
-            SectionClassifier.AddElement(EElementType.Long_Leg_Angle, ESegmentType.DoubleLegAngle, ESegmentOrientation.Vertical, pnts[3], pnts[4], m_section.Depth, m_section.Thickness);
+            SectionClassifier.AddElement(EElementType.Long_Leg_Angle, ESegmentType.Long_Leg_Angle, ESegmentOrientation.Vertical, pnts[0], pnts[1], m_section.Depth, m_section.Thickness);
+            SectionClassifier.AddElement(EElementType.Long_Leg_Angle, ESegmentType.Long_Leg_Angle, ESegmentOrientation.Vertical, pnts[3], pnts[4], m_section.Depth, m_section.Thickness);
 
             // The sum-of-legs check reuses the short-leg endpoints with width Depth + Breadth. For
             // example, 100 + 75 gives 175.
-            SectionClassifier.AddElement(EElementType.Sum_Legs_Angle, ESegmentType.DoubleLegAngle, ESegmentOrientation.InPlus, pnts[1], pnts[2], m_section.Depth + m_section.Breadth, m_section.Thickness);
-            SectionClassifier.AddElement(EElementType.Sum_Legs_Angle, ESegmentType.DoubleLegAngle, ESegmentOrientation.InPlus, pnts[4], pnts[5], m_section.Depth + m_section.Breadth, m_section.Thickness);
+            SectionClassifier.AddElement(EElementType.Sum_Legs_Angle, ESegmentType.Long_Leg_Angle, ESegmentOrientation.Horizontal, pnts[1], pnts[2], m_section.Depth + m_section.Breadth, m_section.Thickness);
+            SectionClassifier.AddElement(EElementType.Sum_Legs_Angle, ESegmentType.Long_Leg_Angle, ESegmentOrientation.Horizontal, pnts[4], pnts[5], m_section.Depth + m_section.Breadth, m_section.Thickness);
         }
         public MemberStarAngle07LSD(IDesignCode07LSD designCode, SteelSectionsLibrary.ISectionStarAngle section, Material material,double length)
                 : base(designCode, section, material, length)

@@ -83,7 +83,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         {
             // add section type
-            SectionClassifier.AddSectionType(ESectionType.RolledOrBuiltUpSection);
+            SectionClassifier.AddSectionType(ESectionType.eOpenThinWalled);
 
             // add points
             CSectionClassifier.Point pt1 = SectionClassifier.AddPointInSection(0, m_section.d - 0.5 * m_section.tf);
@@ -94,18 +94,18 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
             CSectionClassifier.Point pt4 = SectionClassifier.AddPointInSection(0.5 * m_section.bf, 0);
 
             // add elements
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.OutstandRolled,
-                    ESegmentOrientation.Par, pt1, pt2, m_section.bf / 2, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_Tee,
+                    ESegmentOrientation.Horizontal, pt1, pt2, m_section.bf / 2, m_section.tf);
 
             // Two outstands, each bf/2 wide, meet at pt2. Each half of the flange is classified on
             // its own.
-            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.OutstandRolled,
-                    ESegmentOrientation.Par, pt2, pt3, m_section.bf / 2, m_section.tf);
+            SectionClassifier.AddElement(EElementType.OutstandingElementOfCompressionFlangeOfRolledSection, ESegmentType.Flange_Tee,
+                    ESegmentOrientation.Horizontal, pt2, pt3, m_section.bf / 2, m_section.tf);
 
             // The stem is classified with its full depth d, not the junction-to-tip distance d −
             // tf/2.
-            SectionClassifier.AddElement(EElementType.Stem_T, ESegmentType.InternalFixed,
-                    ESegmentOrientation.Normal, pt2, pt4, m_section.d, m_section.tw);
+            SectionClassifier.AddElement(EElementType.Stem_T, ESegmentType.Stem_Tee,
+                    ESegmentOrientation.Vertical, pt2, pt4, m_section.d, m_section.tw);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         public override EShape GetShape()
         {
-            return EShape.TeeSection;
+            return EShape.Tee;
         }
 
         /// <summary>

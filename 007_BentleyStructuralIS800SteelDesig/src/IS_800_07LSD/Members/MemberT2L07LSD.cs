@@ -7,7 +7,6 @@ using static Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode.
 using static SteelSectionsLibrary.ELegsBackToBack;
 using static SteelSectionsLibrary.ESectionType;
 using static SteelSectionsLibrary.ESegmentOrientation;
-using static SteelSectionsLibrary.ESegmentType;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 {
@@ -93,11 +92,11 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         /// </summary>
         public override void AddSegmentsToClassification(CSectionClassifier SectionClassifier)
         {
-            SectionClassifier.AddSectionType(Angle);
+            SectionClassifier.AddSectionType(eOpenThinWalled);
             CSectionClassifier.Point[] p = new CSectionClassifier.Point[6];
             // With long legs back to back, the vertical legs have length d and the outstanding
             // legs have length b. The else branch swaps them.
-            if (m_section.LegsBackToBack == LongLegsBackToBack)
+            if (m_section.LegsBackToBack == eLegsBackToBack_LongLeg)
             {
                 p[0] = SectionClassifier.AddPointInSection(0.5 * m_section.s + 0.5 * m_section.t, 0.0);
                 p[1] = SectionClassifier.AddPointInSection(0.5 * m_section.s + 0.5 * m_section.t, m_section.d - 0.5 * m_section.t);
@@ -110,16 +109,16 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
                 p[5] = SectionClassifier.AddPointInSection(-0.5 * m_section.s - m_section.b, m_section.d - 0.5 * m_section.t);
 
                 // Every element is added twice, once for each angle, with the mirrored points.
-                SectionClassifier.AddElement(Short_Leg_Angle, Unstiffened_Edge, Longitudinal, p[1], p[2], m_section.b, m_section.t);
-                SectionClassifier.AddElement(Short_Leg_Angle, Unstiffened_Edge, Longitudinal, p[4], p[5], m_section.b, m_section.t);
+                SectionClassifier.AddElement(Short_Leg_Angle, ESegmentType.Short_Leg_Angle, Horizontal, p[1], p[2], m_section.b, m_section.t);
+                SectionClassifier.AddElement(Short_Leg_Angle, ESegmentType.Short_Leg_Angle, Horizontal, p[4], p[5], m_section.b, m_section.t);
 
-                SectionClassifier.AddElement(Long_Leg_Angle, Unfastened_Edge, Transverse, p[0], p[1], m_section.d, m_section.t);
-                SectionClassifier.AddElement(Long_Leg_Angle, Unfastened_Edge, Transverse, p[3], p[4], m_section.d, m_section.t);
+                SectionClassifier.AddElement(Long_Leg_Angle, ESegmentType.Long_Leg_Angle, Vertical, p[0], p[1], m_section.d, m_section.t);
+                SectionClassifier.AddElement(Long_Leg_Angle, ESegmentType.Long_Leg_Angle, Vertical, p[3], p[4], m_section.d, m_section.t);
 
                 // The combined-leg check reuses the outstanding leg's end points but takes d + b
                 // as its width.
-                SectionClassifier.AddElement(Sum_Legs_Angle, Unfastened_Edge, Longitudinal, p[1], p[2], m_section.d + m_section.b, m_section.t);
-                SectionClassifier.AddElement(Sum_Legs_Angle, Unfastened_Edge, Longitudinal, p[4], p[5], m_section.d + m_section.b, m_section.t);
+                SectionClassifier.AddElement(Sum_Legs_Angle, ESegmentType.Long_Leg_Angle, Horizontal, p[1], p[2], m_section.d + m_section.b, m_section.t);
+                SectionClassifier.AddElement(Sum_Legs_Angle, ESegmentType.Long_Leg_Angle, Horizontal, p[4], p[5], m_section.d + m_section.b, m_section.t);
             }
             else
             {
@@ -131,14 +130,14 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
                 p[4] = SectionClassifier.AddPointInSection(-0.5 * m_section.s - 0.5 * m_section.t, m_section.b - 0.5 * m_section.t);
                 p[5] = SectionClassifier.AddPointInSection(-0.5 * m_section.s - m_section.d, m_section.b - 0.5 * m_section.t);
 
-                SectionClassifier.AddElement(Long_Leg_Angle, Unfastened_Edge, Longitudinal, p[1], p[2], m_section.d, m_section.t);
-                SectionClassifier.AddElement(Long_Leg_Angle, Unfastened_Edge, Longitudinal, p[4], p[5], m_section.d, m_section.t);
+                SectionClassifier.AddElement(Long_Leg_Angle, ESegmentType.Long_Leg_Angle, Horizontal, p[1], p[2], m_section.d, m_section.t);
+                SectionClassifier.AddElement(Long_Leg_Angle, ESegmentType.Long_Leg_Angle, Horizontal, p[4], p[5], m_section.d, m_section.t);
 
-                SectionClassifier.AddElement(Short_Leg_Angle, Unstiffened_Edge, Transverse, p[0], p[1], m_section.b, m_section.t);
-                SectionClassifier.AddElement(Short_Leg_Angle, Unstiffened_Edge, Transverse, p[3], p[4], m_section.b, m_section.t);
+                SectionClassifier.AddElement(Short_Leg_Angle, ESegmentType.Short_Leg_Angle, Vertical, p[0], p[1], m_section.b, m_section.t);
+                SectionClassifier.AddElement(Short_Leg_Angle, ESegmentType.Short_Leg_Angle, Vertical, p[3], p[4], m_section.b, m_section.t);
 
-                SectionClassifier.AddElement(Sum_Legs_Angle, Unfastened_Edge, Longitudinal, p[1], p[2], m_section.b + m_section.d, m_section.t);
-                SectionClassifier.AddElement(Sum_Legs_Angle, Unfastened_Edge, Longitudinal, p[4], p[5], m_section.b + m_section.d, m_section.t);
+                SectionClassifier.AddElement(Sum_Legs_Angle, ESegmentType.Long_Leg_Angle, Horizontal, p[1], p[2], m_section.b + m_section.d, m_section.t);
+                SectionClassifier.AddElement(Sum_Legs_Angle, ESegmentType.Long_Leg_Angle, Horizontal, p[4], p[5], m_section.b + m_section.d, m_section.t);
             }
         }
 
@@ -169,7 +168,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         {
             // With short legs back to back, the long leg is the one that outstands across the
             // minor axis, so the larger of b and d is passed. Otherwise the smaller is passed.
-            if (m_section.LegsBackToBack == ShortLegsBackToBack)
+            if (m_section.LegsBackToBack == eLegsBackToBack_ShortLeg)
             {
                 return bPositiveMomentt
                     ? m_designCode.EffectiveElasticSectionModulusMinorExcludingShearArea(m_section.Shape, m_section.SttPPos, Math.Max(m_section.b, m_section.d), 0, m_section.t, m_section.t, 0, 0, 0, 0, m_section.s, m_section.Rgc)
@@ -183,7 +182,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         public override double? EffectiveElasticSectionModulusForTenFlangeAboutMinorExcludingShearArea(bool bPositiveMomentt)
         {
-            if (m_section.LegsBackToBack == ShortLegsBackToBack)
+            if (m_section.LegsBackToBack == eLegsBackToBack_ShortLeg)
             {
                 return bPositiveMomentt
                     ? m_designCode.EffectiveElasticSectionModulusMinorExcludingShearArea(m_section.Shape, m_section.SttPNeg, Math.Max(m_section.b, m_section.d), 0, m_section.t, m_section.t, 0, 0, 0, 0, m_section.s, m_section.Rgc)
@@ -206,7 +205,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         /// </summary>
         public override double? EffectivePlasticSectionModulusMinorExcludingShearArea()
         {
-            if (m_section.LegsBackToBack == ShortLegsBackToBack)
+            if (m_section.LegsBackToBack == eLegsBackToBack_ShortLeg)
             {
                 return m_designCode.EffectivePlasticSectionModulusMinorExcludingShearArea(m_section.Shape, m_section.ZttP, Math.Max(m_section.b, m_section.d), 0, m_section.t, m_section.t, 0, 0, 0, 0, m_section.s, m_section.Rgc);
             }
@@ -216,7 +215,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
 
         public override EShape GetShape()
         {
-            return EShape.Double_Angle;
+            return EShape.DoubleAngle;
         }
 
         private readonly DesignCode.IDesignCode07LSD m_designCode;

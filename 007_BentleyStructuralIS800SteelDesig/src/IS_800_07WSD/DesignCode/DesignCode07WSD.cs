@@ -1,27 +1,15 @@
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
-using Bentley.Structural.SteelDesign.Utilities;
 using System;
 using Bentley.Structural.SteelDesign;
-using SectionProperties = Bentley.Structural.SteelDesign.SectionProperties;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 {
-    public interface IDesignCode07WSD : IDesignCode07LSD
+    public partial interface IDesignCode07WSD : IDesignCode07LSD
     {
-        double AllowableCompressiveStress_fac(double fcd);
-        double ActualCompressiveStress_fc(double Ps, double Ae);
         double DesignCompressionSlendernessLimit(double compressionSlendernessLimit);
-        double AllowableBendingStressForLaterallySupportedBeams(double fy, ESlendernessClassification sectionClass);
-        double AllowableBendingStressForMinorAxisBending(double fy, ESlendernessClassification sectionClass, EShape Shape);
-        double AllowableBendingStressForLaterallyUnsupportedBeamInMajorAxisBending(double Md, double Ze);
-        double ActualBendingStress(double Ms, double Ze);
-        double CombinedBendingPlusTensionStressInteractionWSD(double ft, double fat, double fbty, double fabty, double fbtz, double fabtz);
-        double CombinedBendingPlusCompStressMemberStabilityRequirementWSDEq1(double fc, double facy, double Ky, double Cmy, double fbcy, double fabcy, double K_LT, double fbcz, double fabcz);
-        double CombinedBendingPlusCompStressMemberStabilityRequirementWSDEq2(double fc, double facz, double Ky, double Cmy, double fbcy, double fabcy, double Kz, double Cmz, double fbcz, double fabcz);
-        double CombinedBendingPlusCompStressMemberStrengthRequirementWSD(double fc, double fy, double fbcy, double fabcy, double fbcz, double fabcz);
     }
 
 
@@ -31,23 +19,23 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
         {
             switch (ReferenceID)
             {
-                case (int)EReferences.CalAllowableTensileStress: return "Sec. 11.2.1";
-                case (int)EReferences.TensileStressDueToYielding: return "Sec. 11.2.1(a)";
-                case (int)EReferences.TensileStressDueToRuputureOfNet: return "Sec. 11.2.1(b)";
-                case (int)EReferences.TensileStressDueToBlockShear: return "Sec. 11.2.1(c)";
-                case (int)EReferences.AllowableCompressiveStress: return "Sec. 11.3.1";
-                case (int)EReferences.AllowableBendingStress: return "Sec. 11.4.1";
-                case (int)EReferences.LaterallySupportedBeams: return "Sec. 11.4.1(a)";
-                case (int)EReferences.LaterallyUnSupportedBeamsMajor: return "Sec. 11.4.1(b)";
-                case (int)EReferences.LaterallyUnSupportedBeamsMinor: return "Sec. 11.4.1(c)";
-                case (int)EReferences.AllowableShearStress: return "Sec. 11.4.2";
-                case (int)EReferences.ShearStressPureShear: return "Sec. 11.4.2(a)";
-                case (int)EReferences.ShearStressShearBuckling: return "Sec. 11.4.2(b)";
-                case (int)EReferences.AxialPlusBendingWSDBeamCompression: return "Sec. 11.5.2(a)";
-                case (int)EReferences.AxialPlusBendingWSDStrengthRequirement: return "Sec. 11.5.2(b)";
-                case (int)EReferences.AxialPlusBendingWSDBeamTension: return "Sec. 11.5.3";
-                case (int)EReferences.TensileSlenderness: return "Slenderness (Tension)";
-                case (int)EReferences.CompressionSlenderness: return "Slenderness (Compression)";
+                case ReferencesIS_800_07WSD.SEC_11_2_1: return "Sec. 11.2.1";
+                case ReferencesIS_800_07WSD.SEC_11_2_1_a: return "Sec. 11.2.1(a)";
+                case ReferencesIS_800_07WSD.SEC_11_2_1_b: return "Sec. 11.2.1(b)";
+                case ReferencesIS_800_07WSD.SEC_11_2_1_c: return "Sec. 11.2.1(c)";
+                case ReferencesIS_800_07WSD.SEC_11_3_1: return "Sec. 11.3.1";
+                case ReferencesIS_800_07WSD.SEC_11_4_1: return "Sec. 11.4.1";
+                case ReferencesIS_800_07WSD.SEC_11_4_1_a: return "Sec. 11.4.1(a)";
+                case ReferencesIS_800_07WSD.SEC_11_4_1_b: return "Sec. 11.4.1(b)";
+                case ReferencesIS_800_07WSD.SEC_11_4_1_c: return "Sec. 11.4.1(c)";
+                case ReferencesIS_800_07WSD.SEC_11_4_2: return "Sec. 11.4.2";
+                case ReferencesIS_800_07WSD.SEC_11_4_2_a: return "Sec. 11.4.2(a)";
+                case ReferencesIS_800_07WSD.SEC_11_4_2_b: return "Sec. 11.4.2(b)";
+                case ReferencesIS_800_07WSD.SEC_11_5_2_a: return "Sec. 11.5.2(a)";
+                case ReferencesIS_800_07WSD.SEC_11_5_2_b: return "Sec. 11.5.2(b)";
+                case ReferencesIS_800_07WSD.SEC_11_5_3: return "Sec. 11.5.3";
+                case ReferencesIS_800_07WSD.SEC_3_8_Table3_VI: return "Slenderness (Tension)";
+                case ReferencesIS_800_07WSD.SEC_3_8_Table3_I: return "Slenderness (Compression)";
 
                 default: return "";
             }
@@ -99,19 +87,19 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
         /// <returns></returns>
         public double AllowableCompressiveStress_fac(double fcd)
         {
-            m_calculator.AddReference((int)EReferences.AllowableCompressiveStress, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_3_1, EPriority.High);
             return 0.6 * fcd;
         }
 
         public double ActualCompressiveStress_fc(double Ps, double Ae)
         {
-            m_calculator.AddReference((int)EReferences.AllowableCompressiveStress, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_3_1, EPriority.High);
             return Math.Abs(Ps / Ae);
         }
 
         public double DesignCompressionSlendernessLimit(double compressionSlendernessLimit)
         {
-            m_calculator.AddReference((int)EReferences.CompressionSlenderness, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_3_8_Table3_I, EPriority.High);
             return compressionSlendernessLimit;
         }
 
@@ -157,27 +145,27 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
         }
         public double AllowableTensileStressByYielding(double fy)
         {
-            m_calculator.AddReference((int)EReferences.TensileStressDueToYielding, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_2_1_a, EPriority.High);
             return 0.6 * fy;
         }
         public double AllowableTensileStressByRupture(double Tdn, double Ag)
         {
-            m_calculator.AddReference((int)EReferences.TensileStressDueToRuputureOfNet, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_2_1_b, EPriority.High);
             return 0.69 * Tdn / Ag;
         }
         public double AllowableTensileStressByBlockShear(double Tdb, double Ag)
         {
-            m_calculator.AddReference((int)EReferences.TensileStressDueToBlockShear, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_2_1_c, EPriority.High);
             return 0.69 * Tdb / Ag;
         }
         public double ActualTensileStress(double Ts, double Ag)
         {
-            m_calculator.AddReference((int)EReferences.CalAllowableTensileStress, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_2_1, EPriority.High);
             return Ts / Ag;
         }
         public double DesignTensionSlendernessLimit(double tensionSlendernessLimit)
         {
-            m_calculator.AddReference((int)EReferences.TensileSlenderness, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_3_8_Table3_VI, EPriority.High);
             return tensionSlendernessLimit;
         }
 
@@ -311,7 +299,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 
         public double AllowableBendingStressForLaterallySupportedBeams(double fy, ESlendernessClassification sectionClass)
         {
-            m_calculator.AddReference((int)EReferences.LaterallySupportedBeams, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_1_a, EPriority.High);
             if (sectionClass == ESlendernessClassification.ClassPlastic || sectionClass == ESlendernessClassification.ClassCompact)
                 return 0.66 * fy;
             else
@@ -320,12 +308,12 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 
         public double AllowableBendingStressForMinorAxisBending(double fy, ESlendernessClassification sectionClass, EShape Shape)
         {
-            if (Shape == EShape.RectangularSolid)
+            if (Shape == EShape.SolidRectangle)
             {
-                m_calculator.AddReference((int)EReferences.LaterallyUnSupportedBeamsMinor, EPriority.Primary);
+                m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_1_c, EPriority.High);
                 return 0.75 * fy;
             }
-            m_calculator.AddReference((int)EReferences.LaterallySupportedBeams, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_1_a, EPriority.High);
             if (sectionClass == ESlendernessClassification.ClassPlastic || sectionClass == ESlendernessClassification.ClassCompact)
                 return 0.66 * fy;
             else
@@ -334,13 +322,13 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 
         public double AllowableBendingStressForLaterallyUnsupportedBeamInMajorAxisBending(double Md, double Ze)
         {
-            m_calculator.AddReference((int)EReferences.LaterallyUnSupportedBeamsMajor, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_1_b, EPriority.High);
             return 0.6 * Md / Ze;
         }
 
         public double ActualBendingStress(double Ms, double Ze)
         {
-            m_calculator.AddReference((int)EReferences.AllowableBendingStress, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_1, EPriority.High);
             return Math.Abs(Ms / Ze);
         }
 
@@ -426,25 +414,25 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 
         public double CombinedBendingPlusTensionStressInteractionWSD(double ft, double fat, double fbty, double fabty, double fbtz, double fabtz)
         {
-            m_calculator.AddReference((int)EReferences.AxialPlusBendingWSDBeamTension, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_5_3, EPriority.High);
             return Math.Abs(ft / fat) + Math.Abs(fbty / fabty) + Math.Abs(fbtz / fabtz);
         }
 
         public double CombinedBendingPlusCompStressMemberStabilityRequirementWSDEq1(double fc, double facy, double Ky, double Cmy, double fbcy, double fabcy, double K_LT, double fbcz, double fabcz)
         {
-            m_calculator.AddReference((int)EReferences.AxialPlusBendingWSDBeamCompression, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_5_2_a, EPriority.High);
             return Math.Abs(fc / facy) + Math.Abs(0.6 * Ky * (Cmy * fbcy / fabcy)) + Math.Abs(K_LT * (fbcz / fabcz));
         }
 
         public double CombinedBendingPlusCompStressMemberStabilityRequirementWSDEq2(double fc, double facz, double Ky, double Cmy, double fbcy, double fabcy, double Kz, double Cmz, double fbcz, double fabcz)
         {
-            m_calculator.AddReference((int)EReferences.AxialPlusBendingWSDBeamCompression, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_5_2_a, EPriority.High);
             return Math.Abs(fc / facz) + Math.Abs(0.6 * Ky * (Cmy * fbcy / fabcy)) + Math.Abs(Kz * (Cmz * fbcz / fabcz));
         }
 
         public double CombinedBendingPlusCompStressMemberStrengthRequirementWSD(double fc, double fy, double fbcy, double fabcy, double fbcz, double fabcz)
         {
-            m_calculator.AddReference((int)EReferences.AxialPlusBendingWSDStrengthRequirement, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_5_2_b, EPriority.High);
             return Math.Abs(fc / (0.6 * fy)) + Math.Abs(fbcy / fabcy) + Math.Abs(fbcz / fabcz);
         }
 
@@ -648,19 +636,19 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 
         public double AllowablePureShearStress(double fy)
         {
-            m_calculator.AddReference((int)EReferences.ShearStressPureShear, EPriority.Secondary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_2_a, EPriority.Medium);
             return 0.4 * fy;
         }
 
         public double AllowableShearBucklingStress(double Vn, double Av)
         {
-            m_calculator.AddReference((int)EReferences.ShearStressShearBuckling, EPriority.Secondary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_2_b, EPriority.Medium);
             return 0.7 * Vn / Av;
         }
 
         public double AllowableShearStress(bool isShearBucklingApply, double AllowPureStress, double AllowShearBucklingStress)
         {
-            m_calculator.AddReference((int)EReferences.AllowableShearStress, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_2, EPriority.High);
             if (!isShearBucklingApply)
                 return AllowPureStress;
 
@@ -669,7 +657,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
 
         public double ActualShearStress(double Vs, double Av)
         {
-            m_calculator.AddReference((int)EReferences.AllowableShearStress, EPriority.Primary);
+            m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_4_2, EPriority.High);
             return Math.Abs(Vs / Av);
         }
 

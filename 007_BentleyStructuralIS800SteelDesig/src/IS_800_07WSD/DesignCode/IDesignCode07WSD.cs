@@ -9,7 +9,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
     /// This extends the limit-state design code, so a working-stress check can use limit-state
     /// capacities and convert them to allowable stresses here.
     /// </summary>
-    public interface IDesignCode07WSD : IDesignCode07LSD
+    public partial interface IDesignCode07WSD : IDesignCode07LSD
     {
         /// <summary>
         /// Takes the limit-state design compressive stress fcd as input instead of recomputing

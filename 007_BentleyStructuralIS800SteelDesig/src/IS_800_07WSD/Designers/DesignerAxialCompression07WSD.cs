@@ -4,6 +4,7 @@ using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
 using Bentley.Structural.SteelDesign;
 using EBucklingClass = Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode.EBucklingClass;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 {
     /// <summary>

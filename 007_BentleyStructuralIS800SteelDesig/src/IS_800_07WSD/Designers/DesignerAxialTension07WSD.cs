@@ -5,6 +5,7 @@ using System;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
 using Bentley.Structural.SteelDesign;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 #endregion
 

@@ -7,6 +7,7 @@ using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
 using Bentley.Structural.SteelDesign;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 #endregion
 

@@ -3,10 +3,10 @@ using Bentley.Structural.SteelDesign;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode;
-using IS800SteelDesignLibrary.DesignError;
 using MathExtensions;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 {
@@ -258,13 +258,13 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 
 
         /// <summary>
-        /// Only braced members take K from the design code; any other analysis type uses 1.
+        /// Only a first-order elastic analysis takes K from the design code; a second-order one uses 1.
         /// m_LambdaZ and m_nz must be computed before this is called.
         /// </summary>
         private double?GetKz()
         {
 
-            if (GetMember().StructuralAnalysisType == StructuralAnalysisType.Braced)
+            if (GetMember().StructuralAnalysisType == IS_800_07LSD.Member.AnalysisType.FirstOrderElastic)
                 return m_designCode.K(m_LambdaZ.Value ,m_nz.Value);
             else
                 return 1;
@@ -272,7 +272,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 
         private double?GetKy()
         {
-            if (GetMember().StructuralAnalysisType == StructuralAnalysisType.Braced)
+            if (GetMember().StructuralAnalysisType == IS_800_07LSD.Member.AnalysisType.FirstOrderElastic)
                 return m_designCode.K(m_LambdaY.Value, m_ny.Value);
             else
                 return 1;
@@ -347,7 +347,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 
           
             //Combined Compression And Bending Member Stability Requirement Check
-            m_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq2 = m_resultCalculator.CalculateInteractionCapacity(Get_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq2);
+            m_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq2 = m_resultCalculator.CalculateInteractionCapacity(Get_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq2, 1.0);
 
         }
 
@@ -367,7 +367,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
                 m_KLT = m_resultCalculator.CalculateIntermediateResult(GetKLT); 
 
                 //Combined Compression And Bending Member Stability Requirement Check
-                m_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1 = m_resultCalculator.CalculateInteractionCapacity(Get_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1);
+                m_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1 = m_resultCalculator.CalculateInteractionCapacity(Get_AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1, 1.0);
 
             }
         }
@@ -392,7 +392,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 
         private void CombinedBendingPlusCompStressMemberStrengthRequirementWSD()
         {
-            m_AxialCompressionAndBendingMemberStrengthRequirementWSD = m_resultCalculator.CalculateInteractionCapacity(Get_AxialCompressionAndBendingMemberStrengthRequirementWSD);
+            m_AxialCompressionAndBendingMemberStrengthRequirementWSD = m_resultCalculator.CalculateInteractionCapacity(Get_AxialCompressionAndBendingMemberStrengthRequirementWSD, 1.0);
         }
 
         private void CombinedBendingPlusCompWSD()
@@ -435,7 +435,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 
 
                 //Combined Bending and Tensile Stress Check
-                m_AxialTensionAndBendingInteractionWSD = m_resultCalculator.CalculateInteractionCapacity(Get_AxialTensionAndBendingInteractionWSD);
+                m_AxialTensionAndBendingInteractionWSD = m_resultCalculator.CalculateInteractionCapacity(Get_AxialTensionAndBendingInteractionWSD, 1.0);
 
             }
         }

@@ -2,10 +2,10 @@ using System;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode;
-using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Built_ins;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Results;
 using Bentley.Structural.IS800SteelDesignLibrary.SectionClassifier;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 {
@@ -183,7 +183,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 
              // Angle, channel and wide-flange sections record only the flange slender limit, while
              // every other shape records both the flange and web limits.
-             if (this.GetMember().Section.Shape == SteelSectionsLibrary.EShape.Angle || this.GetMember().Section.Shape == SteelSectionsLibrary.EShape.Channel ||this.GetMember().Section.Shape == SteelSectionsLibrary.EShape.WideFlange)
+             if (this.GetMember().Section.Shape == SteelSectionsLibrary.EShape.Angle || this.GetMember().Section.Shape == SteelSectionsLibrary.EShape.Channel ||this.GetMember().Section.Shape == SteelSectionsLibrary.EShape.I)
                  ((ISectionClassificaionCapacities07LSD)Results.SectionClassificationCapacitiesWSD).FlangeSlenderLimit[Index] = m_flangeSemicompactLimit;
              else
              {

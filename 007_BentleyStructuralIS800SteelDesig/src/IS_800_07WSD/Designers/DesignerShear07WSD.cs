@@ -1,11 +1,10 @@
 using System;
 using Bentley.Structural.SteelDesign;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
 {
     using Member;
     using DesignCode;
-    using Extensions;
-    using DesignCheck;
     /// <summary>
     /// This designer performs the working-stress shear check in the r and t directions. It exposes
     /// the two final allowable shear capacities through ICombinedForcesShearCapacities07WSD.

@@ -121,7 +121,11 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Members
         {
             // A segment counts as unstiffened exactly when its type appears in the classifier's
             // flange segment types.
-            return (Array.IndexOf(CSectionClassifier.FLANGE_SEGMENT_TYPES, GetSegmentType(Segment)) == -1) ? false : true;
+            return (Array.IndexOf(CSectionClassifier.FLANGE_SEGMENT_TYPES, GetElementType(GetSegmentType(Segment))) == -1) ? false : true;
+        }
+        private bool IsStiffened(int Segment)
+        {
+            return Array.IndexOf(CSectionClassifier.WEB_SEGMENT_TYPES, GetElementType(GetSegmentType(Segment))) != -1;
         }
         private ESegmentType GetSegmentType(int Segment)
         {
@@ -198,7 +202,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Members
             {
                 if (!IsJoin(i))
                 {
-                    if (GetSegmentType(i) == ESegmentType.PPLATE || GetSegmentType(i) == ESegmentType.EPLATE)
+                    if (GetSegmentType(i) == ESegmentType.Web_RectangularHSS || GetSegmentType(i) == ESegmentType.Wall_CircularHSS)
                     {
                         double maxLocalT = Math.Max(m_section.Segments[i].StartPoint.T, m_section.Segments[i].EndPoint.T);
                         double minLocalT = Math.Min(m_section.Segments[i].StartPoint.T, m_section.Segments[i].EndPoint.T);
@@ -242,7 +246,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Members
             {
                 if (!IsJoin(i))
                 {
-                    if (GetSegmentType(i) == ESegmentType.PPLATE || GetSegmentType(i) == ESegmentType.SPLATE || GetSegmentType(i) == ESegmentType.EPLATE)
+                    if (GetSegmentType(i) == ESegmentType.Web_RectangularHSS || GetSegmentType(i) == ESegmentType.Flange_RectangularHSS || GetSegmentType(i) == ESegmentType.Wall_CircularHSS)
                     {
                         if (!minThickness.HasValue)
                             minThickness = m_section.Segments[i].Thickness;

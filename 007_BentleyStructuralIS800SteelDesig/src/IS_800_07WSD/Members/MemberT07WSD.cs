@@ -96,11 +96,11 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Members {
         }
 
         /// <summary>
-        /// Fixed to EShape.T rather than read from the limit state member. It therefore stays T
+        /// Fixed to EShape.Tee rather than read from the limit state member. It therefore stays T
         /// whatever that member reports.
         /// </summary>
         public override EShape GetShape() {
-            return EShape.T;
+            return EShape.Tee;
         }
 
         public MemberT07WSD(IDesignCode07WSD designCode, ISectionT section, Material material, double length)
