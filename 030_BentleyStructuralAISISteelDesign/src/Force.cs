@@ -2,17 +2,6 @@ using System;
 
 namespace Bentley.Structural.AISISteelDesign
 {
-    /// <summary>
-    /// Whether and where a transverse load acts in the span. Each axis sets it separately through
-    /// TransverseLoadr and TransverseLoadt.
-    /// </summary>
-    public enum ETransverseLoad
-    {
-        WithoutTransverseLoad,
-        WithTranverseLoadMiddleOfSpan,
-        WithTranverseLoadSomewhereInSpan
-    }
-
 	/// <summary>
 	/// Forces on one member: moments at five stations and their maxima per axis, Cb and Cm values,
 	/// shears from the base, and web crippling values. The r members sit under the minor bending

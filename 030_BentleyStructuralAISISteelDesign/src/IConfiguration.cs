@@ -1,6 +1,6 @@
 namespace Bentley.Structural.AISISteelDesign
 {
-  using Bentley.Structural.UnitConversions;
+  using UnitConversions;
 
   /// <summary>
   /// Code version & calculation config interface.

@@ -62,31 +62,31 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004
       // interface cast here, or InvalidCastException is thrown.
       switch (section.Shape)
       {
-        case EShape.C:
-        case EShape.CWithoutLips:
+        case EShape.ColdFormedCWithLips:
+        case EShape.ColdFormedC:
           member = (Member2004) new MemberC2004(this.m_designCode, (ISectionColdFormedCWithoutLips) section, material, length);
           break;
-        case EShape.Z:
-        case EShape.ZWithoutLips:
+        case EShape.ColdFormedZWithLips:
+        case EShape.ColdFormedZWithoutLips:
           member = (Member2004) new MemberZ2004(this.m_designCode, (ISectionColdFormedZWithoutLips) section, material, length);
           break;
-        case EShape.HatSection:
-        case EShape.HatSectionWithoutLips:
+        case EShape.ColdFormedHatWithLips:
+        case EShape.ColdFormedHat:
           member = (Member2004) new MemberHat2004(this.m_designCode, (ISectionColdFormedHatWithoutLips) section, material, length);
           break;
-        case EShape.BoxSection:
-        case EShape.BoxSectionWithoutLips:
+        case EShape.ColdFormedRectangularTube:
+        case EShape.ColdFormedSquareTube:
           member = (Member2004) new MemberBox2004(this.m_designCode, (ISectionColdFormedRectangularTube) section, material, length);
           break;
-        case EShape.I2:
-        case EShape.I2WithoutLips:
+        case EShape.ColdFormedI2C:
+        case EShape.ColdFormedI2CWithoutLips:
           member = (Member2004) new MemberBuiltUpI2004(this.m_designCode, (ISectionColdFormedI2CWithoutLips) section, material, length);
           break;
-        case EShape.Tubular:
+        case EShape.ColdFormedCylindricalTube:
           member = (Member2004) new MemberTubular2004(this.m_designCode, (ISectionColdFormedCylindricalTube) section, material, length);
           break;
-        case EShape.Angle:
-        case EShape.AngleWithoutLips:
+        case EShape.ColdFormedEqualLegAngles:
+        case EShape.ColdFormedEqualLegAnglesWithoutLips:
           member = (Member2004) new MemberL2004(this.m_designCode, (ISectionColdFormedEqualLegAnglesWithoutLips) section, material, length);
           break;
         case EShape.Custom:

@@ -80,7 +80,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007
         /// An override must return References2007 or a subclass, since that is the declared return
         /// type.
         /// </summary>
-        protected virtual References2007 CreateReferences() => new References2007(new AISISteelDesign.AISI2004.DesignCode.References2004());
+        protected virtual References2007 CreateReferences() => new References2007(new AISI2004.DesignCode.References2004());
 
         protected virtual IDesignCode2007 CreateDesignCode(CResultCalculator calculator) => new DesignCode2007(CreateFactors(), calculator);
         #endregion
@@ -109,42 +109,42 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007
                 // Each pair maps a user-defined shape and a catalog shape to one member type; the
                 // cast throws InvalidCastException if the section object does not implement the
                 // expected interface.
-                case EShape.UserColdFormedAngle:
-                case EShape.ColdFormedCLip:
+                case EShape.ColdFormedC:
+                case EShape.ColdFormedCWithLips:
                     member = new MemberC2007(m_designCode, (ISectionColdFormedCWithoutLips)section, material, length);
                     break;
 
-                case EShape.UserColdFormedCAngle:
-                case EShape.ColdFormedZLip:
+                case EShape.ColdFormedZWithoutLips:
+                case EShape.ColdFormedZWithLips:
                     member = new MemberZ2007(m_designCode,(ISectionColdFormedZWithoutLips)section, material, length);
                     break;
 
-                case EShape.UserColdFormedHAngle:
+                case EShape.ColdFormedHatWithLips:
                 case EShape.ColdFormedHat:
                     member = new MemberHat2007(m_designCode,(ISectionColdFormedHatWithoutLips)section, material, length);
                     break;
 
-                case EShape.UserColdFormedRectTubeAngle:
-                case EShape.ColdFormedBox:
+                case EShape.ColdFormedSquareTube:
+                case EShape.ColdFormedRectangularTube:
                     member = new MemberBox2007(m_designCode,(ISectionColdFormedRectangularTube)section, material, length);
                     break;
 
-                case EShape.UserColdFormedIAngle:
+                case EShape.ColdFormedI2CWithoutLips:
                 case EShape.ColdFormedI2C:
                     member = new MemberBuiltUpI2007(m_designCode,(ISectionColdFormedI2CWithoutLips)section, material, length);
                     break;
 
-                case EShape.ColdFormedEllipticalTube:
+                case EShape.ColdFormedCylindricalTube:
                     member = new MemberTubular2007(m_designCode,(ISectionColdFormedCylindricalTube)section, material, length);
                     break;
 
-                case EShape.UserColdFormedCrossAngle:
-                case EShape.ColdFormedEqualLegAngle:
+                case EShape.ColdFormedEqualLegAnglesWithoutLips:
+                case EShape.ColdFormedEqualLegAngles:
                     member = new MemberL2007(m_designCode, (ISectionColdFormedEqualLegAnglesWithoutLips)section, material, length);
                     break;
 
                 // Custom sections are the route for any shape not listed in this switch.
-                case EShape.UserCustom:
+                case EShape.Custom:
                     member = new MemberCustom2007(m_designCode, (ISectionCustom)section, material, length);
                     break;
 
@@ -262,7 +262,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007
     /// Six capacity groups live in the base Capacities array at the indices below; stability and
     /// dimensional limits keep only intermediate results and have no capacity slot.
     /// </summary>
-    internal class MemberDesignResults2007 : CMemberDesignResults<Force, Forces>, IMemberDesignResults2007
+    internal class MemberDesignResults2007 : CMemberDesignResults<Force, Forces>, IMemberDesignResults2007, AISI2004.IMemberDesignResults2004
     {
         private const int AXIAL_TENSION_CAPACITIES = 0;
         private const int AXIAL_COMPRESSION_CAPACITIES = 1;

@@ -1,4 +1,3 @@
-using SteelSectionsLibrary = global::Bentley.Structural.SteelSectionsLibrary;
 using Designer = Bentley.Structural.SteelDesign;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2007

@@ -1,7 +1,6 @@
 using SteelDesigner=Bentley.Structural.SteelDesign;
 using Result2004=Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Result2007=Bentley.Structural.AISISteelDesign.AISI2007.Results;
-using Units=Bentley.Structural.SteelDesign.CommonUnits;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2007
 {

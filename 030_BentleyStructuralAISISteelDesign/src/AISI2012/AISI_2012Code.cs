@@ -86,30 +86,30 @@ namespace Bentley.Structural.AISISteelDesign.AISI2012
             switch (section.Shape)
             {
                 case EShape.ColdFormedC:
-                case EShape.ColdFormedCstiffened:
+                case EShape.ColdFormedCWithLips:
                     member = new MemberC2012(m_designCode, (ISectionColdFormedCWithoutLips)section, material, length);
                     break;
-                case EShape.ColdFormedZ:
-                case EShape.ColdFormedZstiffened:
+                case EShape.ColdFormedZWithoutLips:
+                case EShape.ColdFormedZWithLips:
                     member = new MemberZ2012(m_designCode, (ISectionColdFormedZWithoutLips)section, material, length);
                     break;
+                case EShape.ColdFormedHatWithLips:
                 case EShape.ColdFormedHat:
-                case EShape.ColdFormedHatstiffened:
                     member = new MemberHat2012(m_designCode, (ISectionColdFormedHatWithoutLips)section, material, length);
                     break;
-                case EShape.ColdFormedTubeRectangular:
-                case EShape.ColdFormedTubeSquare:
+                case EShape.ColdFormedRectangularTube:
+                case EShape.ColdFormedSquareTube:
                     member = new MemberBox2012(m_designCode, (ISectionColdFormedRectangularTube)section, material, length);
                     break;
-                case EShape.ColdFormedIangles:
-                case EShape.ColdFormedIChannels:
+                case EShape.ColdFormedI2C:
+                case EShape.ColdFormedI2CWithoutLips:
                     member = new MemberBuiltUpI2012(m_designCode, (ISectionColdFormedI2CWithoutLips)section, material, length);
                     break;
-                case EShape.ColdFormedTubeRound:
+                case EShape.ColdFormedCylindricalTube:
                     member = new MemberTubular2012(m_designCode, (ISectionColdFormedCylindricalTube)section, material, length);
                     break;
-                case EShape.ColdFormedAngle:
-                case EShape.ColdFormedAngleStiffened:
+                case EShape.ColdFormedEqualLegAnglesWithoutLips:
+                case EShape.ColdFormedEqualLegAngles:
                     member = new MemberL2012(m_designCode, (ISectionColdFormedEqualLegAnglesWithoutLips)section, material, length);
                     break;
                 case EShape.Custom:

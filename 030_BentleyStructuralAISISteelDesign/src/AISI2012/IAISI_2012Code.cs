@@ -1,6 +1,5 @@
 namespace Bentley.Structural.AISISteelDesign.AISI2012
 {
-    using AISISteelSectionsLibrary;
     using Bentley.Structural.SteelDesign;
     using SteelSectionsLibrary;
     using Bentley.Structural.AISISteelDesign.AISI2004.Results;

@@ -85,30 +85,30 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016
 			switch ( section.Shape )
 			{
 				case SteelSectionsLibrary.EShape.ColdFormedC:
-				case SteelSectionsLibrary.EShape.ColdFormedCILips:
+				case SteelSectionsLibrary.EShape.ColdFormedCWithLips:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberC2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedCWithoutLips)section, material, length );
 					break;
-				case SteelSectionsLibrary.EShape.ColdFormedZ:
-				case SteelSectionsLibrary.EShape.ColdFormedZILips:
+				case SteelSectionsLibrary.EShape.ColdFormedZWithoutLips:
+				case SteelSectionsLibrary.EShape.ColdFormedZWithLips:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberZ2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedZWithoutLips)section, material, length );
 					break;
+				case SteelSectionsLibrary.EShape.ColdFormedHatWithLips:
 				case SteelSectionsLibrary.EShape.ColdFormedHat:
-				case SteelSectionsLibrary.EShape.ColdFormedHatILips:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberHat2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedHatWithoutLips)section, material, length );
 					break;
-				case SteelSectionsLibrary.EShape.ColdFormedBox:
-				case SteelSectionsLibrary.EShape.ColdFormedBoxILips:
+				case SteelSectionsLibrary.EShape.ColdFormedRectangularTube:
+				case SteelSectionsLibrary.EShape.ColdFormedSquareTube:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberBox2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedRectangularTube)section, material, length );
 					break;
-				case SteelSectionsLibrary.EShape.ColdFormedBuiltUp2C:
-				case SteelSectionsLibrary.EShape.ColdFormedBuiltUp2CILips:
+				case SteelSectionsLibrary.EShape.ColdFormedI2CWithoutLips:
+				case SteelSectionsLibrary.EShape.ColdFormedI2C:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberBuiltUpI2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedI2CWithoutLips)section, material, length );
 					break;
-				case SteelSectionsLibrary.EShape.ColdFormedTubular:
+				case SteelSectionsLibrary.EShape.ColdFormedCylindricalTube:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberTubular2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedCylindricalTube)section, material, length );
 					break;
-				case SteelSectionsLibrary.EShape.ColdFormedEqualLegAngle:
-				case SteelSectionsLibrary.EShape.ColdFormedEqualLegAngleILips:
+				case SteelSectionsLibrary.EShape.ColdFormedEqualLegAnglesWithoutLips:
+				case SteelSectionsLibrary.EShape.ColdFormedEqualLegAngles:
 					memberDesign = new Bentley.Structural.AISISteelDesign.AISI2016.Members.MemberL2016 ( m_designCode, (SteelSectionsLibrary.ISectionColdFormedEqualLegAnglesWithoutLips)section, material, length );
 					break;
 				case SteelSectionsLibrary.EShape.Custom:

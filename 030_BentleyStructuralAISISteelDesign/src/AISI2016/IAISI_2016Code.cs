@@ -1,4 +1,3 @@
-using AbstractSectionsLibrary;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2016
 {

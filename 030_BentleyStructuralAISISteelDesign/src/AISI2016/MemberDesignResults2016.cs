@@ -49,7 +49,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016
         private readonly AISI2004.Results.AxialTensionIntermediateResults2004 m_axialTensionIntermediateResults;
         private readonly AxialCompressionIntermediateResults2016 m_axialCompressionIntermediateResults;
         private readonly BendingIntermediateResults2016 m_bendingIntermediateResults;
-        private readonly AISI2004.Results.ShearIntermediateResults2016 m_shearIntermediateResults;
+        private readonly ShearIntermediateResults2016 m_shearIntermediateResults;
         private readonly AISI2004.Results.CripplingIntermediateResults2004 m_cripplingIntermediateResults;
         private readonly CombinedForcesIntermediateResults2016 m_combinedForcesIntermediateResults;
         private readonly AISI2012.Results.DimensionalLimitsIntermediateResults2012 m_dimensionalLimitsIntermediateResults;
@@ -77,7 +77,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016
 			m_bendingIntermediateResults = new BendingIntermediateResults2016(forces.Count);
 			m_shearCapacities = new ShearCapacities2016 ( forces.Count );
 			base.Capacities[SHEAR_CAPACITIES] = m_shearCapacities;
-			m_shearIntermediateResults = new AISI2004.Results.ShearIntermediateResults2016(forces.Count);
+			m_shearIntermediateResults = new ShearIntermediateResults2016(forces.Count);
 			m_cripplingCapacities = new AISI2004.Results.CripplingCapacities2004 ( forces.Count );
 			base.Capacities[CRIPPLING_CAPACITIES] = m_cripplingCapacities;
 			m_cripplingIntermediateResults = new AISI2004.Results.CripplingIntermediateResults2004 ( forces.Count );

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using Bentley.Structural.UnitConversions;
+using UnitConversions;
 using MathExtensions.XYZ;
-using Bentley.Structural.SteelSectionsLibrary;
+using SteelSectionsLibrary;
 using MathExtensions;
 
 namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
@@ -390,7 +390,7 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 		{
 			// Only a lip has an element it stiffens. The previous neighbour is preferred when both
 			// exist.
-			if (m_baseSection.Segments[edgeStiffenerIndex].SegmentType != ESegmentType.Lip)
+			if (m_baseSection.Segments[edgeStiffenerIndex].SegmentType != ESegmentType.CF_RIGID_LIP)
 				return -1;
 			GetConnectedSegments(edgeStiffenerIndex, out ISectionCustomSegment segmentL, out ISectionCustomSegment segmentR);
 			if (segmentL != null)
@@ -413,11 +413,11 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 			GetConnectedSegments(elementIndex, out ISectionCustomSegment segmentL, out ISectionCustomSegment segmentR);
 			// The previous neighbour is checked first, so with lips at both ends the one at the
 			// start is returned.
-			if (segmentL != null && segmentL.SegmentType == ESegmentType.Lip)
+			if (segmentL != null && segmentL.SegmentType == ESegmentType.CF_RIGID_LIP)
 			{
 				return GetSegmentIndex(segmentL);
 			}
-			else if (segmentR != null && segmentR.SegmentType == ESegmentType.Lip)
+			else if (segmentR != null && segmentR.SegmentType == ESegmentType.CF_RIGID_LIP)
 			{
 				return GetSegmentIndex(segmentR);
 			}
@@ -444,7 +444,7 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 			double stress = Math.Abs(maxSectionStress * dist / MathEx.MaxAbs(distToMax, distToMin));
 			// The result has the sign of maxSectionStress * dist. A negative dist flips the sign
 			// of maxSectionStress.
-			if (maxSectionStress * dist < MathEx.ZERO * Force.lb / Length.In)
+			if (maxSectionStress * dist < MathEx.ZERO * UnitConversions.Force.lb / Length.In)
 			{
 				return -1 * stress;
 			}
@@ -691,10 +691,10 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 			double maxDistY = 0;
 			double minDistX = 0;
 			double minDistY = 0;
-			if (Math.Abs(GetAxial()) < MathEx.ZERO * Force.lb)
+			if (Math.Abs(GetAxial()) < MathEx.ZERO * UnitConversions.Force.lb)
 			{
 				// Mxx takes precedence; Myy is read only when Mxx is zero.
-				if (Math.Abs(GetMxx()) > MathEx.ZERO * Force.lb * Length.In)
+				if (Math.Abs(GetMxx()) > MathEx.ZERO * UnitConversions.Force.lb * Length.In)
 				{
 					// MaxStress goes to whichever fibre is farther from the centroid. When the
 					// distances are equal (Ymax + Ymin near zero), the positive side is taken.
@@ -1104,11 +1104,11 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 			GetConnectedSegments(segmentIndex, out ISectionCustomSegment segmentL, out ISectionCustomSegment segmentR);
 			int segmentIdLip;
 			// The lip is looked up on the previous neighbour first.
-			if (segmentL.SegmentType == ESegmentType.Lip)
+			if (segmentL.SegmentType == ESegmentType.CF_RIGID_LIP)
 			{
 				segmentIdLip = GetSegmentIndex(segmentL);
 			}
-			else if (segmentR.SegmentType == ESegmentType.Lip)
+			else if (segmentR.SegmentType == ESegmentType.CF_RIGID_LIP)
 			{
 				segmentIdLip = GetSegmentIndex(segmentR);
 			}
@@ -1148,23 +1148,21 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 		{
 			b1 = 0;
 			b2 = 0;
-			// Widths depend on segment type. Corner leaves both at zero; any other unlisted type
+			// Widths depend on segment type. Any other type (corners included)
 			// keeps its whole length.
 			switch (m_curvedSection.Segments[segmentIndex].SegmentType)
 			{
-				case ESegmentType.FlangeWParallelWeb:
+				case ESegmentType.CF_RIGID_STIFFENED:
 					CalculateEffectiveWidthsOfStiffenedElements(segmentIndex, distanceXToGc, distanceYToGc, maxStressData, out b1, out b2);
 					break;
-				case ESegmentType.FlangeOutToOut:
+				case ESegmentType.CF_RIGID_UNSTIFFENED:
 					CalculateEffectiveWidthsOfUnstiffenedElementes(segmentIndex, distanceXToGc, distanceYToGc, maxStressData, out b1, out b2);
 					break;
-				case ESegmentType.Lip:
+				case ESegmentType.CF_RIGID_LIP:
 					CalculateEffectiveWidthsOfLipElements(segmentIndex, distanceXToGc, distanceYToGc, maxStressData, out b1, out b2);
 					break;
-				case ESegmentType.Stiffener:
+				case ESegmentType.CF_RIGID_WITH_EDGE_STIFFENER:
 					CalculateEffectiveWidthsOfElementsWithAnEdgeStiffener(segmentIndex, distanceXToGc, distanceYToGc, maxStressData, out b1, out b2);
-					break;
-				case ESegmentType.Corner:
 					break;
 				default:
 					CalcEffectiveWidthsCorners(segmentIndex, out b1, out b2);
@@ -1325,9 +1323,9 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 			int iterationNum = 0;
 			// With no axial load and no moments nothing is reduced, so the gross properties are
 			// returned without iterating.
-			if (Math.Abs(GetAxial()) < MathEx.ZERO * Force.lb &&
-				Math.Abs(GetMxx()) < MathEx.ZERO * Force.lb * Length.In &&
-				Math.Abs(GetMyy()) < MathEx.ZERO * Force.lb * Length.In)
+			if (Math.Abs(GetAxial()) < MathEx.ZERO * UnitConversions.Force.lb &&
+				Math.Abs(GetMxx()) < MathEx.ZERO * UnitConversions.Force.lb * Length.In &&
+				Math.Abs(GetMyy()) < MathEx.ZERO * UnitConversions.Force.lb * Length.In)
 				return new EffectiveSectionProperties(m_baseSection.Area, m_baseSection.SrrNeg, m_baseSection.SrrPos, m_baseSection.SttNeg, m_baseSection.SttPos);
 
 			// Extreme-fibre stresses are computed once from the gross section. Later passes change

@@ -30,13 +30,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09
 
             switch (Section.Shape)
             {
-                case EShape.Wide_Flange:
+                case EShape.I:
                     Member = new Members.CMemberI09(mDesignCode, mSeismicDesignCode, (ISectionI)Section, Material, Length);
                     break;
                 case EShape.Angle:
                     Member = new Members.CMemberL09(mDesignCode, mSeismicDesignCode, (ISectionL)Section, Material, Length);
                     break;
-                case EShape.Built_Up:
+                case EShape.BuiltUpI:
                     Member = new Members.CMemberBuiltUpI09(mDesignCode, mSeismicDesignCode, (ISectionBuiltUpI)Section, Material, Length);
                     break;
                 case EShape.Box:
@@ -45,28 +45,28 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09
                 case EShape.Tee:
                     Member = new Members.CMemberT09(mDesignCode, mSeismicDesignCode, (ISectionT)Section, Material, Length);
                     break;
-                case EShape.Pipe:
+                case EShape.CircularTube:
                     Member = new Members.CMemberHollowCircular09(mDesignCode, mSeismicDesignCode, (ISectionCH)Section, Material, Length);
                     break;
                 case EShape.Channel:
                     Member = new Members.CMemberC09(mDesignCode, mSeismicDesignCode, (ISectionC)Section, Material, Length);
                     break;
-                case EShape.Rectangular_Bar:
+                case EShape.SolidRectangle:
                     Member = new Members.CMemberFlatBar09(mDesignCode, mSeismicDesignCode, (ISectionRectangularBar)Section, Material, Length);
                     break;
-                case EShape.Circular_Bar:
+                case EShape.SolidCircle:
                     Member = new Members.CMemberRoundBar09(mDesignCode, mSeismicDesignCode, (ISectionCircularBar)Section, Material, Length);
                     break;
                 case EShape.I2C:
                     Member = new Members.CMemberI2C09(mDesignCode, mSeismicDesignCode, (ISectionI2C)Section, Material, Length);
                     break;
-                case EShape.Double_Angle:
+                case EShape.DoubleAngle:
                     Member = new Members.CMemberT2L09(mDesignCode, mSeismicDesignCode, (ISectionDoubleAngle)Section, Material, Length);
                     break;
-                case EShape.IwithCoverPlate:
+                case EShape.IWithCoverPlates:
                     Member = new Members.CMemberIWithCoverPlates09(mDesignCode, mSeismicDesignCode, (ISectionIWithCoverPlates)Section, Material, Length);
                     break;
-                case EShape.Z:
+                case EShape.Zed:
                     Member = new Members.CMemberZ09(mDesignCode, mSeismicDesignCode, (ISectionZ)Section, Material, Length);
                     break;
                 case EShape.Custom:

@@ -98,7 +98,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09
                                 IMemberDesignCriteria09,
                                 CForce,
                                 CForces,
-                                IMemberDesignResults09>)m_CreateMember(newSection, mMember.Material, mMember.Length);
+                                IMemberDesignResults09>)m_CreateMember(newSection, (CMaterial)mMember.Material, mMember.Length);
 
             CMemberDesign09 asd = ret as CMemberDesign09;
             // Material and length pass through the factory. Design criteria are copied separately

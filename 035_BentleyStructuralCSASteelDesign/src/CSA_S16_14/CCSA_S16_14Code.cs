@@ -85,7 +85,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14
                 case EShape.I:
                     Member = new CMemberI14(this.mDesignCode, this.mSeismicDesignCode, (ISectionI)Section, Material, Length);
                     break;
-                case EShape.L:
+                case EShape.Angle:
                     Member = new CMemberL14(this.mDesignCode, this.mSeismicDesignCode, (ISectionL)Section, Material, Length);
                     break;
                 case EShape.BuiltUpI:
@@ -94,19 +94,19 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14
                 case EShape.Box:
                     Member = new CMemberHollowRectangular14(this.mDesignCode, this.mSeismicDesignCode, (ISectionBox)Section, Material, Length);
                     break;
-                case EShape.T:
+                case EShape.Tee:
                     Member = new CMemberT14(this.mDesignCode, this.mSeismicDesignCode, (ISectionT)Section, Material, Length);
                     break;
-                case EShape.CH:
+                case EShape.CircularTube:
                     Member = new CMemberHollowCircular14(this.mDesignCode, this.mSeismicDesignCode, (ISectionCH)Section, Material, Length);
                     break;
-                case EShape.C:
+                case EShape.Channel:
                     Member = new CMemberC14(this.mDesignCode, this.mSeismicDesignCode, (ISectionC)Section, Material, Length);
                     break;
-                case EShape.RectangularBar:
+                case EShape.SolidRectangle:
                     Member = new CMemberFlatBar14(this.mDesignCode, this.mSeismicDesignCode, (ISectionRectangularBar)Section, Material, Length);
                     break;
-                case EShape.CircularBar:
+                case EShape.SolidCircle:
                     Member = new CMemberRoundBar14(this.mDesignCode, this.mSeismicDesignCode, (ISectionCircularBar)Section, Material, Length);
                     break;
                 case EShape.I2C:
@@ -118,7 +118,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14
                 case EShape.IWithCoverPlates:
                     Member = new CMemberIWithCoverPlates14(this.mDesignCode, this.mSeismicDesignCode, (ISectionIWithCoverPlates)Section, Material, Length);
                     break;
-                case EShape.Z:
+                case EShape.Zed:
                     Member = new CMemberZ14(this.mDesignCode, this.mSeismicDesignCode, (ISectionZ)Section, Material, Length);
                     break;
                 case EShape.Custom:

@@ -82,7 +82,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19
                     MyMember = new CMemberI19(mDesignCode, mSeismicDesignCode, (ISectionI)Section, Material, Length);
                     break;
 
-                case EShape.L:
+                case EShape.Angle:
                     MyMember = new CMemberL19(mDesignCode, mSeismicDesignCode, (ISectionL)Section, Material, Length);
                     break;
 
@@ -90,28 +90,28 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19
                     MyMember = new CMemberBuiltUpI19(mDesignCode, mSeismicDesignCode, (ISectionBuiltUpI)Section, Material, Length);
                     break;
 
-                case EShape.HollowRectangular:
+                case EShape.Box:
                     MyMember = new CMemberHollowRectangular19(mDesignCode, mSeismicDesignCode, (ISectionBox)Section, Material, Length);
                     break;
 
-                case EShape.T:
+                case EShape.Tee:
                     MyMember = new CMemberT19(mDesignCode, mSeismicDesignCode, (ISectionT)Section, Material, Length);
                     break;
 
-                case EShape.HollowRound:
+                case EShape.CircularTube:
                     MyMember = new CMemberHollowCircular19(mDesignCode, mSeismicDesignCode, (ISectionCH)Section, Material, Length);
                     break;
 
-                case EShape.C:
+                case EShape.Channel:
                     MyMember = new CMemberC19(mDesignCode, mSeismicDesignCode, (ISectionC)Section, Material, Length);
                     break;
 
 
-                case EShape.FlatBar:
+                case EShape.SolidRectangle:
                     MyMember = new CMemberFlatBar19(mDesignCode, mSeismicDesignCode, (ISectionRectangularBar)Section, Material, Length);
                     break;
 
-                case EShape.RoundBar:
+                case EShape.SolidCircle:
                     MyMember = new CMemberRoundBar19(mDesignCode, mSeismicDesignCode, (ISectionCircularBar)Section, Material, Length);
                     break;
 
@@ -119,7 +119,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19
                     MyMember = new CMemberI2C19(mDesignCode, mSeismicDesignCode, (ISectionI2C)Section, Material, Length);
                     break;
 
-                case EShape.T2L:
+                case EShape.DoubleAngle:
                     MyMember = new CMemberT2L19(mDesignCode, mSeismicDesignCode, (ISectionDoubleAngle)Section, Material, Length);
                     break;
 
@@ -127,7 +127,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19
                     MyMember = new CMemberIWithCoverPlates19(mDesignCode, mSeismicDesignCode, (ISectionIWithCoverPlates)Section, Material, Length);
                     break;
 
-                case EShape.Z:
+                case EShape.Zed:
                     MyMember = new CMemberZ19(mDesignCode, mSeismicDesignCode, (ISectionZ)Section, Material, Length);
                     break;
 

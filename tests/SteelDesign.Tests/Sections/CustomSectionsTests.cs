@@ -1,7 +1,7 @@
 using SteelSectionsLibrary;
 using Xunit;
 
-namespace SteelDesign.Tests.Sections
+namespace SteelDesign.Tests.SectionProperties
 {
     /// <summary>
     /// Properties of sections drawn by CustomSections, against values worked by hand from the

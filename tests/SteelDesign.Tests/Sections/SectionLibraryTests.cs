@@ -2,7 +2,7 @@ using CustomSectionLibrary;
 using SteelCollection;
 using Xunit;
 
-namespace SteelDesign.Tests.Sections
+namespace SteelDesign.Tests.SectionProperties
 {
     /// <summary>
     /// The same hand-worked sections as CustomSectionsTests, drawn by SteelCollection's

@@ -1,8 +1,6 @@
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
 using Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator;
-using Bentley.Structural.AISISteelDesign.Element;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.ThreadSafeDebug;
 using MathExtensions;
 using SteelSectionsLibrary;
 using System;
@@ -100,7 +98,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         /// </summary>
         public virtual double NominalTensileStrengthForYielding(double Ag, double Fy)
         {
-            m_calculator.AddReference(300, EPriority.e1_normal);
+            m_calculator.AddReference(300, EPriority.Medium);
 
             // Tn = Ag·Fy. Example: Ag=2.0, Fy=50 gives 100.
             return Ag * Fy;
@@ -112,7 +110,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double DesignTensileStrengthForYielding(double Tn)
         {
             m_calculator.AddReference(200,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return PhiOmegaTensileYielding * Tn;
         }
@@ -123,7 +121,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double NominalTensileStrengthForFractureInNetSectionAwayFromConnection(double An,
                                                                                               double Fu)
         {
-            m_calculator.AddReference(301, EPriority.e1_normal);
+            m_calculator.AddReference(301, EPriority.Medium);
 
             // Tn = An·Fu, using the net area instead of the gross area.
             return An * Fu;
@@ -135,7 +133,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double DesignTensileStrengthForFractureInNetSectionAwayFromConnection(double Tn)
         {
             m_calculator.AddReference(236,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return PhiOmegaTensileRupture * Tn;
         }
@@ -149,28 +147,22 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         /// </summary>
         public virtual double MaximumWidthToThicknessRatio(EShape shape)
         {
-            m_calculator.AddReference(139, EPriority.e1_normal);
+            m_calculator.AddReference(139, EPriority.Medium);
 
             switch (shape)
             {
-                case EShape.EsTubeRound:
-                case EShape.EsBuiltUpISMLSectionsConnectedBackToBack:
-                case EShape.EsBuiltUpIWSectionWithIdenticalStitchedSections:
-                case EShape.EsBuiltUpILikeSectionsWithIdenticalStitchedSections:
+                case EShape.ColdFormedCylindricalTube:
+                case EShape.ColdFormedI2C:
+                case EShape.ColdFormedI2CWithoutLips:
                     return 60.0;
 
-                case EShape.EsCeeBent:
-                case EShape.EsCeeRolled:
-                case EShape.EsCeeRolledWithIntMedStiffener:
-                case EShape.EsCeeRolledWithUserDefinedEdgeStiffener:
-                case EShape.EsCeeRolledWithUserSimpleEdgeStiffener:
+                case EShape.ColdFormedC:
+                case EShape.ColdFormedCWithLips:
                     return 500.0;
 
-                case EShape.EsHatSectionBent:
-                case EShape.EsZedRolled:
-                case EShape.EsZedRolledWithUserDefinedEdgeStiffener:
-                case EShape.EsHorizontalZedSectionWithEccentrictSimpleLip:
-                case EShape.EsHatSectionBentWithEccentricSimpleLip:
+                case EShape.ColdFormedHat:
+                case EShape.ColdFormedZWithoutLips:
+                case EShape.ColdFormedZWithLips:
                     return 60.0;
 
                 default: throw new ArgumentException();
@@ -182,7 +174,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         /// </summary>
         public virtual double MaximumWebDepthToThicknessRatio()
         {
-            m_calculator.AddReference(140, EPriority.e1_normal);
+            m_calculator.AddReference(140, EPriority.Medium);
 
             return 200.0;
         }
@@ -197,12 +189,12 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             // about 1.0.
             if (lambda <= 0.673)
             {
-                m_calculator.AddReference(100, EPriority.e0_reference);
+                m_calculator.AddReference(100, EPriority.High);
                 return w;
             }
             else
             {
-                m_calculator.AddReference(101, EPriority.e0_reference);
+                m_calculator.AddReference(101, EPriority.High);
                 return rho * w;
             }
         }
@@ -212,7 +204,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         /// </summary>
         public virtual double RhoReductionFactor(double lambda)
         {
-            m_calculator.AddReference(102, EPriority.e1_normal);
+            m_calculator.AddReference(102, EPriority.Medium);
 
             // ρ = (1 - 0.22/λ)/λ. λ must be nonzero. The result is not clamped: λ = 0.5 gives
             // 1.12, above 1. It is only meaningful for λ > 0.673, which is how
@@ -226,7 +218,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         /// </summary>
         public virtual double LambdaSlendernessFactor(double f, double Fcr)
         {
-            m_calculator.AddReference(103, EPriority.e2_debug);
+            m_calculator.AddReference(103, EPriority.Low);
 
             // λ = √(f/Fcr). Example: f=30, Fcr=120 gives 0.5. Fcr = 0 gives infinity, and a
             // negative ratio gives NaN.
@@ -235,7 +227,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double FcrPlateElastickBucklingStress(double k, double E, double t, double u, double w)
         {
-            m_calculator.AddReference(104, EPriority.e2_debug);
+            m_calculator.AddReference(104, EPriority.Low);
 
             // Fcr = k·π²·E·(t/w)² / (12(1 - μ²)), where u is Poisson's ratio and the result is in
             // the units of E. Example: k=4, E=29500, u=0.3, w/t=50 gives about 42.7.
@@ -246,7 +238,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUniformlyCompressedStiffenedElements()
         {
             m_calculator.AddReference(105,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             return 4.0;
         }
@@ -254,7 +246,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PsiRatio(double f2, double f1)
         {
             m_calculator.AddReference(106,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // The absolute value drops the sign of the stress ratio, so the caller must choose the
             // case methods from the signs of f1 and f2. f1 = 0 gives infinity or NaN.
@@ -263,7 +255,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double PlateBucklingCoefficientForStiffenedElementsUnderStressGradientCaseI(double psi)
         {
-            m_calculator.AddReference(107, EPriority.e2_debug);
+            m_calculator.AddReference(107, EPriority.Low);
 
             // k = 4 + 2(1+ψ)³ + 2(1+ψ). ψ=0 gives 8, and ψ=1 gives 24.
             return 4.0 + 2.0 * Math.Pow(1.0 + psi, 3.0) + 2.0 * (1.0 + psi);
@@ -272,7 +264,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double EffectiveWidthB1ForStiffenedElementsUnderStressGradientCaseI(double be, double psi)
         {
             m_calculator.AddReference(108,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // b1 = be/(3+ψ). ψ=1 gives be/4, and ψ=0 gives be/3.
             return be / (3.0 + psi);
@@ -286,20 +278,20 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (psi > 0.236)
             {
                 m_calculator.AddReference(109,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return be / 2.0;
             }
 
             m_calculator.AddReference(110,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
             return be - b1;
         }
 
         public virtual double EffectiveWidthB1ForStiffenedElementsUnderStressGradientCaseIForOutToOutDimensionsRatioGreaterThanFour(double be, double psi)
         {
             m_calculator.AddReference(111,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
             return  be / (3.0 + psi);
         }
@@ -307,7 +299,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double EffectiveWidthB2ForStiffenedElementsUnderStressGradientCaseIForOutToOutDimensionsRatioGreaterThanFour(double be, double b1, double psi)
         {
             m_calculator.AddReference(112,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
             // b2 = be/(1+ψ) - b1. With ψ=1 and b1=be/4, b2 = be/4.
             return  be / (1.0 + psi) - b1;
@@ -315,7 +307,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double PlateBucklingCoefficientForStiffenedElementsUnderStressGradientCaseII(double psi)
         {
-            m_calculator.AddReference(113, EPriority.e2_debug);
+            m_calculator.AddReference(113, EPriority.Low);
 
             // k = 4 + 2(1-ψ)³ + 2(1-ψ). ψ=0 gives 8, and ψ=1 gives 4.
             return 4.0 + 2.0 * Math.Pow(1.0 - psi, 3.0) + 2.0 * (1.0 - psi);
@@ -324,7 +316,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double EffectiveWidthB1ForStiffenedElementsUnderStressGradientCaseII(double be, double psi)
         {
             m_calculator.AddReference(114,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // b1 = be/(3-ψ). ψ = 3 divides by zero.
             return be / (3.0 - psi);
@@ -334,7 +326,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                             double b1)
         {
             m_calculator.AddReference(115,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return be - b1;
         }
@@ -342,7 +334,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUniformlyCompressedUnstiffenedElements()
         {
             m_calculator.AddReference(116,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             return 0.43;
         }
@@ -350,7 +342,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUnstiffenedElementsTotallyCompressedCaseA(double psi)
         {
             m_calculator.AddReference(118,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // k = 0.578/(ψ + 0.34). ψ=1 gives 0.431, which matches the uniform-compression value
             // of 0.43.
@@ -360,7 +352,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUnstiffenedElementsTotallyCompressedCaseB(double psi)
         {
             m_calculator.AddReference(119,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // k = 0.57 - 0.21ψ + 0.07ψ². ψ=1 gives 0.43, the uniform-compression value.
             return 0.57 - 0.21 * psi + 0.07 * MathEx.Sqr(psi);
@@ -369,7 +361,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUnstiffenedElementsPartiallyCompressedCasei(double psi)
         {
             m_calculator.AddReference(121,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // ψ=0 gives 0.57, and ψ=1 gives 0.85.
             return 0.57 + 0.21 * psi + 0.07 * MathEx.Sqr(psi);
@@ -378,7 +370,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUnstiffenedElementsPartiallyCompressedCaseii(double psi)
         {
             m_calculator.AddReference(123,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // ψ=0 gives 1.7, and ψ=1 gives 23.8.
             return 1.7 + 5.0 * psi + 17.1 * MathEx.Sqr(psi);
@@ -391,14 +383,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (lambda <= 0.673 * (1.0 + psi))
             {
                 m_calculator.AddReference(117,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return 1.0;
             }
             else
             {
                 m_calculator.AddReference(120,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return (1.0 + psi) * (1.0 - 0.22 * (1.0 + psi) / lambda) / lambda;
             }
@@ -414,14 +406,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                 if (lambda <= 0.673)
                 {
                     m_calculator.AddReference(117,
-                                              EPriority.e1_normal);
+                                              EPriority.Medium);
 
                     return 1.0;
                 }
                 else
                 {
                     m_calculator.AddReference(122,
-                                              EPriority.e1_normal);
+                                              EPriority.Medium);
 
                     // ρ = (1-ψ)(1 - 0.22/λ)/λ + ψ. The result never drops below ψ for λ > 0.673.
                     return (1.0 - psi) * (1.0 - 0.22 / lambda) / lambda + psi;
@@ -430,7 +422,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             else
             {
                 m_calculator.AddReference(117,
-                                              EPriority.e1_normal);
+                                              EPriority.Medium);
 
                 return 1.0;
             }
@@ -439,7 +431,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double STerm(double E, double f)
         {
             m_calculator.AddReference(124,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // S = 1.28·√(E/f). Example: E=29500, f=50 gives √590 · 1.28 ≈ 31.1.
             return 1.28 * Math.Sqrt(E / f);
@@ -451,7 +443,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual bool IsStiffenedElementFullyEffective(double w, double t, double S)
         {
             m_calculator.AddReference(137,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // The element is fully effective when w/t ≤ 0.385·S. With S = 31.1 the limit is about
             // 12.0.
@@ -470,13 +462,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (IsStiffenedElementFullyEffective(w, t, S))
             {
                 m_calculator.AddReference(126,
-                                          EPriority.e2_debug);
+                                          EPriority.Low);
                 return 0.0;
             }
             else
             {
                 m_calculator.AddReference(135,
-                                          EPriority.e2_debug);
+                                          EPriority.Low);
 
                 return Math.Min(399.0 * Math.Pow(t, 4.0) * Math.Pow(w / t / S - aboveValue, 3.0),
                                 Math.Pow(t, 4.0) * (115.0 * w / t / S + 5.0));
@@ -486,7 +478,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double MomentOfInertiaOfEdgeStiffenerIs(double d, double t, double theta)
         {
             m_calculator.AddReference(125,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // Is = d³·t·sin²θ/12, with θ in radians. θ = 90° gives d³t/12.
             return Math.Pow(d, 3) * t * MathEx.Sqr(Math.Sin(theta)) / 12.0;
@@ -495,7 +487,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double RIMomentOfInertiaRatio(double inertiaIs, double inertiaIa)
         {
             m_calculator.AddReference(134,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // RI is capped at 1. When Ia is 0.0 (fully effective element), a positive Is gives
             // Is/0 = +∞, and Min returns 1. Is = 0 as well gives NaN, which Math.Min passes on.
@@ -508,7 +500,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double CoefficientN(double w, double t, double S)
         {
             m_calculator.AddReference(136,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // n = max(0.582 - (w/t)/(4S), 1/3). Example: w/t=30, S=31.1 gives 0.582 - 0.241 =
             // 0.341.
@@ -518,7 +510,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual bool IsSimpleLipEdgerStiffener(double theta)
         {
             m_calculator.AddReference(138,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // θ is in radians. The range 40° to 140° is inclusive at both ends.
             return (theta >= 40.0.DegToRad()) && (theta <= 140.0.DegToRad());
@@ -530,7 +522,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                                                 double n)
         {
             m_calculator.AddReference(138,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             double ret;
             // D/w ≤ 0.25 and D/w > 0.8 use the same 3.57·RIⁿ + 0.43. At D/w = 0.25 the middle
@@ -555,7 +547,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PlateBucklingCoefficientForUniformlyCompressedElementsWithOtherEdgeStiffener(double RI, double n)
         {
             m_calculator.AddReference(138,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // RI=1 gives 4.0, and RI=0 gives 0.43 for n > 0.
             return Math.Min(3.57 * Math.Pow(RI, n) + 0.43, 4.0);
@@ -564,7 +556,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double EffectiveWidthB1ForUniformlyCompressedElementsWithAnEdgeStiffener(double b, double RI)
         {
             m_calculator.AddReference(130,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // b1 = (b/2)·RI. RI=1 gives b/2, and b2 = b - b1 keeps b1 + b2 = b.
             return b / 2.0 * RI;
@@ -573,7 +565,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double EffectiveWidthB2ForUniformlyCompressedElementsWithAnEdgeStiffener(double b, double b1)
         {
             m_calculator.AddReference(131,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return b - b1;
         }
@@ -588,7 +580,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double NominalShearStrength(double Fv, double Aw)
         {
             m_calculator.AddReference(303,
-                                        EPriority.e1_normal);
+                                        EPriority.Medium);
 
             return Aw * Fv;
         }
@@ -599,7 +591,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double DesignShearStrength(double Vn)
         {
             m_calculator.AddReference(304,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return PhiOmegaShear * Vn;
         }
@@ -612,7 +604,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (!a.HasValue || (a == 0))
             {
                 m_calculator.AddReference(304,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
                 return 5.34;
             }
 
@@ -621,14 +613,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if ((a.Value / h) <= 1.0)
             {
                 m_calculator.AddReference(305,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return 4.0 + 5.34 / Math.Pow(a.Value / h, 2.0);
             }
             else
             {
                 m_calculator.AddReference(306,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return 5.34 + 4.0 / Math.Pow(a.Value / h, 2.0);
             }
@@ -645,21 +637,21 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (h / tw <= term)
             {
                 m_calculator.AddReference(307,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 ret = 0.6 * Fy;
             }
             else if (h / tw > 1.51 * term)
             {
                 m_calculator.AddReference(309,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 ret = 0.904 * E * kv / Math.Pow(h / tw, 2.0);
             }
             else
             {
                 m_calculator.AddReference(308,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 ret = 0.6 * Math.Sqrt(E * kv * Fy) / (h / tw);
             }
@@ -687,7 +679,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                           double h)
         {
             m_calculator.AddReference(205,
-                                        EPriority.e1_normal);
+                                        EPriority.Medium);
 
             // Pn = C·t²·Fy·sinθ·(1 - CR√(R/t))·(1 + CN√(N/t))·(1 - Ch√(h/t)), with θ in radians.
             // Every nullable argument is read through .Value, so a null throws
@@ -708,7 +700,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double DesignWebCripplingStrength(double? Pn, double phiOmegaWebCrippling)
         {
             m_calculator.AddReference(206,
-                                        EPriority.e0_reference);
+                                        EPriority.High);
 
             // Pn.Value throws InvalidOperationException when Pn is null.
             return Pn.Value * phiOmegaWebCrippling;
@@ -775,7 +767,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                     double R,
                                                                     double t)
         {
-            m_calculator.AddReference(201, EPriority.e1_normal);
+            m_calculator.AddReference(201, EPriority.Medium);
 
             return m_factors.GetPhiOmegaWebCripplingBuiltUpISection(FlangeSupportCondition,
                                                                     FlangeStiffnessCondition,
@@ -790,7 +782,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                     double R,
                                                                     double t)
         {
-            m_calculator.AddReference(202, EPriority.e1_normal);
+            m_calculator.AddReference(202, EPriority.Medium);
 
             return m_factors.GetPhiOmegaWebCripplingChannelSection(FlangeSupportCondition,
                                                                    FlangeStiffnessCondition,
@@ -805,7 +797,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                 double R,
                                                                 double t)
         {
-            m_calculator.AddReference(204, EPriority.e1_normal);
+            m_calculator.AddReference(204, EPriority.Medium);
 
             return m_factors.GetPhiOmegaWebCripplingHatSection(FlangeSupportCondition,
                                                                FlangeStiffnessCondition,
@@ -820,7 +812,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                               double R,
                                                               double t)
         {
-            m_calculator.AddReference(203, EPriority.e1_normal);
+            m_calculator.AddReference(203, EPriority.Medium);
 
             return m_factors.GetPhiOmegaWebCripplingZSection(FlangeSupportCondition,
                                                              FlangeStiffnessCondition,
@@ -843,7 +835,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                       double R,
                                                       double t)
         {
-            m_calculator.AddReference(201, EPriority.e2_debug);
+            m_calculator.AddReference(201, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -901,7 +893,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                      double R,
                                                      double t)
         {
-            m_calculator.AddReference(202, EPriority.e2_debug);
+            m_calculator.AddReference(202, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -970,7 +962,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                  double R,
                                                  double t)
         {
-            m_calculator.AddReference(204, EPriority.e2_debug);
+            m_calculator.AddReference(204, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1010,7 +1002,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                double R,
                                                double t)
         {
-            m_calculator.AddReference(203, EPriority.e2_debug);
+            m_calculator.AddReference(203, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1084,7 +1076,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                       double R,
                                                       double t)
         {
-            m_calculator.AddReference(201, EPriority.e2_debug);
+            m_calculator.AddReference(201, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 if (FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
@@ -1134,7 +1126,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                      double R,
                                                      double t)
         {
-            m_calculator.AddReference(202, EPriority.e2_debug);
+            m_calculator.AddReference(202, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 if (FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
@@ -1192,7 +1184,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                              double R,
                                              double t)
         {
-            m_calculator.AddReference(204, EPriority.e2_debug);
+            m_calculator.AddReference(204, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 switch (WebCripplingLoadingCondition)
@@ -1226,7 +1218,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                       double R,
                                       double t)
         {
-            m_calculator.AddReference(203, EPriority.e2_debug);
+            m_calculator.AddReference(203, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 if (FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
@@ -1288,7 +1280,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                       double R,
                                                       double t)
         {
-            m_calculator.AddReference(201, EPriority.e2_debug);
+            m_calculator.AddReference(201, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1339,7 +1331,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                      double R,
                                                      double t)
         {
-            m_calculator.AddReference(202, EPriority.e2_debug);
+            m_calculator.AddReference(202, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1398,7 +1390,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                              double R,
                                              double t)
         {
-            m_calculator.AddReference(204, EPriority.e2_debug);
+            m_calculator.AddReference(204, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 switch (WebCripplingLoadingCondition)
@@ -1432,7 +1424,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                       double R,
                                       double t)
         {
-            m_calculator.AddReference(203, EPriority.e2_debug);
+            m_calculator.AddReference(203, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 if (FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
@@ -1494,7 +1486,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                        double R,
                                                        double t)
         {
-            m_calculator.AddReference(201, EPriority.e2_debug);
+            m_calculator.AddReference(201, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1545,7 +1537,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                       double R,
                                                       double t)
         {
-            m_calculator.AddReference(202, EPriority.e2_debug);
+            m_calculator.AddReference(202, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1604,7 +1596,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                               double R,
                                               double t)
         {
-            m_calculator.AddReference(204, EPriority.e2_debug);
+            m_calculator.AddReference(204, EPriority.Low);
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
                 switch (WebCripplingLoadingCondition)
@@ -1638,7 +1630,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                         double R,
                                         double t)
         {
-            m_calculator.AddReference(203, EPriority.e2_debug);
+            m_calculator.AddReference(203, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1699,7 +1691,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                       EFlangeStiffenessCondition FlangeStiffnessCondition,
                                                       EWebCripplingLoadingCondition WebCripplingLoadingCondition)
         {
-            m_calculator.AddReference(201, EPriority.e2_debug);
+            m_calculator.AddReference(201, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1745,7 +1737,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                      EFlangeStiffenessCondition FlangeStiffnessCondition,
                                                      EWebCripplingLoadingCondition WebCripplingLoadingCondition)
         {
-            m_calculator.AddReference(202, EPriority.e2_debug);
+            m_calculator.AddReference(202, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -1802,7 +1794,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                  EFlangeStiffenessCondition FlangeStiffnessCondition,
                                                  EWebCripplingLoadingCondition WebCripplingLoadingCondition)
         {
-            m_calculator.AddReference(204, EPriority.e2_debug);
+            m_calculator.AddReference(204, EPriority.Low);
 
             // Hat limits ignore the flange stiffness argument. Fastened supports list only EOF and
             // IOF; ETF and ITF fall to 0.0.
@@ -1836,7 +1828,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                EFlangeStiffenessCondition FlangeStiffnessCondition,
                                                EWebCripplingLoadingCondition WebCripplingLoadingCondition)
         {
-            m_calculator.AddReference(203, EPriority.e2_debug);
+            m_calculator.AddReference(203, EPriority.Low);
 
             if (FlangeSupportCondition == EFlangeSupportCondition.Unfastened)
             {
@@ -2184,14 +2176,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         /// </summary>
         public virtual double MnSectionStrengthForTheEffectiveYieldMoment(double Se, double Fy)
         {
-            m_calculator.AddReference(400, EPriority.e0_reference);
+            m_calculator.AddReference(400, EPriority.High);
 
             return Se * Fy;
         }
 
         public virtual double ElasticSectionModulusOfEffectiveSectionRelativeToFy(double SeBot, double SeTop)
         {
-            m_calculator.AddReference(419, EPriority.e1_normal);
+            m_calculator.AddReference(419, EPriority.Medium);
 
             // The smaller of the two moduli governs. Example: 1.2 and 1.5 give 1.2.
             return Math.Min(SeBot, SeTop);
@@ -2199,7 +2191,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double DesignFlexureSectionStrength(double Mn, bool IsFlangeStiffened)
         {
-            m_calculator.AddReference(419, EPriority.e0_reference);
+            m_calculator.AddReference(419, EPriority.High);
 
             // The stiffened-flange flag selects which of the two factors from Factors is applied.
             if (IsFlangeStiffened)
@@ -2214,21 +2206,21 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double MnLTBForOpenCrossSectionMembers(double Sc, double Fc)
         {
-            m_calculator.AddReference(401, EPriority.e0_reference);
+            m_calculator.AddReference(401, EPriority.High);
 
             return Sc * Fc;
         }
 
         public virtual double DesignFlexureStrengthForLateralTorsionalBuckling(double Mn)
         {
-            m_calculator.AddReference(420, EPriority.e0_reference);
+            m_calculator.AddReference(420, EPriority.High);
 
             return Mn * PhiOmegaFlexureStrengthForLateralTorsionalBuckling;
         }
 
         public virtual bool IsLTBAppliesForOpenCrossSectionMembers(double Fe, double Fy)
         {
-            m_calculator.AddReference(402, EPriority.e1_normal);
+            m_calculator.AddReference(402, EPriority.Medium);
 
             // LTB is checked only when Fe < 2.78·Fy. At or above that limit, the inelastic Fc
             // formula would reach Fy.
@@ -2242,13 +2234,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             // 1.111·50·(1 - 500/3600) ≈ 47.8.
             if (Fe > 0.56 * Fy)
             {
-                m_calculator.AddReference(403, EPriority.e1_normal);
+                m_calculator.AddReference(403, EPriority.Medium);
 
                 return 10.0 / 9.0 * Fy * (1.0 - 10.0 * Fy / (36.0 * Fe));
             }
             else
             {
-                m_calculator.AddReference(404, EPriority.e1_normal);
+                m_calculator.AddReference(404, EPriority.Medium);
 
                 return Fe;
             }
@@ -2261,7 +2253,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                                    double sigmaey,
                                                                                                    double sigmat)
         {
-            m_calculator.AddReference(405, EPriority.e1_normal);
+            m_calculator.AddReference(405, EPriority.Medium);
 
             // Fe = Cb·ro·A/Sf · √(σey·σt). A negative product under the root gives NaN.
             return Cb * ro * A / Sf * Math.Sqrt(sigmaey * sigmat);
@@ -2269,7 +2261,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double FeForPointSymmetricOpenSectionsBendingAboutTheSymmetryAxis(double Fe)
         {
-            m_calculator.AddReference(402, EPriority.e1_normal);
+            m_calculator.AddReference(402, EPriority.Medium);
 
             // Point-symmetric sections take half the Fe of the symmetric-axis formula.
             return 0.5 * Fe;
@@ -2284,7 +2276,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                                           double ro,
                                                                                                           double simgat)
         {
-            m_calculator.AddReference(406, EPriority.e1_normal);
+            m_calculator.AddReference(406, EPriority.Medium);
 
             // Fe = Cs·A·σex/(CTF·Sf) · (j + Cs·√(j² + ro²·σt/σex)). CTF, Sf and σex must be
             // nonzero.
@@ -2294,7 +2286,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double CsCoefficientForLTB(bool IsMomentCausingCompressionOnShearCenterSideOfCentroid)
         {
-            m_calculator.AddReference(402, EPriority.e2_debug);
+            m_calculator.AddReference(402, EPriority.Low);
 
             // Cs is +1 when the moment compresses the shear-center side of the centroid and -1
             // otherwise. The sign flips the square-root term in the Fe formula.
@@ -2310,7 +2302,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double ElasticCriticalBucklingStressAboutX(double E, double Kx, double Lx, double rx)
         {
-            m_calculator.AddReference(407, EPriority.e2_debug);
+            m_calculator.AddReference(407, EPriority.Low);
 
             // Example: E=29500 and KL/r=100 give π²·29500/10000 ≈ 29.1.
             return MathEx.Sqr(Math.PI) * E / MathEx.Sqr(Kx * Lx / rx);
@@ -2318,14 +2310,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double ElasticCriticalBucklingStressAboutY(double E, double Ky, double Ly, double ry)
         {
-            m_calculator.AddReference(408, EPriority.e2_debug);
+            m_calculator.AddReference(408, EPriority.Low);
 
             return MathEx.Sqr(Math.PI) * E / MathEx.Sqr(Ky * Ly / ry);
         }
 
         public virtual double TorsionalBucklingStress(double G, double J, double E, double Cw, double A, double ro, double Kt, double Lt)
         {
-            m_calculator.AddReference(409, EPriority.e2_debug);
+            m_calculator.AddReference(409, EPriority.Low);
 
             // The torsional stress is (G·J + π²·E·Cw/(Kt·Lt)²) / (A·ro²), the same form as
             // Sigma_t.
@@ -2336,7 +2328,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                                double STop,
                                                                                                double SBot)
         {
-            m_calculator.AddReference(420, EPriority.e1_normal);
+            m_calculator.AddReference(420, EPriority.Medium);
 
             // A positive moment is taken to compress the top fiber, so it uses STop.
             if (PositiveMoment)
@@ -2351,7 +2343,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double CbBendingCoefficientDependentOnMomentGradient(double Mmax, double Ma, double Mb, double Mc)
         {
-            m_calculator.AddReference(410, EPriority.e2_debug);
+            m_calculator.AddReference(410, EPriority.Low);
 
             // Cb = 12.5|Mmax| / (2.5|Mmax| + 3|Ma| + 4|Mb| + 3|Mc|). Uniform moment gives 1.0. A
             // linear drop from M to 0 (0.75M, 0.5M, 0.25M) gives 12.5/7.5 ≈ 1.67.
@@ -2374,12 +2366,12 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             // clause from the end-moment formula.
             if ((Math.Abs(Mmax) > Math.Abs(M1)) && (Math.Abs(Mmax) > Math.Abs(M2)))
             {
-                m_calculator.AddReference(402, EPriority.e2_debug);
+                m_calculator.AddReference(402, EPriority.Low);
 
                 return 1.0;
             }
 
-            m_calculator.AddReference(411, EPriority.e2_debug);
+            m_calculator.AddReference(411, EPriority.Low);
 
             // M2 = 0 would divide by zero, so CTF falls back to 1.0. Otherwise M1/M2 = 0.5 gives
             // 0.4, M1/M2 = 1 gives 0.2, and M1/M2 = -1 gives 1.0.
@@ -2395,7 +2387,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual double PolarRadiusOfGyrationOfCrossSectionAboutShearCenter(double rx, double ry, double xo)
         {
-            m_calculator.AddReference(412, EPriority.e2_debug);
+            m_calculator.AddReference(412, EPriority.Low);
 
             // This polar radius uses only xo. PolarRadiusOfGyrationAboutShearCenter also adds yo.
             return Math.Sqrt(MathEx.Sqr(rx) + MathEx.Sqr(ry) + MathEx.Sqr(xo));
@@ -2409,7 +2401,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                          double J,
                                                                          double Iy)
         {
-            m_calculator.AddReference(413, EPriority.e2_debug);
+            m_calculator.AddReference(413, EPriority.Low);
 
             // Lu = 0.36·Cb·π/(Fy·Sf) · √(E·G·J·Iy). Fy and Sf must be nonzero.
             return 0.36 * Cb * Math.PI / (Fy * Sf) * Math.Sqrt(E * G * J * Iy);
@@ -2417,7 +2409,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
 
         public virtual bool LaterallyUnbracedLengthIsLessThanOrEqualToLu(double L, double Lu)
         {
-            m_calculator.AddReference(421, EPriority.e2_debug);
+            m_calculator.AddReference(421, EPriority.Low);
 
             // The comparison uses MathEx tolerance, so L within tolerance above Lu still counts as
             // not exceeding it.
@@ -2433,7 +2425,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                     double J,
                                                     double Iy)
         {
-            m_calculator.AddReference(414, EPriority.e1_normal);
+            m_calculator.AddReference(414, EPriority.Medium);
 
             // Box sections use Cb·π/(Ky·Ly·Sf) · √(E·G·J·Iy).
             return Cb * Math.PI / (Ky * Ly * Sf) * Math.Sqrt(E * G * J * Iy);
@@ -2445,7 +2437,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double MnForBeamsHavingOneFlangeThroughFastenedToDeck(double R, double Se, double Fy)
         {
             m_calculator.AddReference(415,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // This is the same R·Se·Fy product as
             // MnForBeamsHavingOneFlangeFastenedToStandingSeamRoofSystem, under a different clause.
@@ -2455,7 +2447,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double RReductionFactorForContinuousSpanMember(EColdFormedShape Shape)
         {
             m_calculator.AddReference(416,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // Shapes other than C and Z get 0.0, which makes the R·Se·Fy strength zero.
             switch (Shape)
@@ -2469,7 +2461,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double RReductionFactorForSimpleSpanMember(EColdFormedShape Shape, double d)
         {
             m_calculator.AddReference(417,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // Depth is compared in internal units scaled by Length.In. Up to 6.5 in gives 0.7, and
             // up to 8.5 in gives 0.65. Up to 11.5 in depends on shape: C is 0.4, Z is 0.5, any
@@ -2512,7 +2504,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                     (double R, double Se, double Fy)
         {
             m_calculator.AddReference(418,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return R * Se * Fy;
         }
@@ -2550,7 +2542,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double RatioOfOutSideDiameterToWallThickness(double D, double t)
         {
             m_calculator.AddReference(422,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             return D / t;
         }
@@ -2561,7 +2553,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double RatioLimitOfOutSideDiameterToWallThickness(double E, double Fy)
         {
             m_calculator.AddReference(422,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // Example: E=29500, Fy=50 gives a D/t limit of 260.2.
             return 0.441 * E / Fy;
@@ -2570,7 +2562,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual bool IsRequirementsApplyForClosedCylindricalTubularMembers(double ratio, double limit)
         {
             m_calculator.AddReference(422,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             return ratio <= limit;
         }
@@ -2588,21 +2580,21 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (ratio <= 0.0714 * ratioLimit)
             {
                 m_calculator.AddReference(424,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return 1.25 * Fy;
             }
             else if (ratio <= 0.318 * ratioLimit)
             {
                 m_calculator.AddReference(425,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return (0.97 + 0.02 * (ratioLimit / ratio)) * Fy;
             }
             else if (ratio <= 0.441 * ratioLimit)
             {
                 m_calculator.AddReference(426,
-                                          EPriority.e1_normal);
+                                          EPriority.Medium);
 
                 return 0.328 * E / ratio;
             }
@@ -2620,7 +2612,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double MnForClosedCylindricalTubularMembers(double Fc, double Sf)
         {
             m_calculator.AddReference(423,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return Fc * Sf;
         }
@@ -2631,7 +2623,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double DesignFlexureStrengthForClosedCylindricalTubularMembers(double Mn)
         {
             m_calculator.AddReference(427,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return Mn * PhiOmegaSectionFlexureStrengthCylindricalTubular;
         }
@@ -2645,7 +2637,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double DesignFlexureStrengthWithReductionDueRotationalStiffness(double Mn)
         {
             m_calculator.AddReference(416,
-                                              EPriority.e0_reference);
+                                              EPriority.High);
 
             // This uses the same factor as DesignFlexureStrengthForLateralTorsionalBuckling, under
             // a different clause.
@@ -2710,7 +2702,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double BendingAndShearInteraction(double M, double PhiMno, double V, double PhiVn)
         {
             m_calculator.AddReference(504,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // Squaring makes the signs of M and V irrelevant. Example: ratios 0.6 and 0.8 give
             // √(0.36 + 0.64) = 1.0.
@@ -2726,7 +2718,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double BendingAndShearInteractionForReinforcedWeb(double M, double PhiMno, double V, double PhiVn)
         {
             m_calculator.AddReference(504,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // Example: a moment ratio of 0.5 and a shear ratio of 0.7 give 0.3 + 0.7 = 1.0.
             return 0.6 * Math.Abs(M / PhiMno) + Math.Abs(V / PhiVn);
@@ -2749,7 +2741,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double BendingAndCripplingInteraction(double P, double Pn, double M,double Mno, bool isSingleUnreinforcedWeb)
         {
             m_calculator.AddReference(604,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // A single unreinforced web weights the crippling ratio by 0.91, and other webs by
             // 0.88. The moment ratio is unweighted.
@@ -2774,7 +2766,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                         (double Mx, double My, double PhiMnxt, double PhiMnyt, double T, double PhiTn)
         {
             m_calculator.AddReference(704,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // Every ratio enters as an absolute value, so the signs of the loads do not matter.
             return Math.Abs(Mx / PhiMnxt) + Math.Abs(My / PhiMnyt) + Math.Abs(T / PhiTn);
@@ -2792,7 +2784,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                                                      double PhiTn)
         {
             m_calculator.AddReference(704,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // The tension ratio is subtracted here, unlike the full-section form. Example: ratios
             // of 0.7, 0.2 and 0.3 give 0.6.
@@ -2805,7 +2797,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double CmWithoutTransverseLoading(double M1, double M2)
         {
             m_calculator.AddReference(815,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
             // M2 = 0 would divide by zero, so Cm falls back to 1.0.
             if (MathEx.IsZero(M2))
             {
@@ -2820,7 +2812,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double Cm(double M1, double M2, bool TransverseLoading, bool BracedAgainstSidesway)
         {
             m_calculator.AddReference(815,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
             // Unbraced frames return 0.85 and transverse loading returns 1.0. The end moments
             // affect Cm only when both flags allow it.
             if (!BracedAgainstSidesway)
@@ -2846,7 +2838,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double Alpha(double P, double Pe)
         {
             m_calculator.AddReference(815,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // α = 1 - P/(φ·Pe). α approaches 0 as P nears φ·Pe, which inflates the reduced-moment
             // interaction terms without limit. α ≤ 0 makes those terms infinite or meaningless.
@@ -2856,7 +2848,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double Pe(double E, double I, double K, double L)
         {
             m_calculator.AddReference(815,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             return Math.Pow(Math.PI, 2.0) * E * I / Math.Pow(K * L, 2.0);
         }
@@ -2869,7 +2861,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                 (double P, double PhiPn, double Mx, double My, double PhiMnx, double PhiMny)
         {
             m_calculator.AddReference(814,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return Math.Abs(P / PhiPn) + Math.Abs(Mx /PhiMnx) + Math.Abs(My / PhiMny);
         }
@@ -2882,7 +2874,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                 (double P, double PhiPno, double Mx, double My, double PhiMnx, double PhiMny)
         {
             m_calculator.AddReference(814,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return Math.Abs(P / PhiPno) + Math.Abs(Mx / PhiMnx) + Math.Abs(My / PhiMny);
         }
@@ -2896,7 +2888,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                  double PhiMnx, double PhiMny, double alphax, double alphay)
         {
             m_calculator.AddReference(814,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             // Each moment term is amplified by Cm/α. Example: Cm=0.85, α=0.8 scales the moment
             // ratio by 1.0625.
@@ -2915,7 +2907,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ModifiedSlendernessForBuiltUpSections(double K, double L, double r, double a, double ri)
         {
             m_calculator.AddReference(219,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // Example: KL/r=80 and a/ri=30 give √(6400 + 900) ≈ 85.4.
             return Math.Sqrt(Math.Pow(K * L / r, 2.0) + Math.Pow(a / ri, 2.0));
@@ -2924,7 +2916,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double PolarRadiusOfGyrationAboutShearCenter(double rx, double ry, double xo, double yo)
         {
             m_calculator.AddReference(223,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             return Math.Sqrt(MathEx.Sqr(rx) + MathEx.Sqr(ry) + MathEx.Sqr(xo) + MathEx.Sqr(yo));
         }
@@ -2932,7 +2924,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double Beta(double xo, double ro)
         {
             m_calculator.AddReference(218,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // β = 1 - (xo/ro)². xo = 0 gives 1.
             return 1.0 - Math.Pow(xo / ro, 2.0);
@@ -2941,7 +2933,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ElasticFlexuralBucklingStress(double E, double KL_r)
         {
             m_calculator.AddReference(216,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // This is the same formula as Sigma_ex, logged under a different clause.
             return Math.Pow(Math.PI, 2.0) * E / Math.Pow(KL_r, 2.0);
@@ -2950,7 +2942,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double Sigma_ex(double E, double KL_r)
         {
             m_calculator.AddReference(408,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return Math.Pow(Math.PI, 2.0) * E / Math.Pow(KL_r, 2.0);
         }
@@ -2958,7 +2950,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double Sigma_t(double A, double ro, double G, double J, double E, double Cw, double Ks, double Ls)
         {
             m_calculator.AddReference(409,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // σt = (G·J + π²·E·Cw/(Ks·Ls)²) / (A·ro²). A and ro must be nonzero.
             return (G * J + Math.Pow(Math.PI, 2.0) * E * Cw / Math.Pow(Ks * Ls, 2.0)) / (A * Math.Pow(ro, 2.0));
@@ -2970,7 +2962,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double TorsionalFlexuralBucklingStressForSinglySymmetricSections(double beta, double sigma_ex, double sigma_t)
         {
             m_calculator.AddReference(217,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // This is the smaller root of β·σ² - (σex+σt)·σ + σex·σt = 0, and β must be nonzero.
             // β=1 gives min(σex, σt). Example: σex=100, σt=60, β=0.5 gives (160 - 116.6)/1 ≈ 43.4.
@@ -2984,7 +2976,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double TorsionalFlexuralBucklingStressForDoublySymmetricSections(double sigma_t)
         {
             m_calculator.AddReference(209,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return sigma_t;
         }
@@ -2995,7 +2987,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double TorsionalFlexuralBucklingStressForPointSymmetricSections(double sigma_t)
         {
             m_calculator.AddReference(210,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return sigma_t;
         }
@@ -3006,7 +2998,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ElasticBucklingStressCaseA(double Fex, double Fey, double Fez)
         {
             m_calculator.AddReference(207,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return MathEx.Min(Fex, Fey, Fez);
         }
@@ -3017,7 +3009,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ElasticBucklingStressCaseB(double Fex, double Fez)
         {
             m_calculator.AddReference(207,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return MathEx.Min(Fex, Fez);
         }
@@ -3028,7 +3020,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ElasticBucklingStressCaseC(double Fey, double Fez)
         {
             m_calculator.AddReference(207,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return MathEx.Min(Fey, Fez);
         }
@@ -3039,7 +3031,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ElasticBucklingStressForBoxOrTubularMembers(double Fex, double Fey)
         {
             m_calculator.AddReference(207,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             return MathEx.Min(Fex, Fey);
         }
@@ -3050,7 +3042,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double SlendernessFactorLambdaC(double Fy, double Fe)
         {
             m_calculator.AddReference(215,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // λc = √(Fy/Fe). Example: Fy=50, Fe=100 gives 0.707.
             return Math.Sqrt(Fy / Fe);
@@ -3066,14 +3058,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             if (lambda_c <= 1.5)
             {
                 m_calculator.AddReference(213,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
                 return Math.Pow(0.658, Math.Pow(lambda_c, 2.0)) * Fy;
             }
             else
             {
                 m_calculator.AddReference(214,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
                 return (0.877 / Math.Pow(lambda_c, 2.0)) * Fy;
             }
@@ -3085,7 +3077,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double NominalAxialCompressiveStrength(double Fn, double Ae)
         {
             m_calculator.AddReference(212,
-                                      EPriority.e0_reference);
+                                      EPriority.High);
 
             return Fn * Ae;
         }
@@ -3126,7 +3118,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double ReducedAreaDueToLocalBucklingAo(double D, double Fy, double t, double E, double A)
         {
             m_calculator.AddReference(222,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // Ao = min((0.037(E/Fy)/(D/t) + 0.667)·A, A). Example: E/Fy=590, D/t=100 gives 0.885A.
             // Small D/t is capped at A.
@@ -3139,7 +3131,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double CoefficientR(double Fy, double Fe)
         {
             m_calculator.AddReference(221,
-                                      EPriority.e2_debug);
+                                      EPriority.Low);
 
             // R = min(Fy/(2Fe), 1). Example: Fy=50, Fe=100 gives 0.25.
             return MathEx.Min(Fy / (2.0 * Fe), 1.0);
@@ -3151,7 +3143,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public virtual double EffectiveAreaForCyllindricalTubularMembers(double A, double Ao, double R)
         {
             m_calculator.AddReference(220,
-                                      EPriority.e1_normal);
+                                      EPriority.Medium);
 
             // Ae moves from Ao at R=0 to A at R=1. Example: A=2, Ao=1.77, R=0.5 gives 1.885.
             return Ao + R * (A - Ao);

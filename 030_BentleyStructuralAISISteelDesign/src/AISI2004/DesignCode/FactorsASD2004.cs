@@ -40,11 +40,11 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             // keeps the fastened table only when the stiffness argument's underlying value is 0;
             // every other stiffness is looked up as unfastened. Adding or reordering
             // EFlangeStiffenessCondition members changes which inputs stay fastened.
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened && FlangeStiffnessCondition != 0)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != 0)
             {
                 new_FlangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
-            if (new_FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (new_FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -61,7 +61,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             }
             else
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -120,15 +120,15 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public override double GetPhiOmegaWebCripplingChannelSection(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
             EFlangeSupportCondition new_FlangeSupportCondition = FlangeSupportCondition;
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened && FlangeStiffnessCondition != 0)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != 0)
             {
                 new_FlangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
-            if (new_FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (new_FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
-                // After the remap, the fastened branch returns a factor only for OneEdgeStiffened.
+                // After the remap, the fastened branch returns a factor only for StiffenedOrPartiallyStiffened.
                 // Any other fastened input falls through to the final 0.0.
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -163,7 +163,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             }
             else
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -226,7 +226,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                     }
                 }
             }
-            // Reached by a fastened flange whose stiffness isn't OneEdgeStiffened, or by a loading
+            // Reached by a fastened flange whose stiffness isn't StiffenedOrPartiallyStiffened, or by a loading
             // value outside the four cases.
             return 0.0;
         }
@@ -234,7 +234,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public override double GetPhiOmegaWebCripplingHatSection(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
             // The hat section has no remap: FlangeSupportCondition alone picks the table.
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -296,13 +296,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         {
             EFlangeSupportCondition new_FlangeSupportCondition = FlangeSupportCondition;
             // Same remap as the other sections: only stiffness value 0 keeps the fastened table.
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened && FlangeStiffnessCondition != 0)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != 0)
             {
                 new_FlangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
-            if (new_FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (new_FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -335,7 +335,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             }
             else
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {

@@ -38,13 +38,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             // keeps the fastened table only when the stiffness argument's underlying value is 0;
             // every other value is looked up as unfastened. Adding or reordering enum members
             // changes this.
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened && FlangeStiffnessCondition != 0)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != 0)
             {
                 new_FlangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
-            if (new_FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (new_FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     // In the fastened branch, one test at 5.0 gates all four loading cases
                     // together. A ratio above 5.0 skips the switch and falls to the final 0.0.
@@ -65,7 +65,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                     }
                 }
             }
-            else if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+            else if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -116,7 +116,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                         return 0.0;
                 }
             }
-            // Reached by a fastened flange whose stiffness isn't OneEdgeStiffened, by R / t above
+            // Reached by a fastened flange whose stiffness isn't StiffenedOrPartiallyStiffened, by R / t above
             // 5.0 in the fastened branch, or by a loading value outside the four cases.
             return 0.0;
         }
@@ -124,15 +124,15 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public override double GetPhiOmegaWebCripplingChannelSection(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
             EFlangeSupportCondition new_FlangeSupportCondition = FlangeSupportCondition;
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened && FlangeStiffnessCondition != 0)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != 0)
             {
                 new_FlangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
-            if (new_FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (new_FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
-                // The fastened branch returns a factor only for OneEdgeStiffened. Other fastened
+                // The fastened branch returns a factor only for StiffenedOrPartiallyStiffened. Other fastened
                 // inputs fall through to the final 0.0.
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -167,7 +167,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             }
             else
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -230,7 +230,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                     }
                 }
             }
-            // Reached by a fastened flange whose stiffness isn't OneEdgeStiffened, or by a loading
+            // Reached by a fastened flange whose stiffness isn't StiffenedOrPartiallyStiffened, or by a loading
             // value outside the four cases.
             return 0.0;
         }
@@ -238,7 +238,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         public override double GetPhiOmegaWebCripplingHatSection(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
             // The hat section has no remap: FlangeSupportCondition alone picks the table.
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -300,13 +300,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
         {
             EFlangeSupportCondition new_FlangeSupportCondition = FlangeSupportCondition;
             // Same remap as the other sections: only stiffness value 0 keeps the fastened table.
-            if (FlangeSupportCondition == EFlangeSupportCondition.Fastened && FlangeStiffnessCondition != 0)
+            if (FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != 0)
             {
                 new_FlangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
-            if (new_FlangeSupportCondition == EFlangeSupportCondition.Fastened)
+            if (new_FlangeSupportCondition == EFlangeSupportCondition.FastenedToSupport)
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {
@@ -339,7 +339,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             }
             else
             {
-                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.OneEdgeStiffened)
+                if (FlangeStiffnessCondition == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened)
                 {
                     switch (WebCripplingLoadingCondition)
                     {

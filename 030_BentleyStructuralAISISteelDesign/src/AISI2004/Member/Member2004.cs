@@ -1,6 +1,4 @@
 using Bentley.Structural.AISISteelDesign.AISI2004.DesignCode;
-using Bentley.Structural.AISISteelDesign.AISI2004.Material;
-using Bentley.Structural.AISISteelDesign.AISI2004.Section;
 using Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator;
 using Bentley.Structural.SteelDesign;
 
@@ -19,8 +17,8 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Member
     /// </summary>
     internal abstract class Member2004 : CMember, IMemberDesignCriteria2004
     {
-        public static ESegmentType[] UNSTIFFENED_SEGMENT_TYPES = { ESegmentType.BackToBackChannels };
-        public static ESegmentType[] STIFFENED_SEGMENT_TYPES = { ESegmentType.CFramingRadialDistance };
+        public static ESegmentType[] UNSTIFFENED_SEGMENT_TYPES = { ESegmentType.CF_RIGID_UNSTIFFENED };
+        public static ESegmentType[] STIFFENED_SEGMENT_TYPES = { ESegmentType.CF_RIGID_STIFFENED };
 
         #region Classes' data members
 

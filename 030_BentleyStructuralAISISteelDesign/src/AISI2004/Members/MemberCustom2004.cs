@@ -67,10 +67,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
 			{
 				// A segment oriented transverse to the direction being checked cannot act as a web
 				// in that direction.
-				if (bAlongRDirn && m_section.Segments[seg].Orientation == ESegmentOrientation.TransverseToLattitudeAxis)
+				if (bAlongRDirn && m_section.Segments[seg].Orientation == ESegmentOrientation.Vertical)
 					continue;
 
-				if (!bAlongRDirn && m_section.Segments[seg].Orientation == ESegmentOrientation.TransverseToRadiusAxis)
+				if (!bAlongRDirn && m_section.Segments[seg].Orientation == ESegmentOrientation.Horizontal)
 					continue;
 
 				// Joins and unstiffened elements are excluded so that only stiffened plate
@@ -148,7 +148,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
         }
 
         /// <summary>
-        /// The first single rounded-corner segment supplies the radius for the whole section. Its
+        /// The first segment starting at a rounded corner supplies the radius for the whole section. Its
         /// centreline fillet radius is reduced by half of segment 0's thickness to get the inside
         /// radius. Returns 0 when no such segment exists.
         /// </summary>
@@ -157,7 +157,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
             //As custom sections may have complex shape
             foreach (var segment in m_section.Segments)
             {
-                if (segment.SegmentType == ESegmentType.SingleRoundedCornerSegment)
+                if (segment.StartPoint.FilletRadious > 0)
                 {
                     return segment.StartPoint.FilletRadious - m_section.Segments[0].Thickness/2; //Do Not consider the thickness of flat segment
                 }
@@ -209,7 +209,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
         }
 
         /// <summary>
-        /// Sums the areas of non-join, non-corner segments oriented transverse to the radius axis.
+        /// Sums the areas of non-join horizontal segments (running along R).
         /// Returns 0 when none qualify.
         /// </summary>
         public override double? ShearArear()
@@ -223,12 +223,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
                     continue;
                 }
 
-                if (m_section.Segments[seg].SegmentType == ESegmentType.CornerSegment)
-                {
-                    continue; //Corner Segment
-                }
-
-                if (m_section.Segments[seg].Orientation != ESegmentOrientation.TransverseToRadiusAxis)
+                if (m_section.Segments[seg].Orientation != ESegmentOrientation.Horizontal)
                 {
                     continue; //Along Radius
                 }
@@ -241,7 +236,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
         }
 
         /// <summary>
-        /// Same rule as ShearArear, but for segments oriented transverse to the latitude axis.
+        /// Same rule as ShearArear, but for vertical segments (running along T).
         /// </summary>
         public override double? ShearAreat() //Shear Stresss t-dirn
         {
@@ -254,12 +249,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
                     continue;
                 }
 
-                if (m_section.Segments[seg].SegmentType == ESegmentType.CornerSegment)
-                {
-                    continue; //Corner Segment
-                }
-
-                if (m_section.Segments[seg].Orientation != ESegmentOrientation.TransverseToLattitudeAxis)
+                if (m_section.Segments[seg].Orientation != ESegmentOrientation.Vertical)
                 {
                     continue; //Along Tau
                 }
@@ -286,15 +276,12 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
             // Ri. All other shapes use plain KL/r.
             switch (m_section.Shape)
             {
-                case EShape.BuiltUpOpenShape:
-                case EShape.BuiltUpClosedShape:
-                case EShape.BuiltUpClosedBoxMadeWithAngles:
-                case EShape.BuiltUpIMadeWithChannels:
-                case EShape.BuiltUpIMadeWithZees:
-                case EShape.BuiltUpDoubleAngles:
-                case EShape.BuiltUpStarredAngles:
-                case EShape.BuiltUpShapesComposingColumnsBentAngless:
-                case EShape.BuiltUpShapesComposingColumnsToAngless:
+                case EShape.BuiltUpI:
+                case EShape.BuiltUpClosedBoxMadeWithChannels:
+                case EShape.QuadAngle:
+                case EShape.I2C:
+                case EShape.DoubleAngle:
+                case EShape.StarAngle:
                     return GetBuiltUpIModifiedSlendernessRatio(Ky, Ly, m_section.SectionBuiltUp.A, GetSectionRttP(),
                                                                m_section.SectionBuiltUp.BuiltUpPropertiest.Ri);
                 default:

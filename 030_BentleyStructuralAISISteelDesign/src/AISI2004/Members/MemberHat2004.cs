@@ -206,7 +206,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
             bool SectLocal = false;
             // This is true only for positive moment when GetTsc exceeds zero expressed in
             // Length.In.
-            SectLocal = ((PositiveMoment)) && (GetTsc() > MathEx.ZERO * Length.In);
+            SectLocal = ((PositiveMoment)) && (GetTsc() > MathEx.ZERO * UnitConversions.Length.In);
 
             // SectLocal already includes PositiveMoment, so the argument equals SectLocal alone.
             return this.m_designCode.CsCoefficientForLTB(PositiveMoment && (SectLocal));
@@ -231,7 +231,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
             // Cs, Sigmaey, CTF, Sf, ro and Sigmat must have values, because .Value throws
             // InvalidOperationException on null. The magnitude of JrrP divided by Length.In is
             // passed, so the sign of JrrP does not affect the result.
-            return m_designCode.FeForSinglySymmetricSectionsBendingAboutAxisPerpendicularToTheAxisOfSymmetry(Cs.Value, m_section.Area, Sigmaey.Value, CTF.Value, Sf.Value, Math.Abs(m_section.JrrP / Length.In), ro.Value, Sigmat.Value);
+            return m_designCode.FeForSinglySymmetricSectionsBendingAboutAxisPerpendicularToTheAxisOfSymmetry(Cs.Value, m_section.Area, Sigmaey.Value, CTF.Value, Sf.Value, Math.Abs(m_section.JrrP / UnitConversions.Length.In), ro.Value, Sigmat.Value);
         }
 
         /// <summary>

@@ -325,7 +325,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
             bool SectLocal = false;
             // This is true only for positive moment when GetTsc is below zero expressed in
             // Length.In.
-            SectLocal = ((PositiveMoment)) && (GetTsc() < MathEx.ZERO * Length.In);
+            SectLocal = ((PositiveMoment)) && (GetTsc() < MathEx.ZERO * UnitConversions.Length.In);
 
             return m_designCode.CsCoefficientForLTB((SectLocal));
         }

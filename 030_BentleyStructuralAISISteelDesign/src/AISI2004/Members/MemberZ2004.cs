@@ -1,7 +1,5 @@
 using Bentley.Structural.AISISteelDesign.AISI2004.DesignCode;
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
-using Bentley.Structural.SteelDesign2.Internal;
-using Bentley.Structural.SteelDesign2.Internal.DesignCombination;
 using MathExtensions;
 using SteelSectionsLibrary;
 using System;
@@ -390,7 +388,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
 
             switch (this.BeamSpanType)
             {
-                case SpanType.singleSpan:
+                case SpanType.simple:
                     return m_designCode.RReductionFactorForSimpleSpanMember(EColdFormedShape.Z, 0);
 
                 case SpanType.continuous:

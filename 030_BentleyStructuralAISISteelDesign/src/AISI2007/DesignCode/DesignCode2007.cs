@@ -210,7 +210,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         {
             // The 2007 reference is recorded before delegating, so it is in the result even if the
             // 2004 call throws.
-            m_calculator.AddReference(416, EPriority.Mandatory);
+            m_calculator.AddReference(416, EPriority.High);
             return m_designCode2004.RReductionFactorForContinuousSpanMember(Shape);
         }
 
@@ -293,7 +293,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double DesignFlexureStrengthForDistortionalBuckling(double Mn)
         {
-            m_calculator.AddReference(463, EPriority.Mandatory);
+            m_calculator.AddReference(463, EPriority.High);
             // Design strength is Mn times the bending member factor taken from Factors. Example:
             // Mn = 100 and a factor of 0.9 give 90.
             return Mn * m_factors.PhiOmegaBendingMemberStrength;
@@ -314,10 +314,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
            
             if (lambdad <= critical)
             {
-                m_calculator.AddReference(451, EPriority.Mandatory);
+                m_calculator.AddReference(451, EPriority.High);
                 return My;
             }
-            m_calculator.AddReference(452, EPriority.Mandatory);
+            m_calculator.AddReference(452, EPriority.High);
             // The branch is picked from lambdad, but the reduction is computed from Mcrd/My.
             // lambdad must therefore be sqrt(My/Mcrd), as LambdaDistornionalFactor returns, for
             // the two to agree. The branches meet at the limit: lambdad = 0.673 means Mcrd/My =
@@ -334,7 +334,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double LambdaDistornionalFactor(double My, double Mcrd)
         {
-            m_calculator.AddReference(453, EPriority.Optional);
+            m_calculator.AddReference(453, EPriority.Low);
             // An Mcrd of zero with positive My gives positive infinity. That selects the reduced
             // branch of MnDistortionalBuckling, where Mcrd = 0 gives Mn = 0. Example: My = 100 and
             // Mcrd = 50 give 1.414.
@@ -349,14 +349,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double YieldingMoment(double Sfy, double Fy)
         {
-            m_calculator.AddReference(454, EPriority.Herein);
+            m_calculator.AddReference(454, EPriority.Medium);
             // Example: Sfy = 1.5 and Fy = 50 give My = 75.
             return Sfy * Fy;
         }
 
         public virtual double DistortionalBucklingMoment(double Sf, double Fd)
         {
-            m_calculator.AddReference(455, EPriority.Herein);
+            m_calculator.AddReference(455, EPriority.Medium);
             // Mcrd = Sf × Fd. Example: Sf = 1.5 and Fd = 40 give 60; with My = 75 that makes
             // lambdad = sqrt(1.25) = 1.118.
             return Sf * Fd;
@@ -364,7 +364,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double ElasticDistortionalBucklingStress(double Beta, double kphife, double kphiwe, double kphi, double kphifg, double kphiwg)
         {
-            m_calculator.AddReference(456, EPriority.Herein);
+            m_calculator.AddReference(456, EPriority.Medium);
             // Bending form of Fd. The moment-gradient factor Beta scales the whole numerator, and
             // kphi is added to the elastic stiffnesses only. A zero denominator yields infinity or
             // NaN rather than an exception. Example: Beta = 1.2, elastic sum 30 and geometric sum
@@ -374,7 +374,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double BetaValueAccountingMomentGradient(double Lmin, double Lm, double M1, double M2)
         {
-            m_calculator.AddReference(457, EPriority.Optional);
+            m_calculator.AddReference(457, EPriority.Low);
             // An M2 of zero would make M1/M2 divide by zero, so the gradient is ignored and Beta
             // is 1.
             if (MathExtensions.MathEx.IsZero(M2)) { return 1; }
@@ -401,7 +401,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double CriticalUnbracedLengthForDistortionalBuckling(double ho, double u, double t, double Ixf, double xof, double hxf, double Cwf, double Ixyf, double Iyf)
         {
-            m_calculator.AddReference(458, EPriority.Optional);
+            m_calculator.AddReference(458, EPriority.Low);
             // Bending form of Lcr: 4π⁴ in the factor plus the added π⁴ho⁴/720 term. The
             // compression form, CriticalUnbracedLengthForDistiortionalBucklingLcr, uses 6π⁴ and no
             // added term, so the two cannot stand in for each other. All lengths must share one
@@ -430,7 +430,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double ElasticRotationalStiffnessProvidedByTheFlangeToTheFlangeWebJuncture(double L, double E, double Ixf, double xof, double hxf, double Cwf, double Ixyf, double Iyf, double G, double Jf)
         {
-            m_calculator.AddReference(459, EPriority.Optional);
+            m_calculator.AddReference(459, EPriority.Low);
             // Same expression as kPhi_fe, but recorded under the bending clause. When xof and hxf
             // come from xof() and hx() below, xof - hxf is the flange width b.
             double firstTerm = Math.Pow(Math.PI / L, 4);
@@ -450,7 +450,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double ElasticRotationalStiffnessProvidedByTheWebToTheFlangeWebJuncture(double E, double t, double u, double ho, double L)
         {
-            m_calculator.AddReference(460, EPriority.Optional);
+            m_calculator.AddReference(460, EPriority.Low);
             // Unlike kPhi_we for compression, this web stiffness grows as L shortens, through the
             // (π/L)² and (π/L)⁴ terms. For long members it tends to 3/ho times the plate rigidity
             // E t³/(12(1 - u²)), that is E t³/(4 ho (1 - u²)).
@@ -474,7 +474,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double GeometricRotationalStiffnessDemandedByFlangeFromFlangeWebJuncture(double L, double Af, double xof, double hxf, double Ixyf, double Iyf, double yof, double Ixf)
         {
-            m_calculator.AddReference(461, EPriority.Optional);
+            m_calculator.AddReference(461, EPriority.Low);
             // This is the Af bracket, expanded. yof enters both squared and in the cross term, so
             // its sign changes the result. With Ixyf = 0 the whole value is (π/L)²(Af(hxf² + yof²)
             // + Ixf + Iyf).
@@ -494,7 +494,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double GeometricRotationalStiffnessDemandedByWebFromFlangeWebJuncture(double ho, double t, double EpsilonWeb, double L)
         {
-            m_calculator.AddReference(462, EPriority.Optional);
+            m_calculator.AddReference(462, EPriority.Low);
             // EpsilonWeb enters only through 1 - EpsilonWeb; at EpsilonWeb = 1 the first
             // coefficient is 62160 and the last is 53. For L much longer than ho, the numerator
             // grows as (L/ho)² and the denominator as 420(L/ho)⁴, so the demand falls off as
@@ -695,7 +695,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double CriticalUnbracedLengthForDistiortionalBucklingLcr(double ho, double mu, double t, double Ixf, double xo, double hx, double Cwf, double Ixyf, double Iyf)
         {
-            m_calculator.AddReference(235, EPriority.Optional);
+            m_calculator.AddReference(235, EPriority.Low);
             // Compression form of Lcr: 6π⁴ and no added ho⁴ term, unlike the bending form.
             // Example: factor × flangeTerm = 10000 gives a fourth root of Lcr = 10.
             double factor = 6 * Math.Pow(Math.PI, 4) * ho * (1 - mu * mu) / Math.Pow(t, 3);
@@ -705,7 +705,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double MemberLengthForDistortionalBucklingL(double Lcr, double Lm)
         {
-            m_calculator.AddReference(234, EPriority.Optional);
+            m_calculator.AddReference(234, EPriority.Low);
             // The distortional length never exceeds Lm. Example: Lcr = 30 and Lm = 24 give 24,
             // while Lcr = 18 gives 18.
             return Math.Min(Lcr, Lm);
@@ -713,7 +713,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double kPhi_fe(double L, double E, double Ixf, double xo, double hx, double Cwf, double Iyf, double Ixyf, double G, double Jf)
         {
-            m_calculator.AddReference(224, EPriority.Herein);
+            m_calculator.AddReference(224, EPriority.Medium);
             // Same expression as the bending
             // ElasticRotationalStiffnessProvidedByTheFlangeToTheFlangeWebJuncture, but Iyf and
             // Ixyf are swapped in the parameter list. Positional calls written for one therefore
@@ -726,7 +726,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double kPhi_we(double E, double t, double mu, double ho, double L)
         {
-            m_calculator.AddReference(225, EPriority.Herein);
+            m_calculator.AddReference(225, EPriority.Medium);
             // There is no L term. Compression web stiffness depends only on plate rigidity and ho:
             // twice E t³/(12(1 - mu²)), divided by ho.
             return E * Math.Pow(t, 3) / (6 * ho * (1 - mu * mu));
@@ -734,7 +734,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double kPhi_fg(double L, double Af, double xo, double hx, double Ixyf, double Ixf, double Iyf, double yo)
         {
-            m_calculator.AddReference(226, EPriority.Herein);
+            m_calculator.AddReference(226, EPriority.Medium);
             double offset = xo - hx;
             double inertiaRatio = Ixyf / Iyf;
             double areaTerm = Math.Pow(offset, 2) * Math.Pow(inertiaRatio, 2) - 2 * yo * offset * inertiaRatio + Math.Pow(hx, 2) + Math.Pow(yo, 2);
@@ -746,7 +746,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double kPhi_wg(double L, double t, double ho)
         {
-            m_calculator.AddReference(227, EPriority.Herein);
+            m_calculator.AddReference(227, EPriority.Medium);
             // The compression web demand has only the (π/L)² term, with none of the EpsilonWeb
             // terms of the bending form. Example: L = 24, t = 0.06, ho = 6 give 0.01713 × 0.06 ×
             // 216 / 60 = 0.0037.
@@ -755,7 +755,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double ElasticDistorsionalBucklingStressFd(double kPhife, double kPhiwe, double kPhifg, double kPhiwg, double kPhi)
         {
-            m_calculator.AddReference(228, EPriority.Herein);
+            m_calculator.AddReference(228, EPriority.Medium);
             // There is no Beta here, unlike ElasticDistortionalBucklingStress for bending; kPhi
             // adds to the elastic side only. A zero geometric demand gives infinity or NaN rather
             // than an exception.
@@ -764,19 +764,19 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double DistortionalBucklingLoadPcrd(double Ag, double Fd)
         {
-            m_calculator.AddReference(229, EPriority.Herein);
+            m_calculator.AddReference(229, EPriority.Medium);
             return Ag * Fd;
         }
 
         public virtual double MemberYieldStrengthPy(double Ag, double Fy)
         {
-            m_calculator.AddReference(230, EPriority.Herein);
+            m_calculator.AddReference(230, EPriority.Medium);
             return Ag * Fy;
         }
 
         public virtual double SlendernessFactorLambdad(double Py, double Pcrd)
         {
-            m_calculator.AddReference(231, EPriority.Herein);
+            m_calculator.AddReference(231, EPriority.Medium);
             // Both loads use Ag, so Py/Pcrd equals Fy/Fd and Ag cancels. Example: Fy = 50 and Fd =
             // 40 give sqrt(1.25) = 1.118.
             return Math.Sqrt(Py / Pcrd);
@@ -791,10 +791,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
             if (Lambdad <= critical)
             {
                 // Reference 233 marks the unreduced branch, and 232 the reduced one.
-                m_calculator.AddReference(233, EPriority.Herein);
+                m_calculator.AddReference(233, EPriority.Medium);
                 return Py;
             }
-            m_calculator.AddReference(232, EPriority.Herein);
+            m_calculator.AddReference(232, EPriority.Medium);
             double ratio = Math.Pow(Pcrd / Py, 0.6);
             // The reduced branch works from Pcrd/Py; Lambdad only picks the branch, so it must
             // equal sqrt(Py/Pcrd). Example: Lambdad = 1 gives a ratio of 1 and Pn = 0.75 Py. At
@@ -805,7 +805,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
 
         public virtual double DesignDistortionalBucklingStrength(double Pn)
         {
-            m_calculator.AddReference(234, EPriority.Mandatory);
+            m_calculator.AddReference(234, EPriority.High);
             // Design strength is Pn times the axial compression factor taken from Factors.
             return Pn * m_factors.PhiOmegaAxialCompression;
         }
@@ -1073,21 +1073,21 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double CoefficientCforBuiltUpI(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
-            m_calculator.AddReference(201, EPriority.Optional);
+            m_calculator.AddReference(201, EPriority.Low);
             EFlangeSupportCondition flangeSupportCondition = FlangeSupportCondition;
             // A gripped support with stiffened flanges is looked up as unfastened, so after this
-            // step Gripped only remains with unstiffened flanges. The CR, CN and Ch lookups and
+            // step FastenedToSupport only remains with unstiffened flanges. The CR, CN and Ch lookups and
             // the Z-section R/t limit all open with the same remap.
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
             {
                 flangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
 
             #region Section (a) Interior Two Flange Loading or Two Flange Loading (IOFEOF)
 
-            // Gripped with unstiffened flanges: only EOF and IOF have values. ETF and ITF fall
+            // FastenedToSupport with unstiffened flanges: only EOF and IOF have values. ETF and ITF fall
             // through every later block and get 0.
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -1173,17 +1173,17 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double InsideBendRadiusCoefficientCRforBuiltUpI(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
-            m_calculator.AddReference(201, EPriority.Optional);
+            m_calculator.AddReference(201, EPriority.Low);
             EFlangeSupportCondition flangeSupportCondition = FlangeSupportCondition;
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
             {
                 flangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
 
             #region Section (a) Interior Two Flange Loading or Two Flange Loading (IOFEOF)
 
-            // Gripped with unstiffened flanges: EOF and IOF only; ETF and ITF end at 0.
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
+            // FastenedToSupport with unstiffened flanges: EOF and IOF only; ETF and ITF end at 0.
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -1261,17 +1261,17 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double BearingLengthCoefficientCNforBuiltUpI(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
-            m_calculator.AddReference(201, EPriority.Optional);
+            m_calculator.AddReference(201, EPriority.Low);
             EFlangeSupportCondition flangeSupportCondition = FlangeSupportCondition;
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
             {
                 flangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
 
             #region Section (a) Interior Two Flange Loading or Two Flange Loading (IOFEOF)
 
-            // Gripped with unstiffened flanges: EOF and IOF only; ETF and ITF end at 0.
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
+            // FastenedToSupport with unstiffened flanges: EOF and IOF only; ETF and ITF end at 0.
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -1348,17 +1348,17 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double WebSlendernessCoefficientChforBuiltUpI(EFlangeSupportCondition FlangeSupportCondition, EFlangeStiffenessCondition FlangeStiffnessCondition, EWebCripplingLoadingCondition WebCripplingLoadingCondition, double R, double t)
         {
-            m_calculator.AddReference(201, EPriority.Optional);
+            m_calculator.AddReference(201, EPriority.Low);
             EFlangeSupportCondition flangeSupportCondition = FlangeSupportCondition;
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
             {
                 flangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
 
             #region Section (a) Interior Two Flange Loading or Two Flange Loading (IOFEOF) Any Web Slenderness
-            // Gripped, unstiffened, EOF or IOF gives 0.003, three times the 0.001 for the same
+            // FastenedToSupport, unstiffened, EOF or IOF gives 0.003, three times the 0.001 for the same
             // loadings elsewhere. ETF and ITF end at 0.
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened && (WebCripplingLoadingCondition == EWebCripplingLoadingCondition.EOF || WebCripplingLoadingCondition == EWebCripplingLoadingCondition.IOF))
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened && (WebCripplingLoadingCondition == EWebCripplingLoadingCondition.EOF || WebCripplingLoadingCondition == EWebCripplingLoadingCondition.IOF))
             {
                 return 0.003;
             }
@@ -1433,18 +1433,18 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         {
             // Reference 203 marks the Z-section R/t limit. This is the only shape whose limit is
             // worked out here.
-            m_calculator.AddReference(203, EPriority.Optional);
+            m_calculator.AddReference(203, EPriority.Low);
             EFlangeSupportCondition flangeSupportCondition = FlangeSupportCondition;
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition != EFlangeStiffenessCondition.Unstiffened)
             {
                 flangeSupportCondition = EFlangeSupportCondition.Unfastened;
             }
 
             #region Section (a) Interior Two Flange Loading or Two Flange Loading (IOFEOF)
 
-            // Gripped with unstiffened flanges: every loading condition has a limit, with ETF and
+            // FastenedToSupport with unstiffened flanges: every loading condition has a limit, with ETF and
             // ITF sharing 12.
-            if (flangeSupportCondition == EFlangeSupportCondition.Gripped && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
+            if (flangeSupportCondition == EFlangeSupportCondition.FastenedToSupport && FlangeStiffnessCondition == EFlangeStiffenessCondition.Unstiffened)
             {
                 switch (WebCripplingLoadingCondition)
                 {
@@ -1506,7 +1506,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <summary>
         /// AISI S100-07 (2007) - F3.3.2
         ///Check the limit establish by the inside bend radius, thickness, flange width and other factors
-        ///Where, Gripped is defined as the two flanges of the structural member are attach thoroughly 
+        ///Where, FastenedToSupport is defined as the two flanges of the structural member are attach thoroughly 
         ///along the structural member length or through discrete attachments to a structural sheathing such 
         ///that rotation of the flanges is prevented; and, 
         ///Unfastened is defined as the flanges of the structural members are not attach or the discrete 
@@ -1528,7 +1528,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <summary>
         /// AISI S100-07 (2007) - F3.3.2
         ///Check the limit establish by the inside bend radius, thickness, flange width and other factors
-        ///Where, Gripped is defined as the two flanges of the structural member are attach thoroughly 
+        ///Where, FastenedToSupport is defined as the two flanges of the structural member are attach thoroughly 
         ///along the structural member length or through discrete attachments to a structural sheathing such 
         ///that rotation of the flanges is prevented; and, 
         ///Unfastened is defined as the flanges of the structural members are not attach or the discrete 
@@ -1551,7 +1551,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <summary>
         /// AISI S100-07 (2007) - F3.3.2
         ///Check the limit establish by the inside bend radius, thickness, flange width and other factors
-        ///Where, Gripped is defined as the two flanges of the structural member are attach thoroughly 
+        ///Where, FastenedToSupport is defined as the two flanges of the structural member are attach thoroughly 
         ///along the structural member length or through discrete attachments to a structural sheathing such 
         ///that rotation of the flanges is prevented; and, 
         ///Unfastened is defined as the flanges of the structural members are not attach or the discrete 
@@ -1573,7 +1573,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <summary>
         /// AISI S100-07 (2007) - F3.3.2
         ///Check the limit establish by the inside bend radius, thickness, flange width and other factors according
-        ///to the table follow, where Flange Supported is Gripped, is defined as the two flanges of the structural
+        ///to the table follow, where Flange Supported is FastenedToSupport, is defined as the two flanges of the structural
         ///member are attach thoroughly along the structural member length or through discrete attachments
         ///to a structural sheathing so that rotation of the flanges is prevented; and, 
         ///Flange Unsupported is Unfastened, is defined as the condition where the flanges of the structural
@@ -1606,7 +1606,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         {
             // All the flange properties below share reference 501. Example: b = 2, d = 0.5 and t =
             // 0.06 give Af = 0.15.
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             // Flange and lip are taken as straight strips with no bend radius term.
             return (b + d) * t;
         }
@@ -1621,7 +1621,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double Ixf(double t, double b, double d, double angle)
         {
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             double cos = Math.Cos(angle);
             // Math.Cos takes radians; an angle in degrees gives a wrong value without any error.
             // Example: t = 0.06, b = 2, d = 0.5 at π/2, where cos is 0. The bracket is 0.0144 +
@@ -1639,7 +1639,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double Iyf(double t, double b, double d, double angle)
         {
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             double cos = Math.Cos(angle);
             // Example: t = 0.06, b = 2, d = 0.5 at π/2. The bracket is 16 + 16 = 32, times 0.06
             // over 30, giving 0.064. With d = 0 it reduces to t b³/12.
@@ -1656,7 +1656,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double Ixyf(double t, double b, double d, double angle)
         {
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             double cos = Math.Cos(angle);
             double sin = Math.Sin(angle);
             // Zero when the lip is absent (d = 0) or in line with the flange (sin = 0). Example: t
@@ -1673,7 +1673,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double xof(double b, double d, double angle)
         {
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             double cos = Math.Cos(angle);
             // Example: b = 2, d = 0.5 at π/2 give 4/5 = 0.8. With d = 0 it falls to b/2.
             return (Math.Pow(b, 2) - Math.Pow(d, 2) * cos) / (2 * (b + d));
@@ -1688,7 +1688,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double yof(double b, double d, double angle)
         {
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             double sin = Math.Sin(angle);
             // Negative for any angle strictly between 0 and π, and zero when d = 0. Example: b =
             // 2, d = 0.5 at π/2 give -0.25/5 = -0.05.
@@ -1704,7 +1704,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
         /// <returns></returns>
         public virtual double hx(double b, double d, double angle)
         {
-            m_calculator.AddReference(501, EPriority.Optional);
+            m_calculator.AddReference(501, EPriority.Low);
             double cos = Math.Cos(angle);
             // For the same b, d and angle, xof - hx always reduces to b: the two numerators add to
             // 2b² + 2db over 2(b + d). The stiffness formulas use only xof - hx, so fed from these

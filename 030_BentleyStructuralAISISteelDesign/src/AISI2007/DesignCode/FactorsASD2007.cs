@@ -10,7 +10,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
     {
     }
 
-    protected override Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.Factors CreatePastFactors() => (Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.Factors) new Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.FactorsASD2004();
+    protected override Bentley.Structural.AISISteelDesign.Factors CreatePastFactors() => (Bentley.Structural.AISISteelDesign.Factors) new Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.FactorsASD2004();
 
     /// <summary>
     /// ASD divides nominal strength by Omega, so the factor is returned as its reciprocal. For
@@ -27,10 +27,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
     {
       // Omega for hat-section web crippling depends on flange support, load case and the R/t
       // ratio. For example, R = 0.1875 and t = 0.06 give R/t = 3.125, which is within the limit of
-      // 4, so EOF under StiffenerFlanges returns 2.0.
+      // 4, so EOF under Unfastened returns 2.0.
       switch (FlangeSupportCondition)
       {
-        case Bentley.Structural.AISISteelDesign.AISI2004.Member.EFlangeSupportCondition.StiffenerFlanges:
+        case Bentley.Structural.AISISteelDesign.AISI2004.Member.EFlangeSupportCondition.Unfastened:
           switch (WebCripplingLoadingCondition)
           {
             case Bentley.Structural.AISISteelDesign.AISI2004.Member.EWebCripplingLoadingCondition.EOF:
@@ -66,7 +66,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
           break;
       }
       // 0.0 means there is no factor for this case. Either R/t is above the limit, or the load
-      // case has no entry, as with ETF and ITF under StiffenerFlanges.
+      // case has no entry, as with ETF and ITF under Unfastened.
       return 0.0;
     }
   }

@@ -12,7 +12,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
     {
     }
 
-    protected override Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.Factors CreatePastFactors() => (Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.Factors) new Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.FactorsLRFD2004();
+    protected override Bentley.Structural.AISISteelDesign.Factors CreatePastFactors() => (Bentley.Structural.AISISteelDesign.Factors) new Bentley.Structural.AISISteelDesign.AISI2004.DesignCode.FactorsLRFD2004();
 
     /// <summary>
     /// LRFD multiplies nominal strength by phi, so the factor passes through unchanged.
@@ -28,7 +28,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
     {
       switch (FlangeSupportCondition)
       {
-        case EFlangeSupportCondition.StiffenerFlanges:
+        case EFlangeSupportCondition.Unfastened:
           switch (WebCripplingLoadingCondition)
           {
             case EWebCripplingLoadingCondition.EOF:
@@ -48,7 +48,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
               if (R / t <= 5.0)
                 return 0.75;
               break;
-            // When flanges are not StiffenerFlanges, IOF, ETF and ITF share phi 0.85 and an R/t
+            // When flanges are not Unfastened, IOF, ETF and ITF share phi 0.85 and an R/t
             // limit of 10.
             case EWebCripplingLoadingCondition.IOF:
             case EWebCripplingLoadingCondition.ETF:

@@ -1,5 +1,4 @@
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
-using Bentley.Structural.AISISteelDesign.AISI2004.Materials;
 using Bentley.Structural.AISISteelDesign.AISI2007.DesignCode;
 using Bentley.Structural.AISISteelDesign.AISI2007.Member;
 using SteelSectionsLibrary;

@@ -2,7 +2,6 @@
 
 using System;
 using System.Diagnostics.CodeAnalysis;
-using AISISteelDesign.AISI2007.Member;
 using Bentley.Structural.AISISteelDesign.AISI2004.DesignCode;
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
 using Bentley.Structural.AISISteelDesign.AISI2004.Members;

@@ -1,7 +1,6 @@
 #region namespaces
 
 using System.Diagnostics.CodeAnalysis;
-using AISISteelDesign.AISI2007.Member;
 using Bentley.Structural.AISISteelDesign.AISI2004.DesignCode;
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
 using Bentley.Structural.AISISteelDesign.AISI2004.Members;

@@ -59,7 +59,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2012.DesignCode
         /// </summary>
         public virtual double MaximumCornerRadiusToThicknessRatio()
         {
-            m_calculator.AddReference(700, EPriority.Normal);
+            m_calculator.AddReference(700, EPriority.Medium);
             return 10;
         }
 

@@ -1,4 +1,3 @@
-using AISISteelSectionsLibrary;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2012.DesignCode
 {

@@ -1,11 +1,9 @@
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.AISISteelDesign.AISI2012.Member;
 using Bentley.Structural.AISISteelDesign.AISI2012.DesignCode;
-using Bentley.Structural.AISISteelDesign.AISI2004.Sections;
 using Bentley.Structural.AISISteelDesign.AISI2007;
 using Bentley.Structural.AISISteelDesign.AISI2007.DesignCode;
 using Bentley.Structural.AISISteelDesign.AISI2007.Designers;
-using Bentley.Structural.AISISteelDesign.AISI2007.Sections;
 using Bentley.Structural.AISISteelDesign.AISI2004.Designers;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2012.Designers

@@ -3,7 +3,6 @@ using System.Linq;
 
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
-using Bentley.Structural.AISISteelDesign.AISI2004.Geometry;
 using MathExtensions;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
@@ -51,9 +50,9 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
         #region Chapter B Member Stabilikty
         public virtual double RequiredSecondOrderFlexuralStrength(double B1, double B2, double Mnt, double Mlt)
         {
-            // Required second-order strengths are recorded as Indispensable. The amplifiers and
-            // stiffness terms below are recorded as Optional.
-            m_calculator.AddReference(1500, EPriority.Indispensable);
+            // Required second-order strengths are recorded as High priority. The amplifiers and
+            // stiffness terms below are recorded as Low.
+            m_calculator.AddReference(1500, EPriority.High);
             // Each moment is amplified by its own factor: B1 on Mnt, B2 on Mlt. The products are
             // summed with their signs kept. Example: B1 1.1, Mnt 100, B2 1.2, Mlt 50 gives 110 +
             // 60 = 170.
@@ -62,7 +61,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double RequiredSecondOrderAxialStrength(double B2, double Pnt, double Plt)
         {
-            m_calculator.AddReference(1501, EPriority.Indispensable);
+            m_calculator.AddReference(1501, EPriority.High);
             // Only Plt is amplified; B1 plays no part in the axial strength. Example: Pnt 200, B2
             // 1.2, Plt 50 gives 260.
             return Pnt + B2 * Plt;
@@ -70,7 +69,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double AmplifierFactorB1(double Cm, double Pr, double Pe1)
         {
-            m_calculator.AddReference(1502, EPriority.Optional);
+            m_calculator.AddReference(1502, EPriority.Low);
             // B1 = max(Cm/(1 − alpha·Pr/Pe1), 1.0), so the result is floored at 1.0. Example with
             // alpha 1.0, Cm 0.85, Pr 100 and Pe1 500: 0.85/0.8 = 1.0625. With Pr zero the result
             // is max(Cm, 1.0).
@@ -79,7 +78,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double AmplifierFactorB2(double SumPntStory, double SumPeStory)
         {
-            m_calculator.AddReference(1504, EPriority.Optional);
+            m_calculator.AddReference(1504, EPriority.Low);
             // Only the story gravity load is made absolute; SumPeStory keeps its sign. Example
             // with alpha 1.0, SumPntStory −200 and SumPeStory 2000: 1/(1 − 0.1) ≈ 1.111. The
             // result is floored at 1.0 as for B1.
@@ -88,7 +87,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double Pe1(double E, double kf, double L, double K1)
         {
-            m_calculator.AddReference(1503, EPriority.Optional);
+            m_calculator.AddReference(1503, EPriority.Low);
             // Pe1 = π²·kf·E/(K1·L)², and K1·L must be non-zero. Example: kf 100, E 29000, K1 1, L
             // 120 gives 9.8696·100·29000/14400 ≈ 1987.6.
             return MathEx.Sqr(Math.PI) * kf * E / MathEx.Sqr(K1 * L);
@@ -96,7 +95,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double Pestory(double Rm, double SumF, double L, double DeltaF)
         {
-            m_calculator.AddReference(1505, EPriority.Optional);
+            m_calculator.AddReference(1505, EPriority.Low);
             // Both story shear and drift are made absolute, so the sign convention of the analysis
             // does not matter. A drift of exactly zero gives an infinite result, and
             // AmplifierFactorB2 then returns exactly 1.0. Example: Rm 0.85, SumF 50, L 120, DeltaF
@@ -106,7 +105,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double RmFactor(bool isBracedFrame, double Pmf, double SumPntStory)
         {
-            m_calculator.AddReference(1506, EPriority.Optional);
+            m_calculator.AddReference(1506, EPriority.Low);
             // Braced frames return 1.0 without reading Pmf or SumPntStory.
             if (isBracedFrame) return 1.0;
             // Unlike B2, no absolute value is taken here, so Pmf and SumPntStory must share one
@@ -117,7 +116,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double SectionStiffenessReductionFactor()
         {
-            m_calculator.AddReference(1507, EPriority.Optional);
+            m_calculator.AddReference(1507, EPriority.Low);
             // Fixed 0.9, recorded under the same reference 1507 as the two methods that multiply
             // by a factor below.
             return 0.9;
@@ -131,17 +130,17 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
             // is zero the ratio is infinite or NaN, the test is false and the second branch runs.
             if (Pbar / Py <= 0.5)
             {
-                m_calculator.AddReference(1508, EPriority.Optional);
+                m_calculator.AddReference(1508, EPriority.Low);
                 return 1.0;
             }
-            m_calculator.AddReference(1509, EPriority.Optional);
+            m_calculator.AddReference(1509, EPriority.Low);
             // With alpha 1.0 and Pbar/Py = 0.75 this gives 4·0.75·0.25 = 0.75.
             return 4 * (AlphaStabilityFactor * Pbar / Py) * (1.0 - AlphaStabilityFactor * Pbar / Py);
         }
 
         public virtual double StabilityReducedSectionMomentOfInertia(double I, double factor, double tau)
         {
-            m_calculator.AddReference(1507, EPriority.Optional);
+            m_calculator.AddReference(1507, EPriority.Low);
             // The result is factor·tau·I, with both factors passed in. A factor of 0.9 and a tau
             // of 0.75 give 0.675·I.
             return factor * tau * I;
@@ -149,7 +148,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double StabilityReducedSectionArea(double Area, double factor, double tau)
         {
-            m_calculator.AddReference(1507, EPriority.Optional);
+            m_calculator.AddReference(1507, EPriority.Low);
             // Same product as for the moment of inertia, applied to the area and recorded under
             // the same reference 1507.
             return factor * tau * Area;
@@ -273,12 +272,12 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
             return m_designCode2004.MnForBeamsHavingOneFlangeThroughFastenedToDeck(R, Se, Fy);
         }
 
-        public virtual double RReductionFactorForContinuousSpanMember(AISI2004.Member.EColdFormedShape Shape)
+        public virtual double RReductionFactorForContinuousSpanMember(EColdFormedShape Shape)
         {
             return m_designCode2004.RReductionFactorForContinuousSpanMember(Shape);
         }
 
-        public virtual double RReductionFactorForSimpleSpanMember(AISI2004.Member.EColdFormedShape Shape, double d)
+        public virtual double RReductionFactorForSimpleSpanMember(EColdFormedShape Shape, double d)
         {
             return m_designCode2004.RReductionFactorForSimpleSpanMember(Shape, d);
         }
@@ -417,14 +416,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
         #region C2 Strength for Yielding and Global Buckling -- Axial Loads on Compression Members Whose Elements Are Continuously Connected
         public virtual double FlexureYieldmomentStrength(double Sfy, double Fy)
         {
-            m_calculator.AddReference(1101, EPriority.Optional);
+            m_calculator.AddReference(1101, EPriority.Low);
             // My = Sfy·Fy, the cap used by FlexureYieldingAndGlobalBucklingStrength.
             return Sfy * Fy;
         }
 
         public virtual double FlexureYieldingAndGlobalBucklingStrength(double Sf, double Fn, double My)
         {
-            m_calculator.AddReference(1100, EPriority.Indispensable);
+            m_calculator.AddReference(1100, EPriority.High);
             // The result is the lesser of Sf·Fn and My, so My caps it. Example: Sf 10, Fn 40, My
             // 350 gives min(400, 350) = 350.
             return Math.Min(Sf * Fn, My);
@@ -432,7 +431,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double DesignFlexureStrengthYieldingAndGlobalBucklingStrength(double Mn)
         {
-            m_calculator.AddReference(419, EPriority.Indispensable);
+            m_calculator.AddReference(419, EPriority.High);
             // Scaled by PhiOmegaBendingMemberStrength from Factors. The same factor scales the
             // local buckling strength in DesignFlexureStrengthLocalBuckling.
             return Mn * m_factors.PhiOmegaBendingMemberStrength;
@@ -442,7 +441,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
         #region C3.1.1(a) and C3.1.2(a) Strength for Local Buckling -- Members Subjected to Flexure only
         public virtual double FlexureLocalBucklingWithEffectiveWidthMethod(double Se, double Fn, double Set, double Fy)
         {
-            m_calculator.AddReference(1104, EPriority.Indispensable);
+            m_calculator.AddReference(1104, EPriority.High);
             // The lesser of Se·Fn and Set·Fy. Example: Se 8, Fn 40, Set 9, Fy 50 gives min(320,
             // 450) = 320.
             return Math.Min(Se * Fn, Set * Fy);
@@ -450,7 +449,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double FlexureLocalBucklingWithEffectiveWidthMethodAtFy(double effectiveSectionModulusAtFy, double fy)
         {
-            m_calculator.AddReference(504, EPriority.Indispensable);
+            m_calculator.AddReference(504, EPriority.High);
             // Math.Abs makes this result non-negative whatever the sign of the modulus passed in.
             // The other moment strengths here keep the sign of their inputs.
             return Math.Abs(effectiveSectionModulusAtFy * fy);
@@ -458,7 +457,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double DesignFlexureStrengthLocalBuckling(double Mn)
         {
-            m_calculator.AddReference(1106, EPriority.Indispensable);
+            m_calculator.AddReference(1106, EPriority.High);
             return Mn * m_factors.PhiOmegaBendingMemberStrength;
         }
 
@@ -641,14 +640,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double CompressiveYieldingAndGlobalBucklingStrength(double Ag, double Fn)
         {
-            m_calculator.AddReference(1000, EPriority.Indispensable);
+            m_calculator.AddReference(1000, EPriority.High);
             // Gross area times Fn. Example: Ag 2.5, Fn 30 gives 75.
             return Ag * Fn;
         }
 
         public virtual double DesignCompressiveStrengthYieldingAndGlobalBucklingStrength(double Pn)
         {
-            m_calculator.AddReference(1001, EPriority.Indispensable);
+            m_calculator.AddReference(1001, EPriority.High);
             // Uses PhiOmegaAxialCompression, the same factor as
             // DesignCompressiveStrengthLocalBuckling.
             return Pn * m_factors.PhiOmegaAxialCompression;
@@ -656,7 +655,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double CompressiveLocalBucklingWithEffectiveWidthMethod(double Ae, double Fn, double Pne)
         {
-            m_calculator.AddReference(1002, EPriority.Indispensable);
+            m_calculator.AddReference(1002, EPriority.High);
             // The lesser of Ae·Fn and Pne, so the result never exceeds Pne. Example: Ae 2, Fn 30,
             // Pne 55 gives min(60, 55) = 55.
             return Math.Min(Ae * Fn, Pne);
@@ -664,7 +663,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double DesignCompressiveStrengthLocalBuckling(double Pn)
         {
-            m_calculator.AddReference(1003, EPriority.Indispensable);
+            m_calculator.AddReference(1003, EPriority.High);
             return Pn * m_factors.PhiOmegaAxialCompression;
         }
         #endregion
@@ -738,7 +737,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
         #region T3.1-1
         public virtual double CombinedTensileAxialLoadAndBending_1(double Mx, double My, double T, double Maxt, double Mayt, double Ta)
         {
-            m_calculator.AddReference(1300, EPriority.Indispensable);
+            m_calculator.AddReference(1300, EPriority.High);
             // Every ratio enters as an absolute value, so the signs of moments and tension are
             // ignored. Example: 0.5 + 0.2 + 0.25 = 0.95. A zero allowable value makes its term
             // infinite or NaN.
@@ -747,7 +746,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double CombinedTensileAxialLoadAndBending_2(double Mx, double My, double T, double Max, double May, double Ta)
         {
-            m_calculator.AddReference(1301, EPriority.Indispensable);
+            m_calculator.AddReference(1301, EPriority.High);
             // The tension ratio is subtracted rather than added, so this value can fall to zero or
             // below. Example: 0.6 + 0.2 − 0.3 = 0.5.
             return Math.Abs(Mx / Max) + Math.Abs(My / May) - Math.Abs(T / Ta);
@@ -755,7 +754,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double CombinedCompressiveAxialLoadAndBending(double Mx, double My, double P, double Max, double May, double Pa)
         {
-            m_calculator.AddReference(1302, EPriority.Indispensable);
+            m_calculator.AddReference(1302, EPriority.High);
             // A plain sum of absolute ratios; no amplification or Cm enters here. Example: 0.3 +
             // 0.4 + 0.1 = 0.8.
             return Math.Abs(P / Pa) + Math.Abs(Mx / Max) + Math.Abs(My / May);
@@ -1177,7 +1176,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double Kv_Unreinforced()
         {
-            m_calculator.AddReference(304, EPriority.Optional);
+            m_calculator.AddReference(304, EPriority.Low);
             // Fixed kv of 5.34 for webs without reinforcement, recorded under reference 304.
             return 5.34;
         }
@@ -1192,7 +1191,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
             // The same 5.34 as Kv_Unreinforced, written inline, so changing one value leaves the
             // other as it is.
             double kv = 5.34;
-            m_calculator.AddReference(1202, EPriority.Optional);
+            m_calculator.AddReference(1202, EPriority.Low);
             // Vcr = 0.904·E·kv·(tw/h)²·Aw, and h must be non-zero. With E 29500, kv 5.34 and tw/h
             // 0.01 the stress part is 0.904·29500·5.34·0.0001 ≈ 14.24, which is then multiplied by
             // Aw.
@@ -1201,7 +1200,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double Vcr(double E, double tw, double h, double Aw, double kv)
         {
-            m_calculator.AddReference(1202, EPriority.Optional);
+            m_calculator.AddReference(1202, EPriority.Low);
             // Same expression as Vcr_Unreinforced but with kv supplied by the caller. Both methods
             // record reference 1202.
             return 0.904 * E * kv * Math.Pow(tw / h, 2) * Aw;
@@ -1209,14 +1208,14 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
 
         public virtual double Fcr(double E, double tw, double h, double kv)
         {
-            m_calculator.AddReference(1203, EPriority.Optional);
+            m_calculator.AddReference(1203, EPriority.Low);
             // Stress form of Vcr, without the Aw term, recorded under its own reference 1203.
             return 0.904 * E * kv * Math.Pow(tw / h, 2);
         }
 
         public virtual double Vy_YieldShearForce(double Aw, double Fy)
         {
-            m_calculator.AddReference(1202, EPriority.Optional);
+            m_calculator.AddReference(1202, EPriority.Low);
             // Vy = 0.6·Aw·Fy, recorded under the same reference 1202 as the Vcr methods. Example:
             // Aw 1.5, Fy 50 gives 45.
             return 0.6 * Aw * Fy;
@@ -1229,16 +1228,16 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
         /// </summary>
         public virtual double NominalShearReinforcedWebVn(double h, double tw, double E, double Fy, double kv, double Vy, double Vcr_Unreinforced)
         {
-            m_calculator.AddReference(1204, EPriority.Indispensable);
+            m_calculator.AddReference(1204, EPriority.High);
             // temp is sqrt(E·kv/Fy). Webs with h/tw at or below 0.952·temp take the full yield
             // shear Vy and skip the buckling expression.
             double temp = Math.Sqrt(E * kv / Fy);
             if (h / tw <= 0.952 * temp)
             {
-                m_calculator.AddReference(1200, EPriority.Optional);
+                m_calculator.AddReference(1200, EPriority.Low);
                 return Vy;
             }
-            m_calculator.AddReference(1201, EPriority.Optional);
+            m_calculator.AddReference(1201, EPriority.Low);
             // With r = Vcr_Unreinforced/Vy this is Vn = (1 − 0.15·r^0.4)·r^0.4·Vy. For r = 0.5,
             // r^0.4 ≈ 0.758, so Vn ≈ 0.886·0.758·Vy ≈ 0.672·Vy. Vy must be non-zero on this
             // branch.

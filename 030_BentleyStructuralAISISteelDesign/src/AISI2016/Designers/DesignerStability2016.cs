@@ -205,10 +205,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.Designers
 			// Warn only where B1 exceeds 1.2 and the matching moment is nonzero. A large B1 on a
 			// zero moment changes nothing.
 			if((m_B1r != null) && m_B1r.Value.IsGreaterThan(1.2) && (!GetForceMr().IsZero()))
-				m_resultCalculator.AddWarning((int) EWarnings.B1rIsGreaterThanB1FactorWarningLimitValue);
+				m_resultCalculator.AddWarning(WarningsConstants2016.WNG_MOMENT_AMPLIFICATION_FACTOR_B1_MAJOR_AXIS_EXCEEDS_RECOMMENDED);
 
 			if((m_B1t != null) && m_B1t.Value.IsGreaterThan(1.2) && (!GetForceMt().IsZero()))
-				m_resultCalculator.AddWarning((int) EWarnings.B1tIsGreaterThanB1FactorWarningLimitValue);
+				m_resultCalculator.AddWarning(WarningsConstants2016.WNG_MOMENT_AMPLIFICATION_FACTOR_B1_MINOR_AXIS_EXCEEDS_RECOMMENDED);
 		}
 
 		// ----------------- Public ----------------------

@@ -5,7 +5,6 @@ using Bentley.Structural.AISISteelDesign.AISI2012.Members;
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
 using SteelSectionsLibrary;
 using System;
-using Bentley.Structural.AISISteelDesign.Utilities;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2016.Members
 {

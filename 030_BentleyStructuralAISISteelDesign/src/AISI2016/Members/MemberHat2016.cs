@@ -4,7 +4,6 @@ using Bentley.Structural.AISISteelDesign.AISI2012.DesignCode;
 using Bentley.Structural.AISISteelDesign.AISI2012.Members;
 using Bentley.Structural.AISISteelDesign.AISI2004.Member;
 using SteelSectionsLibrary;
-using Bentley.Structural.AISISteelDesign.Utilities;
 
 namespace Bentley.Structural.AISISteelDesign.AISI2016.Members
 {

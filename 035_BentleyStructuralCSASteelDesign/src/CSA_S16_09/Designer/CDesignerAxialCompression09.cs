@@ -187,17 +187,17 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
         {
             if (mCompressionCapacitiesCalculator.SlendernessRatiox != null)
                 if (GetMember().AxialCompressionMaximumSlendernessWarningApply(mForce.PsCompression, mCompressionCapacitiesCalculator.SlendernessRatiox.Value))
-                    mResultCalculator.AddWarning((int)CSA_S16_09_ExcessiveMemberSlenderness_WarningLimitState.ExcessiveSlendernessRatioi);
+                    mResultCalculator.AddWarning((int)WarningsConstants09.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MAJOR_AXIS_EXCEED_MAXIMUM_VALUE);
 
             if (mCompressionCapacitiesCalculator.SlendernessRatioy != null)
                 if (GetMember().AxialCompressionMaximumSlendernessWarningApply(mForce.PsCompression, mCompressionCapacitiesCalculator.SlendernessRatioy.Value))
-                    mResultCalculator.AddWarning((int)CSA_S16_09_ExcessiveMemberSlenderness_WarningLimitState.ExcessiveSlendernessRatiov);
+                    mResultCalculator.AddWarning((int)WarningsConstants09.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MINOR_AXIS_EXCEED_MAXIMUM_VALUE);
         }
 
         private void CalculateBuiltUpConnectorWarnings()
         {
             if (GetMember().IntermediateConnectiorWarningApplyInCompression(mForce.PsCompression, IntermediateResultToNullable(mCompressionCapacitiesCalculator.SlendernessRatiox), IntermediateResultToNullable(mCompressionCapacitiesCalculator.SlendernessRatioy)))
-                mResultCalculator.AddWarning((int)CSA_S16_09_CompressionBuiltUpConnector_WarningLimitState.CompressionBuiltUpConnectorApplyKr);
+                mResultCalculator.AddWarning((int)WarningsConstants09.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE);
         }
 
         /// <summary>

@@ -78,13 +78,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
             // Checked only when a slenderness ratio was recorded.
             if (mSlendernessRatio != null)
                 if (GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsCompression, mSlendernessRatio.Value))
-                    mResultCalculator.AddWarning((int)CSA_S16_09_ExcessiveMemberSlenderness_WarningLimitState.ExcessiveSlendernessRatio);
+                    mResultCalculator.AddWarning((int)WarningsConstants09.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
         }
 
         private void CalculateBuiltUpConnectorWarnings()
         {
             if (GetMember().IntermediateConnectiorInTensionWarningApply(mForce.PsTension))
-                mResultCalculator.AddWarning((int)CSA_S16_09_CompressionBuiltUpConnector_WarningLimitState.CompressionBuiltUpConnectorApplyKr);
+                mResultCalculator.AddWarning((int)WarningsConstants09.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE);
         }
 
         protected override void InternalAssignResults(IMemberDesignResults09 Results, int Index)

@@ -248,7 +248,6 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
                     break;
 
                 case ESymmetry.SinglySymmetric:
-                case ESymmetry.AsymmetricTopFlangeLarger:
                     // Order matters. omega3 needs omega2 and the flange inertia, betax needs the
                     // inertia, and Mu needs omega3 and betax.
                     mCompressionFlangeInertia = mResultCalculator.CalculateIntermediateResult(GetCompressionFlangeInertia);

@@ -197,7 +197,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
             // Warning205 is raised only for members in an unbraced frame.
             if (GetMember().IsMemberAdequateForSeismicDesign() == false && IsMemberInUnbracedFrame())
             {
-                mResultCalculator.AddWarning(EWarning.Warning205);
+                mResultCalculator.AddWarning(WarningsConstants09.WNG_COLUMNS_LIMITED_DUCTILITY_MUST_BE_I_SHAPED);
             }
 
             if (IsMemberInBracedFrame())
@@ -207,12 +207,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
                 // braces. This differs from the brace results, which are computed only for braces.
                 if (GetMember().SeismicSlendernessWarningApply(GetHasMoments()))
                 {
-                    mResultCalculator.AddWarning(EWarning.Warning206);
+                    mResultCalculator.AddWarning(WarningsConstants09.WNG_BRACE_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
                 }
 
                 if(GetMember().SeismicIndividualPartSlendernessWarningApply())
                 {
-                    mResultCalculator.AddWarning(EWarning.Warning207);
+                    mResultCalculator.AddWarning(WarningsConstants09.WNG_BRACE_INDIVIDUAL_PART_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
                 }
             }
 

@@ -139,7 +139,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
             if ((GetMember().U2WarningApply(IntermediateResultToNullable(mU2r)) ||
                 (GetMember().U2WarningApply(IntermediateResultToNullable(mU2t)))))
             {
-                mResultCalculator.AddWarning(EWarning.Warning208);
+                mResultCalculator.AddWarning(WarningsConstants09.WNG_U2_EXCEED_MAXIMUM_VALUE);
             }
         }
 

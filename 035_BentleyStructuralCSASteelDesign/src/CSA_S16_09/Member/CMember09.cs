@@ -7,6 +7,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Member
     using Bentley.Structural.SteelDesign;
     using MathExtensions;
     using SteelSectionsLibrary;
+    using CMaterial = Bentley.Structural.CSASteelDesign.CMaterial;
 
     /// <summary>
     /// Base for members checked to the 2009 edition. Subclasses supply the section's plate segments
@@ -1206,9 +1207,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Member
         private bool IsIShapedMember()
         {
             // These shapes pass the limited-ductility column rule; all others fail it.
-            return (mSection.Shape == EShape.Bsection) || (mSection.Shape == EShape.Channel) ||
-                (mSection.Shape == EShape.Wide_FlangeShape) || (mSection.Shape == EShape.WWSection) ||
-                    (mSection.Shape == EShape.WideFlangeShape) ? true : false;
+            return (mSection.Shape == EShape.BuiltUpI) || (mSection.Shape == EShape.Channel) ||
+                (mSection.Shape == EShape.I) || (mSection.Shape == EShape.BuiltUpI) ||
+                    (mSection.Shape == EShape.I) ? true : false;
         }
 
         /// <summary>

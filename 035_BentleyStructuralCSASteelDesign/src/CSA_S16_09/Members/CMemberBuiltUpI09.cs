@@ -3,7 +3,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using Bentley.Structural.SteelDesign.Util;
 using SteelSectionsLibrary;
 using System;
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members {

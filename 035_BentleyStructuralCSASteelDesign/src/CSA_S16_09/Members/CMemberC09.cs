@@ -2,7 +2,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_09.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SectionClassifier;
-using Bentley.Structural.SteelDesign.Util;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members {

@@ -3,7 +3,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_09.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode;
 using MathExtensions;
-using MathExtensions.ExtensionMethods;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
@@ -36,21 +35,21 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
     {
       switch (SegmentType)
       {
-        case ESegmentType.HorizontalFlange:
-        case ESegmentType.MonoSymmetricFlangeBottom:
-        case ESegmentType.MonoSymmetricFlangeTop:
-        case ESegmentType.TopHorizontalFlange:
-        case ESegmentType.BottomHorizontalFlange:
+        case ESegmentType.Flange_I_C:
+        case ESegmentType.Flange_BuiltUpI:
+        case ESegmentType.Flange_Tee:
+        case ESegmentType.Cover_Plate:
+        case ESegmentType.CF_RIGID_UNSTIFFENED:
           return EElementType.SupportedAlongOneEdgeSymmetricAxis;
-        case ESegmentType.Web:
+        case ESegmentType.Web_I_C:
           return EElementType.WebsSupportedOnBothEdges;
-        case ESegmentType.Stem_T:
+        case ESegmentType.Stem_Tee:
           return EElementType.Stem_T;
-        case ESegmentType.LateralWebRectangularHollow:
-        case ESegmentType.TopBottomWebRectangularHollow:
+        case ESegmentType.Web_RectangularHSS:
+        case ESegmentType.Flange_RectangularHSS:
           return EElementType.WebsOfRectangularHollow;
         // Breaks out so the return after the switch yields CircularHollow.
-        case ESegmentType.CircularHollow:
+        case ESegmentType.Wall_CircularHSS:
           break;
         default:
           return EElementType.SupportedAlongOneEdgeSymmetricAxis;
@@ -91,7 +90,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
         double Inertia = 0;
         if (GetElementType(mSection.Segments[SegmentIndexLocal].SegmentType) == ElementType)
         {
-          if (mSection.Segments[SegmentIndexLocal].Orientation == ESegmentOrientation.HorizontalAxis)
+          if (mSection.Segments[SegmentIndexLocal].Orientation == ESegmentOrientation.Horizontal)
           {
             Inertia = mDesignCode.InertiaOfSegment(mSection.Segments[
               SegmentIndexLocal].Length, mSection.Segments[
@@ -163,12 +162,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
 
         switch (SegmentOrientation)
         {
-          case ESegmentOrientation.VirticalAxis:
+          case ESegmentOrientation.Vertical:
             Maximum = (Maximum is null) ? seg.StartPoint.T : Math.Max(Maximum.Value, seg.StartPoint.T);
             Minimum = (Minimum is null) ? seg.StartPoint.T : Math.Min(Minimum.Value, seg.StartPoint.T);
             break;
 
-          case ESegmentOrientation.HorizontalAxis:
+          case ESegmentOrientation.Horizontal:
             Maximum = (Maximum is null) ? seg.StartPoint.R : Math.Max(Maximum.Value, seg.StartPoint.R);
             Minimum = (Minimum is null) ? seg.StartPoint.R : Math.Min(Minimum.Value, seg.StartPoint.R);
             break;
@@ -190,8 +189,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
     private void UpdateDepthAndThickness()
     {
       if (mDepthAndThicknessCalculated) return;
-      CalculateDepthAndThickness(ESegmentOrientation.HorizontalAxis, out mDepthr, out mThicknessr);
-      CalculateDepthAndThickness(ESegmentOrientation.VirticalAxis, out mDeptht, out mThicknesst);
+      CalculateDepthAndThickness(ESegmentOrientation.Horizontal, out mDepthr, out mThicknessr);
+      CalculateDepthAndThickness(ESegmentOrientation.Vertical, out mDeptht, out mThicknesst);
       mDepthAndThicknessCalculated = true;
     }
 
@@ -230,7 +229,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
       WebThickness = 0;
       if (i != -1)
       {
-        if (mSection.Segments[i].Orientation == ESegmentOrientation.HorizontalAxis)
+        if (mSection.Segments[i].Orientation == ESegmentOrientation.Horizontal)
         {
           WebDepth = mSection.Segments[i].Thickness;
           WebThickness = mSection.Segments[i].Length;
@@ -299,11 +298,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
 
           switch (SegmentOrientation)
           {
-            case ESegmentOrientation.VirticalAxis:
+            case ESegmentOrientation.Vertical:
               ReductionAccepted = Positive ^ Segment.MiddlePoint.R.IsGreaterThan(mSection.GravityCenter.R);
               break;
 
-            case ESegmentOrientation.HorizontalAxis:
+            case ESegmentOrientation.Horizontal:
               ReductionAccepted = Positive ^ Segment.MiddlePoint.T.IsGreaterThan(mSection.GravityCenter.T);
               break;
           }
@@ -364,22 +363,22 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
     /// </summary>
     protected override double EffectiveSectionSrrPos()
     {
-      return EffectiveSection(ESegmentOrientation.HorizontalAxis, true).SrrPos;
+      return EffectiveSection(ESegmentOrientation.Horizontal, true).SrrPos;
     }
 
     protected override double EffectiveSectionSrrNeg()
     {
-      return EffectiveSection(ESegmentOrientation.HorizontalAxis, false).SrrNeg;
+      return EffectiveSection(ESegmentOrientation.Horizontal, false).SrrNeg;
     }
 
     protected override double EffectiveSectionSttPos()
     {
-      return EffectiveSection(ESegmentOrientation.VirticalAxis, true).SttPos;
+      return EffectiveSection(ESegmentOrientation.Vertical, true).SttPos;
     }
 
     protected override double EffectiveSectionSttNeg()
     {
-      return EffectiveSection(ESegmentOrientation.VirticalAxis, false).SttNeg;
+      return EffectiveSection(ESegmentOrientation.Vertical, false).SttNeg;
     }
 
     protected override double? GetShearSectionDepthToThicknessRatior()
@@ -450,7 +449,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
       int SegmentIndex = GetCriticalFlangeSegmentIndex();
       // Returns 0 rather than null when the section has no flange.
       if (SegmentIndex == -1) return 0;
-      if (mSection.Segments[SegmentIndex].Orientation == ESegmentOrientation.HorizontalAxis)
+      if (mSection.Segments[SegmentIndex].Orientation == ESegmentOrientation.Horizontal)
       {
         return mDesignCode.InertiaOfSegment(mSection.Segments[SegmentIndex].Length, mSection.Segments[SegmentIndex].Thickness);
       }

@@ -2,7 +2,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_09.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode;
 using MathExtensions;
-using MathExtensions.ExtensionMethods;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
@@ -113,7 +112,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
 
     public override double ParameterForCompressiveResistance()
     {
-      if (ManufacturingCategory == EManufacturingCategory.HotRolled)
+      if (ManufacturingCategory == EManufacturingCategory.ClassH)
       {
         return mDesignCode.ParameterForCompressiveResistanceForHotRolled();
       }

@@ -85,7 +85,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
     /// </summary>
     public override double ParameterForCompressiveResistance()
     {
-      if (ManufacturingCategory == EManufacturingCategory.HotRoll)
+      if (ManufacturingCategory == EManufacturingCategory.ClassH)
         return mDesignCode.ParameterForCompressiveResistanceForHotRolled();
       else
         return mDesignCode.ParameterForCompressiveResistanceForWelded();        
@@ -193,7 +193,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
 
     public override double MuDoublySymmetricSections(EElementInCompression ElementInCompression, double Omega2)
     {
-      return mDesignCode.MuForDoubleSymmetricSections(Omega2, Lb(ElementInCompression), GetMaterialE(), GetMaterialG(), mSection.IttP, mSection.J);
+      return mDesignCode.MuForDoubleSymmetricSections(Omega2, Lb(ElementInCompression), GetMaterialE(), GetMaterialG(), mSection.IttP, mSection.J, 0.0);
     }
 
     /// <summary>

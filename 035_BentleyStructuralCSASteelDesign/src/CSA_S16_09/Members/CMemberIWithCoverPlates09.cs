@@ -1,24 +1,10 @@
 using System;
 using System.Linq;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Columns;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Content;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Content.SteelDesignParameters;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.MemberDesign;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports.CheckDetails;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports.CheckDetails.Axial.Compression;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports.CheckDetails.Axial.Tension;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports.CheckDetails.Bending;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports.CheckDetails.Other;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Reports.CheckDetails.Shear;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.RunTime;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode;
-using Bentley.Structural.CSASteelDesign.CSA_S16_09.Shapes;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using SteelDesign;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members

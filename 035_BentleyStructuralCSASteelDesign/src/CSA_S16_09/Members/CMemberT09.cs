@@ -28,7 +28,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
             switch(ElementInCompression)
             {
                 case EElementInCompression.TopElement:
-                case EElementInCompression.OtherElement:
+                case EElementInCompression.WholeSection:
                     return mDesignCode.hoIShapedSections(mSection.d, mSection.Tgc, mSection.tf) / 2;
                 case EElementInCompression.BottomElement:
                     // With the stem tip in compression, Tgc changes sign and no flange thickness
@@ -36,7 +36,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
                     return mDesignCode.hoIShapedSections(mSection.d, -mSection.Tgc, 0) / 2;
             }
 
-            // Any other enum value falls back to the same result as TopElement and OtherElement.
+            // Any other enum value falls back to the same result as TopElement and WholeSection.
             return mDesignCode.hoIShapedSections(mSection.d, mSection.Tgc, mSection.tf) / 2;            
         }
 

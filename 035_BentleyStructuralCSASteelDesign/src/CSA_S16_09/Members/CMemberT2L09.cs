@@ -30,7 +30,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
             switch (ElementInCompression)
             {
                 case EElementInCompression.TopElement:
-                case EElementInCompression.OtherElement:
+                case EElementInCompression.WholeSection:
                     return mDesignCode.hoIShapedSections(mSection.d, mSection.Tgc, mSection.t) / 2;
                 case EElementInCompression.BottomElement:
                     return mDesignCode.hoIShapedSections(mSection.d, -mSection.Tgc, 0) / 2;

@@ -253,5 +253,6 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SectionClassifier
       }
 
       private readonly List<CElement> mElements = new List<CElement>();
+      private readonly IDesignCode09 mDesignCode;
    }
 }

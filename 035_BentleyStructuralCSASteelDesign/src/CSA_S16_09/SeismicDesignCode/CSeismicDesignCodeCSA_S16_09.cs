@@ -39,7 +39,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double U2(double SumCf, double SumVf, double Deltaf, double h, double Rd)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_EQN_UX_2_11, EPriority.Level0);
+            m_calculator.AddReference((int)CReferences.SEISMIC_EQN_UX_2_11, EPriority.High);
 
             return 1 + ((SumCf * Rd * Deltaf) / (SumVf * h));
         }
@@ -50,7 +50,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double ProbableYieldStress(double Fy, double Ry)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_GUIDLINE_CL_190, EPriority.Level1);
+            m_calculator.AddReference((int)CReferences.SEISMIC_GUIDLINE_CL_190, EPriority.High);
 
             return Fy * Ry;
         }
@@ -66,7 +66,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double MinimumProbableYieldStress()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_GUIDLINE_CL_190, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_GUIDLINE_CL_190, EPriority.Medium);
 
             // Floor for the probable yield stress. This value equals 1.1 × 350 MPa.
             return 385 * UnitConversions.Stress.MPa;
@@ -74,7 +74,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double MaximumProbableYieldStressForHSS()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_GUIDLINE_CL_190, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_GUIDLINE_CL_190, EPriority.Medium);
 
             // Upper cap on the probable yield stress for HSS.
             return 460 * UnitConversions.Stress.MPa;
@@ -85,7 +85,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual ESectionClass SeismicDesignSectionClassForDuctileMomentFrameBeam()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF, EPriority.Medium);
 
             return ESectionClass.Class1;
         }
@@ -95,14 +95,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual ESectionClass SeismicDesignSectionClassForDuctileMomentFrameColumn()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF2, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF2, EPriority.Medium);
 
             return ESectionClass.Class2;
         }
 
         public virtual ESectionClass SeismicDesignSectionClassForModeratelyDuctileMomentFrameBeam()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF, EPriority.Medium);
 
             return ESectionClass.Class2;
         }
@@ -113,14 +113,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual ESectionClass SeismicDesignSectionClassForLimitedDuctilityMomentFrameBeam()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_LDMRF, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_LDMRF, EPriority.Medium);
 
             return ESectionClass.Class2;
         }
 
         public virtual ESectionClass SeismicDesignSectionClassForLimitedDuctilityMomentFrameColumn()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_LDMRF, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_LDMRF, EPriority.Medium);
 
             return ESectionClass.Class1;
         }
@@ -131,7 +131,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double LcrForDuctileFrame(double Fy, double ry, double k)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16_SEC3_PLASTIC_REGION_BENDING, EPriority.Level1);
+            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16_SEC3_PLASTIC_REGION_BENDING, EPriority.High);
 
             return ((17250 * UnitConversions.Stress.MPa + 15500 * UnitConversions.Stress.MPa * k) / Fy) * ry;
         }
@@ -142,7 +142,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double LcrForModeratelyDuctileFrame(double Fy, double ry, double k)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16_SEC3_PLASTIC_REGION_BENDING, EPriority.Level1);
+            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16_SEC3_PLASTIC_REGION_BENDING, EPriority.High);
 
             return ((25000 * UnitConversions.Stress.MPa + 15000 * UnitConversions.Stress.MPa * k) / Fy) * ry;
         }
@@ -152,7 +152,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double MaximumFactoredAxialLoadForDuctileMomentFrames(double A, double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF3, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_SMRF3, EPriority.Medium);
 
             return 0.3 * A * Fy;
         }
@@ -162,7 +162,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double MaximumFactoredAxialLoadForModeratelyDuctileMomentFrames(double A, double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDMRF2, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDMRF2, EPriority.Medium);
 
             return 0.5 * A * Fy;
         }
@@ -180,7 +180,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
                 case EMemberType.Column:
                     return ESectionClass.Class2;
                 case EMemberType.Brace:
-                    m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_BRACES, EPriority.Level2);
+                    m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_BRACES, EPriority.Medium);
 
                     return ESectionClass.Class2;
             }
@@ -201,7 +201,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
                 case EMemberType.Column:
                     return ESectionClass.Class2;
                 case EMemberType.Brace:
-                    m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_BRACES, EPriority.Level2);
+                    m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_BRACES, EPriority.Medium);
 
                     return ESectionClass.Class1;
             }
@@ -214,7 +214,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double MaximumSlendernessRatio()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB, EPriority.Medium);
 
             return 200;
         }
@@ -224,7 +224,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double MaximumSlendernessRatioForHSS()
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB, EPriority.Medium);
 
             return 70;
         }
@@ -235,14 +235,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
         /// </summary>
         public virtual double MaximumSlendernessRatioOfIndividualPart(double MemberSlendernessRatio)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16_KL_R_APART_6321, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16_KL_R_APART_6321, EPriority.Medium);
 
             return 0.5 * MemberSlendernessRatio;
         }
 
         public virtual double MaxWidthToThicknessRatioForRectangularHSS(double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_HSS, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_HSS, EPriority.Medium);
 
             // Fy is divided by MPa so the square root is taken of a plain MPa number. For example,
             // 333/√350 ≈ 17.8.
@@ -251,7 +251,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double MaxWidthToThicknessRatioForCircularHSS(double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_HSS, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_HSS, EPriority.Medium);
 
             // Circular HSS D/t limit is 10000/Fy in MPa. For example, 10000/350 ≈ 28.6.
             return 10000 * UnitConversions.Stress.MPa / Fy;
@@ -259,7 +259,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double MaxWidthToThicknessRatioForAngles(double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_ANGLES, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_ANGLES, EPriority.Medium);
 
             // Angle b/t limit. For example, 170/√350 ≈ 9.09.
             return 170 / System.Math.Sqrt(Fy / UnitConversions.Stress.MPa);
@@ -267,7 +267,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double MaxWidthToThicknessRatioForIntermediateRange(double kL_r, double MaxRatio1, double MaxRatio2)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_INTERMEDIATE_RANGE, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_INTERMEDIATE_RANGE, EPriority.Medium);
 
             // Passes kL/r with 100 and 200 as its range and MaxRatio1 and MaxRatio2 as the end
             // values. MathEx.Interpolate decides the result outside that range.
@@ -276,7 +276,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double MaxWidthToThicknessRatioForT2LInMinorAxis(double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_BRACES, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_CL_21_MDB_BRACES, EPriority.Medium);
 
             // Minor-axis limit for T and double-angle braces. For example, 200/√350 ≈ 10.7.
             return 200 / System.Math.Sqrt(Fy / UnitConversions.Stress.MPa);
@@ -284,7 +284,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double ProbableTensileResistance(double A, double Ry, double Fy)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16, EPriority.Medium);
 
             // Probable tensile resistance is A·Ry·Fy. For example, 1000 mm², 1.1 and 350 MPa give
             // 385 kN.
@@ -293,7 +293,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double ProbableCompressiveResistance(double A, double Ry, double Fy, double Cr)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16, EPriority.Medium);
 
             // Takes the smaller of A·Ry·Fy and 1.2·Cr. For example, 385 kN against Cr = 250 kN
             // gives 300 kN.
@@ -302,7 +302,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.SeismicDesignCode
 
         public virtual double ProbablePostBucklingCompressiveResistance(double A, double Ry, double Fy, double Cr)
         {
-            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16, EPriority.Level2);
+            m_calculator.AddReference((int)CReferences.SEISMIC_SUPP16, EPriority.Medium);
 
             // Takes the smaller of 0.2·A·Ry·Fy and Cr. For example, 77 kN against Cr = 250 kN
             // gives 77 kN.

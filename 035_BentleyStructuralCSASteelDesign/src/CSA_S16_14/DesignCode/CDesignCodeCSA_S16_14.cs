@@ -91,7 +91,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double FactoredPlasticMomentResistance(double Mp)
         {
             // The reference is recorded for traceability before the value is computed.
-            m_calculator.AddReference(500, EPriority.Equation);
+            m_calculator.AddReference(500, EPriority.Medium);
 
             return mFactors.GetPhiStructuralSteel() * Mp;
         }
@@ -104,7 +104,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double YieldMomentResistance(double S, double Fy)
         {
-            m_calculator.AddReference(501, EPriority.Equation);
+            m_calculator.AddReference(501, EPriority.Medium);
 
             return S * Fy;
         }
@@ -117,7 +117,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredYieldMomentResistance(double My)
         {
-            m_calculator.AddReference(501, EPriority.Equation);
+            m_calculator.AddReference(501, EPriority.Medium);
 
             return mFactors.GetPhiStructuralSteel() * My;
         }
@@ -130,7 +130,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredEffectiveYieldMomentResistance(double Mye)
         {
-            m_calculator.AddReference(502, EPriority.Equation);
+            m_calculator.AddReference(502, EPriority.Medium);
 
             return mFactors.GetPhiStructuralSteel() * Mye;
         }
@@ -143,7 +143,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double EffectiveYieldMomentResistance(double Se, double Fy)
         {
-            m_calculator.AddReference(502, EPriority.Equation);
+            m_calculator.AddReference(502, EPriority.Medium);
 
             return Se * Fy;
         }
@@ -168,7 +168,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Mr(double Mn)
         {
-            m_calculator.AddReference(504, EPriority.Equation);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return mFactors.GetPhiStructuralSteel() * Mn;
         }
@@ -184,7 +184,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         {
             // The reference is recorded before the switch, so it is recorded even when an unlisted
             // element type yields a limit of 0.
-            m_calculator.AddReference(102, EPriority.Primary);
+            m_calculator.AddReference(102, EPriority.High);
 
             // Fy is converted to a plain MPa number so the constants apply. For example, 350 MPa
             // gives sqrt = 18.71, so 200 / 18.71 = 10.7 and 670 / 18.71 = 35.8.
@@ -369,7 +369,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredShearResistance(double Aw, double Fs)
         {
-            m_calculator.AddReference(400, EPriority.Equation);
+            m_calculator.AddReference(400, EPriority.Medium);
 
             return mFactors.GetPhiStructuralSteel() * Aw * Fs;
         }
@@ -390,20 +390,20 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // last formula.
             if (MathEx.IsLessOrEqualThan(h_w, C0))
             {
-                m_calculator.AddReference(401, EPriority.Primary);
+                m_calculator.AddReference(401, EPriority.High);
                 // This plateau caps Fs at 0.66 Fy for stocky webs.
                 return 0.66 * Fy;
             }
 
             else if (MathEx.IsLessOrEqualThan(h_w, C1))
             {
-                m_calculator.AddReference(402, EPriority.Primary);
+                m_calculator.AddReference(402, EPriority.High);
                 return 670 * Math.Sqrt(Fy / UnitConversions.Stress.MPa) * UnitConversions.Stress.MPa / h_w;
             }
             
             else
             {
-                m_calculator.AddReference(403, EPriority.Primary);
+                m_calculator.AddReference(403, EPriority.High);
                 return 961200 * UnitConversions.Stress.MPa / MathEx.Sqr(h_w);
             }
 
@@ -429,24 +429,24 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
             if (MathEx.IsLessOrEqualThan(h_w, C0))
             {
-                m_calculator.AddReference(405, EPriority.Primary);
+                m_calculator.AddReference(405, EPriority.High);
                 return 0.66 * Fy;
             }
             else if (MathEx.IsLessOrEqualThan(h_w, C1))
             {
-                m_calculator.AddReference(406, EPriority.Primary);
+                m_calculator.AddReference(406, EPriority.High);
                 return Fcri;
             }
             else if (MathEx.IsLessOrEqualThan(h_w, C2))
             {
-                m_calculator.AddReference(407, EPriority.Primary);
+                m_calculator.AddReference(407, EPriority.High);
                 // ka scales a post-buckling addition on top of Fcri. The last branch uses the same
                 // form with Fcre.
                 return Fcri + ka * (0.5 * Fy - 0.866 * Fcri);
             }
             else
             {
-                m_calculator.AddReference(408, EPriority.Primary);
+                m_calculator.AddReference(408, EPriority.High);
                 return Fcre + ka * (0.5 * Fy - 0.866 * Fcre);
             }
         }
@@ -458,7 +458,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double kv(double a_h)
         {
-            m_calculator.AddReference(404, EPriority.Detail);
+            m_calculator.AddReference(404, EPriority.Low);
 
             // The two expressions meet at a/h = 1, where both give 9.34. For a/h = 2 the result is
             // 5.34 + 4 / 4 = 6.34.
@@ -480,7 +480,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double ka(double a_h)
         {
-            m_calculator.AddReference(404, EPriority.Detail);
+            m_calculator.AddReference(404, EPriority.Low);
 
             // Example: a/h = 1 gives 1 / sqrt(2) = 0.707. Longer panels give smaller values.
             return 1.0 / Math.Sqrt(1 + MathEx.Sqr(a_h));
@@ -495,7 +495,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Fcri(double h_w, double Fy, double kv)
         {
-            m_calculator.AddReference(404, EPriority.Primary);
+            m_calculator.AddReference(404, EPriority.High);
 
             // Fy and the result are converted through MPa so the constant 290 applies. For
             // example, Fy = 350 MPa, kv = 9.34 and h/w = 100 give 290 × 57.2 / 100 = 165.8 MPa.
@@ -510,7 +510,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Fcre(double h_w, double kv)
         {
-            m_calculator.AddReference(404, EPriority.Primary);
+            m_calculator.AddReference(404, EPriority.High);
 
             // Example: kv = 9.34 and h/w = 100 give 180000 × 9.34 / 10000 = 168.1 MPa.
             return 180000 * UnitConversions.Stress.MPa * kv / MathEx.Sqr(h_w);
@@ -533,12 +533,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // which one governed.
             if (MathEx.IsGreaterThan(C1, C2))
             {
-                m_calculator.AddReference(417, EPriority.Primary);
+                m_calculator.AddReference(417, EPriority.High);
                 return C1;
             }
             else
             {
-                m_calculator.AddReference(418, EPriority.Primary);
+                m_calculator.AddReference(418, EPriority.High);
                 return C2;
             }
         }
@@ -556,12 +556,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // area.
             if (MathEx.IsGreaterThan(Fcr, 0.66 * Fy))
             {
-                m_calculator.AddReference(409, EPriority.Equation);
+                m_calculator.AddReference(409, EPriority.Medium);
                 return mFactors.GetPhiStructuralSteel() * 0.66 * Fy * (A / 2);
             }
             else
             {
-                m_calculator.AddReference(416, EPriority.Equation);
+                m_calculator.AddReference(416, EPriority.Medium);
                 return mFactors.GetPhiStructuralSteel() * Fcr * (A / 2);
             }
             
@@ -575,7 +575,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredShearResistanceForCrossSectionsNotHavingTwoFlanges(double A, double Fy)
         {
-            m_calculator.AddReference(410, EPriority.Equation);
+            m_calculator.AddReference(410, EPriority.Medium);
             return 0.66 * mFactors.GetPhiStructuralSteel() * A * Fy;
         }
         #endregion
@@ -588,7 +588,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double WebPlateBucklingCoefficient()
         {
-            m_calculator.AddReference(412, EPriority.Detail);
+            m_calculator.AddReference(412, EPriority.Low);
             return 5.0;
         }
 
@@ -599,7 +599,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double WebPlateBucklingCoefficientForWeakAxis()
         {
-            m_calculator.AddReference(420, EPriority.Detail);
+            m_calculator.AddReference(420, EPriority.Low);
             return 1.20; 
         }
 
@@ -609,7 +609,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double WebPlateBucklingCoefficientForT()
         {
-            m_calculator.AddReference(412, EPriority.Detail);
+            m_calculator.AddReference(412, EPriority.Low);
             return 1.20;
         }
 
@@ -631,17 +631,17 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // 1.37² = 0.804, so the curve is continuous.
             if (MathEx.IsLessThan(h_tw, C1))
             {
-                m_calculator.AddReference(413, EPriority.Primary);
+                m_calculator.AddReference(413, EPriority.High);
                 return 1.0;
             }
             else if (MathEx.IsLessThan(h_tw, C2))
             {
-                m_calculator.AddReference(414, EPriority.Primary);
+                m_calculator.AddReference(414, EPriority.High);
                 return C1 / h_tw;
             }
             else
             {
-                m_calculator.AddReference(415, EPriority.Primary);
+                m_calculator.AddReference(415, EPriority.High);
                 return 1.51 * E * kv / (MathEx.Sqr(h_tw) * Fy);
             }
         }
@@ -655,7 +655,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredShearBucklingResistanceForCrossSections(double Aw, double Fy, double Cv)
         {
-            m_calculator.AddReference(411, EPriority.Equation);
+            m_calculator.AddReference(411, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * 0.6 * Fy * Aw * Cv;
         }
         /// <summary>
@@ -664,7 +664,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double WebPlateBucklingCoefficientForL()
         {
-            m_calculator.AddReference(419, EPriority.Detail);
+            m_calculator.AddReference(419, EPriority.Low);
             return 1.20;
         }
         #endregion
@@ -681,7 +681,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AmplifiedDesignMoment(double Mfg, double U2, double Mft)
         {
-            m_calculator.AddReference(800, EPriority.Equation);
+            m_calculator.AddReference(800, EPriority.Medium);
             // Only the transverse-load moment is amplified by U2; the gravity moment Mfg is added
             // as is.
             return Mfg + U2 * Mft;
@@ -697,7 +697,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double U2(double SumCf, double SumVf, double Deltaf, double h)
         {
-            m_calculator.AddReference(801, EPriority.Equation);
+            m_calculator.AddReference(801, EPriority.Medium);
 
             // SumVf and h must be non-zero. As SumCf × Deltaf approaches SumVf × h, the amplifier
             // grows without bound. For example, SumCf = 1000, Deltaf = 20, SumVf = 200 and h =
@@ -718,7 +718,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredTensileYieldingResistance(double Ag, double Fy)
         {
-            m_calculator.AddReference(200, EPriority.Equation);
+            m_calculator.AddReference(200, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Ag * Fy;
         }
 
@@ -730,7 +730,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FactoredTensileRuptureResistance(double An, double Fu)
         {
-            m_calculator.AddReference(200, EPriority.Equation);
+            m_calculator.AddReference(200, EPriority.Medium);
 
             // Rupture uses its own resistance factor, separate from the yielding factor used for
             // gross-area yielding.
@@ -747,7 +747,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AxialTensionMaximumSlendernessRatio(EStructureType StructureType)
         {
-            m_calculator.AddReference(101, EPriority.Detail);
+            m_calculator.AddReference(101, EPriority.Low);
 
             // Only trusses get the 240 limit; every other structure type gets 300.
             if(StructureType == EStructureType.Truss)
@@ -766,7 +766,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double MaximumSpacingForInContactHotRolledShapesInTension(double ri)
         {
-            m_calculator.AddReference(202, EPriority.Detail);
+            m_calculator.AddReference(202, EPriority.Low);
             return 600 * UnitConversions.Length.mm;
         }
 
@@ -779,7 +779,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double MaximumSpacingForNotInContactHotRolledShapesInTension(double ri)
         {
-            m_calculator.AddReference(201, EPriority.Detail);
+            m_calculator.AddReference(201, EPriority.Low);
             // The spacing scales linearly with ri.
             return 300 * ri;
         }
@@ -791,7 +791,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double MaximumSpacingForIWithCoverPlatesMemberInTension(double t)
         {
-            m_calculator.AddReference(201, EPriority.Detail);
+            m_calculator.AddReference(201, EPriority.Low);
             // The smaller value governs. For example, t = 10 mm gives 360 mm, and t = 15 mm gives
             // 540 mm, which is capped at 450 mm.
             return Math.Min(36.0 * t, 450 * UnitConversions.Length.mm);
@@ -816,11 +816,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         {
             if (SectionClass == ESectionClass.Class4)
             {
-                m_calculator.AddReference(312, EPriority.Equation);
+                m_calculator.AddReference(312, EPriority.Medium);
             }
             else
             {
-                m_calculator.AddReference(300, EPriority.Equation);
+                m_calculator.AddReference(300, EPriority.Medium);
             }
 
             // Examples: lambda = 0 gives phi A Fy. Lambda = 1 with n = 1.34 gives 2^(-0.746) =
@@ -841,7 +841,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double lambda(double Fy, double Fe)
         {
-            m_calculator.AddReference(301, EPriority.Primary);
+            m_calculator.AddReference(301, EPriority.High);
 
             // Fe must be positive. Fy = Fe gives lambda = 1.
             return Math.Sqrt(Fy / Fe);
@@ -855,7 +855,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double ParameterForCompressiveResistanceForHotRolled()
         {
-            m_calculator.AddReference(301, EPriority.Detail);
+            m_calculator.AddReference(301, EPriority.Low);
             return 1.34;
         }
 
@@ -867,7 +867,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double ParameterForCompressiveResistanceForWelded()
         {
-            m_calculator.AddReference(301, EPriority.Detail);
+            m_calculator.AddReference(301, EPriority.Low);
             return 2.24;
         }
 
@@ -879,7 +879,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double ParameterForCompressiveResistanceForTorsionalBuckling()
         {
-            m_calculator.AddReference(302, EPriority.Detail);
+            m_calculator.AddReference(302, EPriority.Low);
             return 1.34;
         }
         #endregion
@@ -892,14 +892,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <param name="FrameType">Muse be specified if not supecificed with SetBraced</param>
         /// <param name="EndConditions">Describe the end condition of the member</param>
         /// <param name="EffectiveLengthValueType">Specifies if the effective length factor value should be Theoretical/
-        /// Invalid states that there is no pre-computed value and the value should be provided by the user.</param>
+        /// None states that there is no pre-computed value and the value should be provided by the user.</param>
         /// <returns></returns>
         public virtual double EffectiveLengthFactors(EFrameType FrameType, 
             ECompressionEndConditions EndConditions, EEffectiveLengthFactorValueType EffectiveLengthValueType)
         {
-            // Invalid returns 1.0 before any frame or end-condition test, and no warning is
+            // None returns 1.0 before any frame or end-condition test, and no warning is
             // recorded.
-            if (EffectiveLengthValueType == EEffectiveLengthFactorValueType.Invalid)
+            if (EffectiveLengthValueType == EEffectiveLengthFactorValueType.None)
                 return 1.0;
 
             switch (FrameType)
@@ -1003,7 +1003,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// </summary>
         public virtual double MinimumEffectiveSlendernessRatioForPlanarTrusses(double L, double rPy)
 		{
-            m_calculator.AddReference(306, EPriority.Detail);
+            m_calculator.AddReference(306, EPriority.Low);
             return 0.95 * L / rPy;
 		}
 
@@ -1012,20 +1012,20 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// </summary>
         public virtual double MinimumEffectiveSlendernessRatioForSpaceTrusses(double L, double rPy)
 		{
-            m_calculator.AddReference(309, EPriority.Detail);
+            m_calculator.AddReference(309, EPriority.Low);
             return 0.82 * L / rPy;
 		}
 
         public virtual double ShortLegFactorForPlanarTrusses(double bl, double bs)
 		{
-            m_calculator.AddReference(306, EPriority.Detail);
+            m_calculator.AddReference(306, EPriority.Low);
             // Equal legs (bl = bs) give 0. For example, bl = 150 and bs = 100 give 4 × 1.25 = 5.0.
             return 4 * (MathEx.Sqr(bl / bs) - 1);
 		}
 
         public virtual double ShortLegFactorForSpaceTrusses(double bl, double bs)
 		{
-            m_calculator.AddReference(309, EPriority.Detail);
+            m_calculator.AddReference(309, EPriority.Low);
             // Same form as the planar factor with 6 instead of 4. For example, bl = 150 and bs =
             // 100 give 7.5.
             return 6 * (MathEx.Sqr(bl / bs) - 1);
@@ -1038,13 +1038,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // factor. The result never goes below the minimum limit passed in.
             if (L / rx <= 80)
             {
-                m_calculator.AddReference(307, EPriority.Primary);
+                m_calculator.AddReference(307, EPriority.High);
 
                 return Math.Max(72 + 0.75 * L / rx + ShortLegFactor, MinimumEffectiveSlendernessRatioLimit);
             }
             else
             {
-                m_calculator.AddReference(308, EPriority.Primary);
+                m_calculator.AddReference(308, EPriority.High);
 
                 return Math.Max(32 + 1.25 * L / rx + ShortLegFactor, MinimumEffectiveSlendernessRatioLimit);
             }
@@ -1057,13 +1057,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // factor. The result never goes below the minimum passed in.
             if (L / rx <= 75)
             {
-                m_calculator.AddReference(310, EPriority.Primary);
+                m_calculator.AddReference(310, EPriority.High);
 
                 return Math.Max(60 + 0.8 * L / rx + ShortLegFactor, MinimumEffectiveSlendernessRatio);
             }
             else
             {
-                m_calculator.AddReference(311, EPriority.Primary);
+                m_calculator.AddReference(311, EPriority.High);
 
 				return Math.Max(45 + L / rx + ShortLegFactor, MinimumEffectiveSlendernessRatio);
             }
@@ -1072,7 +1072,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         #region 13.9 - built-up members
         public virtual double MaximumSpacingForStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
 		{
-            m_calculator.AddReference(313, EPriority.Primary);
+            m_calculator.AddReference(313, EPriority.High);
 
             // The spacing is inversely proportional to Fy in MPa. For example, t = 10 and Fy = 350
             // MPa give 525 × 10 / 350 = 15 in the units of t.
@@ -1081,7 +1081,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
         public virtual double MaximumSpacingForNonStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
 		{
-            m_calculator.AddReference(314, EPriority.Primary);
+            m_calculator.AddReference(314, EPriority.High);
 
             // Same form as the staggered case with 330. For example, t = 10 and Fy = 350 MPa give
             // 9.43 in the units of t.
@@ -1090,14 +1090,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
         public virtual double MaximumSpacingForHotRolledBuiltUpMembers(double MemberSlendernessAsAWhole, double ri)
 		{
-            m_calculator.AddReference(315, EPriority.Primary);
+            m_calculator.AddReference(315, EPriority.High);
 
             return MemberSlendernessAsAWhole * ri;
 		}
 
         public virtual double EquivalentSlendernessRatioForBuiltUpmembers(double ro, double ri)
 		{
-            m_calculator.AddReference(315, EPriority.Primary);
+            m_calculator.AddReference(315, EPriority.High);
 
             // The root of the sum of squares, so 3 and 4 give 5.
             return Math.Sqrt((Math.Pow(ro, 2)) + (Math.Pow(ri, 2)));
@@ -1105,7 +1105,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
         public virtual double ComponentPartEffectiveSlendernessFactor(bool SnugTigthBolt)
 		{
-            m_calculator.AddReference(315, EPriority.Primary);
+            m_calculator.AddReference(315, EPriority.High);
 
             // Snug-tight bolts give 1.0; any other connection gives 0.65.
             if (SnugTigthBolt == true)
@@ -1131,7 +1131,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double MuForDoubleSymmetricSections(
             double omega2, double L, double E, double G, double Iy, double J, double Cw)
         {
-            m_calculator.AddReference(506, EPriority.Primary);
+            m_calculator.AddReference(506, EPriority.High);
 
                 // L must be non-zero. E, G, Iy, J and Cw must share consistent units, because the
                 // two terms under the root are added.
@@ -1150,7 +1150,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Omega2(double Mmax, double Ma, double Mb, double Mc, double M1, double M2)
         {
-            m_calculator.AddReference(506, EPriority.Detail);
+            m_calculator.AddReference(506, EPriority.Low);
 
             double Omega_2_Compare = 2.5;
             double k;
@@ -1195,12 +1195,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // Mu = 2 Mp the inelastic branch gives 1.15 × 0.86 = 0.989 Mp before phi.
             if (MathEx.IsLessOrEqualThan(Mu, 0.67 * Mp))
             {
-                m_calculator.AddReference(506, EPriority.Equation);
+                m_calculator.AddReference(506, EPriority.Medium);
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(505, EPriority.Primary);
+                m_calculator.AddReference(505, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * 1.15 * Mp * (1 - 0.28 * Mp / Mu);
             }
         }
@@ -1217,12 +1217,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // both branches give about 0.67 My.
             if (MathEx.IsLessOrEqualThan(Mu, 0.67 * My))
             {
-                m_calculator.AddReference(508, EPriority.Primary);
+                m_calculator.AddReference(508, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(509, EPriority.Primary);
+                m_calculator.AddReference(509, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * 1.15 * My * (1 - 0.28 * My / Mu);
             }
         }
@@ -1244,7 +1244,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double MuForMonosymmetricSections(double omega3, double L, double E, double G, 
             double Iy, double J, double Cw, double Betax)
         {
-            m_calculator.AddReference(511, EPriority.Primary);
+            m_calculator.AddReference(511, EPriority.High);
 
             // L and Iy must be non-zero. The square-root term holds the torsion and warping
             // contributions, and Betax shifts the result for unequal flanges.
@@ -1266,12 +1266,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         {
             if (MathEx.IsLessOrEqualThan(Mu, Myr))
             {
-                m_calculator.AddReference(511, EPriority.Primary);
+                m_calculator.AddReference(511, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(510, EPriority.Primary);
+                m_calculator.AddReference(510, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * Mp - (Mp - Myr) * ((L - Lu) / (Lyr - Lu));
             }
         }
@@ -1284,7 +1284,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Myr(double Sx, double Fy)
         {
-            m_calculator.AddReference(508, EPriority.Detail);
+            m_calculator.AddReference(508, EPriority.Low);
 
             // Example: Sx Fy = 1000 kN·m gives Myr = 700 kN·m.
             return 0.7 * Sx * Fy;
@@ -1305,7 +1305,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double Lyr(double Myr, double omega3, double E, double G,
             double Iy, double J, double Cw, double Betax)
         {
-            m_calculator.AddReference(508, EPriority.Detail);
+            m_calculator.AddReference(508, EPriority.Low);
 
             CLyrCalculator lyr_calculator = new CLyrCalculator(Myr, omega3, E, G, Iy, J, Cw, Betax);
             return lyr_calculator.Lyr();
@@ -1320,7 +1320,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Lu(double rt, double E, double Fy)
         {
-            m_calculator.AddReference(508, EPriority.Detail);
+            m_calculator.AddReference(508, EPriority.Low);
 
             // Example: E = 200000 MPa and Fy = 350 MPa give Lu = 1.1 × 23.9 × rt = 26.3 rt.
             return 1.1 * rt * Math.Sqrt(E / Fy);
@@ -1336,7 +1336,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double rt(double InertiaCompressionElement, double AreaCompressionElement,
             double AreaCompressionWeb)
         {
-            m_calculator.AddReference(508, EPriority.Detail);
+            m_calculator.AddReference(508, EPriority.Low);
 
             // 1.0 / 3 forces floating-point division. Integer 1 / 3 would be 0 and drop the web
             // term entirely.
@@ -1353,7 +1353,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double BetaxForMonosymmetricSections(double ho, double Iyc, double Iy, double Ix)
         {
-            m_calculator.AddReference(511, EPriority.Detail);
+            m_calculator.AddReference(511, EPriority.Low);
 
             // Equal flanges (Iyc / Iy = 0.5) give Betax = 0, which leaves the monosymmetric Mu
             // equal to the doubly symmetric form.
@@ -1369,7 +1369,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double omega3(double omega2, double Iyc, double Iy)
         {
-            m_calculator.AddReference(511, EPriority.Detail);
+            m_calculator.AddReference(511, EPriority.Low);
 
             // Iyc / Iy = 0.5 gives omega3 = omega2. A compression flange carrying all of Iy gives
             // 2.5 × omega2.
@@ -1382,7 +1382,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double omega3ForTSection()
         {
-            m_calculator.AddReference(511, EPriority.Detail);
+            m_calculator.AddReference(511, EPriority.Low);
             return 1.0; 
         }
 
@@ -1393,7 +1393,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double omega3ForTwoFlangesSection(double omega2)
         {
-            m_calculator.AddReference(511, EPriority.Detail);
+            m_calculator.AddReference(511, EPriority.Low);
             return omega2; 
         }
 
@@ -1415,7 +1415,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double EffectiveWidthForFlangeSupportedAlongTwoEdges(double t, double Fy)
         {
-            m_calculator.AddReference(514, EPriority.Detail);
+            m_calculator.AddReference(514, EPriority.Low);
 
             // Example: Fy = 350 MPa gives 670 / 18.71 = 35.8 t.
             return (670 *t) / Math.Sqrt(Fy / UnitConversions.Stress.MPa);
@@ -1431,7 +1431,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double EffectiveWidthForFlangeSupportedAlongOneEdge(double t, double Fy)
         {
-            m_calculator.AddReference(515, EPriority.Detail);
+            m_calculator.AddReference(515, EPriority.Low);
 
             // For Fy = 350 MPa the first term is 10.7 t. The 60 t bound governs only when sqrt(Fy)
             // in MPa is below 3.33.
@@ -1449,7 +1449,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double EffectiveWidthForTube(double t, double Fy)
         {
-            m_calculator.AddReference(102, EPriority.Detail);
+            m_calculator.AddReference(102, EPriority.Low);
             // Example: Fy = 350 MPa gives 188.6 t.
             return (66000 / Fy) * UnitConversions.Stress.MPa * t;
         }
@@ -1470,7 +1470,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double ThinWebMomentResistance(double Mr, double Mf, double Aw, double Af,
             double S, double h, double w, double Cf, double PhiCy)
         {
-            m_calculator.AddReference(700, EPriority.Equation);
+            m_calculator.AddReference(700, EPriority.Medium);
 
             double k = 1.0;
             double I = 1900 * Math.Sqrt(Stress.MPa) / Math.Sqrt(Math.Abs(Mf) / (mFactors.GetPhiStructuralSteel() * S));
@@ -1542,7 +1542,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double MuForSingleAngles(double omega2, double L, double E, double Iy, double rz, double t, double Betaw)
         {
-            m_calculator.AddReference(519, EPriority.Primary);
+            m_calculator.AddReference(519, EPriority.High);
 
             // rz and L must be non-zero. Betaw adds to the root for one bending direction and
             // subtracts for the other.
@@ -1563,12 +1563,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             // My governs once Mu exceeds about 7.8 My.
             if (MathEx.IsLessOrEqualThan(Mu, My))
             {
-                m_calculator.AddReference(517, EPriority.Primary);
+                m_calculator.AddReference(517, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * (0.92 - 0.17 * Mu / My) * Mu;
             }
             else
             {
-                m_calculator.AddReference(518, EPriority.Primary);
+                m_calculator.AddReference(518, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * Math.Min((1.92 - 1.17 * Math.Sqrt(My/Mu)) * My, 1.5 * My);
             }
 
@@ -1582,7 +1582,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Betaw(double LateralTorsionalParameter)
         {
-            m_calculator.AddReference(516, EPriority.Primary);
+            m_calculator.AddReference(516, EPriority.High);
             // The parameter is expected to be +1 or -1, so Betaw is ±2.
             return 2 * LateralTorsionalParameter;
         }
@@ -1608,7 +1608,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double AxialCompressionAndBendingForClass1AndClass2ISection(
             double Cf, double Cr, double U1x, double Mfx, double Mrx, double Beta, double U1y, double Mfy, double Mry)
         {
-            m_calculator.AddReference(601, EPriority.Equation);
+            m_calculator.AddReference(601, EPriority.Medium);
             // Load and moments are taken as magnitudes, so signs never reduce the ratio. Cr, Mrx
             // and Mry must be non-zero.
             return  Math.Abs(Cf) / Cr + 0.85 * U1x * Math.Abs(Mfx) / Mrx + Beta * U1y * Math.Abs(Mfy) / Mry;
@@ -1621,7 +1621,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Beta(double Lambday)
         {
-            m_calculator.AddReference(601, EPriority.Detail);
+            m_calculator.AddReference(601, EPriority.Low);
 
             // Beta rises from 0.6 at Lambday = 0 and is capped at 0.85 from Lambday = 0.625
             // upward.
@@ -1634,7 +1634,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double BetaForBracedFramesInCrossSectionalStrength()
         {
-            m_calculator.AddReference(601, EPriority.Detail);
+            m_calculator.AddReference(601, EPriority.Low);
             return 0.6;
         }
 
@@ -1651,7 +1651,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double BiaxialBending(double Mfx, double Mrx, double Mfy, double Mry)
         {
-            m_calculator.AddReference(600, EPriority.Primary);
+            m_calculator.AddReference(600, EPriority.High);
             // Moments are taken as magnitudes, and both resistances must be non-zero.
             return Math.Abs(Mfx) / Mrx + Math.Abs(Mfy) / Mry;
         }
@@ -1671,7 +1671,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AxialCompressionAndBendingForClass1AndClass2(double Cf, double Cr, double U1x, double Mfx, double Mrx, double U1y, double Mfy, double Mry)
         {
-            m_calculator.AddReference(602, EPriority.Equation);
+            m_calculator.AddReference(602, EPriority.Medium);
             // Same as the 13.14.4 form with no 0.85 or Beta factors on the moment terms.
             return  Math.Abs(Cf) / Cr + U1x * Math.Abs(Mfx) / Mrx + U1y * Math.Abs(Mfy) / Mry;
         }
@@ -1685,7 +1685,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double U1CrossSection(double Omega1, double Cf, double Ce)
         {
-            m_calculator.AddReference(600, EPriority.Detail);
+            m_calculator.AddReference(600, EPriority.Low);
             // Unlike U1Member, this result is floored at 1, so it never reduces the moment. For
             // example, Omega1 = 0.6 and |Cf| / Ce = 0.2 give 0.75, which is raised to 1.
             return Math.Max(GetU1(Omega1, Cf, Ce), 1);
@@ -1715,7 +1715,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double U1Member(EFrameType FrameType, double Omega1, double Cf, double Ce)
         {
-            m_calculator.AddReference(601, EPriority.Detail);
+            m_calculator.AddReference(601, EPriority.Low);
 
             // Unbraced members get 1.0. Braced members get the raw amplifier, which is not floored
             // at 1 and can drop below it.
@@ -1740,7 +1740,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double U1LTBx(EFrameType FrameType, double Omega1, double Cf, double Ce)
         {
-            m_calculator.AddReference(601, EPriority.Detail);
+            m_calculator.AddReference(601, EPriority.Low);
 
             // Braced members use the cross-section amplifier, which is floored at 1.
             switch(FrameType)	
@@ -1756,7 +1756,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
         public virtual double MomentRatiok(double M1, double M2)
         {
-            m_calculator.AddReference(604, EPriority.Detail);
+            m_calculator.AddReference(604, EPriority.Low);
             double MaxAbsValueM = Math.Max(Math.Abs(M1), Math.Abs(M2));
             double MinAbsValueM = Math.Min(Math.Abs(M1), Math.Abs(M2));
 
@@ -1779,7 +1779,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
         public virtual double Omega1(ETransverseLoad TransverseLoad, double k)
         {
-            m_calculator.AddReference(604, EPriority.Detail);
+            m_calculator.AddReference(604, EPriority.Low);
 
             switch (TransverseLoad)
             {
@@ -1801,7 +1801,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 
         public virtual double Ce(double E, double I, double L)
         {
-            m_calculator.AddReference(604, EPriority.Detail);
+            m_calculator.AddReference(604, EPriority.Low);
             // L must be non-zero. For example, doubling L quarters Ce.
             return Math.PI * Math.PI * E * I / (L * L);
         }
@@ -1820,7 +1820,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AxialTensionAndBending(double Tf, double Tr, double Mfx, double Mrx, double Mfy, double Mry)
         {
-            m_calculator.AddReference(605, EPriority.Equation);
+            m_calculator.AddReference(605, EPriority.Medium);
             // Tension and moments are taken as magnitudes, so every term adds to the ratio.
             return Math.Abs(Tf) / Tr + Math.Abs(Mfx) / Mrx + Math.Abs(Mfy) / Mry;
         }
@@ -1839,7 +1839,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AxialTensionAndBendingClass1and2UnsupportedMembers(double Tf, double Tr, double Mf, double Mr, double Z, double A)
         {
-            m_calculator.AddReference(606, EPriority.Equation);
+            m_calculator.AddReference(606, EPriority.Medium);
             // The tension term reduces the bending ratio, so the result can go negative when
             // tension dominates.
             return Math.Abs(Mf) / Mr - Math.Abs(Tf) * Z / (Mr * A);
@@ -1857,7 +1857,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AxialTensionAndBendingClass3and4UnsupportedMembers(double Tf, double Tr, double Mf, double Mr, double S, double A)
         {
-            m_calculator.AddReference(606, EPriority.Equation);
+            m_calculator.AddReference(606, EPriority.Medium);
             return Math.Abs(Mf) / Mr - Math.Abs(Tf) * S / (Mr * A);
         }
         #endregion
@@ -1873,7 +1873,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double ShearAndBending(double Mf, double Mr, double Vf, double Vr)
         {
-            m_calculator.AddReference(701, EPriority.Equation);
+            m_calculator.AddReference(701, EPriority.Medium);
             // Example: |Mf| / Mr = 1 with |Vf| / Vr = 0.6 gives 0.727 + 0.273 = 1.0.
             return 0.727 * Math.Abs(Mf) / Mr + 0.455 * Math.Abs(Vf) / Vr;
         }
@@ -1906,7 +1906,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double SlendernessRatio(double K, double L, double r)
         {
-            m_calculator.AddReference(300, EPriority.Detail);
+            m_calculator.AddReference(300, EPriority.Low);
 
             // r must be non-zero. For example, K = 1, L = 3000 and r = 50 give 60.
             return (K * L) / r;
@@ -1923,7 +1923,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Fe(double E, double SlendernessRatio)
         {
-            m_calculator.AddReference(302, EPriority.Detail);
+            m_calculator.AddReference(302, EPriority.Low);
             return BaseFe(E, SlendernessRatio);
         }
         #endregion
@@ -1944,7 +1944,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Fez(double E, double G, double A, double J, double Cw, double Kz, double Lz, double ro)
         {
-            m_calculator.AddReference(303, EPriority.Detail);
+            m_calculator.AddReference(303, EPriority.Low);
             // The warping term uses the torsional effective length Kz × Lz in place of a
             // slenderness ratio. A and ro must be non-zero.
             return (BaseFe(E, Kz*Lz) * Cw + G * J) / (A * MathEx.Sqr(ro));
@@ -1964,7 +1964,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double Feyz(double Fey, double Fez, double xo, double yo, double ro)
         {
-            m_calculator.AddReference(304, EPriority.Detail);
+            m_calculator.AddReference(304, EPriority.Low);
             // This holds 1 - (xo² + yo²) / ro², which is 1 when the shear centre coincides with
             // the centroid. The term must not be zero, because it is a divisor below.
             double NotReadabilityVariable = 1 - (MathEx.Sqr(xo) + MathEx.Sqr(yo)) / MathEx.Sqr(ro);
@@ -1993,7 +1993,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double AsymmetricFe(double Fex, double Fey, double Fez,
             double xo, double yo, double ro)
         {
-            m_calculator.AddReference(305, EPriority.Detail);
+            m_calculator.AddReference(305, EPriority.Low);
 
             // r, h, k and j are the cubic, quadratic, linear and constant coefficients of the
             // buckling equation in Fe. Their order must match the argument order of
@@ -2004,7 +2004,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             double k = Fex * Fey + Fex * Fez + Fey * Fez;
             double j = -Fex * Fey * Fez;
 
-            MathEx.Solvers.SimpleSolver.ThirdGradeEquation(r, h, k, j, out c1, out c2, out c3);
+            MathExtensions.Solvers.SimpleSolver.ThirdGradeEquation(r, h, k, j, out c1, out c2, out c3);
             
             // The smallest of the three roots is returned, since the lowest elastic buckling
             // stress governs.
@@ -2024,7 +2024,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double AxialCompressionMaximumSlendernessRatio()
         {
-            m_calculator.AddReference(100, EPriority.Detail);
+            m_calculator.AddReference(100, EPriority.Low);
             return 200;
         }
         #endregion
@@ -2045,7 +2045,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double BendingAndTorsionNormalStresses(double Mx, double Sx, double My, double Sy, double Mfl, double Syflange, double Beta)
         {
-            m_calculator.AddReference(900, EPriority.Equation);
+            m_calculator.AddReference(900, EPriority.Medium);
             // Each stress term is taken as a magnitude. Beta scales only the warping term.
             return Math.Abs(Mx) / Sx + Math.Abs(My) / Sy + Beta * Math.Abs(Mfl) / Syflange;
         }
@@ -2060,7 +2060,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double PureTorsionToWarpingStiffnessRatio(double E, double G, double J, double Cw)
         {
-            m_calculator.AddReference(900, EPriority.Primary);
+            m_calculator.AddReference(900, EPriority.High);
             // E and Cw must be non-zero. A section with no warping stiffness would divide by zero
             // here.
             return Math.Sqrt(G * J / (E * Cw));
@@ -2074,7 +2074,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double StiffnessRatioPerLength(double u, double L)
         {
-            m_calculator.AddReference(900, EPriority.Primary);
+            m_calculator.AddReference(900, EPriority.High);
             return u * L;
         }
 
@@ -2085,7 +2085,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double BetaUniformTorque(double uL)
         {
-            m_calculator.AddReference(901, EPriority.Primary);
+            m_calculator.AddReference(901, EPriority.High);
             // The two arrays pair up by index and must stay the same length, with uL ascending.
             // For example, uL = 2.0 reads Beta = 0.7 directly.
             double[] BetaValues = new double[] { 0.97, 0.91, 0.7, 0.51, 0.37, 0.27, 0.2, 0.12, 0.08 };
@@ -2101,7 +2101,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double BetaConcentratedTorque(double a, double uL)
         {
-            m_calculator.AddReference(901, EPriority.Primary);
+            m_calculator.AddReference(901, EPriority.High);
             // Row 0 holds the column headings for a (0 to 0.5), and column 0 holds the uL row
             // headings. The table values start at [1,1].
             double[,] BetaTable = new double[,]
@@ -2133,7 +2133,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         /// <returns></returns>
         public virtual double FlangeSectionModulusForIShapedSections(double ElasticModulus)
         {
-            m_calculator.AddReference(900, EPriority.Primary);
+            m_calculator.AddReference(900, EPriority.High);
             // The section modulus is split equally between the two flanges.
             return ElasticModulus / 2;
         }
@@ -2150,7 +2150,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double TorsionDueToLateralShear(double DistanceFromTopFlangeToShearCenter, double DistanceBetweenFlangeCentroids,
             double LateralShear, double Torsion, double Length)
         {
-            m_calculator.AddReference(900, EPriority.Primary);
+            m_calculator.AddReference(900, EPriority.High);
             // The lateral shear is turned into a torque through the ratio of the shear-centre
             // distance to the flange spacing.
             double TorsionFromLateralShear = DistanceFromTopFlangeToShearCenter * LateralShear / DistanceBetweenFlangeCentroids;

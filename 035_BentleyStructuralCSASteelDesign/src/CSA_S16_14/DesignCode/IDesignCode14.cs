@@ -1,3 +1,4 @@
+using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using System;
 using System.Runtime.InteropServices;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
@@ -192,7 +193,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
     #endregion
     #region 13.3.1 - Axial compression
     //13.3.1
-    double FactoredAxialCompressionResistance(SectionClassifier.ESectionClass SectionClass, double A, double Fy, double Gamma, double n);
+    double FactoredAxialCompressionResistance(ESectionClass SectionClass, double A, double Fy, double Gamma, double n);
 
 
     /// <summary>

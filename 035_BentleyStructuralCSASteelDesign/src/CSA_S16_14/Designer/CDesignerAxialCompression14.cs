@@ -195,12 +195,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
             if (mCompressionCapacitiesCalculator.SlendernessRatiox != null && 
                 GetMember().AxialCompressionMaximumSlendernessWarningApply(mForce.PsCompression, mCompressionCapacitiesCalculator.SlendernessRatiox.Value))
             {
-                mResultCalculator.AddWarning(CMemberDesignWarning14.ExcessiveSlendernessCompression);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MAJOR_AXIS_EXCEED_MAXIMUM_VALUE);
             }
             if (mCompressionCapacitiesCalculator.SlendernessRatioy != null &&
                 GetMember().AxialCompressionMaximumSlendernessWarningApply(mForce.PsCompression, mCompressionCapacitiesCalculator.SlendernessRatioy.Value))
             {
-                mResultCalculator.AddWarning(CMemberDesignWarning14.ExcessiveSlendernessCompressionMinorYielding);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MINOR_AXIS_EXCEED_MAXIMUM_VALUE);
             }
         }
 
@@ -211,7 +211,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 		    IntermediateResultToNullable(mCompressionCapacitiesCalculator.SlendernessRatiox),
 		    IntermediateResultToNullable(mCompressionCapacitiesCalculator.SlendernessRatioy)))
             {
-                mResultCalculator.AddWarning(CMemberDesignWarning14.ExcessiveSlendernessCompression);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE);
             }
         }
         #endregion

@@ -85,7 +85,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 			// Skipped when no slenderness ratio was computed.
 			if (mSlendernessRatio != null && GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsCompression, mSlendernessRatio.Value))
 			{
-				mResultCalculator.AddWarning(CMemberDesignWarning14.ExcessiveSlendernessTension);
+				mResultCalculator.AddWarning(WarningsConstants14.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 		{
 			if (GetMember().IntermediateConnectiorInTensionWarningApply(mForce.PsTension))
 			{
-				mResultCalculator.AddWarning(CMemberDesignWarning14.ExcessiveSlendernessCompression);
+				mResultCalculator.AddWarning(WarningsConstants14.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE);
 			}
 		}
 

@@ -313,9 +313,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                 case ESectionClass.Class3:
                     if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
                     {
-                        // Se is flagged for display so the reduced modulus shows in the output
-                        // alongside the capacity.
-                        mSer = mResultCalculator.CalculateIntermediateResult(GetSer, displayResult: true);
+                        mSer = mResultCalculator.CalculateIntermediateResult(GetSer);
                         mMyer = mResultCalculator.CalculateIntermediateResult(GetMyer);
                         mMrLaterallySupportedr = mResultCalculator.CalculateCapacity(GetMrEffectiveYieldr, mForce.Mr);
                     }
@@ -328,7 +326,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                 case ESectionClass.Class4:
                     if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
                     {
-                        mSer = mResultCalculator.CalculateIntermediateResult(GetSer, displayResult: true);
+                        mSer = mResultCalculator.CalculateIntermediateResult(GetSer);
                         mMyer = mResultCalculator.CalculateIntermediateResult(GetMyer);
                         mMrLaterallySupportedr = mResultCalculator.CalculateCapacity(GetMrEffectiveYieldr, mForce.Mr);
                     }
@@ -351,7 +349,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                 case ESectionClass.Class3:
                     if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
                     {
-                        mSet = mResultCalculator.CalculateIntermediateResult(GetSet, displayResult: true);
+                        mSet = mResultCalculator.CalculateIntermediateResult(GetSet);
                         mMyet = mResultCalculator.CalculateIntermediateResult(GetMyet);
                         mMrLaterallySupportedt = mResultCalculator.CalculateCapacity(GetMrEffectiveYieldt, mForce.Mt);
                     }
@@ -364,7 +362,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                 case ESectionClass.Class4:
                     if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
                     {
-                        mSet = mResultCalculator.CalculateIntermediateResult(GetSet, displayResult: true);
+                        mSet = mResultCalculator.CalculateIntermediateResult(GetSet);
                         mMyet = mResultCalculator.CalculateIntermediateResult(GetMyet);
                         mMrLaterallySupportedt = mResultCalculator.CalculateCapacity(GetMrEffectiveYieldt, mForce.Mt);
                     }
@@ -391,7 +389,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
             // otherwise set mMyer.
             mMyer = mResultCalculator.CalculateIntermediateResult(GetMYieldr);
             if ((Math.Abs(mForce.Mserr.Value)).IsGreaterThan(mMyer.Value))
-                mResultCalculator.AddWarning(WarningCode.MserGreaterThanYieldingMomentr);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_SECTION_YIELD_UNDER_SERVICE_LOAD_ABOUT_MAJOR_AXIS);
                 
         }
 
@@ -403,7 +401,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                 return;
             mMyet = mResultCalculator.CalculateIntermediateResult(GetMYieldt);
             if ((Math.Abs(mForce.Msert.Value)).IsGreaterThan(mMyet.Value))
-                mResultCalculator.AddWarning(WarningCode.MserGreaterThanYieldingMomentt);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_SECTION_YIELD_UNDER_SERVICE_LOAD_ABOUT_MINOR_AXIS);
         }
 
         /// <summary>
@@ -428,8 +426,6 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                     mMu = mResultCalculator.CalculateIntermediateResult(GetMuDoublySymmetricSections);
                     mMrLaterallyUnsupported = mResultCalculator.CalculateCapacity(GetMrDoublySymmetricSections, mForce.Mr);
                     break;
-                // Square doubly symmetric sections are handled by the singly symmetric path.
-                case ESymmetry.DoublySymmetricSquare:                    
                 case ESymmetry.SinglySymmetric:
                     {
                         mCompressionFlangeInertia = mResultCalculator.CalculateIntermediateResult(GetCompressionFlangeInertia);

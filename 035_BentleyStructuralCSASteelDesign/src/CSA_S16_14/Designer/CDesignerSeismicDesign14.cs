@@ -175,7 +175,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
             // The adequacy warning is raised only for members in unbraced frames.
             if( !GetMember().IsMemberAdequateForSeismicDesign() && IsMemberInUnbracedFrame())
             {
-                mResultCalculator.AddWarning(EWarnings.SeismicDesignMemberIsNotAdequatefor_S16_14);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_COLUMNS_LIMITED_DUCTILITY_MUST_BE_I_SHAPED);
             }
 
             // These slenderness warnings apply to every braced-frame member, not only to those
@@ -184,11 +184,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
             {
                 if (GetMember().SeismicSlendernessWarningApply(GetHasMoments()))
                 {
-                    mResultCalculator.AddWarning(EWarnings.SeismicSlendernessRatioNotAdequate);
+                    mResultCalculator.AddWarning(WarningsConstants14.WNG_BRACE_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
                 }
                 if (GetMember().SeismicIndividualPartSlendernessWarningApply())
                 {
-                    mResultCalculator.AddWarning(EWarnings.SeismicSlendernessRatioNotAdequateIndividualPart);
+                    mResultCalculator.AddWarning(WarningsConstants14.WNG_BRACE_INDIVIDUAL_PART_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
                 }
 
             }

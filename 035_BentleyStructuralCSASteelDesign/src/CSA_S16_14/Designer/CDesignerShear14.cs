@@ -2,7 +2,6 @@ using System;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Properties;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 {

@@ -2,7 +2,6 @@ using System;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Properties;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 {
@@ -108,7 +107,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
         {
             if (GetMember().U2WarningApply(IntermediateResultToNullable(mU2r)) || GetMember().U2WarningApply(IntermediateResultToNullable(mU2t)))
             {
-                mResultCalculator.AddWarning(EWarnings.U2OutsideOfRangesInAppliedSection);
+                mResultCalculator.AddWarning(WarningsConstants14.WNG_U2_EXCEED_MAXIMUM_VALUE);
             }
         }
 

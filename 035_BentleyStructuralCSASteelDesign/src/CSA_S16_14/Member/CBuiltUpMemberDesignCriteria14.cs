@@ -3,7 +3,7 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_14;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Member
 {
-    internal class CBuiltUpMemberDesignCriteria14 : Bentley.Structural.CSASteelDesign.CSA_S16_14.IBuiltUpMemberDesignCriteria14
+    internal class CBuiltUpMemberDesignCriteria14 : Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.IBuiltUpMemberDesignCriteria14
     {
         public EBoltsAndWeldsDistribution BoltsAndWeldsDistribution
         {

@@ -1248,7 +1248,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Member
         #region Width To Thickness Ratio Criteria
         private bool IsIShapedMember()
         {
-            return mSection.Shape == EShape.W || mSection.Shape == EShape.WDoubleC || mSection.Shape == EShape.I || mSection.Shape == EShape.WDoublePL || mSection.Shape == EShape.WPL;
+            return mSection.Shape == EShape.I || mSection.Shape == EShape.IWithChannelCaps || mSection.Shape == EShape.I || mSection.Shape == EShape.IWithCoverPlates || mSection.Shape == EShape.IWeldedWithCoverPlates;
         }
 
         private bool IsLimitedDictilityColumn()

@@ -1,4 +1,3 @@
-using SteelDesign2.Shared.Code;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Member
 {

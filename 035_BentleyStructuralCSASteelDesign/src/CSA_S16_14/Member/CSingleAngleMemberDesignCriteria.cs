@@ -1,5 +1,4 @@
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Exceptions;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Member
 {

@@ -1,7 +1,5 @@
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Exceptions;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Plates;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SectionClassifier;
 using SteelSectionsLibrary;

@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Material;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SectionClassifier;
 using SteelSectionsLibrary;
-using CSASteelDesignCode14StructuralCriteria;
 using MathExtensions;
 using UnitConversions;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SeismicDesignCode;
@@ -40,21 +38,21 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
         {
             switch (SegmentType)
             {
-                case ESegmentType.Plate:
-                case ESegmentType.Tube:
-                case ESegmentType.Channel:
+                case ESegmentType.Cover_Plate:
+                case ESegmentType.Flange_BuiltUpI:
+                case ESegmentType.Flange_I_C:
                     return EElementType.SupportedAlongOneEdgeSymmetricAxis;
-                case ESegmentType.WebOfChannel:
+                case ESegmentType.Web_I_C:
                     return EElementType.WebsSupportedOnBothEdges;
-                case ESegmentType.LongerLegOfAngle:
-                case ESegmentType.ShorterLegOfAngle:
+                case ESegmentType.Long_Leg_Angle:
+                case ESegmentType.Short_Leg_Angle:
                     return EElementType.LegsOfAngle;
-                case ESegmentType.Stem:
+                case ESegmentType.Stem_Tee:
                     return EElementType.Stem_T;
-                case ESegmentType.WebsOfBoxBeam:
-                case ESegmentType.WebsOfBoxTube:
+                case ESegmentType.Web_RectangularHSS:
+                case ESegmentType.Flange_RectangularHSS:
                     return EElementType.WebsOfRectangularHollow;
-                case ESegmentType.Flange:
+                case ESegmentType.Wall_CircularHSS:
                     return EElementType.CircularHollow;
                 default:
                     return EElementType.SupportedAlongOneEdgeSymmetricAxis;

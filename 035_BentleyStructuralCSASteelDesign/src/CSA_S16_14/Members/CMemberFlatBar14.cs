@@ -1,10 +1,7 @@
-using CSASteelDesignCode14Unified;
 using SteelSectionsLibrary;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Material;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SectionClassifier;
-using CSASteelDesignCode14StructuralCriteria;
 using MathExtensions;
 using UnitConversions;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SeismicDesignCode;

@@ -1,8 +1,6 @@
-using CSASteelDesignCode14StructuralCriteria;
 using SteelSectionsLibrary;
 using MathExtensions;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
-using Bentley.Structural.CSASteelDesign.CSA_S16_14.Material;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.SectionClassifier;
 using UnitConversions;
@@ -132,7 +130,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
         {
             // Only hot-rolled or cold-formed tubes get this parameter. Every other manufacturing
             // category gets the welded one.
-            if (ManufacturingCategory == EManufacturingCategory.HotRolledOrColdFormed)
+            if (ManufacturingCategory == EManufacturingCategory.ClassH)
             {
                 return mDesignCode.ParameterForCompressiveResistanceForHotRolled();
             }

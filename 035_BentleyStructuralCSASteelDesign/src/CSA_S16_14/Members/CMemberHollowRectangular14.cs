@@ -89,7 +89,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
         /// </summary>
         public override double ParameterForCompressiveResistance()
         {
-            if (ManufacturingCategory == EManufacturingCategory.HotFormed)
+            if (ManufacturingCategory == EManufacturingCategory.ClassH)
                 return mDesignCode.ParameterForCompressiveResistanceForHotRolled();
             return mDesignCode.ParameterForCompressiveResistanceForWelded();
         }

@@ -27,7 +27,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
             switch (ElementInCompression)
             {
                 case EElementInCompression.TopElement:
-                case EElementInCompression.BothElements:
+                case EElementInCompression.WholeSection:
                     return mDesignCode.hoIShapedSections(mSection.d, mSection.Tgc, mSection.tf) / 2;
                 case EElementInCompression.BottomElement:
                     // With the bottom (stem tip) in compression, the sign of Tgc is flipped and no
@@ -215,7 +215,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
             switch (ElementInCompression)
             {
                 case EElementInCompression.TopElement:
-                case EElementInCompression.BothElements:
+                case EElementInCompression.WholeSection:
                     return mDesignCode.hoIShapedSections(mSection.d, mSection.Tgc, mSection.t) / 2;
                 case EElementInCompression.BottomElement:
                     return mDesignCode.hoIShapedSections(mSection.d, -mSection.Tgc, 0d) / 2;

@@ -1,3 +1,4 @@
+using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using Bentley.Structural.SteelDesign;
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
 {
@@ -13,11 +14,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// Classification objects live in plain arrays rather than slot lists. Each array has
         /// ForceCount entries, and every entry stays null until the checking code assigns it.
         /// </summary>
-        private readonly SectionClassifier.IFlexuralCompressionClass[] mFlangeClassificationrr;
-        private readonly SectionClassifier.IFlexuralCompressionClass[] mFlangeClassificationtt;
-        private readonly SectionClassifier.IFlexuralCompressionClass[] mWebClassification;
-        private readonly SectionClassifier.IFlexuralCompressionClass[] mSectionClassificationrr;
-        private readonly SectionClassifier.IFlexuralCompressionClass[] mSectionClassificationtt;
+        private readonly IFlexuralCompressionClass[] mFlangeClassificationrr;
+        private readonly IFlexuralCompressionClass[] mFlangeClassificationtt;
+        private readonly IFlexuralCompressionClass[] mWebClassification;
+        private readonly IFlexuralCompressionClass[] mSectionClassificationrr;
+        private readonly IFlexuralCompressionClass[] mSectionClassificationtt;
 
         /// <summary>
         /// Slot indices run consecutively from zero, each one the previous plus one. A new slot
@@ -58,11 +59,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// </summary>
         public CBendingIntermediateResults14(int ForceCount) : base(ForceCount, COUNT)
         {
-            mFlangeClassificationrr = new SectionClassifier.IFlexuralCompressionClass[ForceCount];
-            mFlangeClassificationtt = new SectionClassifier.IFlexuralCompressionClass[ForceCount];
-            mWebClassification = new SectionClassifier.IFlexuralCompressionClass[ForceCount];
-            mSectionClassificationrr = new SectionClassifier.IFlexuralCompressionClass[ForceCount];
-            mSectionClassificationtt = new SectionClassifier.IFlexuralCompressionClass[ForceCount];
+            mFlangeClassificationrr = new IFlexuralCompressionClass[ForceCount];
+            mFlangeClassificationtt = new IFlexuralCompressionClass[ForceCount];
+            mWebClassification = new IFlexuralCompressionClass[ForceCount];
+            mSectionClassificationrr = new IFlexuralCompressionClass[ForceCount];
+            mSectionClassificationtt = new IFlexuralCompressionClass[ForceCount];
         }
 
         #endregion
@@ -73,27 +74,27 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// Returns the live array, so callers fill entries in place. The readonly field only stops
         /// the reference from being replaced.
         /// </summary>
-        public SectionClassifier.IFlexuralCompressionClass[] FlangeClassificationrr
+        public IFlexuralCompressionClass[] FlangeClassificationrr
         {
             get { return mFlangeClassificationrr; }
         }
 
-        public SectionClassifier.IFlexuralCompressionClass[] FlangeClassificationtt
+        public IFlexuralCompressionClass[] FlangeClassificationtt
         {
             get { return mFlangeClassificationtt; }
         }
 
-        public SectionClassifier.IFlexuralCompressionClass[] WebClassification
+        public IFlexuralCompressionClass[] WebClassification
         {
             get { return mWebClassification; }
         }
 
-        public SectionClassifier.IFlexuralCompressionClass[] SectionClassificationrr
+        public IFlexuralCompressionClass[] SectionClassificationrr
         {
             get { return mSectionClassificationrr; }
         }
 
-        public SectionClassifier.IFlexuralCompressionClass[] SectionClassificationtt
+        public IFlexuralCompressionClass[] SectionClassificationtt
         {
             get { return mSectionClassificationtt; }
         }

@@ -1,3 +1,4 @@
+using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using Bentley.Structural.SteelDesign;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
@@ -14,8 +15,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// These arrays hold ForceCount entries each. An entry keeps the enum's zero value until it
         /// is set.
         /// </summary>
-        private SectionClassifier.ESectionClass[] mMaximumSectionClassForMomentFrame;
-        private SectionClassifier.ESectionClass[] mMaximumSectionClassForBracedFrame;
+        private ESectionClass[] mMaximumSectionClassForMomentFrame;
+        private ESectionClass[] mMaximumSectionClassForBracedFrame;
 
         /// <summary>
         /// Slots here are numbered with literals, not chained, so SEISMIC_DESIGN_COUNT must be
@@ -46,14 +47,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// <summary>
         /// Returns the live array, so callers write entries in place.
         /// </summary>
-        public SectionClassifier.ESectionClass[] MaximumSectionClassForMomentFrame
+        public ESectionClass[] MaximumSectionClassForMomentFrame
         { 
             get
             {
                 return mMaximumSectionClassForMomentFrame;
             }
         }
-        public SectionClassifier.ESectionClass[] MaximumSectionClassForBracedFrame
+        public ESectionClass[] MaximumSectionClassForBracedFrame
         {
             get
             {
@@ -66,8 +67,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// </summary>
         public CSeismicDesignIntermediateResults14(int ForceCount) : base(ForceCount, SEISMIC_DESIGN_COUNT)
         {
-            mMaximumSectionClassForMomentFrame = new SectionClassifier.ESectionClass[ForceCount];
-            mMaximumSectionClassForBracedFrame = new SectionClassifier.ESectionClass[ForceCount];
+            mMaximumSectionClassForMomentFrame = new ESectionClass[ForceCount];
+            mMaximumSectionClassForBracedFrame = new ESectionClass[ForceCount];
         }
 
         #region Properties

@@ -12,7 +12,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         /// <summary>
         /// Axial compression section classification
         /// </summary>
-        CSASteelDesign.SectionClassifier.IAxialCompressionClass[] SectionClassification { get; }
+        IAxialCompressionClass[] SectionClassification { get; }
 
         #region FlexuralBuckling results
         /// <summary>

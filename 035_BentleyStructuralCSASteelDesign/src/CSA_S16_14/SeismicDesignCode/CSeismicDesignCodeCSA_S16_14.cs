@@ -23,7 +23,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.SeismicDesignCode
 
         public virtual double U2(double SumCf, double SumVf, double Deltaf, double h, double Rd)
         {
-            m_calculator.AddReference(1001, SteelDesign.EPriority.Mandatory);
+            m_calculator.AddReference(1001, SteelDesign.EPriority.High);
             // For example, ΣCf = 1000 kN, Rd = 2, Δf = 10 mm, ΣVf = 500 kN and h = 4000 mm give 1
             // + 20000/2000000 = 1.01. ΣVf or h of zero divides by zero.
             return 1.0 + SumCf * Rd * Deltaf / (SumVf * h);

@@ -5,6 +5,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
     using MathExtensions.Solvers;
     using Member;
     using SectionClassifier;
+    using Bentley.Structural.CSASteelDesign.SectionClassifier;
     using SteelDesign;
     using UnitConversions;
 
@@ -55,52 +56,52 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double FactoredPlasticMomentResistance(double Mp)
         {
             // Clause 13.5a 
-            m_calculator.AddReference(500);
+            m_calculator.AddReference(500, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Mp;
         }
 
         public virtual double YieldMomentResistance(double S, double Fy)
         {
-            m_calculator.AddReference(501);
+            m_calculator.AddReference(501, EPriority.Medium);
             return S * Fy;
         }
 
         public virtual double FactoredYieldMomentResistance(double My)
         {
             // Clause 13.5 b
-            m_calculator.AddReference(501);
+            m_calculator.AddReference(501, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * My;
         }
 
         public virtual double FactoredYieldMomentResistanceForSingleAngles(double My)
         {
-            m_calculator.AddReference(517);
+            m_calculator.AddReference(517, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * My;
         }
 
         public virtual double FactoredEffectiveYieldMomentResistance(double Mye)
         {
-            m_calculator.AddReference(502);
+            m_calculator.AddReference(502, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Mye;
         }
 
         public virtual double FactoredEffectiveYieldMomentResistanceForSingleAngles(double Mye)
         {
-            m_calculator.AddReference(518);
+            m_calculator.AddReference(518, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Mye;
         }
 
 
         public virtual double EffectiveYieldMomentResistance(double Se, double Fy)
         {
-            m_calculator.AddReference(502);
+            m_calculator.AddReference(502, EPriority.Medium);
             return Se * Fy;
         }
 
 
         public virtual double YieldMomentResistanceForSingleAngles(double S, double Fy)
         {
-            m_calculator.AddReference(517);
+            m_calculator.AddReference(517, EPriority.Medium);
             return S * Fy;
         }
 
@@ -113,7 +114,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double EffectiveYieldMomentResistanceForSingleAngles(double S, double Fy, double b, double t)
         {
-            m_calculator.AddReference(518);
+            m_calculator.AddReference(518, EPriority.Medium);
             // Fy is capped by a limit that scales with (t/b)². For b/t = 10 the cap is 400 MPa, so
             // Fy = 350 MPa still governs.
             return S * MathEx.Min(Fy, 40000.0 *
@@ -124,7 +125,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double EffectiveYieldMomentResistanceForForCircularHollow(double S, double Fy, double D, double t)
         {
-            m_calculator.AddReference(516);
+            m_calculator.AddReference(516, EPriority.Medium);
             // This does not depend on Fy. For example D/t = 200 gives S·330 MPa.
             return S * 66000.0 * UnitConversions.Stress.MPa * t / D;
         }
@@ -132,14 +133,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Mr(double Mn)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Mn;
         }
 
 
         public virtual double XValueForCantileverWithPL(double L, double E, double G, double J, double Cw)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
 
             var val = Math.PI / L * Math.Sqrt(E * Cw / (G * J));
@@ -155,7 +156,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double XValueForCantileverWithOtherLoads(double L, double E, double G, double J, double Cw)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
 
             var val = Math.PI / L * Math.Sqrt(E * Cw / (G * J));
@@ -168,56 +169,56 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double CHforPointLoad(double X)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 0.76 - 0.51 * X + 0.13 * MathEx.Sqr(X);
         }
 
         public virtual double CHforUDL(double X)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 0.49 - 0.27 * X + 0.06 * MathEx.Sqr(X);
         }
 
         public virtual double CHValue()
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 1;
         }
 
         public virtual double CBforLoadOnTensionSide(double X)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 1.48 + 0.16 * X;
         }
 
         public virtual double CBforLoadOnOtherCase(double X)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 1.42 + 0.88 * X - 0.26 * MathEx.Sqr(X);
         }
 
         public virtual double CBValue()
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 1;
         }
 
         public virtual double Omega2CanForPL(double X)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 3.95 + 3.52 * X;
         }
 
         public virtual double Omega2CanForUDL(double X)
         {
-            m_calculator.AddReference(504);
+            m_calculator.AddReference(504, EPriority.Medium);
 
             return 5.83 + 8.71 * X;
         }
@@ -251,7 +252,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Iy,
             double J)
         {
-            m_calculator.AddReference(524, EPriority.Recommended);
+            m_calculator.AddReference(524, EPriority.High);
 
             return omega2 * CH * CB * Math.Sqrt(E * Iy * G * J) / L;
         }
@@ -264,7 +265,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double J,
             double Cw)
         {
-            m_calculator.AddReference(524, EPriority.Recommended);
+            m_calculator.AddReference(524, EPriority.High);
 
             // The lateral–torsional expression uses an effective length of 0.6·L.
             return omega2 * Math.PI / ((0.6) * L) * Math.Sqrt(E * Iy * G * J
@@ -280,7 +281,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double J,
             double Cw)
         {
-            m_calculator.AddReference(506, EPriority.Recommended);
+            m_calculator.AddReference(506, EPriority.High);
 
             return omega2 * Math.PI / L * Math.Sqrt(E * Iy * G * J
                                                     + MathEx.Sqr(Math.PI * E / L) * Iy * Cw);
@@ -290,7 +291,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Ma, double Mb, double Mc,
             double M1, double M2)
         {
-            m_calculator.AddReference(506, EPriority.Preferred);
+            m_calculator.AddReference(506, EPriority.Low);
             var omega2Max = 2.5;
             // Linear branch: k = 0 gives 1.75, k = 1 gives 3.1, capped to 2.5, and k = −1 gives
             // 1.0.
@@ -320,7 +321,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Omega2ForSingleAngles(double Mmax, double Ma, double Mb, double Mc, double M1, double M2)
         {
-            m_calculator.AddReference(506, EPriority.Preferred);
+            m_calculator.AddReference(506, EPriority.Low);
 
             // The same formulas as Omega2, but capped at 1.5 instead of 2.5.
             const double omega2Max = 1.5;
@@ -350,12 +351,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // 0.669·Mp. The cap at Mp only binds once Mu exceeds about 2.15·Mp.
             if (MathEx.IsLessOrEqualThan(Mu, 0.67 * Mp))
             {
-                m_calculator.AddReference(506);
+                m_calculator.AddReference(506, EPriority.Medium);
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(505, EPriority.Recommended);
+                m_calculator.AddReference(505, EPriority.High);
                 // At Mu = Mp this gives 0.828·Mp before φ is applied.
                 return mFactors.GetPhiStructuralSteel() * Math.Min(1.15 * Mp * (1 - 0.28 * Mp / Mu), Mp);
             }
@@ -366,13 +367,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         {
             if (MathEx.IsLessOrEqualThan(Mu, 0.67 * My))
             {
-                m_calculator.AddReference(508, EPriority.Recommended);
+                m_calculator.AddReference(508, EPriority.High);
 
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(509, EPriority.Recommended);
+                m_calculator.AddReference(509, EPriority.High);
 
                 return mFactors.GetPhiStructuralSteel() * Math.Min(1.15 * My * (1 - 0.28 * My / Mu), My);
             }
@@ -382,7 +383,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double MuForMonosymmetricSections(double omega3, double L, double E, double G, double Iy,
             double J, double Cw, double Betax)
         {
-            m_calculator.AddReference(511, EPriority.Recommended);
+            m_calculator.AddReference(511, EPriority.High);
             return omega3 * MathEx.Sqr(Math.PI) * E * Iy / (2 * MathEx.Sqr(L)) * (Betax +
                                                                                   Math.Sqrt(MathEx.Sqr(Betax) +
                                                                                             4 *
@@ -399,12 +400,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // at L = Lyr. L halfway between gives (Mp + Myr)/2. Lyr must differ from Lu.
             if (MathEx.IsLessOrEqualThan(Mu, Myr))
             {
-                m_calculator.AddReference(511, EPriority.Recommended);
+                m_calculator.AddReference(511, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(510, EPriority.Recommended);
+                m_calculator.AddReference(510, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() *
                        Math.Min(Mp - (Mp - Myr) * ((L - Lu) / (Lyr - Lu)), Mp);
             }
@@ -415,12 +416,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         {
             if (MathEx.IsLessOrEqualThan(Mu, Myr))
             {
-                m_calculator.AddReference(511, EPriority.Recommended);
+                m_calculator.AddReference(511, EPriority.High);
                 return mFactors.GetPhiStructuralSteel() * Mu;
             }
             else
             {
-                m_calculator.AddReference(510, EPriority.Recommended);
+                m_calculator.AddReference(510, EPriority.High);
                 // The Tee variant interpolates from My1 instead of Mp and caps at My1.
                 return mFactors.GetPhiStructuralSteel() * Math.Min(My1 - (My1 - Myr) * ((L - Lu) / (Lyr - Lu)), My1);
             }
@@ -429,14 +430,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Myr(double Sx, double Fy)
         {
-            m_calculator.AddReference(508, EPriority.Preferred);
+            m_calculator.AddReference(508, EPriority.Low);
             return 0.7 * Sx * Fy;
         }
 
         public virtual double Lyr(double Myr, double omega3, double E, double G, double Iy,
             double J, double Cw, double Betax)
         {
-            m_calculator.AddReference(508, EPriority.Preferred);
+            m_calculator.AddReference(508, EPriority.Low);
             // The length is computed by CLyrCalculator from these inputs; this method only records
             // the reference.
             var Lyr = new CLyrCalculator(Myr, omega3, E, G, Iy, J, Cw, Betax);
@@ -445,7 +446,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Lu(double rt, double E, double Fy)
         {
-            m_calculator.AddReference(508, EPriority.Preferred);
+            m_calculator.AddReference(508, EPriority.Low);
             return 1.1 * rt * Math.Sqrt(E / Fy);
         }
 
@@ -453,7 +454,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double AreaCompressionElement,
             double AreaCompressionWeb)
         {
-            m_calculator.AddReference(508, EPriority.Preferred);
+            m_calculator.AddReference(508, EPriority.Low);
             // Only one third of the compressed web area is added to the compression element area.
             return Math.Sqrt(InertiaCompressionElement /
                              (AreaCompressionElement +
@@ -463,7 +464,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double BetaxForMonosymmetricSections(double ho, double Iyc, double Iy, double Ix, double Iyt)
         {
-            m_calculator.AddReference(511, EPriority.Preferred);
+            m_calculator.AddReference(511, EPriority.Low);
             // Rho is the share of Iy taken by the compression flange. The term 2·Iyc/(Iyc + Iyt) −
             // 1 equals 2·Rho − 1, so equal flanges (Rho = 0.5) give Betax = 0.
             var Rho = Iyc / (Iyc + Iyt);
@@ -478,13 +479,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Cw(double Iyc, double Iyt, double ho, double Iy)
         {
-            m_calculator.AddReference(511, EPriority.Preferred);
+            m_calculator.AddReference(511, EPriority.Low);
             return Iyc * Iyt * MathEx.Sqr(ho) / Iy;
         }
 
         public virtual double omega3(double omega2, double Iyc, double Iyt, double Iy)
         {
-            m_calculator.AddReference(511, EPriority.Preferred);
+            m_calculator.AddReference(511, EPriority.Low);
             // With equal flanges each flange carries half of Iy, so the factor is 0.5 + 2·0.25 =
             // 1.0 and omega3 equals omega2.
             return omega2 *
@@ -494,13 +495,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double omega3ForTSection()
         {
-            m_calculator.AddReference(511, EPriority.Preferred);
+            m_calculator.AddReference(511, EPriority.Low);
             return 1;
         }
 
         public virtual double omega3ForTwoFlangesSection(double omega2)
         {
-            m_calculator.AddReference(511, EPriority.Preferred);
+            m_calculator.AddReference(511, EPriority.Low);
             return omega2;
         }
 
@@ -514,21 +515,21 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double EffectiveWidthForFlangeSupportedAlongTwoEdges(double t, double Fy)
         {
-            m_calculator.AddReference(514, EPriority.Preferred);
+            m_calculator.AddReference(514, EPriority.Low);
             // At Fy = 350 MPa this gives 35.8·t.
             return 670 * t / Math.Sqrt(Fy / UnitConversions.Stress.MPa);
         }
 
         public virtual double EffectiveWidthForFlangeSupportedAlongOneEdge(double t, double Fy)
         {
-            m_calculator.AddReference(515, EPriority.Preferred);
+            m_calculator.AddReference(515, EPriority.Low);
             // At Fy = 350 MPa this gives 10.7·t; the 60·t cap binds only at very low Fy.
             return Math.Min(200 * t / Math.Sqrt(Fy / UnitConversions.Stress.MPa), 60 * t);
         }
 
         public virtual double EffectiveWidthForTube(double t, double Fy)
         {
-            m_calculator.AddReference(102, EPriority.Preferred);
+            m_calculator.AddReference(102, EPriority.Low);
 
             // Scales with 1/Fy rather than 1/√Fy. At Fy = 350 MPa this gives 188.6·t.
             return 66000 / Fy * UnitConversions.Stress.MPa * t;
@@ -540,7 +541,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Cf, double PhiCy, double Fy)
         {
             //Eqn 22.1.1.1 article 22.1.1 2012 edition, pag 157
-            m_calculator.AddReference(700);
+            m_calculator.AddReference(700, EPriority.Medium);
             var Wmoment = 1.0;
             // The reduction applies only when h/w exceeds 1900/√Fy, which is 101.6 at Fy = 350
             // MPa.
@@ -576,7 +577,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double MuForSingleAngles(double omega2, double L, double E, double Iy,
             double rz, double t, double Betaw)
         {
-            m_calculator.AddReference(523, EPriority.Recommended);
+            m_calculator.AddReference(523, EPriority.High);
             return 4.9 * E * Iy * omega2 / MathEx.Sqr(L) *
                    (Math.Sqrt(MathEx.Sqr(Betaw) + 0.052 * MathEx.Sqr((L * t / rz))) + Betaw);
         }
@@ -584,7 +585,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double MuForSingleAnglesWithEqualLegs(double omega2, double L, double E, double Iy,
             double rz, double t, double Betaw, double b)
         {
-            m_calculator.AddReference(522, EPriority.Recommended);
+            m_calculator.AddReference(522, EPriority.High);
             return 0.46 * E * MathEx.Sqr(b) * MathEx.Sqr(t) * omega2 / L;
         }
 
@@ -596,13 +597,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // about 0.532·My.
             if (MathEx.IsLessOrEqualThan(Mu, 0.67 * My))
             {
-                m_calculator.AddReference(520, EPriority.Recommended);
+                m_calculator.AddReference(520, EPriority.High);
 
                 return mFactors.GetPhiStructuralSteel() * (0.92 - 0.17 * Mu / My) * Mu;
             }
             else
             {
-                m_calculator.AddReference(521, EPriority.Recommended);
+                m_calculator.AddReference(521, EPriority.High);
 
                 return mFactors.GetPhiStructuralSteel() * Math.Min((1 - 0.36 * My / Mu) * 1.15 * My, My);
             }
@@ -610,7 +611,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Betaw(double LateralTorsionalParameter)
         {
-            m_calculator.AddReference(519, EPriority.Recommended);
+            m_calculator.AddReference(519, EPriority.High);
             return 2 * LateralTorsionalParameter;
         }
 
@@ -625,7 +626,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Mfy,
             double Mry)
         {
-            m_calculator.AddReference(601);
+            m_calculator.AddReference(601, EPriority.Medium);
             return Math.Abs(Cf) / Cr + 0.85 * U1x * Math.Abs(Mfx) / Mrx + Beta * U1y * Math.Abs(Mfy) / Mry;
         }
 
@@ -638,7 +639,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Mfy,
             double Mry)
         {
-            m_calculator.AddReference(602);
+            m_calculator.AddReference(602, EPriority.Medium);
             return Math.Abs(Cf) / Cr + 0.85 * U1x * Math.Abs(Mfx) / Mrx + 0.5 * U1y * Math.Abs(Mfy) / Mry;
         }
 
@@ -650,7 +651,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double U1y,
             double Mfy)
         {
-            m_calculator.AddReference(602);
+            m_calculator.AddReference(602, EPriority.Medium);
             // Both axis moments are combined as a vector sum and divided by Mrx alone.
             return Math.Abs(Cf) / Cr + 0.85 * Math.Sqrt(Math.Pow((U1x * Math.Abs(Mfx)), 2) + Math.Pow((U1y * Math.Abs(Mfy)), 2)) / Mrx;
         }
@@ -658,34 +659,34 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Beta(double Lambday)
         {
-            m_calculator.AddReference(601, priority: EPriority.Preferred);
+            m_calculator.AddReference(601, priority: EPriority.Low);
             // Reaches the 0.85 cap at λy = 0.625.
             return Math.Min(0.6 + 0.4 * Lambday, 0.85);
         }
 
         public virtual double BetaForBracedFramesInCrossSectionalStrength()
         {
-            m_calculator.AddReference(601, priority: EPriority.Preferred);
+            m_calculator.AddReference(601, priority: EPriority.Low);
             const double BetaCrossSectionalStrength = 0.6;
             return BetaCrossSectionalStrength;
         }
 
         public virtual double BiaxialBending(double Mfx, double Mrx, double Mfy, double Mry)
         {
-            m_calculator.AddReference(600, priority: EPriority.Recommended);
+            m_calculator.AddReference(600, priority: EPriority.High);
             return Math.Abs(Mfx) / Mrx + Math.Abs(Mfy) / Mry;
         }
 
         public virtual double AxialCompressionAndBendingForMembersExceptClass1AndClass2SQCirAndISection(double Cf,
             double Cr, double U1x, double Mfx, double Mrx, double U1y, double Mfy, double Mry)
         {
-            m_calculator.AddReference(603);
+            m_calculator.AddReference(603, EPriority.Medium);
             return Math.Abs(Cf) / Cr + U1x * Math.Abs(Mfx) / Mrx + U1y * Math.Abs(Mfy) / Mry;
         }
 
         public virtual double U1CrossSection(double Omega1, double Cf, double Ce)
         {
-            m_calculator.AddReference(600, EPriority.Preferred);
+            m_calculator.AddReference(600, EPriority.Low);
             // Floored at 1.0, so Omega1 = 0.4 with a small Cf/Ce still yields 1.0.
             return Math.Max(GetU1(Omega1, Cf, Ce), 1.0);
         }
@@ -700,7 +701,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double U1Member(EFrameType FrameType, double Omega1, double Cf, double Ce)
         {
-            m_calculator.AddReference(601, priority: EPriority.Preferred);
+            m_calculator.AddReference(601, priority: EPriority.Low);
             switch (FrameType)
             {
                 case EFrameType.Unbraced:
@@ -719,7 +720,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double U1LTBx(EFrameType FrameType, double Omega1, double Cf, double Ce)
         {
-            m_calculator.AddReference(601, priority: EPriority.Preferred);
+            m_calculator.AddReference(601, priority: EPriority.Low);
             switch (FrameType)
             {
                 case EFrameType.Unbraced:
@@ -735,7 +736,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double MomentRatiok(double M1, double M2)
         {
             // Eqn 22.3.3.1 art 22.3.1 2012 edition, pag 160
-            m_calculator.AddReference(605, EPriority.Preferred);
+            m_calculator.AddReference(605, EPriority.Low);
             var MaxMoment = Math.Max(Math.Abs(M1), Math.Abs(M2));
             var MinMoment = Math.Min(Math.Abs(M1), Math.Abs(M2));
 
@@ -758,7 +759,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         {
             // Eqn 22.2.3.1 art 22.2 2012 edition, pag 58
             // Figure 22.4 art 22.3.5 2012 edition, pag 163
-            m_calculator.AddReference(605, EPriority.Preferred);
+            m_calculator.AddReference(605, EPriority.Low);
             switch (TransverseLoad)
             {
                 case ETransverseLoad.None:
@@ -779,14 +780,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double Ce(double E, double I, double L)
         {
-            m_calculator.AddReference(605, EPriority.Preferred);
+            m_calculator.AddReference(605, EPriority.Low);
             return MathEx.Sqr(Math.PI) * E * I / MathEx.Sqr(L);
         }
 
 
         public virtual double AxialTensionAndBending(double Tf, double Tr, double Mfx, double Mrx, double Mfy, double Mry)
         {
-            m_calculator.AddReference(606);
+            m_calculator.AddReference(606, EPriority.Medium);
             return Math.Abs(Tf) / Tr + Math.Abs(Mfx) / Mrx + Math.Abs(Mfy) / Mry;
         }
 
@@ -794,7 +795,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Mfy,
             double Mry)
         {
-            m_calculator.AddReference(607);
+            m_calculator.AddReference(607, EPriority.Medium);
             return Math.Abs(Tf) / Tr + 0.85 * Math.Abs(Mfx) / Mrx + 0.6 * Math.Abs(Mfy) / Mry;
         }
 
@@ -802,7 +803,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             AxialTensionAndBendingClass1and2UnsupportedMembers(double Tf, double Tr, double Mfx, double Mrx, double Mfy,
                 double Mry, double Z, double A)
         {
-            m_calculator.AddReference(608);
+            m_calculator.AddReference(608, EPriority.Medium);
             // The tension term is subtracted, so axial tension lowers this ratio.
             return Math.Abs(Mfx) / Mrx + Math.Abs(Mfy) / Mry - Math.Abs(Tf) * Z / (Mrx * A);
         }
@@ -811,14 +812,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             AxialTensionAndBendingClass3and4UnsupportedMembers(double Tf, double Tr, double Mfx, double Mrx, double Mfy,
                 double Mry, double S, double A)
         {
-            m_calculator.AddReference(608);
+            m_calculator.AddReference(608, EPriority.Medium);
             return Math.Abs(Mfx) / Mrx + Math.Abs(Mfy) / Mry - Math.Abs(Tf) * S / (Mrx * A);
         }
 
         public virtual double ShearAndBendingInteraction(double Mf, double Mr, double Aw, double Vrt, double FactoredFs,
             double Fy)
         {
-            m_calculator.AddReference(701);
+            m_calculator.AddReference(701, EPriority.Medium);
             var Fsy = FactoredFs / mFactors.GetPhiStructuralSteel();
             // Fsy is the shear stress with φ removed. The reduction applies only above 0.6·Fy. The
             // moment factor is at least 1 when |Mf|/|Mr| ≤ 0.75, so Vrt is returned unchanged
@@ -842,11 +843,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // Class 4 only changes the recorded reference; the formula is the same.
             if (SectionClass == ESectionClass.Class4)
             {
-                m_calculator.AddReference(312);
+                m_calculator.AddReference(312, EPriority.Medium);
             }
             else
             {
-                m_calculator.AddReference(300);
+                m_calculator.AddReference(300, EPriority.Medium);
             }
 
             // n is a double, so −1/n is floating-point division. For λ = 1 and n = 1.34 the
@@ -857,46 +858,46 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double lambda(double Fy, double Fe)
         {
-            m_calculator.AddReference(301, EPriority.Recommended);
+            m_calculator.AddReference(301, EPriority.High);
             return Math.Sqrt(Fy / Fe);
         }
 
 
         public virtual double ParameterForCompressiveResistanceForHotRolled()
         {
-            m_calculator.AddReference(301, EPriority.Preferred);
+            m_calculator.AddReference(301, EPriority.Low);
             return 1.34;
         }
 
         public virtual double ParameterForCompressiveResistanceForWelded()
         {
-            m_calculator.AddReference(301, EPriority.Preferred);
+            m_calculator.AddReference(301, EPriority.Low);
             return 2.24;
         }
 
 
         public virtual double SlendernessRatio(double K, double L, double r)
         {
-            m_calculator.AddReference(300, EPriority.Preferred);
+            m_calculator.AddReference(300, EPriority.Low);
             return K * L / r;
         }
 
 
         public virtual double Fe(double E, double SlendernessRatio)
         {
-            m_calculator.AddReference(305, EPriority.Preferred);
+            m_calculator.AddReference(305, EPriority.Low);
             return BaseFe(E, SlendernessRatio);
         }
 
         public virtual double Fez(double E, double G, double A, double J, double Cw, double Kz, double Lz, double ro)
         {
-            m_calculator.AddReference(302, EPriority.Preferred);
+            m_calculator.AddReference(302, EPriority.Low);
             return (MathEx.Sqr(Math.PI) * E * Cw / MathEx.Sqr(Kz * Lz) + G * J) / (A * MathEx.Sqr(ro));
         }
 
         public virtual double Feyz(double Fey, double Fez, double xo, double yo, double ro)
         {
-            m_calculator.AddReference(303, EPriority.Preferred);
+            m_calculator.AddReference(303, EPriority.Low);
             // With xo = yo = 0, Rho = 1 and the expression reduces to min(Fey, Fez).
             var Rho = 1d - (MathEx.Sqr(xo) + MathEx.Sqr(yo)) / MathEx.Sqr(ro);
             return (Fey + Fez) / (2 * Rho) *
@@ -905,7 +906,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double AsymmetricFe(double Fex, double Fey, double Fez, double xo, double yo, double ro)
         {
-            m_calculator.AddReference(304, EPriority.Preferred);
+            m_calculator.AddReference(304, EPriority.Low);
             var A = 1d - MathEx.Sqr(xo / ro) - MathEx.Sqr(yo / ro);
             double B, C, D;
             var U = -Fex - Fey - Fez + Fey * MathEx.Sqr(xo / ro) + Fex * MathEx.Sqr(yo / ro);
@@ -920,7 +921,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double AxialCompressionMaximumSlendernessRatio()
         {
-            m_calculator.AddReference(100, EPriority.Preferred);
+            m_calculator.AddReference(100, EPriority.Low);
             return 200;
         }
 
@@ -1004,26 +1005,26 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double MinimumEffectiveSlendernessRatioForPlanarTrusses(double L, double rPy)
         {
-            m_calculator.AddReference(306, EPriority.Preferred);
+            m_calculator.AddReference(306, EPriority.Low);
             return 0.95 * (L / rPy);
         }
 
         public virtual double MinimumEffectiveSlendernessRatioForSpaceTrusses(double L, double rPy)
         {
-            m_calculator.AddReference(309, EPriority.Preferred);
+            m_calculator.AddReference(309, EPriority.Low);
             return 0.82 * (L / rPy);
         }
 
         public virtual double ShortLegFactorForPlanarTrusses(double bl, double bs)
         {
-            m_calculator.AddReference(306, EPriority.Preferred);
+            m_calculator.AddReference(306, EPriority.Low);
             // Equal legs give 0. For example bl/bs = 1.5 gives 4·(2.25 − 1) = 5.
             return 4 * (MathEx.Sqr(bl / bs) - 1);
         }
 
         public virtual double ShortLegFactorForSpaceTrusses(double bl, double bs)
         {
-            m_calculator.AddReference(309, EPriority.Preferred);
+            m_calculator.AddReference(309, EPriority.Low);
             return 6 * (MathEx.Sqr(bl / bs) - 1);
         }
 
@@ -1034,12 +1035,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // The two branches meet at L/rx = 80: 72 + 0.75·80 = 32 + 1.25·80 = 132.
             if (L / rx <= 80)
             {
-                m_calculator.AddReference(307, EPriority.Recommended);
+                m_calculator.AddReference(307, EPriority.High);
                 return Math.Max(72.0 + 0.75 * (L / rx) + ShortLegFactor, MinimumEffectiveSlendernessRatioLimit);
             }
             else
             {
-                m_calculator.AddReference(308, EPriority.Recommended);
+                m_calculator.AddReference(308, EPriority.High);
                 return Math.Max(32.0 + 1.25 * (L / rx) + ShortLegFactor, MinimumEffectiveSlendernessRatioLimit);
             }
         }
@@ -1051,12 +1052,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // The two branches meet at L/rx = 75: 60 + 0.8·75 = 45 + 75 = 120.
             if (L / rx <= 75)
             {
-                m_calculator.AddReference(310, EPriority.Recommended);
+                m_calculator.AddReference(310, EPriority.High);
                 return Math.Max(60.0 + 0.8 * (L / rx) + ShortLegFactor, MinimumEffectiveSlendernessRatio);
             }
             else
             {
-                m_calculator.AddReference(311, EPriority.Recommended);
+                m_calculator.AddReference(311, EPriority.High);
                 return Math.Max(45.0 + (L / rx) + ShortLegFactor, MinimumEffectiveSlendernessRatio);
             }
         }
@@ -1064,7 +1065,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double MaximumSpacingForStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
         {
-            m_calculator.AddReference(313, EPriority.Recommended);
+            m_calculator.AddReference(313, EPriority.High);
             // At Fy = 350 MPa this gives 1.5·t; the non-staggered rule gives 0.94·t.
             return 525 * UnitConversions.Stress.MPa * t / Fy;
         }
@@ -1072,21 +1073,21 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double MaximumSpacingForNonStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
         {
-            m_calculator.AddReference(314, EPriority.Recommended);
+            m_calculator.AddReference(314, EPriority.High);
             return 330 * UnitConversions.Stress.MPa * t / Fy;
         }
 
 
         public virtual double MaximumSpacingForHotRolledBuiltUpMembers(double MemberSlendernessAsAWhole, double ri)
         {
-            m_calculator.AddReference(315, EPriority.Recommended);
+            m_calculator.AddReference(315, EPriority.High);
             return MemberSlendernessAsAWhole * ri;
         }
 
 
         public virtual double EquivalentSlendernessRatioForBuiltUpmembers(double ro, double ri)
         {
-            m_calculator.AddReference(315, EPriority.Recommended);
+            m_calculator.AddReference(315, EPriority.High);
             return Math.Sqrt(MathEx.Sqr(ro) + MathEx.Sqr(ri));
 
         }
@@ -1094,7 +1095,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double ComponentPartEffectiveSlendernessFactor(bool SnugTigthBolt)
         {
-            m_calculator.AddReference(315, EPriority.Recommended);
+            m_calculator.AddReference(315, EPriority.High);
             if (SnugTigthBolt) return 1;
             // 1 when the bolts are snug-tight, otherwise 0.65.
             return 0.65;
@@ -1111,7 +1112,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
                         double Fy, out double Limit)
         {
 
-            m_calculator.AddReference(102, EPriority.Recommended);
+            m_calculator.AddReference(102, EPriority.High);
             switch (ElementType)
             {
                 case EElementType.SupportedAlongOneEdgeSymmetricAxis:
@@ -1211,7 +1212,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
                     // never read the nullable inputs. Rho is the axial load ratio, for example
                     // |Cf| = 0.4·PhiCy gives Rho = 0.4.
                     var Rho = Math.Abs(Cf.Value) / PhiCy.Value;
-                    if (FlexClassAxis == EAxisFlexure.PurelyT)
+                    if (FlexClassAxis == EAxisFlexure.T_T)
                     {
                         if (MathEx.IsLessOrEqualThan(Rho, 1))
                         {
@@ -1293,7 +1294,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
                 case EElementType.WebsSupportedOnBothEdgesSinglySymmetricI:
                     var Rho2 = Math.Abs(Cf.Value) / PhiCy.Value;
 
-                    if (FlexClassAxis == EAxisFlexure.PurelyT)
+                    if (FlexClassAxis == EAxisFlexure.T_T)
                     {
                         Limit1 = 550.0 / Denominator;
                         Limit2 = 850.0 / Denominator;
@@ -1381,7 +1382,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double FactoredShearResistance(double Aw, double Fs)
         {
-            m_calculator.AddReference(400);
+            m_calculator.AddReference(400, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Aw * Fs;
         }
 
@@ -1394,17 +1395,17 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // formulas give ≈ 0.467·Fy. At Fy = 350 MPa, l1 = 54.2 and l2 = 76.7.
             if (MathEx.IsLessOrEqualThan(h_w, l1))
             {
-                m_calculator.AddReference(401, EPriority.Recommended);
+                m_calculator.AddReference(401, EPriority.High);
                 return 0.66 * Fy;
             }
 
             if (MathEx.IsLessOrEqualThan(h_w, l2))
             {
-                m_calculator.AddReference(402, EPriority.Recommended);
+                m_calculator.AddReference(402, EPriority.High);
                 return 670.0 * Math.Sqrt(Fy / UnitConversions.Stress.MPa) * UnitConversions.Stress.MPa / h_w;
 
             }
-            m_calculator.AddReference(403, EPriority.Recommended);
+            m_calculator.AddReference(403, EPriority.High);
             return 961200.0 * UnitConversions.Stress.MPa / MathEx.Sqr(h_w);
         }
 
@@ -1419,30 +1420,30 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             var l3 = 621.0 * Math.Sqrt(kv * UnitConversions.Stress.MPa / Fy);
             if (MathEx.IsLessOrEqualThan(h_w, l1))
             {
-                m_calculator.AddReference(405, EPriority.Recommended);
+                m_calculator.AddReference(405, EPriority.High);
                 return 0.66 * Fy;
             }
 
             if (MathEx.IsLessOrEqualThan(h_w, l2))
             {
-                m_calculator.AddReference(406, EPriority.Recommended);
+                m_calculator.AddReference(406, EPriority.High);
                 return Fcri;
             }
 
             if (MathEx.IsLessOrEqualThan(h_w, l3))
             {
-                m_calculator.AddReference(407, EPriority.Recommended);
+                m_calculator.AddReference(407, EPriority.High);
                 return Fcri + ka * (0.5 * Fy - 0.866 * Fcri);
             }
 
-            m_calculator.AddReference(408, EPriority.Recommended);
+            m_calculator.AddReference(408, EPriority.High);
             return Fcre + ka * (0.5 * Fy - 0.866 * Fcre);
         }
 
 
         public virtual double kv(double a_h)
         {
-            m_calculator.AddReference(404, EPriority.Preferred);
+            m_calculator.AddReference(404, EPriority.Low);
 
             // Both formulas give 9.34 at a/h = 1, so kv is continuous across the switch.
             if (MathEx.IsLessThan(a_h, 1.0))
@@ -1454,21 +1455,21 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double ka(double a_h)
         {
-            m_calculator.AddReference(404, EPriority.Preferred);
+            m_calculator.AddReference(404, EPriority.Low);
             // For example a/h = 1 gives 0.707.
             return 1 / Math.Sqrt(1 + MathEx.Sqr(a_h));
         }
 
         public virtual double Fcri(double h_w, double Fy, double kv)
         {
-            m_calculator.AddReference(404, EPriority.Recommended);
+            m_calculator.AddReference(404, EPriority.High);
             return 290.0 * Math.Sqrt(Fy / UnitConversions.Stress.MPa *
                                      kv) * UnitConversions.Stress.MPa / h_w;
         }
 
         public virtual double Fcre(double h_w, double kv)
         {
-            m_calculator.AddReference(404, EPriority.Recommended);
+            m_calculator.AddReference(404, EPriority.High);
             return 180000.0 * UnitConversions.Stress.MPa * kv / MathEx.Sqr(h_w);
         }
 
@@ -1480,11 +1481,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // The larger of the two buckling stresses governs.
             if (MathEx.IsGreaterThan(Fcr1, Fcr2))
             {
-                m_calculator.AddReference(417, EPriority.Recommended);
+                m_calculator.AddReference(417, EPriority.High);
                 return Fcr1;
             }
 
-            m_calculator.AddReference(418, EPriority.Recommended);
+            m_calculator.AddReference(418, EPriority.High);
             return Fcr2;
         }
 
@@ -1494,13 +1495,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         {
             if (MathEx.IsGreaterThan(Fcr, 0.66 * Fy))
             {
-                m_calculator.AddReference(409);
+                m_calculator.AddReference(409, EPriority.Medium);
                 // Half the gross area is taken as the shear area.
                 return mFactors.GetPhiStructuralSteel() * 0.66 * Fy * (A / 2);
             }
             else
             {
-                m_calculator.AddReference(416);
+                m_calculator.AddReference(416, EPriority.Medium);
                 return mFactors.GetPhiStructuralSteel() * Fcr * (A / 2);
             }
         }
@@ -1509,25 +1510,25 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double
             FactoredShearResistanceForCrossSectionsNotHavingTwoFlanges(double A, double Fy)
         {
-            m_calculator.AddReference(410);
+            m_calculator.AddReference(410, EPriority.Medium);
             return 0.66 * mFactors.GetPhiStructuralSteel() * A * Fy;
         }
 
         public virtual double WebPlateBucklingCoefficient()
         {
-            m_calculator.AddReference(412, EPriority.Preferred);
+            m_calculator.AddReference(412, EPriority.Low);
             return 5;
         }
 
         public virtual double WebPlateBucklingCoefficientForWeakAxis()
         {
-            m_calculator.AddReference(420, EPriority.Preferred);
+            m_calculator.AddReference(420, EPriority.Low);
             return 1.2;
         }
 
         public virtual double WebPlateBucklingCoefficientForT()
         {
-            m_calculator.AddReference(412, EPriority.Preferred);
+            m_calculator.AddReference(412, EPriority.Low);
             return 1.2;
         }
 
@@ -1539,24 +1540,24 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             // ≈ 0.805, so Cv stays continuous.
             if (MathEx.IsLessThan(h_tw, l1))
             {
-                m_calculator.AddReference(413, EPriority.Recommended);
+                m_calculator.AddReference(413, EPriority.High);
                 return 1;
             }
 
             if (MathEx.IsLessThan(h_tw, l2))
             {
-                m_calculator.AddReference(414, EPriority.Recommended);
+                m_calculator.AddReference(414, EPriority.High);
                 return l1 / h_tw;
             }
 
-            m_calculator.AddReference(415, EPriority.Recommended);
+            m_calculator.AddReference(415, EPriority.High);
             return 1.51 * E * kv / (MathEx.Sqr(h_tw) * Fy);
         }
 
         public virtual double
             FactoredShearBucklingResistanceForCrossSections(double Aw, double Fy, double Cv)
         {
-            m_calculator.AddReference(411);
+            m_calculator.AddReference(411, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * 0.6 * Fy * Aw * Cv;
         }
 
@@ -1564,7 +1565,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double WebPlateBucklingCoefficientForL()
 
         {
-            m_calculator.AddReference(419, EPriority.Preferred);
+            m_calculator.AddReference(419, EPriority.Low);
             return 1.2;
         }
 
@@ -1572,13 +1573,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double AmplifiedDesignMoment(double Mfg, double U2, double Mft)
         {
             // Clause 8.1 of DesignCode motor
-            m_calculator.AddReference(800);
+            m_calculator.AddReference(800, EPriority.Medium);
             return Mfg + U2 * Mft;
         }
 
         public virtual double U2(double SumCf, double SumVf, double Deltaf, double h)
         {
-            m_calculator.AddReference(801);
+            m_calculator.AddReference(801, EPriority.Medium);
             // Eqn 8.2
             return 1 / (1 - SumCf * Deltaf / (SumVf * h));
         }
@@ -1586,13 +1587,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double FactoredTensileYieldingResistance(double Ag, double Fy)
         {
-            m_calculator.AddReference(200);
+            m_calculator.AddReference(200, EPriority.Medium);
             return mFactors.GetPhiStructuralSteel() * Ag * Fy;
         }
 
         public virtual double FactoredTensileRuptureResistance(double An, double Fu)
         {
-            m_calculator.AddReference(200);
+            m_calculator.AddReference(200, EPriority.Medium);
             // Rupture uses the ultimate φ, not the yield φ used for tensile yielding.
             return mFactors.GetUltimatePhiStructuralSteel() * An * Fu;
         }
@@ -1601,7 +1602,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double
             AxialTensionMaximumSlendernessRatio(EStructureType StructureType)
         {
-            m_calculator.AddReference(101, EPriority.Preferred);
+            m_calculator.AddReference(101, EPriority.Low);
             if (StructureType == EStructureType.Truss)
             {
                 // Trusses are limited to 240 and all other structure types to 300.
@@ -1614,21 +1615,21 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double MaximumSpacingForInContactHotRolledShapesInTension(double ri)
         {
-            m_calculator.AddReference(202, EPriority.Preferred);
+            m_calculator.AddReference(202, EPriority.Low);
             return 600 * UnitConversions.Length.mm;
         }
 
 
         public virtual double MaximumSpacingForNotInContactHotRolledShapesInTension(double ri)
         {
-            m_calculator.AddReference(201, EPriority.Preferred);
+            m_calculator.AddReference(201, EPriority.Low);
             return 300 * ri;
         }
 
 
         public virtual double MaximumSpacingForIWithCoverPlatesMemberInTension(double t)
         {
-            m_calculator.AddReference(201, EPriority.Preferred);
+            m_calculator.AddReference(201, EPriority.Low);
             // 36·t governs for t below 12.5 mm.
             return System.Math.Min(36 * t, 450 * UnitConversions.Length.mm);
         }
@@ -1638,7 +1639,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             double Syflange,
             double Beta)
         {
-            m_calculator.AddReference(900);
+            m_calculator.AddReference(900, EPriority.Medium);
 
             return Math.Abs(Mx) / Sx + Math.Abs(My) / Sy + Beta * Math.Abs(Mfl) / Syflange;
         }
@@ -1646,7 +1647,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double PureTorsionToWarpingStiffnessRatio(double E, double G,
             double J, double Cw)
         {
-            m_calculator.AddReference(900, priority: EPriority.Recommended);
+            m_calculator.AddReference(900, priority: EPriority.High);
 
             // u·L from this ratio is the dimensionless input to the torsion β tables.
             return Math.Sqrt(G * J / (E * Cw));
@@ -1654,14 +1655,14 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double StiffnessRatioPerLength(double u, double L)
         {
-            m_calculator.AddReference(900, priority: EPriority.Recommended);
+            m_calculator.AddReference(900, priority: EPriority.High);
             return u * L;
         }
 
 
         public virtual double BetaUniformTorque(double uL)
         {
-            m_calculator.AddReference(901, priority: EPriority.Recommended);
+            m_calculator.AddReference(901, priority: EPriority.High);
 
             var Torsion = new[] {0.97, 0.91, 0.70, 0.51, 0.37, 0.27, 0.20, 0.12, 0.08};
             var uLTable = new[] {0.5, 1, 2, 3, 4, 5, 6, 8, 10};
@@ -1671,7 +1672,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double BetaConcentratedTorque(double a, double uL)
         {
-            m_calculator.AddReference(901, priority: EPriority.Recommended);
+            m_calculator.AddReference(901, priority: EPriority.High);
 
             var table = new[,]
             {
@@ -1701,7 +1702,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 
         public virtual double FlangeSectionModulusForIShapedSections(double ElasticModulus)
         {
-            m_calculator.AddReference(900, priority: EPriority.Recommended);
+            m_calculator.AddReference(900, priority: EPriority.High);
             return ElasticModulus / 2;
         }
 
@@ -1710,7 +1711,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
             TorsionDueToLateralShear(double DistanceFromTopFlangeToShearCenter, double DistanceBetweenFlangeCentroids,
                 double LateralShear, double Torsion, double Length)
         {
-            m_calculator.AddReference(900, priority: EPriority.Recommended);
+            m_calculator.AddReference(900, priority: EPriority.High);
 
             var Flexion = DistanceFromTopFlangeToShearCenter * LateralShear / DistanceBetweenFlangeCentroids;
             // The lateral-shear couple e·H/h is added as a torque times Length/4. For example e =

@@ -1,5 +1,4 @@
 using Bentley.Structural.SteelDesign;
-using DesignCodeLocalization = Bentley.Structural.CSASteelDesign.CSA_S16_19.Localization.ToolResources19;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
 {

@@ -308,7 +308,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                 mFez = mResultCalculator.CalculateIntermediateResult(GetFez);
                 mFe = mResultCalculator.CalculateIntermediateResult(GetFeFlexuralTorsionalBuckling);
                 if (GetMember().IsFeEqualToFezForBuiltUpI(mFe.Value, mFez.Value))
-                    mResultCalculator.AddWarning(ECalculationWarning.ProportionScheme);
+                    mResultCalculator.AddWarning(WarningsConstants19.WNG_COMPRESSIVE_RESISTANCE_PARAMETER_N_VALUE_NEEDS_TO_CHANGE);
                 // The flexural-torsional n needs mFe and mFez from the lines above.
                 mnFlexuralTorsionalBuckling = mResultCalculator.CalculateIntermediateResult(GetnFlexuralTorsionalBuckling);
                 mlambdaFlexuralTorsionalBuckling = mResultCalculator.CalculateIntermediateResult(GetLambdaFlexuralTorsionalbuckling);

@@ -206,10 +206,10 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
             // new calculator raises no warning.
             if (mCompressionCapacitiesCalculator.SlendernessRatiox != null)
                 if (GetMember().AxialCompressionMaximumSlendernessWarningApply(mForce.PsCompression, mCompressionCapacitiesCalculator.SlendernessRatiox.Value))
-                    mResultCalculator.AddWarning(ECalculationWarning.SlendernessExceedsMaximumTension);
+                    mResultCalculator.AddWarning(WarningsConstants19.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MAJOR_AXIS_EXCEED_MAXIMUM_VALUE);
             if (mCompressionCapacitiesCalculator.SlendernessRatioy != null)
                 if (GetMember().AxialCompressionMaximumSlendernessWarningApply(mForce.PsCompression, mCompressionCapacitiesCalculator.SlendernessRatioy.Value))
-                    mResultCalculator.AddWarning(ECalculationWarning.SlendernessExceedsMaximumCompression);
+                    mResultCalculator.AddWarning(WarningsConstants19.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MINOR_AXIS_EXCEED_MAXIMUM_VALUE);
         }
 
         private void CalculateBuiltUpConnectorWarnings()
@@ -219,7 +219,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
             if (GetMember().IntermediateConnectiorWarningApplyInCompression(mForce.PsCompression,
                 IntermediateResultToNullable(mCompressionCapacitiesCalculator.SlendernessRatiox),
                 IntermediateResultToNullable(mCompressionCapacitiesCalculator.SlendernessRatioy)))
-                mResultCalculator.AddWarning(ECalculationWarning.SlendernessExceedsMaximumTension);
+                mResultCalculator.AddWarning(WarningsConstants19.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE);
         }
 
         #endregion CalculateAxialCompressionCapacities

@@ -85,7 +85,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
             // A null ratio result raises no warning.
             if (mSlendernessRatio != null)
                 if (GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsCompression, mSlendernessRatio.Value))
-                    mResultCalculator.AddWarning(ECalculationWarning.SlendernessExceedsMaximumForTension);
+                    mResultCalculator.AddWarning(WarningsConstants19.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
         }
         #endregion CalculateSlendernessWarnings
 
@@ -94,7 +94,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
         {
             // Depends only on the tension force.
             if (GetMember().IntermediateConnectiorInTensionWarningApply(mForce.PsTension))
-                mResultCalculator.AddWarning(ECalculationWarning.SlendernessExceedsMaximumTension);
+                mResultCalculator.AddWarning(WarningsConstants19.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE);
         }
         #endregion CalculateBuiltUpConnectorWarnings
 

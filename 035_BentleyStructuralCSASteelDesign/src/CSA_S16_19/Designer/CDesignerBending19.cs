@@ -3,7 +3,6 @@ using System;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using Bentley.Structural.SectionsAndMaterials.Common;
 using Bentley.Structural.SteelDesign;
 using MathExtensions;
 
@@ -360,8 +359,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                 case ESectionClass.Class2:
                     switch (GetMember().CanType)
                     {
-                        case ECanType.LeastFlangeBracedCan:
-                        case ECanType.MostFlangeBracedCan:
+                        case ECanType.TensionFlangeBracedCan:
+                        case ECanType.BothFlangeBracedCan:
                             return mDesignCode.MrForDoubleSymmetricClass1and2Sections(mMu.Value, mMpr.Value);
                         case ECanType.UnbracedCan:
                         default:
@@ -372,8 +371,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                 case ESectionClass.Class4:
                     switch (GetMember().CanType)
                     {
-                        case ECanType.LeastFlangeBracedCan:
-                        case ECanType.MostFlangeBracedCan:
+                        case ECanType.TensionFlangeBracedCan:
+                        case ECanType.BothFlangeBracedCan:
                             return mDesignCode.MrForDoubleSymmetricClass3and4Sections(mMu.Value, mMyer.Value);
 
                         case ECanType.UnbracedCan:
@@ -466,7 +465,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                         {
                             mMyer = mResultCalculator.CalculateIntermediateResult(GetMyerForSingleAngles);
                         }
-                        else if (GetMember().Section.Shape is SteelSectionsLibrary.EShape.PipeRound)
+                        else if (GetMember().Section.Shape is SteelSectionsLibrary.EShape.CircularTube)
                         {
                             mMyer = mResultCalculator.CalculateIntermediateResult(GetMyerCircularHollow);
                         }
@@ -506,7 +505,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                         {
                             mMyet = mResultCalculator.CalculateIntermediateResult(GetMyetForSingleAngles);
                         }
-                        else if (GetMember().Section.Shape is SteelSectionsLibrary.EShape.PipeRound)
+                        else if (GetMember().Section.Shape is SteelSectionsLibrary.EShape.CircularTube)
                         {
                             mMyet = mResultCalculator.CalculateIntermediateResult(GetMyetCircularHollow);
                         }
@@ -544,7 +543,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
 
                     if ((Math.Abs(mForce.Mserr.Value)).IsGreaterThan(mMyer.Value))
                     {
-                        mResultCalculator.AddWarning(EMessages.YieldAtServiceWarning);
+                        mResultCalculator.AddWarning(WarningsConstants19.WNG_SECTION_YIELD_UNDER_SERVICE_LOAD_ABOUT_MAJOR_AXIS);
                     }
                 }
             }
@@ -563,7 +562,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
 
                     if ((Math.Abs(mForce.Msert.Value)).IsGreaterThan(mMyet.Value))
                     {
-                        mResultCalculator.AddWarning(EMessages.YieldAtServiceWarningt);
+                        mResultCalculator.AddWarning(WarningsConstants19.WNG_SECTION_YIELD_UNDER_SERVICE_LOAD_ABOUT_MINOR_AXIS);
                     }
                 }
             }
@@ -580,7 +579,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
             {
                 return;
             }
-            else if (GetMember().CanType is ECanType.NoneCan ||
+            else if (GetMember().CanType is ECanType.None ||
                     GetMember().CanType is ECanType.BothFlangeBracedCan ||
                     GetMember().GetSectionSymmetry() is ESymmetry.SinglySymmetric ||
                     GetMember().GetSectionSymmetry() is ESymmetry.UnSymmetric)
@@ -595,7 +594,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
             switch (GetMember().GetSectionSymmetry())
             {
                 case ESymmetry.DoublySymmetric:
-                    if (GetMember().CanType is ECanType.NoneCan ||
+                    if (GetMember().CanType is ECanType.None ||
                         GetMember().CanType is ECanType.BothFlangeBracedCan)
                     {
                         mMu = mResultCalculator.CalculateIntermediateResult(GetMuDoublySymmetricSections);
@@ -664,7 +663,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
 
                         // The tee form of Mr is used only for DblTee sections that are not Class
                         // 4. Class 4 tees fall through to the general singly symmetric form.
-                        if (GetMember().Section.Shape == SteelSectionsLibrary.EShape.DblTee && mSectionClassificationrr.SectionClass != ESectionClass.Class4)
+                        if (GetMember().Section.Shape == SteelSectionsLibrary.EShape.Tee && mSectionClassificationrr.SectionClass != ESectionClass.Class4)
                         {
                             mMrLaterallyUnsupported = mResultCalculator.CalculateCapacity(GetMrSinglySymmetricSectionsTee, mForce.Mr);
                         }
@@ -700,7 +699,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
         {
             bool? isPointLoad;
 
-            if (GetMember().ContinuousLateralTorsionalRestraint || GetMember().CantileverNotMemberApply() || GetMember().CanType is ECanType.NoneCan)
+            if (GetMember().ContinuousLateralTorsionalRestraint || GetMember().CantileverNotMemberApply() || GetMember().CanType is ECanType.None)
             {
                 return;
             }

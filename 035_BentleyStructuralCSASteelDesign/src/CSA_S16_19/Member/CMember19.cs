@@ -812,7 +812,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Member
             set { mLoadPosition = value; }
         }
 
-        private bool IsIShapedMember() { return mSection.Shape == SteelSectionsLibrary.EShape.I || mSection.Shape == SteelSectionsLibrary.EShape.IBuiltUp || mSection.Shape == SteelSectionsLibrary.EShape.I || mSection.Shape == SteelSectionsLibrary.EShape.AngleBuiltUp || mSection.Shape == SteelSectionsLibrary.EShape.CruciformBuiltUp; }
+        private bool IsIShapedMember() { return mSection.Shape == SteelSectionsLibrary.EShape.I || mSection.Shape == SteelSectionsLibrary.EShape.BuiltUpI || mSection.Shape == SteelSectionsLibrary.EShape.I || mSection.Shape == SteelSectionsLibrary.EShape.QuadAngle || mSection.Shape == SteelSectionsLibrary.EShape.StarAngle; }
         private bool IsLimitedDictilityColumn() { return mSeismicDesignCriteria.MemberType == EMemberType.Column && Ductility() == EDuctility.Limited; }
         private double? GetSlendernessRatiot(bool HasMoments) { return SlendernessRatioy(Kt.Value, HasMoments); }
         private double? GetSlendernessRatior(bool HasMoments) { return SlendernessRatiox(Kr.Value, HasMoments); }

@@ -343,7 +343,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
             // Symmetric sections use the base calculation. Otherwise, a non-zero TscP uses the
             // lesser of Fex and Feyz, and a zero TscP uses the general asymmetric formula.
-            if (GetSectionSymmetry() == ESymmetry.Symmetric)
+            if (GetSectionSymmetry() == ESymmetry.DoublySymmetric)
             {
                 return base.FeFlexuralTorsionalBuckling(Fex, Fey, Fez);
             }
@@ -382,7 +382,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         public override bool CantileverNotMemberApply()
         {
             // Applies only to sections that are not doubly symmetric.
-            if (GetSectionSymmetry() == ESymmetry.Symmetric)
+            if (GetSectionSymmetry() == ESymmetry.DoublySymmetric)
             {
                 return false;
             }
@@ -443,7 +443,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 
         public override bool YieldAtServiceLoadApply()
         {
-            if (GetSectionSymmetry() == ESymmetry.Symmetric)
+            if (GetSectionSymmetry() == ESymmetry.DoublySymmetric)
             {
                 return false;
             }

@@ -1,10 +1,8 @@
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using Bentley.Structural.CSASteelDesign.SectionClassifier.Elements;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Results;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode;
-using Bentley.Structural.CSASteelDesign.Utilities;
 using MathExtensions;
 using System;
 using SteelSectionsLibrary;
@@ -37,35 +35,35 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
     {
       switch (SegmentType)
       {
-        case ESegmentType.CrossSectionPart:
-        case ESegmentType.Flange:
-        case ESegmentType.LateralSupport:
+        case ESegmentType.Flange_Tee:
+        case ESegmentType.Flange_I_C:
+        case ESegmentType.Cover_Plate:
           {
             return EElementType.SupportedAlongOneEdgeSymmetricAxis;
           }
 
-        case ESegmentType.Web:
+        case ESegmentType.Web_I_C:
           {
             return EElementType.WebsSupportedOnBothEdges;
           }
 
-        case ESegmentType.LegEqualAngle:
-        case ESegmentType.LegUnequalAngle:
+        case ESegmentType.Long_Leg_Angle:
+        case ESegmentType.Short_Leg_Angle:
           {
             return EElementType.LegsOfAngle;
           }
 
-        case ESegmentType.Stem:
+        case ESegmentType.Stem_Tee:
           {
             return EElementType.Stem_T;
           }
-        case ESegmentType.RectangularHollowness:
-        case ESegmentType.RectangularHollowWebs:
+        case ESegmentType.Flange_RectangularHSS:
+        case ESegmentType.Web_RectangularHSS:
           {
             return EElementType.WebsOfRectangularHollow;
           }
 
-        case ESegmentType.CircularHollow:
+        case ESegmentType.Wall_CircularHSS:
           {
             return EElementType.CircularHollow;
           }
@@ -111,7 +109,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
           // Length and thickness swap with orientation, so parallel and perpendicular segments are
           // compared in a consistent way.
-          if (mSection.Segments[a].Orientation == ESegmentOrientation.Parallel)
+          if (mSection.Segments[a].Orientation == ESegmentOrientation.Horizontal)
           {
             lInertia = mDesignCode.InertiaOfSegment(mSection.Segments[a].Length, mSection.Segments[a].Thickness);
           }
@@ -178,12 +176,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
           lLength = lLength.GetValueOrDefault() + mSection.Segments[a].Length;
           Thickness += mSection.Segments[a].Thickness * mSection.Segments[a].Length;
-          if (SegmentOrientation == ESegmentOrientation.Perpendicular)
+          if (SegmentOrientation == ESegmentOrientation.Vertical)
           {
             lMaximumPointValue = !lMaximumPointValue.HasValue ? mSection.Segments[a].StartPoint.T : Math.Max(lMaximumPointValue.Value, mSection.Segments[a].StartPoint.T);
             lMinimumPointValue = !lMinimumPointValue.HasValue ? mSection.Segments[a].StartPoint.T : Math.Min(lMinimumPointValue.Value, mSection.Segments[a].StartPoint.T);
           }
-          else if (SegmentOrientation == ESegmentOrientation.Parallel)
+          else if (SegmentOrientation == ESegmentOrientation.Horizontal)
           {
             lMaximumPointValue = !lMaximumPointValue.HasValue ? mSection.Segments[a].StartPoint.R : Math.Max(lMaximumPointValue.Value, mSection.Segments[a].StartPoint.R);
             lMinimumPointValue = !lMinimumPointValue.HasValue ? mSection.Segments[a].StartPoint.R : Math.Min(lMinimumPointValue.Value, mSection.Segments[a].StartPoint.R);
@@ -210,8 +208,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
       {
         return;
       }
-      CalculateDepthAndThickness(ESegmentOrientation.Parallel, out mDepthr, out mThicknessr);
-      CalculateDepthAndThickness(ESegmentOrientation.Perpendicular, out mDeptht, out mThicknesst);
+      CalculateDepthAndThickness(ESegmentOrientation.Horizontal, out mDepthr, out mThicknessr);
+      CalculateDepthAndThickness(ESegmentOrientation.Vertical, out mDeptht, out mThicknesst);
       mDepthAndThicknessCalculated = true;
     }
     private double GetDepthr()
@@ -245,7 +243,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
       WebThickness = 0;
       if (lCriticalWebSegmentIndex != -1)
       {
-        if (mSection.Segments[lCriticalWebSegmentIndex].Orientation == ESegmentOrientation.Parallel)
+        if (mSection.Segments[lCriticalWebSegmentIndex].Orientation == ESegmentOrientation.Horizontal)
         {
           WebDepth = mSection.Segments[lCriticalWebSegmentIndex].Thickness;
           WebThickness = mSection.Segments[lCriticalWebSegmentIndex].Length;
@@ -306,11 +304,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         else
         {
           bool Condition = false;
-          if (SegmentOrientation == ESegmentOrientation.Perpendicular)
+          if (SegmentOrientation == ESegmentOrientation.Vertical)
           {
             Condition = Positive ^ lSegment.MiddlePoint.R.IsGreaterThan(mSection.GravityCenter.R);
           }
-          else if (SegmentOrientation == ESegmentOrientation.Parallel)
+          else if (SegmentOrientation == ESegmentOrientation.Horizontal)
           {
             Condition = Positive ^ lSegment.MiddlePoint.T.IsGreaterThan(mSection.GravityCenter.T);
           }
@@ -372,19 +370,19 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
     /// </summary>
     protected override double EffectiveSectionSrrPos()
     {
-      return EffectiveSection(ESegmentOrientation.Parallel, true).SrrPos;
+      return EffectiveSection(ESegmentOrientation.Horizontal, true).SrrPos;
     }
     protected override double EffectiveSectionSrrNeg()
     {
-      return EffectiveSection(ESegmentOrientation.Parallel, false).SrrNeg;
+      return EffectiveSection(ESegmentOrientation.Horizontal, false).SrrNeg;
     }
     protected override double EffectiveSectionSttPos()
     {
-      return EffectiveSection(ESegmentOrientation.Perpendicular, true).SttPos;
+      return EffectiveSection(ESegmentOrientation.Vertical, true).SttPos;
     }
     protected override double EffectiveSectionSttNeg()
     {
-      return EffectiveSection(ESegmentOrientation.Perpendicular, false).SttNeg;
+      return EffectiveSection(ESegmentOrientation.Vertical, false).SttNeg;
     }
     /// <summary>
     /// With no segment of that orientation, both depth and thickness are 0 and the ratio is NaN.
@@ -493,7 +491,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
       {
         return 0;
       }
-      if (mSection.Segments[lCriticalFlangeSegmentIndex].Orientation == ESegmentOrientation.Parallel)
+      if (mSection.Segments[lCriticalFlangeSegmentIndex].Orientation == ESegmentOrientation.Horizontal)
       {
         return mDesignCode.InertiaOfSegment(mSection.Segments[lCriticalFlangeSegmentIndex].Length, mSection.Segments[lCriticalFlangeSegmentIndex].Thickness);
       }
@@ -517,7 +515,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
           return 0;
         }
-        if (mSection.Segments[lCriticalFlangeSegmentIndex].Orientation == ESegmentOrientation.Parallel)
+        if (mSection.Segments[lCriticalFlangeSegmentIndex].Orientation == ESegmentOrientation.Horizontal)
         {
           return mDesignCode.InertiaOfSegment(mSection.Segments[lCriticalFlangeSegmentIndex].Length, mSection.Segments[lCriticalFlangeSegmentIndex].Thickness);
         }
@@ -529,7 +527,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
           return 0;
         }
-        if (mSection.Segments[lCriticalFlangeSegmentIndex].Orientation == ESegmentOrientation.Parallel)
+        if (mSection.Segments[lCriticalFlangeSegmentIndex].Orientation == ESegmentOrientation.Horizontal)
         {
           return mDesignCode.InertiaOfSegment(mSection.Segments[lCriticalFlangeSegmentIndex].Length, mSection.Segments[lCriticalFlangeSegmentIndex].Thickness);
         }

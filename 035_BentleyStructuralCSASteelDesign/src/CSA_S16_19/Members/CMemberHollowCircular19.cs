@@ -1,11 +1,9 @@
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using Bentley.Structural.CSASteelDesign.SectionClassifier.Elements;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Results;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode;
-using Bentley.Structural.CSASteelDesign.Utilities;
 using MathExtensions;
 using System;
 using SteelSectionsLibrary;
@@ -118,7 +116,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
     /// </summary>
     public override double ParameterForCompressiveResistance(double Fe, double Fez)
     {
-      if (ManufacturingCategory == EManufacturingCategory.HotRolled)
+      if (ManufacturingCategory == EManufacturingCategory.ClassH)
       {
         return mDesignCode.ParameterForCompressiveResistanceForHotRolled();
       }

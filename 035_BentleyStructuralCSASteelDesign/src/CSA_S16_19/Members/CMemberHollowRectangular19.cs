@@ -1,4 +1,3 @@
-using BaseUtils;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SectionClassifier;
@@ -105,7 +104,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         /// </summary>
         public override double ParameterForCompressiveResistance(double Fe, double Fez)
         {
-            if (ManufacturingCategory == EManufacturingCategory.HotRolled)
+            if (ManufacturingCategory == EManufacturingCategory.ClassH)
                 return mDesignCode.ParameterForCompressiveResistanceForHotRolled();
 
             return mDesignCode.ParameterForCompressiveResistanceForWelded();

@@ -1,4 +1,3 @@
-using BaseUtils;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SectionClassifier;

@@ -3,7 +3,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
-using BaseUtils;
 using SteelSectionsLibrary;
 using System;
 using System.Linq;

@@ -7,7 +7,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using MathExtensions;
 using SteelSectionsLibrary;
-using UnitsNet;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 {

@@ -7,7 +7,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using MathExtensions;
 using SteelSectionsLibrary;
-using UnitsNet;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 {
@@ -192,7 +191,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         /// </summary>
         public override double? SlendernessRatiox(double Kr, bool HasMoments)
         {
-            if (TrussType == ETrussType.None ||
+            if (TrussType == ETrussType.NonTruss ||
                 !GetSimplifiedProcedureApply()) return base.SlendernessRatiox(Kr, HasMoments);
             else
             {
@@ -205,7 +204,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 
         public override double? SlendernessRatioy(double Kt, bool HasMoments)
         {
-            if (TrussType == ETrussType.None || !GetSimplifiedProcedureApply())
+            if (TrussType == ETrussType.NonTruss || !GetSimplifiedProcedureApply())
                 return base.SlendernessRatioy(Kt, HasMoments);
             else
             {

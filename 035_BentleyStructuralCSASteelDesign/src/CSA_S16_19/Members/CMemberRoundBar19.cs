@@ -4,7 +4,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_19.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using SteelSectionsLibrary;
-using UnitsNet;
 
 namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 {

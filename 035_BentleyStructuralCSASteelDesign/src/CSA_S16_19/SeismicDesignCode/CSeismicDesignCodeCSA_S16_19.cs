@@ -1,3 +1,4 @@
+using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
 using Bentley.Structural.SteelDesign;
 using System;
@@ -34,7 +35,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode
         {
             // Adds informative reference 1001 on every call, including repeated calls for one
             // member.
-            m_calculator.AddReference(1001, EPriority.Informative);
+            m_calculator.AddReference(1001, EPriority.Low);
             return 1.0 + SumCf * Rd * Deltaf / (SumVf * h);
         }
         public virtual double ProbableYieldStress(double Fy, double Ry)
@@ -53,23 +54,23 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode
         {
             throw new NotImplementedException("Seismic design is not supported in CSA S16-19.");
         }
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForDuctileMomentFrameBeam()
+        public virtual ESectionClass SeismicDesignSectionClassForDuctileMomentFrameBeam()
         {
             throw new NotImplementedException("Seismic design is not supported in CSA S16-19.");
         }
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForDuctileMomentFrameColumn()
+        public virtual ESectionClass SeismicDesignSectionClassForDuctileMomentFrameColumn()
         {
             throw new NotImplementedException("Seismic design is not supported in CSA S16-19.");
         }
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForModeratelyDuctileMomentFrameBeam()
+        public virtual ESectionClass SeismicDesignSectionClassForModeratelyDuctileMomentFrameBeam()
         {
             throw new NotImplementedException("Seismic design is not supported in CSA S16-19.");
         }
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForLimitedDuctilityMomentFrameBeam()
+        public virtual ESectionClass SeismicDesignSectionClassForLimitedDuctilityMomentFrameBeam()
         {
             throw new NotImplementedException("Seismic design is not supported in CSA S16-19.");
         }
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForLimitedDuctilityMomentFrameColumn()
+        public virtual ESectionClass SeismicDesignSectionClassForLimitedDuctilityMomentFrameColumn()
         {
             throw new NotImplementedException("Seismic design is not supported in CSA S16-19.");
         }
@@ -93,38 +94,38 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.SeismicDesignCode
         /// Every member type, including unknown ones through default, gets Class2. Only a brace
         /// also adds normative reference 1009.
         /// </summary>
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForModeratelyDuctileBracedFrameBeam(EMemberType MemberType)
+        public virtual ESectionClass SeismicDesignSectionClassForModeratelyDuctileBracedFrameBeam(EMemberType MemberType)
         {
             switch (MemberType)
             {
                 case EMemberType.Beam:
-                    return SectionClassifier.ESectionClass.Class2;
+                    return ESectionClass.Class2;
                 case EMemberType.Column:
-                    return SectionClassifier.ESectionClass.Class2;
+                    return ESectionClass.Class2;
                 case EMemberType.Brace:
-                    m_calculator.AddReference(1009, EPriority.Normative);
-                    return SectionClassifier.ESectionClass.Class2;
+                    m_calculator.AddReference(1009, EPriority.High);
+                    return ESectionClass.Class2;
                 default:
-                    return SectionClassifier.ESectionClass.Class2;
+                    return ESectionClass.Class2;
             }
         }
         /// <summary>
         /// HSS braces need Class1, which is stricter than the Class2 that every other member type
         /// receives. Only the brace branch adds reference 1009.
         /// </summary>
-        public virtual SectionClassifier.ESectionClass SeismicDesignSectionClassForModeratelyDuctileBracedFrameForHSS(EMemberType MemberType)
+        public virtual ESectionClass SeismicDesignSectionClassForModeratelyDuctileBracedFrameForHSS(EMemberType MemberType)
         {
             switch (MemberType)
             {
                 case EMemberType.Beam:
-                    return SectionClassifier.ESectionClass.Class2;
+                    return ESectionClass.Class2;
                 case EMemberType.Column:
-                    return SectionClassifier.ESectionClass.Class2;
+                    return ESectionClass.Class2;
                 case EMemberType.Brace:
-                    m_calculator.AddReference(1009, EPriority.Normative);
-                    return SectionClassifier.ESectionClass.Class1;
+                    m_calculator.AddReference(1009, EPriority.High);
+                    return ESectionClass.Class1;
                 default:
-                    return SectionClassifier.ESectionClass.Class2;
+                    return ESectionClass.Class2;
             }
         }
         public virtual double MaximumSlendernessRatio()

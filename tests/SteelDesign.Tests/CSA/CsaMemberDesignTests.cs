@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using Bentley.Structural.CSASteelDesign;
+using Bentley.Structural.CSASteelDesign.CSA_S16_09;
+using Bentley.Structural.CSASteelDesign.CSA_S16_14;
+using Bentley.Structural.CSASteelDesign.CSA_S16_19;
+using Bentley.Structural.SteelDesign;
+using SteelSectionsLibrary;
+using UnitConversions;
+using Xunit;
+using CMaterial = Bentley.Structural.CSASteelDesign.CMaterial;
+
+namespace SteelDesign.Tests.CSA
+{
+    /// <summary>
+    /// CSA S16 member checks through the engine's factory, as the design module joins it: code
+    /// object, material with Fy/Fu, a section of part 002 with its properties, a length, forces.
+    /// Units N and mm, so stresses are MPa. Steel 350W: Fy = 350, Fu = 450, E = 200000, G = 77000.
+    /// </summary>
+    public class CsaMemberDesignTests
+    {
+        public CsaMemberDesignTests()
+        {
+            CSASteelDesign.Configuration.CurrentUnits = EUnits.N_mm;
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            CSASteelDesign.TrackReferences(true);
+        }
+
+        /// <summary>
+        /// I 300 x 200, web 10, flanges tf thick, properties from the plate rectangles.
+        /// </summary>
+        internal static ISectionI SectionI(string name, double tf)
+        {
+            double d = 300, bf = 200, tw = 10, h = d - 2 * tf;
+            ISectionI s = Sections.CreateI(name, d, bf, tw, tf, tf, tw);
+            s.Area = 2 * bf * tf + h * tw;
+            s.Irr = s.IrrP = 2 * (bf * tf * tf * tf / 12 + bf * tf * Math.Pow((d - tf) / 2, 2)) + tw * h * h * h / 12;
+            s.Itt = s.IttP = 2 * tf * bf * bf * bf / 12 + h * tw * tw * tw / 12;
+            s.Zrr = s.ZrrP = bf * tf * (d - tf) + tw * h * h / 4;
+            s.Ztt = s.ZttP = tf * bf * bf / 2 + h * tw * tw / 4;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = s.Irr / (d / 2);
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / (bf / 2);
+            s.J = (2 * bf * tf * tf * tf + (d - tf) * tw * tw * tw) / 3;
+            s.Cw = (tf * bf * bf * bf / 12) * Math.Pow(d - tf, 2) / 2;
+            s.Awr = d * tw;
+            s.Awt = 2 * bf * tf;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area);
+            return s;
+        }
+
+        internal static CMaterial NewMaterial(CMaterial m)
+        {
+            m.Fu = 450; m.Fy[0] = 350; m.Fy[1] = 350; m.E = 200000; m.G = 77000; m.Mu = 0.3; m.ThicknessLimit = 65;
+            m.FinishedBuilding();
+            return m;
+        }
+
+        internal static CForces Forces(CForces forces, double Ps, double Mr)
+        {
+            CForce f = forces.Add(1);
+            f.Ps = Ps;
+            f.Mr = Mr;
+            f.Mmax = Mr; f.M1r = Mr; f.M2r = Mr;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            return forces;
+        }
+
+        /// <summary>
+        /// S16-14, I 300 x 200 x 10 x 20 (A = 10600) in tension 1000 kN: Cl. 13.2(a)(i)
+        /// Tr = phi·A·Fy = 0.9·10600·350 = 3,339,000 N; rupture 0.75·10600·450 = 3,577,500 N is
+        /// larger, so the ratio is 1e6 / 3,339,000 = 0.29949.
+        /// </summary>
+        [Fact]
+        public void S16_14_Tension_YieldingGoverns()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.NetAreaFactor = 1.0;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Equal(3339000.0, r.AxialTensionCapacities.TrYielding[0].Capacity, 0);
+            Assert.Equal(3577500.0, r.AxialTensionCapacities.TrRupture[0].Capacity, 0);
+            Assert.Equal(1.0e6 / 3339000.0, r.MaxRatio, 5);
+        }
+
+        /// <summary>
+        /// S16-19, same I in compression 1000 kN over 3000 mm, K = 1: weak axis governs (Cl. 13.3.1).
+        /// r = sqrt(26,688,333 / 10600) = 50.18, KL/r = 59.79, Fe = pi²E/(KL/r)² = 552.2,
+        /// lambda = sqrt(350 / 552.2) = 0.7961, Cr = 0.9·A·Fy·(1 + lambda^2.68)^(-1/1.34) = 2,415,953 N.
+        /// </summary>
+        [Fact]
+        public void S16_19_Compression_FlexuralBucklingAboutWeakAxis()
+        {
+            ICSA_S16_19Code code = CSASteelDesign.CreateCSA_S16_19Code();
+            IMemberDesign19 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            IMemberDesignResults19 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            double rt = Math.Sqrt(26688333.33 / 10600), lambda = Math.Sqrt(350 / (Math.PI * Math.PI * 200000 / Math.Pow(3000 / rt, 2)));
+            double Cr = 0.9 * 10600 * 350 * Math.Pow(1 + Math.Pow(lambda, 2 * 1.34), -1 / 1.34);
+            Assert.Equal(1.0e6 / Cr, r.MaxRatio, 4);
+        }
+
+        /// <summary>
+        /// S16-09, same I bent about its strong axis, laterally supported, 300 kN·m: Class 1
+        /// flange (b/t = 5 &lt; 145/sqrt(Fy)), Cl. 13.5(a) Mr = phi·Z·Fy = 0.9·1,289,000·350 =
+        /// 406,035,000 N·mm, ratio 0.73885.
+        /// </summary>
+        [Fact]
+        public void S16_09_Bending_Class1UsesPlasticModulus()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            IMemberDesign09 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.ContinuousLateralTorsionalRestraint = true;
+
+            IMemberDesignResults09 r = member.Check(Forces(code.CreateForces(), 0, 3.0e8));
+
+            Assert.Equal(3.0e8 / 406035000.0, r.MaxRatio, 5);
+            Assert.Equal("Cl. 13.5(a)", r.BendingCapacities.MrLaterallySupportedr[0].References.HigherReferenceToText(code.ReferenceConverter));
+        }
+
+        /// <summary>
+        /// Flanges 10 thick: b/t = 10 lies between 170/sqrt(350) = 9.09 and 200/sqrt(350) = 10.69,
+        /// so the section is Class 3 and Cl. 13.5(b) takes the elastic modulus:
+        /// Mr = 0.9·S·Fy with S = Irr / 150.
+        /// </summary>
+        [Fact]
+        public void S16_14_Bending_Class3UsesElasticModulus()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            ISectionI section = SectionI("I", 10);
+            IMemberDesign14 member = code.CreateMember(section, NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.ContinuousLateralTorsionalRestraint = true;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 0, 2.0e8));
+
+            Assert.Equal(0.9 * section.SrrPos * 350, r.BendingCapacities.MrLaterallySupportedr[0].Capacity, 0);
+            Assert.Equal(2.0e8 / (0.9 * section.SrrPos * 350), r.MaxRatio, 5);
+        }
+
+        /// <summary>
+        /// The sign of Ps picks the check: +1000 kN is tension (Tr), -1000 kN compression (Cr, with
+        /// buckling), and each leaves the other resistance unused.
+        /// </summary>
+        [Fact]
+        public void S16_14_SignOfAxialForce_ChoosesTensionOrCompression()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CMaterial material = NewMaterial(code.CreateMaterial("350W"));
+            IMemberDesign14 tension = code.CreateMember(SectionI("I", 20), material, 3000);
+            tension.Criteria.NetAreaFactor = 1.0;
+            IMemberDesign14 compression = code.CreateMember(SectionI("I", 20), material, 3000);
+            compression.Criteria.NetAreaFactor = 1.0;
+
+            IMemberDesignResults14 t = tension.Check(Forces(code.CreateForces(), 1.0e6, 0));
+            IMemberDesignResults14 c = compression.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(0.0, t.AxialCompressionCapacities.MaxRatio, 6);
+            Assert.Equal(0.0, c.AxialTensionCapacities.MaxRatio, 6);
+            Assert.True(c.MaxRatio > t.MaxRatio);
+        }
+
+        /// <summary>
+        /// 500 kN·m on the Class 1 section (Mr = 406 kN·m) must fail: ratio 1.2314 &gt; 1.
+        /// </summary>
+        [Fact]
+        public void S16_14_MomentAboveResistance_Fails()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.ContinuousLateralTorsionalRestraint = true;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 0, 5.0e8));
+
+            Assert.True(r.MaxRatio > 1.0);
+            Assert.Equal(5.0e8 / 406035000.0, r.MaxRatio, 4);
+        }
+
+        /// <summary>
+        /// Seismic provisions run only when Configuration.IncludeSeismicDesign was on when the code
+        /// object was made: then Cl. 27.1.7 gives the probable yield stress Ry·Fy = 1.1·350 = 385.
+        /// </summary>
+        [Fact]
+        public void S16_14_SeismicSwitch_AddsProbableYieldStress()
+        {
+            ICSA_S16_14Code plain = CSASteelDesign.CreateCSA_S16_14Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_14Code seismic = CSASteelDesign.CreateCSA_S16_14Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+
+            IMemberDesignResults14 off = plain.CreateMember(SectionI("I", 20), NewMaterial(plain.CreateMaterial("350W")), 3000)
+                .Check(Forces(plain.CreateForces(), -1.0e6, 0));
+            IMemberDesignResults14 on = seismic.CreateMember(SectionI("I", 20), NewMaterial(seismic.CreateMaterial("350W")), 3000)
+                .Check(Forces(seismic.CreateForces(), -1.0e6, 0));
+
+            Assert.Null(off.SeismicDesignIntermediateResults.ProbableYieldStress[0]);
+            Assert.Equal(385.0, on.SeismicDesignIntermediateResults.ProbableYieldStress[0].Value, 6);
+        }
+    }
+}
