@@ -4,13 +4,6 @@
 
 namespace Bentley.Structural.AiscSteelDesign
 {
-    internal interface IJointBeam
-    {
-        double Fy { get; }
-        double Ry { get; }
-        double Z { get; }
-    }
-
     /// <summary>
     /// Stored as given. Ry, Z and Fy feed Mpri, and the product Fy times Z feeds Vh1 and Vh2.
     /// </summary>

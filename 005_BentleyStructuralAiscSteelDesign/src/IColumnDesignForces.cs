@@ -4,15 +4,6 @@
 
 namespace Bentley.Structural.AiscSteelDesign
 {
-    internal interface IJointColumn
-    {
-        double Fy { get; }
-        double Z { get; }
-        double Ag { get; }
-        double Pc { get; }
-        double d { get; }
-    }
-
     /// <summary>
     /// Stores the values exactly as given, with no range checks. The joint uses Fy, Z, Pc and Ag
     /// for Mpci, and d for Mvi.

@@ -47,17 +47,17 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_10
          m_designCode = new CDesignCodeAISC341_10(new CDesignCodeAISC341_05(factors, calculator), factors, calculator);
       }
 
-      public Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode.IJointColumn CreateJointColumn(double Fy, double Z, double Ag, double Pc, double d)
+      public IJointColumn CreateJointColumn(double Fy, double Z, double Ag, double Pc, double d)
       {
          return new CJointColumn(Fy, Z, Ag, Pc, d);
       }
       
-      public Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode.IJointBeam CreateJointBeam(double Fy, double Ry, double Z)
+      public IJointBeam CreateJointBeam(double Fy, double Ry, double Z)
       {
          return new CJointBeam(Fy, Ry, Z);
       }
       
-      public Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode.IJointPlasticHinge CreateJointPlasticHinge(double Lh, double Sh, double Vg)
+      public IJointPlasticHinge CreateJointPlasticHinge(double Lh, double Sh, double Vg)
       {
          return new CJointPlasticHinge(Lh, Sh, Vg);
       }

@@ -107,7 +107,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05
 				case EShape.I:
 					member = new CMemberI2005(mDesignCode, (ISectionI)Section, Material, Length);
 					break;
-				case EShape.L:
+				case EShape.Angle:
 					member = new CMemberL2005(mDesignCode, (ISectionL)Section, Material, Length);
 					break;
 				case EShape.BuiltUpI:
@@ -116,34 +116,34 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05
 				case EShape.Box:
 					member = new CMemberHollowRectangular2005(mDesignCode, (ISectionBox)Section, Material, Length);
 					break;
-				case EShape.T:
+				case EShape.Tee:
 					member = new CMemberT2005(mDesignCode, (ISectionT)Section, Material, Length);
 					break;
-				case EShape.PIPE:
+				case EShape.CircularTube:
 					member = new CMemberHollowCircular2005(mDesignCode, (ISectionCH)Section, Material, Length);
 					break;
-				case EShape.C:
+				case EShape.Channel:
 					member = new CMemberC2005(mDesignCode, (ISectionC)Section, Material, Length);
 					break;
-				case EShape.FlatBar:
+				case EShape.SolidRectangle:
 					member = new CMemberFlatBar2005(mDesignCode, (ISectionRectangularBar)Section, Material, Length);
 					break;
-				case EShape.RoundBar:
+				case EShape.SolidCircle:
 					member = new CMemberRoundBar2005(mDesignCode, (ISectionCircularBar)Section, Material, Length);
 					break;
-				case EShape.DblAngle:
+				case EShape.DoubleAngle:
 					member = new CMemberT2L2005(mDesignCode, (ISectionDoubleAngle)Section, Material, Length);
 					break;
 				case EShape.I2C:
 					member = new CMemberI2C2005(mDesignCode, (ISectionI2C)Section, Material, Length);
 					break;
-				case EShape.Z:
+				case EShape.Zed:
 					member = new CMemberZ2005(mDesignCode, (ISectionZ)Section, Material, Length);
 					break;
-				case EShape.IWithChannelCap:
+				case EShape.IWithChannelCaps:
 					member = new CMemberIChannelCap2005(mDesignCode, (ISectionIWithChannelCap)Section, Material, Length);
 					break;
-				case EShape.IWithCoverPlate:
+				case EShape.IWithCoverPlates:
 					member = new CMemberIWithCoverPlate2005(mDesignCode, (ISectionIWithCoverPlates)Section, Material, Length);
 					break;
 				case EShape.Custom:

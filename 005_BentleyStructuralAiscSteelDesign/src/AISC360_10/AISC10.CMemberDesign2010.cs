@@ -1,7 +1,7 @@
 using SteelDesign = Bentley.Structural.SteelDesign;
 using MemberDesignCriteria = Bentley.Structural.AiscSteelDesign.AISC360_10.Member.IMemberDesignCriteria2010;
 using Designer = Bentley.Structural.AiscSteelDesign.AISC360_10.Designer;
-using DesignCode = Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode.IDesignCode2010;
+using DesignCode2010 = Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode.IDesignCode2010;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_10
@@ -24,7 +24,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
 
         private readonly SteelDesign.CResultCalculator mResultCalculator;
 
-        private readonly DesignCode mDesignCode;
+        private readonly DesignCode2010 mDesignCode;
 
         private readonly bool mIncludeSeismicProvisions;
 
@@ -218,7 +218,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
         /// <param name="DesignCode"></param>
         /// <param name="ResultCalculator"></param>
         /// <param name="Member"></param>
-        public CMemberDesign2010(DesignCode DesignCode,
+        public CMemberDesign2010(DesignCode2010 DesignCode,
                                  SteelDesign.CResultCalculator ResultCalculator,
                                  Member.CMember2010 Member,
                                  bool IncludeSeismicProvisions,

@@ -1,7 +1,7 @@
 using SteelDesign = Bentley.Structural.SteelDesign;
 using MemberDesignCriteria = Bentley.Structural.AiscSteelDesign.AISC360_10.Member.ITaperedMemberDesignCriteria2010;
 using Designer = Bentley.Structural.AiscSteelDesign.AISC360_10.Designer;
-using DesignCode = Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode.IDesignCode2010;
+using DesignCode2010 = Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode.IDesignCode2010;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_10
@@ -24,7 +24,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
 
         private readonly SteelDesign.CResultCalculator mResultCalculator;
 
-        private readonly DesignCode mDesignCode;
+        private readonly DesignCode2010 mDesignCode;
 
         private readonly bool mIncludeSeismicProvisions;
 
@@ -215,7 +215,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
         /// <param name="DesignCode"></param>
         /// <param name="ResultCalculator"></param>
         /// <param name="Member"></param>
-        public CTaperedMemberDesign2010(DesignCode DesignCode,
+        public CTaperedMemberDesign2010(DesignCode2010 DesignCode,
                                  SteelDesign.CResultCalculator ResultCalculator,
                                  Members.CTaperedMember2010 Member,
                                  bool IncludeSeismicProvisions,

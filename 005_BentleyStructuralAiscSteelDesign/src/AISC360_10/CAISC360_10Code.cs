@@ -6,6 +6,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
     using AiscSteelDesign.AISC360_10.DesignCode ;
     using AiscSteelDesign.AISC360_10.Member ;
     using AiscSteelDesign.AISC360_10.Members ;
+    using CMaterial = Bentley.Structural.AiscSteelDesign.CMaterial ;
 
     /// <summary>
     /// Entry point for a design under the 2010 specification. The design method and the seismic
@@ -107,49 +108,48 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
                 case EShape.I:
                     newMember = new CMemberI2010(mDesignCode2010, (ISectionI)Section, Material, Length);
                     break;
-                case EShape.L:
+                case EShape.Angle:
                     newMember = new CMemberL2010(mDesignCode2010, (ISectionL)Section, Material, Length);
                     break;
                 case EShape.BuiltUpI:
                     newMember = new CMemberBuiltUpI2010(mDesignCode2010, (ISectionBuiltUpI)Section, Material, Length);
                     break;
-                case EShape.TubeRectangular:
+                case EShape.Box:
                     newMember = new CMemberHollowRectangular2010(mDesignCode2010, (ISectionBox)Section, Material, Length);
                     break;
-                case EShape.T:
+                case EShape.Tee:
                     newMember = new CMemberT2010(mDesignCode2010, (ISectionT)Section, Material, Length);
                     break;
-                case EShape.TubeRound:
+                case EShape.CircularTube:
                     newMember = new CMemberHollowCircular2010(mDesignCode2010, (ISectionCH)Section, Material, Length);
                     break;
                 case EShape.Channel:
                     newMember = new CMemberC2010(mDesignCode2010, (ISectionC)Section, Material, Length);
                     break;
-                case EShape.DeformedFlatBar:
+                case EShape.SolidRectangle:
                     newMember = new CMemberFlatBar2010(mDesignCode2010, (ISectionRectangularBar)Section, Material, Length);
                     break;
-                case EShape.RoundBar:
+                case EShape.SolidCircle:
                     newMember = new CMemberRoundBar2010(mDesignCode2010, (ISectionCircularBar)Section, Material, Length);
                     break;
-                case EShape.LL:
+                case EShape.DoubleAngle:
                     newMember = new CMemberT2L2010(mDesignCode2010, (ISectionDoubleAngle)Section, Material, Length);
                     break;
                 case EShape.I2C:
                     newMember = new CMemberI2C2010(mDesignCode2010, (ISectionI2C)Section, Material, Length);
                     break;
-                case EShape.Z:
+                case EShape.Zed:
                     newMember = new CMemberZ2010(mDesignCode2010, (ISectionZ)Section, Material, Length);
                     break;
-                case EShape.IChannelCap:
+                case EShape.IWithChannelCaps:
                     newMember = new CMemberIChannelCap2010(mDesignCode2010, (ISectionIWithChannelCap)Section, Material, Length);
                     break;
-                case EShape.IWithCoverPlate:
+                case EShape.IWithCoverPlates:
                     newMember = new CMemberIWithCoverPlate2010(mDesignCode2010, (ISectionIWithCoverPlates)Section, Material, Length);
                     break;
                 case EShape.Custom:
                     newMember = new CMemberCustom2010(mDesignCode2010, (ISectionCustom)Section, Material, Length);
                     break;
-                case EShape.Unknown:
                 default:
                     throw new Exception(string.Format("The section type {0} is not supported by AISC Design.  Unsupported sections must be entered as custom",Section.Shape.ToString()));
             }

@@ -11,7 +11,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10
     [ComVisible(true)]
     [Guid("1b6414b6-9dd9-4450-9682-4ad4addf39df")]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface IMemberDesignResults2010 : IMemberDesignResults<CForce, CForces>
+    public interface IMemberDesignResults2010 : IMemberDesignResults<CForce, CForces>, AISC360_05.IMemberDesignResults2005
     {
         #region CheckResults
 

@@ -18,25 +18,22 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
 		/// <summary>
 		/// Segment types where part unstiffened (i.e. lip over which you cannot flange local buckle.
 		/// </summary>
-		public static ESegmentType[] UNSTIFFENED_SEGMENT_TYPES = new ESegmentType[] { ESegmentType.UnstiffenedElement, 
-																					 ESegmentType.FlangeOfRectangularHssSection,
-																					 ESegmentType.FlangeOfBoxSection, };
+		public static ESegmentType[] UNSTIFFENED_SEGMENT_TYPES = new ESegmentType[] { ESegmentType.Flange_I_C, 
+																					 ESegmentType.Flange_BuiltUpI,
+																					 ESegmentType.Flange_Tee,
+																					 ESegmentType.Stem_Tee,
+																					 ESegmentType.Long_Leg_Angle,
+																					 ESegmentType.Short_Leg_Angle, };
 
 		/// <summary>
 		/// Segment types that are stiffened (i.e. they are supported by two lines for buckling
 		/// for purposes of flange local buckling).
 		/// </summary>
-		public static ESegmentType[] STIFFENED_SEGMENT_TYPES = new ESegmentType[] { ESegmentType.WebOfRectangularHssSection,
-																					ESegmentType.WebOfBoxSection, 
-																					ESegmentType.FlangeOfIsection, 
-																					ESegmentType.FlangeOfDoublyOrAngledLegOfCsection, 
-																					ESegmentType.StiffenedElement, 
-																					ESegmentType.RoundHssWallSlenderness, 
-																					ESegmentType.WebOfSingleAngleSection,
-																					ESegmentType.StemOfTSection,
-																					ESegmentType.DoublyLongFlapsPlatesCovers,
-																					ESegmentType.SingleLongFlapsPlatesCovers,
-																					ESegmentType.ProjectingElementAttachedAlongOneEdge };
+		public static ESegmentType[] STIFFENED_SEGMENT_TYPES = new ESegmentType[] { ESegmentType.Web_RectangularHSS,
+																					ESegmentType.Flange_RectangularHSS, 
+																					ESegmentType.Web_I_C, 
+																					ESegmentType.Cover_Plate, 
+																					ESegmentType.Wall_CircularHSS };
 
 		/// <summary>
 		/// CSectionClassifier.SCompressionSegmentClassification
@@ -172,27 +169,27 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
 				// Every other shape, listed or not, uses the uniformly compressed formula.
 				switch ( SectionShape )
 				{
-					case EShape.EShape_Angle:
-					case EShape.EShape_Box:
-					case EShape.EShape_Channel:
-					case EShape.EShape_HollowCircular:
-					case EShape.EShape_HollowPolygon:
-					case EShape.EShape_HollowRectangular:
-					case EShape.EShape_HollowSquare:
-					case EShape.EShape_ISection:
-					case EShape.EShape_LSection:
-					case EShape.EShape_LSectionStandard:
-					case EShape.EShape_LSectionUnequalLeg:
-					case EShape.EShape_LSectionUnequalLegWide:
-					case EShape.EShape_TSectionFromI:
-					case EShape.EShape_TwoAngleShortLegBackToBack:
+					case EShape.Angle:
+					case EShape.BuiltUpI:
+					case EShape.Channel:
+					case EShape.CircularTube:
+					case EShape.Custom:
+					case EShape.AnyCustomI:
+					case EShape.IWithCoverPlates:
+					case EShape.I:
+					case EShape.DoubleAngle:
+					case EShape.StarAngle:
+					case EShape.QuadAngle:
+					case EShape.I2C:
+					case EShape.Tee:
+					case EShape.IWithChannelCaps:
 						return mDesignCode.EffectiveWidthForUniformlyCompressedSlenderElement( GetE(), Stress, GetThickness(), GetWidth() );
 
 					// This formula is given Fy instead of Stress, so the Stress argument has no
 					// effect for these shapes.
-					case EShape.EShape_DoubleAngleToToContinuousLong:
-					case EShape.EShape_DoubleAngleToToContinuousShort:
-					case EShape.EShape_RectangularHollow:
+					case EShape.ColdFormedRectangularTube:
+					case EShape.ColdFormedSquareTube:
+					case EShape.Box:
 						return mDesignCode.EffectiveWidthForFlangesOfSquareOrRectangularSlenderElement(GetE(), GetFy(), GetThickness(), GetWidth());
 
 					default:
@@ -643,19 +640,19 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
 		/// That is why ESegmentType.Web is not in the list of STIFFENED_SEGMENT_TYPES below.
 		/// </remarks> 
 		public static ESegmentType[] STIFFENED_SEGMENT_TYPES = new ESegmentType[] {
-																					ESegmentType.WebInFlexure, 
-																					ESegmentType.FlangeOfIsection, 
-																					ESegmentType.FlangeOfDoublyOrAngledLegOfCsection, 
-																					ESegmentType.StiffenedElement, 
-																					ESegmentType.RoundHssWallSlenderness, 
+																					ESegmentType.Web_I_C, 
+																					ESegmentType.Web_RectangularHSS, 
+																					ESegmentType.Stem_Tee, 
+																					ESegmentType.CF_RIGID_STIFFENED, 
+																					ESegmentType.Wall_CircularHSS, 
 																				};
 
 		/// <summary>
 		/// Flexure segments that are unstiffened.
 		/// </summary>
 		public static ESegmentType[] UNSTIFFENED_SEGMENT_TYPES = new ESegmentType[] {
-																					ESegmentType.FlangeOfAngle,
-																					ESegmentType.UnstiffenedElement };
+																					ESegmentType.Flange_I_C, ESegmentType.Flange_BuiltUpI, ESegmentType.Flange_Tee, ESegmentType.Flange_RectangularHSS, ESegmentType.Cover_Plate,
+																					ESegmentType.Long_Leg_Angle, ESegmentType.Short_Leg_Angle };
 
 		/// <summary>
 		/// The section shape.
@@ -955,7 +952,7 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
 
 				// All AISC shapes should go through this class.  So, this statement maps the general CHS width/thickness to the
 				// more specific width/thickness for each shape.
-				if ( mSectionShape == EShape.EShape_Channel && SegmentType == ESegmentType.WebInFlexure && mIsSinglySymmetric )
+				if ( mSectionShape == EShape.Channel && SegmentType == ESegmentType.Web_I_C && mIsSinglySymmetric )
 					Value = mDesignCode.SlendernessRatio( mBuiltUpProperties.hc, GetThickness() );
 				else
 					Value = GetLambda().Value;

@@ -11,17 +11,21 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
         /// </summary>
         private static SteelSectionsLibrary.ESegmentType[] UNSTIFENED_SEGMENT_TYPES_COMPRESSION = new SteelSectionsLibrary.ESegmentType[]
         {
-             SteelSectionsLibrary.ESegmentType.ISectionFlange,
-             SteelSectionsLibrary.ESegmentType.WSectionFlange,
-             SteelSectionsLibrary.ESegmentType.HSSSection,
-             SteelSectionsLibrary.ESegmentType.PipeSection
+             SteelSectionsLibrary.ESegmentType.Flange_I_C,
+             SteelSectionsLibrary.ESegmentType.Flange_BuiltUpI,
+             SteelSectionsLibrary.ESegmentType.Flange_RectangularHSS,
+             SteelSectionsLibrary.ESegmentType.Wall_CircularHSS,
+             SteelSectionsLibrary.ESegmentType.Flange_Tee,
+             SteelSectionsLibrary.ESegmentType.Long_Leg_Angle,
+             SteelSectionsLibrary.ESegmentType.Short_Leg_Angle
         };
 
         private static SteelSectionsLibrary.ESegmentType[] STIFENED_SEGMENT_TYPES_COMPRESSION = new SteelSectionsLibrary.ESegmentType[]
         {
-             SteelSectionsLibrary.ESegmentType.ISectionWeb,
-             SteelSectionsLibrary.ESegmentType.WSectionWeb,
-             SteelSectionsLibrary.ESegmentType.RectTubeSlendernessRatio
+             SteelSectionsLibrary.ESegmentType.Web_I_C,
+             SteelSectionsLibrary.ESegmentType.Stem_Tee,
+             SteelSectionsLibrary.ESegmentType.Web_RectangularHSS,
+             SteelSectionsLibrary.ESegmentType.Cover_Plate
         };
 
         /// <summary>

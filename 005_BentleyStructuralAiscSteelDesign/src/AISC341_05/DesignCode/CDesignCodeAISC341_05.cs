@@ -41,17 +41,17 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode
         {
             switch (SegmentType)
             {
-                case ESegmentType.Type_UNREIF:
-                case ESegmentType.Type_FLG:
-                case ESegmentType.Type_WEB_WIDE:
-                case ESegmentType.Type_SOL_WEB:
+                case ESegmentType.Flange_I_C:
+                case ESegmentType.Flange_BuiltUpI:
+                case ESegmentType.Flange_Tee:
+                case ESegmentType.Long_Leg_Angle:
                     return EClassificationCase.Case1;
 
-                case ESegmentType.Type_WEB_MID:
-                case ESegmentType.Type_STIFF_WEB:
-                case ESegmentType.Type_BOX_FLG:
+                case ESegmentType.Web_I_C:
+                case ESegmentType.Cover_Plate:
+                case ESegmentType.CF_RIGID_STIFFENED:
                     {
-                        if (SectionShape == EShape.DBLBOX ||
+                        if (SectionShape == EShape.BuiltUpClosedBoxMadeWithChannels ||
                             SectionShape == EShape.Box)
                             return EClassificationCase.Case2;
                         else
@@ -61,13 +61,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode
                             return EClassificationCase.Case4;
                     }
 
-                case ESegmentType.Type_CIRC:
+                case ESegmentType.Wall_CircularHSS:
                     {
                         return EClassificationCase.Case5;
                     }
 
-                case ESegmentType.Type_RND_HSS:
-                case ESegmentType.Type_RND_SW:
+                case ESegmentType.Flange_RectangularHSS:
+                case ESegmentType.Web_RectangularHSS:
                     return EClassificationCase.Case6;
             }
 

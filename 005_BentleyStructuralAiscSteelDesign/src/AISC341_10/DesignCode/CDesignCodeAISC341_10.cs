@@ -103,26 +103,26 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_10.DesignCode
       {
          switch (SegmentType)
          {
-            case ESegmentType.BuiltUp:
-            case ESegmentType.DoubleL:
-            case ESegmentType.SingleL:
-            case ESegmentType.SingleRectangular:
-            case ESegmentType.SingleRound:
+            case ESegmentType.Flange_BuiltUpI:
+            case ESegmentType.Long_Leg_Angle:
+            case ESegmentType.Short_Leg_Angle:
+            case ESegmentType.Flange_I_C:
+            case ESegmentType.Flange_Tee:
                {
                   return EClassificationCase.Case1;
                }
 
-            case ESegmentType.Tubular:
+            case ESegmentType.Stem_Tee:
                {
                   return EClassificationCase.Case2;
                }
 
-            case ESegmentType.WT:
+            case ESegmentType.Flange_RectangularHSS:
                {
                   return EClassificationCase.Case3;
                }
 
-            case ESegmentType.WideFlange:
+            case ESegmentType.Web_I_C:
                {
                   // Wide-flange columns and braces go to Case7 whatever the axial load. Beams and
                   // any other member type get Case5 with combined flexure and axial, else Case4.
@@ -144,13 +144,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_10.DesignCode
                   }
                }
 
-            case ESegmentType.Channel:
+            case ESegmentType.Web_RectangularHSS:
                {
                   // Channels use Case6 only under flexure alone.
                   return CombinedFlexureAndAxial ? EClassificationCase.Case5 : EClassificationCase.Case6;
                }
 
-            case ESegmentType.Pipe:
+            case ESegmentType.Wall_CircularHSS:
                {
                   return EClassificationCase.Case8;
                }

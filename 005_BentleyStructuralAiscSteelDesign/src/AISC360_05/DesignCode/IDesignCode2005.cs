@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
-using static Bentley.Structural.AiscSteelDesign.AISC360_05.Types.EnumsAndStructs;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 {

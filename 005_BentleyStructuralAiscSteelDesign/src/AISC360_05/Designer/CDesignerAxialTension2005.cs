@@ -121,7 +121,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
             // The warning does not stop the design, because the capacities are already computed.
             if (GetMember().TensionSlendernessLimitIsChecked(GetForcePsTension()))
             {
-                mResultCalculator.AddWarning(EWarning.AISC10006);
+                mResultCalculator.AddWarning(WarningsConstants2005.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
             }
         }
 

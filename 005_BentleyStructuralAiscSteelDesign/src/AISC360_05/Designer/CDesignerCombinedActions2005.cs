@@ -5,7 +5,6 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelSections;
 
 using MathExtensions;
 

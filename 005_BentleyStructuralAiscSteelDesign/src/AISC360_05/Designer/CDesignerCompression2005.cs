@@ -467,10 +467,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
             // Each axis is checked only if its effective slenderness was computed. The member
             // decides from the compression force whether the limit applies at all.
             if (mEffectiveSlendernessx != null && GetMember().CompressionSlendernessLimitIsChecked(GetForcePsCompression(), mEffectiveSlendernessx.Value))
-                mResultCalculator.AddWarning(EResultWarning.EffectiveSlendernessRatiorExceed200);
+                mResultCalculator.AddWarning(WarningsConstants2005.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MAJOR_AXIS_EXCEED_MAXIMUM_VALUE);
 
             if (mEffectiveSlendernessy != null && GetMember().CompressionSlendernessLimitIsChecked(GetForcePsCompression(), mEffectiveSlendernessy.Value))
-                mResultCalculator.AddWarning(EResultWarning.EffectiveSlendernessRatiotExceed200);
+                mResultCalculator.AddWarning(WarningsConstants2005.WNG_COMPRESSION_MEMBERS_SLENDERNESS_MINOR_AXIS_EXCEED_MAXIMUM_VALUE);
         }
         #endregion
 

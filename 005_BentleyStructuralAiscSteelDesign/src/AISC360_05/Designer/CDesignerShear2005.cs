@@ -1,7 +1,6 @@
 using System;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelSections;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 {

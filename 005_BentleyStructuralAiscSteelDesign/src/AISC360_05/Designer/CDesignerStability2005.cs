@@ -2,7 +2,6 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.SteelDesign;
 using MathExtensions;
-using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode.Warning;
 using System;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
@@ -310,11 +309,11 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
          // has no effect on a zero moment.
          if ((null != mB1r) && (MathEx.IsGreaterThan(mB1r.Value, 1.2)) && (!MathEx.IsZero(GetForceMr())))
          {
-            mResultCalculator.AddWarning(EWarningId.AmplificationFactorB1GreaterThan120PercentAndNonZeroMomentY);
+            mResultCalculator.AddWarning(WarningsConstants2005.WNG_MOMENT_AMPLIFICATION_FACTOR_B1_MAJOR_AXIS_EXCEEDS_RECOMMENDED);
          }
          if ((null != mB1t) && (MathEx.IsGreaterThan(mB1t.Value, 1.2)) && (!MathEx.IsZero(GetForceMt())))
          {
-            mResultCalculator.AddWarning(EWarningId.AmplificationFactorB1GreaterThan120PercentAndNonZeroMomentT);
+            mResultCalculator.AddWarning(WarningsConstants2005.WNG_MOMENT_AMPLIFICATION_FACTOR_B1_MINOR_AXIS_EXCEEDS_RECOMMENDED);
          }
       }
 

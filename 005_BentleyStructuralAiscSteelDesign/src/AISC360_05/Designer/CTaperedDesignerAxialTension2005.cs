@@ -2,7 +2,6 @@ using System;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
-using Bentley.Structural.AiscSteelDesign.LiveLoadFactor;
 using Bentley.Structural.SteelDesign;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer

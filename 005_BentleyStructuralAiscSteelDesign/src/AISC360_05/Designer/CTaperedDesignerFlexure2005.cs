@@ -2,7 +2,6 @@ using System;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
-using Bentley.Structural.AiscSteelDesign.LiveLoadFactor;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
 using Bentley.Structural.SteelDesign;
 
@@ -302,7 +301,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 			// value gives null, so no multiplier is recorded.
 			switch (GetElementUnderCompression())
 			{
-				case EElementUnderCompression.BothElements:
+				case EElementUnderCompression.WholeSection:
 				case EElementUnderCompression.TopElements:
 					return mDesignCode.TaperedNominalBucklingStrengthMultiplier(fCr.Value, GetForceTopFlangeMaximumFlexuralStress());
 				case EElementUnderCompression.BottomElements:
@@ -672,13 +671,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 			// was found.
 			get
 			{
-				var controllingCapacity = new CCriticalCapacity {
-					mPhiMnYieldingx, 
-					mPhiMnLateralTorsionalBucklingx,
-					mPhiMnFlangeLocalBucklingx,
-					mPhiMnTensionFlangeYielding,
-					mPhiMnCompressionFlangeYielding
-				};
+				var controllingCapacity = new CCriticalCapacity();
+				controllingCapacity.Add(mPhiMnYieldingx);
+				controllingCapacity.Add(mPhiMnLateralTorsionalBucklingx);
+				controllingCapacity.Add(mPhiMnFlangeLocalBucklingx);
+				controllingCapacity.Add(mPhiMnTensionFlangeYielding);
+				controllingCapacity.Add(mPhiMnCompressionFlangeYielding);
 
 				return controllingCapacity.CriticalCapacity;
 			}
@@ -704,11 +702,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 			// is not included here.
 			get
 			{
-				var controllingCapacity = new CCriticalCapacity
-				{
-					mPhiMnYieldingy,
-					mPhiMnFlangeLocalBucklingy
-				};
+				var controllingCapacity = new CCriticalCapacity();
+				controllingCapacity.Add(mPhiMnYieldingy);
+				controllingCapacity.Add(mPhiMnFlangeLocalBucklingy);
 
 				return controllingCapacity.CriticalCapacity;
 			}

@@ -1,15 +1,8 @@
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
-using Bentley.Structural.AiscSteelDesign.Results;
-using Bentley.Structural.GeometryExtensions;
-using Bentley.Structural.GeometryWrapper;
-using Bentley.Structural.SectionFactory;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.AiscSteelDesign.Member;
-using Bentley.Structural.AiscSteelDesign.Members;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
-using Bentley.Structural.SteelSections;
 using Bentley.Structural.Threading;
 
 #pragma warning disable 0618

@@ -1003,7 +1003,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mMomentFrameType == EMomentFrameType.OMF || this.mMomentFrameType == EMomentFrameType.IMF)
 			{
-				if (ElementUnderCompression == EElementUnderCompression.BothElements)
+				if (ElementUnderCompression == EElementUnderCompression.WholeSection)
 				{
 					if (this.GetUnstiffenedClassification() == null)
 					{
@@ -1043,7 +1043,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mMomentFrameType == EMomentFrameType.OMF || this.mMomentFrameType == EMomentFrameType.IMF)
 			{
-				if (ElementUnderCompression == EElementUnderCompression.BothElements)
+				if (ElementUnderCompression == EElementUnderCompression.WholeSection)
 				{
 					if (this.GetStiffenedClassification() == null)
 					{
@@ -1078,7 +1078,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mMomentFrameType == EMomentFrameType.OMF || this.mMomentFrameType == EMomentFrameType.IMF)
 			{
-				if (ElementUnderCompression == EElementUnderCompression.BothElements)
+				if (ElementUnderCompression == EElementUnderCompression.WholeSection)
 				{
 					return this.GetUnstiffenedClassification().Lambda.Value;
 				}
@@ -1110,7 +1110,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mMomentFrameType == EMomentFrameType.OMF || this.mMomentFrameType == EMomentFrameType.IMF)
 			{
-				if (ElementUnderCompression == EElementUnderCompression.BothElements)
+				if (ElementUnderCompression == EElementUnderCompression.WholeSection)
 				{
 					return this.GetStiffenedClassification().Lambda.Value;
 				}
@@ -1137,7 +1137,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mMomentFrameType == EMomentFrameType.OMF || this.mMomentFrameType == EMomentFrameType.IMF)
 			{
-				if (ElementUnderCompression == EElementUnderCompression.BothElements)
+				if (ElementUnderCompression == EElementUnderCompression.WholeSection)
 				{
 					return this.GetUnstiffenedClassification().Lambdar.Value;
 				}
@@ -1164,7 +1164,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mMomentFrameType == EMomentFrameType.OMF || this.mMomentFrameType == EMomentFrameType.IMF)
 			{
-				if (ElementUnderCompression == EElementUnderCompression.BothElements)
+				if (ElementUnderCompression == EElementUnderCompression.WholeSection)
 				{
 					return this.GetStiffenedClassification().Lambdar.Value;
 				}
@@ -2112,7 +2112,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		/// </summary>
 		public bool TensionSlendernessLimitIsChecked(double PsTension)
 		{
-			return this.IncludeSlendernessRecommendations && this.mSection.Shape != EShape.CircularSection && !MathEx.IsZero(PsTension) && this.mDesignCode.CheckTensionSlendernessLimit(this.TensionSlendernessRatio()) && this.mAxialCondition != EMemberAxialCondition.CompressionOnly;
+			return this.IncludeSlendernessRecommendations && this.mSection.Shape != EShape.SolidCircle && !MathEx.IsZero(PsTension) && this.mDesignCode.CheckTensionSlendernessLimit(this.TensionSlendernessRatio()) && this.mAxialCondition != EMemberAxialCondition.CompressionOnly;
 		}
 
 		/// <summary>

@@ -1,7 +1,5 @@
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
-using Bentley.Structural.GeometryExtensions;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelDesign.QEnterpriseSizing;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 {

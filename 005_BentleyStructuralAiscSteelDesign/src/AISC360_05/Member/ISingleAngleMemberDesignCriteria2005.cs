@@ -1,6 +1,4 @@
-using Bentley.Structural.GeometryExtensions;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelDesign.QEnterpriseSizing;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 {

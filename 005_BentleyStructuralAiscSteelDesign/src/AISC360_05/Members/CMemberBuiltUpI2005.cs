@@ -132,9 +132,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // Each flange counts as two outstands of half its width. The web is one stiffened
             // element between flanges, e.g. 500 - (20 + 25) = 455 for d = 500.
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.Unstiffened, mSection.bfTop / 2, mSection.tfTop);
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.Unstiffened, mSection.bfBot / 2, mSection.tfBot);
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.Stiffened, mSection.d - (mSection.tfTop + mSection.tfBot), mSection.tw);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange_BuiltUpI, mSection.bfTop / 2, mSection.tfTop);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange_BuiltUpI, mSection.bfBot / 2, mSection.tfBot);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, mSection.d - (mSection.tfTop + mSection.tfBot), mSection.tw);
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -154,8 +154,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // Only the flange segment gets the web classification callback, so flange
             // classification can consult the web result. The web segment passes null.
-            SectionClassifier.AddFlexureSegment(ESegmentType.Stiffened, GetClearDepth(), mSection.tw, BuiltUpProperties(PositiveMoment), null);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Unstiffened, FlangeWidth(PositiveMoment) / 2, FlangeThickness(PositiveMoment), BuiltUpProperties(PositiveMoment),
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw, BuiltUpProperties(PositiveMoment), null);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_BuiltUpI, FlangeWidth(PositiveMoment) / 2, FlangeThickness(PositiveMoment), BuiltUpProperties(PositiveMoment),
                                                 new CFlexureSectionClassifier.DWebSlendernessClassification(GetFlexureWebClassification));
         }
 
@@ -184,7 +184,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         public override double UnstiffenedElememtReductionFactor(ECompressionSlendernessClassification UnstiffenedElementsClassification)
         {
-            if (UnstiffenedElementsClassification == ECompressionSlendernessClassification.ClassCompact)
+            if (UnstiffenedElementsClassification == ECompressionSlendernessClassification.ClassNonSlender)
                 return 1;
             else
             {
@@ -589,19 +589,19 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Stiffened, mSection.d - (mSection.tfTop + mSection.tfBot), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d - (mSection.tfTop + mSection.tfBot), mSection.tw);
 
             switch (ElementUnderCompression)
             {
                 case EElementUnderCompression.WholeSection:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Unstiffened, mSection.bfTop / 2, mSection.tfTop);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Unstiffened, mSection.bfBot / 2, mSection.tfBot);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfTop / 2, mSection.tfTop);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfBot / 2, mSection.tfBot);
                     break;
                 case EElementUnderCompression.TopElements:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Unstiffened, mSection.bfTop / 2, mSection.tfTop);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfTop / 2, mSection.tfTop);
                     break;
                 case EElementUnderCompression.BottomElements:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Unstiffened, mSection.bfBot / 2, mSection.tfBot);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfBot / 2, mSection.tfBot);
                     break;
             }
         }

@@ -64,7 +64,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.EShapeC, mSection.Area,
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Channel, mSection.Area,
                 GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
@@ -73,7 +73,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.EShapeC,
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Channel,
                 GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
         }
 
@@ -93,9 +93,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             CCompressionSectionClassifier SectionClassifier)
         {
             SectionClassifier.AddCompressionSegment(2,
-                ESegmentType.EStiffened, mSection.bf, mSection.tf);
+                ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
             SectionClassifier.AddCompressionSegment(1,
-                ESegmentType.EStiffenedLongitudinalCompressionElement, GetClearDepth(), mSection.tw);
+                ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>
@@ -116,9 +116,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // A channel has two flanges of equal bf and tf, so the same flange segment is added
             // once for each flange before the web.
-            SectionClassifier.AddFlexureSegment(ESegmentType.EStiffened, mSection.bf, mSection.tf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.EStiffened, mSection.bf, mSection.tf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.EStiffenedLongitudinalCompressionElement, GetClearDepth(),
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, GetClearDepth(),
                 mSection.tw);
         }
 
@@ -335,7 +335,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu,
             bool IsCombinedFlexureAndAxial)
         {
-            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.EShapeC, MemberType,
+            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.Channel, MemberType,
                 GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -346,10 +346,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
             //For Web
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.EStiffenedLongitudinalCompressionElement, GetClearDepth(),
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, GetClearDepth(),
                 mSection.tw);
             //For Flanges
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.EStiffened, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
         }
 
         #region "Warp Analysis"

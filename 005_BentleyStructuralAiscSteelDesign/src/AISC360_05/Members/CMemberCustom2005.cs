@@ -208,7 +208,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             for (int i = 0; i < mSection.Segments.Count; i++)
             {
-                if (!IsJoin(i) && GetSegmentType(i) == ESegmentType.HollowCircular)
+                if (!IsJoin(i) && GetSegmentType(i) == ESegmentType.Wall_CircularHSS)
                     return true;
             }
             return false;
@@ -220,7 +220,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             {
                 if (!IsJoin(i))
                 {
-                    if (GetSegmentType(i) == ESegmentType.HollowRectangular || GetSegmentType(i) == ESegmentType.HollowCircular)
+                    if (GetSegmentType(i) == ESegmentType.Flange_RectangularHSS || GetSegmentType(i) == ESegmentType.Wall_CircularHSS)
                         return true;
                 }
             }
@@ -240,7 +240,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             {
                 if (!IsJoin(i))
                 {
-                    if (GetSegmentType(i) == ESegmentType.HollowRectangular || GetSegmentType(i) == ESegmentType.HollowCircular)
+                    if (GetSegmentType(i) == ESegmentType.Flange_RectangularHSS || GetSegmentType(i) == ESegmentType.Wall_CircularHSS)
                     {
                         double localMaxy = Math.Max(mSection.Segments[i].StartPoint.T, mSection.Segments[i].EndPoint.T);
                         double localMiny = Math.Min(mSection.Segments[i].StartPoint.T, mSection.Segments[i].EndPoint.T);
@@ -272,7 +272,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             {
                 if (!IsJoin(i))
                 {
-                    if (GetSegmentType(i) == ESegmentType.HollowCircular || GetSegmentType(i) == ESegmentType.HollowRectangular || GetSegmentType(i) == ESegmentType.HollowSquare)
+                    if (GetSegmentType(i) == ESegmentType.Wall_CircularHSS || GetSegmentType(i) == ESegmentType.Flange_RectangularHSS || GetSegmentType(i) == ESegmentType.Web_RectangularHSS)
                     {
                         if(!minThickness.HasValue)
                             minThickness = mSection.Segments[i].Thickness;
@@ -360,18 +360,18 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                 if (!IsJoin(i))
                 {
                     ESegmentType segmentType = GetSegmentType(i);
-                    if (segmentType == ESegmentType.HollowCircular && !prevD.HasValue)
+                    if (segmentType == ESegmentType.Wall_CircularHSS && !prevD.HasValue)
                     {
                         prevD = GetClosedD();
-                        SectionClassifier.AddCompressionSegment(1, ESegmentType.HollowCircular, prevD.Value, mSection.Segments[i].Thickness);
+                        SectionClassifier.AddCompressionSegment(1, ESegmentType.Wall_CircularHSS, prevD.Value, mSection.Segments[i].Thickness);
                     }
                     else
                     {
                         SectionClassifier.AddCompressionSegment(1, segmentType, mSection.Segments[i].Length, mSection.Segments[i].Thickness);
                         if (!hasStiffenedSegment)
-                            SectionClassifier.AddCompressionSegment(0, ESegmentType.HollowRectangular, mSection.Segments[i].Length, mSection.Segments[i].Thickness);
+                            SectionClassifier.AddCompressionSegment(0, ESegmentType.Flange_RectangularHSS, mSection.Segments[i].Length, mSection.Segments[i].Thickness);
                         if (!hasUnstiffenedSegment)
-                            SectionClassifier.AddCompressionSegment(0, ESegmentType.HollowSquare, mSection.Segments[i].Length, mSection.Segments[i].Thickness);
+                            SectionClassifier.AddCompressionSegment(0, ESegmentType.Web_RectangularHSS, mSection.Segments[i].Length, mSection.Segments[i].Thickness);
                     }
                 }
             }
@@ -413,7 +413,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         public override double UnstiffenedElememtReductionFactor(ECompressionSlendernessClassification UnstiffenedSegmentClassification)
         {
-            if (UnstiffenedSegmentClassification == ECompressionSlendernessClassification.Nonslender)
+            if (UnstiffenedSegmentClassification == ECompressionSlendernessClassification.ClassNonSlender)
                 return 1;
             int web = GetWebSectionSegmentIndex();
             double kc = mDesignCode.CoefficientForSlenderUnstiffenedElementsKc(mSection.Segments[web].Length, mSection.Segments[web].Thickness);
@@ -437,10 +437,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                 if (!IsJoin(i))
                 {
                     ESegmentType segmentFlexureType = GetSegmentType(i);
-                    if (segmentFlexureType == ESegmentType.HollowCircular && (!closestD.HasValue))
+                    if (segmentFlexureType == ESegmentType.Wall_CircularHSS && (!closestD.HasValue))
                     {
                         closestD = GetClosedD();
-                        SectionClassifier.AddFlexureSegment(ESegmentType.HollowCircular, closestD.Value, mSection.Segments[i].Thickness);
+                        SectionClassifier.AddFlexureSegment(ESegmentType.Wall_CircularHSS, closestD.Value, mSection.Segments[i].Thickness);
                     }
                     else
                     {
@@ -450,9 +450,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                             SectionClassifier.AddFlexureSegment(segmentFlexureType, mSection.Segments[i].Length, mSection.Segments[i].Thickness, BuiltUpProperties(PositiveMoment), GetFlexureWebClassification);
 
                         if (!hasStiffenedSegment)
-                            SectionClassifier.AddFlexureSegment(ESegmentType.HollowRectangular, mSection.Segments[i].Length, mSection.Segments[i].Thickness, BuiltUpProperties(PositiveMoment), null);
+                            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_RectangularHSS, mSection.Segments[i].Length, mSection.Segments[i].Thickness, BuiltUpProperties(PositiveMoment), null);
                         if (!hasUnstiffenedSegment)
-                            SectionClassifier.AddFlexureSegment(ESegmentType.HollowSquare, mSection.Segments[i].Length, mSection.Segments[i].Thickness, BuiltUpProperties(PositiveMoment), null);
+                            SectionClassifier.AddFlexureSegment(ESegmentType.Web_RectangularHSS, mSection.Segments[i].Length, mSection.Segments[i].Thickness, BuiltUpProperties(PositiveMoment), null);
                     }
                 }
             }
@@ -674,10 +674,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                 if (!IsJoin(i))
                 {
                     ESegmentType segmentType = GetSegmentType(i);
-                    if (segmentType == ESegmentType.HollowCircular && (!minD.HasValue))
+                    if (segmentType == ESegmentType.Wall_CircularHSS && (!minD.HasValue))
                     {
                         minD = GetClosedD();
-                        SeismicSectionClassifier.AddSectionSegment(ESegmentType.HollowCircular, minD.Value, mSection.Segments[i].Thickness);
+                        SeismicSectionClassifier.AddSectionSegment(ESegmentType.Wall_CircularHSS, minD.Value, mSection.Segments[i].Thickness);
                     }
                     else
                     {

@@ -41,7 +41,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return new CCompressionSectionClassifier(
                 mDesignCode as IDesignCodeClassification,
-                EShape.ShapeEx_SolidRectangle,
+                EShape.SolidRectangle,
                 mSection.Area,
                 GetMaterialE(),
                 GetMaterialFy(),
@@ -59,7 +59,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             SectionClassifier.AddCompressionSegment(
                 1,
-                ESegmentType.RectangleSolid,
+                ESegmentType.Web_I_C,
                 mSection.d,
                 mSection.b);
         }
@@ -215,7 +215,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return new CSeismicSectionClassifierAISC341_05(
                 mDesignCode.DesignCodeAISC341_05,
-                EShape.ShapeEx_SolidRectangle,
+                EShape.SolidRectangle,
                 MemberType,
                 GetMaterialE(),
                 GetMaterialFy(),
@@ -227,7 +227,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
             SeismicSectionClassifier.AddSectionSegment(
-                ESegmentType.RectangleSolid,
+                ESegmentType.Web_I_C,
                 mSection.d,
                 mSection.b);
         }

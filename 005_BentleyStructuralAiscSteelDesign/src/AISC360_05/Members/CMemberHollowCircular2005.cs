@@ -55,7 +55,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return new CCompressionSectionClassifier(
                 mDesignCode as IDesignCodeClassification,
-                EShape.ShapeEx_HSSRound,
+                EShape.CircularTube,
                 mSection.Area,
                 GetMaterialE(),
                 GetMaterialFy(),
@@ -66,7 +66,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return new CFlexureSectionClassifier(
                 mDesignCode as IDesignCodeClassification,
-                EShape.ShapeEx_HSSRound,
+                EShape.CircularTube,
                 GetMaterialE(),
                 GetMaterialFy(),
                 false,
@@ -88,7 +88,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             SectionClassifier.AddCompressionSegment(
                 1,
-                ESegmentType.RoundHSS,
+                ESegmentType.Wall_CircularHSS,
                 mSection.D,
                 mSection.t);
         }
@@ -134,7 +134,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             bool PositiveMoment)
         {
             SectionClassifier.AddFlexureSegment(
-                    ESegmentType.RoundHSS,
+                    ESegmentType.Wall_CircularHSS,
                     mSection.D,
                     mSection.t);
         }
@@ -370,7 +370,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return new CSeismicSectionClassifierAISC341_05(
                 mDesignCode.DesignCodeAISC341_05,
-                EShape.ShapeEx_HSSRound,
+                EShape.CircularTube,
                 MemberType,
                 GetMaterialE(),
                 GetMaterialFy(),
@@ -382,7 +382,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
             SeismicSectionClassifier.AddSectionSegment(
-                ESegmentType.RoundHSS,
+                ESegmentType.Wall_CircularHSS,
                 mSection.D,
                 mSection.t);
         }

@@ -100,7 +100,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             // The shape is fixed as HollowRectangular, and the PositiveMoment argument does not
             // change the classifier that is built.
             return new SectionClassifier.CFlexureSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification,
-                EShape.HollowRectangular, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+                EShape.Box, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         /// <summary>
@@ -135,8 +135,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override void AssignCompressionClassificationSectionInformation(SectionClassifier.CCompressionSectionClassifier SectionClassifier)
         {
             // A box has two flanges and two webs, hence the count of 2 for each segment type.
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange, GetClearDistanceBetweenWebs(), mSection.tf);
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.Web, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange_RectangularHSS, GetClearDistanceBetweenWebs(), mSection.tf);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Web_RectangularHSS, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>
@@ -192,8 +192,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // Only one flange and one web are added, without a count, unlike the compression
             // classification.
-            SectionClassifier.AddFlexureSegment(ESegmentType.Flange, GetClearDistanceBetweenWebs(), mSection.tf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Web, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_RectangularHSS, GetClearDistanceBetweenWebs(), mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_RectangularHSS, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>
@@ -211,8 +211,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             // The roles of the walls swap for y-axis bending. The side walls, of clear depth and
             // thickness tw, become the compression flange, and the top and bottom walls become the
             // webs.
-            SectionClassifier.AddFlexureSegment(ESegmentType.Flange, GetClearDepth(), mSection.tw);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Web, GetClearDistanceBetweenWebs(), mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_RectangularHSS, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_RectangularHSS, GetClearDistanceBetweenWebs(), mSection.tf);
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         ///<returns>AISC 341-05 seismic section classifier object.</returns>
         public override SectionClassifier.CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
         {
-            return new SectionClassifier.CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.HollowRectangular,
+            return new SectionClassifier.CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.Box,
                 MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -601,8 +601,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // The seismic classification uses the same flange and web segments as the compression
             // classification, without a count.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, GetClearDistanceBetweenWebs(), mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web, GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_RectangularHSS, GetClearDistanceBetweenWebs(), mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_RectangularHSS, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
             return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification,
-                                   EShape.EShapeI,
+                                   EShape.I,
                                    mSection.Area,
                                    GetMaterialE(),
                                    GetMaterialFy(),
@@ -119,7 +119,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification,
-                                EShape.EShapeI,
+                                EShape.I,
                                 GetMaterialE(),
                                 GetMaterialFy(),
                                 false,
@@ -138,9 +138,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override void AssignCompressionClassificationSectionInformation(CCompressionSectionClassifier SectionClassifier)
         {
             //Flange
-            SectionClassifier.AddCompressionSegment(4, ESegmentType.Plate, ((mSection.bf / 2d)), mSection.tf);
+            SectionClassifier.AddCompressionSegment(4, ESegmentType.Flange_I_C, ((mSection.bf / 2d)), mSection.tf);
             //Web
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.PlateWhenMajorAxisBending, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -154,8 +154,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
         {
-            SectionClassifier.AddFlexureSegment(ESegmentType.Plate, mSection.bf / 2, mSection.tf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.PlateWhenMajorAxisBending, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
         /// <summary>
         /// Minor-axis inertia of one flange rectangle. For example, tf = 0.5 and bf = 8 give 0.5 *
@@ -737,7 +737,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
         {
             return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05,
-                                                EShape.EShapeI,
+                                                EShape.I,
                                                 MemberType,
                                                 GetMaterialE(),
                                                 GetMaterialFy(),
@@ -753,9 +753,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
             //Flange
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Plate, mSection.bf / 2, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf);
             //Web
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.PlateWhenMajorAxisBending, GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>

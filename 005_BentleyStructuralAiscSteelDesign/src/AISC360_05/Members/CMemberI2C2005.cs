@@ -1,12 +1,9 @@
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 {
     using System;
-    using Bentley.Structural.AiscSteelDesign.AISC341_05.Seismic;
     using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
     using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
-    using Bentley.Structural.AiscSteelDesign.AISC360_05.Shear;
     using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-    using Bentley.Structural.AiscSteelDesign.Shear;
     using MathExtensions;
     using SteelSectionsLibrary;
 
@@ -88,8 +85,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // Four projected flange segments of width bf and two internal web segments over the
             // clear depth are registered with their counts.
-            SectionClassifier.AddCompressionSegment(4, ESegmentType.Projected, mSection.bf, mSection.tf);
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.Internal, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddCompressionSegment(4, ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>
@@ -99,10 +96,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// <param name="PositiveMoment">Positive moment.</param>
         public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
         {
-            SectionClassifier.AddFlexureSegment(ESegmentType.Projected, mSection.bf, mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
             // Flexure classification uses the overall depth d for the web, while compression and
             // seismic classification use the clear depth.
-            SectionClassifier.AddFlexureSegment(ESegmentType.Internal, mSection.d, mSection.tw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, mSection.d, mSection.tw);
         }
 
         /// <summary>
@@ -119,7 +116,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             // width-thickness limits follow from that shape.
             return new CSeismicSectionClassifierAISC341_05(
                 mDesignCode.DesignCodeAISC341_05,
-                EShape.Ishaped,
+                EShape.I2C,
                 this.MemberType,
                 this.GetMaterialE(),
                 this.GetMaterialFy(),
@@ -139,8 +136,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // ElementUnderCompression is not used; the same flange and clear-depth web segments
             // are always added.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Projected, mSection.bf, mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Internal, this.GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, this.GetClearDepth(), mSection.tw);
         }
 
         /// <summary>

@@ -88,22 +88,22 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         #region Protected Methods
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.IChannelCap, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.IWithChannelCaps, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.IChannelCap, GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.IWithChannelCaps, GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
         }
         #endregion
 
         #region Public Methods
         public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
         {
-            SectionClassifier.AddFlexureSegment(ESegmentType.Flange, mSection.Wbf / 2, mSection.Wtf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Flange, mSection.Cbf, mSection.Ctf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Web, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Web, mSection.Wd - 2 * mSection.Wtf, mSection.Wtw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, mSection.Wd - 2 * mSection.Wtf, mSection.Wtw);
         }
 
         public double InertiaCompressionFlange(bool PositiveMoment)
@@ -385,10 +385,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override void AssignCompressionClassificationSectionInformation(CCompressionSectionClassifier SectionClassifier)
         {
-            SectionClassifier.AddCompressionSegment(4, ESegmentType.Flange, mSection.Wbf / 2, mSection.Wtf);
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web, mSection.Wd - 2 * mSection.Wtf, mSection.Wtw);
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange, mSection.Cbf, mSection.Ctf);
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+            SectionClassifier.AddCompressionSegment(4, ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, mSection.Wd - 2 * mSection.Wtf, mSection.Wtw);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
         }
 
         public override double TorsionalOrFlexuralTorsionalBucklingStress(double Fex, double Fey, double Fez, double H)
@@ -411,33 +411,33 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
         {
-            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.IChannelCap, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.IWithChannelCaps, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
             // The web segment is always added first, whatever part is in compression.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web, GetClearDepth(), mSection.Wtw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.Wtw);
             switch (ElementUnderCompression)
             {
                 case EElementUnderCompression.WholeSection:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Cbf, mSection.Ctf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
                     // The channel web is classified here as a Flange segment.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Wbf / 2, mSection.Wtf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
                     break;
                 case EElementUnderCompression.TopElements:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Cbf, mSection.Ctf);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
                     break;
                 case EElementUnderCompression.BottomElements:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Wbf / 2, mSection.Wtf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
                     break;
                 // Any other value is treated like WholeSection.
                 default:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Cbf, mSection.Ctf);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.Wbf / 2, mSection.Wtf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
                     break;
             }
         }

@@ -41,23 +41,23 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier( mDesignCode as IDesignCodeClassification, EShape.IWithCoverPlate, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator() );
+            return new CCompressionSectionClassifier( mDesignCode as IDesignCodeClassification, EShape.IWithCoverPlates, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator() );
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier( bool PositiveMoment )
         {
             // The same classifier is built for both moment signs; PositiveMoment is not used here.
-            return new CFlexureSectionClassifier( mDesignCode as IDesignCodeClassification, EShape.IWithCoverPlate, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator() );
+            return new CFlexureSectionClassifier( mDesignCode as IDesignCodeClassification, EShape.IWithCoverPlates, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator() );
         }
 
         public override void AssignCompressionClassificationSectionInformation( CCompressionSectionClassifier SectionClassifier )
         {
             // Count 4 covers the four half-flange outstands of the two flanges. Each cover plate
             // is one segment at its full width.
-            SectionClassifier.AddCompressionSegment( 4, ESegmentType.ElementUnstiffened, mSection.bf / 2, mSection.tf );
-            SectionClassifier.AddCompressionSegment( 1, ESegmentType.ElementStiffened, GetClearDepth(), mSection.tw );
-            SectionClassifier.AddCompressionSegment( 1, ESegmentType.CoverPlate, mSection.b1, mSection.t1 );
-            SectionClassifier.AddCompressionSegment( 1, ESegmentType.CoverPlate, mSection.b2, mSection.t2 );
+            SectionClassifier.AddCompressionSegment( 4, ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf );
+            SectionClassifier.AddCompressionSegment( 1, ESegmentType.Web_I_C, GetClearDepth(), mSection.tw );
+            SectionClassifier.AddCompressionSegment( 1, ESegmentType.Cover_Plate, mSection.b1, mSection.t1 );
+            SectionClassifier.AddCompressionSegment( 1, ESegmentType.Cover_Plate, mSection.b2, mSection.t2 );
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -69,10 +69,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // Flexure adds the flange outstand once, with no count, unlike the compression
             // segments above.
-            SectionClassifier.AddFlexureSegment( ESegmentType.ElementUnstiffened, mSection.bf / 2, mSection.tf );
-            SectionClassifier.AddFlexureSegment( ESegmentType.ElementStiffened, GetClearDepth(), mSection.tw );
-            SectionClassifier.AddFlexureSegment( ESegmentType.CoverPlate, mSection.b1, mSection.t1 );
-            SectionClassifier.AddFlexureSegment( ESegmentType.CoverPlate, mSection.b2, mSection.t2 );
+            SectionClassifier.AddFlexureSegment( ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf );
+            SectionClassifier.AddFlexureSegment( ESegmentType.Web_I_C, GetClearDepth(), mSection.tw );
+            SectionClassifier.AddFlexureSegment( ESegmentType.Cover_Plate, mSection.b1, mSection.t1 );
+            SectionClassifier.AddFlexureSegment( ESegmentType.Cover_Plate, mSection.b2, mSection.t2 );
         }
 
         /// <summary>
@@ -422,7 +422,6 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                     return mDesignCode.NominalYieldingForDoublySymmetricIShapedAndChannelsWithCompactSection(GetMaterialFy(), mSection.ZrrP);
                 case EFlexureDesignChapter.F4:
                     return mDesignCode.NominalYieldingForDoublySymmetricIShapedNoCompactAndSinglySymmetricCompactSection(GetMaterialFy(), mSection.ZrrP, Sx);
-                case EFlexureDesignChapter.None:
                 case EFlexureDesignChapter.F5:
                 default:
                     return null;
@@ -563,10 +562,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             }
             switch (GetDesignChapter(PositiveMoment))
             {
-                 case AISC360_05.DesignCode.EFlexureDesignChapter.F2:
-                 case AISC360_05.DesignCode.EFlexureDesignChapter.F3:
+                 case EFlexureDesignChapter.F2:
+                 case EFlexureDesignChapter.F3:
                     return mDesignCode.LTBCriticalStressForDoublySymmetricIShapedAndChannelsCompactSection(GetMaterialE(), CompressionSectionModulusx( PositiveMoment), mSection.J, C.Value, GetDistanceBetweenFlangeCentroidsForIWithCoverPlates(), Rts.Value, Cb.Value, Lb(PositiveMoment));
-                 case AISC360_05.DesignCode.EFlexureDesignChapter.F4:
+                 case EFlexureDesignChapter.F4:
                     double lJ;
                     // When the minor-axis inertia of the compression flange group is at most 0.23
                     // of IttP, J is taken as zero. Example: 40 / 200 = 0.2 gives J = 0; 60 / 200 =
@@ -580,7 +579,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 					    lJ=mSection.J;
                     }
                     return mDesignCode.LTBCriticalStressForOtherIShapedMembers(GetMaterialE(), CompressionSectionModulusx( PositiveMoment), lJ, Rt.Value, Getho(), Cb.Value, Lb(PositiveMoment));
-   			     case AISC360_05.DesignCode.EFlexureDesignChapter.F5:
+   			     case EFlexureDesignChapter.F5:
                     if (MathEx.IsLessOrEqualThan(Lb(PositiveMoment), Lp.Value))
                     {
                         return null;
@@ -605,8 +604,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             }
             switch (GetDesignChapter(PositiveMoment))
             {
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F2:
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F3:
+                case EFlexureDesignChapter.F2:
+                case EFlexureDesignChapter.F3:
                     // Lb <= Lp has already returned null above, so the else branch here only
                     // covers Lb > Lr, the elastic case.
                     if ((MathEx.IsLessThan(Lp.Value, Lb(PositiveMoment))) && (MathEx.IsLessOrEqualThan(Lb(PositiveMoment), Lr.Value)))
@@ -619,7 +618,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                         return mDesignCode.NominalLTBForDoublySymmetricIShapedAndChannelsCompactSectionCaseC(Fcr.Value, CompressionSectionModulusx(PositiveMoment), MpPlasticBendingMomentCompressionx(PositiveMoment).Value);
                     }
                    
-			    case AISC360_05.DesignCode.EFlexureDesignChapter.F4:
+			    case EFlexureDesignChapter.F4:
                     // Lp < Lb <= Lr takes the inelastic case B; larger Lb takes case C with Fcr.
                     if ((MathEx.IsLessThan(Lp.Value, Lb(PositiveMoment))) && (MathEx.IsLessOrEqualThan(Lb(PositiveMoment), Lr.Value)))
                     {
@@ -631,7 +630,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                         return mDesignCode.NominalLTBForOtherIShapedMembersCaseC(Fcr.Value, CompressionSectionModulusx(PositiveMoment), Rpc.Value, 
                                                     MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
                     }
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F5:
+                case EFlexureDesignChapter.F5:
                     return mDesignCode.NominalLTBForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(Fcr.Value, Rpg.Value, CompressionSectionModulusx(PositiveMoment));
                 default:
                      return null;
@@ -690,7 +689,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             }
             switch (GetDesignChapter(PositiveMoment))
             {
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F3:
+                case EFlexureDesignChapter.F3:
                     if (GetFlangeSlendernessClassification(PositiveMoment) == EFlexureSlendernessClassification.ClassNonCompact)
                     {
                         return mDesignCode.NominalFLBForDoublySymmetricIShapedWithCompactWebsAndNonCompactFlanges(MpPlasticBendingMomentCompressionx(PositiveMoment).Value, GetMaterialFy(),
@@ -700,7 +699,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                     {
                         return mDesignCode.NominalFLBForDoublySymmetricIShapedWithCompactWebsAndSlenderFlanges(GetMaterialE(), CompressionSectionModulusx(PositiveMoment), Kc.Value, GetFlangeSlendernessLambda(PositiveMoment));
                     }
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F4:
+                case EFlexureDesignChapter.F4:
                     if (GetFlangeSlendernessClassification(PositiveMoment) == EFlexureSlendernessClassification.ClassNonCompact)
                     {
                         return mDesignCode.NominalFLBForOtherIShapedMembersWithNonCompactFlanges(MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)),
@@ -711,7 +710,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                     {
                         return mDesignCode.NominalFLBForOtherIShapedMembersWithSlenderFlanges(GetMaterialE(), CompressionSectionModulusx(PositiveMoment), Kc.Value, GetFlangeSlendernessLambda(PositiveMoment));
                     }
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F5:
+                case EFlexureDesignChapter.F5:
                     // Fcr comes from FLBFcrCriticalStressx, which is null for a compact flange. A
                     // null here yields no strength rather than an exception.
                     if (Fcr != null)
@@ -793,9 +792,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             }
             switch (GetDesignChapter(PositiveMoment))
             {
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F4:
+                case EFlexureDesignChapter.F4:
                     return mDesignCode.NominalTensionFlangeForOtherIShapedMembers(Rpt.Value, MytMomentYieldingTensionx(PositiveMoment));
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F5:
+                case EFlexureDesignChapter.F5:
                     return mDesignCode.NominalTensionFlangeYieldingForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithSlenderFlanges(GetMaterialFy(), TensionSectionModulus(PositiveMoment));
                 default:
                     return null;
@@ -806,9 +805,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
   	        switch (GetDesignChapter(PositiveMoment))
             {
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F4:
+                case EFlexureDesignChapter.F4:
                     return mDesignCode.NominalCompressionFlangeYieldingForOtherIShapedMembers(GetMaterialFy(), CompressionSectionModulusx(PositiveMoment), Rpc.Value);
-                case AISC360_05.DesignCode.EFlexureDesignChapter.F5:
+                case EFlexureDesignChapter.F5:
                     return mDesignCode.NominalFlangeYieldingForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(GetMaterialFy(), Rpg.Value, CompressionSectionModulusx(PositiveMoment));                    
   		        default:
                     return null;
@@ -902,24 +901,24 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// </summary>
         public override void AssignSeismicClassificationSectionInformationAISC341_05( CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression )
         {
-            SeismicSectionClassifier.AddSectionSegment( ESegmentType.ElementStiffened, GetClearDepth(), mSection.tw );
+            SeismicSectionClassifier.AddSectionSegment( ESegmentType.Web_I_C, GetClearDepth(), mSection.tw );
 
             switch (ElementUnderCompression)
             {
                 case EElementUnderCompression.WholeSection:
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.ElementUnstiffened, mSection.bf / 2, mSection.tf );
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.CoverPlate, mSection.b1, mSection.t1 );
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.CoverPlate, mSection.b2, mSection.t2 );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Cover_Plate, mSection.b1, mSection.t1 );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Cover_Plate, mSection.b2, mSection.t2 );
                     break;
                 // The top elements pair the flange outstand with cover plate 1, and the bottom
                 // elements with cover plate 2, as in Gethc.
                 case EElementUnderCompression.TopElements:
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.ElementUnstiffened, mSection.bf / 2, mSection.tf );
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.CoverPlate, mSection.b1, mSection.t1 );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Cover_Plate, mSection.b1, mSection.t1 );
                     break;
                 case EElementUnderCompression.BottomElements:
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.ElementUnstiffened, mSection.bf / 2, mSection.tf );
-                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.CoverPlate, mSection.b2, mSection.t2 );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf );
+                    SeismicSectionClassifier.AddSectionSegment( ESegmentType.Cover_Plate, mSection.b2, mSection.t2 );
                     break;
                 default:
                     return;

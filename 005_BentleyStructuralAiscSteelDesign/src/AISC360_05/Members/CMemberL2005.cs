@@ -195,14 +195,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
 		protected override CCompressionSectionClassifier CreateCompressionClassifier()
 		{
-			return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.shapeL, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+			return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Angle, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
 		}
 
 		protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
 		{
 			// The classifier does not depend on PositiveMoment; segment roles come from
 			// AssignFlexureClassificationInformation.
-			return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.shapeL, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+			return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Angle, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
 		}
 
 		#endregion
@@ -221,8 +221,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 		public override void AssignCompressionClassificationSectionInformation(CCompressionSectionClassifier SectionClassifier)
 		{
 			// Both legs are added with a count of 1: leg d stiffened, leg b unstiffened.
-			SectionClassifier.AddCompressionSegment(1, ESegmentType.segmentStiffened, mSection.d, mSection.t);
-			SectionClassifier.AddCompressionSegment(1, ESegmentType.segmentUnstiffened, mSection.b, mSection.t);
+			SectionClassifier.AddCompressionSegment(1, ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
+			SectionClassifier.AddCompressionSegment(1, ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
 		}
 
 		public override double UnstiffenedElementSlenderness()
@@ -245,7 +245,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 		{
 			// Qs is 1 for a compact unstiffened element; otherwise it is computed from the larger
 			// leg's slenderness.
-			return UnstiffenedSegmentClassification == ECompressionSlendernessClassification.ClassUnstiffenedCompact ? 1 : mDesignCode.QsReductionFactorCaseC(GetMaterialFy(), GetMaterialE(), UnstiffenedElementSlenderness());
+			return UnstiffenedSegmentClassification == ECompressionSlendernessClassification.ClassNonSlender ? 1 : mDesignCode.QsReductionFactorCaseC(GetMaterialFy(), GetMaterialE(), UnstiffenedElementSlenderness());
 		}
 
 		public override bool SimplifiedProcedureApply(double Kx, double Ky, double Lx, double Ly)
@@ -298,8 +298,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
 		public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
 		{
-			SectionClassifier.AddFlexureSegment(ESegmentType.segmentUnstiffened, mSection.b, mSection.t);
-			SectionClassifier.AddFlexureSegment(ESegmentType.segmentStiffened, mSection.d, mSection.t);
+			SectionClassifier.AddFlexureSegment(ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
+			SectionClassifier.AddFlexureSegment(ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
 		}
 
 		public override double? YieldMomentx()
@@ -640,13 +640,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
 		public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
 		{
-			return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.shapeL, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+			return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.Angle, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
 		}
 
 		public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
 		{
-			SeismicSectionClassifier.AddSectionSegment(ESegmentType.segmentStiffened, mSection.d, mSection.t);
-			SeismicSectionClassifier.AddSectionSegment(ESegmentType.segmentUnstiffened, mSection.b, mSection.t);
+			SeismicSectionClassifier.AddSectionSegment(ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
+			SeismicSectionClassifier.AddSectionSegment(ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
 		}
 
 		private double GetAngleCentroidX()

@@ -40,7 +40,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Bar, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.SolidCircle, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         #endregion
@@ -51,7 +51,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // The diameter is given as both width and thickness, so the element ratio is 1,
             // matching UnstiffenedElementSlenderness.
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web, mSection.d, mSection.d);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, mSection.d, mSection.d);
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -118,12 +118,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
         {
-            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.Bar, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.SolidCircle, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web, mSection.d, mSection.d);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d, mSection.d);
         }
 
         #region Overrided for AiscSteelDesign 2016

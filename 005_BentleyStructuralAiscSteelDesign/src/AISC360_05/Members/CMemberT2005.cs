@@ -62,8 +62,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 		{
 			// Flange outstand is half the flange width; the stem uses the full depth d, not d -
 			// tf.
-			SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange, mSection.bf / 2, mSection.tf); //flange
-			SectionClassifier.AddCompressionSegment(1, ESegmentType.Web, mSection.d, mSection.tw); //web
+			SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange_Tee, mSection.bf / 2, mSection.tf); //flange
+			SectionClassifier.AddCompressionSegment(1, ESegmentType.Stem_Tee, mSection.d, mSection.tw); //web
 		}
 		public override double UnstiffenedElementSlenderness()
 		{
@@ -114,7 +114,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 		public override double UnstiffenedElememtReductionFactor(ECompressionSlendernessClassification UnstiffenedSegmentClassification)
 		{
 			// Compact returns 1 without evaluating either element.
-			if (UnstiffenedSegmentClassification == ECompressionSlendernessClassification.ClassCompact)
+			if (UnstiffenedSegmentClassification == ECompressionSlendernessClassification.ClassNonSlender)
 				return 1;
 			double b_tf = mSection.bf / 2 / mSection.tf;
 			double d_tw = mSection.d / mSection.tw;
@@ -163,8 +163,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 		}
 		public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
 		{
-			SectionClassifier.AddFlexureSegment(ESegmentType.Flange, mSection.bf / 2, mSection.tf); //flange
-			SectionClassifier.AddFlexureSegment(ESegmentType.Web, mSection.d, mSection.tw); //web
+			SectionClassifier.AddFlexureSegment(ESegmentType.Flange_Tee, mSection.bf / 2, mSection.tf); //flange
+			SectionClassifier.AddFlexureSegment(ESegmentType.Stem_Tee, mSection.d, mSection.tw); //web
 		}
 		/// <summary>
 		/// My is ignored; yielding capacity always comes from the plastic-based moment.
@@ -348,8 +348,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
 		public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
 		{
-			SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.bf / 2, mSection.tf);
-			SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web, mSection.d, mSection.tw);
+			SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_Tee, mSection.bf / 2, mSection.tf);
+			SeismicSectionClassifier.AddSectionSegment(ESegmentType.Stem_Tee, mSection.d, mSection.tw);
 		}
 
 		#region "SHEAR STRESS"

@@ -87,14 +87,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.eShape_Double_Angle, GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.DoubleAngle, GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
         }
 
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
             // The contact state goes to the classifier, so compression classification changes when
             // the gap s is nonzero.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.eShape_Double_Angle, mSection.Area, GetMaterialE(), GetMaterialFy(), AnglesInContinuousContact(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.DoubleAngle, mSection.Area, GetMaterialE(), GetMaterialFy(), AnglesInContinuousContact(), GetResultCalculator());
         }
 
         #endregion CMember2005
@@ -105,8 +105,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             // The count 2 covers both angles. The stem segment is the d leg and the leg segment is
             // the b leg, both of thickness t.
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.eSegmentTypeStem, mSection.d, mSection.t);
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.eSegmentTypeLeg, mSection.b, mSection.t);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -198,7 +198,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             // Compact outstanding elements give no reduction (Qs = 1).
             switch (UnstiffenedSegmentClassification)
             {
-                case ECompressionSlendernessClassification.ClassCompact:
+                case ECompressionSlendernessClassification.ClassNonSlender:
                     return 1.0;
 
                 default:
@@ -213,8 +213,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
         {
-            SectionClassifier.AddFlexureSegment(ESegmentType.eSegmentTypeLeg, mSection.b, mSection.t);
-            SectionClassifier.AddFlexureSegment(ESegmentType.eSegmentTypeStem, mSection.d, mSection.t);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
         }
 
         public override double? MnYieldingx(bool PositiveMoment, double? My)
@@ -463,15 +463,15 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
         {
-            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.eShape_Double_Angle, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.DoubleAngle, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
             // The seismic segments match the compression segments: the d leg as stem and the b leg
             // as leg, both of thickness t.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.eSegmentTypeStem, mSection.d, mSection.t);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.eSegmentTypeLeg, mSection.b, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
         }
 
         #endregion CMember2005

@@ -55,12 +55,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.eShape_Z, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Zed, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.eShape_Z, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Zed, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         #endregion CMember2005
@@ -69,10 +69,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override void AssignCompressionClassificationSectionInformation(CCompressionSectionClassifier SectionClassifier)
         {
-            SectionClassifier.AddCompressionSegment(2, ESegmentType.eSegmentTypeFlange, mSection.bf, mSection.tf);
+            SectionClassifier.AddCompressionSegment(2, ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
             // Two flanges bf × tf. The single web uses the clear height d − 2·tf, for example d =
             // 8, tf = 0.5 gives 7.
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.eSegmentTypeWeb, mSection.d - 2 * mSection.tf, mSection.tw);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, mSection.d - 2 * mSection.tf, mSection.tw);
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -82,8 +82,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
         {
-            SectionClassifier.AddFlexureSegment(ESegmentType.eSegmentTypeFlange, mSection.bf, mSection.tf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.eSegmentTypeWeb, mSection.d - 2 * mSection.tf, mSection.tw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, mSection.d - 2 * mSection.tf, mSection.tw);
         }
 
         public override double? LateralTorsionalBucklingx(bool PositiveMoment, double? Cb, double? Lp, double? Lr, double? Fcr, double? Rpc, double? Rpg, double? B, double? FL, double? Me, double? My)
@@ -152,13 +152,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         public override CSeismicSectionClassifierAISC341_05 CreateSeismicClassifierAISC341_05(double Pu, bool IsCombinedFlexureAndAxial)
         {
-            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.eShape_Z, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_05(mDesignCode.DesignCodeAISC341_05, EShape.Zed, MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         public override void AssignSeismicClassificationSectionInformationAISC341_05(CSeismicSectionClassifierAISC341_05 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.eSegmentTypeFlange, mSection.bf, mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.eSegmentTypeWeb, mSection.d - 2 * mSection.tf, mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d - 2 * mSection.tf, mSection.tw);
         }
 
         #endregion CMember2005

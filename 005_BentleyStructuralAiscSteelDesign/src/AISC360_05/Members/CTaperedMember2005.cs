@@ -100,7 +100,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
       // The web is classified as an element with a linear stress gradient over the clear height at
       // depth d. This uses the built-up properties of the moment sense being checked.
-      Classifier.AddFlexureSegment(SteelSectionsLibrary.ESegmentType.InteriorElementWithLinearStressGradient,
+      Classifier.AddFlexureSegment(SteelSectionsLibrary.ESegmentType.Web_I_C,
           d - (mSection.tfTop + mSection.tfBot),
           mSection.tw,
           BuiltUpProperties(PositiveMoment),
@@ -247,7 +247,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
     {
 
       // Class1 elements need no reduction, so kc is not computed for them.
-      if (UnstiffenedElementClassification == ECompressionSlendernessClassification.Class1)
+      if (UnstiffenedElementClassification == ECompressionSlendernessClassification.ClassNonSlender)
       {
         return 1.0;
       }
@@ -572,8 +572,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
       {
         switch (GetWebSlendernessClassification(PositiveMoment))
         {
-          case EFlexureSlendernessClassification.Class1:
-          case EFlexureSlendernessClassification.Class2:
+          case EFlexureSlendernessClassification.ClassCompact:
+          case EFlexureSlendernessClassification.ClassNonCompact:
             {
               // A non-slender web uses Rpc. The slender branch below uses Rpg instead.
               return mDesignCode.TaperedNonSlenderWebLateralTorsionalBucklingElasticNominalMoment(Cb,

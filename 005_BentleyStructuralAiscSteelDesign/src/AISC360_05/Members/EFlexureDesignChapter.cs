@@ -1,15 +1,9 @@
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
-using Bentley.Structural.GeometryWrapper;
-using Bentley.Structural.SectionFactory;
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Designer;
-using Bentley.Structural.AiscSteelDesign.Member;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-using Bentley.Structural.AiscSteelDesign.Rounding;
-using Bentley.Structural.GeometryExtensions;
-using Bentley.Structural.SteelSections;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 {

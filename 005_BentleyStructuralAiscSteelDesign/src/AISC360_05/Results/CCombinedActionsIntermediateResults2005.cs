@@ -1,6 +1,5 @@
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-using Bentley.Structural.SteelSections;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Results
 {

@@ -1,7 +1,4 @@
-using Bentley.GeneralDesign;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.Common;
-using Bentley.Structural.Common.Exceptions;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Results
 {

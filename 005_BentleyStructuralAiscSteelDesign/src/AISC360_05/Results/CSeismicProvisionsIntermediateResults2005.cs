@@ -1,7 +1,3 @@
-using STC = Bentley.Structural.Common;
-using Bentley.Structural.Common.Exceptions;
-using Bentley.GeneralDesign;
-using Bentley.Threading;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
 using Bentley.Structural.SteelDesign;
 

@@ -365,7 +365,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		public virtual double NominalFLBForTeesLoadedInThePlaneOfSymmetryWithNonCompactFlange(double Mp, double My, double Fy,
 			double Sxc, double Lambda, double Lambdapf, double Lambdarf)
 		{
-			m_calculator.AddReference(593, EPriority.Main);
+			m_calculator.AddReference(593, EPriority.High);
 			return Math.Min(Mp - (Mp - 0.7 * Fy * Sxc) * ((Lambda - Lambdapf) / (Lambdarf - Lambdapf)), 1.6 * My);
 		}
 
@@ -376,7 +376,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double NominalFLBForTeesLoadedInThePlaneOfSymmetryWithSlenderFlange(double Sxc, double E, double bf, double tf)
 		{
-			m_calculator.AddReference(594, EPriority.Main);
+			m_calculator.AddReference(594, EPriority.High);
 			return 0.7 * E * Sxc / MathEx.Sqr(bf / (2.0 * tf));
 		}
 
@@ -386,7 +386,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double NominalTeeStemLocalBuckling(double Fcr, double Sx)
 		{
-			m_calculator.AddReference(595, EPriority.Main);
+			m_calculator.AddReference(595, EPriority.High);
 			return Fcr * Sx;
 		}
 
@@ -1270,7 +1270,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		public virtual double OutOfPlaneFlexureAndCompressionForDoublySymmetricMemberInSingleAxisFlexure(double Pr, double Pco,
 			double Mrx, double Mcx, double Cb)
 		{
-			m_calculator.AddReference(702, EPriority.Main);
+			m_calculator.AddReference(702, EPriority.High);
 			return Pr / Pco * (1.5 - 0.5 * (Pr / Pco)) + MathEx.Sqr(Mrx / (Cb * Mcx));
 		}
 
@@ -1716,17 +1716,17 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		{
 			switch (SegmentType)
 			{
-				case ESegmentType.I_4:
-				case ESegmentType.Channel:
+				case ESegmentType.Flange_I_C:
+				case ESegmentType.Flange_Tee:
 					return ECase2010.Case10;
-				case ESegmentType.Bar_Bar:
+				case ESegmentType.Flange_BuiltUpI:
 					return ECase2010.Case11;
-				case ESegmentType.L_2L:
-				case ESegmentType.Anchor:
+				case ESegmentType.Long_Leg_Angle:
+				case ESegmentType.Short_Leg_Angle:
 					return ECase2010.Case12;
-				case ESegmentType.Tee:
+				case ESegmentType.Web_I_C:
 					// SectionShape and IsSinglySymmetric change the result only for Tee segments.
-					if (SectionShape == EShape.SingleAngle || SectionShape == EShape.SingleAngleOld)
+					if (SectionShape == EShape.Tee || SectionShape == EShape.Angle)
 					{
 						if (IsSinglySymmetric)
 						{
@@ -1737,15 +1737,15 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					}
 					else
 						return ECase2010.Case15;
-				case ESegmentType.HollowCircular:
+				case ESegmentType.Web_RectangularHSS:
 					return ECase2010.Case19;
-				case ESegmentType.HollowRectangular:
+				case ESegmentType.Flange_RectangularHSS:
 					return ECase2010.Case17;
-				case ESegmentType.RoundBar:
+				case ESegmentType.Wall_CircularHSS:
 					return ECase2010.Case20;
-				case ESegmentType.L_4L:
+				case ESegmentType.Stem_Tee:
 					return ECase2010.Case14;
-				case ESegmentType.ITaperedVariable:
+				case ESegmentType.Cover_Plate:
 					return ECase2010.Case18;
 			}
 			return ECase2010.Case10;
@@ -1761,24 +1761,24 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		{
 			switch (SegmentType)
 			{
-				case ESegmentType.I_4:
-				case ESegmentType.Channel:
+				case ESegmentType.Flange_I_C:
+				case ESegmentType.Flange_Tee:
 					return ECase2010.Case1;
-				case ESegmentType.Bar_Bar:
+				case ESegmentType.Flange_BuiltUpI:
 					return ECase2010.Case2;
-				case ESegmentType.L_2L:
-				case ESegmentType.Anchor:
+				case ESegmentType.Long_Leg_Angle:
+				case ESegmentType.Short_Leg_Angle:
 					return ECase2010.Case3;
-				case ESegmentType.Tee:
+				case ESegmentType.Web_I_C:
 					return ECase2010.Case5;
-				case ESegmentType.HollowCircular:
-				case ESegmentType.HollowRectangular:
+				case ESegmentType.Web_RectangularHSS:
+				case ESegmentType.Flange_RectangularHSS:
 					return ECase2010.Case6;
-				case ESegmentType.RoundBar:
+				case ESegmentType.Wall_CircularHSS:
 					return ECase2010.Case9;
-				case ESegmentType.L_4L:
+				case ESegmentType.Stem_Tee:
 					return ECase2010.Case4;
-				case ESegmentType.ITaperedVariable:
+				case ESegmentType.Cover_Plate:
 					return ECase2010.Case7;
 			}
 			return ECase2010.Case8;
@@ -1795,55 +1795,55 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 			{
 				case ECase2010.Case1:
 					Lambdar = 0.56 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(105, EPriority.Main);
+					m_calculator.AddReference(105, EPriority.High);
 					break;
 				case ECase2010.Case2:
 					Lambdar = 0.64 * mDesignCode360_05.SlendernessStressRatioBuiltUpICompression(E, Fy, WebSlenderness);
-					m_calculator.AddReference(106, EPriority.Main);
+					m_calculator.AddReference(106, EPriority.High);
 					break;
 				case ECase2010.Case3:
 					Lambdar = 0.45 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(107, EPriority.Main);
+					m_calculator.AddReference(107, EPriority.High);
 					break;
 				case ECase2010.Case4:
 					Lambdar = 0.75 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(108, EPriority.Main);
+					m_calculator.AddReference(108, EPriority.High);
 					break;
 				case ECase2010.Case5:
 				// Case5 and Case8 share the 1.49 factor but record different clauses: 109 for Tee
 				// segments, 112 for anything that fell through to Case8.
 				case ECase2010.Case8:
 					Lambdar = 1.49 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					if (SegmentType == ESegmentType.Tee)
+					if (SegmentType == ESegmentType.Web_I_C)
 					{
-						m_calculator.AddReference(109, EPriority.Main);
+						m_calculator.AddReference(109, EPriority.High);
 					}
 					else
-						m_calculator.AddReference(112, EPriority.Main);
+						m_calculator.AddReference(112, EPriority.High);
 					break;
 				case ECase2010.Case6:
 				case ECase2010.Case7:
 					Lambdar = 1.4 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					if (SegmentType == ESegmentType.HollowCircular || SegmentType == ESegmentType.HollowRectangular)
+					if (SegmentType == ESegmentType.Web_RectangularHSS || SegmentType == ESegmentType.Flange_RectangularHSS)
 					{
-						m_calculator.AddReference(110, EPriority.Main);
+						m_calculator.AddReference(110, EPriority.High);
 					}
-					else if (SegmentType == ESegmentType.ITaperedVariable)
+					else if (SegmentType == ESegmentType.Cover_Plate)
 					{
-						m_calculator.AddReference(111, EPriority.Main);
+						m_calculator.AddReference(111, EPriority.High);
 					}
 					break;
 				case ECase2010.Case9:
 					// The round bar case uses the circular-hollow ratio with 0.11, not
 					// SlendernessStressRatio.
 					Lambdar = 0.11 * mDesignCode360_05.SlendernessStressRatioCircularHollow(E, Fy);
-					m_calculator.AddReference(113, EPriority.Main);
+					m_calculator.AddReference(113, EPriority.High);
 					break;
 				// Reached only if an override of GetCompressionCase2010 returns a case not listed
 				// above. The Case1 limit and clause then apply.
 				default:
 					Lambdar = 0.56 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(105, EPriority.Main);
+					m_calculator.AddReference(105, EPriority.High);
 					break;
 			}
 		}
@@ -1865,12 +1865,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 				case ECase2010.Case13:
 					Lambdap = 0.38 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 1.0 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					if (SegmentType == ESegmentType.I_4 || SegmentType == ESegmentType.Channel)
+					if (SegmentType == ESegmentType.Flange_I_C || SegmentType == ESegmentType.Flange_Tee)
 					{
-						m_calculator.AddReference(114, EPriority.Main);
+						m_calculator.AddReference(114, EPriority.High);
 					}
 					else
-						m_calculator.AddReference(117, EPriority.Main);
+						m_calculator.AddReference(117, EPriority.High);
 
 					break;
 				case ECase2010.Case11:
@@ -1880,22 +1880,22 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					// uses the ordinary 0.38 factor.
 					Lambdar = 0.95 * mDesignCode360_05.NonCompactSlendernessStressRatioBuiltUpIFlexure(E, Fy, BuiltUpProperties.Sxc,
 						BuiltUpProperties.Sxt, WebSlenderness, WebClassification, PositiveMoment, Axis);
-					m_calculator.AddReference(115, EPriority.Main);
+					m_calculator.AddReference(115, EPriority.High);
 					break;
 				case ECase2010.Case12:
 					Lambdap = 0.54 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 0.91 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(116, EPriority.Main);
+					m_calculator.AddReference(116, EPriority.High);
 					break;
 				case ECase2010.Case14:
 					Lambdap = 0.84 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 1.03 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(118, EPriority.Main);
+					m_calculator.AddReference(118, EPriority.High);
 					break;
 				case ECase2010.Case15:
 					Lambdap = 3.76 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 5.70 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(119, EPriority.Main);
+					m_calculator.AddReference(119, EPriority.High);
 					break;
 				case ECase2010.Case16:
 					// Lambdar is set first because Lambdap is clamped to it. This keeps the
@@ -1905,37 +1905,37 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					Lambdap = Math.Min(
 						mDesignCode360_05.SinglySymmetricICompactFactor(PositiveMoment, BuiltUpProperties.hc, BuiltUpProperties.hp,
 							BuiltUpProperties.Sxt, BuiltUpProperties.Sxc, BuiltUpProperties.Zx, Fy, E), Lambdar);
-					m_calculator.AddReference(120, EPriority.Main);
+					m_calculator.AddReference(120, EPriority.High);
 					break;
 				case ECase2010.Case17:
 				case ECase2010.Case18:
 					Lambdap = 1.12 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 1.4 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					if (SegmentType == ESegmentType.HollowRectangular)
+					if (SegmentType == ESegmentType.Flange_RectangularHSS)
 					{
-						m_calculator.AddReference(121, EPriority.Main);
+						m_calculator.AddReference(121, EPriority.High);
 					}
-					else if (SegmentType == ESegmentType.ITaperedVariable)
+					else if (SegmentType == ESegmentType.Cover_Plate)
 					{
-						m_calculator.AddReference(122, EPriority.Main);
+						m_calculator.AddReference(122, EPriority.High);
 					}
 					break;
 				case ECase2010.Case19:
 					Lambdap = 2.42 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 5.70 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(123, EPriority.Main);
+					m_calculator.AddReference(123, EPriority.High);
 					break;
 				case ECase2010.Case20:
 					// Case20 uses the circular-hollow ratio for both limits.
 					Lambdap = 0.07 * mDesignCode360_05.SlendernessStressRatioCircularHollow(E, Fy);
 					Lambdar = 0.31 * mDesignCode360_05.SlendernessStressRatioCircularHollow(E, Fy);
-					m_calculator.AddReference(124, EPriority.Main);
+					m_calculator.AddReference(124, EPriority.High);
 					break;
 				// Mirrors Case10, including the I-shape clause 114.
 				default:
 					Lambdap = 0.38 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 1.0 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(114, EPriority.Main);
+					m_calculator.AddReference(114, EPriority.High);
 					break;
 			}
 		}

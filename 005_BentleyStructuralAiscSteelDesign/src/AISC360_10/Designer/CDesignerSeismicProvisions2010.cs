@@ -8,7 +8,6 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Designer
     using Bentley.Structural.AiscSteelDesign.AISC360_10.Member;
     using Bentley.Structural.AiscSteelDesign.SectionClassifier;
     using Bentley.Structural.SteelDesign;
-    using Bentley.Structural.SteelSections.Interfaces.Structural;
 
     /// <summary>
     /// Seismic width-to-thickness checks under the 2010 seismic provisions for one member and

@@ -4,7 +4,6 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Designer
     using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;
     using Bentley.Structural.AiscSteelDesign.AISC360_10.Members;
     using Bentley.Structural.SteelDesign;
-    using Bentley.Structural.SteelSections.Interfaces.Structural;
 
     #region [CTaperedDesigners]
 

@@ -46,7 +46,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Member
             if (NeedsFlexureClassification())
             {
                 return base.DoublySymmetricMembersInSingleAxisFlexureCompressionApply(Mrx, Mcx, Mry, Mcy, IsMajorKLLessThanMinorKL) &&
-                        GetFlexureSectionClassification(Mrx > 0).SlendernessClassification == ESlendernessClassification.Compact &&
+                        GetFlexureSectionClassification(Mrx > 0).SlendernessClassification == EFlexureSlendernessClassification.ClassCompact &&
                         IsHotRolled() && IsMajorKLLessThanMinorKL;
             }
 
@@ -125,12 +125,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Member
             // and axial load. Unlisted element kinds fall back to flexure alone.
             switch (ElementUnderCompression)
             {
-                case EElementUnderCompression.Flange:
+                case EElementUnderCompression.WholeSection:
                     IsCombinedFlexureAndAxial = false;
                     break;
 
-                case EElementUnderCompression.Stem:
-                case EElementUnderCompression.Web:
+                case EElementUnderCompression.TopElements:
+                case EElementUnderCompression.BottomElements:
                     IsCombinedFlexureAndAxial = true;
                     break;
 

@@ -68,7 +68,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // The extra argument is clear depth over web thickness. Example: a clear depth of 500
             // with tw 10 gives 50. A zero tw gives infinity from double division, not an
             // exception.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.BUILT_UP_I,
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.BuiltUpI,
                 mSection.Area, GetMaterialE(), GetMaterialFy(), GetClearDepth() / mSection.tw, GetResultCalculator());
         }
 
@@ -97,7 +97,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The flag is true only for ESymmetry.SinglySymmetric, so every other symmetry value
             // passes false. Axis R and the moment sign are fixed when the classifier is built.
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.BUILT_UP_I,
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.BuiltUpI,
                 GetMaterialE(), GetMaterialFy(), EAxis.R, PositiveMoment,
                 GetSectionSymmetry() == ESymmetry.SinglySymmetric, GetResultCalculator());
         }
@@ -693,7 +693,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // MemberType comes from the 2005 member, while E, Fy and area come from this member
             // and its section.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.BUILT_UP_I,
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.BuiltUpI,
                 mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area,
                 IsCombinedFlexureAndAxial);
         }
@@ -713,7 +713,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             EElementUnderCompression ElementUnderCompression)
         {
             // Web.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.LINE_FLAT_COUPLE_WEB, mSection.d - (mSection.tfTop + mSection.tfBot), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d - (mSection.tfTop + mSection.tfBot), mSection.tw);
             // The web is always added before this switch, with its depth taken as d less both
             // flange thicknesses. Example: d 600, tfTop 20 and tfBot 25 give a web depth of 555 at
             // thickness tw. Any value not listed below adds the web alone.
@@ -724,9 +724,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
                 case EElementUnderCompression.WholeSection:
                 {
                     // Top Flange.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.LINE, mSection.bfTop/2.0, mSection.tfTop);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfTop/2.0, mSection.tfTop);
                     // Bottom Flange.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.LINE, mSection.bfBot/2.0, mSection.tfBot);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfBot/2.0, mSection.tfBot);
                 }
                     break;
                 // Only the top flange joins the web, so the bottom flange's proportions do not
@@ -734,7 +734,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
                 case EElementUnderCompression.TopElements:
                 {
                     // Top Flange.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.LINE, mSection.bfTop/2.0, mSection.tfTop);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfTop/2.0, mSection.tfTop);
                 }
                     break;
                 // Only the bottom flange joins the web, so the top flange's proportions do not
@@ -742,7 +742,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
                 case EElementUnderCompression.BottomElements:
                 {
                     // Bottom Flange.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.LINE, mSection.bfBot/2.0, mSection.tfBot);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_BuiltUpI, mSection.bfBot/2.0, mSection.tfBot);
                 }
                     break;
             }

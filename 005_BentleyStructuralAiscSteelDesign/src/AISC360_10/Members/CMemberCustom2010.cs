@@ -81,7 +81,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             {
                 if (!IsJoin(i))
                 {
-                    if ((GetSegmentType(i) == ESegmentType.ARC) || (GetSegmentType(i) == ESegmentType.SPLINE))
+                    if ((GetSegmentType(i) == ESegmentType.Wall_CircularHSS) || (GetSegmentType(i) == ESegmentType.Wall_CircularHSS))
                     {
                         // Only the endpoint T values are sampled. A curve that reaches beyond its
                         // end values of T between its endpoints does not widen D.
@@ -138,7 +138,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // The compression classifier for a custom shape is built from the CUSTOM tag, area, E
             // and Fy only. Segment data reach it later through
             // AssignCompressionClassificationSectionInformation.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.CUSTOM,
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Custom,
                 mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
@@ -157,7 +157,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // The classifier is built from the CUSTOM tag, E and Fy. Section data are supplied
             // afterwards by AssignFlexureClassificationInformation, which defers to the 2005
             // member.
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.CUSTOM, GetMaterialE(),
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Custom, GetMaterialE(),
                 GetMaterialFy(), false, GetResultCalculator());
         }
 
@@ -572,7 +572,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The classifier takes this member's MemberType, E, Fy and section area. Segment data
             // are added afterwards by AssignSeismicClassificationSectionInformationAISC341_10.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.CUSTOM, MemberType,
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.Custom, MemberType,
                 GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -600,13 +600,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
                     // that spline's thickness. Later splines fail this test because d is already
                     // set, and they take their own length. Example: splines of length 30 and 40
                     // with D = 10 give entries of 10 and 40.
-                    if ((type == ESegmentType.SPLINE) && !d.HasValue)
+                    if ((type == ESegmentType.Wall_CircularHSS) && !d.HasValue)
                     {
                         // GetClosedD spans every non-join arc and spline, not only this spline, so
                         // arcs can widen D. A spline has been found at this point, so GetClosedD
                         // has a candidate and does not throw.
                         d = GetClosedD();
-                        SeismicSectionClassifier.AddSectionSegment(ESegmentType.SPLINE, d.Value,
+                        SeismicSectionClassifier.AddSectionSegment(ESegmentType.Wall_CircularHSS, d.Value,
                             mSection.Segments[i].Thickness);
                     }
                     else

@@ -4,7 +4,6 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.Member;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-using Bentley.Structural.SteelDesign.Results;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
@@ -34,13 +33,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // Compression classification treats the flat bar as a rectangular bar shape with its
             // gross area.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.k_RectangularBar, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.SolidRectangle, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             // PositiveMoment is not used; one flexure classifier serves both moment signs.
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.k_RectangularBar, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.SolidRectangle, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         public CMemberFlatBar2010(IDesignCode2010 DesignCode, ISectionRectangularBar Section, CMaterial Material, double Length) : base(DesignCode, Section, Material, Length)
@@ -164,7 +163,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The 2010 seismic classifier is built here, using the 2005 member's member type and
             // the gross area.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.k_RectangularBar, mMember2005.MemberType, GetMaterialE(),
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.SolidRectangle, mMember2005.MemberType, GetMaterialE(),
                                                             GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -174,7 +173,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // The whole bar is one web segment, d long and b thick, with no flange, whatever
             // ElementUnderCompression is. For example, a 4 x 0.5 bar gives one segment 4 long and
             // 0.5 thick.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.k_Web, mSection.d, mSection.b);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d, mSection.b);
         }
     }
 }

@@ -39,14 +39,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // Compression classification uses the box shape and gross area with this member's E
             // and Fy.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.eBox, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.Box, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             // PositiveMoment is not read, so a box gets the same flexure classifier for both
             // moment signs.
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.eBox, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.Box, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         #endregion "Private Methods"
@@ -258,7 +258,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The 341-10 classifier is built here with the box shape and the member type held by
             // the wrapped 2005 member, along with Pu, gross area, E and Fy.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, SteelSections.EShape.eBox, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, SteelSections.EShape.Box, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         /// <summary>
@@ -269,8 +269,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // Flanges use the clear distance between webs with flange thickness tf. Webs use the
             // clear depth with web thickness tw. Each slenderness therefore uses its own
             // thickness.
-            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.eHollowFlanges, GetClearDistanceBetweenWebs(), mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.eHollowWebs, GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.Flange_RectangularHSS, GetClearDistanceBetweenWebs(), mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.Web_RectangularHSS, GetClearDepth(), mSection.tw);
         }
 
         #endregion "Seismal 341-10 Seismal Spec"

@@ -40,14 +40,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // This cast also uses "as", so the design code must implement
             // IDesignCodeClassification for the classifier to receive a non-null code.
-            return new CCompressionSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.IShape, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.I, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             // PositiveMoment is not used here, so both moment signs get the same classifier for
             // this shape.
-            return new CFlexureSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.IShape, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.I, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         public CMemberI2010(AiscSteelDesign.AISC360_10.DesignCode.IDesignCode2010 DesignCode, ISectionI Section, AiscSteelDesign.CMaterial Material, double Length)
@@ -281,14 +281,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // This classifier uses the 2010 seismic provisions held by the design code, but the
             // member type still comes from the 2005 member. The 341-05 classifier above is created
             // entirely by the 2005 member.
-            CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier = new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.IShape, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier = new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.I, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
             return SeismicSectionClassifier;
         }
 
         public override void AssignSeismicClassificationSectionInformationAISC341_10(CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.bf / 2.0, mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.CurvedWeb, GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf / 2.0, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         #endregion

@@ -54,7 +54,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
             return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification,
-               SteelSectionsLibrary.EShape.Slotted_I, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+               SteelSectionsLibrary.EShape.I2C, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification,
-               SteelSectionsLibrary.EShape.Slotted_I, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+               SteelSectionsLibrary.EShape.I2C, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         #endregion
@@ -287,7 +287,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         /// </summary>
         public override CSeismicSectionClassifierAISC341_10 CreateSeismicClassifierAISC341_10(double Pu, bool IsCombinedFlexureAndAxial)
         {
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, SteelSectionsLibrary.EShape.Slotted_I, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, SteelSectionsLibrary.EShape.I2C, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         /// <summary>
@@ -296,8 +296,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         /// </summary>
         public override void AssignSeismicClassificationSectionInformationAISC341_10(CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
-            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Flange, mSection.bf, mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Web_With_Two_Symmetric_Flanges, GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         #endregion

@@ -26,12 +26,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
-            return new CFlexureSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.CShape, GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.IWithChannelCaps, GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
         }
 
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.CShape, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as SectionClassifier.IDesignCodeClassification, EShape.IWithChannelCaps, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         public CMemberIChannelCap2010(Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode.IDesignCode2010 DesignCode, ISectionIWithChannelCap Section, Bentley.Structural.AiscSteelDesign.CMaterial Material, double Length)
@@ -217,7 +217,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // This classifier uses the 2010 seismic provisions from the design code, with the
             // member type taken from the 2005 member.
-            CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier = new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.CShape, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier = new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.IWithChannelCaps, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
             return SeismicSectionClassifier;
         }
 
@@ -225,34 +225,34 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The web segment, clear depth with Wtw, is always added. The switch then adds only
             // the flange pieces that ElementUnderCompression places in compression.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.CurvedWeb, GetClearDepth(), mSection.Wtw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.Wtw);
 
             switch (ElementUnderCompression)
             {
                 case EElementUnderCompression.WholeSection:                    
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Cbf, mSection.Ctf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
                     // The cap web length excludes both cap flange thicknesses. Example: Cd = 10
                     // and Ctf = 0.5 give 10 - 2 * 0.5 = 9.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
                     // Only the W flange width is halved; the cap flange is passed at its full
                     // width Cbf. Example: Wbf = 8 gives 4.
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Wbf / 2, mSection.Wtf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
                     break;
                 // Top elements are the cap flange and the cap web only; the W flange outstand is
                 // left out.
                 case EElementUnderCompression.TopElements:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Cbf, mSection.Ctf);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);  
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);  
                     break;
                 // Bottom elements are the W flange outstand alone.
                 case EElementUnderCompression.BottomElements:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Wbf / 2, mSection.Wtf); 
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf); 
                     break;
                 // Any other value is handled like WholeSection and registers all three pieces.
                 default:
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Cbf, mSection.Ctf);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
-                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.UniformWeb, mSection.Wbf / 2, mSection.Wtf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cbf, mSection.Ctf);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Cd - 2 * mSection.Ctf, mSection.Ctw);
+                    SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.Wbf / 2, mSection.Wtf);
                     break;
             }            
         }

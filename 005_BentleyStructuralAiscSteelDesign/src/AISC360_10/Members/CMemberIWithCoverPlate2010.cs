@@ -4,7 +4,6 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.Member;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-using Bentley.Structural.AiscSteelDesign.Shared.Results;
 using MathExtensions;
 using SteelSectionsLibrary;
 
@@ -34,12 +33,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
 
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.SystemSlenderWeb_SlenderFlange, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.IWithCoverPlates, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.SystemSlenderWeb_SlenderFlange, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.IWithCoverPlates, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         public override void AssignCompressionClassificationSectionInformation(CCompressionSectionClassifier SectionClassifier)
@@ -47,10 +46,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // Flange segments are half-widths counted four times, one per outstand. The web is the
             // clear depth by tw, and each cover plate counts once at full b1 or b2. Example: bf =
             // 300 and tf = 20 give four 150 by 20 segments, a ratio of 7.5.
-            SectionClassifier.AddCompressionSegment(4, ESegmentType.Stiffened, mSection.bf / 2, mSection.tf);
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.Stem, GetClearDepth(), mSection.tw);
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.CoverPlate, mSection.b1, mSection.t1);
-            SectionClassifier.AddCompressionSegment(1, ESegmentType.CoverPlate, mSection.b2, mSection.t2);
+            SectionClassifier.AddCompressionSegment(4, ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Cover_Plate, mSection.b1, mSection.t1);
+            SectionClassifier.AddCompressionSegment(1, ESegmentType.Cover_Plate, mSection.b2, mSection.t2);
         }
 
         public override double UnstiffenedElementSlenderness()
@@ -64,10 +63,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // Same segments as for compression, but without counts, so the flexure classifier sees
             // one flange half.
-            SectionClassifier.AddFlexureSegment(ESegmentType.Stiffened, mSection.bf / 2, mSection.tf);
-            SectionClassifier.AddFlexureSegment(ESegmentType.Stem, GetClearDepth(), mSection.tw);
-            SectionClassifier.AddFlexureSegment(ESegmentType.CoverPlate, mSection.b1, mSection.t1);
-            SectionClassifier.AddFlexureSegment(ESegmentType.CoverPlate, mSection.b2, mSection.t2);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf / 2, mSection.tf);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Cover_Plate, mSection.b1, mSection.t1);
+            SectionClassifier.AddFlexureSegment(ESegmentType.Cover_Plate, mSection.b2, mSection.t2);
         }
         #endregion
 
@@ -321,7 +320,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The member type comes from the 2005 member. Pu and the gross area are passed with
             // the combined-loading flag chosen by the element under compression.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.SystemSlenderWeb_SlenderFlange, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(),
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.IWithCoverPlates, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(),
                                                            Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -330,10 +329,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // Unlike the compression and flexure classifiers, the seismic one gets the full flange
             // width bf and each segment once. The element under compression does not change the
             // segments added.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Stiffened, mSection.bf, mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Stem, GetClearDepth(), mSection.tw);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.CoverPlate, mSection.b1, mSection.t1);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.CoverPlate, mSection.b2, mSection.t2);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Cover_Plate, mSection.b1, mSection.t1);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Cover_Plate, mSection.b2, mSection.t2);
         }
         #endregion
     }

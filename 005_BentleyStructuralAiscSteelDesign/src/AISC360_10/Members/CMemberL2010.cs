@@ -43,14 +43,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // Compression classification uses the angle shape and gross area with this member's E
             // and Fy. The design code is passed through its classification interface.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.eAngle, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.Angle, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             // PositiveMoment is not read, so an angle gets the same flexure classifier for both
             // moment signs.
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.eAngle, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, SteelSections.EShape.Angle, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         #endregion "Private Methods"
@@ -382,7 +382,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // The 341-10 classifier is built here, not forwarded. It uses the 2010 code's 341-10
             // provisions and the member type held by the wrapped 2005 member, along with Pu, gross
             // area, E and Fy.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, SteelSections.EShape.eAngle, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, SteelSections.EShape.Angle, mMember2005.MemberType, GetMaterialE(), GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
         /// <summary>
@@ -392,8 +392,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The d leg is registered as the leg segment and the b leg as the outstand. Both use
             // the single angle thickness t.
-            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.eLegs, mSection.d, mSection.t);
-            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.eOutstands, mSection.b, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(SteelSections.ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
         }
 
         #endregion "Seismal 341-10 Seismal Spec"

@@ -4,7 +4,6 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.Member;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-using Bentley.Structural.SteelDesign.Results;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
@@ -39,7 +38,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
             // Compression classification uses the circular bar shape and its gross area.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.k_CircularBar, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.SolidCircle, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         public CMemberRoundBar2010(IDesignCode2010 DesignCode, ISectionCircularBar Section, CMaterial Material, double Length) : base(DesignCode, Section, Material, Length)
@@ -178,7 +177,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The 2010 seismic classifier is built here, using the 2005 member's member type and
             // the gross area.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.k_CircularBar, mMember2005.MemberType, GetMaterialE(),
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.SolidCircle, mMember2005.MemberType, GetMaterialE(),
                                                             GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -187,7 +186,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The diameter is passed as both segment length and thickness. For example, d = 2
             // gives one web segment 2 long and 2 thick, whatever ElementUnderCompression is.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.k_Web, mSection.d, mSection.d);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d, mSection.d);
         }
     }
 }

@@ -349,8 +349,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
 
         public override void AssignSeismicClassificationSectionInformationAISC341_10(CSeismicSectionClassifierAISC341_10 SeismicSectionClassifier, EElementUnderCompression ElementUnderCompression)
         {
-            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Two_Symmetric_Flanges_With_Free_Tips, mSection.bf/2, mSection.tf);
-            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Web_With_One_Side_Free, mSection.d, mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Flange_Tee, mSection.bf/2, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(SteelSectionsLibrary.ESegmentType.Stem_Tee, mSection.d, mSection.tw);
         }       
 
         public override double? PureShearStressLocA(double Vr, double Vt)

@@ -1,7 +1,6 @@
 using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;
-using CodeChecking;
 using MathExtensions;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
 using SteelSectionsLibrary;
@@ -321,8 +320,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // For the 341-10 classifier, leg d acts as the web and leg b as the flange, both with
             // thickness t.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web, mSection.d, mSection.t);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.b, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Long_Leg_Angle, mSection.d, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Short_Leg_Angle, mSection.b, mSection.t);
         }
     }
 }

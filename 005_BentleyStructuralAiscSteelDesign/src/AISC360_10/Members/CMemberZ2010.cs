@@ -4,7 +4,6 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.Member;
 using Bentley.Structural.AiscSteelDesign.SectionClassifier;
-using Bentley.Structural.SteelDesign.Results;
 using SteelSectionsLibrary;
 
 namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
@@ -34,14 +33,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         protected override CCompressionSectionClassifier CreateCompressionClassifier()
         {
             // Compression classification for the Z shape, using the gross section area.
-            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.k_Z, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
+            return new CCompressionSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Zed, mSection.Area, GetMaterialE(), GetMaterialFy(), GetResultCalculator());
         }
 
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             // PositiveMoment is not used, so the same flexure classifier is built for either
             // moment sign.
-            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.k_Z, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
+            return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Zed, GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         public CMemberZ2010(IDesignCode2010 DesignCode, ISectionZ Section, CMaterial Material, double Length) : base(DesignCode, Section, Material, Length)
@@ -147,7 +146,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
         {
             // The 2010 seismic classifier is built here, not by the 2005 member, but it still
             // takes the member type from it.
-            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.k_Z, mMember2005.MemberType, GetMaterialE(),
+            return new CSeismicSectionClassifierAISC341_10(mDesignCode.DesignCodeAISC341_10, EShape.Zed, mMember2005.MemberType, GetMaterialE(),
                                                             GetMaterialFy(), Pu, mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -155,10 +154,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
                                                                                      EElementUnderCompression ElementUnderCompression)
         {
             // Segments are added flange first, then web, whatever ElementUnderCompression is.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.k_Flange, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
             // Web height is the clear depth between flanges, e.g. d = 10, tf = 0.5 gives 10 - 2 *
             // 0.5 = 9.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.k_Web, mSection.d - 2 * mSection.tf, mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, mSection.d - 2 * mSection.tf, mSection.tw);
         }
     }
 }

@@ -1,3 +1,4 @@
+using Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Members;
 using Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode;

@@ -229,8 +229,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // The web is entered with the clear depth from the base class against tw, not the
             // overall depth. The flange uses the full width bf against tf. Both segments are
             // always added, web first, and ElementUnderCompression is not read.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web, base.GetClearDepth(), mSection.tw);
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange, mSection.bf, mSection.tf);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Web_I_C, base.GetClearDepth(), mSection.tw);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
         }
 
         public override double? TorsionalStiffness()

@@ -44,7 +44,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // Classification uses the gross area of the tube and the E and Fy of this member's
             // material.
             return new CCompressionSectionClassifier(this.mDesignCode as IDesignCodeClassification,
-                EShape.Circular, this.mSection.Area,
+                EShape.CircularTube, this.mSection.Area,
                 this.GetMaterialE(), this.GetMaterialFy(), this.GetResultCalculator());
         }
 
@@ -53,7 +53,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // PositiveMoment is not read, so both moment signs get the same classifier. The flag
             // passed here is false, whereas the channel member passes true.
             return new CFlexureSectionClassifier(this.mDesignCode as IDesignCodeClassification,
-                EShape.Circular, this.GetMaterialE(), this.GetMaterialFy(), false, this.GetResultCalculator());
+                EShape.CircularTube, this.GetMaterialE(), this.GetMaterialFy(), false, this.GetResultCalculator());
         }
 
         #endregion
@@ -280,7 +280,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // A new classifier is built on each call from the 2010 seismic code. It takes the
             // member type from the 2005 member and the gross area from the section.
             return new CSeismicSectionClassifierAISC341_10(this.mDesignCode.DesignCodeAISC341_10
-                , EShape.Circular, this.mMember2005.MemberType, this.GetMaterialE(), this.GetMaterialFy(), Pu,
+                , EShape.CircularTube, this.mMember2005.MemberType, this.GetMaterialE(), this.GetMaterialFy(), Pu,
                 this.mSection.Area, IsCombinedFlexureAndAxial);
         }
 
@@ -291,7 +291,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.Members
             // A circular section is entered as one overall segment with outside diameter D and
             // wall t. ElementUnderCompression is not read, so the same single segment is added
             // whatever element is named.
-            SeismicSectionClassifier.AddSectionSegment(ESegmentType.OverallCrossSection, mSection.D, mSection.t);
+            SeismicSectionClassifier.AddSectionSegment(ESegmentType.Wall_CircularHSS, mSection.D, mSection.t);
         }
 
         public override double? PureShearStressLocA(double Vr, double Vt)
