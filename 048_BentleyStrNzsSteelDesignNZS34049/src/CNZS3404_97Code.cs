@@ -38,7 +38,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97
             mReferenceConverter = new CReferences97();
             // Units are set before the design code is created, so an override builds under
             // millimetres and newtons. This also changes the process-wide unit setting.
-            UnitConversions.Units.Current = UnitConversions.EUnits.MilliMeterNewtonC;
+            UnitConversions.Units.Current = UnitConversions.EUnits.N_mm;
             // CreateDesignCode is virtual and called from this constructor. An override runs
             // before a derived class's constructor body, so it must not rely on that class's
             // fields.
@@ -64,28 +64,28 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97
             CMember97 member = null;
             switch (Section.Shape)
             {
-                case EShape.eshpI: 
+                case EShape.I: 
                     member = new CMemberI97(mDesignCode, Section as ISectionI, Material, Length);
                     break;
-                case EShape.eshpL:
+                case EShape.Angle:
                     member = new CMemberL97(mDesignCode, Section as ISectionL, Material, Length);
                     break;
-                case EShape.eshpBUI:
+                case EShape.BuiltUpI:
                     member = new CMemberBuiltUpI97(mDesignCode, Section as ISectionBuiltUpI, Material, Length);
                     break;
-                case EShape.eshpBox:
+                case EShape.Box:
                     member = new CMemberRectHollow97(mDesignCode, Section as ISectionBox, Material, Length);
                     break;
-                case EShape.eshpT:
+                case EShape.Tee:
                     member = new CMemberT97(mDesignCode, Section as ISectionT, Material, Length);
                     break;
-                case EShape.eshpCH:
+                case EShape.CircularTube:
                     member = new CMemberCircHollow97(mDesignCode, Section as ISectionCH, Material, Length);
                     break;
-                case EShape.eshpC:
+                case EShape.Channel:
                     member = new CMemberC97(mDesignCode, Section as ISectionC, Material, Length);
                     break;
-                case EShape.eshpCusSect:
+                case EShape.Custom:
                     member = new CMemberCustom97(mDesignCode, Section as ISectionCustom, Material, Length);
                     break;
                 // Shapes that are not listed must be entered as custom sections.

@@ -1,7 +1,6 @@
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
 using Bentley.Structural.SteelDesign;
-using Bentley.SteelSections;
 using System;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97

@@ -155,13 +155,13 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
                                 return 0.5;
                         }
 
-                    case SteelSectionsLibrary.EShape.IShape:
+                    case SteelSectionsLibrary.EShape.I:
 
                         // Flange thickness is compared as a plain number against 40.0, with no
                         // unit scaling, unlike the stress terms in this class.
                         return (FlangeThickness.IsLessOrEqualThan(40.0)) ? 0 : 1;
 
-                    case SteelSectionsLibrary.EShape.BoxShape:
+                    case SteelSectionsLibrary.EShape.Box:
 
                         switch (ResidualStressCategory) // 9.3.3.3
                         {
@@ -176,17 +176,10 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
                                 return 0;
                         }
 
-                    case SteelSectionsLibrary.EShape.SemiCircularShape:
-
-                        return 0;
-
-                    case SteelSectionsLibrary.EShape.PipeShape:
-                    case SteelSectionsLibrary.EShape.TShape:
-                    case SteelSectionsLibrary.EShape.TrapezoidalShape:
-                    case SteelSectionsLibrary.EShape.CShape:
-                    case SteelSectionsLibrary.EShape.DoubleColdFormedCShape:
-                    case SteelSectionsLibrary.EShape.QuadrupleColdFormedCShape:
-                    case SteelSectionsLibrary.EShape.DoubleSemiCircular:
+                    case SteelSectionsLibrary.EShape.CircularTube:
+                    case SteelSectionsLibrary.EShape.Tee:
+                    case SteelSectionsLibrary.EShape.Channel:
+                    case SteelSectionsLibrary.EShape.ColdFormedI2C:
                     default:
 
                         return 0.5;
@@ -203,25 +196,18 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
 
                         return -0.5;
 
-                    case SteelSectionsLibrary.EShape.IShape:      // 9.3.1.3
+                    case SteelSectionsLibrary.EShape.I:      // 9.3.1.3
                             
                         return (FlangeThickness.IsLessOrEqualThan(40.0)) ? 0 : 1;
 
-                    case SteelSectionsLibrary.EShape.SemiCircularShape: // 9.3.1.4
-
-                        return 0;
-                    
-                    case SteelSectionsLibrary.EShape.BoxShape:    // 9.3.3.2
+                    case SteelSectionsLibrary.EShape.Box:    // 9.3.3.2
 
                         return (FlangeThickness.IsLessOrEqualThan(40.0)) ? 0.5 : 1.0;
 
-                    case SteelSectionsLibrary.EShape.PipeShape:
-                    case SteelSectionsLibrary.EShape.TShape:
-                    case SteelSectionsLibrary.EShape.TrapezoidalShape:
-                    case SteelSectionsLibrary.EShape.CShape:
-                    case SteelSectionsLibrary.EShape.DoubleColdFormedCShape:
-                    case SteelSectionsLibrary.EShape.QuadrupleColdFormedCShape:
-                    case SteelSectionsLibrary.EShape.DoubleSemiCircular:
+                    case SteelSectionsLibrary.EShape.CircularTube:
+                    case SteelSectionsLibrary.EShape.Tee:
+                    case SteelSectionsLibrary.EShape.Channel:
+                    case SteelSectionsLibrary.EShape.ColdFormedI2C:
                     default:
 
                         return 1;
@@ -270,7 +256,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
         {
             switch (FrameType)
             {
-                case EFrameType.NonBracedMember:
+                case EFrameType.SwayMember:
 
                     switch (CompressionRestraintsArrangement)
                     {
@@ -1647,12 +1633,12 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
                             break;
 
                         case EStressDistribution.Gradient:
-                            if (segment == SteelSectionsLibrary.ESegmentType.BoxShape)
+                            if (segment == SteelSectionsLibrary.ESegmentType.Web_RectangularHSS)
                             {
                                 Lambdaep = 45;
                                 Lambdaey = 60;
                             }
-                            else if (segment == SteelSectionsLibrary.ESegmentType.IShape && IsDoublySymmetricI)
+                            else if (segment == SteelSectionsLibrary.ESegmentType.Web_I_C && IsDoublySymmetricI)
                             {
                                 Lambdaep = 82;
                                 Lambdaey = 180;
@@ -2199,7 +2185,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
             }
         }
 
-        public virtual double BetamForSeismic(Bentley.Str.NzsSteelDesign.NZS3404_97.Member.EFrameType frameTypeY)
+        public virtual double BetamForSeismic(EFrameType frameTypeY)
         {
             m_Calculator.AddReference(810, EPriority.Medium);
 
@@ -2528,7 +2514,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
             return 1.0 + (1.0 - AlphaVUnstiffenedWeb) / (1.15 * AlphaVUnstiffenedWeb * Math.Sqrt(1.0 + MathEx.Sqr(s / dp)));
         }
 
-        public virtual double Bfo(double tf, double Fy, double? DistanceMidPlaneWebToNearerEdgeFlange, double? ClearDistanceBetwenWebs)
+        public virtual double Bfo(double tf, double Fy, double? DistanceMidPlaneWebToNearerEdgeFlange = null, double? ClearDistanceBetwenWebs = null)
         {
             double temp = 12.0 * tf / Math.Sqrt(Fy / (250.0 * Stress.MPa));
 

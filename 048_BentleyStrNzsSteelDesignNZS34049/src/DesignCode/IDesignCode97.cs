@@ -984,8 +984,8 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
         /// <param name="DistanceMidPlaneWebToNearerEdgeFlange"></param>
         /// <param name="ClearDistanceBetwenWebs"></param>
         /// <returns></returns>
-        double Bfo(double tf, double Fy, double? DistanceMidPlaneWebToNearerEdgeFlange,
-                                   double? ClearDistanceBetwenWebs);
+        double Bfo(double tf, double Fy, double? DistanceMidPlaneWebToNearerEdgeFlange = null,
+                                   double? ClearDistanceBetwenWebs = null);
 
         /// <summary>
         /// Flange restraint factor from web and flange geometry and bfo, so Bfo must be evaluated

@@ -1,7 +1,6 @@
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
-using Bentley.Str.SteelDesign;
 using Bentley.Structural.SteelDesign;
 using MathExtensions;
 

@@ -119,7 +119,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Designer
             // unstiffened path below.
             if (GetMember().ShearBucklingStiffenedWebCheck(mWebFy.Value).IsLessThan(GetForceVt())&&GetMember().HasStiffener!=true)
             {
-                mResultCalculator.AddWarning(AnalysisMessageId.InadequateIntermediateStiffenedSpacingMessage);
+                mResultCalculator.AddWarning(WarningsConstants97.WNG_SHEAR_STIFFENERS_ARE_REQUIRED);
             }
             
             // AlphaD and AlphaF are set only on the stiffened path. For an unstiffened web they

@@ -1,5 +1,4 @@
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
-using Bentley.Str.NzsSteelDesign.NZS3404_97.Force;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SeismicSectionClassifier;
@@ -86,11 +85,11 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         protected void AssignSectionInformationForBuiltUpI(CSectionClassifier97 Classifier, CForce Force, double Depth)
         {
             Classifier.SectionShape = mSection.Shape;
-            Classifier.AddSegment(Depth - mSection.tfTop - mSection.tfBot, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, !MathEx.IsZero(Force.Mt), ESegmentType.Web);
-            Classifier.AddSegment((mSection.bfBot - mSection.tw) / 2.0, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force_Slenderness: false, ESegmentType.Flange);
-            Classifier.AddSegment((mSection.bfBot - mSection.tw) / 2.0, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force_Slenderness: false, ESegmentType.Flange);
-            Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2.0, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force_Slenderness: false, ESegmentType.Flange);
-            Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2.0, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force_Slenderness: false, ESegmentType.Flange);
+            Classifier.AddSegment(Depth - mSection.tfTop - mSection.tfBot, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, !MathEx.IsZero(Force.Mt), ESegmentType.Web_I_C);
+            Classifier.AddSegment((mSection.bfBot - mSection.tw) / 2.0, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Neglect: false, ESegmentType.Flange_BuiltUpI);
+            Classifier.AddSegment((mSection.bfBot - mSection.tw) / 2.0, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Neglect: false, ESegmentType.Flange_BuiltUpI);
+            Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2.0, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Neglect: false, ESegmentType.Flange_BuiltUpI);
+            Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2.0, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Neglect: false, ESegmentType.Flange_BuiltUpI);
         }
 
         /// <summary>
@@ -267,7 +266,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         {
             if (mSection.bfBot == mSection.bfTop && mSection.tfBot == mSection.tfTop)
             {
-                return mSection.Shape != EShape.I_stepped;
+                return true;
             }
             return false;
         }

@@ -1,5 +1,4 @@
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
-using Bentley.Str.NzsSteelDesign.NZS3404_97.Force;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SeismicSectionClassifier;
@@ -31,9 +30,9 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         protected override void AssignSectionInformation(CSectionClassifier97 Classifier, CForce Force)
         {
             Classifier.SectionShape = mSection.Shape;
-            Classifier.AddSegment(mSection.bf - mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force.Mt < MathEx.ZERO, ESegmentType.ChannelFlange);
-            Classifier.AddSegment(mSection.bf - mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force.Mt < MathEx.ZERO, ESegmentType.ChannelFlange);
-            Classifier.AddSegment(mSection.d - 2.0 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, Force.Mt > MathEx.ZERO, ESegmentType.Web);
+            Classifier.AddSegment(mSection.bf - mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force.Mt < MathEx.ZERO, ESegmentType.Flange_I_C);
+            Classifier.AddSegment(mSection.bf - mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, Force.Mt < MathEx.ZERO, ESegmentType.Flange_I_C);
+            Classifier.AddSegment(mSection.d - 2.0 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, Force.Mt > MathEx.ZERO, ESegmentType.Web_I_C);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
-using Bentley.Str.NzsSteelDesign.NZS3404_97.Force;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SeismicSectionClassifier;
@@ -55,7 +54,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         protected override void AssignSectionInformation(CSectionClassifier97 Classifier, CForce Force)
         {
             Classifier.SectionShape = mSection.Shape;
-            Classifier.AddSegment(mSection.D, mSection.t, GetMaxThicknessMaterialFy(), EEdgesSupported.Both, Force.HorizontalStressDistribution, Force_Slenderness: false, ESegmentType.CircularHollowSection);
+            Classifier.AddSegment(mSection.D, mSection.t, GetMaxThicknessMaterialFy(), EEdgesSupported.Both, Force.HorizontalStressDistribution, Neglect: false, ESegmentType.Wall_CircularHSS);
         }
 
         protected override void AssignSeismicSectionInformation(CSeismicSectionClassifier97 Classifier, CForce Force)

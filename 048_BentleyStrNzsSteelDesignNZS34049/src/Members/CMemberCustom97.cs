@@ -355,7 +355,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
 
         public override double Alphab(double kf)
         {
-            ResidualStressCategory rs = ResidualStressCategory;
+            EResidualStressCategory rs = ResidualStressCategory;
             // Zero is passed in the flange thickness slot, unlike the tee member.
             return mDesignCode.Alphab(kf, mSection.Shape, 0.0, rs);
         }

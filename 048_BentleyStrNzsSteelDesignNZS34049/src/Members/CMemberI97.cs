@@ -39,13 +39,13 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
             Classifier.SectionShape = mSection.Shape;
             // The web spans the clear depth and is supported on both edges. It is flagged only
             // when Mt is not zero.
-            Classifier.AddSegment(mSection.d - 2 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, !Force.Mt.IsZero(), ESegmentType.WebInBending);
+            Classifier.AddSegment(mSection.d - 2 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, !Force.Mt.IsZero(), ESegmentType.Web_I_C);
             // Each flange has two outstands of (bf - tw) / 2, so four equal segments are added.
             // For example, bf = 150 and tw = 8 give 71 each.
-            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.UnStiffened);
-            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.UnStiffened);
-            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.UnStiffened);
-            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.UnStiffened);
+            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_I_C);
+            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_I_C);
+            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_I_C);
+            Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_I_C);
         }
 
         protected override void AssignSeismicSectionInformation(CSeismicSectionClassifier97 Classifier, CForce Force)

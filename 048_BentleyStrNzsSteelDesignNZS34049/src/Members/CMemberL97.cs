@@ -57,8 +57,8 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
             Classifier.SectionShape = mSection.Shape;
             // The first leg is always graded and supported on one edge. The second leg is uniform
             // only when the legs are unequal and Mt is zero.
-            Classifier.AddSegment(mSection.d - mSection.t, mSection.t, GetMaxThicknessMaterialFy(), EEdgesSupported.One, EStressDistribution.Gradient, false, ESegmentType.Angle);
-            Classifier.AddSegment(mSection.b - mSection.t, mSection.t, GetMaxThicknessMaterialFy(), EEdgesSupported.Zero, !mSection.d.IsEqual(mSection.b) && Force.Mt.IsZero() ? EStressDistribution.Uniform : EStressDistribution.Gradient, false, ESegmentType.UnStiffened);
+            Classifier.AddSegment(mSection.d - mSection.t, mSection.t, GetMaxThicknessMaterialFy(), EEdgesSupported.One, EStressDistribution.Gradient, false, ESegmentType.Long_Leg_Angle);
+            Classifier.AddSegment(mSection.b - mSection.t, mSection.t, GetMaxThicknessMaterialFy(), EEdgesSupported.Zero, !mSection.d.IsEqual(mSection.b) && Force.Mt.IsZero() ? EStressDistribution.Uniform : EStressDistribution.Gradient, false, ESegmentType.Short_Leg_Angle);
         }
 
         protected override void AssignSeismicSectionInformation(CSeismicSectionClassifier97 Classifier, CForce Force)

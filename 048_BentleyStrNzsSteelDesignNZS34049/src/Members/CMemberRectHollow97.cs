@@ -46,10 +46,10 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
             Classifier.SectionShape = mSection.Shape;
             // Two horizontal walls of clear width B - 2 * tw and two vertical walls of clear
             // height H - 2 * tf are added. All are supported on both edges and none is flagged.
-            Classifier.AddSegment(mSection.B - 2 * mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.Both, Force.HorizontalStressDistribution, false, ESegmentType.Parallel);
-            Classifier.AddSegment(mSection.B - 2 * mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.Both, Force.HorizontalStressDistribution, false, ESegmentType.Parallel);
-            Classifier.AddSegment(mSection.H - 2 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, false, ESegmentType.WebInCompression);
-            Classifier.AddSegment(mSection.H - 2 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, false, ESegmentType.WebInCompression);
+            Classifier.AddSegment(mSection.B - 2 * mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.Both, Force.HorizontalStressDistribution, false, ESegmentType.Flange_RectangularHSS);
+            Classifier.AddSegment(mSection.B - 2 * mSection.tw, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.Both, Force.HorizontalStressDistribution, false, ESegmentType.Flange_RectangularHSS);
+            Classifier.AddSegment(mSection.H - 2 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, false, ESegmentType.Web_RectangularHSS);
+            Classifier.AddSegment(mSection.H - 2 * mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, false, ESegmentType.Web_RectangularHSS);
         }
 
         protected override void AssignSeismicSectionInformation(CSeismicSectionClassifier97 Classifier, CForce Force)

@@ -42,19 +42,19 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
             {
                 // The web is an outstand of clear depth d - tf supported on one edge. It is
                 // flagged when Mt is non-zero or Mr is negative.
-                Classifier.AddSegment(mSection.d - mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.One, Force.VerticalStressDistribution, (!MathEx.IsZero(Force.Mt) || Force.Mr < -MathEx.ZERO) , ESegmentType.Beam);
+                Classifier.AddSegment(mSection.d - mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.One, Force.VerticalStressDistribution, (!MathEx.IsZero(Force.Mt) || Force.Mr < -MathEx.ZERO) , ESegmentType.Stem_Tee);
 				// Each flange half on either side of the web is added separately. Example: bf =
 				// 200, tw = 10 gives two outstands of 95.
-				Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, (Force.Mr > MathEx.ZERO), ESegmentType.WebOutstand);
-				Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution,  (Force.Mr > MathEx.ZERO), ESegmentType.WebOutstand);
+				Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, (Force.Mr > MathEx.ZERO), ESegmentType.Flange_Tee);
+				Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution,  (Force.Mr > MathEx.ZERO), ESegmentType.Flange_Tee);
 			}
             else if (MathEx.IsEqual(mSection.AngleP, -Math.PI / 2))
             {
                 // At -π/2 the axes swap: the web takes the horizontal distribution and the Mr/Mt
                 // tests exchange roles.
-                Classifier.AddSegment(mSection.d - mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.One, Force.HorizontalStressDistribution, (!MathEx.IsZero(Force.Mr) || Force.Mt < -MathEx.ZERO), ESegmentType.Beam);
-                Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.VerticalStressDistribution, (Force.Mt > MathEx.ZERO), ESegmentType.WebOutstand);
-                Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.VerticalStressDistribution, (Force.Mt > MathEx.ZERO), ESegmentType.WebOutstand);
+                Classifier.AddSegment(mSection.d - mSection.tf, mSection.tw, GetWebFy().Value, EEdgesSupported.One, Force.HorizontalStressDistribution, (!MathEx.IsZero(Force.Mr) || Force.Mt < -MathEx.ZERO), ESegmentType.Stem_Tee);
+                Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.VerticalStressDistribution, (Force.Mt > MathEx.ZERO), ESegmentType.Flange_Tee);
+                Classifier.AddSegment((mSection.bf - mSection.tw) / 2, mSection.tf, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.VerticalStressDistribution, (Force.Mt > MathEx.ZERO), ESegmentType.Flange_Tee);
             }
 		}
 

@@ -1,5 +1,4 @@
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelSections;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Results
 {

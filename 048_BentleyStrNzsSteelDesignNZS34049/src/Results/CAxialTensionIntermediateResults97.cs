@@ -1,5 +1,4 @@
 using Bentley.Structural.SteelDesign;
-using Bentley.Str.NzsSteelDesign.NZS3404_97.Section;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Results
 {

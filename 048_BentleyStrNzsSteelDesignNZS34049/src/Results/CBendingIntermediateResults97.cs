@@ -1,7 +1,5 @@
-using Bentley.Str.NzsSteelDesign.NZS3404_97.Section;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelSections;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Results
 {

@@ -1,5 +1,3 @@
-using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode.MomentMagnification;
-using Bentley.Str.NzsSteelDesign.PassFailResult;
 using Bentley.Structural.SteelDesign;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Results

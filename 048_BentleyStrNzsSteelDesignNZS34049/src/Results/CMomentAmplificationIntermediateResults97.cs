@@ -1,6 +1,4 @@
-using Bentley.Str.NzsSteelDesign.NZS3404_97.Section;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelSections;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Results
 {

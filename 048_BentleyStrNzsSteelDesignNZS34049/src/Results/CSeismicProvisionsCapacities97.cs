@@ -1,5 +1,4 @@
 using System;
-using Bentley.Str.NzsSteelDesign.PassFailResult;
 using Bentley.Structural.SteelDesign;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Results

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
-using Bentley.Str.NzsSteelDesign.PassFailResult;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
 {
@@ -182,7 +181,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
             /// </summary>
             private double GetLambdas(SteelSectionsLibrary.EShape SectionShape)
             {
-                if (SectionShape == SteelSectionsLibrary.EShape.CircularHollow) 
+                if (SectionShape == SteelSectionsLibrary.EShape.CircularTube) 
                     return mDesignCode.SegmentLambdasCircularHollowSection(mWidth, mThickness, mFy);
                 return mDesignCode.SegmentLambdas(mWidth, mThickness, mFy);
             }
@@ -197,14 +196,14 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
                 double lambdaer;
                 double lambdas = GetLambdas(SectionShape);
                 
-                if (SectionShape == SteelSectionsLibrary.EShape.CircularHollow)
+                if (SectionShape == SteelSectionsLibrary.EShape.CircularTube)
                 {
                     mDesignCode.SlendernessLimitsCircularHollowSection(ResidualStressCategory, out lambdaey, out lambdaep, out lambdaer);
                 }
                 else
                 {
-                    if (SectionShape == SteelSectionsLibrary.EShape.IBeam || SectionShape == SteelSectionsLibrary.EShape.WBeam
-                        && SecSymmetry == ESectionSymmetry.SingleSymmetric )
+                    if (SectionShape == SteelSectionsLibrary.EShape.I || SectionShape == SteelSectionsLibrary.EShape.BuiltUpI
+                        && SecSymmetry == ESectionSymmetry.SinglySymmetric )
                         mDesignCode.SlendernessLimits(mEdgesSupported, mStressDistribution, ResidualStressCategory, mSegmentType,
                                                       true, out lambdaey, out lambdaep, out lambdaer);
                     else
@@ -268,14 +267,14 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
                 double lambdaep;
                 double lambdaer;
 
-                if (SectionShape == SteelSectionsLibrary.EShape.CircularHollow)
+                if (SectionShape == SteelSectionsLibrary.EShape.CircularTube)
                 {
                     mDesignCode.SlendernessLimitsCircularHollowSection(ResidualStressCategory, out lambdaey, out lambdaep, out lambdaer);
                 }
                 else
                 {
-                    if (SectionShape == SteelSectionsLibrary.EShape.IBeam || SectionShape == SteelSectionsLibrary.EShape.WBeam
-                        && SecSymmetry == ESectionSymmetry.SingleSymmetric)
+                    if (SectionShape == SteelSectionsLibrary.EShape.I || SectionShape == SteelSectionsLibrary.EShape.BuiltUpI
+                        && SecSymmetry == ESectionSymmetry.SinglySymmetric)
                         mDesignCode.SlendernessLimits(mEdgesSupported, mStressDistribution, ResidualStressCategory, mSegmentType,
                                                       true, out lambdaey, out lambdaep, out lambdaer);
                     else
@@ -285,7 +284,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
                 // For a circular hollow section the loss is PI * t * (de - t), with de taken
                 // against the circular hollow yield limit. Otherwise only lambdaep feeds the
                 // effective width.
-                if(SectionShape == SteelSectionsLibrary.EShape.CircularHollow)
+                if(SectionShape == SteelSectionsLibrary.EShape.CircularTube)
                     return Math.PI * mThickness * (mDesignCode.de(mWidth, GetLambdas(SectionShape), mDesignCode.lambdaeyCircularHollowSection()) - mThickness);
                 else
                     return (mWidth - mDesignCode.be(mWidth, GetLambdas(SectionShape), lambdaep))* mThickness;

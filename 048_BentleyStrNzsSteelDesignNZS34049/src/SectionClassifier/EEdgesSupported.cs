@@ -5,6 +5,6 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
   /// </summary>
   public enum EEdgesSupported
   {
-    One, Both
+    One, Both, Zero
   }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
-using Bentley.Str.NzsSteelDesign.PassFailResult;
 
 namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SeismicSectionClassifier
 {
@@ -115,7 +114,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SeismicSectionClassifier
             /// </summary>
             private double GetLambdas(SteelSectionsLibrary.EShape SectionShape)
             {
-                if (SectionShape == SteelSectionsLibrary.EShape.CircularHollow)
+                if (SectionShape == SteelSectionsLibrary.EShape.CircularTube)
                     return mDesignCode.SegmentLambdasCircularHollowSection(mWidth, mThickness, mFy);
                 return mDesignCode.SegmentLambdas(mWidth, mThickness, mFy);
             }
@@ -139,7 +138,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SeismicSectionClassifier
                 double lambdaeLimit;
                 double lambdas = GetLambdas(SectionShape);
 
-                if (SectionShape == SteelSectionsLibrary.EShape.CircularHollow)
+                if (SectionShape == SteelSectionsLibrary.EShape.CircularTube)
                 {
                     mDesignCode.SlendernessLimitsCircularHollowSection_Seismic(ResidualStressCategory, MemberDuctileCategory,
                                                                                out lambdaeLimit);

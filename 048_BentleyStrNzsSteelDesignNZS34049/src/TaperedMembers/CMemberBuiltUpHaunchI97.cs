@@ -55,26 +55,26 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.TaperedMembers
 
 			// The upper web panel is always classified. It is flagged as carrying Mt whenever
 			// Force.Mt is non-zero.
-			Classifier.AddSegment(GetSuperiorWebPanelHeight(), mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, MathEx.IsZero(Force.Mt) == false, ESegmentType.WebFlexure);
+			Classifier.AddSegment(GetSuperiorWebPanelHeight(), mSection.tw, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, MathEx.IsZero(Force.Mt) == false, ESegmentType.Web_I_C);
 
 			// With a zero variable depth the lower web panel and its extra flange outstands are
 			// left out, so only the upper part is classified.
 			if (MathEx.IsZero(VariableDepth) == false)
 			{
-				Classifier.AddSegment(VariableDepth - mSection.tfBot, mSection.twBot, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, MathEx.IsZero(Force.Mt) == false, ESegmentType.WebFlexure);
+				Classifier.AddSegment(VariableDepth - mSection.tfBot, mSection.twBot, GetWebFy().Value, EEdgesSupported.Both, Force.VerticalStressDistribution, MathEx.IsZero(Force.Mt) == false, ESegmentType.Web_I_C);
 
-				Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.FlangeCompression);
+				Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_BuiltUpI);
 
-				Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.FlangeCompression);
+				Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_BuiltUpI);
 			}
 
-			Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.FlangeCompression);
+			Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_BuiltUpI);
 
-			Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.FlangeCompression);
+			Classifier.AddSegment((mSection.bfTop - mSection.tw) / 2, mSection.tfBot, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_BuiltUpI);
 
-			Classifier.AddSegment((mSection.bfBot - mSection.twBot) / 2, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.FlangeCompression);
+			Classifier.AddSegment((mSection.bfBot - mSection.twBot) / 2, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_BuiltUpI);
 
-			Classifier.AddSegment((mSection.bfBot - mSection.twBot) / 2, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.FlangeCompression);
+			Classifier.AddSegment((mSection.bfBot - mSection.twBot) / 2, mSection.tfTop, GetMaxThicknessMaterialFy(), EEdgesSupported.One, Force.HorizontalStressDistribution, false, ESegmentType.Flange_BuiltUpI);
 
 		}
 

@@ -1,4 +1,4 @@
-using Bentley.Str.UnitConversions;
+using UnitConversions;
 using System;
 
 namespace Bentley.Str.NzsSteelDesign
