@@ -188,6 +188,53 @@ namespace Bentley.Structural.Geometry
             return point.Distance(ClosestPointUnbounded(point));
         }
 
+        /// <summary>
+        /// The pieces along which this curve and the other run together, as portions of this
+        /// curve's straight pieces (arcs take no part); null when there are none.
+        /// </summary>
+        public List<Curve2D> IntersectionCurves(Curve2D other)
+        {
+            var tolerance = Math.Max(MathHelper.SmallMetricDistance, 1.0e-9 * (Length() + other.Length()));
+            var result = new List<Curve2D>();
+            foreach (var a in StraightPieces(this))
+            {
+                var length = a.Length();
+                if (length <= tolerance)
+                    continue;
+                foreach (var b in StraightPieces(other))
+                {
+                    if (a.DistanceUnbounded(b.StartPoint) > tolerance || a.DistanceUnbounded(b.EndPoint) > tolerance)
+                        continue;
+                    var f0 = a.FractionUnbounded(b.StartPoint);
+                    var f1 = a.FractionUnbounded(b.EndPoint);
+                    var start = Math.Max(0.0, Math.Min(f0, f1));
+                    var end = Math.Min(1.0, Math.Max(f0, f1));
+                    if ((end - start) * length > tolerance)
+                        result.Add(a.Portion(start, end));
+                }
+            }
+            return result.Count > 0 ? result : null;
+        }
+
+        private static IEnumerable<LineSegment2D> StraightPieces(Curve2D curve)
+        {
+            if (curve is LineSegment2D segment)
+            {
+                yield return segment;
+            }
+            else if (curve is Polyline2D polyline)
+            {
+                for (var i = 0; i < polyline.SegmentCount; i++)
+                    yield return polyline.Segment(i);
+            }
+            else if (curve is CurveChain2D chain)
+            {
+                for (var i = 0; i < chain.CurveCount; i++)
+                    foreach (var piece in StraightPieces(chain.Curve(i)))
+                        yield return piece;
+            }
+        }
+
         // ***********************
         // **** ICurve2D impl ****
         // ***********************
@@ -200,6 +247,7 @@ namespace Bentley.Structural.Geometry
         ICurve2D ICurve2D.Portion(double startFraction, double endFraction) { return Portion(startFraction, endFraction); }
         IPolyline2D ICurve2D.ToPolyline(double maxError) { return ToPolyline(maxError); }
         IList<IPoint2D> ICurve2D.IntersectionPoints(ILineSegment2D segment) { return SC.Cast1(IntersectionPoints(SC.Cast(segment))); }
+        IList<ICurve2D> ICurve2D.IntersectionCurves(ICurve2D curve) { return SC.Cast1(IntersectionCurves(SC.Cast(curve))); }
         IPoint2D ICurve2D.PointAtFraction(double fraction) { return PointAtFraction(fraction); }
         ICurvePointDetails2D ICurve2D.PointDetailsAtFraction(double fraction) { return PointDetailsAtFraction(fraction); }
         IPoint2D ICurve2D.ClosestPointBounded(IPoint2D point) { return ClosestPointBounded(SC.Cast(point)); }

@@ -111,6 +111,13 @@ namespace Bentley.Structural.Geometry
             return Math.Sqrt(dx * dx + dy * dy);
         }
 
+        public double DistanceSquared(Point2D other)
+        {
+            var dx = other.X - m_x;
+            var dy = other.Y - m_y;
+            return dx * dx + dy * dy;
+        }
+
         public Point2D Plus(Vector2D vector)
         {
             return new Point2D(m_x + vector.X, m_y + vector.Y);
@@ -134,6 +141,7 @@ namespace Bentley.Structural.Geometry
         // *************************
 
         double B.IPoint2D.Distance(B.IPoint2D other) { return Distance(SC.Cast(other)); }
+        double B.IPoint2D.DistanceSquared(B.IPoint2D other) { return DistanceSquared(SC.Cast(other)); }
         B.IPoint2D B.IPoint2D.Plus(B.IVector2D vector) { return Plus(SC.Cast(vector)); }
         B.IVector2D B.IPoint2D.Minus(B.IPoint2D other) { return Minus(SC.Cast(other)); }
         B.IPoint2D B.IPoint2D.Minus(B.IVector2D vector) { return Minus(SC.Cast(vector)); }

@@ -238,5 +238,7 @@ namespace Bentley.Structural.Geometry
         IPoint2D IPolyline2D.Point(int index) { return Point(index); }
 
         ILineSegment2D IPolyline2D.Segment(int index) { return Segment(index); }
+
+        IPolyline2D IPolyline2D.Reversed() { return Reversed(); }
     }
 }

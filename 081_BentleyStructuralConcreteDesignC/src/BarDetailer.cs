@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.Structural.BiaxialInteraction;
+using BiaxialInteraction;
 using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.UnitsApi1;
 
@@ -1323,7 +1323,7 @@ namespace Bentley.Structural.ConcreteDesignCore
 
                 List<double> overlap_capacityRatio = new List<double>();
                 int existingBarCount = 0;
-                var zone = rebarDesign.TransverseZoneAtFrameRatio(frameRatio);
+                var zone = rebarDesign.TransverseZoneAtFrameRatio(frameRatio, 0);
                 for (int iBar = 0; iBar < group.BarGeometry.Count; iBar++)
                 {
                     var geom = group.BarGeometry[iBar];

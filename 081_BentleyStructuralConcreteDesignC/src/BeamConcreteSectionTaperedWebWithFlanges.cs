@@ -1,12 +1,4 @@
-using Bentley.Structural.BiaxialInteraction.ConcreteData;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.Cache;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.InteractionSurfaceBuilder;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.PCMStrainDistribution.ConfinedConcrete;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.ReinforcementLayout.IterativeRebarLayout;
-using Bentley.Structural.ConcreteDesignCore.Shear;
 using Bentley.Structural.GeometryApi1;
-using Bentley.Structural.GeometryAndMeshApi;
 using System;
 using System.Collections.Generic;
 using System.Linq;

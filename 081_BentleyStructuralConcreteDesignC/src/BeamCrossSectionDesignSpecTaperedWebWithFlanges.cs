@@ -1,6 +1,3 @@
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.InteractionSurfaceBuilder;
-using Bentley.Structural.ConcreteDesignCore.Shear;
-using Bentley.Structural.GeometryAndMeshApi;
 using System.Collections.Generic;
 
 namespace Bentley.Structural.ConcreteDesignCore

@@ -1,5 +1,4 @@
-using Bentley.Structural.BiaxialInteraction.Calculator;
-using Bentley.Structural.BiaxialInteraction.ConcreteData;
+using BiaxialInteraction.Calculator;
 using Bentley.Structural.GeometryApi1;
 using System;
 using System.Collections.Generic;

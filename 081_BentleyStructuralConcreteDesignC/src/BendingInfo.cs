@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.Structural.BiaxialInteraction.Calculator;
-using Bentley.Structural.BiaxialInteraction.ConcreteData;
+using BiaxialInteraction.Calculator;
 using Bentley.Structural.GeometryApi1;
 
 namespace Bentley.Structural.ConcreteDesignCore

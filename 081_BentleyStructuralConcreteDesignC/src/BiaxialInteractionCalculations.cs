@@ -6,7 +6,6 @@ using BiaxialInteraction.Materials;
 using BiaxialInteraction.Surface;
 using BiaxialInteraction.Sections;
 using BiaxialInteraction.Stresses;
-using Bentley.Structural.ConcreteDesignCore.CodeComplianceSettings;
 using Bentley.Structural.GeometryApi1;
 
 namespace Bentley.Structural.ConcreteDesignCore
@@ -55,7 +54,7 @@ namespace Bentley.Structural.ConcreteDesignCore
 
             IPoint2D sectionCentroid = concreteSection.SectionProperties.Centroid;
 
-            if (status != ElasticSectionSolver.Status.SUCCESS)
+            if (status != ElasticSectionSolver.Status.Success)
             {
                 return CrossSectionStrain.NoEquilibriumStrain();
             }

@@ -1,10 +1,3 @@
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.Cache;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.InteractionSurfaceBuilder;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.PMBuilder;
-using Bentley.Structural.BiaxialInteraction.ConcreteData.ConcreteDesignEngine.ReinforcementLayout.PCMReinforcementDesign;
-using Bentley.Structural.BiaxialInteraction.LayoutEngine.SectionProperties;
-using Bentley.Structural.ConcreteDesignCore.ConcreteMemberDesign;
-using Bentley.Structural.ConcreteDesignCore.Spans;
 
 namespace Bentley.Structural.ConcreteDesignCore
 {

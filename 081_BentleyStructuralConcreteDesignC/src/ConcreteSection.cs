@@ -9,9 +9,9 @@ using BiaxialInteraction.Sections;
 using BiaxialInteraction.Stresses;
 
 using Bentley.Structural.GeometryApi1;
-using Bentley.Structural.ConcreteDesignCore.CodeComplianceSettings;
 
 using MathExtensions;
+using XYZ = MathExtensions.XYZ;
 
 
 using BiaxialInteraction.Calculator;

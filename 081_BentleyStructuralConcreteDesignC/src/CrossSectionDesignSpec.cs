@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Orientation = Bentley.Structural.ConcreteDesignCore.ConcreteEnums.Orientation;
-using BarPosition = Bentley.Structural.ConcreteDesignCore.ConcreteEnums.BarPosition;
 
 namespace Bentley.Structural.ConcreteDesignCore
 {

@@ -120,16 +120,16 @@ namespace Bentley.Structural.ConcreteDesignCore
         /// <summary>
         /// Only single axes are accepted; None and BothAxes throw.
         /// </summary>
-        public double Moment(ConcreteEnums.Orientation bendingAxisOrientation)
+        public double Moment(Orientation bendingAxisOrientation)
         {
             switch (bendingAxisOrientation)
             {
-                case ConcreteEnums.Orientation.Xaxis:
+                case Orientation.Xaxis:
                     return Mx;
-                case ConcreteEnums.Orientation.Yaxis:
+                case Orientation.Yaxis:
                     return My;
-                case ConcreteEnums.Orientation.None:
-                case ConcreteEnums.Orientation.BothAxes:
+                case Orientation.None:
+                case Orientation.BothAxes:
                 default:
                     throw new Exception("Undefined axis in CrossSection::MomentAboutAxis");
             }

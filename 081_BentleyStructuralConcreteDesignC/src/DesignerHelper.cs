@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using MathExtensions;
-using Bentley.Structural.BiaxialInteraction;
-using Bentley.Structural.BiaxialInteraction.StressStrainCurves;
+using BiaxialInteraction;
 using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.Units;
 
@@ -1806,7 +1805,7 @@ namespace Bentley.Structural.ConcreteDesignCore
 
             // Relies on enum order: Spirals and any later type carry shear and torsion together in
             // one closed-type entry.
-            if (transverseBarType >= TransverseRebarType.Spirals)
+            if (transverseBarType >= TransverseRebarType.Spiral)
             {
                 torsionDensityFyRemaining += shearDensityFyRemaining; // just use either return number for shear or torsion
                 shearDensityFyRemaining = 0;

@@ -33,7 +33,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             for (int i = 0; i < curveArray.Count(); i++)
             {
                 ICurve2D curve = curveArray[i];
-                if (curve.CurveType == CurveType.Polyline)
+                if (curve.CurveType == Curve2DType.Polyline)
                 {
                     startVectors.Add(curve.StartUnitTangent);
                     endVectors.Add(curve.EndUnitTangent);

@@ -45,5 +45,9 @@ namespace Bentley.Structural.ConcreteDesignCore
         ///List cannot be null.
         ///</summary>
         IReadOnlyList<int> TransverseType { get; }
+
+        ///<summary>The transverse steel this zone gives bars at barPosition.
+        ///</summary>
+        ITransverseRebarData TransverseRebarData(BarPosition barPosition);
     }
 }

@@ -24,12 +24,16 @@ namespace Bentley.Structural.ConcreteDesignCore
             if (!m_stressStrainCurves.ContainsKey(curveType)) throw new Exception();
             return m_stressStrainCurves[curveType];
         }
+
+        public IStressStrainCurve GetStressStrainCurve(StressStrainCurveType curveType) => GetStressStrainCurve((int)curveType);
         
         protected void AddStressStrainCurve(int type, IStressStrainCurve curve)
         {
             // Dictionary.Add throws on a repeated type, so each type can be registered only once.
             m_stressStrainCurves.Add(type, curve);
         }
+
+        protected void AddStressStrainCurve(StressStrainCurveType type, IStressStrainCurve curve) => AddStressStrainCurve((int)type, curve);
 
         protected void FinishedBuilding()
         {

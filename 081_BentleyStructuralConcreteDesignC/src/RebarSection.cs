@@ -544,7 +544,7 @@ namespace Bentley.Structural.ConcreteDesignCore
                     // list's criteria. On a tie the first list wins because the comparison is
                     // strict. Raw and developed area are enveloped separately, so in one region
                     // they can come from different lists.
-                    if (combinationType == RebarCombinationType.EnvelopeOfIndividualAs)
+                    if (combinationType == RebarCombinationType.Incorporation)
                     {
                         if (regionAreasDev[listIndex][regionIndex] > mergedAsDev[regionIndex])
                         {
@@ -588,7 +588,7 @@ namespace Bentley.Structural.ConcreteDesignCore
                 totalRawAs += component.AsRaw;
             }
             double absoluteTolerance = 0.001;//value is arbitrary
-            if (combinationType == RebarCombinationType.EnvelopeOfIndividualAs)
+            if (combinationType == RebarCombinationType.Incorporation)
             {
                 if (!totalDevAs.ToleranceGreaterThanOrEqualTo(totalDevAsForComponent[0], absoluteTolerance) || !totalDevAs.ToleranceGreaterThanOrEqualTo(totalDevAsForComponent[1], absoluteTolerance) || !totalRawAs.ToleranceGreaterThanOrEqualTo(totalRawAsForComponent[0], absoluteTolerance) || !totalRawAs.ToleranceGreaterThanOrEqualTo(totalRawAsForComponent[1], absoluteTolerance))
                 {
@@ -737,7 +737,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             List<double> newAsvDensitiesY = new List<double>();
 
 
-            if (combinationType == RebarCombinationType.EnvelopeOfIndividualAs) //EnvelopeOfIndividualAs RebarCombinationType
+            if (combinationType == RebarCombinationType.Incorporation) //EnvelopeOfIndividualAs RebarCombinationType
             {
                 //the approach here is to incorporate closed over open so we can determine a new open without duplicating closed.
                 bool axisY = true;
@@ -774,7 +774,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             // section counts as 0.
             foreach (TransverseRebarType type in Enum.GetValues(typeof(TransverseRebarType)))
             {
-                if (combinationType == RebarCombinationType.EnvelopeOfIndividualAs && (type.Equals(TransverseRebarType.Closed) || type.Equals(TransverseRebarType.Open)))
+                if (combinationType == RebarCombinationType.Incorporation && (type.Equals(TransverseRebarType.Closed) || type.Equals(TransverseRebarType.Open)))
                 {
                     continue; //done with open/closed above.
                 }
@@ -788,7 +788,7 @@ namespace Bentley.Structural.ConcreteDesignCore
                 double densityY2 = index2_y < 0 ? 0 : rebarSection2.AsvDensityY[index2_y];
                 double newAsvStirrupDensityX = 0;
                 double newAsvStirrupDensityY = 0;
-                if (combinationType == RebarCombinationType.EnvelopeOfIndividualAs)//EnvelopeOfIndividualAs
+                if (combinationType == RebarCombinationType.Incorporation)//EnvelopeOfIndividualAs
                 {
                     newAsvStirrupDensityX = Math.Max(densityX1, densityX2);
                     newAsvStirrupDensityY = Math.Max(densityY1, densityY2);

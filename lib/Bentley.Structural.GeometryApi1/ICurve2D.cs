@@ -16,6 +16,7 @@ namespace Bentley.Structural.GeometryApi1
         ICurve2D Portion(double startFraction, double endFraction);
         IPolyline2D ToPolyline(double maxError);
         IList<IPoint2D> IntersectionPoints(ILineSegment2D segment);
+        IList<ICurve2D> IntersectionCurves(ICurve2D curve);
         IPoint2D PointAtFraction(double fraction);
         ICurvePointDetails2D PointDetailsAtFraction(double fraction);
         IPoint2D ClosestPointBounded(IPoint2D point);
@@ -76,6 +77,7 @@ namespace Bentley.Structural.GeometryApi1
         IPoint2D Point(int index);
         int SegmentCount { get; }
         ILineSegment2D Segment(int index);
+        new IPolyline2D Reversed();
     }
 
     public interface ICurveChain2D : ICurve2D

@@ -6,6 +6,7 @@ namespace Bentley.Structural.GeometryApi1
         double Y { get; }
         bool Equals(double x, double y);
         double Distance(IPoint2D other);
+        double DistanceSquared(IPoint2D other);
         IPoint2D Plus(IVector2D vector);
         IVector2D Minus(IPoint2D other);
         IPoint2D Minus(IVector2D vector);

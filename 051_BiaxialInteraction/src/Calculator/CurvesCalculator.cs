@@ -1,5 +1,6 @@
 using BiaxialInteraction.Materials;
 using MathExtensions.XYZ;
+using MathExtensions;
 using static MathExtensions.MathEx;
 
 namespace BiaxialInteraction.Calculator
@@ -45,7 +46,7 @@ namespace BiaxialInteraction.Calculator
                 // i = 0 é igual
                 area[i] = dataArea[i] - dataArea[i - 1];
                 gravityCenter[i] = dataArea[i] * dataGravityCenter[i] - dataArea[i - 1] * dataGravityCenter[i - 1];
-                if (!IsZero(area[i]))
+                if (!MathEx.IsZero(area[i]))
                 {
                     gravityCenter[i] = 1 / area[i] * gravityCenter[i];
                 }
@@ -67,7 +68,7 @@ namespace BiaxialInteraction.Calculator
                 dataArea[i] = topGeometry.Area;
                 dataGravityCenter[i] = new xyz(topGeometry.Area * topGeometry.GravityCenter.x,
                     topGeometry.Area * topGeometry.GravityCenter.y);
-                if (!IsZero(dataArea[i]))
+                if (!MathEx.IsZero(dataArea[i]))
                 {
                     dataGravityCenter[i] = 1 / dataArea[i] * dataGravityCenter[i];
                 }

@@ -1,6 +1,7 @@
 using MathExtensions.XYZ;
 using System;
 using System.Collections.Generic;
+using MathExtensions;
 using static MathExtensions.MathEx;
 
 namespace BiaxialInteraction.Calculator
@@ -35,7 +36,7 @@ namespace BiaxialInteraction.Calculator
                 m_gravityCenter += area * gravityCenter;
             }
             // A zero total area puts the centroid at the origin instead of dividing by zero.
-            if (IsZero(m_area.Value))
+            if (MathEx.IsZero(m_area.Value))
             {
                 m_gravityCenter = xyz.ZERO;
             }

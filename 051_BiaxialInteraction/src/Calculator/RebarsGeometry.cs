@@ -1,5 +1,6 @@
 using BiaxialInteraction.Sections;
 using MathExtensions.XYZ;
+using MathExtensions;
 using static MathExtensions.MathEx;
 
 namespace BiaxialInteraction.Calculator
@@ -35,7 +36,7 @@ namespace BiaxialInteraction.Calculator
             }
 
             // With zero total area the weighted sum is kept undivided to avoid dividing by zero.
-            if (IsZero(m_area.Value))
+            if (MathEx.IsZero(m_area.Value))
             {
                 m_gravityCenter = new xyz(gravityCenter);
             }

@@ -1,5 +1,6 @@
 using BiaxialInteraction.Sections;
 using MathExtensions.XYZ;
+using MathExtensions;
 using static MathExtensions.MathEx;
 using BiaxialInteraction.Surface;
 
@@ -35,11 +36,11 @@ namespace BiaxialInteraction.Calculator
             var globalSectionOriginal = new SectionsGeometry(sections);
             // A section without rebar depth has only compression steps, so its balanced index is
             // 0.
-            var originalNrBalancedIndex = IsZero(globalSectionOriginal.DepthToRebar) ? 0 : strainDistributionSteps.BalancedStrainIndex;
+            var originalNrBalancedIndex = MathEx.IsZero(globalSectionOriginal.DepthToRebar) ? 0 : strainDistributionSteps.BalancedStrainIndex;
             ForceLimit[,] forceLimits = null;
             // Cosine and sine are compared instead of raw angles, so 0 to 360 and -180 to 180 both
             // count as a full circle.
-            var isFullCircle = IsEqual(CosDeg(startTheta), CosDeg(endTheta)) && IsEqual(SinDeg(startTheta), SinDeg(endTheta));
+            var isFullCircle = MathEx.IsEqual(MathEx.CosDeg(startTheta), MathEx.CosDeg(endTheta)) && MathEx.IsEqual(MathEx.SinDeg(startTheta), MathEx.SinDeg(endTheta));
 
             // A+
             for (var i = 0; i <= stepsNumber; i++)
@@ -64,7 +65,7 @@ namespace BiaxialInteraction.Calculator
                 // B
                 IStrainDistribution[] strainDistributions;
                 // At angles with no rebar depth only compression profiles are used.
-                if (IsZero(globalSection.DepthToRebar))
+                if (MathEx.IsZero(globalSection.DepthToRebar))
                 {
                     strainDistributions = strainDistributionSteps.CalculateStepsCompressionOnly(globalSection.Depth);
                 }
@@ -133,7 +134,7 @@ namespace BiaxialInteraction.Calculator
             var globalSectionOriginal = new SectionsGeometry(sections);
 
             var concreteSurface = default(xyz[,]);
-            var isFullCircle = IsEqual(CosDeg(startTheta), CosDeg(endTheta)) && IsEqual(SinDeg(startTheta), SinDeg(endTheta));
+            var isFullCircle = MathEx.IsEqual(MathEx.CosDeg(startTheta), MathEx.CosDeg(endTheta)) && MathEx.IsEqual(MathEx.SinDeg(startTheta), MathEx.SinDeg(endTheta));
 
             // A+
             for (var step = 0; step <= stepsNumber; step++)
@@ -214,11 +215,11 @@ namespace BiaxialInteraction.Calculator
             // Valores da seção original
             var globalSectionOriginal = new SectionsGeometry(sections);
             // Chooses which precomputed concrete surface is read at every angle.
-            var compressionOnly = IsZero(globalSectionOriginal.DepthToRebar);
+            var compressionOnly = MathEx.IsZero(globalSectionOriginal.DepthToRebar);
             
             ForceLimit[,] forceLimits = null;
 
-            var isFullCircle = IsEqual(CosDeg(startTheta), CosDeg(endTheta)) && IsEqual(SinDeg(startTheta), SinDeg(endTheta));
+            var isFullCircle = MathEx.IsEqual(MathEx.CosDeg(startTheta), MathEx.CosDeg(endTheta)) && MathEx.IsEqual(MathEx.SinDeg(startTheta), MathEx.SinDeg(endTheta));
             
             // A+
             for (var step = 0; step <= stepsNumber; step++)

@@ -1,3 +1,4 @@
+using MathExtensions;
 using static MathExtensions.MathEx;
 using System;
 
@@ -32,7 +33,7 @@ namespace BiaxialInteraction.Calculator
         public double Strain(double depthY)
         {
             // geometric co-relation of the strain for known depth
-            return Interpolate(depthY, 0, -m_depth, m_compressionStrainLimit, m_tensionStrainLimit);
+            return MathEx.Interpolate(depthY, 0, -m_depth, m_compressionStrainLimit, m_tensionStrainLimit);
         }
 
         #endregion
@@ -54,13 +55,13 @@ namespace BiaxialInteraction.Calculator
         {
             get
             {
-                if (IsEqual(m_compressionStrainLimit, m_tensionStrainLimit))
+                if (MathEx.IsEqual(m_compressionStrainLimit, m_tensionStrainLimit))
                 {
                     return Math.Sign(m_compressionStrainLimit) * INFINITE;
                 }
                 else
                 {
-                    var r = Interpolate(0, m_compressionStrainLimit, m_tensionStrainLimit, 0, m_depth);
+                    var r = MathEx.Interpolate(0, m_compressionStrainLimit, m_tensionStrainLimit, 0, m_depth);
                     return r;
                 }
             }

@@ -1,5 +1,4 @@
 using BiaxialInteraction.Sections;
-using BiaxialUnits;
 
 namespace BiaxialInteraction.DesignCode
 {

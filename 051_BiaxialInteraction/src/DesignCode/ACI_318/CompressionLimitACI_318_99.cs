@@ -6,8 +6,8 @@ using BiaxialInteraction.Surface;
 namespace BiaxialInteraction.DesignCode.ACI_318
 {
     /// <summary>
-    /// Caps axial compression at a fraction of CompressiveStrength: 0.85 for tied and 0.80 for both
-    /// spiraled and Other. Any other reinforcement value leaves the full strength.
+    /// Caps axial compression at a fraction of CompressiveStrength: 0.85 for spiral and 0.80 for both
+    /// tied and Other. Any other reinforcement value leaves the full strength.
     /// </summary>
     internal class CompressionLimitACI_318_99 : CompressionLimit
     {
@@ -18,12 +18,12 @@ namespace BiaxialInteraction.DesignCode.ACI_318
         {
             switch (m_transverseReinforcement)
             {
-                case TransverseReinforcement.TiedOrCirculaar:
-                    //TransverseReinforcement.TiedOrCirculaar
+                case TransverseReinforcement.Spiral:
+                    //TransverseReinforcement.Spiral
                     return 0.85 * m_interactionSurface.CompressiveStrength;
-                case TransverseReinforcement.Spiraled:
+                case TransverseReinforcement.Tie:
                 case TransverseReinforcement.Other:
-                    //TransverseReinforcement.Spiraled
+                    //TransverseReinforcement.Tie
                     return 0.80 * m_interactionSurface.CompressiveStrength;
             }
             return m_interactionSurface.CompressiveStrength;

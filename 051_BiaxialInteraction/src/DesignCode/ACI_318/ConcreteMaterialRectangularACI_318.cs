@@ -1,5 +1,4 @@
 using BiaxialInteraction.Materials;
-using BiaxialUnits.Base;
 using System;
 
 namespace BiaxialInteraction.DesignCode.ACI_318
@@ -26,10 +25,10 @@ namespace BiaxialInteraction.DesignCode.ACI_318
         {
             double Beta1;
 
-            if (MathExtensions.MathEx.IsLessOrEqualThan(m_fc, 4 * Stress.Ksi))
+            if (MathExtensions.MathEx.IsLessOrEqualThan(m_fc, 4 * BiaxialUnits.Base.Stress.Ksi))
                 Beta1 = 0.85;
             else
-                Beta1 = Math.Max(0.65, 0.2 * (1 - m_fc / (4 * Stress.Ksi)) + .85);
+                Beta1 = Math.Max(0.65, 0.2 * (1 - m_fc / (4 * BiaxialUnits.Base.Stress.Ksi)) + .85);
 
             // Only strains of at least (1 - β1)·ε carry stress, which gives a block depth of β1
             // times the compressed depth.

@@ -24,10 +24,10 @@ namespace BiaxialInteraction.DesignCode.ACI_318
 
             switch (m_transverseReinforcement)
             {
-                case TransverseReinforcement.TiedOrCirculaar:
+                case TransverseReinforcement.Spiral:
                     //φ = 0.70 + (εt-0.002)×200/3 (for bar Grades of 40 and 60)
                     return Math.Max(0.7, Math.Min(0.9, 0.7 + (TensionStrain - 0.002) * 200 / 3));
-                case TransverseReinforcement.Spiraled:
+                case TransverseReinforcement.Tie:
                 case TransverseReinforcement.Other:
                     //φ = 0.65 + (εt-0.002)×250/3 (for bar Grades of 40 and 60)
                     return Math.Max(0.65, Math.Min(0.9, 0.65 + (TensionStrain - 0.002) * 250 / 3));

@@ -41,10 +41,10 @@ namespace BiaxialInteraction.DesignCode.ACI_318
             {
                 // For example, εt = 0.0036 with εty = 0.0021 gives 0.75 + 0.15·0.0015/0.0029 ≈
                 // 0.828.
-                case TransverseReinforcement.TiedOrCirculaar:
+                case TransverseReinforcement.Spiral:
                     //φ = 0.75 + 0.15·(εt-εty)/(0.005-εty) 
                     return Math.Max(0.75, Math.Min(0.90, 0.75 + 0.15 * (TensionStrain - TensionYieldStrain) / (0.005 - TensionYieldStrain)));
-                case TransverseReinforcement.Spiraled:
+                case TransverseReinforcement.Tie:
                 case TransverseReinforcement.Other:
                     //φ = 0.65 + 0.25·(εt-εty)/(0.005-εty) 
                     return Math.Max(0.65, Math.Min(0.90, 0.65 + 0.25 * (TensionStrain - TensionYieldStrain) / (0.005 - TensionYieldStrain)));

@@ -73,10 +73,10 @@ namespace BiaxialInteraction.DesignCode.ACI_318
 
             switch (m_transverseReinforcement)
             {
-                case TransverseReinforcement.TiedOrCirculaar:
+                case TransverseReinforcement.Spiral:
                     //0.9 - 0.15·Pu/Po
                     return Math.Max(0.75, Math.Min(0.9, 0.9 - 0.15 * dP / GetPinc(thetaIndex, strainIndex)));
-                case TransverseReinforcement.Spiraled:
+                case TransverseReinforcement.Tie:
                 case TransverseReinforcement.Other:
                     //0.9 - 0.20·Pu/Po
                     return Math.Max(0.7, Math.Min(0.9, 0.9 - 0.2 * dP / GetPinc(thetaIndex, strainIndex)));

@@ -1,9 +1,9 @@
 using System;
 using BiaxialInteraction.Calculator;
 using BiaxialInteraction.Surface;
-using BiaxialUnits.Base;
 using MathExtensions;
 using MathExtensions.XYZ;
+using XYZ = MathExtensions.XYZ;
 
 namespace BiaxialInteraction.DesignCode.AS_3600
 {

@@ -1,5 +1,4 @@
 using BiaxialInteraction.Materials;
-using BiaxialUnits.Base;
 using MathExtensions;
 using System;
 
@@ -23,7 +22,7 @@ namespace BiaxialInteraction.DesignCode.BS_8110
             double sqrtFc = Math.Sqrt(m_fc / m_gammam);
             // eta·sqrt(fc/γm) is the transition strain. Example: 40/1.5 ≈ 26.67 N/mm² gives
             // 0.00024·5.164 ≈ 0.00124.
-            double eta = 0.00024 * Length.Millimeter / Math.Sqrt(Force.Newton);
+            double eta = 0.00024 * BiaxialUnits.Base.Length.Millimeter / Math.Sqrt(BiaxialUnits.Base.Force.Newton);
 
             if (strain < 0)
                 return 0.0;

@@ -1,5 +1,4 @@
 using BiaxialInteraction.Materials;
-using BiaxialUnits;
 using MathExtensions;
 
 namespace BiaxialInteraction.DesignCode.BS_8110

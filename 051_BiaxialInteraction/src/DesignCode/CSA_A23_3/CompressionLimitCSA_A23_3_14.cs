@@ -1,7 +1,6 @@
 using System;
 using BiaxialInteraction.Materials;
 using BiaxialInteraction.Surface;
-using BiaxialUnits.Base;
 
 namespace BiaxialInteraction.DesignCode.CSA_A23_3
 {
@@ -23,12 +22,12 @@ namespace BiaxialInteraction.DesignCode.CSA_A23_3
                 case TransverseReinforcement.Tie:
                     // The dimension is converted to mm. Example: 250 mm gives 0.2 + 0.5 = 0.7, and
                     // 300 mm or more reaches the 0.8 cap.
-                    return Math.Min(0.2 + 0.002 * m_minMemberDimension * Length.ToMillimeter, 0.8) * m_interactionSurface.CompressiveStrength;
+                    return Math.Min(0.2 + 0.002 * m_minMemberDimension * BiaxialUnits.Base.Length.ToMillimeter, 0.8) * m_interactionSurface.CompressiveStrength;
                 case TransverseReinforcement.Other://Reinforcement with an outer shell of confining steel
                 default:
                     // Other and unlisted values share this rule. Example: 250 mm gives 0.65, and
                     // 300 mm or more reaches the 0.75 cap.
-                    return Math.Min(0.15 + 0.002 * m_minMemberDimension * Length.ToMillimeter, 0.75) * m_interactionSurface.CompressiveStrength;
+                    return Math.Min(0.15 + 0.002 * m_minMemberDimension * BiaxialUnits.Base.Length.ToMillimeter, 0.75) * m_interactionSurface.CompressiveStrength;
             }
         }
 

@@ -1,5 +1,4 @@
 using BiaxialInteraction.Materials;
-using BiaxialUnits.Base;
 using MathExtensions;
 
 namespace BiaxialInteraction.DesignCode.EN_1992
@@ -21,7 +20,7 @@ namespace BiaxialInteraction.DesignCode.EN_1992
             m_alphaCC = alphacc;
             m_gammaC = gammac;
             // The strain formulas take fck in MPa, while m_fcd below keeps library stress units.
-            var fckEn = fck / Stress.MPa;
+            var fckEn = fck / BiaxialUnits.Base.Stress.MPa;
             // Example: fck = 70 gives 0.00175 + 0.55·20/40/1000 = 0.002025.
             m_Ec3 =  fckEn <= 50 ? 0.00175 :  0.00175 +0.55 *  (fckEn - 50) / 40 / 1000 ;
             m_fcd = m_alphaCC * fck / m_gammaC;

@@ -1,6 +1,5 @@
 using System;
 using BiaxialInteraction.Materials;
-using BiaxialUnits.Base;
 using MathExtensions;
 
 namespace BiaxialInteraction.DesignCode.EN_1992
@@ -24,7 +23,7 @@ namespace BiaxialInteraction.DesignCode.EN_1992
             m_gammaC = gammac;
             // The strain and exponent formulas take fck in MPa, while m_fcd keeps library stress
             // units.
-            var fckEn = fck / Stress.MPa;
+            var fckEn = fck / BiaxialUnits.Base.Stress.MPa;
             // Example: fck = 70 gives Ec2 ≈ 0.00242 and n = 1.4 + 23.4·0.2^4 ≈ 1.437.
             m_Ec2 = fckEn <= 50 ? 0.00200 : 0.00200 + 0.085 * Math.Pow(fckEn - 50, 0.53)/1000;
             m_N = fckEn <= 50 ? 2 : 1.4 + 23.4 * Math.Pow((90 - fckEn) / 100, 4);

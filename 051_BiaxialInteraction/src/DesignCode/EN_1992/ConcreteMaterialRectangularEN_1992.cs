@@ -1,5 +1,4 @@
 using BiaxialInteraction.Materials;
-using BiaxialUnits.Base;
 using MathExtensions;
 
 namespace BiaxialInteraction.DesignCode.EN_1992
@@ -20,7 +19,7 @@ namespace BiaxialInteraction.DesignCode.EN_1992
         {
             m_ecu3 = ecu3;
             // λ and η take fck in MPa, while m_fcd keeps library stress units.
-            var fckEn = fck / Stress.MPa;
+            var fckEn = fck / BiaxialUnits.Base.Stress.MPa;
             // Example: fck = 70 gives λ = 0.75 and η = 0.9.
             m_lambda = fckEn <= 50 ? 0.8 : 0.8 - (fckEn - 50) / 400;
             m_eta = fckEn <= 50 ? 1.0 : 1 - (fckEn - 50) / 200;

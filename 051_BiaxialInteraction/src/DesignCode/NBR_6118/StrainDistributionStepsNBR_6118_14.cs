@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BiaxialInteraction.Calculator;
-using BiaxialUnits.Base;
 using MathExtensions;
 
 namespace BiaxialInteraction.DesignCode.NBR_6118
@@ -22,7 +21,7 @@ namespace BiaxialInteraction.DesignCode.NBR_6118
         /// </summary>
         public StrainDistributionStepsNBR_6118_14(double fck)
         {
-            if (fck < (50.0 + MathEx.ZERO) * Stress.MPa)
+            if (fck < (50.0 + MathEx.ZERO) * BiaxialUnits.Base.Stress.MPa)
             {
                 m_Ec2 = 0.002;
                 m_Ecu = 0.0035;
@@ -31,7 +30,7 @@ namespace BiaxialInteraction.DesignCode.NBR_6118
             {
                 // fck is reused here as a plain MPa number. Example: fck = 70 gives Ec2 ≈ 0.002 +
                 // 0.085e-3·20^0.53 ≈ 0.00242 and Ecu = 0.0026 + 0.035·0.2^4 ≈ 0.00266.
-                fck = Math.Min(90.0, fck / Stress.MPa);
+                fck = Math.Min(90.0, fck / BiaxialUnits.Base.Stress.MPa);
                 m_Ec2 = 0.002 + 0.085e-3 * Math.Pow(fck - 50.0, 0.53);
                 m_Ecu = 0.0026 + 0.035 * Math.Pow((90.0 - fck) / 100.0, 4.0);
             }

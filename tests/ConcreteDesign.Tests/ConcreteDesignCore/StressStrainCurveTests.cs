@@ -1,0 +1,70 @@
+using Bentley.Structural.ConcreteDesignCore;
+using Bentley.Structural.UnitsApi1;
+using Xunit;
+
+namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
+{
+    /// <summary>
+    /// The core's stress-strain curves, compression negative, at strains where the value is known
+    /// by hand.
+    /// </summary>
+    public class StressStrainCurveTests
+    {
+        /// <summary>
+        /// fc 4 ksi, Ec 3605 ksi, factor 0.85: fmax 3.4 ksi, ε0 = 2·3.4/3605 = 0.0018863.
+        /// Hognestad parabola: ε0/2 gives 0.75·fmax; beyond ε0 it stays at fmax; no tension.
+        /// </summary>
+        [Fact]
+        public void PcaConcreteCurve()
+        {
+            var curve = new PCAConcreteStressStrainCurve(4, 3605, 0.85);
+            double e0 = 2 * 3.4 / 3605;
+
+            Assert.Equal(-0.75 * 3.4, curve.Stress(-e0 / 2), 9);
+            Assert.Equal(-3.4, curve.Stress(-e0), 9);
+            Assert.Equal(-3.4, curve.Stress(-0.003), 9);
+            Assert.Equal(0.0, curve.Stress(0.0001), 9);
+        }
+
+        /// <summary>
+        /// EN 1992 parabola-rectangle, εc2 −0.002, fcd −20, n 2: −0.001 gives 0.75·fcd; the NBR
+        /// curve for fck 30 (≤ 50, so the same shape) with γc 1.4 tops out at 0.85·30/1.4.
+        /// </summary>
+        [Fact]
+        public void ParabolaRectangleConcreteCurves()
+        {
+            var en = new ParabolaRectangleConcreteStressStrainCurve(-0.002, -20, 2);
+            Assert.Equal(-15.0, en.Stress(-0.001), 9);
+            Assert.Equal(-20.0, en.Stress(-0.0035), 9);
+            Assert.Equal(0.0, en.Stress(0.001), 9);
+
+            // The NBR limits read the core's current units, which the program sets first: kip
+            // and inch here, the library's base units.
+            CurrentUnits.SetCurrentUnitSystem(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degrees, Force = ForceUnit.KPF, Length = LengthUnit.Inch, Mass = MassUnit.LB,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit, TemperatureChange = TemperatureChangeUnit.Fahrenheit,
+                Time = TimeUnit.Seconds
+            });
+            double mpa = BiaxialInteraction.BiaxialUnits.Base.Stress.MPa;
+            var nbr = new NBRConcreteStressStrainCurve(30 * mpa, 1.4);
+            Assert.Equal(-0.75 * 0.85 * 30 / 1.4 * mpa, nbr.Stress(-0.001), 6);
+            Assert.Equal(-0.85 * 30 / 1.4 * mpa, nbr.Stress(-0.003), 6);
+        }
+
+        /// <summary>
+        /// fy 60, Es 29000: elastic below εy = 0.002069, ±fy beyond, alike in tension and
+        /// compression.
+        /// </summary>
+        [Fact]
+        public void ElastoPlasticRebarCurve()
+        {
+            var curve = new ElastoPlasticStressStrainCurve(60, 29000);
+
+            Assert.Equal(29.0, curve.Stress(0.001), 9);
+            Assert.Equal(-29.0, curve.Stress(-0.001), 9);
+            Assert.Equal(60.0, curve.Stress(0.01), 9);
+            Assert.Equal(-60.0, curve.Stress(-0.01), 9);
+        }
+    }
+}
