@@ -124,6 +124,18 @@ namespace Bentley.SProStaad.SteelDesign.Common
             /// </summary>
             CFHat = 45,
 
+            /// <summary> Summary for Section 'Single lipped channel' </summary>
+            SEC_SINGLE_LIPPED_CHANNEL = 46,
+
+            /// <summary> Summary for Section 'Single plate' </summary>
+            SECTION_TYPE_SINGLE_PLATE = 47,
+
+            /// <summary> Summary for Section 'Rectangle' </summary>
+            SECTION_TYPE_RECTANGLE = 48,
+
+            /// <summary> Summary for Section 'AISC rectangle' </summary>
+            SECTION_TYPE_AISC_RECTANGLE = 49,
+
             /// <summary> Summary for Solid Round 'SolidRound' </summary>
             SolidRound = 101
         }

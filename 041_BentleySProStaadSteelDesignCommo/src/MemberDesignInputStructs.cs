@@ -117,6 +117,17 @@ namespace Bentley.SProStaad.SteelDesign.Common
             public bool bIsUniaxialBendingPresentInZ;
             [MarshalAs(UnmanagedType.U1)]
             public bool bIsBendingMomentLinearInZ;
+
+            /// <summary> Minor axis quarter point moments of the segment</summary>
+            public double M25t;
+            public double M50t;
+            public double M75t;
+
+            /// <summary> Transverse load on the member about each axis</summary>
+            [MarshalAs(UnmanagedType.U1)]
+            public bool bIsTransverseLoadr;
+            [MarshalAs(UnmanagedType.U1)]
+            public bool bIsTransverseLoadt;
         }
 
         /// <summary>

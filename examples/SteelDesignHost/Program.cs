@@ -113,7 +113,7 @@ namespace SteelDesignHost
             {
                 List<KeyValuePair<string, string>> force = Pairs(forces[index]).ToList();
                 force.Insert(0, new KeyValuePair<string, string>("index", index.ToString(CultureInfo.InvariantCulture)));
-                WithStruct(force, typeof(MemberDesignInputStructs.SectionForceDataSTRUCT), p => Module1.SETMEMBERSECTIONFORCESBYLOADCASE(MemberIdx, (void*)p));
+                WithStruct(force, FindStructType(Value(input, "forcetype", "SectionForceDataSTRUCT")), p => Module1.SETMEMBERSECTIONFORCESBYLOADCASE(MemberIdx, (void*)p));
             }
 
             Module1.SETMEMBERMAXALLOWABLERATIO(MemberIdx, double.Parse(Value(input, "ratio", "1.0"), CultureInfo.InvariantCulture));

@@ -8,6 +8,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
     /// These result layouts are filled across the native boundary, so field order, field types and
     /// string sizes must stay in step with the native definitions.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public class NZS340497LocalDesignResults : MemberDesignResultStructs
     {
         #region Structures

@@ -1,7 +1,4 @@
-using Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97.NZS3404_97Enums;
-using Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97.NZS3404_97Helpers;
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.Enums;
 using Bentley.SProStaad.SteelDesign.Common.Helpers;
 using Bentley.Str.NzsSteelDesign;
 using Bentley.Str.NzsSteelDesign.NZS3404_97;

@@ -6,8 +6,9 @@ using System.Runtime.InteropServices;
 using SteelSectionsLibrary;
 using Bentley.Str.NzsSteelDesign;
 using Bentley.Str.NzsSteelDesign.NZS3404_97;
+using DesignCode = Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
 using MemberDesignInputStructs = Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
-using NZS3404_97DesignInputDataStructs = Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS340497DesignInputDataStructs;
+using NZS3404_97DesignInputDataStructs = Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97.NZS340497DesignInputDataStructs;
 
 namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
 {
@@ -152,8 +153,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 codeForce.Ms = forceStruct.dMs; // Axial Moment
                 codeForce.Mt = forceStruct.dMt; // Minor Moment
                 codeForce.Mr = forceStruct.dMr; // Major Moment
-                codeForce.TransverseLoadr = forceStruct.bIsTransverseLoadr ? ETransverseLoad.Transverse : ETransverseLoad.NotTransverse;
-                codeForce.TransverseLoadt = forceStruct.bIsTransverseLoadt ? ETransverseLoad.Transverse : ETransverseLoad.NotTransverse;
+                codeForce.TransverseLoadr = forceStruct.bIsTransverseLoadr ? ETransverseLoad.WithTransverseLoad : ETransverseLoad.WithoutTransverseLoad;
+                codeForce.TransverseLoadt = forceStruct.bIsTransverseLoadt ? ETransverseLoad.WithTransverseLoad : ETransverseLoad.WithoutTransverseLoad;
 
                 // M1 holds the start moment and M5 the end moment. M2 to M4 receive A, B and C in
                 // that order.
@@ -244,10 +245,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 // Any other mode does nothing and leaves IsDesignCompleted unchanged.
                 switch (NZS340497Driver.DesignMode)
                 {
-                    case Common.MemberDesignEnums.DesignModeTypes.CodeChecking:
+                    case Common.MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                         PerformDesignCodeCheck();
                         break;
-                    case Common.MemberDesignEnums.DesignModeTypes.MemberSelection:
+                    case Common.MemberDesignEnums.DesignModeTypes.SelectionMode:
                         PerformDesignSelection();
                         break;
                     default:
@@ -319,20 +320,20 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
             if (memberObj.Criteria == null) return;
 
             //Common
-            memberObj.Criteria.RestraintArrangementTop = criteriaStruct.TopFlangeRestArrangement;
-            memberObj.Criteria.RestraintArrangementBottom = criteriaStruct.BottomFlangeRestArrangement;
-            memberObj.Criteria.LoadLongitudinalPosition = criteriaStruct.LoadLongitudinalPosition;
-            memberObj.Criteria.EndsWithLateralRotationRestraintsTop = criteriaStruct.EndsWithLateralRotationalRestraintsAtTop;
-            memberObj.Criteria.EndsWithLateralRotationRestraintsBottom = criteriaStruct.EndsWithLateralRotationalRestraintsAtBottom;
-            memberObj.Criteria.LoadHeightPosition = criteriaStruct.LoadHeightPosition;
-            memberObj.Criteria.FrameTyper = criteriaStruct.MemberFrameTypeZ;
-            memberObj.Criteria.FrameTypet = criteriaStruct.MemberFrameTypeY;
-            memberObj.Criteria.FrameShaper = criteriaStruct.MemberFrameShapeZ;
-            memberObj.Criteria.FrameShapet = criteriaStruct.MemberFrameShapeY;
-            memberObj.Criteria.CompressionRestraintArrangementr = criteriaStruct.CompressionEndConditionsZ;
-            memberObj.Criteria.CompressionRestraintArrangementt = criteriaStruct.CompressionEndConditionsY;
-            memberObj.Criteria.ResidualStressCategory = criteriaStruct.ResidualStressCategory;
-            memberObj.Criteria.AnalysisType = criteriaStruct.AnalysisType;
+            memberObj.Criteria.RestraintArrangementTop = (DesignCode.ERestraintArrangement)criteriaStruct.TopFlangeRestArrangement;
+            memberObj.Criteria.RestraintArrangementBottom = (DesignCode.ERestraintArrangement)criteriaStruct.BottomFlangeRestArrangement;
+            memberObj.Criteria.LoadLongitudinalPosition = (DesignCode.ELoadLongitudinalPosition)criteriaStruct.LoadLongitudinalPosition;
+            memberObj.Criteria.EndsWithLateralRotationRestraintsTop = (DesignCode.EEndsWithLateralRotationRestraints)criteriaStruct.EndsWithLateralRotationalRestraintsAtTop;
+            memberObj.Criteria.EndsWithLateralRotationRestraintsBottom = (DesignCode.EEndsWithLateralRotationRestraints)criteriaStruct.EndsWithLateralRotationalRestraintsAtBottom;
+            memberObj.Criteria.LoadHeightPosition = (DesignCode.ELoadHeightPosition)criteriaStruct.LoadHeightPosition;
+            memberObj.Criteria.FrameTyper = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeZ;
+            memberObj.Criteria.FrameTypet = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeY;
+            memberObj.Criteria.FrameShaper = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeZ;
+            memberObj.Criteria.FrameShapet = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeY;
+            memberObj.Criteria.CompressionRestraintArrangementr = (DesignCode.ECompressionRestraintArrangement)criteriaStruct.CompressionEndConditionsZ;
+            memberObj.Criteria.CompressionRestraintArrangementt = (DesignCode.ECompressionRestraintArrangement)criteriaStruct.CompressionEndConditionsY;
+            memberObj.Criteria.ResidualStressCategory = (DesignCode.EResidualStressCategory)Enum.Parse(typeof(DesignCode.EResidualStressCategory), criteriaStruct.ResidualStressCategory.ToString());
+            memberObj.Criteria.AnalysisType = (DesignCode.EAnalysisType)criteriaStruct.AnalysisType;
 
             //user defined parameters
             if (criteriaStruct.SpacingBetweenStiffeners > 0.0)
@@ -377,13 +378,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 memberObj.Criteria.krBending = criteriaStruct.KrBending;
             }
 
-            memberObj.Criteria.MemberDuctileCategory = criteriaStruct.MemberDuctileCategory;
+            memberObj.Criteria.MemberDuctileCategory = (DesignCode.EMemberDuctileCategory)criteriaStruct.MemberDuctileCategory;
             memberObj.Criteria.NetSectionFactorTension = criteriaStruct.NetSectionFactorTension;
             memberObj.Criteria.NetSectionFactorCompression = criteriaStruct.NetSectionFactorCompression;
 
             //shape specific parameters
             //SET DESIGN CRITERIA FOR CHANNEL SECTION (INDEX 6)
-            if (profileTable.SectionList[0].Shape == EShape.IChnl)
+            if (profileTable.SectionList[0].Shape == EShape.Channel)
             {
                 //Channel specific parameters
                 if (criteriaStruct.Key > 0.0)
@@ -397,10 +398,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 //swapping of parameters occur for channel, read documentation for more details
                 memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.UnbracedLenthCompY;
                 memberObj.Criteria.UnbracedLengthCompressiont = criteriaStruct.UnbracedLenthCompZ;
-                memberObj.Criteria.FrameTyper = criteriaStruct.MemberFrameTypeY;
-                memberObj.Criteria.FrameTypet = criteriaStruct.MemberFrameTypeZ;
-                memberObj.Criteria.FrameShaper = criteriaStruct.MemberFrameShapeY;
-                memberObj.Criteria.FrameShapet = criteriaStruct.MemberFrameShapeZ;
+                memberObj.Criteria.FrameTyper = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeY;
+                memberObj.Criteria.FrameTypet = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeZ;
+                memberObj.Criteria.FrameShaper = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeY;
+                memberObj.Criteria.FrameShapet = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeZ;
 
                 // If axis of symmetry is y-axis (IrrP < IttP), swap the Kef and Klf value
                 if (profileTable.SectionList[0].IrrP < profileTable.SectionList[0].IttP)
@@ -415,10 +416,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     }
                     memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.UnbracedLenthCompZ;
                     memberObj.Criteria.UnbracedLengthCompressiont = criteriaStruct.UnbracedLenthCompY;
-                    memberObj.Criteria.FrameTyper = criteriaStruct.MemberFrameTypeZ;
-                    memberObj.Criteria.FrameTypet = criteriaStruct.MemberFrameTypeY;
-                    memberObj.Criteria.FrameShaper = criteriaStruct.MemberFrameShapeZ;
-                    memberObj.Criteria.FrameShapet = criteriaStruct.MemberFrameShapeY;
+                    memberObj.Criteria.FrameTyper = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeZ;
+                    memberObj.Criteria.FrameTypet = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeY;
+                    memberObj.Criteria.FrameShaper = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeZ;
+                    memberObj.Criteria.FrameShapet = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeY;
                 }
             }
         }

@@ -1,7 +1,8 @@
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 using Bentley.Str.NzsSteelDesign;
 using Bentley.Str.NzsSteelDesign.NZS3404_97;
+using DesignCode = Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.Member;
 using SteelSectionsLibrary;
 using System;
@@ -169,20 +170,20 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 // Each criteria record carries the load case count and the last call wins.
                 // PopulateInternalMemberObjectList loops over this value.
                 this.NumOfLoadCases = designCriteriaStructData.nLoadCases;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.RestraintArrangementTop = designCriteriaStructData.TopFlangeRestArrangement;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.RestraintArrangementBottom = designCriteriaStructData.BottomFlangeRestArrangement;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.LoadLongitudinalPosition = designCriteriaStructData.LoadLongitudinalPosition;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.EndsWithLateralRotationRestraintsTop = designCriteriaStructData.EndsWithLateralRotationalRestraintsAtTop;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.EndsWithLateralRotationRestraintsBottom = designCriteriaStructData.EndsWithLateralRotationalRestraintsAtBottom;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.LoadHeightPosition = designCriteriaStructData.LoadHeightPosition;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTyper = designCriteriaStructData.MemberFrameTypeZ;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTypet = designCriteriaStructData.MemberFrameTypeY;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShaper = designCriteriaStructData.MemberFrameShapeZ;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShapet = designCriteriaStructData.MemberFrameShapeY;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.CompressionRestraintArrangementr = designCriteriaStructData.CompressionEndConditionsZ;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.CompressionRestraintArrangementt = designCriteriaStructData.CompressionEndConditionsY;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.ResidualStressCategory = designCriteriaStructData.ResidualStressCategory;
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.AnalysisType = designCriteriaStructData.AnalysisType;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.RestraintArrangementTop = (DesignCode.ERestraintArrangement)designCriteriaStructData.TopFlangeRestArrangement;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.RestraintArrangementBottom = (DesignCode.ERestraintArrangement)designCriteriaStructData.BottomFlangeRestArrangement;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.LoadLongitudinalPosition = (DesignCode.ELoadLongitudinalPosition)designCriteriaStructData.LoadLongitudinalPosition;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.EndsWithLateralRotationRestraintsTop = (DesignCode.EEndsWithLateralRotationRestraints)designCriteriaStructData.EndsWithLateralRotationalRestraintsAtTop;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.EndsWithLateralRotationRestraintsBottom = (DesignCode.EEndsWithLateralRotationRestraints)designCriteriaStructData.EndsWithLateralRotationalRestraintsAtBottom;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.LoadHeightPosition = (DesignCode.ELoadHeightPosition)designCriteriaStructData.LoadHeightPosition;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTyper = (DesignCode.EFrameType)designCriteriaStructData.MemberFrameTypeZ;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTypet = (DesignCode.EFrameType)designCriteriaStructData.MemberFrameTypeY;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShaper = (DesignCode.EFrameShape)designCriteriaStructData.MemberFrameShapeZ;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShapet = (DesignCode.EFrameShape)designCriteriaStructData.MemberFrameShapeY;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.CompressionRestraintArrangementr = (DesignCode.ECompressionRestraintArrangement)designCriteriaStructData.CompressionEndConditionsZ;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.CompressionRestraintArrangementt = (DesignCode.ECompressionRestraintArrangement)designCriteriaStructData.CompressionEndConditionsY;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.ResidualStressCategory = (DesignCode.EResidualStressCategory)Enum.Parse(typeof(DesignCode.EResidualStressCategory), designCriteriaStructData.ResidualStressCategory.ToString());
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.AnalysisType = (DesignCode.EAnalysisType)designCriteriaStructData.AnalysisType;
 
                 // Only positive values overwrite the criteria object. Zero or negative input
                 // leaves whatever value the member's criteria already holds. The same rule applies
@@ -225,15 +226,15 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 {
                     m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.krBending = designCriteriaStructData.KrBending;
                 }
-                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.MemberDuctileCategory = designCriteriaStructData.MemberDuctileCategory;
+                m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.MemberDuctileCategory = (DesignCode.EMemberDuctileCategory)designCriteriaStructData.MemberDuctileCategory;
                 m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.NetSectionFactorTension = designCriteriaStructData.NetSectionFactorTension;
                 m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.NetSectionFactorCompression = designCriteriaStructData.NetSectionFactorCompression;
 
-                // For tubes, the Y-axis inputs (Key, compression length, frame type and shape)
+                // For channels, the Y-axis inputs (Key, compression length, frame type and shape)
                 // feed the r-axis fields and the Z-axis inputs feed the t-axis fields. This
                 // replaces the assignments made above. ProfileTables[1] and its first section must
                 // exist; otherwise the exception is caught and logged.
-                if (this.ProfileTables[1].SectionList[0].Shape == EShape.Tube)
+                if (this.ProfileTables[1].SectionList[0].Shape == EShape.Channel)
                 {
                     if (designCriteriaStructData.Key > 0)
                     {
@@ -245,10 +246,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     }
                     m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.UnbracedLengthCompressionr = designCriteriaStructData.UnbracedLenthCompY;
                     m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.UnbracedLengthCompressiont = designCriteriaStructData.UnbracedLenthCompZ;
-                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTyper = designCriteriaStructData.MemberFrameTypeY;
-                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTypet = designCriteriaStructData.MemberFrameTypeZ;
-                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShaper = designCriteriaStructData.MemberFrameShapeY;
-                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShapet = designCriteriaStructData.MemberFrameShapeZ;
+                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTyper = (DesignCode.EFrameType)designCriteriaStructData.MemberFrameTypeY;
+                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTypet = (DesignCode.EFrameType)designCriteriaStructData.MemberFrameTypeZ;
+                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShaper = (DesignCode.EFrameShape)designCriteriaStructData.MemberFrameShapeY;
+                    m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShapet = (DesignCode.EFrameShape)designCriteriaStructData.MemberFrameShapeZ;
                     // When IrrP is smaller than IttP, the tube swap is undone and the Z-axis
                     // inputs again go to r and the Y-axis inputs to t. A tube therefore only keeps
                     // the swapped mapping when IrrP is at least IttP.
@@ -264,10 +265,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                         }
                         m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.UnbracedLengthCompressionr = designCriteriaStructData.UnbracedLenthCompZ;
                         m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.UnbracedLengthCompressiont = designCriteriaStructData.UnbracedLenthCompY;
-                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTyper = designCriteriaStructData.MemberFrameTypeZ;
-                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTypet = designCriteriaStructData.MemberFrameTypeY;
-                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShaper = designCriteriaStructData.MemberFrameShapeZ;
-                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShapet = designCriteriaStructData.MemberFrameShapeY;
+                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTyper = (DesignCode.EFrameType)designCriteriaStructData.MemberFrameTypeZ;
+                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameTypet = (DesignCode.EFrameType)designCriteriaStructData.MemberFrameTypeY;
+                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShaper = (DesignCode.EFrameShape)designCriteriaStructData.MemberFrameShapeZ;
+                        m_PhysicalMemberList[iLoadIndex][iSectIndex].Criteria.FrameShapet = (DesignCode.EFrameShape)designCriteriaStructData.MemberFrameShapeY;
                     }
                 }
             }
@@ -324,8 +325,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     memberForce.Ms = sectionForceStructData.dMs;
                     memberForce.Mt = sectionForceStructData.dMt;
                     memberForce.Mr = sectionForceStructData.dMr;
-                    memberForce.TransverseLoadr = sectionForceStructData.bIsTransverseLoadr ? ETransverseLoad.Yes : ETransverseLoad.No;
-                    memberForce.TransverseLoadt = sectionForceStructData.bIsTransverseLoadt ? ETransverseLoad.Yes : ETransverseLoad.No;
+                    memberForce.TransverseLoadr = sectionForceStructData.bIsTransverseLoadr ? ETransverseLoad.WithTransverseLoad : ETransverseLoad.WithoutTransverseLoad;
+                    memberForce.TransverseLoadt = sectionForceStructData.bIsTransverseLoadt ? ETransverseLoad.WithTransverseLoad : ETransverseLoad.WithoutTransverseLoad;
                     memberForce.M1r = sectionForceStructData.dMajorStartMom;
                     memberForce.M1t = sectionForceStructData.dMinorStartMom;
                     memberForce.M2r = sectionForceStructData.dMomA;
@@ -429,10 +430,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     // Design modes other than code check and selection do nothing.
                     switch (this.NZS340497Driver.DesignMode)
                     {
-                        case MemberDesignEnums.DesignModeTypes.DesignModeCc:
+                        case MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                             this.PerformDesignCodeCheck();
                             break;
-                        case MemberDesignEnums.DesignModeTypes.DesignModeD:
+                        case MemberDesignEnums.DesignModeTypes.SelectionMode:
                             this.PerformDesignSelection();
                             break;
                     }

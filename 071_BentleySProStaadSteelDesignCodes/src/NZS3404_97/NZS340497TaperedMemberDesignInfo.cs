@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 using Bentley.Str.NzsSteelDesign;
 using Bentley.Str.NzsSteelDesign.NZS3404_97;
+using DesignCode = Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
 using SteelSectionsLibrary;
 
 namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
@@ -189,11 +190,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     forceObj.Mt = refSectionForceDataStruct.dMt;
                     forceObj.Mr = refSectionForceDataStruct.dMr;
                     forceObj.TransverseLoadr = (refSectionForceDataStruct.bIsTransverseLoadr)
-                        ? ETransverseLoad.Transverse
-                        : ETransverseLoad.NoTransverse;
+                        ? ETransverseLoad.WithTransverseLoad
+                        : ETransverseLoad.WithoutTransverseLoad;
                     forceObj.TransverseLoadt = (refSectionForceDataStruct.bIsTransverseLoadt)
-                        ? ETransverseLoad.Transverse
-                        : ETransverseLoad.NoTransverse;
+                        ? ETransverseLoad.WithTransverseLoad
+                        : ETransverseLoad.WithoutTransverseLoad;
                     forceObj.M1r = refSectionForceDataStruct.dMajorStartMom;
                     forceObj.M1t = refSectionForceDataStruct.dMinorStartMom;
                     forceObj.M2r = refSectionForceDataStruct.dMomA;
@@ -288,7 +289,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 // anything.
                 if (m_TaperedMemberList.Count > 0)
                 {
-                    if (NZS340497Driver.DesignMode == MemberDesignEnums.DesignModeTypes.DesignModeStrength)
+                    if (NZS340497Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
                     }
@@ -375,23 +376,23 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
             // Members without a criteria object are left unchanged.
             if (memberObj.Criteria != null)
             {
-                memberObj.Criteria.RestraintArrangementTop = criteriaStruct.TopFlangeRestArrangement;
-                memberObj.Criteria.RestraintArrangementBottom = criteriaStruct.BottomFlangeRestArrangement;
-                memberObj.Criteria.LoadLongitudinalPosition = criteriaStruct.LoadLongitudinalPosition;
+                memberObj.Criteria.RestraintArrangementTop = (DesignCode.ERestraintArrangement)criteriaStruct.TopFlangeRestArrangement;
+                memberObj.Criteria.RestraintArrangementBottom = (DesignCode.ERestraintArrangement)criteriaStruct.BottomFlangeRestArrangement;
+                memberObj.Criteria.LoadLongitudinalPosition = (DesignCode.ELoadLongitudinalPosition)criteriaStruct.LoadLongitudinalPosition;
 
                 memberObj.Criteria.EndsWithLateralRotationRestraintsTop =
-                    criteriaStruct.EndsWithLateralRotationalRestraintsAtTop;
+                    (DesignCode.EEndsWithLateralRotationRestraints)criteriaStruct.EndsWithLateralRotationalRestraintsAtTop;
                 memberObj.Criteria.EndsWithLateralRotationRestraintsBottom =
-                    criteriaStruct.EndsWithLateralRotationalRestraintsAtBottom;
-                memberObj.Criteria.LoadHeightPosition = criteriaStruct.LoadHeightPosition;
-                memberObj.Criteria.FrameTyper = criteriaStruct.MemberFrameTypeZ;
-                memberObj.Criteria.FrameTypet = criteriaStruct.MemberFrameTypeY;
-                memberObj.Criteria.FrameShaper = criteriaStruct.MemberFrameShapeZ;
-                memberObj.Criteria.FrameShapet = criteriaStruct.MemberFrameShapeY;
-                memberObj.Criteria.CompressionRestraintArrangementr = criteriaStruct.CompressionEndConditionsZ;
-                memberObj.Criteria.CompressionRestraintArrangementt = criteriaStruct.CompressionEndConditionsY;
-                memberObj.Criteria.ResidualStressCategory = criteriaStruct.ResidualStressCategory;
-                memberObj.Criteria.AnalysisType = criteriaStruct.AnalysisType;
+                    (DesignCode.EEndsWithLateralRotationRestraints)criteriaStruct.EndsWithLateralRotationalRestraintsAtBottom;
+                memberObj.Criteria.LoadHeightPosition = (DesignCode.ELoadHeightPosition)criteriaStruct.LoadHeightPosition;
+                memberObj.Criteria.FrameTyper = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeZ;
+                memberObj.Criteria.FrameTypet = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeY;
+                memberObj.Criteria.FrameShaper = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeZ;
+                memberObj.Criteria.FrameShapet = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeY;
+                memberObj.Criteria.CompressionRestraintArrangementr = (DesignCode.ECompressionRestraintArrangement)criteriaStruct.CompressionEndConditionsZ;
+                memberObj.Criteria.CompressionRestraintArrangementt = (DesignCode.ECompressionRestraintArrangement)criteriaStruct.CompressionEndConditionsY;
+                memberObj.Criteria.ResidualStressCategory = (DesignCode.EResidualStressCategory)Enum.Parse(typeof(DesignCode.EResidualStressCategory), criteriaStruct.ResidualStressCategory.ToString());
+                memberObj.Criteria.AnalysisType = (DesignCode.EAnalysisType)criteriaStruct.AnalysisType;
                 // A non-positive spacing keeps the member's own value.
                 if (criteriaStruct.SpacingBetweenStiffeners > 0.0d)
                 {
@@ -412,14 +413,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 memberObj.Criteria.ktBending = criteriaStruct.KtBending;
                 memberObj.Criteria.klBending = criteriaStruct.KlBending;
                 memberObj.Criteria.krBending = criteriaStruct.KrBending;
-                memberObj.Criteria.MemberDuctileCategory = criteriaStruct.MemberDuctileCategory;
+                memberObj.Criteria.MemberDuctileCategory = (DesignCode.EMemberDuctileCategory)criteriaStruct.MemberDuctileCategory;
                 memberObj.Criteria.NetSectionFactorTension = criteriaStruct.NetSectionFactorTension;
                 memberObj.Criteria.NetSectionFactorCompression = criteriaStruct.NetSectionFactorCompression;
                 // Only the first tapered section's shape is tested. For cee shapes the r axis
                 // takes the Y inputs and the t axis the Z inputs, and the k factors are overridden
                 // only when positive. For example, with Kez 0.7 and Key 0, ker stays 0.7 from the
                 // assignment above and ket also becomes 0.7.
-                if (profileTable.TaperedSectionList[0].Shape == EShape.cee)
+                if (profileTable.TaperedSectionList[0].Shape == EShape.Channel)
                 {
                     if (criteriaStruct.Key > 0.0d)
                         memberObj.Criteria.ker = criteriaStruct.Key;
@@ -430,10 +431,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.UnbracedLenthCompY;
                     memberObj.Criteria.UnbracedLengthCompressiont = criteriaStruct.UnbracedLenthCompZ;
 
-                    memberObj.Criteria.FrameTyper = criteriaStruct.MemberFrameTypeY;
-                    memberObj.Criteria.FrameTypet = criteriaStruct.MemberFrameTypeZ;
-                    memberObj.Criteria.FrameShaper = criteriaStruct.MemberFrameShapeY;
-                    memberObj.Criteria.FrameShapet = criteriaStruct.MemberFrameShapeZ;
+                    memberObj.Criteria.FrameTyper = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeY;
+                    memberObj.Criteria.FrameTypet = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeZ;
+                    memberObj.Criteria.FrameShaper = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeY;
+                    memberObj.Criteria.FrameShapet = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeZ;
 
                     // This uses SectionList rather than TaperedSectionList. When IrrP < IttP the
                     // plain Z-to-r and Y-to-t mapping is restored, again taking k factors only
@@ -449,10 +450,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                         memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.UnbracedLenthCompZ;
                         memberObj.Criteria.UnbracedLengthCompressiont = criteriaStruct.UnbracedLenthCompY;
 
-                        memberObj.Criteria.FrameTyper = criteriaStruct.MemberFrameTypeZ;
-                        memberObj.Criteria.FrameTypet = criteriaStruct.MemberFrameTypeY;
-                        memberObj.Criteria.FrameShaper = criteriaStruct.MemberFrameShapeZ;
-                        memberObj.Criteria.FrameShapet = criteriaStruct.MemberFrameShapeY;
+                        memberObj.Criteria.FrameTyper = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeZ;
+                        memberObj.Criteria.FrameTypet = (DesignCode.EFrameType)criteriaStruct.MemberFrameTypeY;
+                        memberObj.Criteria.FrameShaper = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeZ;
+                        memberObj.Criteria.FrameShapet = (DesignCode.EFrameShape)criteriaStruct.MemberFrameShapeY;
                     }
                 }
             }
@@ -719,13 +720,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     if ((refNewMemberResult._criticalInteractionResults.dMembOutOfPlaneTenCriticalRatio >
                          refLatestMemberResult._criticalInteractionResults.dMembOutOfPlaneTenCriticalRatio) && (iSectionIndex > 0))
                     {
-                        refCollateResults.FillMemberOutOfPlaneCompInteractionResults(refNewMemberResult,
+                        refCollateResults.FillMemberOutOfPlaneTenInteractionResults(refNewMemberResult,
                             refLatestMemberResult, iSectionIndex);
                     }
                     if ((refNewMemberResult._criticalInteractionResults.dMembOutOfPlaneCompCriticalRatio >
                          refLatestMemberResult._criticalInteractionResults.dMembOutOfPlaneCompCriticalRatio) && (iSectionIndex > 0))
                     {
-                        refCollateResults.FillMemberOutOfPlaneTenInteractionResults(refNewMemberResult,
+                        refCollateResults.FillMemberOutOfPlaneCompInteractionResults(refNewMemberResult,
                             refLatestMemberResult, iSectionIndex);
                     }
                     if ((refNewMemberResult._criticalInteractionResults.dMembBiaxialTenCriticalRatio >

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 using Bentley.SProStaad.SteelDesign.Common;
 using Bentley.SProStaad.SteelDesign.Common.Helpers;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 
 using NZS340497Design = Bentley.Str.NzsSteelDesign.NZS3404_97;
 using StructuralCommon = Bentley.Structural.SteelDesign;
@@ -123,7 +123,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 // under Limited the seismic record keeps the defaults from
                 // InitializeDefaultSeismicResultValues. criteria2007 is dereferenced here, so a
                 // null criteria object throws after the non-seismic results are already stored.
-                if (criteria2007.MemberDuctileCategory != NZS340497Design.Member.MemberDuctilityLevel.Limited)
+                if (criteria2007.MemberDuctileCategory != NZS340497Design.DesignCode.EMemberDuctileCategory.Category2)
                 {
                     _ExtractElementSlendernessZResults(results97);
                     _ExtractElementSlendernessYResults(results97);
