@@ -7,6 +7,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
 	/// sequential layout with 8-byte packing, so an int followed by a double leaves 4 bytes of
 	/// padding. The native side must lay out its fields the same way.
 	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
 	public class AISI2016LocalDesignResults : Bentley.SProStaad.SteelDesign.Common.MemberDesignResultStructs
 	{
 		/// <summary>

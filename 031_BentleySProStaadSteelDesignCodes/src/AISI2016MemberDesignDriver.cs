@@ -30,7 +30,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
 				case MemberDesignEnums.DesignMethodsTypes.ASD:
 					m_DesignCodeObj = new AISI_2016Code(EDesignMethod.ASD);
 					break;
-				case MemberDesignEnums.DesignMethodsTypes.LFRD:
+				case MemberDesignEnums.DesignMethodsTypes.LRFD:
 					m_DesignCodeObj = new AISI_2016Code(EDesignMethod.LRFD);
 					break;
 				}

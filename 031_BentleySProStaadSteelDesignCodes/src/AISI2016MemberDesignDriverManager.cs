@@ -22,7 +22,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
             // returned, so callers must check the result.
             switch (DesignCodeType)
             {
-                case MemberDesignEnums.DesignCodeTypes.AISI_2016:
+                case MemberDesignEnums.DesignCodeTypes.AISI2016:
                     oDriver = new AISI2016MemberDesignDriver();                           
                     // The driver receives the raw integer code, method and seismic flag, not the
                     // parsed enum value.

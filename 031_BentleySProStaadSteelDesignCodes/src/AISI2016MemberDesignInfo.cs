@@ -4,7 +4,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
     using Bentley.SProStaad.SteelDesign.Common;
-    using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+    using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
     using Bentley.Structural.SteelDesign;
     using Bentley.Structural.AISISteelDesign;
     using Bentley.Structural.AISISteelDesign.AISI2016;
@@ -162,10 +162,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
                     force.M25t = sectionForceData.M25t;
                     force.M50t = sectionForceData.M50t;
                     force.M75t = sectionForceData.M75t;
-                    // A true flag maps to Gravity and false maps to Antigravity, so there is no
-                    // "no load" state.
-                    force.TransverseLoadr = (sectionForceData.bIsTransverseLoadr) ? ETransverseLoad.Gravity : ETransverseLoad.Antigravity;
-                    force.TransverseLoadt = (sectionForceData.bIsTransverseLoadt) ? ETransverseLoad.Gravity : ETransverseLoad.Antigravity;
+                    // A true flag maps to WithTransverseLoad and false maps to WithoutTransverseLoad.
+                    force.TransverseLoadr = (sectionForceData.bIsTransverseLoadr) ? ETransverseLoad.WithTransverseLoad : ETransverseLoad.WithoutTransverseLoad;
+                    force.TransverseLoadt = (sectionForceData.bIsTransverseLoadt) ? ETransverseLoad.WithTransverseLoad : ETransverseLoad.WithoutTransverseLoad;
                     // True only when Mr and M50r have the same sign and both are nonzero. For
                     // example, Mr=10 and M50r=4 give 40, which is true. Mr=10 and M50r=-4 give
                     // -40, which is false. Either one being 0 gives false.
@@ -240,10 +239,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
                     //Select mode of running the code
                     switch (AISI2016Driver.DesignMode)
                     {
-                        case MemberDesignEnums.DesignModeTypes.DesignCodeCheck:
+                        case MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                             PerformDesignCodeCheck();
                             break;
-                        case MemberDesignEnums.DesignModeTypes.DesignSelection:
+                        case MemberDesignEnums.DesignModeTypes.SelectionMode:
                             PerformDesignSelection();
                             break;
                         // Any other design mode does no work.
@@ -339,12 +338,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
                 memberObj.Criteria.AmplifiedFirstOrderAnalysisMethod = Convert.ToBoolean(criteriaStruct.AmplifiedFirstOrderAnalysisMethod);
                 memberObj.Criteria.NSF = criteriaStruct.NSF;
   
-                memberObj.Criteria.AnalysisType = criteriaStruct.AnalysisType;
+                memberObj.Criteria.AnalysisType = (AnalysisType)criteriaStruct.AnalysisType;
 
-                memberObj.Criteria.BeamBracedFlange = criteriaStruct.BeamBracedFlange;
+                memberObj.Criteria.BeamBracedFlange = (BracedFlange)(criteriaStruct.BeamBracedFlange - AISI2016DesignInputDataStructs.EBeamBracedFlange.Top);
 
                 memberObj.Criteria.BeamRegionBetweenInflectionPointsAdjacentToSupportOrCantileverBeam = Convert.ToBoolean(criteriaStruct.BeamRegionBetweenInflectionPoints);
-                memberObj.Criteria.BeamSpanType = criteriaStruct.BeamSpanType;
+                memberObj.Criteria.BeamSpanType = (SpanType)criteriaStruct.BeamSpanType;
 
                 memberObj.Criteria.BracedAgainstDistortionalBuckling = Convert.ToBoolean(criteriaStruct.BracedAgainstDistortionalBuckling);
                 memberObj.Criteria.ClearDistanceBetweenStiffeners = criteriaStruct.ClearDistanceBetweenStiffeners;

@@ -1,4 +1,5 @@
 using System;
+using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
 
 namespace SteelDesignLibrary
@@ -59,7 +60,8 @@ namespace SteelDesignLibrary
             }
             
             // Copied once after every force is processed, keeping only unique warnings.
-            WarningList.CopyUniqueWarningsTo(Results.Warnings);
+            foreach (int Warning in WarningList.UniqueWarnings())
+                Results.Warnings.Add(Warning);
 
             return Results;
         }

@@ -1,3 +1,5 @@
+using Bentley.Structural.SteelDesign;
+
 namespace SteelDesignLibrary
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using SteelDesignLibrary.References;
+using Bentley.Structural.SteelDesign;
 using MathExtensions;
 
 namespace SteelDesignLibrary

@@ -1,4 +1,5 @@
 using SteelSectionsLibrary;
+using Bentley.Structural.SteelDesign;
 
 namespace SteelDesignLibrary
 {

@@ -50,7 +50,7 @@ namespace AS4100_98 {
 				member = new CMemberI(mDesignCode, (ISectionI) Section, Material, Length);
 				break;
 
-			case EShape.L:
+			case EShape.Angle:
 				member = new CMemberL(mDesignCode, (ISectionL) Section, Material, Length);
 				break;
 
@@ -62,15 +62,15 @@ namespace AS4100_98 {
 				member = new CMemberRectHollow(mDesignCode, (ISectionBox) Section, Material, Length);
 				break;
 		
-			case EShape.T:
+			case EShape.Tee:
 				member = new CMemberT(mDesignCode, (ISectionT)Section, Material, Length);
 				break;
 
-			case EShape.CircularHollow:
+			case EShape.CircularTube:
 				member = new CMemberCircHollow(mDesignCode, (ISectionCH)Section, Material, Length);
 				break;		
 
-			case EShape.C:
+			case EShape.Channel:
 				member = new CMemberC(mDesignCode, (ISectionC)Section, Material, Length);
 				break;
 

@@ -1,6 +1,6 @@
 using System;
-using Bentley.Str.SteelDesign.ASSteelDesignLibrary;
-using Bentley.Str.SteelDesign.SteelDesignLibrary;
+using ASSteelDesignLibrary;
+using SteelDesignLibrary;
 using MathExtensions;
 
 namespace AS4100_98

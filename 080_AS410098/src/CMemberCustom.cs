@@ -44,9 +44,9 @@ namespace AS4100_98
         {
             switch (Orientation)
             {
-                case ESegmentOrientation.Verticals:
+                case ESegmentOrientation.Vertical:
                     return Force.VerticalStressDistribution;
-                case ESegmentOrientation.Horizontals:
+                case ESegmentOrientation.Horizontal:
                     return Force.HorizontalStressDistribution;
                 // Segments that are neither vertical nor horizontal are classified with a uniform
                 // stress distribution.
@@ -127,7 +127,7 @@ namespace AS4100_98
             foreach (ISectionCustomSegment Segment in mSection.Segments)
             {
 					
-                if (Segment.Orientation == ESegmentOrientation.Verticals)
+                if (Segment.Orientation == ESegmentOrientation.Vertical)
                 {
                     TotalWebThickness += Segment.Thickness;
                 }
@@ -135,7 +135,7 @@ namespace AS4100_98
 
             foreach (ISectionCustomSegment Segment in mSection.Segments)
             {
-                if (Segment.Orientation == ESegmentOrientation.Verticals)
+                if (Segment.Orientation == ESegmentOrientation.Vertical)
                 {
                     WebFy += (GetMaterialFy(Segment.Thickness) * Segment.Thickness) / TotalWebThickness;
                 }
@@ -156,7 +156,7 @@ namespace AS4100_98
             
 			foreach (ISectionCustomSegment Segment in mSection.Segments)
             {
-                if (Segment.Orientation == ESegmentOrientation.Horizontals)
+                if (Segment.Orientation == ESegmentOrientation.Horizontal)
                 {
                     TotalFlangeThickness += Segment.Thickness;
                 }
@@ -164,7 +164,7 @@ namespace AS4100_98
 
             foreach (ISectionCustomSegment Segment in mSection.Segments)
             {
-                if (Segment.Orientation == ESegmentOrientation.Horizontals)
+                if (Segment.Orientation == ESegmentOrientation.Horizontal)
                 {
                     FlangeFy += (GetMaterialFy(Segment.Thickness) * Segment.Thickness) / TotalFlangeThickness;
                 }
@@ -179,7 +179,7 @@ namespace AS4100_98
 
         public override double? Vwy(double WebFy)
         {
-            return mDesignCode.Vw(WebFy, GetTotalSegmentsAreaAccordingToOrientation(ESegmentOrientation.Verticals));
+            return mDesignCode.Vw(WebFy, GetTotalSegmentsAreaAccordingToOrientation(ESegmentOrientation.Vertical));
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace AS4100_98
         public override double? Vwx(double FlangeFy)
         { 
 
-            return mDesignCode.Vw(FlangeFy, GetTotalSegmentsAreaAccordingToOrientation(ESegmentOrientation.Horizontals));
+            return mDesignCode.Vw(FlangeFy, GetTotalSegmentsAreaAccordingToOrientation(ESegmentOrientation.Horizontal));
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace AS4100_98
         public override double? LambdaWpy(double WebFy)
         {
             double Length, Thickness;
-            GetMaxSlendernessElement(ESegmentOrientation.Verticals, out Length, out Thickness);
+            GetMaxSlendernessElement(ESegmentOrientation.Vertical, out Length, out Thickness);
             return mDesignCode.PanelSlenderness(WebFy, Length, Thickness);
         }
 
@@ -322,7 +322,7 @@ namespace AS4100_98
         public override double? LambdaWpx(double FlangeFy)
         {
             double Length, Thickness;
-            GetMaxSlendernessElement(ESegmentOrientation.Horizontals, out Length, out Thickness);
+            GetMaxSlendernessElement(ESegmentOrientation.Horizontal, out Length, out Thickness);
             return mDesignCode.PanelSlenderness(FlangeFy, Length, Thickness);
 
         }

@@ -96,7 +96,7 @@ namespace AS4100_98
             /// </summary>
             private double GetLambdas(EShape SectionShape)
             {
-                if (SectionShape == EShape.CircularHollowSection)
+                if (SectionShape == EShape.CircularTube)
                 {
                     return mDesignCode.SegmentLambdasCircularHollowSection(mWidth, mThickness, mFy);
                 }
@@ -123,7 +123,7 @@ namespace AS4100_98
                 double Lambdasp, Lambdasy, Lambdas;
                 double lambdas = GetLambdas(SectionShape);
 
-                if (SectionShape == EShape.CircularHollowSection)
+                if (SectionShape == EShape.CircularTube)
                 {
                     mDesignCode.SlendernessLimitsCircularHollowSection(ResidualStressCategory, out Lambdasp, out Lambdasy, out Lambdas);
                 }
@@ -158,7 +158,7 @@ namespace AS4100_98
                 double lambdaSegment = GetLambdas(SectionShape);
 
                 mDesignCode.SlendernessLimits(mEdgesSupported, mStressDistribution, ResidualStressCategory, out lambdasp, out lambdasy, out lambdas);
-                if (SectionShape == EShape.CircularHollowSection)
+                if (SectionShape == EShape.CircularTube)
                 {
                     return System.Math.PI * mThickness * (mDesignCode.de(mWidth, lambdaSegment, mDesignCode.lambdaeyCircularHollowSection()) - mThickness);
                 }
@@ -260,7 +260,7 @@ namespace AS4100_98
         }
 
         public void AddSegment(double Width, double Thickness, double Fy, EEdgesSupported EdgesSupported,
-            ASSteelDesignLibrary.EStressDistribution StressDistibution, bool Neglect)
+            EStressDistribution StressDistibution, bool Neglect)
         {
             // Dropping empty plates here keeps them out of both the area reduction and the
             // classification.

@@ -4,6 +4,7 @@ using NORSOKSteelDesign;
 
 using SteelDesignLibrary;
 using SteelDesignLibrary.References;
+using EPriority = Bentley.Structural.SteelDesign.EPriority;
 
 namespace NORSOK_N_004
 {
@@ -151,11 +152,11 @@ namespace NORSOK_N_004
             // Records only which of 6-34 and 6-39 governed (700 or 701). It computes no value.
             if (MathEx.IsLessOrEqualThan((double) Sigma_aSd(), (double) Sigma_qSd()))
             {
-                mReferences.AddReference(700, EPriority.ePriority3);
+                mReferences.AddReference(700, EPriority.Low);
             }
             else
             {
-                mReferences.AddReference(701, EPriority.ePriority3);
+                mReferences.AddReference(701, EPriority.Low);
             }
         }
 
@@ -181,7 +182,7 @@ namespace NORSOK_N_004
                 // if eqn 6.41 is greater, then use that, else, use eqn 6_34
                 if ((double) Eq39 > Eqn_34)
                 {
-                    mReferences.AddReference(702, EPriority.ePriority3);
+                    mReferences.AddReference(702, EPriority.Low);
                     return (double) Eq39;
                 }
                 else
@@ -203,7 +204,7 @@ namespace NORSOK_N_004
             double FmhRd = (double) fmhRd();
 
             // Method B always records 703 because there is no competing equation.
-            mReferences.AddReference(703, EPriority.ePriority3);
+            mReferences.AddReference(703, EPriority.Low);
             return fa / FthRd + Math.Sqrt(f_mySd * f_mySd + f_mzSd * f_mzSd) / FmhRd;
         }
 
@@ -314,12 +315,12 @@ namespace NORSOK_N_004
             {
                 if (eq43 >= eq44)
                 {
-                    mReferences.AddReference(800, EPriority.ePriority3);
+                    mReferences.AddReference(800, EPriority.Low);
                     return eq43;
                 }
                 else
                 {
-                    mReferences.AddReference(801, EPriority.ePriority3);
+                    mReferences.AddReference(801, EPriority.Low);
 
                     return eq44;
                 }
@@ -331,18 +332,18 @@ namespace NORSOK_N_004
                 // between 6-43 and 6-44 goes to 6-43 (reference 800).
                 if ((double) eq39 > Math.Max(eq43, eq44))
                 {
-                    mReferences.AddReference(702, EPriority.ePriority3);
+                    mReferences.AddReference(702, EPriority.Low);
                     return (double) eq39;
                 }
 
                 if (eq43 >= eq44)
                 {
-                    mReferences.AddReference(800, EPriority.ePriority3);
+                    mReferences.AddReference(800, EPriority.Low);
                     return eq43;
                 }
                 else
                 {
-                    mReferences.AddReference(801, EPriority.ePriority3);
+                    mReferences.AddReference(801, EPriority.Low);
 
                     return eq44;
                 }
@@ -414,12 +415,12 @@ namespace NORSOK_N_004
                 {
                     if (eq050 >= eq051)
                     {
-                        mReferences.AddReference(802, EPriority.ePriority3);
+                        mReferences.AddReference(802, EPriority.Low);
                         return eq050;
                     }
                     else
                     {
-                        mReferences.AddReference(803, EPriority.ePriority3);
+                        mReferences.AddReference(803, EPriority.Low);
 
                         return eq051;
                     }
@@ -428,18 +429,18 @@ namespace NORSOK_N_004
                 {
                     if ((double) eq039 > Math.Max(eq050, eq051))
                     {
-                        mReferences.AddReference(702, EPriority.ePriority3);
+                        mReferences.AddReference(702, EPriority.Low);
                         return (double) eq039;
                     }
 
                     if (eq050 >= eq051)
                     {
-                        mReferences.AddReference(802, EPriority.ePriority3);
+                        mReferences.AddReference(802, EPriority.Low);
                         return eq050;
                     }
                     else
                     {
-                        mReferences.AddReference(803, EPriority.ePriority3);
+                        mReferences.AddReference(803, EPriority.Low);
 
                         return eq051;
                     }
@@ -451,18 +452,18 @@ namespace NORSOK_N_004
 
                 if (eq039 == null)
                 {
-                    mReferences.AddReference(803, EPriority.ePriority3);
+                    mReferences.AddReference(803, EPriority.Low);
                     return eq051;
                 }
                 else
                 {
                     if ((double) eq039 > eq051)
                     {
-                        mReferences.AddReference(702, EPriority.ePriority3);
+                        mReferences.AddReference(702, EPriority.Low);
                         return (double) eq039;
                     }
 
-                    mReferences.AddReference(803, EPriority.ePriority3);
+                    mReferences.AddReference(803, EPriority.Low);
                     return eq051;
                 }
             }

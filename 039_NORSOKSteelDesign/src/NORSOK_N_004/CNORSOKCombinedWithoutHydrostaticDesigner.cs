@@ -3,6 +3,7 @@ using MathExtensions;
 using NORSOKSteelDesign;
 using SteelDesignLibrary;
 using SteelDesignLibrary.References;
+using EPriority = Bentley.Structural.SteelDesign.EPriority;
 
 namespace NORSOK_N_004
 {
@@ -47,7 +48,7 @@ namespace NORSOK_N_004
             double TensileCapacity = mTensionDesigner.TensileCapacity.Value;
             double BendingCapacity = mBendingDesigner.BendingCapacity.Value;
 
-            mReferences.AddReference(600, EPriority.ePriority3);
+            mReferences.AddReference(600, EPriority.Low);
             // The axial ratio is raised to 1.75. For example, an axial ratio of 0.5 contributes
             // 0.5^1.75, about 0.297, before the bending ratio is added.
             return Math.Pow(GetMember().GetAxialStrengthRatio(mForce.Ps, TensileCapacity), 1.75) +
@@ -76,11 +77,11 @@ namespace NORSOK_N_004
             // larger of the two ratios is returned in both cases.
             if (interactionEqn157_Unity > interactionEqn156_Unity)
             {
-                mReferences.AddReference(601, EPriority.ePriority3);
+                mReferences.AddReference(601, EPriority.Low);
             }
             else
             {
-                mReferences.AddReference(602, EPriority.ePriority3);
+                mReferences.AddReference(602, EPriority.Low);
             }
 
             return Math.Max(interactionEqn157_Unity, interactionEqn156_Unity);

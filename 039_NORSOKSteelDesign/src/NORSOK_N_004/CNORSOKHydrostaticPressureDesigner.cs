@@ -4,6 +4,7 @@ using MathExtensions;
 using NORSOKSteelDesign;
 using SteelDesignLibrary;
 using SteelDesignLibrary.References;
+using EPriority = Bentley.Structural.SteelDesign.EPriority;
 
 namespace NORSOK_N_004
 {
@@ -50,7 +51,7 @@ namespace NORSOK_N_004
         private double? FhRd()
         {
             // Reference 500 is recorded each time the capacity is evaluated.
-            mReferences.AddReference(500, EPriority.ePriority3);
+            mReferences.AddReference(500, EPriority.Low);
             var fh = GetMember().GetFhRd(mForce.Ps, mForce.Mr, mForce.Mt, mForce.Psd);
             return fh;
         }

@@ -27,19 +27,19 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSAS16
 
             switch (designCodeType)
             {
-                case MemberDesignEnums.DesignCodeTypes.CSA_S16_09:
+                case MemberDesignEnums.DesignCodeTypes.CSAS16_09:
                     desDriver = new CSAS1609MemberDesignDriver();
                     // Initialize receives the raw integers as passed in, not the parsed enum. Each
                     // driver is initialised before it is returned.
                     desDriver.Initialize(iDesignCode, iDesignMethod, iIncludeSeismic);
                     break;
 
-                case MemberDesignEnums.DesignCodeTypes.CSA_S16_14:
+                case MemberDesignEnums.DesignCodeTypes.CSAS16_14:
                     desDriver = new CSAS1614MemberDesignDriver();
                     desDriver.Initialize(iDesignCode, iDesignMethod, iIncludeSeismic);
                     break;
 
-                case MemberDesignEnums.DesignCodeTypes.CSA_S16_19:
+                case MemberDesignEnums.DesignCodeTypes.CSAS16_19:
                     desDriver = new CSAS1619MemberDesignDriver();
                     desDriver.Initialize(iDesignCode, iDesignMethod, iIncludeSeismic);
                     break;

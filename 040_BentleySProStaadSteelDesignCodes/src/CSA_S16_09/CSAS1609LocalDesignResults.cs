@@ -10,6 +10,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
     /// step with the native definition. A fresh instance has every number zero and every string
     /// null until it is filled.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public class CSAS1609LocalDesignResults: MemberDesignResultStructs
     {
     public CSAS1609LocalDesignResults()

@@ -247,7 +247,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     newPosition.UniaxialMomentInR = forceStruct.bIsUniaxialBendingPresentInZ;
 
                     // Every entry is stored as a static load.
-                    newPosition.LoadType = EForceType.Static;
+                    newPosition.LoadType = EForceType.Factored;
 
                     // Omega factors at or below 0.0001, including zero and negatives, are stored
                     // as null instead of a number. For example, 0.00005 becomes null and 0.85
@@ -331,10 +331,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     // unchanged.
                     switch (canS16_09Driver.DesignMode)
                     {
-                        case MemberDesignEnums.DesignModeTypes.Code_Check:
+                        case MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                             PerformDesignCodeCheck();
                             break;
-                        case MemberDesignEnums.DesignModeTypes.Selection:
+                        case MemberDesignEnums.DesignModeTypes.SelectionMode:
                             PerformDesignSelection();
                             break;
                         default:
@@ -483,7 +483,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
             if (criteria != null)
             {
                 // assuming that no load are acting in transvere direction
-                criteria.LoadHeightPosition = ELoadHeightPosition.Default;
+                criteria.LoadHeightPosition = ELoadHeightPosition.TopFlange;
 
                 // assuming angle section is not concentric
                 if (criteria.SingleAngleMemberDesignCriteria != null)
@@ -511,40 +511,40 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
             criteria.ContinuousLateralTorsionalRestraint = criteriaStruct.bLateralTorsionalRestraint;
             criteria.ContinuousFlexuralTorsionalRestraint = criteriaStruct.bFlexuralTorsionalRestraint;
 
-            // A value of 0 selects Category C; any other value, including a negative one, selects
-            // Category A/B.
+            // A value of 0 selects Class C; any other value, including a negative one, selects
+            // Class H.
             if (criteriaStruct.m_ManufacturingCategory == 0)
             {
-                criteria.ManufacturingCategory = EManufacturingCategory.Category_C;  //Single
+                criteria.ManufacturingCategory = EManufacturingCategory.ClassC;  //Single
             }
             else
             {
-                criteria.ManufacturingCategory = EManufacturingCategory.Category_A_B; // Built Up
+                criteria.ManufacturingCategory = EManufacturingCategory.ClassH; // Built Up
             }
 
             // Both axes are reset to non-sway first, so a flag at or below 0.0001 gives non-sway
             // even when this criteria object was set to sway by an earlier call.
-            criteria.FrameTyper = EFrameType.Nonsway;
-            criteria.FrameTypet = EFrameType.Nonsway;
+            criteria.FrameTyper = EFrameType.Braced;
+            criteria.FrameTypet = EFrameType.Braced;
 
 
             // iSSZ drives the r axis and iSSY drives the t axis, matching the z-to-r and y-to-t
             // mapping above.
             if (criteriaStruct.iSSZ > 0.0001)
             {
-                criteria.FrameTyper = EFrameType.Sway;
+                criteria.FrameTyper = EFrameType.Unbraced;
             }
 
             if (criteriaStruct.iSSY > 0.0001)
             {
-                criteria.FrameTypet = EFrameType.Sway;
+                criteria.FrameTypet = EFrameType.Unbraced;
             }
 
             // For single angle
             var sectionShape = profileTable.SectionList[0].Shape;
 
             // if the section is single angle
-            if (sectionShape == EShape.SA)
+            if (sectionShape == EShape.Angle)
             {
                 // A value of 0 sets IsShortLegConnected to false; any other value sets it to true.
                 // SectionList[0] exists here because this method only runs for non-null member

@@ -2,14 +2,12 @@ using System;
 using Bentley.SProStaad.SteelDesign.Common;
 using Bentley.SProStaad.SteelDesign.Common.Helpers;
 using System.Runtime.InteropServices;
-using Bentley.SProStaad.SteelDesign.Common.DataSets;
 using Bentley.Structural.CSASteelDesign.SectionClassifier;
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Results;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
-using Bentley.SProStaad.SteelDesign.Common.DataSets.CSAS1609;
 
 
 namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
@@ -125,7 +123,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
 
 
         /// <summary>
-        /// Copies the web, flange and overall section class for one load case into the flexure
+        /// Copies the web, flange and overall section class for one force index into the flexure
         /// result as integers 1 to 4.
         /// </summary>
         private void GetFlexureClass(IBendingIntermediateResults09 FlexureIntermediate, int LoadID)
@@ -711,11 +709,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                             {
                                 _criticalFlexureResults.EffectiveSectionModR = bendingIntermediate.Ser[critical].Value;
                             }
-                            // GetFlexureClass receives the critical load case from
-                            // GetSectionForceInfoFromIndex, not the flat index `critical`. The
-                            // classification arrays are therefore read by load case number, while
-                            // every other intermediate array here is read by flat index.
-                            GetFlexureClass(bendingIntermediate, bendMajorLatSuppCriticalLoadCase);
+                            GetFlexureClass(bendingIntermediate, critical);
                         }
 
                         // The clause text sits outside the NaN check. It is written whenever a
@@ -787,7 +781,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                             {
                                 _criticalFlexureResults.Betax = bendingIntermediate.betax[critical].Value;
                             }
-                            GetFlexureClass(bendingIntermediate, bendMajorLatUnsuppCriticalLoadCase);
+                            GetFlexureClass(bendingIntermediate, critical);
                         }
 
                         // As with supported bending, this clause text is written even when the
@@ -835,7 +829,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                             {
                                 _criticalFlexureResults.EffectiveSectionModT = bendingIntermediate.Set[critical].Value;
                             }
-                            GetFlexureClass(bendingIntermediate, bendMinorLatSuppCriticalLoadCase);
+                            GetFlexureClass(bendingIntermediate, critical);
                         }
 
                         // This clause text is also written when the ratio is NaN and the values

@@ -1,15 +1,14 @@
 using System;
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
 using SteelSectionsLibrary;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using BSBEDesign = Bentley.Structural.CSASteelDesign;
 using Bentley.Structural.CSASteelDesign;
-using Bentley.StaadPro.InputProcessor;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_09;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 
 
 namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
@@ -202,7 +201,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     forcerStruct.omega1t = forceStruct.dOmega1t;
                     forcerStruct.UniaxialMomentInT = forceStruct.bIsUniaxialBendingPresentInY;
                     forcerStruct.UniaxialMomentInR = forceStruct.bIsUniaxialBendingPresentInZ;
-                    forcerStruct.LoadType = EForceType.eForceAnalysis;
+                    forcerStruct.LoadType = EForceType.Factored;
                 }
             }
             catch (Exception ex)
@@ -240,7 +239,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                 // IsDesignCompleted.
                 if (m_TaperedMemberList.Count > 0)
                 {
-                    if (this.canS16_09Driver.DesignMode == DesignModeTypes.enumDESIGNMODE_CODECHECK)
+                    if (this.canS16_09Driver.DesignMode == DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
                     }
@@ -340,7 +339,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
         {
             if (memberObj.Criteria != null)
             {
-                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.enumTOP;
+                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.TopFlange;
             }
             memberObj.Criteria.NetAreaFactor = criteriaStruct.dNSF;
             // The analysis axes map onto the design axes as z to r, x to s and y to t. The same
@@ -358,27 +357,27 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
             memberObj.Criteria.ContinuousLateralTorsionalRestraint = criteriaStruct.bLateralTorsionalRestraint;
             memberObj.Criteria.ContinuousFlexuralTorsionalRestraint = criteriaStruct.bFlexuralTorsionalRestraint;
 
-            // A value of 0 selects category 1A. Any other value selects category 2.
+            // A value of 0 selects Class C. Any other value selects Class H.
             if (criteriaStruct.m_ManufacturingCategory == 0)
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.enumCATEGORY_1A;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassC;
             }
             else
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.enumCATEGORY_2;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassH;
             }
 
             // Both axes default to non-sway. Each one switches to sway only when its flag is above
             // 0.0001.
-            memberObj.Criteria.FrameTyper = EFrameType.enumNON_SWAY;
-            memberObj.Criteria.FrameTypet = EFrameType.enumNON_SWAY;
+            memberObj.Criteria.FrameTyper = EFrameType.Braced;
+            memberObj.Criteria.FrameTypet = EFrameType.Braced;
             if (criteriaStruct.iSSZ > 0.0001)
             {
-                memberObj.Criteria.FrameTyper = EFrameType.enumSWAY;
+                memberObj.Criteria.FrameTyper = EFrameType.Unbraced;
             }
             if (criteriaStruct.iSSY > 0.0001)
             {
-                memberObj.Criteria.FrameTypet = EFrameType.enumSWAY;
+                memberObj.Criteria.FrameTypet = EFrameType.Unbraced;
             }
         }
 

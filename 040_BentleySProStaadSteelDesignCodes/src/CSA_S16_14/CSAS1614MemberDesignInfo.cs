@@ -17,7 +17,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
         #region Properties
 
         private CForces m_Forces;
-        private CMaterial m_Material;
+        private Bentley.Structural.CSASteelDesign.CMaterial m_Material;
         private IMemberDesign14 m_MemberDesignObject;
         private readonly Dictionary<int, IMemberDesign14> m_MemberList;
         /// <summary>
@@ -173,7 +173,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                     force.UniaxialMomentInT = localForceData.bIsUniaxialBendingPresentInY;
                     force.UniaxialMomentInR = localForceData.bIsUniaxialBendingPresentInZ;
                     // Every force set through this path is treated as an ultimate strength load.
-                    force.LoadType = EForceType.UltimateStrength;
+                    force.LoadType = EForceType.Factored;
                     // Omega values of 0.0001 or less, including zero and negatives, become null
                     // rather than a coefficient. For example, 0.00005 gives null and 0.85 is kept
                     // as 0.85.
@@ -230,10 +230,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                     // untouched.
                     switch (canS16_14Driver.DesignMode)
                     {
-                        case MemberDesignEnums.DesignModeTypes.DesignModeCheck:
+                        case MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                             PerformDesignCodeCheck();
                             break;
-                        case MemberDesignEnums.DesignModeTypes.DesignModeSelect:
+                        case MemberDesignEnums.DesignModeTypes.SelectionMode:
                             PerformDesignSelection();
                             break;
                     }
@@ -347,7 +347,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             if(memberObj.Criteria!=null)
             {
                 // The load height is always forced to Top, whatever the criteria data holds.
-                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.Top;
+                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.TopFlange;
                 if(memberObj.Criteria.SingleAngleMemberDesignCriteria!=null)
                 {
                     //This is set here to be false always so that the eccentricity factor 'x' for single angle is always 1
@@ -368,14 +368,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             memberObj.Criteria.ContinuousLateralTorsionalRestraint = criteriaStruct.bLateralTorsionalRestraint;
             memberObj.Criteria.ContinuousFlexuralTorsionalRestraint = criteriaStruct.bFlexuralTorsionalRestraint;
      
-            // Only 0 maps to NonMillClad. Any other value, including negatives, gives Rolled.
+            // Only 0 maps to ClassC. Any other value, including negatives, gives ClassH.
             if (criteriaStruct.m_ManufacturingCategory == 0)
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.NonMillClad;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassC;
             }
             else
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Rolled;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassH;
             }    
 
             // Both directions start as braced and switch to sway only when the matching flag is
@@ -385,12 +385,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 
             if (criteriaStruct.iSSZ > 0.0001)
             {
-                memberObj.Criteria.FrameTyper = EFrameType.Sway;
+                memberObj.Criteria.FrameTyper = EFrameType.Unbraced;
             }
 
             if (criteriaStruct.iSSY > 0.0001)
             {
-                memberObj.Criteria.FrameTypet = EFrameType.Sway;
+                memberObj.Criteria.FrameTypet = EFrameType.Unbraced;
             }
 
             //Set the single angle design criteria

@@ -1,5 +1,5 @@
 using Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09;
-using Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09.CSAS1609LocalDesignResults;
+using static Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09.CSAS1609LocalDesignResults;
 using Bentley.SProStaad.SteelDesign.Common;
 using Bentley.SProStaad.SteelDesign.Common.Helpers;
 using Bentley.Structural.CSASteelDesign;
@@ -8,8 +8,6 @@ using Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Member;
 using Bentley.Structural.CSASteelDesign.CSA_S16_14.Results;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelDesign.Common;
-using Bentley.Structural.SteelDesign.Common.Errors;
 using System;
 using System.Runtime.InteropServices;
 
@@ -835,9 +833,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				{
 					_criticalFlexureResults.EffectiveSectionModR = bendingIntermediateResults.Ser[num].Value;
 				}
-				// The load case number, not the force index, is passed as the index into the
-				// classification arrays.
-				GetFlexureClass(bendingIntermediateResults, criticalLoadCase);
+				GetFlexureClass(bendingIntermediateResults, num);
 			}
 			// In the bending checks the clause text is stored even when the ratio is NaN. Only a
 			// null list or a CriticalForce of -1 or below skips it.
@@ -922,7 +918,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				{
 					_criticalFlexureResults.Betax = bendingIntermediateResults.betax[num].Value;
 				}
-				GetFlexureClass(bendingIntermediateResults, criticalLoadCase);
+				GetFlexureClass(bendingIntermediateResults, num);
 			}
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
 			string empty;
@@ -981,7 +977,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				{
 					_criticalFlexureResults.EffectiveSectionModT = bendingIntermediateResults.Set[num].Value;
 				}
-				GetFlexureClass(bendingIntermediateResults, criticalLoadCase);
+				GetFlexureClass(bendingIntermediateResults, num);
 			}
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
 			string empty;

@@ -215,7 +215,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                     force.UniaxialMomentInR = forceDataObj.bIsUniaxialBendingPresentInZ;
 
                     // set CFroce sign type as unfactored. 
-                    force.LoadType = EForceType.Unfactored;
+                    force.LoadType = EForceType.Factored;
                 }
             }
             catch (Exception ex)
@@ -257,7 +257,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                 {
 
                     // perform code check
-                    if (canS16_14Driver.DesignMode == MemberDesignEnums.DesignModeTypes.EMode_Checking)
+                    if (canS16_14Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
 
@@ -387,7 +387,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             if (memberObj.Criteria != null)
             {
                 // Load height is always set to the centroid, and no input value is read for it.
-                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.Centroid;
+                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.ShearCenter;
             }
             memberObj.Criteria.NetAreaFactor = criteriaStruct.dNSF;
 
@@ -411,11 +411,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             // Only 0 gives Class1; any other value, negative ones included, gives Class2.
             if (criteriaStruct.m_ManufacturingCategory == 0)
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Class1;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassC;
             }
             else
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Class2;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassH;
             }
 
             memberObj.Criteria.FrameTyper = EFrameType.Braced;
@@ -425,12 +425,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             // iSSY the t axis, matching the mapping above.
             if (criteriaStruct.iSSZ > 1e-4)
             {
-                memberObj.Criteria.FrameTyper = EFrameType.Swayed;
+                memberObj.Criteria.FrameTyper = EFrameType.Unbraced;
             }
 
             if (criteriaStruct.iSSY > 1e-4)
             {
-                memberObj.Criteria.FrameTypet = EFrameType.Swayed;
+                memberObj.Criteria.FrameTypet = EFrameType.Unbraced;
             }
 
         }

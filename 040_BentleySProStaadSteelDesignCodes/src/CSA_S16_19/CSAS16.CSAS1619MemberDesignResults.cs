@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09;
 namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
 {
+    [StructLayout(LayoutKind.Sequential)]
     public class CSAS1619LocalDesignResults : CSAS1609LocalDesignResults
     {
         #region Public Structures

@@ -7,7 +7,6 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
     using Bentley.Structural.CSASteelDesign;
     using Bentley.Structural.CSASteelDesign.CSA_S16_19;
     using Bentley.Structural.CSASteelDesign.CSA_S16_19.Member;
-    using Bentley.Structural.CSASteelDesign.CSA_S16_19.SlenderElements;
     using Bentley.Structural.SteelDesign;
     using Bentley.Structural.Threading;
     using SteelSectionsLibrary;
@@ -28,7 +27,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
         /// <summary>
         /// Holds reference to material object
         /// </summary>
-        private CMaterial m_Material;
+        private Bentley.Structural.CSASteelDesign.CMaterial m_Material;
 
         /// <summary>
         /// Holds reference to member code design object
@@ -212,7 +211,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     force.UniaxialMomentInT = forceStruct.bIsUniaxialBendingPresentInY;
                     force.UniaxialMomentInR = forceStruct.bIsUniaxialBendingPresentInZ;
                     force.IsBendingMomentLinearInR = forceStruct.bIsBendingMomentLinearInZ;
-                    force.LoadType = EForceType.Normal;
+                    force.LoadType = EForceType.Factored;
 
                     // An omega of 0.0001 or less, including zero or negative, is stored as null
                     // rather than as a number. For example, 0.00005 becomes null and 0.85 is kept.
@@ -288,10 +287,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                 {
                     switch (this.canS16_19Driver.DesignMode)
                     {
-                        case DesignModeTypes.CodeCheck:
+                        case DesignModeTypes.CodeCheckMode:
                             this.PerformDesignCodeCheck();
                             break;
-                        case DesignModeTypes.Select:
+                        case DesignModeTypes.SelectionMode:
                             this.PerformDesignSelection();
                             break;
                         // Other modes do nothing and leave IsDesignCompleted unchanged.
@@ -417,7 +416,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             {
                 // This is always Top, whatever the input says; LoadPosition below is taken from
                 // iLAP separately.
-                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.Top;
+                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.TopFlange;
 
                 // CQ 822329
                 // EC is being applied always for single angle members, App should make sure by selecting isolated single. Hence explicitly made it to false as this is not an isolated single angle
@@ -443,40 +442,40 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             memberObj.Criteria.ContinuousLateralTorsionalRestraint = criteriaStruct.bLateralTorsionalRestraint;
             memberObj.Criteria.ContinuousFlexuralTorsionalRestraint = criteriaStruct.bFlexuralTorsionalRestraint;
 
-            // 0 means Top and 1 means Bottom. Any other value, negative ones included, means Mid.
+            // 0 means top (compression side) and 1 means bottom (tension side). Any other value, negative ones included, means shear center.
             if (criteriaStruct.iLAP == 0)
             {
-                memberObj.Criteria.LoadPosition = ELoadPosition.Top;
+                memberObj.Criteria.LoadPosition = ELoadPosition.LoadOnCompressionSide;
             }
             else if (criteriaStruct.iLAP == 1)
             {
-                memberObj.Criteria.LoadPosition = ELoadPosition.Bottom;
+                memberObj.Criteria.LoadPosition = ELoadPosition.LoadOnTensionSide;
             }
             else
             {
-                memberObj.Criteria.LoadPosition = ELoadPosition.Mid;
+                memberObj.Criteria.LoadPosition = ELoadPosition.LoadonShearCenter;
             }
 
-            // 0 to 2 map to Type1 to Type3. Every other value, negative ones included, maps to
-            // Type4.
+            // 0 to 2 map to None, UnbracedCan and TensionFlangeBracedCan. Every other value, negative ones included, maps to
+            // BothFlangeBracedCan.
             if (criteriaStruct.iCAN == 0)
             {
-                memberObj.Criteria.CanType = ECanType.Type1;
+                memberObj.Criteria.CanType = ECanType.None;
             }
             else if (criteriaStruct.iCAN == 1)
             {
-                memberObj.Criteria.CanType = ECanType.Type2;
+                memberObj.Criteria.CanType = ECanType.UnbracedCan;
             }
             else if (criteriaStruct.iCAN == 2)
             {
-                memberObj.Criteria.CanType = ECanType.Type3;
+                memberObj.Criteria.CanType = ECanType.TensionFlangeBracedCan;
             }
             else
             {
-                memberObj.Criteria.CanType = ECanType.Type4;
+                memberObj.Criteria.CanType = ECanType.BothFlangeBracedCan;
             }
 
-            // 0 means NonTruss and 1 means SpaceTruss. Any other value means GirderTruss.
+            // 0 means NonTruss and 1 means SpaceTruss. Any other value means PlanarTruss.
             if (criteriaStruct.iTrussType == 0)
             {
                 memberObj.Criteria.TrussType = ETrussType.NonTruss;
@@ -487,32 +486,32 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             }
             else
             {
-                memberObj.Criteria.TrussType = ETrussType.GirderTruss;
+                memberObj.Criteria.TrussType = ETrussType.PlanarTruss;
             }
 
-            // Only 0 selects Category1; every other value selects Category2.
+            // Only 0 selects ClassC; every other value selects ClassH.
             if (criteriaStruct.m_ManufacturingCategory == 0)
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Category1;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassC;
             }
             else
             {
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Category2;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassH;
             }
 
             // Both axes default to non-sway. An input above 0.0001 switches an axis to sway, with
             // z driving r and y driving t.
-            memberObj.Criteria.FrameTyper = EFrameType.NonSideSway;
-            memberObj.Criteria.FrameTypet = EFrameType.NonSideSway;
+            memberObj.Criteria.FrameTyper = EFrameType.Braced;
+            memberObj.Criteria.FrameTypet = EFrameType.Braced;
 
             if (criteriaStruct.iSSZ > 0.0001)
             {
-                memberObj.Criteria.FrameTyper = EFrameType.SideSway;
+                memberObj.Criteria.FrameTyper = EFrameType.Unbraced;
             }
 
             if (criteriaStruct.iSSY > 0.0001)
             {
-                memberObj.Criteria.FrameTypet = EFrameType.SideSway;
+                memberObj.Criteria.FrameTypet = EFrameType.Unbraced;
             }
 
             // Only the first section's shape is tested. The list is non-empty here, because a

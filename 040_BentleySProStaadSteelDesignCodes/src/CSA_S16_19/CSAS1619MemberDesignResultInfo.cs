@@ -308,7 +308,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             // The flat index is split into load case and section only through the owner member.
             // Both values start at -1 and are passed by ref.
             OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
-            _criticalResults.CriticalLoadCase = (double)iLoadCase;
+            _criticalResults.CriticalLoadCase = iLoadCase;
             _criticalResults.CriticalSection = (double)iSection;
 
             // The code's local axes are renamed for the host. Ps becomes Fx, Vt becomes Fy, Vr
@@ -414,7 +414,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalCompressionResults.MajorCompressionLoadCase = (Int64)iLoadCase;
+                        _criticalCompressionResults.MajorCompressionLoadCase = iLoadCase;
                         _criticalCompressionResults.MajorCompressionSection = (Int64)iSection;
                         _criticalCompressionResults.MajorCompressionRatio = compCapacities.CrFlexuralBucklingr[criticalIndex].Ratio;
                         _criticalCompressionResults.MajorCompressionForce = compCapacities.CrFlexuralBucklingr[criticalIndex].Demand;
@@ -487,7 +487,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalCompressionResults.MinorCompressionLoadCase = (Int64)iLoadCase;
+                        _criticalCompressionResults.MinorCompressionLoadCase = iLoadCase;
                         _criticalCompressionResults.MinorCompressionSection = (Int64)iSection;
                         _criticalCompressionResults.MinorCompressionRatio = compCapacities.CrFlexuralBucklingt[criticalIndex].Ratio;
                         _criticalCompressionResults.MinorCompressionForce = compCapacities.CrFlexuralBucklingt[criticalIndex].Demand;
@@ -560,7 +560,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalCompressionResults.FTBCompCriticalLoadCase = (double)iLoadCase;
+                        _criticalCompressionResults.FTBCompCriticalLoadCase = iLoadCase;
                         _criticalCompressionResults.FTBCompCriticalSect = (double)iSection;
                         _criticalCompressionResults.FTBCompCriticalRatio = compCapacities.CrFlexuralTorsionalBuckling[criticalIndex].Ratio;
                         _criticalCompressionResults.FTBCompForce = compCapacities.CrFlexuralTorsionalBuckling[criticalIndex].Demand;
@@ -614,7 +614,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalShearResults.ShearMajorCriticalLoadCase = (double)iLoadCase;
+                        _criticalShearResults.ShearMajorCriticalLoadCase = iLoadCase;
                         _criticalShearResults.ShearMajorCriticalSect = (double)iSection;
                         _criticalShearResults.ShearMajorCriticalRatio = shearCapacities.Vrt[criticalIndex].Ratio;
                         _criticalShearResults.ShearMajorForce = shearCapacities.Vrt[criticalIndex].Demand;
@@ -664,7 +664,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalShearResults.ShearMinorCriticalLoadCase = (double)iLoadCase;
+                        _criticalShearResults.ShearMinorCriticalLoadCase = iLoadCase;
                         _criticalShearResults.ShearMinorCriticalSect = (double)iSection;
                         _criticalShearResults.ShearMinorCriticalRatio = shearCapacities.Vrr[criticalIndex].Ratio;
                         _criticalShearResults.ShearMinorForce = shearCapacities.Vrr[criticalIndex].Demand;
@@ -700,7 +700,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalFlexureResults.BendMajorLatSuppCriticalLoadCase = (double)iLoadCase;
+                        _criticalFlexureResults.BendMajorLatSuppCriticalLoadCase = iLoadCase;
                         _criticalFlexureResults.BendMajorLatSuppCriticalSect = (double)iSection;
                         _criticalFlexureResults.BendMajorLatSuppCapacity = bendingCapacities.MrLaterallySupportedr[criticalIndex].Capacity;
                         _criticalFlexureResults.BendMajorLatSuppForce = bendingCapacities.MrLaterallySupportedr[criticalIndex].Demand;
@@ -748,7 +748,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalFlexureResults.BendMajorLatUnsuppCriticalLoadCase = (double)iLoadCase;
+                        _criticalFlexureResults.BendMajorLatUnsuppCriticalLoadCase = iLoadCase;
                         _criticalFlexureResults.BendMajorLatUnsuppCriticalSect = (double)iSection;
                         _criticalFlexureResults.BendMajorLatUnsuppCapacity = bendingCapacities.MrLaterallyUnsupported[criticalIndex].Capacity;
                         _criticalFlexureResults.BendMajorLatUnsuppForce = bendingCapacities.MrLaterallyUnsupported[criticalIndex].Demand;
@@ -804,7 +804,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalFlexureResults.BendMinorLatSuppCriticalLoadCase = (double)iLoadCase;
+                        _criticalFlexureResults.BendMinorLatSuppCriticalLoadCase = iLoadCase;
                         _criticalFlexureResults.BendMinorLatSuppCriticalSect = (double)iSection;
                         _criticalFlexureResults.BendMinorLatSuppCapacity = bendingCapacities.MrLaterallySupportedt[criticalIndex].Capacity;
                         _criticalFlexureResults.BendMinorLatSuppForce = bendingCapacities.MrLaterallySupportedt[criticalIndex].Demand;
@@ -850,7 +850,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexCompCrosSecInterCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexCompCrosSecInterCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexCompCrosSecInterCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexCompCrosSecInterCriticalRatio = combCapacities.AxialCompressionAndBendingCrossSectional[criticalIndex].Ratio;
 
@@ -930,7 +930,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexCompMembInterCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexCompMembInterCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexCompMembInterCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexCompMembInterCriticalRatio = combCapacities.AxialCompressionAndBendingMember[criticalIndex].Ratio;
 
@@ -1001,7 +1001,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexCompLTBInterCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexCompLTBInterCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexCompLTBInterCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexCompLTBInterCriticalRatio = combCapacities.AxialCompressionAndBendingLTB[criticalIndex].Ratio;
 
@@ -1054,7 +1054,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexTenRCrosSecInterCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexTenRCrosSecInterCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexTenRCrosSecInterCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexTenRCrosSecInterCriticalRatio = combCapacities.AxialTensionAndBendingCrossSection[criticalIndex].Ratio;
 
@@ -1106,7 +1106,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexTenMembInterCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexTenMembInterCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexTenMembInterCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexTenMembInterCriticalRatio = combCapacities.AxialTensionAndBendingMember[criticalIndex].Ratio;
 
@@ -1181,7 +1181,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexShearInterCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexShearInterCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexShearInterCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexShearInterCriticalRatio = combCapacities.BendingAndShearInteraction[criticalIndex].Ratio;
                         // The modified shear capacity is the Value of the governing interaction
@@ -1216,7 +1216,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         OwnerMember.GetSectionForceInfoFromIndex(criticalIndex, ref iLoadCase, ref iSection);
 
-                        _criticalInteractionResults.FlexTorCriticalLoadCase = (double)iLoadCase;
+                        _criticalInteractionResults.FlexTorCriticalLoadCase = iLoadCase;
                         _criticalInteractionResults.FlexTorCriticalSect = (double)iSection;
                         _criticalInteractionResults.FlexTorCriticalRatio = combCapacities.BendingAndTorsionNormalStressStrength[criticalIndex].Ratio;
                         _criticalInteractionResults.FlexTorForce = combCapacities.BendingAndTorsionNormalStressStrength[criticalIndex].Demand;

@@ -171,8 +171,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     addedForceObj.UniaxialMomentInR = dataStruct.bIsUniaxialBendingPresentInZ;
                     addedForceObj.IsBendingMomentLinearInR = dataStruct.bIsBendingMomentLinearInZ;
 
-                    // All forces read here are tagged as service loads.
-                    addedForceObj.LoadType = EForceType.Service;
+                    // All forces read here are tagged as factored loads, as for prismatic members.
+                    addedForceObj.LoadType = EForceType.Factored;
                 }
 
                 #endregion
@@ -209,7 +209,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                 {
                     // Only code check mode does any work. Other modes leave IsDesignCompleted
                     // unchanged.
-                    if (canS16_19Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheck)
+                    if (canS16_19Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
                     }
@@ -308,7 +308,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
         private static void SetDesignCriteriaForMember(CSAS1619_DesignCriteriaSTRUCT criteriaStruct, SectionProfileTable profileTable, IMemberDesign19 memberObj, int index)
         {
             if (memberObj.Criteria != null)
-                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.UpperFlange;
+                memberObj.Criteria.LoadHeightPosition = ELoadHeightPosition.TopFlange;
 
             // Axis mapping: r takes the Z values, s takes the X values and t takes the Y values.
             memberObj.Criteria.NetAreaFactor = criteriaStruct.dNSF;
@@ -324,47 +324,47 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             memberObj.Criteria.ContinuousLateralTorsionalRestraint = criteriaStruct.bLateralTorsionalRestraint;
             memberObj.Criteria.ContinuousFlexuralTorsionalRestraint = criteriaStruct.bFlexuralTorsionalRestraint;
 
-            // 0 means welded; any other value means cold-formed.
+            // 0 means Class C; any other value means Class H.
             if (criteriaStruct.m_ManufacturingCategory == 0)
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Welded;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassC;
             else
-                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.Cold_Formed;
+                memberObj.Criteria.ManufacturingCategory = EManufacturingCategory.ClassH;
 
             // Both axes default to the braced frame type. A flag above 1e-4 switches that axis to
-            // non-seismic, with Z driving r and Y driving t.
-            memberObj.Criteria.FrameTyper = EFrameType.BraceFrameFemAll;
-            memberObj.Criteria.FrameTypet = EFrameType.BraceFrameFemAll;
+            // unbraced, with Z driving r and Y driving t.
+            memberObj.Criteria.FrameTyper = EFrameType.Braced;
+            memberObj.Criteria.FrameTypet = EFrameType.Braced;
 
             if (criteriaStruct.iSSZ > 1e-4)
-                memberObj.Criteria.FrameTyper = EFrameType.Nonseismic;
+                memberObj.Criteria.FrameTyper = EFrameType.Unbraced;
             if (criteriaStruct.iSSY > 1e-4)
-                memberObj.Criteria.FrameTypet = EFrameType.Nonseismic;
+                memberObj.Criteria.FrameTypet = EFrameType.Unbraced;
 
-            // 0 means top, 1 means center, and any other value means shear.
+            // 0 means top (compression side); any other value means the shear center.
             if (criteriaStruct.iLAP == 0)
-                memberObj.Criteria.LoadPosition = ELoadPosition.Top;
+                memberObj.Criteria.LoadPosition = ELoadPosition.LoadOnCompressionSide;
             else if (criteriaStruct.iLAP == 1)
-                memberObj.Criteria.LoadPosition = ELoadPosition.Center;
+                memberObj.Criteria.LoadPosition = ELoadPosition.LoadonShearCenter;
             else
-                memberObj.Criteria.LoadPosition = ELoadPosition.Shear;
+                memberObj.Criteria.LoadPosition = ELoadPosition.LoadonShearCenter;
 
-            // 0, 1 and 2 map to construction, coordination and seismic; any other value means
-            // service.
+            // 0, 1 and 2 map to None, UnbracedCan and TensionFlangeBracedCan; any other value means
+            // BothFlangeBracedCan.
             if (criteriaStruct.iCAN == 0)
-                memberObj.Criteria.CanType = ECanType.Construction;
+                memberObj.Criteria.CanType = ECanType.None;
             else if (criteriaStruct.iCAN == 1)
-                memberObj.Criteria.CanType = ECanType.Coordination;
+                memberObj.Criteria.CanType = ECanType.UnbracedCan;
             else if (criteriaStruct.iCAN == 2)
-                memberObj.Criteria.CanType = ECanType.Seismic;
+                memberObj.Criteria.CanType = ECanType.TensionFlangeBracedCan;
             else
-                memberObj.Criteria.CanType = ECanType.Service;
+                memberObj.Criteria.CanType = ECanType.BothFlangeBracedCan;
 
-            // 0 means none, 1 means purlin or girts, and any other value means purlin.
+            // 0 means no truss, 1 a space truss, and any other value a planar truss.
             if (criteriaStruct.iTrussType == 0)
-                memberObj.Criteria.TrussType = ETrussType.None;
+                memberObj.Criteria.TrussType = ETrussType.NonTruss;
             else if (criteriaStruct.iTrussType == 1)
-                memberObj.Criteria.TrussType = ETrussType.PurlinORGirts;
-            else memberObj.Criteria.TrussType = ETrussType.Purlin;
+                memberObj.Criteria.TrussType = ETrussType.SpaceTruss;
+            else memberObj.Criteria.TrussType = ETrussType.PlanarTruss;
 
         }
 
@@ -676,7 +676,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
 
         Dictionary<int, CForces> m_ForcesPerSection;
 
-        CMaterial m_Material;
+        Bentley.Structural.CSASteelDesign.CMaterial m_Material;
 
         IMemberDesign19 m_MemberDesignObject;
 
