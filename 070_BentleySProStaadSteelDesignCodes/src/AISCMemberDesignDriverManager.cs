@@ -30,11 +30,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC
             {
                 // Each branch initializes the driver before returning it, with the raw integer
                 // code rather than the parsed enum.
-                case MemberDesignEnums.DesignCodeTypes.AISC36005:
+                case MemberDesignEnums.DesignCodeTypes.AISC_360_2005:
                     objMemberDesignDriverBase = new AISC36005MemberDesignDriver();
                     objMemberDesignDriverBase.Initialize(iDesignCode, iDesignMethod, iIncludeSeismic);
                     break;
-                case MemberDesignEnums.DesignCodeTypes.AISC36010:
+                case MemberDesignEnums.DesignCodeTypes.AISC_360_2010:
                     objMemberDesignDriverBase = new AISC36010MemberDesignDriver();
                     objMemberDesignDriverBase.Initialize(iDesignCode, iDesignMethod, iIncludeSeismic);
                     break;

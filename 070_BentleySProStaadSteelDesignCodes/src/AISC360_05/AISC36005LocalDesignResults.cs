@@ -8,6 +8,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
     /// Declares no instance fields of its own. Its content is the nested structs, whose field order
     /// is the marshaled layout and must not be reordered.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public class AISC36005LocalDesignResults : MemberDesignResultStructs
     {
         /// <summary>

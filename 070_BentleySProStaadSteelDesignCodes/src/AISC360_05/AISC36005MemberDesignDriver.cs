@@ -34,12 +34,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 // skipped and material creation cannot be used.
                 switch (DesignMethod)
                 {
-                    case MemberDesignEnums.DesignMethodsTypes.AISC_ASD:
+                    case MemberDesignEnums.DesignMethodsTypes.ASD:
                         // Any positive iIncludeSeismic turns on seismic rules; zero or negative
                         // turns them off.
                         m_DesignCodeObj = new CAISC360_05Code(EDesignMethod.ASD, iIncludeSeismic > 0 ? true : false);
                         break;
-                    case MemberDesignEnums.DesignMethodsTypes.AISC_LRFD:
+                    case MemberDesignEnums.DesignMethodsTypes.LRFD:
                         m_DesignCodeObj = new CAISC360_05Code(EDesignMethod.LRFD, iIncludeSeismic > 0 ? true : false);
                         break;
                 }

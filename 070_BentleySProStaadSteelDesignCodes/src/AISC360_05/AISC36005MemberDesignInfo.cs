@@ -171,7 +171,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                             //this conversion is done because the torque properties are different across steel design code structs
                             var aiscTorque = new Torque
                             {
-                                typeOfTorque = torque.typeOfTorque, AppliedTorque = torque.AppliedTorque,
+                                typeOfTorque = (TorqueType)torque.typeOfTorque, AppliedTorque = torque.AppliedTorque,
                                 ApplicationPoint = torque.ApplicationPoint
                             };
                             memberForce.SetTorque(index, aiscTorque);
@@ -243,10 +243,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 {
                     switch (AISC36005Driver.DesignMode)
                     {
-                        case MemberDesignEnums.DesignModeTypes.DesignModeCodeChecking:
+                        case MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                             PerformDesignCodeCheck();
                             break;
-                        case MemberDesignEnums.DesignModeTypes.DesignModeSelection:
+                        case MemberDesignEnums.DesignModeTypes.SelectionMode:
                             PerformDesignSelection();
                             break;
                         // Any other mode does nothing and leaves IsDesignCompleted unchanged.
@@ -332,7 +332,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 // Single-angle criteria always assume the load acts at the centroid.
                 if (memberObj.Criteria.SingleAngleMemberDesignCriteria != null)
                     memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication =
-                        ELoadPointOfApplication.LoadAppliedAtCentroid;
+                        ELoadPointOfApplication.CenterOfGravity;
 
                 memberObj.Criteria.factorForAe = criteriaStruct.FactorEffectiveAreaForTensileRupture;
                 memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.MajorUnbracedCompressionLength;
@@ -353,9 +353,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 {
                     memberObj.Criteria.ClearDistanceBetweenStiffeners = criteriaStruct.DistanceBetweenStiffners;
                 }
-                memberObj.Criteria.CombinedForceMethod = criteriaStruct.RuleToSaveInteractionChecks;
-                memberObj.Criteria.StartBoundaryCondtion = criteriaStruct.StartBoundaryCondtion;
-                memberObj.Criteria.EndBoundaryCondtion = criteriaStruct.EndBoundaryCondtion;
+                memberObj.Criteria.CombinedForceMethod = (CombinedForcesMethod)criteriaStruct.RuleToSaveInteractionChecks;
+                memberObj.Criteria.StartBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.StartBoundaryCondtion;
+                memberObj.Criteria.EndBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.EndBoundaryCondtion;
 
                 // Only 1 turns the check on. Any other value turns it off.
                 if (criteriaStruct.PerformDG9Check == 1)
@@ -424,9 +424,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 if (criteriaStruct.PerformSeismicProvosionCkeck == 1)
                 {
                     memberObj.Criteria.IncludeSeismicRecommendation = true;
-                    memberObj.Criteria.MomentFrameType = criteriaStruct.MomentFrameType;
-                    memberObj.Criteria.MemberBracingType = criteriaStruct.MemberBracingType;
-                    memberObj.Criteria.MemberType = criteriaStruct.MemberType;
+                    memberObj.Criteria.MomentFrameType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMomentFrameType)criteriaStruct.MomentFrameType;
+                    memberObj.Criteria.MemberBracingType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberBracingType)criteriaStruct.MemberBracingType;
+                    memberObj.Criteria.MemberType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberType)criteriaStruct.MemberType;
                 }
             }
         }

@@ -35,11 +35,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
         /// they are first built.
         /// </summary>
         private CForces m_Forces;
-        private NetGenericCollections::List<SProStaadDesignStructs::MemberTorqueDataSTRUCT> m_Torque;
+        private NetGenericCollections::List<SProStaadDesignStructs.MemberTorqueDataSTRUCT> m_Torque;
         /// <summary>
         /// Torque rows for each load case, keyed by load case number.
         /// </summary>
-        private NetGenericCollections::Dictionary<int, NetGenericCollections::List<SProStaadDesignStructs::MemberTorqueDataSTRUCT>> m_Torques;
+        private NetGenericCollections::Dictionary<int, NetGenericCollections::List<SProStaadDesignStructs.MemberTorqueDataSTRUCT>> m_Torques;
         private CMaterial m_Material;
         /// <summary>
         /// Keyed by section index from 0 to NumOfSections-1, and these keys must match the section
@@ -148,7 +148,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
             try
             {
                 // sectionData must point to memory laid out as SectionDataSTRUCT.
-                SProStaadDesignStructs::SectionDataSTRUCT dataStruct = (SProStaadDesignStructs::SectionDataSTRUCT)NetRuntimeInterop.PtrToStructure(sectionData, typeof(SProStaadDesignStructs::SectionDataSTRUCT));
+                SProStaadDesignStructs.SectionDataSTRUCT dataStruct = (SProStaadDesignStructs.SectionDataSTRUCT)NetRuntimeInterop.PtrToStructure(sectionData, typeof(SProStaadDesignStructs.SectionDataSTRUCT));
 
                 // The count is taken from the input even when some sections below come back null.
                 // A skipped section is simply not added, so the tapered list can then hold fewer
@@ -225,7 +225,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
         {
             try
             {
-                SProStaadDesignStructs::SectionForceDataSTRUCT dataStruct = (SProStaadDesignStructs::SectionForceDataSTRUCT)NetRuntimeInterop.PtrToStructure(forceData, typeof(SProStaadDesignStructs::SectionForceDataSTRUCT));
+                SProStaadDesignStructs.SectionForceDataSTRUCT dataStruct = (SProStaadDesignStructs.SectionForceDataSTRUCT)NetRuntimeInterop.PtrToStructure(forceData, typeof(SProStaadDesignStructs.SectionForceDataSTRUCT));
                 if (this.m_Forces == null)
                 {
                     // A forces object is created on first use after construction or after a
@@ -303,10 +303,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
         {
             try
             {
-                SProStaadDesignStructs::MemberTorqueDataSTRUCT dataStruct = (SProStaadDesignStructs::MemberTorqueDataSTRUCT)NetRuntimeInterop.PtrToStructure(torqueData, typeof(SProStaadDesignStructs::MemberTorqueDataSTRUCT));
+                SProStaadDesignStructs.MemberTorqueDataSTRUCT dataStruct = (SProStaadDesignStructs.MemberTorqueDataSTRUCT)NetRuntimeInterop.PtrToStructure(torqueData, typeof(SProStaadDesignStructs.MemberTorqueDataSTRUCT));
                 if (this.m_Torque == null)
                 {
-                    this.m_Torque = new NetGenericCollections::List<SProStaadDesignStructs::MemberTorqueDataSTRUCT>();
+                    this.m_Torque = new NetGenericCollections::List<SProStaadDesignStructs.MemberTorqueDataSTRUCT>();
                 }
                 // Rows collect here until SetTorqueDataByLoadCase files them under a load case.
                 this.m_Torque.Add(dataStruct);
@@ -331,7 +331,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
             {
                 if (this.m_Torques == null)
                 {
-                    this.m_Torques = new NetGenericCollections::Dictionary<int, NetGenericCollections::List<SProStaadDesignStructs::MemberTorqueDataSTRUCT>>();
+                    this.m_Torques = new NetGenericCollections::Dictionary<int, NetGenericCollections::List<SProStaadDesignStructs.MemberTorqueDataSTRUCT>>();
                 }
                 // A repeated load case number makes Add throw. The exception is logged, and
                 // because the next line is then skipped, the collected rows carry over into the
@@ -363,7 +363,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 {
                     // Only code-check mode runs a check. Other modes produce no results and leave
                     // IsDesignCompleted unchanged.
-                    if (AISC36005Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheck)
+                    if (AISC36005Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         this.PerformDesignCodeCheck();
                     }
@@ -463,8 +463,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
             {
                 if (memberObj.Criteria.SingleAngleMemberDesignCriteria != null)
                 {
-                    // The load point is always set to the long leg, whatever the input says.
-                    memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication = ELoadPointOfApplication.LongLeg;
+                    // The load point is always set to the centre of gravity, whatever the input says.
+                    memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication = ELoadPointOfApplication.CenterOfGravity;
                 }
                 memberObj.Criteria.factorForAe = criteriaStruct.FactorEffectiveAreaForTensileRupture;
                 memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.MajorUnbracedCompressionLength;
@@ -487,9 +487,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 {
                     memberObj.Criteria.ClearDistanceBetweenStiffeners = criteriaStruct.DistanceBetweenStiffners;
                 }
-                memberObj.Criteria.CombinedForceMethod = criteriaStruct.RuleToSaveInteractionChecks;
-                memberObj.Criteria.StartBoundaryCondtion = criteriaStruct.StartBoundaryCondtion;
-                memberObj.Criteria.EndBoundaryCondtion = criteriaStruct.EndBoundaryCondtion;
+                memberObj.Criteria.CombinedForceMethod = (CombinedForcesMethod)criteriaStruct.RuleToSaveInteractionChecks;
+                memberObj.Criteria.StartBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.StartBoundaryCondtion;
+                memberObj.Criteria.EndBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.EndBoundaryCondtion;
 
                 // Only the value 1 enables this check, and any other value, 2 included, disables
                 // it.
@@ -504,7 +504,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 // The shape is taken from the first tapered section for every member index. For
                 // this shape, both unbraced lengths are replaced by Lx, overriding the values set
                 // above.
-                if (profileTable.TaperedSectionList[0].Shape == SteelSectionsLibrary.EShape.TubTBLR25)
+                if (profileTable.TaperedSectionList[0].Shape == SteelSectionsLibrary.EShape.Angle)
                 {
                     memberObj.Criteria.LbPos = criteriaStruct.Lx;
                     memberObj.Criteria.LbNeg = criteriaStruct.Lx;
@@ -531,9 +531,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 if (criteriaStruct.PerformSeismicProvosionCkeck == 1)
                 {
                     memberObj.Criteria.IncludeSeismicRecommendation = true;
-                    memberObj.Criteria.MomentFrameType = criteriaStruct.MomentFrameType;
-                    memberObj.Criteria.MemberBracingType = criteriaStruct.MemberBracingType;
-                    memberObj.Criteria.MemberType = criteriaStruct.MemberType;
+                    memberObj.Criteria.MomentFrameType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMomentFrameType)criteriaStruct.MomentFrameType;
+                    memberObj.Criteria.MemberBracingType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberBracingType)criteriaStruct.MemberBracingType;
+                    memberObj.Criteria.MemberType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberType)criteriaStruct.MemberType;
                 }
             }
         }

@@ -8,6 +8,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
     /// layout. Adding, removing or reordering fields shifts every later offset and breaks any
     /// native code reading the same layout.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public sealed class AISC36010LocalDesignResults : AISC36005LocalDesignResults
     {
         /// <summary>

@@ -33,12 +33,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 // OnResetDriver, and skips reference tracking below.
                 switch (DesignMethod)
                 {
-                    case MemberDesignEnums.DesignMethodsTypes.DM_ASD:
+                    case MemberDesignEnums.DesignMethodsTypes.ASD:
                         // Seismic rules apply for any positive iIncludeSeismic; zero or negative
                         // turns them off.
                         m_DesignCodeObj = new CAISC360_10Code(EDesignMethod.ASD, iIncludeSeismic > 0) ;
                         break;
-                    case MemberDesignEnums.DesignMethodsTypes.DM_LRFD:
+                    case MemberDesignEnums.DesignMethodsTypes.LRFD:
                         m_DesignCodeObj = new CAISC360_10Code(EDesignMethod.LRFD, iIncludeSeismic > 0) ;
                         break;
                 }

@@ -1,7 +1,7 @@
 using Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05;
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_10;
@@ -232,7 +232,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                             // before it is passed, so a field added to Torque needs an assignment
                             // here.
                             Torque torque;
-                            torque.typeOfTorque = inTorque.typeOfTorque;
+                            torque.typeOfTorque = (TorqueType)inTorque.typeOfTorque;
                             torque.AppliedTorque = inTorque.AppliedTorque;
                             torque.ApplicationPoint = inTorque.ApplicationPoint;
                             force.SetTorque(torqueID, torque);
@@ -315,13 +315,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 {
                     switch (AISC36010Driver.DesignMode)
                     {
-                        case DesignModeTypes.Check:
+                        case DesignModeTypes.CodeCheckMode:
                             {
                                 //CHECK
                                 PerformDesignCodeCheck();
                                 break;
                             }
-                        case DesignModeTypes.Design:
+                        case DesignModeTypes.SelectionMode:
                             {
                                 //DESIGN
                                 PerformDesignSelection();
@@ -414,7 +414,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 if (memberObj.Criteria.SingleAngleMemberDesignCriteria != null)
                 {
                     memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication =
-                        ELoadPointOfApplication.AtEndsOfConnectedLeg;
+                        ELoadPointOfApplication.CenterOfGravity;
                 }
                 //retrieve the design criteria from the struct
                 memberObj.Criteria.factorForAe = criteriaStruct.FactorEffectiveAreaForTensileRupture;
@@ -436,9 +436,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 {
                     memberObj.Criteria.ClearDistanceBetweenStiffeners = criteriaStruct.DistanceBetweenStiffners;
                 }
-                memberObj.Criteria.CombinedForceMethod = criteriaStruct.RuleToSaveInteractionChecks;
-                memberObj.Criteria.StartBoundaryCondtion = criteriaStruct.StartBoundaryCondtion;
-                memberObj.Criteria.EndBoundaryCondtion = criteriaStruct.EndBoundaryCondtion;
+                memberObj.Criteria.CombinedForceMethod = (CombinedForcesMethod)criteriaStruct.RuleToSaveInteractionChecks;
+                memberObj.Criteria.StartBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.StartBoundaryCondtion;
+                memberObj.Criteria.EndBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.EndBoundaryCondtion;
 
                 // Only the value 1 turns the check on; any other value turns it off.
                 if (1 == criteriaStruct.PerformDG9Check)
@@ -452,7 +452,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
 
                 // The shape comes from the first section of the table, the same one the member
                 // object was built from.
-                if (profileTable.SectionList[0].Shape == SteelSectionsLibrary.EShape.eANGLE)
+                if (profileTable.SectionList[0].Shape == SteelSectionsLibrary.EShape.Angle)
                 {
                     //setup all the other required information
                     memberObj.Criteria.SingleAngleMemberDesignCriteria.ConsiderEccentricity = false;
@@ -514,9 +514,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 if (1 == criteriaStruct.PerformSeismicProvosionCkeck)
                 {
                     memberObj.Criteria.IncludeSeismicRecommendation = true;
-                    memberObj.Criteria.MomentFrameType = criteriaStruct.MomentFrameType;
-                    memberObj.Criteria.MemberBracingType = criteriaStruct.MemberBracingType;
-                    memberObj.Criteria.MemberType = criteriaStruct.MemberType;
+                    memberObj.Criteria.MomentFrameType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMomentFrameType)criteriaStruct.MomentFrameType;
+                    memberObj.Criteria.MemberBracingType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberBracingType)criteriaStruct.MemberBracingType;
+                    memberObj.Criteria.MemberType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberType)criteriaStruct.MemberType;
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
 
         Dictionary<int, List<MemberDesignInputStructs.MemberTorqueDataSTRUCT>> m_Torques;
 
-        CMaterial m_Material;
+        Bentley.Structural.AiscSteelDesign.CMaterial m_Material;
 
         readonly Dictionary<int, IMemberDesign2010> m_TaperedMemberList;
         private Dictionary<int, CForces> m_ForcesPerSection;
@@ -249,7 +249,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 // message.
                 if (m_TaperedMemberList.Count > 0)
                 {
-                    if (AISC36010Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheck)
+                    if (AISC36010Driver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
                     }
@@ -326,7 +326,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             {
                 if (memberObj.Criteria.SingleAngleMemberDesignCriteria != null)
                 {
-                    memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication = ELoadPointOfApplication.CentreOfGravity;
+                    memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication = ELoadPointOfApplication.CenterOfGravity;
                 }
                 memberObj.Criteria.factorForAe = (double)criteriaStruct.FactorEffectiveAreaForTensileRupture;
                 memberObj.Criteria.UnbracedLengthCompressionr = (double)criteriaStruct.MajorUnbracedCompressionLength;
@@ -350,9 +350,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 {
                     memberObj.Criteria.ClearDistanceBetweenStiffeners = (double)criteriaStruct.DistanceBetweenStiffners;
                 }
-                memberObj.Criteria.CombinedForceMethod = criteriaStruct.RuleToSaveInteractionChecks;
-                memberObj.Criteria.StartBoundaryCondtion = criteriaStruct.StartBoundaryCondtion; 
-                memberObj.Criteria.EndBoundaryCondtion = criteriaStruct.EndBoundaryCondtion;
+                memberObj.Criteria.CombinedForceMethod = (CombinedForcesMethod)criteriaStruct.RuleToSaveInteractionChecks;
+                memberObj.Criteria.StartBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.StartBoundaryCondtion; 
+                memberObj.Criteria.EndBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.EndBoundaryCondtion;
                 // Only exactly 1 enables the check; any other value disables it.
                 if (criteriaStruct.PerformDG9Check == 1)
                 {
@@ -363,11 +363,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                    memberObj.Criteria.PerformDG9Check= false;
                 }
                 
-                // The shape of the first tapered section decides this for every station. For HP
+                // The shape of the first tapered section decides this for every station. For angle
                 // shapes Lx replaces both unbraced lengths set above, so this block must stay
                 // after them. Only restraint value 2 gives continuous restraint; 1, 3 or any other
                 // value leave it off.
-                if (profileTable.TaperedSectionList[0].Shape == EShape.HP)
+                if (profileTable.TaperedSectionList[0].Shape == EShape.Angle)
                 {
                     memberObj.Criteria.LbPos = criteriaStruct.Lx;
                     memberObj.Criteria.LbNeg = criteriaStruct.Lx;
@@ -394,9 +394,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 if (criteriaStruct.PerformSeismicProvosionCkeck == 1)
                 {
                     memberObj.Criteria.IncludeSeismicRecommendation = true;
-                    memberObj.Criteria.MomentFrameType = criteriaStruct.MomentFrameType;
-                    memberObj.Criteria.MemberBracingType = criteriaStruct.MemberBracingType;
-                    memberObj.Criteria.MemberType = criteriaStruct.MemberType;
+                    memberObj.Criteria.MomentFrameType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMomentFrameType)criteriaStruct.MomentFrameType;
+                    memberObj.Criteria.MemberBracingType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberBracingType)criteriaStruct.MemberBracingType;
+                    memberObj.Criteria.MemberType = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.EMemberType)criteriaStruct.MemberType;
                 }
             }
         }
