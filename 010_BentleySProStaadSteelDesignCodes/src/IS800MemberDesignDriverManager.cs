@@ -21,7 +21,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800
             MemberDesignDriverBase memberDesignDriverBase;
             switch (memberDesignCodeType)
             {
-                case MemberDesignEnums.DesignCodeTypes.IS_800_LSD_2007:
+                case MemberDesignEnums.DesignCodeTypes.IS_800_2007_LSD:
                     {
                         memberDesignDriverBase = new IS800LSD.IS800LSDMemberDesignDriver();
                         // Initialized before return, with the method and seismic flags passed
@@ -30,7 +30,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800
                     }
                     break;
 
-                case MemberDesignEnums.DesignCodeTypes.IS_800_WSD_2007:
+                case MemberDesignEnums.DesignCodeTypes.IS_800_2007_WSD:
                     {
                         memberDesignDriverBase = new IS800WSD.IS800WSDMemberDesignDriver();
                         memberDesignDriverBase.Initialize(iDesignCode, iDesignMethod, iIncludeSeismic);

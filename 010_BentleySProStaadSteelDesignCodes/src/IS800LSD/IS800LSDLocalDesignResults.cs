@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
 {
+    [StructLayout(LayoutKind.Sequential)]
     public class IS800LSDLocalDesignResults : MemberDesignResultStructs
     {
         public IS800LSDLocalDesignResults()

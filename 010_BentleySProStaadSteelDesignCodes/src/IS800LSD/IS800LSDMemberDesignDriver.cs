@@ -2,9 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using Bentley.SProStaad.SteelDesign.Common;
 using Bentley.SProStaad.SteelDesign.Common.Helpers;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignOutputStructs;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
 using Bentley.Structural.IS800SteelDesignLibrary;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
@@ -87,7 +86,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
             SectionDataSTRUCT tSectionDataStruct = (SectionDataSTRUCT)Marshal.PtrToStructure(sectionData, typeof(SectionDataSTRUCT));
             SectionTypes tSectionType = EnumHelper.ParseEnumValue<SectionTypes>(tSectionDataStruct.iSectionType);
 
-            if ((tSectionType == SectionTypes.SEC_CHANNEL) || (tSectionType == SectionTypes.SEC_ANGLE))
+            if ((tSectionType == SectionTypes.Channel) || (tSectionType == SectionTypes.Angle))
             {
                 // Channels and angles whose props[5] and props[4] differ by at most the tolerance
                 // are designed as single-lipped channels. For example, 0.1000 and 0.1005 differ by

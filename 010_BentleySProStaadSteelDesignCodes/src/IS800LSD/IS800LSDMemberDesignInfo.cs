@@ -248,10 +248,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                     // Any other design mode does nothing and leaves IsDesignCompleted untouched.
                     switch (IS800LSDDriver.DesignMode)
                     {
-                        case Common.MemberDesignEnums.DesignModeTypes.SteelCheck:
+                        case Common.MemberDesignEnums.DesignModeTypes.CodeCheckMode:
                             PerformDesignCodeCheck();
                             break;
-                        case Common.MemberDesignEnums.DesignModeTypes.SteelDesign:
+                        case Common.MemberDesignEnums.DesignModeTypes.SelectionMode:
                             PerformDesignSelection();
                             break;
                     }
@@ -357,7 +357,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
             if (memberObj.Criteria != null)
             {
                 // copy elements of criteriaStruct to criteriaObj
-                memberObj.Criteria.StructuralAnalysisType = criteriaStruct.TypeOfAnalysis;
+                memberObj.Criteria.StructuralAnalysisType = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.AnalysisType)criteriaStruct.TypeOfAnalysis;
                 // Any non-zero flag from native code counts as true.
                 memberObj.Criteria.IsWelded = (criteriaStruct.IsWelded != 0);
                 memberObj.Criteria.Alpha = criteriaStruct.Alpha;
@@ -381,7 +381,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
 
                 memberObj.Criteria.ContinuousLateralTorsionalRestraint = (criteriaStruct.ContinuousLTBRestraint != 0);
 
-                memberObj.Criteria.MemberType = criteriaStruct.MemberType;
+                memberObj.Criteria.MemberType = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.EMemberType)criteriaStruct.MemberType;
                 memberObj.Criteria.SpacingOfTransverseStiffener = criteriaStruct.SpacingOfTransverseStiffener;
                 memberObj.Criteria.Cmz = criteriaStruct.Cmz;
                 memberObj.Criteria.Cmy = criteriaStruct.Cmy;
@@ -402,15 +402,15 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                 memberObj.Criteria.ResponseReductionFactor = criteriaStruct.ResponseReductionFactor;
                 memberObj.Criteria.ImportanceFactor = criteriaStruct.ImportanceFactor;
                 memberObj.Criteria.SeismicZone = criteriaStruct.SeismicZone;
-                memberObj.Criteria.MemberFunctionalType = criteriaStruct.MemberFunctionType;
+                memberObj.Criteria.MemberFunctionalType = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.MemberFunctionalType)criteriaStruct.MemberFunctionType;
 
-                memberObj.Criteria.FramingTypeR = criteriaStruct.LocalFramingTypeZ;
-                memberObj.Criteria.FramingTypeT = criteriaStruct.LocalFramingTypeY;
+                memberObj.Criteria.FramingTypeR = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.SeismicFrameType)criteriaStruct.LocalFramingTypeZ;
+                memberObj.Criteria.FramingTypeT = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.SeismicFrameType)criteriaStruct.LocalFramingTypeY;
 
                 // Angles are skipped here because the next block handles them. For other shapes,
                 // when Irr < Itt the y and z inputs swap. For example, with Irr = 100 and Itt =
                 // 500, the r axis gets Ly and Ky and the t axis gets Lz and Kz.
-                if ((profileTable.SectionList[0].Shape != SteelSectionsLibrary.EShape.ANGLE) && (profileTable.SectionList[0].Irr < profileTable.SectionList[0].Itt))
+                if ((profileTable.SectionList[0].Shape != SteelSectionsLibrary.EShape.Angle) && (profileTable.SectionList[0].Irr < profileTable.SectionList[0].Itt))
                 {
                     memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.Ly;
                     memberObj.Criteria.UnbracedLengthCompressiont = criteriaStruct.Lz;
@@ -421,7 +421,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                 // For angles this overrides the defaults set above. It starts from y→r and z→t,
                 // then the principal-axis test below decides the final pairing. Irr and Itt play
                 // no part for angles.
-                if (profileTable.SectionList[0].Shape == SteelSectionsLibrary.EShape.ANGLE)
+                if (profileTable.SectionList[0].Shape == SteelSectionsLibrary.EShape.Angle)
                 {
                     memberObj.Criteria.Kr = criteriaStruct.Ky;
                     memberObj.Criteria.Kt = criteriaStruct.Kz;
@@ -438,14 +438,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                     }
                 }
 
-                if (profileTable.SectionList[0].Shape == SteelSectionsLibrary.EShape.ANGLE)
+                if (profileTable.SectionList[0].Shape == SteelSectionsLibrary.EShape.Angle)
                 {
                     // Zero means the load acts at the actual centroid. Any non-zero value means it
                     // is applied through one leg.
                     memberObj.Criteria.SingleAngleDesignCriteria.LoadPointOfApplication
                                                                 = (criteriaStruct.isLoadThruOneLeg == 0 ?
-                                                                    Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.ELoadPointOfApplication.ACTUAL_CENTROID :
-                                                                    Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.ELoadPointOfApplication.THROUGH_ONE_LEG);
+                                                                    Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.ELoadPointOfApplication.ShearCenter :
+                                                                    Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.ELoadPointOfApplication.OneOfTheLegs);
 
                     memberObj.Criteria.SingleAngleDesignCriteria.NoOfBoltsAtEachEndOfMember = criteriaStruct.NoOfBolts;
                     memberObj.Criteria.SingleAngleDesignCriteria.CompressionEndFixity = criteriaStruct.CompressionEndFixity;

@@ -537,22 +537,22 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
 								// unchanged.
 								switch (webClassification[index])
 								{
-									case ESlendernessClassification.PlasticClass:
+									case ESlendernessClassification.ClassPlastic:
 										{
 											this._criticalSlendernessResults.WebSectionClass = 1;
 											break;
 										}
-									case ESlendernessClassification.CompactClass:
+									case ESlendernessClassification.ClassCompact:
 										{
 											this._criticalSlendernessResults.WebSectionClass = 2;
 											break;
 										}
-									case ESlendernessClassification.SemiCompactClass:
+									case ESlendernessClassification.ClassSemiCompact:
 										{
 											this._criticalSlendernessResults.WebSectionClass = 3;
 											break;
 										}
-									case ESlendernessClassification.SlenderClass:
+									case ESlendernessClassification.ClassSlender:
 										{
 											this._criticalSlendernessResults.WebSectionClass = 4;
 											break;
@@ -566,22 +566,22 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
 								// FlangeSectionClass unchanged.
 								switch (flangeClassification[index])
 								{
-									case ESlendernessClassification.PlasticClass:
+									case ESlendernessClassification.ClassPlastic:
 										{
 											this._criticalSlendernessResults.FlangeSectionClass = 1;
 											break;
 										}
-									case ESlendernessClassification.CompactClass:
+									case ESlendernessClassification.ClassCompact:
 										{
 											this._criticalSlendernessResults.FlangeSectionClass = 2;
 											break;
 										}
-									case ESlendernessClassification.SemiCompactClass:
+									case ESlendernessClassification.ClassSemiCompact:
 										{
 											this._criticalSlendernessResults.FlangeSectionClass = 3;
 											break;
 										}
-									case ESlendernessClassification.SlenderClass:
+									case ESlendernessClassification.ClassSlender:
 										{
 											this._criticalSlendernessResults.FlangeSectionClass = 4;
 											break;

@@ -6,7 +6,6 @@ using Bentley.Structural.IS800SteelDesignLibrary;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
 using Bentley.Structural.SteelDesign;
-using Bentley.Structural.SteelDesign.Forces;
 using SteelSectionsLibrary;
 using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 using static Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD.IS800LSDDesignInputDataStructs;
@@ -307,7 +306,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                 if (m_TaperedMemberList.Count > 0)
                 {
                     // Perform Code Check
-                    if (IS800LSDDriver.DesignMode == MemberDesignEnums.DesignModeTypes.eCodeCheck)
+                    if (IS800LSDDriver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
                     }
@@ -429,7 +428,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
         {
             if (memberObj.Criteria != null)
             {
-                memberObj.Criteria.StructuralAnalysisType = criteriaStruct.TypeOfAnalysis;
+                memberObj.Criteria.StructuralAnalysisType = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.AnalysisType)criteriaStruct.TypeOfAnalysis;
                 // Any nonzero flag from the engine counts as true; the other integer flags below
                 // follow the same rule.
                 memberObj.Criteria.IsWelded = criteriaStruct.IsWelded == 0 ? false : true;
@@ -450,7 +449,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                 memberObj.Criteria.Kt = criteriaStruct.Ky;
                 memberObj.Criteria.Ktor = criteriaStruct.Kx;
                 memberObj.Criteria.ContinuousLateralTorsionalRestraint = criteriaStruct.ContinuousLTBRestraint == 0 ? false : true;
-                memberObj.Criteria.MemberType = criteriaStruct.MemberType;
+                memberObj.Criteria.MemberType = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.EMemberType)criteriaStruct.MemberType;
                 memberObj.Criteria.SpacingOfTransverseStiffener = criteriaStruct.SpacingOfTransverseStiffener;
                 memberObj.Criteria.Cmz = criteriaStruct.Cmz;
                 memberObj.Criteria.Cmy = criteriaStruct.Cmy;
@@ -468,9 +467,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                 memberObj.Criteria.ResponseReductionFactor = criteriaStruct.ResponseReductionFactor;
                 memberObj.Criteria.ImportanceFactor = criteriaStruct.ImportanceFactor;
                 memberObj.Criteria.SeismicZone = criteriaStruct.SeismicZone;
-                memberObj.Criteria.MemberFunctionalType = criteriaStruct.MemberFunctionType;
-                memberObj.Criteria.FramingTypeR = criteriaStruct.LocalFramingTypeZ;
-                memberObj.Criteria.FramingTypeT = criteriaStruct.LocalFramingTypeY;
+                memberObj.Criteria.MemberFunctionalType = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.MemberFunctionalType)criteriaStruct.MemberFunctionType;
+                memberObj.Criteria.FramingTypeR = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.SeismicFrameType)criteriaStruct.LocalFramingTypeZ;
+                memberObj.Criteria.FramingTypeT = (Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member.SeismicFrameType)criteriaStruct.LocalFramingTypeY;
 
                 
                 // For every shape except EShape value 6, when Irr of the first section is smaller

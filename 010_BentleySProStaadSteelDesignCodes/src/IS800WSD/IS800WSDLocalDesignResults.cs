@@ -10,6 +10,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
     /// removed or moved shifts everything after it. Because the records are Serializable, renaming
     /// a field under binary serialization also stops earlier serialized data from filling it.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public class IS800WSDLocalDesignResults : MemberDesignResultStructs
     {
         public IS800WSDLocalDesignResults() { }

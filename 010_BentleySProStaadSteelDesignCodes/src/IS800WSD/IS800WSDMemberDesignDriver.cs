@@ -2,8 +2,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
 {
     using System;                   // System.Exception
 
-    using Common.MemberDesignInputStructs;
-    using Common.MemberDesignEnums;
+    using static Common.MemberDesignInputStructs;
+    using static Common.MemberDesignEnums;
     using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD;
     using Bentley.Structural.IS800SteelDesignLibrary;
     using System.Runtime.InteropServices;

@@ -9,10 +9,11 @@ using Bentley.Structural.IS800SteelDesignLibrary;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignEnums;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 
 using SteelSectionsLibrary;
 
@@ -247,10 +248,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 {
                     switch (IS800WSDDriver.DesignMode)
                     {
-                        case DesignModeTypes.Code_Checking:
+                        case DesignModeTypes.CodeCheckMode:
                             PerformDesignCodeCheck();
                             break;
-                        case DesignModeTypes.Section_Selection:
+                        case DesignModeTypes.SelectionMode:
                             PerformDesignSelection();
                             break;
                         // Any other design mode does nothing and leaves IsDesignCompleted
@@ -381,7 +382,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 // The compression flag follows the same -1.0 rule, applied to MAIN.
                 memberObj.Criteria.isCompressionSlendernessCriteria = (Math.Abs(criteriaStruct.MAIN + 1.0) > 0.01) ? true : false;
 
-                if (profileTable.SectionList[0].Shape != EShape.ANGLE)
+                if (profileTable.SectionList[0].Shape != EShape.Angle)
                 {
                     // For non-angle sections the default pairing is r with z and t with y. When
                     // Irr is below Itt, both the unbraced lengths and the K factors swap, so r
@@ -398,7 +399,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 // Angles pair r with y and t with z for the K factors by default, and swap back
                 // when IrrP is below IttP. Angle unbraced lengths keep the r-from-z, t-from-y
                 // assignment made above.
-                if (profileTable.SectionList[0].Shape == EShape.ANGLE)
+                if (profileTable.SectionList[0].Shape == EShape.Angle)
                 {
                     memberObj.Criteria.Kr = criteriaStruct.Ky; //Angle true axis is y
                     memberObj.Criteria.Kt = criteriaStruct.Kz;
@@ -409,7 +410,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                     }
                 }
 
-                if (profileTable.SectionList[0].Shape == EShape.ANGLE)
+                if (profileTable.SectionList[0].Shape == EShape.Angle)
                 {
                     // Any nonzero isLoadThruOneLeg becomes enum value 1 and zero becomes 0, so
                     // ELoadPointOfApplication must keep those two underlying values.

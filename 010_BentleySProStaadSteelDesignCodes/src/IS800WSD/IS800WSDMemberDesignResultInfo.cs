@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Bentley.SProStaad.SteelDesign.Common;
 using Bentley.SProStaad.SteelDesign.Common.Helpers;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 using Bentley.Structural.IS800SteelDesignLibrary;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Results;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD;
@@ -418,16 +418,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                             // which is zero after construction.
                             switch (esClassification[critical])
                             {
-                                case ESlendernessClassification.Plastic:
+                                case ESlendernessClassification.ClassPlastic:
                                     this._criticalSlendernessResults.WebSectionClass = 1;
                                     break;
-                                case ESlendernessClassification.Compact:
+                                case ESlendernessClassification.ClassCompact:
                                     this._criticalSlendernessResults.WebSectionClass = 2;
                                     break;
-                                case ESlendernessClassification.Semicompact:
+                                case ESlendernessClassification.ClassSemiCompact:
                                     this._criticalSlendernessResults.WebSectionClass = 3;
                                     break;
-                                case ESlendernessClassification.Slender:
+                                case ESlendernessClassification.ClassSlender:
                                     this._criticalSlendernessResults.WebSectionClass = 4;
                                     break;
                             }
@@ -440,16 +440,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                         {
                             switch (esClassification[critical])
                             {
-                                case ESlendernessClassification.Plastic:
+                                case ESlendernessClassification.ClassPlastic:
                                     this._criticalSlendernessResults.FlangeSectionClass = 1;
                                     break;
-                                case ESlendernessClassification.Compact:
+                                case ESlendernessClassification.ClassCompact:
                                     this._criticalSlendernessResults.FlangeSectionClass = 2;
                                     break;
-                                case ESlendernessClassification.Semicompact:
+                                case ESlendernessClassification.ClassSemiCompact:
                                     this._criticalSlendernessResults.FlangeSectionClass = 3;
                                     break;
-                                case ESlendernessClassification.Slender:
+                                case ESlendernessClassification.ClassSlender:
                                     this._criticalSlendernessResults.FlangeSectionClass = 4;
                                     break;
                             }

@@ -4,8 +4,9 @@ using System.Runtime.InteropServices;
 using Bentley.Structural.IS800SteelDesignLibrary;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD;
 using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Member;
+using Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Results;
 using Bentley.SProStaad.SteelDesign.Common;
-using Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
+using static Bentley.SProStaad.SteelDesign.Common.MemberDesignInputStructs;
 using SteelSectionsLibrary;
 
 namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
@@ -264,7 +265,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 // IsDesignCompleted is left as it was.
                 if (m_TaperedMemberList.Count > 0)
                 {
-                    if (IS800WSDDriver.DesignMode == MemberDesignEnums.DesignModeTypes.IS_TRACKING_DESIGN_MODE_CODE_CHECK)
+                    if (IS800WSDDriver.DesignMode == MemberDesignEnums.DesignModeTypes.CodeCheckMode)
                     {
                         PerformDesignCodeCheck();
                     }
@@ -377,7 +378,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
 
                 // Only the first tapered section decides the axes, and that decision is then
                 // applied to every section's criteria.
-                if (profileTable.TaperedSectionList[0].Shape != EShape.RH)
+                if (profileTable.TaperedSectionList[0].Shape != EShape.Box)
                 {
                     // For shapes other than RH with Irr below Itt, the lengths and K factors are
                     // swapped between the r and t axes. For example, with Irr = 100 and Itt = 400,
