@@ -14,7 +14,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI
             FrameDesignDriverBase designDriver = null;
             // Only ACI 318-14 gets a driver; every other code returns null, which callers must
             // check.
-            if (eTypedDesignCode == DesignCodeTypes.ACI318_14)
+            if (eTypedDesignCode == DesignCodeTypes.ACI_318_14)
             {
                 designDriver = new ACI318_14FrameDesignDriver();
                 // Initialized here so callers never receive an unconfigured driver.

@@ -98,7 +98,7 @@ namespace Bentley.SProStaad.ConcreteDesign
                 if (DesignCodeTypes == FrameDesignEnums.DesignCodeTypes.ACI_318_14)
                 {
                     str1 = "Bentley.SProStaad.ConcreteDesign.Codes.ACI.dll";
-                    str2 = string.Format((IFormatProvider)CultureInfo.InvariantCulture, "{0}\\{1}", (object)directoryName, (object)str1);
+                    str2 = Path.Combine(directoryName, str1);
                 }
                 if (!string.IsNullOrEmpty(str2))
                 {

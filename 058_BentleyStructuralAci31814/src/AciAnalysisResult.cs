@@ -19,6 +19,11 @@ namespace Bentley.Structural.Aci318_14
          : base(value, valueName, minLimit, maxLimit, limitName, SC.Cast(criterion), forceName)
       {}
 
+      public AciAnalysisResult(double value, string valueName, double minLimit, double maxLimit, string limitName,
+         AciCriterion criterion)
+         : this(value, valueName, minLimit, maxLimit, limitName, criterion, string.Empty)
+      {}
+
       public AciAnalysisResult(double value, string valueName,
          AciCriterion criterion, string forceName)
          : base(value, valueName, SC.Cast(criterion), forceName)
@@ -31,10 +36,9 @@ namespace Bentley.Structural.Aci318_14
       public new AciCriterion Criterion => SC.CastToAciCriterion(base.Criterion);
 
       /// <summary>
-      /// Through the shared interface the criterion is exposed only as its user-facing text, not as
-      /// the enum.
+      /// Through the shared interface the criterion is exposed as its int id.
       /// </summary>
-      string ConcreteDesignCommonInterface.IAnalysisResult.Criterion => Criterion.ToUserString();
+      int ConcreteDesignCore.IAnalysisResult.Criterion => base.Criterion;
 
       /// <summary>
       /// These explicit implementations only forward to the base, and they are reachable only
@@ -50,15 +54,6 @@ namespace Bentley.Structural.Aci318_14
       string IAciAnalysisResult.ReplacedEquation => base.ReplacedEquation;
       int? IAciAnalysisResult.RebarSectionComponentIndex => base.RebarSectionComponentIndex;
 
-      double ConcreteDesignCommonInterface.IAnalysisResult.Actual => base.Actual;
-      string ConcreteDesignCommonInterface.IAnalysisResult.ValueName => base.ValueName;
-      string ConcreteDesignCommonInterface.IAnalysisResult.MinLimitName => base.MinLimitName;
-      string ConcreteDesignCommonInterface.IAnalysisResult.MaxLimitName => base.MaxLimitName;
-      bool ConcreteDesignCommonInterface.IAnalysisResult.HasMinLimit => base.HasMinLimit;
-      bool ConcreteDesignCommonInterface.IAnalysisResult.HasMaxLimit => base.HasMaxLimit;
 
-      int? ConcreteDesignCommonInterface.IAnalysisResult.RebarSectionComponentIndex => base.RebarSectionComponentIndex;
-      string ConcreteDesignCommonInterface.IAnalysisResult.Equation => base.Equation;
-      string ConcreteDesignCommonInterface.IAnalysisResult.ReplacedEquation => base.ReplacedEquation;
    }
 }

@@ -1,7 +1,6 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
-using Bentley.Structural.ConcreteDesignCommonInterface.DataTypes;
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.GeometryApi;
+using Bentley.Structural.ConcreteDesignCore;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 

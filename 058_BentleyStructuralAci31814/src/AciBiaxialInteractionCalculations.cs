@@ -53,11 +53,11 @@ namespace Bentley.Structural.Aci318_14
 			TransverseRebarType hoopTypeY = rebarSection.TransverseBarTypeY.Count == 0 ? TransverseRebarType.Unset : rebarSection.TransverseBarTypeY.Min();
 			TransverseRebarType hoopType = DesignerHelper.Min(hoopTypeX, hoopTypeY);
 			TransverseReinforcement hoopArrangement;
-			// Depends on the enum order Unset < Tied < Spiral.
+			// Depends on the enum order Unset < Open (tied) < Spiral.
 			if (hoopType >= TransverseRebarType.Spiral)
 				hoopArrangement = TransverseReinforcement.Spiral;
-			else if (hoopType >= TransverseRebarType.Tied)
-				hoopArrangement = TransverseReinforcement.Tied;
+			else if (hoopType >= TransverseRebarType.Open)
+				hoopArrangement = TransverseReinforcement.Tie;
 			else
 				hoopArrangement = TransverseReinforcement.Other;
 
@@ -89,8 +89,8 @@ namespace Bentley.Structural.Aci318_14
             TransverseReinforcement hoopArrangement;
             if (hoopType >= TransverseRebarType.Spiral)
                 hoopArrangement = TransverseReinforcement.Spiral;
-            else if (hoopType >= TransverseRebarType.Tied)
-                hoopArrangement = TransverseReinforcement.Tied;
+            else if (hoopType >= TransverseRebarType.Open)
+                hoopArrangement = TransverseReinforcement.Tie;
             else
                 hoopArrangement = TransverseReinforcement.Other;
 

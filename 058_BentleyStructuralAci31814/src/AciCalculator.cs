@@ -1,20 +1,11 @@
-using Bentley.Structural.BiaxialInteraction;
+using BiaxialInteraction;
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.ConcreteDesignCore.CrossSectionForce;
-using Bentley.Structural.ConcreteDesignCore.CrossSectionForceExtension;
+using static Bentley.Structural.ConcreteDesignCore.CrossSectionForce;
 using Bentley.Structural.GeometryApi1;
-using Bentley.Structural.GeometryApi1.Extension;
-using Bentley.Structural.PiecewiseFunction;
-using Bentley.Structural.PiecewiseFunctions;
-using Bentley.Structural.PiecewiseFunctions.PiecewiseFunctionExtensions;
-using Bentley.Structural.PiecewiseRadialIntegration;
-using Bentley.Structural.RadialIntegrationEvaluator;
-using Bentley.Structural.ScaLib;
 using Bentley.Structural.Threading;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using Bentley.Structural.Geometry;
-using Bentley.Structural.Geometry.GeometryEvaluators;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -149,12 +140,12 @@ namespace Bentley.Structural.Aci318_14
 
             var envelopedIndexes = new[]
             {
-                (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.P,
+                (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.Pz,
                 (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.Mx,
                 (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.My,
                 (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.Vx,
                 (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.Vy,
-                (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.T
+                (int)ConcreteDesignCore.CrossSectionForce.ForceIndex.Tz
             };
 
             //Array of Lists. Each list holds a min or max force component for a span
@@ -791,7 +782,7 @@ namespace Bentley.Structural.Aci318_14
         {
             // Uses the shared code instance, so the development length follows the same rules as
             // the designers.
-            return AciCode.Instance().TensionDevelopmentLength(hookType.Cast<HookType>(), concreteSection.Cast<IConcreteSection>(),
+            return AciCode.Instance().TensionDevelopmentLength(hookType.Cast<int>(), concreteSection.Cast<IConcreteSection>(),
                 rebarSection.Cast<IRebarSection>(), rebarSectionComponent.Cast<IRebarSectionComponent>(), barIndex);
         }
 

@@ -110,16 +110,16 @@ namespace Bentley.Structural.Aci318_14
 
         #region ICriteria
         /// <summary>
-        /// The same criteria as user strings, in the same order as CriterionList.
+        /// The same criteria as int ids, in the same order as CriterionList.
         /// </summary>
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ICriteria.CriterionList
+        IReadOnlyList<int> ConcreteDesignCore.ICriteria.CriterionList
         {
             get
             {
-                List<string> list = new List<string>(this.CriterionList.Count());
+                List<int> list = new List<int>(this.CriterionList.Count());
                 foreach (AciCriterion criterion in this.CriterionList)
                 {
-                    list.Add(criterion.ToUserString());
+                    list.Add((int)criterion);
                 }
                 return list;
             }

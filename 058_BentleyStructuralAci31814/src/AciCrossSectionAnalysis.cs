@@ -141,19 +141,19 @@ namespace Bentley.Structural.Aci318_14
         #region ICrossSectionAnalysis Interface
 
         /// <summary>
-        /// Throws InvalidCastException for any object that does not unbox to AciDesignRule.
+        /// The int id is cast to AciDesignRule.
         /// </summary>
-        ConcreteDesignCommonInterface.ICrossSectionDesignRuleAnalysis ConcreteDesignCommonInterface.ICrossSectionAnalysis.DesignRuleAnalysis(object designRule)
+        ConcreteDesignCore.ICrossSectionDesignRuleAnalysis ConcreteDesignCore.ICrossSectionAnalysis.GetResult(int designRule)
         {
             return this.DesignRuleAnalysis((AciDesignRule)designRule);
         }
 
-        IReadOnlyList<object> ConcreteDesignCommonInterface.ICrossSectionAnalysis.RuleTypes
+        IReadOnlyList<int> ConcreteDesignCore.ICrossSectionAnalysis.RuleTypes
         {
-            get { return this.RuleTypes.Cast<object>().ToList(); }
+            get { return this.RuleTypes.Select(rule => (int)rule).ToList(); }
         }
 
-        ConcreteDesignCommonInterface.ICriteria ConcreteDesignCommonInterface.ICrossSectionAnalysis.Criteria
+        ConcreteDesignCore.ICriteria ConcreteDesignCore.ICrossSectionAnalysis.FailingCriteria
         {
             get
             {
@@ -161,41 +161,6 @@ namespace Bentley.Structural.Aci318_14
             }
         }
 
-        /// <summary>
-        /// User strings in the same order as Warnings, including any duplicates.
-        /// </summary>
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ICrossSectionAnalysis.Warnings
-        {
-            get
-            {
-                List<string> list = new List<string>(this.Warnings.Count);
-                foreach (AciWarning warning in this.Warnings)
-                {
-                    list.Add(warning.ToUserString());
-                }
-                return list;
-            }
-        }
-
-        /// <summary>
-        /// User strings in the same order as Errors, including any duplicates.
-        /// </summary>
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ICrossSectionAnalysis.Errors
-        {
-            get { 
-                List<string> list = new List<string>(this.Errors.Count);
-                foreach (AciError error in this.Errors)
-                {
-                    list.Add(error.ToUserString());
-                }
-                return list;
-            }
-        }
-
-        IReadOnlyList<ConcreteDesignCommonInterface.ICrossSectionDesignRuleAnalysis> ConcreteDesignCommonInterface.ICrossSectionAnalysis.DesignRuleAnalyses()
-        {
-            return this.DesignRuleAnalyses().Cast<ConcreteDesignCommonInterface.ICrossSectionDesignRuleAnalysis>().ToList();
-        }
         #endregion
     }
 }

@@ -1,4 +1,3 @@
-using Bentley.Structural.Aci318_14.Forces;
 using Bentley.Structural.ConcreteDesignCore;
 using System.Collections.Generic;
 using System.Linq;

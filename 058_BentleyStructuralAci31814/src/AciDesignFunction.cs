@@ -1,9 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.Geometry;
 
-using Bentley.Structural.BiaxialInteraction.Surface;
+using BiaxialInteraction.Surface;
 using Bentley.Structural.ConcreteDesignCore;
 
 

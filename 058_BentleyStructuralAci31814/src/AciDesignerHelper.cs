@@ -1,6 +1,4 @@
-using Bentley.Structural.Aci318_14.Forces;
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.Forces;
 using Bentley.Structural.GeometryApi1;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,8 @@
 using System.Linq;
 
-using Bentley.Geometry;
 
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.BiaxialInteraction.Surface;
+using BiaxialInteraction.Surface;
 
 namespace Bentley.Structural.Aci318_14
 {

@@ -1,10 +1,9 @@
 using System;
 
-using Bentley.Geometry;
 
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.BiaxialInteraction;
-using Bentley.Structural.BiaxialInteraction.Surface;
+using BiaxialInteraction;
+using BiaxialInteraction.Surface;
 
 namespace Bentley.Structural.Aci318_14
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 
 
 namespace Bentley.Structural.Aci318_14

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.ConcreteDesignCore;
 
 

@@ -6,7 +6,7 @@ namespace Bentley.Structural.Aci318_14
     /// <summary>
     /// ACI_318_14
     /// </summary>
-    internal class AciRebarMaterial : RebarMaterial, IAciRebarMaterial, Bentley.Structural.ConcreteDesignCommonInterface.IRebarMaterial
+    internal class AciRebarMaterial : RebarMaterial, IAciRebarMaterial, Bentley.Structural.ConcreteDesignCore.IRebarMaterial
     {
         private AciRebarMaterial() { }
 

@@ -8,7 +8,7 @@ namespace Bentley.Structural.Aci318_14
     /// ACI_318_14
     /// Class that represents a rebar section with longitudinal and transverse reinforcement.
     /// </summary>
-    internal class AciRebarSection : RebarSection, IAciRebarSection, Bentley.Structural.ConcreteDesignCommonInterface.IRebarSection
+    internal class AciRebarSection : RebarSection, IAciRebarSection, Bentley.Structural.ConcreteDesignCore.IRebarSection
     {
         public AciRebarSection() { }
 
@@ -103,12 +103,7 @@ namespace Bentley.Structural.Aci318_14
         #endregion
 
         #region IRebarSection
-        IReadOnlyList<Bentley.Structural.ConcreteDesignCommonInterface.IRebarSectionComponent> Bentley.Structural.ConcreteDesignCommonInterface.IRebarSection.LongitudinalBars => LongitudinalBars;
-        /// <summary>
-        /// Unboxing throws InvalidCastException when barPosition is null or holds an unrelated
-        /// type.
-        /// </summary>
-        IReadOnlyList<Bentley.Structural.ConcreteDesignCommonInterface.IRebarSectionComponent> Bentley.Structural.ConcreteDesignCommonInterface.IRebarSection.RebarAtPosition(object barPosition) { BarPosition position = (BarPosition)barPosition; return RebarAtPosition(position); }
+        IReadOnlyList<Bentley.Structural.ConcreteDesignCore.IRebarSectionComponent> Bentley.Structural.ConcreteDesignCore.IRebarSection.LongitudinalBars => LongitudinalBars;
 
         /// <summary>
         /// Stored ints are cast to the enum; values with no named member keep their numeric value.
@@ -119,33 +114,35 @@ namespace Bentley.Structural.Aci318_14
 
         public new List<AciRebarSectionComponent> RebarAtPosition(BarPosition barPosition) => base.RebarAtPosition((ConcreteDesignCore.BarPosition)barPosition).Cast<AciRebarSectionComponent>().ToList();
 
+        public void SetGroupTotalAs(int designGroup, double totalAs, DevelopmentType development) => base.SetGroupTotalAs(designGroup, totalAs, (ConcreteDesignCore.DevelopmentType)development);
+
         public new void SetBarPositionAs(BarPosition barPosition, double positionAs, DevelopmentType development) => base.SetBarPositionAs((ConcreteDesignCore.BarPosition)barPosition, positionAs, (ConcreteDesignCore.DevelopmentType)development);
 
         /// <summary>
         /// Each entry is the enum member name from ToString, in the same order as
         /// TransverseBarTypeX. Values with no named member come out as digits.
         /// </summary>
-        IReadOnlyList<string> Bentley.Structural.ConcreteDesignCommonInterface.IRebarSection.TransverseBarTypeX
+        IReadOnlyList<ConcreteDesignCore.TransverseRebarType> Bentley.Structural.ConcreteDesignCore.IRebarSection.TransverseBarTypeX
         {
             get
             {
-                List<string> strTransverseBarTypeX = new List<string>();
+                List<ConcreteDesignCore.TransverseRebarType> strTransverseBarTypeX = new List<ConcreteDesignCore.TransverseRebarType>();
                 foreach (var transverseBarTypeX in TransverseBarTypeX)
                 {
-                    strTransverseBarTypeX.Add(transverseBarTypeX.ToString());
+                    strTransverseBarTypeX.Add((ConcreteDesignCore.TransverseRebarType)transverseBarTypeX);
                 }
                 return strTransverseBarTypeX;
             }
         }
 
-        IReadOnlyList<string> Bentley.Structural.ConcreteDesignCommonInterface.IRebarSection.TransverseBarTypeY
+        IReadOnlyList<ConcreteDesignCore.TransverseRebarType> Bentley.Structural.ConcreteDesignCore.IRebarSection.TransverseBarTypeY
         {
             get
             {
-                List<string> strTransverseBarTypeY = new List<string>();
+                List<ConcreteDesignCore.TransverseRebarType> strTransverseBarTypeY = new List<ConcreteDesignCore.TransverseRebarType>();
                 foreach (var transverseBarTypeY in TransverseBarTypeY)
                 {
-                    strTransverseBarTypeY.Add(transverseBarTypeY.ToString());
+                    strTransverseBarTypeY.Add((ConcreteDesignCore.TransverseRebarType)transverseBarTypeY);
                 }
                 return strTransverseBarTypeY;
             }
@@ -153,8 +150,8 @@ namespace Bentley.Structural.Aci318_14
 
         public new AciIndividualRebarSection TransverseRebarMaterialX => base.TransverseRebarMaterialX as AciIndividualRebarSection;
         public new AciIndividualRebarSection TransverseRebarMaterialY => base.TransverseRebarMaterialY as AciIndividualRebarSection;
-        public new int IndexOfBarTypeX(TransverseRebarType type) => base.IndexOfBarTypeX(type);
-        public new int IndexOfBarTypeY(TransverseRebarType type) => base.IndexOfBarTypeY(type);
+        public new int IndexOfBarTypeX(TransverseRebarType type) => base.IndexOfBarTypeX((ConcreteDesignCore.TransverseRebarType)type);
+        public new int IndexOfBarTypeY(TransverseRebarType type) => base.IndexOfBarTypeY((ConcreteDesignCore.TransverseRebarType)type);
         /// <summary>
         /// Returns the average provided shear reinforcement in [area/length] for the given direction 
         /// and rebar type values.

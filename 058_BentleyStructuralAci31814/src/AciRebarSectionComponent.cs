@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.GeometryApi1;
 using System.Collections.Generic;
@@ -219,6 +219,8 @@ namespace Bentley.Structural.Aci318_14
             );
         }
 
+        public void SetAs(double As, DevelopmentType development) => base.SetAs(As, (ConcreteDesignCore.DevelopmentType)development);
+
         /// <summary>
         /// Accepts this code's DevelopmentType and hands the base the value from SC.Cast.
         /// </summary>
@@ -250,14 +252,14 @@ namespace Bentley.Structural.Aci318_14
         public new BarPosition BarPosition => SC.Cast(base.BarPosition);
 
         /// <summary>
-        /// The common interface sees the bar position as text: the enum name from ToString.
+        /// The common interface sees the core's bar position.
         /// </summary>
-        string ConcreteDesignCommonInterface.IRebarSectionComponent.BarPosition => BarPosition.ToString();
+        ConcreteDesignCore.BarPosition ConcreteDesignCore.IRebarSectionComponent.BarPosition => base.BarPosition;
 
-        ConcreteDesignCommonInterface.ICriteria ConcreteDesignCommonInterface.IRebarSectionComponent.CriteriaDevTension => CriteriaDevTension;
+        ConcreteDesignCore.ICriteria ConcreteDesignCore.IRebarSectionComponent.CriteriaDevTension => CriteriaDevTension;
 
-        ConcreteDesignCommonInterface.ICriteria ConcreteDesignCommonInterface.IRebarSectionComponent.CriteriaRaw => CriteriaRaw;
+        ConcreteDesignCore.ICriteria ConcreteDesignCore.IRebarSectionComponent.CriteriaRaw => CriteriaRaw;
 
-        ConcreteDesignCommonInterface.IIndividualRebarSection ConcreteDesignCommonInterface.IRebarSectionComponent.IndividualRebarSection => IndividualRebarSection;
+        ConcreteDesignCore.IIndividualRebarSection ConcreteDesignCore.IRebarSectionComponent.RebarType => IndividualRebarSection;
     }
 }

@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.ConcreteDesignCore;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,7 +27,7 @@ namespace Bentley.Structural.Aci318_14
         #endregion
 
         #region IImplementation
-        IReadOnlyList<ConcreteDesignCommonInterface.IConcreteSection> ConcreteDesignCommonInterface.ISpan.ConcreteSections => ConcreteSections;
+        IReadOnlyList<ConcreteDesignCore.IConcreteSection> ConcreteDesignCore.ISpan.ConcreteSections => ConcreteSections;
         #endregion
     }
 }

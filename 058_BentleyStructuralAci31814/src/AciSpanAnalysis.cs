@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.ConcreteDesignCore;
 using System;
 using System.Collections.Generic;
@@ -24,14 +24,13 @@ namespace Bentley.Structural.Aci318_14
         public override ConcreteDesignCore.ICriteria EmptyCriteria() => new AciCriteria();
 
         public IReadOnlyList<IAciCrossSectionAnalysis> SectionAnalyses => SC.Cast(base.SectionAnalyses.ToList());
-        IReadOnlyList<ConcreteDesignCommonInterface.ICrossSectionAnalysis> ConcreteDesignCommonInterface.ISpanAnalysis.SectionAnalyses => SectionAnalyses;
+        IReadOnlyList<ConcreteDesignCore.ICrossSectionAnalysis> ConcreteDesignCore.ISpanAnalysis.SectionAnalyses => SectionAnalyses;
 
         /// <summary>
-        /// Alias of FailingCriteria. The common interface gets it as text.
+        /// Alias of FailingCriteria.
         /// </summary>
         public IAciCriteria Criteria => FailingCriteria;
         public IAciCriteria FailingCriteria => SC.Cast(base.FailingCriteria);
-        string ConcreteDesignCommonInterface.ISpanAnalysis.Criteria => Criteria.ToString();
 
 
         //All this tomfoolery is because the return type can't be covariant within the interface
@@ -89,25 +88,25 @@ namespace Bentley.Structural.Aci318_14
         public IReadOnlyList<AciWarning> Warnings => SC.CastToAciWarning(base.Warnings.ToList());
         public IReadOnlyList<AciError> Errors => SC.CastToAciError(base.Errors.ToList());
         /// <summary>
-        /// User-facing strings in the same order as Errors; warnings below follow the same rule.
+        /// Int ids in the same order as Errors; warnings below follow the same rule.
         /// </summary>
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ISpanAnalysis.Errors
+        IReadOnlyList<int> ConcreteDesignCore.ISpanAnalysis.Errors
         {
             get
             {
-                List<string> errors = new List<string>(Errors.Count());
+                List<int> errors = new List<int>(Errors.Count());
                 foreach (AciError error in Errors)
-                    errors.Add(error.ToUserString());
+                    errors.Add((int)error);
                 return errors;
             }
         }
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ISpanAnalysis.Warnings
+        IReadOnlyList<int> ConcreteDesignCore.ISpanAnalysis.Warnings
         {
             get
             {
-                List<string> warnings = new List<string>(Warnings.Count());
+                List<int> warnings = new List<int>(Warnings.Count());
                 foreach (AciWarning warning in Warnings)
-                    warnings.Add(warning.ToUserString());
+                    warnings.Add((int)warning);
                 return warnings;
             }
         }

@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.ConcreteDesignCore;
 using System.Linq;
 using System.Collections.Generic;
@@ -29,30 +29,30 @@ namespace Bentley.Structural.Aci318_14
         /// A fresh list on every read, through ToList.
         /// </summary>
         public IReadOnlyList<IAciCrossSectionDesign> SectionDesigns => SC.Cast(base.SectionDesigns.ToList());
-        IReadOnlyList<ConcreteDesignCommonInterface.ICrossSectionDesign> ConcreteDesignCommonInterface.ISpanDesign.SectionDesigns => SectionDesigns;
+        IReadOnlyList<ConcreteDesignCore.ICrossSectionDesign> ConcreteDesignCore.ISpanDesign.SectionDesigns => SectionDesigns;
 
         public IReadOnlyList<AciWarning> Warnings => SC.CastToAciWarning(base.Warnings.ToList());
         public IReadOnlyList<AciError> Errors => SC.CastToAciError(base.Errors.ToList());
         /// <summary>
-        /// User-facing strings in the same order as Errors; warnings follow the same rule.
+        /// Int ids in the same order as Errors; warnings follow the same rule.
         /// </summary>
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ISpanDesign.Errors
+        IReadOnlyList<int> ConcreteDesignCore.ISpanDesign.Errors
         {
             get
             {
-                List<string> errors = new List<string>(Errors.Count());
+                List<int> errors = new List<int>(Errors.Count());
                 foreach (AciError error in Errors)
-                    errors.Add(error.ToUserString());
+                    errors.Add((int)error);
                 return errors;
             }
         }
-        IReadOnlyList<string> ConcreteDesignCommonInterface.ISpanDesign.Warnings
+        IReadOnlyList<int> ConcreteDesignCore.ISpanDesign.Warnings
         {
             get
             {
-                List<string> warnings = new List<string>(Warnings.Count());
+                List<int> warnings = new List<int>(Warnings.Count());
                 foreach (AciWarning warning in Warnings)
-                    warnings.Add(warning.ToUserString());
+                    warnings.Add((int)warning);
                 return warnings;
             }
         }

@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.ConcreteDesignCore;
 using Bentley.Structural.GeometryApi1;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Bentley.Structural.ConcreteDesignCore;
-using Bentley.Structural.BiaxialInteraction.Surface;
+using BiaxialInteraction.Surface;
 
 
 namespace Bentley.Structural.Aci318_14

@@ -1,4 +1,3 @@
-using Bentley.Structural.Aci318;
 using System.Collections.Generic;
 
 namespace Bentley.Structural.Aci318_14

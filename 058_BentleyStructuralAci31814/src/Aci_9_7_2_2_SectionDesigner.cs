@@ -27,11 +27,10 @@ namespace Bentley.Structural.Aci318_14 {
                 rebar = workingDesign.Rebar.WithOtherRebarAdded(fixedRebar);
             }
 
-            // Designs in single-force mode and takes the force direction into account.
+            // Designs in single-force mode.
             AciCrossSectionDesign design = AciDesignerHelper.GenericDesign(concreteSection, rebar, forces,
                 designSpec, designData,
-                topDesignFunction, AciDesignerHelper.DesignMode.SingleForce,
-                useForceDirection: true, useSimpleLayout: null);
+                topDesignFunction, AciDesignerHelper.DesignMode.SingleForce);
 
             return design;
         }

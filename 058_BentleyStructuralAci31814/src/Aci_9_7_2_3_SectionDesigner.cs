@@ -318,8 +318,8 @@ namespace Bentley.Structural.Aci318_14
             IPoint2D[] topCutterPoints = new[] { topCutter.StartPoint, topCutter.EndPoint, topCutter.EndPoint.Translated(shiftVector.Times(boundingBoxDiagonal)), topCutter.StartPoint.Translated(shiftVector.Times(boundingBoxDiagonal)) };
             IPoint2D[] botCutterPoints = new[] { botCutter.StartPoint, botCutter.EndPoint, botCutter.EndPoint.Translated(shiftVector.Times(-boundingBoxDiagonal)), topCutter.StartPoint.Translated(shiftVector.Times(-boundingBoxDiagonal)) };
 
-            IPolygon2D topCutPoly = Create.Polygon2D(topCutterPoints);
-            IPolygon2D botCutPoly = Create.Polygon2D(botCutterPoints);
+            ISurface2D topCutPoly = Create.Polygon2D(topCutterPoints);
+            ISurface2D botCutPoly = Create.Polygon2D(botCutterPoints);
 
             // The top cutter removes everything on one side of the first line and the bottom
             // cutter everything on the far side of the second line. Only the band between them is

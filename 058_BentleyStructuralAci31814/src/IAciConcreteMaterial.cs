@@ -1,7 +1,7 @@
 using System;
 using Bentley.Structural.Threading;
 using Bentley.Structural.GeometryApi1;
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 
 
 namespace Bentley.Structural.Aci318_14

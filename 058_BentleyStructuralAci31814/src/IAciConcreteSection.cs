@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Bentley.Structural.GeometryApi1;
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 
 namespace Bentley.Structural.Aci318_14
 {

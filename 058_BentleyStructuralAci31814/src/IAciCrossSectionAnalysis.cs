@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 
 namespace Bentley.Structural.Aci318_14
 {

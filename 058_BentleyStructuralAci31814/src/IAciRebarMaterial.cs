@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 
 namespace Bentley.Structural.Aci318_14
 {

@@ -1,4 +1,4 @@
-using Bentley.Structural.ConcreteDesignCommonInterface;
+using Bentley.Structural.ConcreteDesignCore;
 using System.Collections.Generic;
 using Bentley.Structural.GeometryApi1;
 

@@ -100,7 +100,7 @@ namespace Bentley.Structural.Aci318_14
     /// ACI_318_14
     /// Class that represents a rebar section for individual rebar.
     /// </summary>
-    internal class AciIndividualRebarSection : IndividualRebarSection, IAciIndividualRebarSection, Bentley.Structural.ConcreteDesignCommonInterface.IIndividualRebarSection
+    internal class AciIndividualRebarSection : IndividualRebarSection, IAciIndividualRebarSection, Bentley.Structural.ConcreteDesignCore.IIndividualRebarSection
     {
         private readonly BarCoating m_barCoating;
         private AciIndividualRebarSection() { }
@@ -114,6 +114,6 @@ namespace Bentley.Structural.Aci318_14
 
         public BarCoating BarCoating => m_barCoating;
 
-        Bentley.Structural.ConcreteDesignCommonInterface.IRebarMaterial Bentley.Structural.ConcreteDesignCommonInterface.IIndividualRebarSection.RebarMaterial => RebarMaterial;
+        Bentley.Structural.ConcreteDesignCore.IRebarMaterial Bentley.Structural.ConcreteDesignCore.IIndividualRebarSection.Material => RebarMaterial;
     }
 }

@@ -448,18 +448,14 @@ namespace Bentley.Structural.Aci318_14
 		/// <returns></returns>
 		public static IVector2D HookPlane(BarPosition barPosition)
 		{
-			// Top, bottom and one-way beam bars hook in the x-direction plane. Side faces and any
+			// Top and bottom bars hook in the x-direction plane. Side faces and any
 			// other position use the y-direction plane.
 			switch (barPosition)
 			{
 				case BarPosition.Top:
-				case BarPosition.OneWayBeam:
 				case BarPosition.Bottom:
 
 					return Create.Vector2D(1.0, 0.0);
-				case BarPosition.OneWayBeamSideFaceLeft:
-				case BarPosition.OneWayBeamSideFaceRight:
-				case BarPosition.Side:
 				default:
 					return Create.Vector2D(0.0, 1.0);
 			}

@@ -8,8 +8,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Bentley.SProStaad.ConcreteDesign.Common;
-using Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums;
-using Bentley.SProStaad.ConcreteDesign.Common.FrameDesignInputStructs;
+using static Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums;
+using static Bentley.SProStaad.ConcreteDesign.Common.FrameDesignInputStructs;
+using BarCoating = Bentley.Structural.Aci318_14.BarCoating;
+using TransverseRebarType = Bentley.Structural.Aci318_14.TransverseRebarType;
 
 namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 {
@@ -41,11 +43,11 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             // and sets no unit system on the calculator.
             switch (EnumHelper.ParseEnumValue<UnitSystem>(iUnitSystem))
             {
-                case UnitSystem.US:
+                case UnitSystem.ImperialSystem:
                     SetImperialUnitSystem();
                     break;
 
-                case UnitSystem.SI:
+                case UnitSystem.MetricSystem:
                     SetMetricUnitSystem();
                     break;
             }
@@ -129,25 +131,25 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 InitializeUnitsAndGeometryServices(iUnitSystem);
 
                 //Design Option for Column design
-                m_columnDesignOptionsNumberThenSize.Add(DesignOption.NumberThenSize);
-                m_columnDesignOptionsNumberThenSize.Add(DesignOption.SizeThenNumber);
+                m_columnDesignOptionsNumberThenSize.Add(DesignOption.IncreaseNumBars);
+                m_columnDesignOptionsNumberThenSize.Add(DesignOption.IncreaseBarSize);
 
                 // The size-first variant holds the same two strategies in reverse order. These
                 // lists are appended without clearing, so they hold exactly these entries only if
                 // OnInitialize runs once per driver instance.
-                m_columnDesignOptionsSizeThenNumber.Add(DesignOption.SizeThenNumber);
-                m_columnDesignOptionsSizeThenNumber.Add(DesignOption.NumberThenSize);
+                m_columnDesignOptionsSizeThenNumber.Add(DesignOption.IncreaseBarSize);
+                m_columnDesignOptionsSizeThenNumber.Add(DesignOption.IncreaseNumBars);
                 
                 //Design Option for Beam Design
-                m_beamDesignOptionsNumberThenSizeThenLayers.Add(DesignOption.NumberThenSize);
-                m_beamDesignOptionsNumberThenSizeThenLayers.Add(DesignOption.SizeThenNumber);
-                m_beamDesignOptionsNumberThenSizeThenLayers.Add(DesignOption.MoreThanOneLayer);
+                m_beamDesignOptionsNumberThenSizeThenLayers.Add(DesignOption.IncreaseNumBars);
+                m_beamDesignOptionsNumberThenSizeThenLayers.Add(DesignOption.IncreaseBarSize);
+                m_beamDesignOptionsNumberThenSizeThenLayers.Add(DesignOption.IncreaseBarLayers);
 
                 // The beam lists always end with MoreThanOneLayer, matching GetDesignOptions for
                 // the beam enum values.
-                m_beamDesignOptionsSizeThenNumberThenLayers.Add(DesignOption.SizeThenNumber);
-                m_beamDesignOptionsSizeThenNumberThenLayers.Add(DesignOption.NumberThenSize);
-                m_beamDesignOptionsSizeThenNumberThenLayers.Add(DesignOption.MoreThanOneLayer);
+                m_beamDesignOptionsSizeThenNumberThenLayers.Add(DesignOption.IncreaseBarSize);
+                m_beamDesignOptionsSizeThenNumberThenLayers.Add(DesignOption.IncreaseNumBars);
+                m_beamDesignOptionsSizeThenNumberThenLayers.Add(DesignOption.IncreaseBarLayers);
             }
             catch (Exception)
             {
@@ -325,25 +327,25 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             switch (BarDesignOptions)
             {
                 case ACI318_14InputDataStructs.ACIDesignOptions.Column_Increase_BarNums_And_ThenSize:
-                    DesignOptions.Add(DesignOption.NumberThenSize);
-                    DesignOptions.Add(DesignOption.SizeThenNumber);
+                    DesignOptions.Add(DesignOption.IncreaseNumBars);
+                    DesignOptions.Add(DesignOption.IncreaseBarSize);
                     break;
                 case ACI318_14InputDataStructs.ACIDesignOptions.Column_Increase_BarSize_And_ThenNums:
-                    DesignOptions.Add(DesignOption.SizeThenNumber);
-                    DesignOptions.Add(DesignOption.NumberThenSize);
+                    DesignOptions.Add(DesignOption.IncreaseBarSize);
+                    DesignOptions.Add(DesignOption.IncreaseNumBars);
                     break;
                 case ACI318_14InputDataStructs.ACIDesignOptions.Beam_Increase_BarNums_And_ThenSize_And_ThenLayers:
-                    DesignOptions.Add(DesignOption.NumberThenSize);
-                    DesignOptions.Add(DesignOption.SizeThenNumber);
-                    DesignOptions.Add(DesignOption.MoreThanOneLayer);
+                    DesignOptions.Add(DesignOption.IncreaseNumBars);
+                    DesignOptions.Add(DesignOption.IncreaseBarSize);
+                    DesignOptions.Add(DesignOption.IncreaseBarLayers);
                     break;
                 case ACI318_14InputDataStructs.ACIDesignOptions.Beam_Increase_BarSize_And_ThenNums_And_ThenLayers:
-                    DesignOptions.Add(DesignOption.SizeThenNumber);
-                    DesignOptions.Add(DesignOption.NumberThenSize);
-                    DesignOptions.Add(DesignOption.MoreThanOneLayer);
+                    DesignOptions.Add(DesignOption.IncreaseBarSize);
+                    DesignOptions.Add(DesignOption.IncreaseNumBars);
+                    DesignOptions.Add(DesignOption.IncreaseBarLayers);
                     break;
                 default:
-                    DesignOptions.Add(DesignOption.FixedNumberAndBarSize);
+                    DesignOptions.Add(DesignOption.Unset);
                     break;
             }
             return DesignOptions;
@@ -358,22 +360,22 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
              IList<double> minBarSpacings, IList<double> maxBarSpacings, int designGroup, LateralOffset offset, bool skipStartBar = false, bool skipEndBar = false, int minNoOfBars = 2,
              int maxNoOfLayers = 2, List<double> fixedBarLocations = null)
         {
-            return GetACICalculatorObject().CreateLinearRebarDesignSpec(start, end, position, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, minNoOfBars, maxNoOfLayers, skipStartBar, skipEndBar, fixedBarLocations, Bentley.Structural.Aci318_14.Offset.BarCenter);
+            return GetACICalculatorObject().CreateLinearRebarDesignSpec(start, end, position, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, minNoOfBars, maxNoOfLayers, skipStartBar, skipEndBar, fixedBarLocations, Bentley.Structural.Aci318_14.Offset.Center);
         }
 
         private IAciRebarDesignSpec GetRectangularRebarDesignSpecification(ICurve2D rectShape, List<IAciIndividualRebarSection> bars, List<DesignOption> barDesignOptions, IList<double> minBarSpacings, IList<double> maxBarSpacings, int designGroup, LateralOffset offset, IEnumerable<double> fixedBarLocations)
         {
-            return GetACICalculatorObject().CreateRebarDesignSpec(rectShape, BarPosition.NA, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, 0, fixedBarLocations);
+            return GetACICalculatorObject().CreateRebarDesignSpec(rectShape, BarPosition.None, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, 0, fixedBarLocations);
         }
 
         private IAciRebarDesignSpec GetTeeRebarDesignSpecification(ICurve2D teeShape, List<IAciIndividualRebarSection> bars, List<DesignOption> barDesignOptions, IList<double> minBarSpacings, IList<double> maxBarSpacings, int designGroup, LateralOffset offset, IEnumerable<double> fixedBarLocations)
         {
-            return GetACICalculatorObject().CreateRebarDesignSpec(teeShape, BarPosition.NA, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, 0, fixedBarLocations);
+            return GetACICalculatorObject().CreateRebarDesignSpec(teeShape, BarPosition.None, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, 0, fixedBarLocations);
         }
 
         private IAciRebarDesignSpec GetCircularRebarDesignSpecification(List<IAciIndividualRebarSection> bars, List<DesignOption> barDesignOptions, IPoint2D centerPoint, IList<double> minBarSpacings, IList<double> maxBarSpacings, int designGroup, int minNoOfBarsProvided, double startAngle, double sweepAngle, double radius, Offset offset)
         {
-            return GetACICalculatorObject().CreateCircularRebarDesignSpec(centerPoint, radius, startAngle, sweepAngle, BarPosition.NA, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, minNoOfBarsProvided, false, true, null);
+            return GetACICalculatorObject().CreateCircularRebarDesignSpec(centerPoint, radius, startAngle, sweepAngle, BarPosition.None, bars, minBarSpacings, maxBarSpacings, barDesignOptions, designGroup, offset, minNoOfBarsProvided, false, true, null);
         }
         
         /// <summary>
@@ -417,7 +419,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 
                     switch (iSectionType)
                     {
-                        case SectionType.INSTANCE_130_MBR_LOAD_NA:
+                        case SectionType.Rectangular:
                             // Beam bars switch to size-first when the host sends the
                             // Column_Increase_BarSize_And_ThenNums value. The beam-specific enum
                             // values are not tested here.
@@ -449,7 +451,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                                 listRebarDesignSpec.Add(GetLinearRebarDesignSpecifications(BottomEnd, TopEnd, BarPosition.Right, rightBars, m_beamDesignOptionsNumberThenSizeThenLayers, minRightBarSpacings, maxRightBarSpacings, 2, LateralOffset.Left, true, true));
                             }
                             break;
-                        case SectionType.INSTANCE_131_MBR_TEE_BEAM_NA:
+                        case SectionType.Tee:
                             // The tee side lines stop one bottom clear cover below the side top
                             // points.
                             SideBeforeEnd = Create.Point2D(rebarGeometry.sideendtopX, (rebarGeometry.sideendtopZ - rebarDataStruct.ClearCoverBottomRebar));
@@ -503,7 +505,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 
                     switch (iSectionType)
                     {
-                        case SectionType.INSTANCE_130_MBR_LOAD_NA:
+                        case SectionType.Rectangular:
                             //All Rebars same
                             IPoint2D[] TopPointsRectangular = new IPoint2D[] { TopStart, TopEnd, BottomEnd, BottomStart };
                             // Bars are pinned at the four corners, found as fractions along the
@@ -517,7 +519,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             }
                             listRebarDesignSpec.Add(GetRectangularRebarDesignSpecification(TopCurveRectangular, topBars, ColumnDesignOptions, minTopBarSpacings, maxTopBarSpacings, 0, LateralOffset.Right, fixedBarLocationsTopRectangular));
                             break;
-                        case SectionType.INSTANCE_131_MBR_TEE_BEAM_NA:
+                        case SectionType.Tee:
                             IPoint2D SideTopStart = Create.Point2D(rebarGeometry.topstartpointXCoord, rebarGeometry.sidestarttopZ);
                             IPoint2D SideTopEnd = Create.Point2D(rebarGeometry.topendpointXCoord, rebarGeometry.sideendtopZ);
                             SideBeforeEnd = Create.Point2D(rebarGeometry.sideendtopX, rebarGeometry.sideendtopZ);
@@ -547,7 +549,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 
                             listRebarDesignSpec.Add(GetTeeRebarDesignSpecification(TeeShapeTopCurve, topBars, ColumnDesignOptions, minTopBarSpacings, maxTopBarSpacings, 0, LateralOffset.Right, fixedBarLocationsTopTeeBeam));
                             break;
-                        case SectionType.INSTANCE_135_MBR_CIRCULAR:
+                        case SectionType.CircularSection:
 
                             // The bar circle radius is the section radius minus the side clear
                             // cover, measured to bar centres. For example, radius 12 and cover 1.5
@@ -560,7 +562,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             // At least 6 bars are placed around the full 2π sweep.
                             int typicalNumberOfBars = 6;
 
-                            listRebarDesignSpec.Add(GetCircularRebarDesignSpecification(circularBars, ColumnDesignOptions, centerPoint, minCircularBarSpacings, maxCircularBarSpacings, 0, typicalNumberOfBars, startAngle, sweepAngle, columnInputCircularRadius, Offset.BarCenter));
+                            listRebarDesignSpec.Add(GetCircularRebarDesignSpecification(circularBars, ColumnDesignOptions, centerPoint, minCircularBarSpacings, maxCircularBarSpacings, 0, typicalNumberOfBars, startAngle, sweepAngle, columnInputCircularRadius, Offset.Center));
                             break;
                         default:
                             // This throw is caught below, so an unsupported column shape also ends
@@ -584,13 +586,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             // As coded, beams get Ties. Columns get Stirrups, or Spirals when the section is
             // circular and columnLinkType is positive. The circular test reads m_sectionType, so
             // GetConcreteSectionComponent must have run for this member.
-            TransverseRebarType rebarType = TransverseRebarType.Ties;
+            TransverseRebarType rebarType = TransverseRebarType.Closed;
             if (!GetMemberType())
             {
-                rebarType = TransverseRebarType.Stirrups;
-                if (columnLinkType > 0 && m_sectionType == SectionType.INSTANCE_135_MBR_CIRCULAR)
+                rebarType = TransverseRebarType.Open;
+                if (columnLinkType > 0 && m_sectionType == SectionType.CircularSection)
                 {
-                    rebarType = TransverseRebarType.Spirals;
+                    rebarType = TransverseRebarType.Spiral;
                 }
             }
 
@@ -697,16 +699,16 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             // leaves the result null.
             switch (m_sectionType)
             {
-                case SectionType.INSTANCE_130_MBR_LOAD_NA:
-                case SectionType.INSTANCE_131_MBR_TEE_BEAM_NA:
+                case SectionType.Rectangular:
+                case SectionType.Tee:
                     ConcreteSection = GetACICalculatorObject()
                         .CreateConcreteSection(SectionComponentList, AciShapeType.Rectangular, rebarDataStruct.ClearCoverTopRebar, rebarDataStruct.ClearCoverBottomRebar,
                         rebarDataStruct.ClearCoverSideRebar, rebarDataStruct.ClearCoverSideRebar, SpanSegmentData, SpanData);
                     break;
-                case SectionType.INSTANCE_135_MBR_CIRCULAR:
+                case SectionType.CircularSection:
                     // Circular sections use the side cover for all four cover arguments.
                     ConcreteSection = GetACICalculatorObject()
-                        .CreateConcreteSection(SectionComponentList.ToArray(), AciShapeType.Circular, rebarDataStruct.ClearCoverSideRebar, rebarDataStruct.ClearCoverSideRebar,
+                        .CreateConcreteSection(SectionComponentList.ToArray(), AciShapeType.Round, rebarDataStruct.ClearCoverSideRebar, rebarDataStruct.ClearCoverSideRebar,
                         rebarDataStruct.ClearCoverSideRebar, rebarDataStruct.ClearCoverSideRebar, SpanSegmentData, SpanData);
                     break;
             }
@@ -717,11 +719,11 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             switch (m_sectionType)
             {
-                case SectionType.INSTANCE_130_MBR_LOAD_NA:
+                case SectionType.Rectangular:
                     return CreateRectangularComponent(strSectionName, SectionProperties, concreteMaterial);
-                case SectionType.INSTANCE_131_MBR_TEE_BEAM_NA:
+                case SectionType.Tee:
                     return CreateTeeComponents(strSectionName, SectionProperties, concreteMaterial);
-                case SectionType.INSTANCE_135_MBR_CIRCULAR:
+                case SectionType.CircularSection:
                     return CreateCircularSectionSectionComponent(strSectionName, SectionProperties, concreteMaterial);
                 default:
                     return null;

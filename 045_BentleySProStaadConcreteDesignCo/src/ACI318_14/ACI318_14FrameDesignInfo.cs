@@ -4,7 +4,7 @@ using static Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14.ACI318_14Input
 using System.Runtime.InteropServices;
 using Bentley.SProStaad.ConcreteDesign.Common.Helpers;
 using System;
-using Bentley.SProStaad.ConcreteDesign.Common.FrameDesignInputStructs;
+using static Bentley.SProStaad.ConcreteDesign.Common.FrameDesignInputStructs;
 using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.Aci318_14;
 using Bentley.SProStaad.ConcreteDesign.Common;
@@ -316,15 +316,15 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             switch (barCoating)
             {
-                case Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums.BarCoating.UnCoated:
-                    return BarCoating.UnCoated;
-                case Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums.BarCoating.EpoxyCoated:
-                    return BarCoating.EpoxyCoated;
+                case Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums.BarCoating.None:
+                    return BarCoating.None;
+                case Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums.BarCoating.Epoxy:
+                    return BarCoating.Epoxy;
                 case Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums.BarCoating.Galvanized:
                     return BarCoating.Galvanized;
             }
 
-            return BarCoating.UnCoated;
+            return BarCoating.None;
         }
      
         public override void SetConcreteMaterialForCurrentSpanInFrame(long SpanNo, System.IntPtr ConcreteMaterialData)
@@ -349,7 +349,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 // step's code.
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.CONCRETE_MATERIAL_DATA_CONVERSION_FAILURE;
+                    ACI318Driver.DesignError = ErrorList.ErrorMaterialInput;
                 }
             }
         }
@@ -371,7 +371,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_SPAN_DATA_FAILED_ERROR;
+                    ACI318Driver.DesignError = ErrorList.ErrorSpanDataInput;
                 }
             }
         }
@@ -392,7 +392,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_SPAN_SEGMENT_DATA_FAILED_ERROR;
+                    ACI318Driver.DesignError = ErrorList.ErrorSpanSegmentDataInput;
                 }
             }
         }
@@ -427,7 +427,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_SPAN_SECTION_COMPONENT_FAILED_ERROR;
+                    ACI318Driver.DesignError = ErrorList.ErrorConcreteSectionComponentInput;
                 }
             }
         }
@@ -462,7 +462,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_CURRENT_SPAN_CONCRETE_SECTION_FAILED_ERROR;
+                    ACI318Driver.DesignError = ErrorList.ErrorConcreteSectionDataInput;
                 }
                 // Cleared whether or not the build succeeded, so components never carry over to
                 // the next span.
@@ -502,7 +502,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_CURRENT_SPAN_OBJECT_FAILED_ERROR;
+                    ACI318Driver.DesignError = ErrorList.ErrorInCreatingSpan;
                 }
             }
             
@@ -533,7 +533,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.ADD_CROSS_SECTION_FORCE_FAILED;
+                    ACI318Driver.DesignError = ErrorList.ErrorInCreatingForces;
                 }
             }
         }
@@ -587,7 +587,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.ADD_CROSS_SECTION_FORCE_FAILED;
+                    ACI318Driver.DesignError = ErrorList.ErrorInCreatingForces;
                 }
                 // Runs even after the early returns, so forces from one load case never mix with
                 // the next.
@@ -623,7 +623,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.ADD_CROSS_SECTION_FORCE_FAILED;
+                    ACI318Driver.DesignError = ErrorList.ErrorInCreatingForces;
                 }
             }
         }
@@ -716,7 +716,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_INDIVIDUAL_REBAR_DATA_FAILED;
+                    ACI318Driver.DesignError = ErrorList.ErrorInCreatingRebar;
                 }
             }
         }
@@ -775,7 +775,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 if (ACI318Driver.bHasDesignFailed == true)
                 {
-                    ACI318Driver.DesignError = ErrorList.GET_INDIVIDUAL_REBAR_DATA_FAILED;
+                    ACI318Driver.DesignError = ErrorList.ErrorInCreatingRebar;
                 }
             }
         }
@@ -980,8 +980,8 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 
                // The service set is checked against StabilityIndex only. The strength set is
                // checked against ACI318_14_Table_11_2_3 and ACI318_14.
-               AciDesignRule[] ServiceDesignRules = new AciDesignRule[] { AciDesignRule.StabilityIndex };
-               AciDesignRule[] ReferenceDesignRules = new AciDesignRule[] { AciDesignRule.ACI318_14_Table_11_2_3, AciDesignRule.ACI318_14 };
+               AciDesignRule[] ServiceDesignRules = new AciDesignRule[] { AciDesignRule.ServiceDesign };
+               AciDesignRule[] ReferenceDesignRules = new AciDesignRule[] { AciDesignRule.MinimumDesign, AciDesignRule.StrengthDesign, AciDesignRule.DuctilityDesign };
 
                 if (m_ACI318_14FrameServiceForceList.Count > 0)
                 {
@@ -1184,15 +1184,24 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         /// Set Criteria to Analyse the given Design Specification, Modify it based on the Input provided for the Frame
         /// All the Rules which has to be checked is stored here
         /// </summary>
+        public override void SetCriteriaInfo(long SpanNo)
+        {
+            // The criteria are the frame's, so the list is filled once whatever the span.
+            if (ACI318_14CriteriaList.Count == 0)
+            {
+                SetCriteriaList();
+            }
+        }
+
         private void SetCriteriaList()
         {
             // Appends on every call, so calling it twice lists each criterion twice.
-            ACI318_14CriteriaList.Add(AciCriterion.FlexuralWidth);
-            ACI318_14CriteriaList.Add(AciCriterion.FlexuralSpacing);
-            ACI318_14CriteriaList.Add(AciCriterion.ShearWidth);
-            ACI318_14CriteriaList.Add(AciCriterion.StrainCompatibilityAngle);
-            ACI318_14CriteriaList.Add(AciCriterion.SlendernessRatio);
-            ACI318_14CriteriaList.Add(AciCriterion.StirrupTieSpacing);            
+            ACI318_14CriteriaList.Add(AciCriterion.c9_5_2);
+            ACI318_14CriteriaList.Add(AciCriterion.c9_7_2_1);
+            ACI318_14CriteriaList.Add(AciCriterion.c9_5_3and9_5_4);
+            ACI318_14CriteriaList.Add(AciCriterion.c9_3_3_1);
+            ACI318_14CriteriaList.Add(AciCriterion.c10_5_2);
+            ACI318_14CriteriaList.Add(AciCriterion.c9_7_6_4_2_and_3);            
         }
 
         /// <summary>

@@ -4,12 +4,14 @@ using System.Linq;
 using Bentley.Structural.Aci318_14;
 using Bentley.Structural.GeometryApi1;
 using Bentley.SProStaad.ConcreteDesign.Common;
-using Bentley.SProStaad.ConcreteDesign.Common.ExternalResults;
-using Bentley.SProStaad.ConcreteDesign.Common.FrameDesignResultStructs;
+using static Bentley.SProStaad.ConcreteDesign.Common.ExternalResults;
+using static Bentley.SProStaad.ConcreteDesign.Common.FrameDesignResultStructs;
 using MathExtensions;
 using FrameDesignEnums = Bentley.SProStaad.ConcreteDesign.Common.FrameDesignEnums;
 using ACI318_14DesignDataStructs = Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14.ACI318_14InputDataStructs;
 using CodeCheckLocalDesignResults = Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14.ACI318_14LocalDesignResults;
+using CrossSectionRebarGroup = Bentley.SProStaad.ConcreteDesign.Common.FrameDesignResultStructs.CrossSectionRebarGroup;
+using CrossSectionRebarLayout = Bentley.SProStaad.ConcreteDesign.Common.FrameDesignResultStructs.CrossSectionRebarLayout;
 namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 {
     /// <summary>
@@ -177,45 +179,45 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 
                     // Only this rule supplies the five main effects; a section without it still
                     // contributes to the criteria results below.
-                    IAciCrossSectionDesignRuleAnalysis analysisResultsForShearDesignRule = analysisResultsInASection.DesignRuleAnalysis(AciDesignRule.SHEAR_BENDING);
+                    IAciCrossSectionDesignRuleAnalysis analysisResultsForShearDesignRule = analysisResultsInASection.DesignRuleAnalysis(AciDesignRule.StrengthDesign);
 
                     if (analysisResultsForShearDesignRule != null)
                     {
                         // Flexure
-                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.DESIGN_MOMENT))
+                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.FlexureStrength))
                         {
                             // Each effect is read from the min/max envelope, so the critical ratio
                             // covers both signs of the force.
-                            IAciAnalysisResult flexureResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.DESIGN_MOMENT, Envelope.ENVELOPE_MIN_MAX);
+                            IAciAnalysisResult flexureResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.FlexureStrength, Envelope.Critical);
 
                             CheckAndUpdateCriticalResult(ref criticalFlexureAnalysisresult, flexureResults);
                         }
                         //Axial
-                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.DESIGN_AXIAL))
+                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.AxialStrength))
                         {
-                            IAciAnalysisResult axialResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.DESIGN_AXIAL, Envelope.ENVELOPE_MIN_MAX);
+                            IAciAnalysisResult axialResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.AxialStrength, Envelope.Critical);
 
                             CheckAndUpdateCriticalResult(ref criticalAxialAnalysisresult, axialResults);
                         }
                         //VX
-                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.DESIGN_SHEAR_X))
+                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.ShearStrengthX))
                         {
-                            IAciAnalysisResult shearXResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.DESIGN_SHEAR_X, Envelope.ENVELOPE_MIN_MAX);
+                            IAciAnalysisResult shearXResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.ShearStrengthX, Envelope.Critical);
 
                             CheckAndUpdateCriticalResult(ref criticalShearLocalXAnalysisResult, shearXResults);
                         }
 
                         //VY
-                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.DESIGN_SHEAR_Y))
+                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.ShearStrengthY))
                         {
-                            IAciAnalysisResult shearYResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.DESIGN_SHEAR_Y, Envelope.ENVELOPE_MIN_MAX);
+                            IAciAnalysisResult shearYResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.ShearStrengthY, Envelope.Critical);
 
                             CheckAndUpdateCriticalResult(ref criticalShearLocalYAnalysisResult, shearYResults);
                         }
                         //Torsion
-                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.DESIGN_TORSION_X))
+                        if (analysisResultsForShearDesignRule.AvailableResults.Contains(AciResultName.TorsionStrength))
                         {
-                            IAciAnalysisResult torsionResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.DESIGN_TORSION_X, Envelope.ENVELOPE_MIN_MAX);
+                            IAciAnalysisResult torsionResults = analysisResultsForShearDesignRule.GetAnalysisResult(AciResultName.TorsionStrength, Envelope.Critical);
 
                             CheckAndUpdateCriticalResult(ref criticalTorsionAnalysisResult, torsionResults);
                         }
@@ -231,7 +233,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             bool criticalCriterionresultFound = false;
                             foreach (AciResultName resultName in availableResultsInDesignRule)
                             {
-                                IAciAnalysisResult results = designRule.GetAnalysisResult(resultName, Envelope.ENVELOPE_MIN_MAX);
+                                IAciAnalysisResult results = designRule.GetAnalysisResult(resultName, Envelope.Critical);
                                 if (results.Criterion == criterion)
                                 {
                                     AddToOtherCriticalResultList(results, sectionRatio);
@@ -512,7 +514,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 if (!sufficientArrangementFound)
                 {
                     // Spirals never gain legs, so they stop after a single sweep with minNoOfLegs.
-                    if (transverseType == TransverseRebarType.SPIRAL_CIRCULAR || transverseType == TransverseRebarType.SPIRAL_DOUBLE_ELLIPTICAL || transverseType == TransverseRebarType.SPIRAL_RECTANGLE)
+                    if (transverseType == TransverseRebarType.Spiral)
                     {
                         break;
                     }
@@ -627,9 +629,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         switch (CurrentTransverseBarType)
                         {
                             // Spirals are fixed at two legs.
-                            case TransverseRebarType.SPIRAL_CIRCULAR:
-                            case TransverseRebarType.SPIRAL_DOUBLE_ELLIPTICAL:
-                            case TransverseRebarType.SPIRAL_RECTANGLE:
+                            case TransverseRebarType.Spiral:
                                 // The provided arrangement is checked against the local X shear
                                 // ratio (effect 3), and the required one against the local Y ratio
                                 // (effect 2).
@@ -783,22 +783,22 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 // The else-if chain compares each group only against the face matching its
                 // position.
-                if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.TOP && barGroup.NoOfBarsInGroup < minTopCount) //top bars
+                if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.TopBars && barGroup.NoOfBarsInGroup < minTopCount) //top bars
                 {
                     minTopCount = barGroup.NoOfBarsInGroup;
                     updateTopCount = true;
                 }
-                else if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.BOTTOM && barGroup.NoOfBarsInGroup < minBotCount)
+                else if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.BottomBars && barGroup.NoOfBarsInGroup < minBotCount)
                 {
                     minBotCount = barGroup.NoOfBarsInGroup;
                     updateBotCount = true;
                 }
-                else if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.LEFT && barGroup.NoOfBarsInGroup < minLeftCount)
+                else if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.LeftBars && barGroup.NoOfBarsInGroup < minLeftCount)
                 {
                     minLeftCount = barGroup.NoOfBarsInGroup;
                     updateLeftCount = true;
                 }
-                else if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.RIGHT && barGroup.NoOfBarsInGroup < minRightCount)
+                else if (barGroup.Postion == (int)FrameDesignEnums.BarPositions.RightBars && barGroup.NoOfBarsInGroup < minRightCount)
                 {
                     minRightCount = barGroup.NoOfBarsInGroup;
                     updateRightCount = true;
@@ -972,17 +972,15 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                     IAciIndividualRebarGroup rebargroup = rebarDesign.RebarGroups[0];
                     switch (sectiontype)
                     {
-                        case FrameDesignEnums.SectionType.INVALID: 
-                            break;
-                        case FrameDesignEnums.SectionType.RECTANGULAR:
+                        case FrameDesignEnums.SectionType.Rectangular:
                             GetThreeDimensionalBarDataForRectangularColumns(rebargroup, FrameDesignInfo.CurrentSpanConcreteSectionTable[SpanNo]);
                             break;
-                        case FrameDesignEnums.SectionType.T_BEAM:
+                        case FrameDesignEnums.SectionType.Tee:
                             {
                                 GetThreeDimensionalBarDataForTeeColumns(rebargroup, FrameDesignInfo.CurrentSpanConcreteSectionTable[SpanNo]);
                                 break;
                             }
-                        case FrameDesignEnums.SectionType.CIRCULAR:
+                        case FrameDesignEnums.SectionType.CircularSection:
                             GetThreeDimensionalBarDataForCircularColumns(rebargroup, FrameDesignInfo.CurrentSpanConcreteSectionTable[SpanNo]);
                             break;
                         default:
@@ -995,7 +993,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                     {
                         #region Rectangle
 
-                        case FrameDesignEnums.SectionType.RECTANGULAR:
+                        case FrameDesignEnums.SectionType.Rectangular:
                             GetThreeDimensionalBarDataForRectangularBeams(rebarDesign.RebarGroups, FrameDesignInfo.CurrentSpanConcreteSectionTable[SpanNo]);
                             break;
 
@@ -1003,7 +1001,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
 
                         #region TBeam
 
-                        case FrameDesignEnums.SectionType.T_BEAM:
+                        case FrameDesignEnums.SectionType.Tee:
                             GetThreeDimensionalBarDataForTeeBeams(rebarDesign.RebarGroups, FrameDesignInfo.CurrentSpanConcreteSectionTable[SpanNo]);
                             break;
 
@@ -1025,24 +1023,24 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             double Height = concreteSection.SectionShape.BoundingBox().Height();
             foreach (IAciIndividualRebarGroup group in rebarDesign.RebarGroups)
             {
-                if (group.Position == BarPosition.BOTTOM)
+                if (group.Position == BarPosition.Bottom)
                 {
-                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.BOTTOM, group, m_IndividualBarDataList);
+                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.BottomBars, group, m_IndividualBarDataList);
                     m_BottomBarDataGroup.Add(currentBarDataGroup);
                 }
-                else if (group.Position == BarPosition.TOP)
+                else if (group.Position == BarPosition.Top)
                 {
-                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.TOP, group, m_IndividualBarDataList);
+                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.TopBars, group, m_IndividualBarDataList);
                     m_TopBarDataGroup.Add(currentBarDataGroup);
                 }
-                else if (group.Position == BarPosition.LEFT)
+                else if (group.Position == BarPosition.Left)
                 {
-                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.LEFT, group, m_IndividualBarDataList);
+                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.LeftBars, group, m_IndividualBarDataList);
                     m_LeftBarDataGroup.Add(currentBarDataGroup);
                 }
-                else if (group.Position == BarPosition.RIGHT)
+                else if (group.Position == BarPosition.Right)
                 {
-                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.RIGHT, group, m_IndividualBarDataList);
+                    ThreeDimensionBarData currentBarDataGroup = SetThreeDimensionalBarData(FrameDesignEnums.BarPositions.RightBars, group, m_IndividualBarDataList);
                     m_RightBarDataGroup.Add(currentBarDataGroup);
                 }
             }
@@ -1065,7 +1063,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         EndRatio = general.EndRatio,
                         NoOfBarsInGroup = info.Count,
                         NoOfLayersInGroup = 1,
-                        Postion = (int)FrameDesignEnums.BarPositions.TOP,
+                        Postion = (int)FrameDesignEnums.BarPositions.TopBars,
                         Spacing = spacing,
                         StartHookType = (int)(general.StartHookType),
                         EndHookType = (int)(general.StartHookType),
@@ -1089,7 +1087,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         EndRatio = general.EndRatio,
                         NoOfBarsInGroup = info.Count,
                         NoOfLayersInGroup = 1,
-                        Postion = (int)FrameDesignEnums.BarPositions.BOTTOM,
+                        Postion = (int)FrameDesignEnums.BarPositions.BottomBars,
                         Spacing = spacing,
                         StartHookType = (int)(general.StartHookType),
                         EndHookType = (int)(general.StartHookType),
@@ -1132,7 +1130,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         EndRatio = general.EndRatio,
                         NoOfBarsInGroup = info.Count,
                         NoOfLayersInGroup = 1,
-                        Postion = (int)FrameDesignEnums.BarPositions.LEFT,
+                        Postion = (int)FrameDesignEnums.BarPositions.LeftBars,
                         Spacing = spacing,
                         StartHookType = (int)(general.StartHookType),
                         EndHookType = (int)(general.StartHookType),
@@ -1163,7 +1161,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         EndRatio = general.EndRatio,
                         NoOfBarsInGroup = info.Count,
                         NoOfLayersInGroup = 1,
-                        Postion = (int)FrameDesignEnums.BarPositions.RIGHT,
+                        Postion = (int)FrameDesignEnums.BarPositions.RightBars,
                         Spacing = spacing,
                         StartHookType = (int)(general.StartHookType),
                         EndHookType = (int)(general.StartHookType),
@@ -1196,7 +1194,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 m_IndividualBarDataList.Add(IndividualBarData);
             }
             {
-                if ((Position == FrameDesignEnums.BarPositions.LEFT) || (Position == FrameDesignEnums.BarPositions.RIGHT))
+                if ((Position == FrameDesignEnums.BarPositions.LeftBars) || (Position == FrameDesignEnums.BarPositions.RightBars))
                 {
                     m_IndividualBarDataList.Sort((BarA, BarB) => BarA.dx.CompareTo(BarB.dx));
                     foreach (double distinctbars in m_IndividualBarDataList.Select(Bar => Bar.dx).Distinct().ToList())
@@ -1282,7 +1280,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         foreach (List<IAciIndividualRebarGeometry> rebargrp2 in allZerothListRequired)
                         {
                             var zerothIndex = rebargrp2[0];
-                            if (position == BarPosition.TOP || position == BarPosition.BOTTOM)
+                            if (position == BarPosition.Top || position == BarPosition.Bottom)
                             {
                                 // if y is same, it is in the same horizontal lane
                                 if (Math.Abs(barGeometry.Location.Y - zerothIndex.Location.Y) <= 0.1 && barGeometry.StartRatio == zerothIndex.StartRatio && barGeometry.EndRatio == zerothIndex.EndRatio)
@@ -1292,7 +1290,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                                     break;
                                 }
                             }
-                            else if (position == BarPosition.LEFT || position == BarPosition.RIGHT)
+                            else if (position == BarPosition.Left || position == BarPosition.Right)
                             {
                                 // if x is same, it is in the same vertical lane
                                 if (Math.Abs(barGeometry.Location.X - zerothIndex.Location.X) <= 0.1 && barGeometry.StartRatio == zerothIndex.StartRatio && barGeometry.EndRatio == zerothIndex.EndRatio)
@@ -1319,7 +1317,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         double spacing = 0;
                         switch (position)
                         {
-                            case BarPosition.TOP:
+                            case BarPosition.Top:
                                 {
                                     distanceFromFace = MemberHeight - zerothIndex.Location.Y;
                                     // Spacing is taken between the first two bars of the lane in
@@ -1328,13 +1326,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                                     spacing = rebargrp2.Count > 1 ? rebargrp2[1].Location.X - rebargrp2[0].Location.X : 0;
                                     break;
                                 }
-                            case BarPosition.BOTTOM:
+                            case BarPosition.Bottom:
                                 {
                                     distanceFromFace = zerothIndex.Location.Y;
                                     spacing = rebargrp2.Count > 1 ? rebargrp2[1].Location.X - rebargrp2[0].Location.X : 0;
                                     break;
                                 }
-                            case BarPosition.LEFT:
+                            case BarPosition.Left:
                                 {
                                     // Left distance is measured from X equal to the Components[0]
                                     // width. Right distance is measured from that width plus the
@@ -1343,7 +1341,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                                     spacing = rebargrp2.Count > 1 ? rebargrp2[1].Location.Y - rebargrp2[0].Location.Y : 0;
                                     break;
                                 }
-                            case BarPosition.RIGHT:
+                            case BarPosition.Right:
                                 {
                                     distanceFromFace = stemWidth + fRComponent.Shape.BoundingBox().Width() - zerothIndex.Location.X;
                                     spacing = rebargrp2.Count > 1 ? rebargrp2[1].Location.Y - rebargrp2[0].Location.Y : 0;
@@ -1392,7 +1390,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         foreach (List<IAciIndividualRebarGeometry> rebargrp in allZerothListRequired)
                         {
                             var zerothIndex = rebargrp[0];
-                            if (position == BarPosition.TOP || position == BarPosition.BOTTOM)
+                            if (position == BarPosition.Top || position == BarPosition.Bottom)
                             {
                                 // if y is same, it is in the same horizontal lane
                                 if (Math.Abs(barGeometry.Location.Y - zerothIndex.Location.Y) <= 0.1 && barGeometry.StartRatio == zerothIndex.StartRatio && barGeometry.EndRatio == zerothIndex.EndRatio)
@@ -1402,7 +1400,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                                     break;
                                 }
                             }
-                            else if (position == BarPosition.LEFT || position == BarPosition.RIGHT)
+                            else if (position == BarPosition.Left || position == BarPosition.Right)
                             {
                                 // if x is same, it is in the same vertical lane
                                 if (Math.Abs(barGeometry.Location.X - zerothIndex.Location.X) <= 0.1 && barGeometry.StartRatio == zerothIndex.StartRatio && barGeometry.EndRatio == zerothIndex.EndRatio)
@@ -1429,25 +1427,25 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         double spacing = 0;
                         switch (position)
                         {
-                            case BarPosition.TOP:
+                            case BarPosition.Top:
                                 {
                                     distanceFromFace = availableRectHeight - zerothIndex.Location.Y;
                                     spacing = rebargrp.Count > 1 ? rebargrp[1].Location.X - rebargrp[0].Location.X : 0;
                                     break;
                                 }
-                            case BarPosition.BOTTOM:
+                            case BarPosition.Bottom:
                                 {
                                     distanceFromFace = zerothIndex.Location.Y;
                                     spacing = rebargrp.Count > 1 ? rebargrp[1].Location.X - rebargrp[0].Location.X : 0;
                                     break;
                                 }
-                            case BarPosition.LEFT:
+                            case BarPosition.Left:
                                 {
                                     distanceFromFace = zerothIndex.Location.X;
                                     spacing = rebargrp.Count > 1 ? rebargrp[1].Location.Y - rebargrp[0].Location.Y : 0;
                                     break;
                                 }
-                            case BarPosition.RIGHT:
+                            case BarPosition.Right:
                                 {
                                     distanceFromFace = availableRectWidth - zerothIndex.Location.X;
                                     spacing = rebargrp.Count > 1 ? rebargrp[1].Location.Y - rebargrp[0].Location.Y : 0;
@@ -1480,12 +1478,12 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             switch (position)
             {
-                case BarPosition.BOTTOM: return (int)FrameDesignEnums.BarPositions.BOTTOM;
-                case BarPosition.LEFT: return (int)FrameDesignEnums.BarPositions.LEFT;
-                case BarPosition.RIGHT: return (int)FrameDesignEnums.BarPositions.RIGHT;
-                case BarPosition.TOP: return (int)FrameDesignEnums.BarPositions.TOP;
-                case BarPosition.NONE: return (int)FrameDesignEnums.BarPositions.FLANGE_RIGHT;
-                default: return (int)FrameDesignEnums.BarPositions.FLANGE_RIGHT;
+                case BarPosition.Bottom: return (int)FrameDesignEnums.BarPositions.BottomBars;
+                case BarPosition.Left: return (int)FrameDesignEnums.BarPositions.LeftBars;
+                case BarPosition.Right: return (int)FrameDesignEnums.BarPositions.RightBars;
+                case BarPosition.Top: return (int)FrameDesignEnums.BarPositions.TopBars;
+                case BarPosition.None: return (int)FrameDesignEnums.BarPositions.FlangeRightBars;
+                default: return (int)FrameDesignEnums.BarPositions.FlangeRightBars;
             }
         }
 
@@ -1561,25 +1559,25 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 // Spacing is the signed difference between the first two bars in input order; a
                 // single bar gives 0.
                 double spacing = topBars.Count > 1 ? topBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(topBars, refindex, spacing, Height - refindex.dy, FrameDesignEnums.BarPositions.TOP);
+                CreateAndAddNewLongitudinalBarGroup(topBars, refindex, spacing, Height - refindex.dy, FrameDesignEnums.BarPositions.TopBars);
             }
             if (bottomBars.Count > 0)
             {
                 var refindex = bottomBars[0];
                 double spacing = bottomBars.Count > 1 ? bottomBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(bottomBars, refindex, spacing, refindex.dy, FrameDesignEnums.BarPositions.BOTTOM);
+                CreateAndAddNewLongitudinalBarGroup(bottomBars, refindex, spacing, refindex.dy, FrameDesignEnums.BarPositions.BottomBars);
             }
             if (leftBars.Count > 0)
             {
                 var refindex = leftBars[0];
                 double spacing = leftBars.Count > 1 ? leftBars[1].dy - refindex.dy : 0;
-                CreateAndAddNewLongitudinalBarGroup(leftBars, refindex, spacing, refindex.dx, FrameDesignEnums.BarPositions.LEFT);
+                CreateAndAddNewLongitudinalBarGroup(leftBars, refindex, spacing, refindex.dx, FrameDesignEnums.BarPositions.LeftBars);
             }
             if (rightBars.Count > 0)
             {
                 var refindex = rightBars[0];
                 double spacing = rightBars.Count > 1 ? rightBars[1].dy - refindex.dy : 0;
-                CreateAndAddNewLongitudinalBarGroup(rightBars, refindex, spacing, Width - refindex.dx, FrameDesignEnums.BarPositions.RIGHT);
+                CreateAndAddNewLongitudinalBarGroup(rightBars, refindex, spacing, Width - refindex.dx, FrameDesignEnums.BarPositions.RightBars);
             }
 
 
@@ -1672,7 +1670,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 var refindex = topBars[0];
                 double spacing = topBars.Count > 1 ? topBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(topBars, refindex, spacing, MemberHeight - refindex.dy, FrameDesignEnums.BarPositions.TOP);
+                CreateAndAddNewLongitudinalBarGroup(topBars, refindex, spacing, MemberHeight - refindex.dy, FrameDesignEnums.BarPositions.TopBars);
             }
             if (bottomBarsInStem.Count > 0)
             {
@@ -1680,37 +1678,37 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 double spacing = bottomBarsInStem.Count > 1 ? bottomBarsInStem[1].dx - refindex.dx : 0;
                 // The web-bottom distance is measured from the level MemberHeight - stemHeight
                 // rather than from y = 0.
-                CreateAndAddNewLongitudinalBarGroup(bottomBarsInStem, refindex, spacing, refindex.dy - (MemberHeight - stemHeight), FrameDesignEnums.BarPositions.WEB_BOTTOM);
+                CreateAndAddNewLongitudinalBarGroup(bottomBarsInStem, refindex, spacing, refindex.dy - (MemberHeight - stemHeight), FrameDesignEnums.BarPositions.BottomBars);
             }
             if (bottomBarsFlange.Count > 0)
             {
                 var refindex = bottomBarsFlange[0];
                 double spacing = bottomBarsFlange.Count > 1 ? bottomBarsFlange[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(bottomBarsFlange, refindex, spacing, refindex.dy, FrameDesignEnums.BarPositions.BOTTOM);
+                CreateAndAddNewLongitudinalBarGroup(bottomBarsFlange, refindex, spacing, refindex.dy, FrameDesignEnums.BarPositions.FlangeBottomBars);
             }
             if (flangeLeftBars.Count > 0)
             {
                 var refindex = flangeLeftBars[0];
                 double spacing = flangeLeftBars.Count > 1 ? flangeLeftBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(flangeLeftBars, refindex, spacing, refindex.dx, FrameDesignEnums.BarPositions.FLANGE_LEFT);
+                CreateAndAddNewLongitudinalBarGroup(flangeLeftBars, refindex, spacing, refindex.dx, FrameDesignEnums.BarPositions.FlangeLeftBars);
             }
             if (flangeRightBars.Count > 0)
             {
                 var refindex = flangeRightBars[0];
                 double spacing = flangeRightBars.Count > 1 ? flangeRightBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(flangeRightBars, refindex, spacing, MemberWidth - refindex.dx, FrameDesignEnums.BarPositions.FLANGE_RIGHT);
+                CreateAndAddNewLongitudinalBarGroup(flangeRightBars, refindex, spacing, MemberWidth - refindex.dx, FrameDesignEnums.BarPositions.FlangeRightBars);
             }
             if (leftBars.Count > 0)
             {
                 var refindex = leftBars[0];
                 double spacing = leftBars.Count > 1 ? leftBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(leftBars, refindex, spacing, refindex.dx - stemWidth, FrameDesignEnums.BarPositions.LEFT);
+                CreateAndAddNewLongitudinalBarGroup(leftBars, refindex, spacing, refindex.dx - stemWidth, FrameDesignEnums.BarPositions.LeftBars);
             }
             if (rightBars.Count > 0)
             {
                 var refindex = rightBars[0];
                 double spacing = rightBars.Count > 1 ? rightBars[1].dx - refindex.dx : 0;
-                CreateAndAddNewLongitudinalBarGroup(rightBars, refindex, spacing, stemWidth + fRComponent.Shape.BoundingBox().Width() - refindex.dx, FrameDesignEnums.BarPositions.RIGHT);
+                CreateAndAddNewLongitudinalBarGroup(rightBars, refindex, spacing, stemWidth + fRComponent.Shape.BoundingBox().Width() - refindex.dx, FrameDesignEnums.BarPositions.RightBars);
             }
             rebargrp.Clear();
         }
@@ -1737,7 +1735,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 EndRatio = BarGeometryInformation.EndRatio,
                 NoOfBarsInGroup = rebarGroup.BarGeometry.Count,
                 NoOfLayersInGroup = 1,
-                Postion = (int)FrameDesignEnums.BarPositions.EVERYSIDE,
+                Postion = (int)FrameDesignEnums.BarPositions.CircularBars,
                 Spacing = 0,
                 StartHookType = (int)(BarGeometryInformation.StartHookType),
                 EndHookType = (int)(BarGeometryInformation.EndHookType),
@@ -1876,13 +1874,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             switch (Hook)
             {
-                case HookType.DOUBLE_HOOKED_BAR: return FrameDesignEnums.HookTypes.DOUBLE_HOOKED_REBAR;
-                case HookType.FULLY_DEVELOPED_HOOKED_BAR: return FrameDesignEnums.HookTypes.FULLY_DEVELOPED_HOOKED_REBAR;
-                case HookType.HOOKED_BAR: return FrameDesignEnums.HookTypes.HOOKED_REBAR;
-                case HookType.STANDARD_HOOKED_BAR: return FrameDesignEnums.HookTypes.STANDARD_HOOKED_REBAR;
-                case HookType.TENSION_DEVELOPED_BAR: return FrameDesignEnums.HookTypes.TENSION_DEVELOPED_REBAR;
-                case HookType.NO_HOOK:
-                default: return FrameDesignEnums.HookTypes.NO_HOOK;
+                case HookType.Hook180: return FrameDesignEnums.HookTypes.Hook180;
+                case HookType.Anchor: return FrameDesignEnums.HookTypes.Anchor;
+                case HookType.Hook90: return FrameDesignEnums.HookTypes.Hook90;
+                case HookType.Hook135: return FrameDesignEnums.HookTypes.Hook135;
+                case HookType.Continuous: return FrameDesignEnums.HookTypes.Continuous;
+                case HookType.Straight:
+                default: return FrameDesignEnums.HookTypes.Straight;
             }
         }
         private FrameDesignEnums.TransverseRebarType GetTransverseBarType(TransverseRebarType BarType)
@@ -1891,17 +1889,17 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             // Any unlisted transverse type falls back to CLOSED_LINK.
             switch (BarType)
             {
-                case TransverseRebarType.SPIRAL_CIRCULAR: transverseType = FrameDesignEnums.TransverseRebarType.SPIRAL_CIRCULAR;
+                case TransverseRebarType.Spiral: transverseType = FrameDesignEnums.TransverseRebarType.Spiral;
                     break;
-                case TransverseRebarType.SPIRAL_DOUBLE_ELLIPTICAL: transverseType = FrameDesignEnums.TransverseRebarType.SPIRAL_DOUBLE_ELLIPTICAL;
+                case TransverseRebarType.Hoop: transverseType = FrameDesignEnums.TransverseRebarType.Hoop;
                     break;
-                case TransverseRebarType.CLOSED_LINK: transverseType = FrameDesignEnums.TransverseRebarType.CLOSED_LINK;
+                case TransverseRebarType.Closed: transverseType = FrameDesignEnums.TransverseRebarType.Closed;
                     break;
-                case TransverseRebarType.SPIRAL_RECTANGLE: transverseType = FrameDesignEnums.TransverseRebarType.SPIRAL_RECTANGLE;
+                case TransverseRebarType.Open: transverseType = FrameDesignEnums.TransverseRebarType.Open;
                     break;
-                case TransverseRebarType.NO_CONFINEMENT: transverseType = FrameDesignEnums.TransverseRebarType.NO_CONFINEMENT;
+                case TransverseRebarType.Unset: transverseType = FrameDesignEnums.TransverseRebarType.Unset;
                     break;
-                default: transverseType = FrameDesignEnums.TransverseRebarType.CLOSED_LINK;
+                default: transverseType = FrameDesignEnums.TransverseRebarType.Closed;
                     break;
             }
             return transverseType;
@@ -1911,10 +1909,10 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             // Any unlisted coating falls back to UNCOATED.
             switch (barcoat)
             {
-                case BarCoating.EPOXY: return FrameDesignEnums.BarCoating.EPOXY_COATED;
-                case BarCoating.GALVANIZED: return FrameDesignEnums.BarCoating.GALVANISED;
-                case BarCoating.UNCOATED:
-                default: return FrameDesignEnums.BarCoating.UNCOATED;
+                case BarCoating.Epoxy: return FrameDesignEnums.BarCoating.Epoxy;
+                case BarCoating.Galvanized: return FrameDesignEnums.BarCoating.Galvanized;
+                case BarCoating.None:
+                default: return FrameDesignEnums.BarCoating.None;
             }
         }
         #endregion Type Convertors - Parsers
@@ -2078,22 +2076,22 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         if (providedDesignExists && crossSectionProvided.HasLongitudinalRebar)
                         {
                             //Populating the bargroups
-                            CrossSectionRebarGroup? group = CreateNewBarGroupAtPosition(BarPosition.TOP, crossSectionRequired, crossSectionProvided);
+                            CrossSectionRebarGroup? group = CreateNewBarGroupAtPosition(BarPosition.Top, crossSectionRequired, crossSectionProvided);
                             if (group != null)
                                 longitudinalBarLayout.BarGroups.Add((CrossSectionRebarGroup)group);
-                            group = CreateNewBarGroupAtPosition(BarPosition.BOTTOM, crossSectionRequired, crossSectionProvided);
+                            group = CreateNewBarGroupAtPosition(BarPosition.Bottom, crossSectionRequired, crossSectionProvided);
                             if (group != null)
                                 longitudinalBarLayout.BarGroups.Add((CrossSectionRebarGroup)group);
-                            group = CreateNewBarGroupAtPosition(BarPosition.LEFT, crossSectionRequired, crossSectionProvided);
+                            group = CreateNewBarGroupAtPosition(BarPosition.Left, crossSectionRequired, crossSectionProvided);
                             if (group != null)
                                 longitudinalBarLayout.BarGroups.Add((CrossSectionRebarGroup)group);
-                            group = CreateNewBarGroupAtPosition(BarPosition.RIGHT, crossSectionRequired, crossSectionProvided);
+                            group = CreateNewBarGroupAtPosition(BarPosition.Right, crossSectionRequired, crossSectionProvided);
                             if(group!=null)
                                 longitudinalBarLayout.BarGroups.Add((CrossSectionRebarGroup)group);
 
                             // NONE groups are reported as FLANGE_RIGHT through
                             // ConvertToStaadBarPosition.
-                            group = CreateNewBarGroupAtPosition(BarPosition.NONE, crossSectionRequired, crossSectionProvided);
+                            group = CreateNewBarGroupAtPosition(BarPosition.None, crossSectionRequired, crossSectionProvided);
                             if (group != null)
                                 longitudinalBarLayout.BarGroups.Add((CrossSectionRebarGroup)group);
                         }
@@ -2386,9 +2384,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             {
                 switch (Position)
                 {
-                    case FrameDesignEnums.BarPositions.INVALID:
-                        break;
-                    case FrameDesignEnums.BarPositions.TOP:
+                    case FrameDesignEnums.BarPositions.TopBars:
                         GroupInfo.BarNumber = Data[0].BarNo;
                         GroupInfo.Spacing = (double)(Data[1].dx - Data[0].dx);
                         GroupInfo.EndHookType = (int)Data[0].EndHookType;
@@ -2396,10 +2392,10 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                         GroupInfo.EndRatio = Data[0].EndRatio;
                         GroupInfo.StartRatio = Data[0].StartRatio;
                         break;
-                    case FrameDesignEnums.BarPositions.LEFT:
+                    case FrameDesignEnums.BarPositions.LeftBars:
                         {
                             // L-shaped sections leave the left and right group info untouched.
-                            if(FrameDesignInfo.GetSectionType() != FrameDesignEnums.SectionType.L_SHAPE)
+                            if(FrameDesignInfo.GetSectionType() != FrameDesignEnums.SectionType.LSection)
                             {
                                 GroupInfo.BarNumber = Data[0].BarNo;
                                 GroupInfo.Spacing = (double)(Data[1].dy - Data[0].dy);
@@ -2411,9 +2407,9 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             }
                             break;
                         }
-                    case FrameDesignEnums.BarPositions.RIGHT:
+                    case FrameDesignEnums.BarPositions.RightBars:
                         {
-                            if (FrameDesignInfo.GetSectionType() != FrameDesignEnums.SectionType.L_SHAPE)
+                            if (FrameDesignInfo.GetSectionType() != FrameDesignEnums.SectionType.LSection)
                             {
                                 GroupInfo.BarNumber = Data[0].BarNo;
                                 GroupInfo.Spacing = (double)(Data[1].dy - Data[0].dy);
@@ -2425,7 +2421,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             }
                             break;
                         }
-                    case FrameDesignEnums.BarPositions.BOTTOM:
+                    case FrameDesignEnums.BarPositions.BottomBars:
                         {
                             GroupInfo.BarNumber = Data[0].BarNo;
                             GroupInfo.Spacing = (double)(Data[1].dx - Data[0].dx);
@@ -2436,7 +2432,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             break;
                         }
                     // EVERYSIDE reports spacing 0, but still needs two bars to be filled.
-                    case FrameDesignEnums.BarPositions.EVERYSIDE:
+                    case FrameDesignEnums.BarPositions.CircularBars:
                         {
                             GroupInfo.BarNumber = Data[0].BarNo;
                             GroupInfo.Spacing = 0;

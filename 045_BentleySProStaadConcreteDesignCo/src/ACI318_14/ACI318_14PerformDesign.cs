@@ -298,7 +298,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 // Failure is recorded on the driver rather than per frame, so every frame
                 // extracted afterwards sees it.
                 ACIFrameDriver.bHasDesignFailed = true;
-                ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.DESIGN_BASIC_CODE_CHECK_EXCEPTION;
+                ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.ErrorInPerformingDesign;
             }
         }
 
@@ -316,7 +316,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 // back to the basic exception.
                 if (ACIFrameDriver.bHasDesignFailed)
                 {
-                    ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.DESIGN_BASIC_CODE_CHECK_EXCEPTION;
+                    ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.ErrorInPerformingDesign;
                     return;
                 }
                 aciFrameInfo.SetRequiredDesign(basicDesign);
@@ -371,13 +371,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                     var aciAllCriteria = new List<AciCriterion>();
                     if (bIsMemberBeam)
                     {
-                        aciAllCriteria.Add(AciCriterion.BeamIntegritySpanDetailing);
-                        aciAllCriteria.Add(AciCriterion.BeamSpanDetailing);
+                        aciAllCriteria.Add(AciCriterion.cBeamIntegritySpanDetailing);
+                        aciAllCriteria.Add(AciCriterion.cBeamSpanDetailing);
                     }                    
                     else
                     {
-                        aciAllCriteria.Add(AciCriterion.ColumnConfinementShear);
-                        aciAllCriteria.Add(AciCriterion.ColumnSpanDetailing);
+                        aciAllCriteria.Add(AciCriterion.cNone);
+                        aciAllCriteria.Add(AciCriterion.cNone);
                     }
 
                     transverseCriteria.Add(aciAllCriteria);
@@ -440,8 +440,8 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                     DetailedFrameList.ToArray(),
                     aciProvidedDesignsForAnalysis.ToArray(),
                     DetailedFrameForceSetList.ToArray(),
-                    full: true,
-                    progress: null).ToList();
+                    includeEquations: true,
+                    progressReport: null).ToList();
 
                 // The dictionaries are filled only after every engine call has succeeded. If a
                 // call throws, they stay empty.
@@ -463,7 +463,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             catch (Exception)
             {
                 ACIFrameDriver.bHasDesignFailed = true;
-                ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.DESIGN_DETAILED_CODE_CHECK_EXCEPTION;
+                ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.ErrorInPerformingDesign;
             }
             // This sits outside the try, so it also runs after a failure.
             aciCriteria.Clear();
@@ -492,7 +492,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 var spanNames = aciFrameInfo.GetSpanNames();
                 if (ACIFrameDriver.bHasDesignFailed)
                 {
-                    ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.DESIGN_BASIC_CODE_CHECK_EXCEPTION;
+                    ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.ErrorInPerformingDesign;
                     return;
                 }
                 aci318ResultInfo.ExtractConcreteMemberAnalysisResults();
@@ -508,7 +508,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 // Unlike basic extraction, a failure here marks the whole driver as failed, so
                 // every later frame returns early.
                 ACIFrameDriver.bHasDesignFailed = true;
-                ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.DESIGN_BASIC_CODE_CHECK_EXCEPTION;
+                ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.ErrorInPerformingDesign;
                 return;
             }
         }

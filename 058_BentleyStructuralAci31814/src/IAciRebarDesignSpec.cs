@@ -1,0 +1,8 @@
+using Bentley.Structural.ConcreteDesignCore;
+
+namespace Bentley.Structural.Aci318_14
+{
+    public interface IAciRebarDesignSpec : IRebarDesignSpec
+    {
+    }
+}
