@@ -608,7 +608,7 @@ namespace Bentley.Structural.Aci318_14
         {
             // The ACI design is cast to core types for the distinct filter, and the results are
             // cast back.
-            return DistinctRebarDesignSpecs(rebarDesign.Cast()).Cast<IInternalAciRebarDesignSpec>().ToList();
+            return DesignerHelper.DistinctRebarDesignSpecs(rebarDesign.Cast()).Cast<IInternalAciRebarDesignSpec>().ToList();
         }
 
         //PT_1544149. We are taking the lower of 15(40000/fs)-2.5cc and 12(40000/fs), which corresponds to ksi=1000psi
