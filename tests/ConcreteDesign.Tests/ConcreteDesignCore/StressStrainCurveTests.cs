@@ -39,11 +39,12 @@ namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
             Assert.Equal(0.0, en.Stress(0.001), 9);
 
             // The NBR limits read the core's current units, which the program sets first: kip
-            // and inch here, the library's base units.
+            // and inch here, the library's base units, as the ACI driver sets them for imperial
+            // design (the units are global to the process, and the driver sets them only once).
             CurrentUnits.SetCurrentUnitSystem(new UnitSystemSpec
             {
-                Angle = AngleUnit.Degrees, Force = ForceUnit.KPF, Length = LengthUnit.Inch, Mass = MassUnit.LB,
-                TemperatureAbsolute = TemperatureAbsoluteUnit.Fahrenheit, TemperatureChange = TemperatureChangeUnit.Fahrenheit,
+                Angle = AngleUnit.Degrees, Force = ForceUnit.KPF, Length = LengthUnit.Inch, Mass = MassUnit.MASS_US_SLUG,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius, TemperatureChange = TemperatureChangeUnit.Celsius,
                 Time = TimeUnit.Seconds
             });
             double mpa = BiaxialInteraction.BiaxialUnits.Base.Stress.MPa;
