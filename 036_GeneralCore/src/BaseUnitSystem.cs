@@ -61,16 +61,16 @@ namespace General.Core {
     /// systems.
     /// </summary>
     public static void Set(string owner, UnitSystems unitsSystem, UnitSystemSpec config) {
+      // Check the owner
+      if (!string.IsNullOrEmpty(GlobalUnitSystem.Owner) && !GlobalUnitSystem.Owner.Equals(owner)) {
+        throw new InvalidOperationException($"The system of units was already established by the application '{GlobalUnitSystem.Owner}'.");
+      }
+
       // Create the custom unit-system converter-class
       m_converter = new UnitSystemConverter(unitsSystem);
 
       // Create the unit system and set the global variable
       var unitSystem = new UnitSystem(config);
-
-      // Check the owner
-      if (!string.IsNullOrEmpty(GlobalUnitSystem.Owner) && !GlobalUnitSystem.Owner.Equals(owner)) {
-        throw new InvalidOperationException($"The system of units was already established by the application '{GlobalUnitSystem.Owner}'.");
-      }
 
       // Set the global unit system
       GlobalUnitSystem.Set(unitSystem, owner);

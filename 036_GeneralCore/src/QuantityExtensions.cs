@@ -6,7 +6,7 @@ namespace General.Core {
   /// Quantity helpers that go through the active BaseUnitSystem configuration.
   /// </summary>
   public static class QuantityExtensions {
-    public static Quantity FromDataType(double value, DataType dataType) {
+    public static Quantity FromDataType(this double value, DataType dataType) {
       return BaseUnitSystem.FromDataType(value, dataType);
     }
 
@@ -59,6 +59,8 @@ namespace General.Core {
 
           // Força
           case UniversalUnit.Newton:
+          case UniversalUnit.DekaNewton:
+          case UniversalUnit.KilogramsForce:
           case UniversalUnit.KiloNewton:
           case UniversalUnit.Meganewtons:
           case UniversalUnit.MetricTonForce:
@@ -73,6 +75,11 @@ namespace General.Core {
           case UniversalUnit.DegreeFahrenheit:
           case UniversalUnit.Rankine:
             return UniversalUnit.DegreeCelsius;
+
+          // Temperatura Inc
+          case UniversalUnit.DegreeCelsiusChange:
+          case UniversalUnit.DegreeFahrenheitChange:
+            return UniversalUnit.DegreeCelsiusChange;
 
           // Àngle
           case UniversalUnit.Arc:
@@ -92,6 +99,7 @@ namespace General.Core {
           case UniversalUnit.Meter:
           case UniversalUnit.Centimeter:
           case UniversalUnit.Millimeters:
+          case UniversalUnit.InchInternational:
           case UniversalUnit.USSurveyFeetDecimal:
           case UniversalUnit.USSurveyFeetInches:
           case UniversalUnit.USSurveyFeet:

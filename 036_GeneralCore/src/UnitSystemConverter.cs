@@ -225,8 +225,9 @@ namespace General.Core
         }
 
         /// <summary>
-        /// The unit's type selects the mapping. None, NonDimensional and Angle are returned as
-        /// given. Any type not listed here throws ArgumentException rather than passing through.
+        /// The unit's type selects the mapping. None, NonDimensional, Angle and Time (seconds in
+        /// every system) are returned as given. Any type not listed here throws ArgumentException
+        /// rather than passing through.
         /// </summary>
         internal UniversalUnit ConvertTo(UniversalUnit unit)
         {
@@ -236,6 +237,7 @@ namespace General.Core
                 case UniversalUnitType.None:
                 case UniversalUnitType.NonDimensional:
                 case UniversalUnitType.Angle:
+                case UniversalUnitType.Time:
                     // Don't convert
                     return unit;
                 case UniversalUnitType.Force:

@@ -394,11 +394,12 @@ namespace General.Core
 
     /// <summary>
     /// Operator and unit nodes go through the lowercase table and constants become plain values.
-    /// Variables, functions and unknown symbols throw EquationTokenInvalidAtUnitsException.
+    /// The parsed units text holds each unit symbol as a variable node, so variables go through
+    /// the table too. Functions and unknown symbols throw EquationTokenInvalidAtUnitsException.
     /// </summary>
     private static ICalculator AddNode (IEquationNode Node, ref UnitsData Data)
     {
-      if (Node.Type == EEquationNodeType.Operator || Node.Type == EEquationNodeType.Units)
+      if (Node.Type == EEquationNodeType.Operator || Node.Type == EEquationNodeType.Units || Node.Type == EEquationNodeType.Variable)
       {
         DCalculator Calculator;
         if (mCalculators.TryGetValue (Node.Symbol.ToLower (), out Calculator))

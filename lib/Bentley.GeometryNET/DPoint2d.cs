@@ -27,7 +27,7 @@ namespace Bentley.GeometryNET
             return new DPoint2d(x, y);
         }
 
-        internal double Distance(DPoint2d other)
+        public double Distance(DPoint2d other)
         {
             double dx = other.X - X, dy = other.Y - Y;
             return Math.Sqrt(dx * dx + dy * dy);

@@ -85,7 +85,7 @@ namespace General.Core.Drawing
             {
                 case VerticalTextAlignment.Top:
                     return new xyz(0.0, 0.0);
-                case VerticalTextAlignment.Middle:
+                case VerticalTextAlignment.Center:
                     return new xyz(0.0, -textHeight / 2.0);
                 case VerticalTextAlignment.Bottom:
                     return new xyz(0.0, -textHeight);
@@ -110,7 +110,7 @@ namespace General.Core.Drawing
             {
                 case VerticalTextAlignment.Top:
                     return new xyz(-textWidth / 2.0, 0.0);
-                case VerticalTextAlignment.Middle:
+                case VerticalTextAlignment.Center:
                     return new xyz(-textWidth / 2.0, -textHeight / 2.0);
                 case VerticalTextAlignment.Bottom:
                     return new xyz(-textWidth / 2.0, -textHeight);
@@ -134,7 +134,7 @@ namespace General.Core.Drawing
             {
                 case VerticalTextAlignment.Top:
                     return new xyz(-textWidth, 0.0);
-                case VerticalTextAlignment.Middle:
+                case VerticalTextAlignment.Center:
                     return new xyz(-textWidth, -textHeight / 2.0);
                 case VerticalTextAlignment.Bottom:
                     return new xyz(-textWidth, -textHeight);

@@ -41,7 +41,7 @@ namespace General.Core.Xml
                     // A null target namespace makes the schema set take the namespace declared in
                     // the schema itself.
                     m_schemaSet.Add(null, m_schemaPath);
-                    var doc = XDocument.Load(XmlReader.Create(m_xmlPath),LoadOptions.SetLineInfo);
+                    var doc = XDocument.Load(System.Xml.XmlReader.Create(m_xmlPath),LoadOptions.SetLineInfo);
                     // With a handler supplied, Validate does not throw on schema errors and passes
                     // each one to ValidationEventHandler.
                     doc.Validate(m_schemaSet, ValidationEventHandler);

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 
-namespace Bentley.LorneRia.Core.DataRepository
+namespace General.DataRepository
 {
   /// <summary>
   /// Handlers receive the descriptor and return nothing, so any result has to go out through the
@@ -121,7 +121,7 @@ namespace Bentley.LorneRia.Core.DataRepository
         [DispId(6)]
         bool GetAsBool();
         [DispId(7)]
-        Bentley.LorneRia.Core.DataRepository.ITable2 GetAsTable();
+        General.DataRepository.ITable2 GetAsTable();
     }
 
     /// <summary>
@@ -170,7 +170,7 @@ namespace Bentley.LorneRia.Core.DataRepository
         [DispId(4)]
         void SetBoolValue( string Name, bool Value );
         [DispId(5)]
-        void SetTableValue( string Name, Bentley.LorneRia.Core.DataRepository.ITable Value );
+        void SetTableValue( string Name, General.DataRepository.ITable Value );
     }
 
     public interface ITableContents : System.Collections.IEnumerable
@@ -197,7 +197,7 @@ namespace Bentley.LorneRia.Core.DataRepository
         }
 
         [DispId(2)]
-        void ForeachColumns(Bentley.LorneRia.Core.DataRepository.ITableColumnsCallback ColumnsCallback);
+        void ForeachColumns(General.DataRepository.ITableColumnsCallback ColumnsCallback);
         [DispId(3)]
         IDataColumnList GetDataColumnList();
         [DispId(4)]
@@ -240,13 +240,13 @@ namespace Bentley.LorneRia.Core.DataRepository
     public interface ITableColumnsCallback
     {
         [DispId(1)]
-        void SetIntColumn( Bentley.LorneRia.Core.DataRepository.IIntDataColumn Column );
+        void SetIntColumn( General.DataRepository.IIntDataColumn Column );
         [DispId(2)]
-        void SetDoubleColumn( Bentley.LorneRia.Core.DataRepository.IDoubleDataColumn Column );
+        void SetDoubleColumn( General.DataRepository.IDoubleDataColumn Column );
         [DispId(3)]
-        void SetStringColumn( Bentley.LorneRia.Core.DataRepository.IStringDataColumn Column );
+        void SetStringColumn( General.DataRepository.IStringDataColumn Column );
     	[DispId(4)]
-        void SetBoolColumn( Bentley.LorneRia.Core.DataRepository.IBoolDataColumn Column );
+        void SetBoolColumn( General.DataRepository.IBoolDataColumn Column );
 
     }
 
@@ -265,21 +265,21 @@ namespace Bentley.LorneRia.Core.DataRepository
         }
 
         [DispId(2)]
-        Bentley.LorneRia.Core.DataRepository.IIntDataColumn AddIntColumn( string Name );
+        General.DataRepository.IIntDataColumn AddIntColumn( string Name );
         [DispId(3)]
-        Bentley.LorneRia.Core.DataRepository.IStringDataColumn AddStringColumn( string Name );
+        General.DataRepository.IStringDataColumn AddStringColumn( string Name );
         [DispId(4)]
-        Bentley.LorneRia.Core.DataRepository.IDoubleDataColumn AddDoubleColumn( string Name );
+        General.DataRepository.IDoubleDataColumn AddDoubleColumn( string Name );
         [DispId(5)]
-        Bentley.LorneRia.Core.DataRepository.IBoolDataColumn AddBoolColumn( string Name );
+        General.DataRepository.IBoolDataColumn AddBoolColumn( string Name );
         [DispId(6)]
-        Bentley.LorneRia.Core.DataRepository.IStringDataColumn StringColumn( string Name );
+        General.DataRepository.IStringDataColumn StringColumn( string Name );
         [DispId(7)]
-        Bentley.LorneRia.Core.DataRepository.IIntDataColumn IntColumn( string Name );
+        General.DataRepository.IIntDataColumn IntColumn( string Name );
         [DispId(8)]
-        Bentley.LorneRia.Core.DataRepository.IDoubleDataColumn DoubleColumn( string Name );
+        General.DataRepository.IDoubleDataColumn DoubleColumn( string Name );
         [DispId(9)]
-        Bentley.LorneRia.Core.DataRepository.IBoolDataColumn BoolColumn( string Name );
+        General.DataRepository.IBoolDataColumn BoolColumn( string Name );
 
         [DispId(10)]
         int RecordCount
@@ -288,7 +288,7 @@ namespace Bentley.LorneRia.Core.DataRepository
         }
 
         [DispId(11)]
-        Bentley.LorneRia.Core.DataRepository.ITable Clone();
+        General.DataRepository.ITable Clone();
 
         /// <summary>
         /// Hidden from COM, so COM clients cannot enumerate through ITable. .NET callers still can.

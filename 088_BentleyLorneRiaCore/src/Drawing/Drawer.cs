@@ -1,9 +1,8 @@
 using System;
 
-using Bentley.Staad.GraphicsCoreApi;
 using MathExtensions.XYZ;
 
-namespace Bentley.LorneRia.Core.Drawing
+namespace General.Core.Drawing
 {
     public interface ILayer 
     {

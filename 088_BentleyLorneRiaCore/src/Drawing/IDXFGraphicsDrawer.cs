@@ -1,7 +1,6 @@
-using Bentley.Staad.GraphicsCoreApi;
 using MathExtensions.XYZ;
 
-namespace Bentley.LorneRia.Core.Drawing
+namespace General.Core.Drawing
 {
   /// <summary>
   /// Unlike IGraphicsDrawer, these geometry calls take no pen attributes. Color and the attribute

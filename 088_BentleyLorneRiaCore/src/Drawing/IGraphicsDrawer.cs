@@ -1,7 +1,6 @@
 using MathExtensions.XYZ;
-using Bentley.Staad.GraphicsCoreApi;
 
-namespace Bentley.LorneRia.Core.Drawing
+namespace General.Core.Drawing
 {
   /// <summary>
   /// Every shape carries its own PenAttributes and text carries its own TextAttributes, so there is

@@ -1,6 +1,6 @@
 using System;
 
-namespace Bentley.LorneRia.Core.Drawing
+namespace General.Core.Drawing
 {
   /// <summary>
   /// Disposable, so whoever creates a renderer must dispose it.
