@@ -1,7 +1,6 @@
 using Bentley.Connect.Client.API.V1;
-using Bentley.Connect.Client.API.V1.Exception;
 using Bentley.Connect.Client.API.V1.Interface;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using System;
 using System.Reflection;
@@ -94,14 +93,14 @@ namespace Bentley.LorneRia.Services.ConnectIntegration
                 m_isDesktopClientApiInstalled = true;
                 if (!m_connectClientAPI.IsRunning())
                 {
-                    m_log.Add(MessageLogType.Information, Resources.Connect.INFO_CDC_NOT_RUNNING);
+                    m_log.Add(MessageLogType.Info, Resources.Connect.INFO_CDC_NOT_RUNNING);
                     return;
                 }
                 // Desktop Client is running
                 m_isRunning = true;
                 if (!m_connectClientAPI.IsLoggedIn())
                 {
-                    m_log.Add(MessageLogType.Information, Resources.Connect.INFO_CDC_NOT_LOGGED_IN);
+                    m_log.Add(MessageLogType.Info, Resources.Connect.INFO_CDC_NOT_LOGGED_IN);
                     return;
                 }
                 // the user is logged in

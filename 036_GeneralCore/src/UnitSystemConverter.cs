@@ -118,9 +118,9 @@ namespace General.Core
 
 
         /// <summary>
-        /// Small units map to the system's small unit and large ones to its large unit. For
-        /// example, KiloNewton becomes KiloPoundForce in English, MetricTonForce in Metric and
-        /// stays KiloNewton in SI.
+        /// Small units (kilogram-force among them) map to the system's small unit and large ones to
+        /// its large unit. For example, KiloNewton becomes KiloPoundForce in English, MetricTonForce
+        /// in Metric and stays KiloNewton in SI.
         /// </summary>
         private UniversalUnit ConvertForce(UniversalUnit unit)
         {
@@ -131,6 +131,7 @@ namespace General.Core
                     {
                         case UniversalUnit.Newton:
                         case UniversalUnit.DekaNewton:
+                        case UniversalUnit.KilogramsForce:
                             return UniversalUnit.PoundForce;
                         case UniversalUnit.KiloNewton:
                         case UniversalUnit.MetricTonForce:
@@ -144,6 +145,7 @@ namespace General.Core
                     {
                         case UniversalUnit.Newton:
                         case UniversalUnit.PoundForce:
+                        case UniversalUnit.KilogramsForce:
                             return UniversalUnit.DekaNewton;
                         case UniversalUnit.KiloNewton:
                         case UniversalUnit.KiloPoundForce:
@@ -158,6 +160,7 @@ namespace General.Core
                     {
                         case UniversalUnit.PoundForce:
                         case UniversalUnit.DekaNewton:
+                        case UniversalUnit.KilogramsForce:
                             return UniversalUnit.Newton;
                         case UniversalUnit.KiloPoundForce:
                         case UniversalUnit.MetricTonForce:

@@ -1,53 +1,59 @@
-// Stand-in for the desktop sign-in client's API (not to be had here). It resolves service names
-// from a settings file instead of asking the signed-in client: ConnectClient.settings beside this
-// assembly, or the file named by the environment variable CONNECT_CLIENT_SETTINGS.
+// Stand-in for the desktop sign-in client's API (not to be had here): the V2 API, which adds the
+// user's projects to V1. Projects are the "Project.<n>.<Property>" lines of the settings file
+// (n = 1, 2, ... while Project.<n>.Name is present); the project chooser answers project
+// Chooser.Pick, or null (cancelled) when there is none.
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
+using Bentley.Connect.Client.API.V1;
+using Bentley.Connect.Client.API.V1.Interface;
 
 namespace Bentley.Connect.Client.API.V2
 {
-    public class ConnectClientAPI
+    public class ConnectClientAPI : V1.ConnectClientAPI
     {
-        private const string SETTINGS_FILE_NAME = "ConnectClient.settings";
-        private const string SETTINGS_VARIABLE = "CONNECT_CLIENT_SETTINGS";
-
-        private readonly Dictionary<string, string> m_urls = new Dictionary<string, string>();
-
-        public ConnectClientAPI()
+        private IEnumerable<ProjectInfo> Projects()
         {
-            string path = Environment.GetEnvironmentVariable(SETTINGS_VARIABLE);
-            if (string.IsNullOrEmpty(path))
+            for (int number = 1; Settings.Get("Project." + number + ".Name") != null; number++)
             {
-                path = Path.Combine(Path.GetDirectoryName(typeof(ConnectClientAPI).Assembly.Location), SETTINGS_FILE_NAME);
-            }
-            if (!File.Exists(path))
-            {
-                throw new ConnectClientAPIException("Connect client settings not found: " + path);
-            }
-
-            foreach (string line in File.ReadAllLines(path))
-            {
-                int separator = line.IndexOf('=');
-                if (line.TrimStart().StartsWith("#") || separator < 0)
-                {
-                    continue;
-                }
-                m_urls[line.Substring(0, separator).Trim()] = line.Substring(separator + 1).Trim();
+                yield return new ProjectInfo(Settings, number);
             }
         }
 
-        /// <summary>
-        /// Returns the URL registered for the service name; an unknown name throws.
-        /// </summary>
-        public string GetBuddiUrl(string buddiName)
+        public IProjectInfo RunProjectChooser(int productId, Guid contextOpaque, IntPtr parentWindow, string culture, string title, string prompt)
         {
-            string url;
-            if (buddiName == null || !m_urls.TryGetValue(buddiName, out url))
+            if (!IsLoggedIn())
             {
-                throw new ConnectClientAPIException("No URL is registered for " + buddiName);
+                throw new ConnectClientAPIException("No user is signed in");
             }
-            return url;
+            int pick;
+            int.TryParse(Settings.Get("Chooser.Pick"), out pick);
+            return Projects().FirstOrDefault(project => project.Position == pick);
+        }
+
+        /// <summary>
+        /// The project of that id, or null.
+        /// </summary>
+        public IProjectInfo GetProject(string projectId)
+        {
+            Guid id;
+            return Guid.TryParse(projectId, out id) ? Projects().FirstOrDefault(project => project.Id == id) : null;
+        }
+
+        public bool ProjectExists(string projectName)
+        {
+            return Projects().Any(project => project.Name == projectName);
+        }
+
+        public string GetProjectHomepage(string projectId)
+        {
+            ProjectInfo project = (ProjectInfo)GetProject(projectId);
+            string homepage = project == null ? null : Settings.Get("Project." + project.Position + ".Homepage");
+            if (homepage == null)
+            {
+                throw new ConnectClientAPIException("No home page is registered for project " + projectId);
+            }
+            return homepage;
         }
     }
 }
