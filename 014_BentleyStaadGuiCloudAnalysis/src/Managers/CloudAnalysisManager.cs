@@ -494,7 +494,7 @@ namespace Bentley.Staad.Gui.CloudAnalysis.Managers
             // A malformed JobId makes Guid.Parse throw to the caller.
             var jobStatus = CloudServicesHelper.Instance.GetJobStatus(Guid.Parse(cloudAnalysisJob.JobId));
             var statusMessage = GetAnalysisJobStatusMessage(jobStatus);
-            statusMessage = string.Format(CloudAnalysisResource.JobStatus_ProgressCaption_Prefix, statusMessage);
+            statusMessage = CloudAnalysisResource.JobStatus_ProgressCaption_Prefix + statusMessage;
 
             // Item1 is true once the job reaches a final state, so polling can stop. CancelPending
             // counts as final.

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Bentley.ScenarioServices.ThinClient;
 using Bentley.ScenarioServices.ThinClient.Model;
-using Bentley.Staad.CloudServices.Orchestration;
 using Bentley.Staad.CloudServices.Shared.Enums;
 using Bentley.Staad.CloudServices.Shared.Resource;
-using Bentley.Staad.CloudServices.Shared.Utility;
 using Bentley.Staad.Gui.CloudAnalysis.Managers;
 
 using Telerik.Windows.Controls;

@@ -1,0 +1,10 @@
+// Stand-in for the scenario services thin client (the cloud SDK, not to be had here): a compute cluster as
+// the service lists it.
+using Bentley.ScenarioServices.ThinClient.Model;
+
+namespace Bentley.ScenarioServices.ThinClient
+{
+    public class SSACUMaster : ClusterACUMaster
+    {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the XAML namespace of Telerik UI for WPF, which is not served: maps the Telerik schema to
+// Telerik.Windows.Controls, so XAML that names it compiles against this assembly.
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
