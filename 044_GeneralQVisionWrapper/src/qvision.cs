@@ -194,6 +194,7 @@ namespace General.QVisionWrapper
                 DeleteObject(m_hbitmap);
                 DeleteDC(m_hdc);
             }
+            FreeArrays();
 
             if (m_logOn)
             {
