@@ -1,0 +1,7 @@
+namespace Bentley.LorneRia.Services.ConnectionTags
+{
+    public class ConnectionTags
+    {
+        public ConnectionTags(string path) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services.Geometry
+{
+    public class Plane3d 
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services
+{
+    public interface IUniqueList<T, I>
+    {
+    }
+}

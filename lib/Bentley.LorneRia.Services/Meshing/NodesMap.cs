@@ -1,0 +1,8 @@
+using Bentley.LorneRia.Data;
+
+namespace Bentley.LorneRia.Services.Meshing
+{
+    public class NodesMap : ObjectCollection<NodeMap>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Services
+{
+    public enum MessageType
+    {
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Bentley.GeometryNET;
+using Bentley.LorneRia.Data;
+using Bentley.Structural.Units;
+using General.Core;
+
+namespace Bentley.LorneRia.Services.ModelData
+{
+    /// <summary>
+    /// A panel over its boundary nodes that spreads its area loads onto the members around it.
+    /// </summary>
+    public partial class Area : ObjectItem
+    {
+        public Area()
+        {
+            Nodes = new List<Node>();
+        }
+
+        public List<Node> Nodes { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services.ModelData
+{
+    public interface IWindLoadDynamic 
+    {
+    }
+}

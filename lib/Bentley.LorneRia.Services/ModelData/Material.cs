@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using Bentley.GeometryNET;
+using Bentley.LorneRia.Data;
+using Bentley.Structural.Units;
+using General.Core;
+
+namespace Bentley.LorneRia.Services.ModelData
+{
+    /// <summary>
+    /// A material of the catalogue: its name, its kind (Type) and its properties; its profile comes from the catalogue service.
+    /// </summary>
+    public partial class Material : ObjectItem
+    {
+        public string Name { get; set; }
+
+        public MaterialType Type { get; set; }
+
+        public IPropertySet Properties { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Linq;
+using Bentley.GeometryNET;
+using Bentley.LorneRia.Data;
+
+namespace Bentley.LorneRia.Services.ModelData
+{
+    public class Nodes : ObjectCollection<Node>
+    {
+        public IEnumerable<Node> NodesAttachedTo(Diaphragm owner)
+        {
+            return this.Where(x => x.Diaphragm == owner);
+        }
+
+        /// <summary>
+        /// The nodes whose control node is node.
+        /// </summary>
+        public IEnumerable<Node> DependentNodes(Node node)
+        {
+            return this.Where(x => x.ControlNodeID != 0 && x.ControlNodeID == node.ID && x != node);
+        }
+
+        public bool IsControlNode(Node node)
+        {
+            return DependentNodes(node).Any();
+        }
+
+        /// <summary>
+        /// Adds a node at point (in the units of the global unit system) and returns it.
+        /// </summary>
+        public Node AddPointToNodeList(DPoint3d point)
+        {
+            var node = Add();
+            node.Point3D = point;
+            return node;
+        }
+    }
+}

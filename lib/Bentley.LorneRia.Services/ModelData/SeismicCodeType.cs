@@ -1,0 +1,55 @@
+namespace Bentley.LorneRia.Services.ModelData
+{
+    /// <summary>
+    /// The code of a static seismic load definition.
+    /// </summary>
+    public enum SeismicCodeType
+    {
+        Ibc,
+        Ibc09,
+        UBC_1985,
+        UBC_1994,
+        UBC_1997,
+        IBC_2000,
+        IBC_2003,
+        IBC_2006,
+        IBC_2012,
+        IBC_2015,
+        IBC_2018,
+        Aashto94,
+        Aashto00,
+        CanadianNbc,
+        CanadianSBC,
+        CANADIAN_NRC_1995,
+        CANADIAN_NRC_2005,
+        CANADIAN_NRC_2010,
+        Nbcc11WithPeriod,
+        Nbcc11WithModalAnalysis,
+        Chinese1990,
+        Chinese2001,
+        Chinese2010,
+        Chinese2016,
+        GB50011_2001,
+        India,
+        IS1893_1984,
+        IS1893_2002,
+        IS1893_2016,
+        Euro,
+        EuroEN2004,
+        EuroEN2004NA,
+        GermanDin,
+        Egypt,
+        Egypt2014,
+        Dubai,
+        Istanbul,
+        TURKISH,
+        Ip110a07,
+        Kazakhstan,
+        ALGERIAN,
+        COLOMBIAN,
+        COLOMBIAN_2010,
+        JAPANESE_AIJ,
+        MEX_CFE,
+        MEX_NTC
+    }
+}

@@ -1,0 +1,12 @@
+namespace Bentley.LorneRia.Services.ModelData
+{
+    /// <summary>
+    /// Whether the roof of a snow load case is obstructed.
+    /// </summary>
+    public enum SnowRoofObstruction
+    {
+        CSA_DEFAULT,
+        SLO_UNOBSTRUCTED,
+        SLO_OBSTRUCTED
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using Bentley.GeometryNET;
+using Bentley.LorneRia.Data;
+using Bentley.Structural.Units;
+using General.Core;
+
+namespace Bentley.LorneRia.Services.ModelData
+{
+    /// <summary>
+    /// A distributed force along an edge of an opening (Node1 to Node2), the distances from Node1.
+    /// </summary>
+    public partial class SurfaceOpeningEdgeDistributedLoad : DistributedLoad
+    {
+        public SurfaceOpening Opening { get; set; }
+
+        public Node Node1 { get; set; }
+
+        public Node Node2 { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Bentley.LorneRia.Data;
+
+namespace Bentley.LorneRia.Services.ModelData
+{
+    public class UserCoordinateSystems : ObjectCollection<UserCoordinateSystem>
+    {
+    }
+}

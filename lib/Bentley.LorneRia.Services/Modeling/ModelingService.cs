@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services.Modeling
+{
+    public static class ModelingService 
+    {
+    }
+}

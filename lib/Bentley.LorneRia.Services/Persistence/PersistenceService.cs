@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services.Persistence
+{
+    public class PersistenceService 
+    {
+    }
+}

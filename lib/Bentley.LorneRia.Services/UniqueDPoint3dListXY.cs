@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services
+{
+    public class UniqueDPoint3dListXY<T> 
+    {
+    }
+}

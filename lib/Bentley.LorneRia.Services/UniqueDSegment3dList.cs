@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Services
+{
+    public class UniqueDSegment3dList<T> 
+    {
+    }
+}
