@@ -56,6 +56,11 @@ namespace Bentley.LorneRia.Data
             return item != null && m_byGuid.TryGetValue(item.Guid, out var held) && ReferenceEquals(held, item);
         }
 
+        public bool Contains(Guid guid)
+        {
+            return m_byGuid.ContainsKey(guid);
+        }
+
         public bool TryGetValue(Guid guid, out T item)
         {
             return m_byGuid.TryGetValue(guid, out item);

@@ -1,6 +1,37 @@
+using System.Collections.Generic;
+using System.Linq;
+using Bentley.LorneRia.Services.ModelData;
+
 namespace Bentley.LorneRia.Services.Geometry
 {
-    public class UniquePolygonOpeningsCreator 
+    /// <summary>
+    /// Adds openings to a collection only over node sets no element of it stands on yet.
+    /// </summary>
+    public class UniquePolygonOpeningsCreator
     {
+        private readonly SurfaceOpenings m_elements;
+        private readonly NodeSetIndex<SurfaceOpening> m_index;
+
+        public UniquePolygonOpeningsCreator(SurfaceOpenings elements)
+        {
+            m_elements = elements;
+            m_index = new NodeSetIndex<SurfaceOpening>(elements, e => e.Nodes);
+        }
+
+        /// <summary>
+        /// Adds an element over nodes and gives it; false, with the element already there, when one
+        /// stands on the same nodes.
+        /// </summary>
+        public bool TryAdd(IReadOnlyList<Node> nodes, out SurfaceOpening element)
+        {
+            if (m_index.TryGet(nodes, out element))
+            {
+                return false;
+            }
+            element = m_elements.Add();
+            element.Nodes = nodes.ToList();
+            m_index.Add(nodes, element);
+            return true;
+        }
     }
 }

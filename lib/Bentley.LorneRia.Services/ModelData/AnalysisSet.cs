@@ -1,3 +1,4 @@
+using System.Linq;
 using Bentley.LorneRia.Services.AnalysisCommands;
 using System;
 using System.Collections.Generic;
@@ -31,5 +32,29 @@ namespace Bentley.LorneRia.Services.ModelData
         public List<LoadCase> LoadCases { get; set; }
 
         public List<LoadCombination> LoadCombinations { get; set; }
+
+
+        /// <summary>
+        /// The order load cases are analysed in: by their number in the analysis input, then by ID.
+        /// </summary>
+        public static int LoadCaseSelector(LoadCase loadCase)
+        {
+            return loadCase.STAAD_Id != 0 ? loadCase.STAAD_Id : loadCase.ID;
+        }
+
+        /// <summary>
+        /// The number of load cases the set analyses for combinations of the given kind: its load
+        /// cases, and for combinations with notional loads also the notional cases of its
+        /// combinations that it does not already hold.
+        /// </summary>
+        public int GetLoadCasesCount(CombinationLoadCasesType type)
+        {
+            var loadCases = new HashSet<LoadCase>(LoadCases.Where(x => x != null));
+            if (type == CombinationLoadCasesType.IncludeNotional)
+            {
+                loadCases.UnionWith(LoadCombinations.Where(x => x != null).SelectMany(x => x.NotionalLoadCases).Select(x => x.LoadCase).Where(x => x != null));
+            }
+            return loadCases.Count;
+        }
     }
 }

@@ -18,5 +18,18 @@ namespace Bentley.LorneRia.Services.ModelData
         }
 
         public List<Node> Nodes { get; set; }
+
+
+        public IReadOnlyList<DPoint3d> Points => NodePolygon.Points(Nodes);
+
+        /// <summary>
+        /// The area of the panel, in the units of the global unit system.
+        /// </summary>
+        public double AreaMagnitud => HasValidGeometry() ? NodePolygon.Area(Points) : 0;
+
+        public bool HasValidGeometry()
+        {
+            return NodePolygon.IsValid(Nodes);
+        }
     }
 }

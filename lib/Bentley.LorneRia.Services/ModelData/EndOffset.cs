@@ -33,6 +33,14 @@ namespace Bentley.LorneRia.Services.ModelData
             return new DVector3d(X.ToDouble(), Y.ToDouble(), Z.ToDouble());
         }
 
+        /// <summary>
+        /// The offset in the global axes, local offsets turned by the element's local axes.
+        /// </summary>
+        public DVector3d Vector3D(Bentley.Structural.Geometry.IAxis localAxis)
+        {
+            return Axis == Axis.Local && localAxis != null ? localAxis.LocalToWorld(Vector3D()) : Vector3D();
+        }
+
         public bool IsZero()
         {
             return X.IsLessThanTolerance() && Y.IsLessThanTolerance() && Z.IsLessThanTolerance();

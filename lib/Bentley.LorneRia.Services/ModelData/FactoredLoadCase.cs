@@ -20,5 +20,16 @@ namespace Bentley.LorneRia.Services.ModelData
         public LoadCase LoadCase { get; set; }
 
         public double Factor { get; set; }
+
+
+        /// <summary>
+        /// The direction of a notional load case of a combination.
+        /// </summary>
+        public NotionalLoadDirection Direction { get; set; }
+
+        /// <summary>
+        /// True when the case is a component the combination adds by SRSS.
+        /// </summary>
+        public bool SRSSComponent { get; set; }
     }
 }

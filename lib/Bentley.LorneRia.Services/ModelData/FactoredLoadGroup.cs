@@ -20,5 +20,11 @@ namespace Bentley.LorneRia.Services.ModelData
         public LoadGroup LoadGroup { get; set; }
 
         public double Factor { get; set; }
+
+
+        /// <summary>
+        /// The direction of a notional load group of a combination.
+        /// </summary>
+        public NotionalLoadDirection Direction { get; set; }
     }
 }

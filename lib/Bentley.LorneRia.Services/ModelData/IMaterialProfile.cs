@@ -1,6 +1,12 @@
+using Bentley.LorneRia.Data;
+
 namespace Bentley.LorneRia.Services.ModelData
 {
-    public interface IMaterialProfile 
+    /// <summary>
+    /// The properties of a material as its catalogue gives them.
+    /// </summary>
+    public interface IMaterialProfile
     {
+        IPropertySet Properties { get; }
     }
 }

@@ -1,6 +1,10 @@
 namespace Bentley.LorneRia.Services.ModelData
 {
-    public interface ITimeHistoryLoadCase 
+    /// <summary>
+    /// A load case made of time-history loads.
+    /// </summary>
+    public interface ITimeHistoryLoadCase
     {
+        TimeHistoryLoads TimeHistoryLoads { get; }
     }
 }

@@ -21,8 +21,22 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public Node Node2 { get; set; }
 
-        public Quantity? MeshSize { get; set; }
-
         public LinearSupport<LineModifier> Support { get; }
+
+
+        public bool HasValidGeometry()
+        {
+            return Node1 != null && Node2 != null && Node1 != Node2;
+        }
+
+        /// <summary>
+        /// The length of the mesh segments along the line: its length over the divisions of its
+        /// support, or its length when it has none.
+        /// </summary>
+        public double GetMeshSize()
+        {
+            var length = HasValidGeometry() ? Node1.Point3D.Distance(Node2.Point3D) : 0;
+            return Support.Divisions > 0 ? length / Support.Divisions : length;
+        }
     }
 }

@@ -126,5 +126,20 @@ namespace Bentley.LorneRia.Services.ModelData
         public bool RoofSlopFactor { get; set; }
 
         public double RoofSlopFactorValue { get; set; }
+
+
+        /// <summary>
+        /// The name shown for it: its name, or its ID when it has none.
+        /// </summary>
+        public string DisplayName => string.IsNullOrEmpty(Name) ? ID.ToString() : Name;
+
+
+        /// <summary>
+        /// True for a case generated from a static seismic definition.
+        /// </summary>
+        public bool IsSeismicType()
+        {
+            return LoadCaseObjType == LoadCaseObjType.Seismic || LoadCaseObjType == LoadCaseObjType.SeismicStatic;
+        }
     }
 }

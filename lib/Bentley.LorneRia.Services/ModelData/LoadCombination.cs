@@ -38,5 +38,11 @@ namespace Bentley.LorneRia.Services.ModelData
         public FactoredLoadCases NotionalLoadCases { get; }
 
         public FactoredLoadGroups NotionalLoadGroups { get; }
+
+
+        /// <summary>
+        /// The name shown for it: its name, or its ID when it has none.
+        /// </summary>
+        public string DisplayName => string.IsNullOrEmpty(Name) ? ID.ToString() : Name;
     }
 }

@@ -17,5 +17,11 @@ namespace Bentley.LorneRia.Services.ModelData
         public string Description { get; set; }
 
         public LoadGroupType Type { get; set; }
+
+
+        /// <summary>
+        /// The name shown for it: its name, or its ID when it has none.
+        /// </summary>
+        public string DisplayName => string.IsNullOrEmpty(Name) ? ID.ToString() : Name;
     }
 }

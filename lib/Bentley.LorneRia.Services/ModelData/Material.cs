@@ -17,5 +17,14 @@ namespace Bentley.LorneRia.Services.ModelData
         public MaterialType Type { get; set; }
 
         public IPropertySet Properties { get; set; }
+
+
+        public IMaterialsManager Manager => (Owner as Materials)?.Manager;
+
+        /// <summary>
+        /// The material's profile from the catalogue; null without a catalogue or when the catalogue
+        /// does not know the material.
+        /// </summary>
+        public IMaterialProfile MaterialProfile => (Manager as ICatalogManager)?.MaterialProfile(this);
     }
 }

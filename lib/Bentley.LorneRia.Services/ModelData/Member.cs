@@ -157,12 +157,18 @@ namespace Bentley.LorneRia.Services.ModelData
 
         private DVector3d GlobalOffset(EndOffset<Member> offset)
         {
-            var vector = offset.Vector3D();
-            if (offset.Axis == Axis.Local && HasValidGeometry())
-            {
-                vector = OrthogonalAxis.FromLineAndRotationAboutX(N1.Point3D, N2.Point3D, RotationAngle).LocalToWorld(vector);
-            }
-            return vector;
+            return HasValidGeometry() ? offset.Vector3D(InitialLocalAxis()) : offset.Vector3D();
+        }
+
+
+        public CableSpecificationType CableSpecification { get; set; }
+
+        /// <summary>
+        /// The member's local axes: X from N1 to N2, turned by the rotation about X.
+        /// </summary>
+        public IAxis InitialLocalAxis()
+        {
+            return OrthogonalAxis.FromLineAndRotationAboutX(N1.Point3D, N2.Point3D, RotationAngle);
         }
     }
 }

@@ -29,6 +29,8 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public Quantity Magnitude { get; set; }
 
+        public LoadSource Source { get; set; }
+
         public CommentData Comments { get; set; }
     }
 }

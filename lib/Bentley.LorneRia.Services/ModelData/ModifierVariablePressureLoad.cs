@@ -13,5 +13,8 @@ namespace Bentley.LorneRia.Services.ModelData
     public partial class ModifierVariablePressureLoad : VariablePressureLoad
     {
         public SurfaceModifier SurfaceModifier { get; set; }
+
+
+        protected override IReadOnlyList<Node> ElementNodes => SurfaceModifier?.Nodes;
     }
 }

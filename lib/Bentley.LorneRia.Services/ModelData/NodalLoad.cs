@@ -1,3 +1,4 @@
+using Bentley.Structural.Geometry;
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
@@ -45,5 +46,26 @@ namespace Bentley.LorneRia.Services.ModelData
         /// The user coordinate system of the components when DirectionType is UCS.
         /// </summary>
         public UserCoordinateSystem UCS { get; set; }
+
+
+        /// <summary>
+        /// The axes the components are given in: the global axes, or the user coordinate system;
+        /// false for a UCS load without one (or one without a plane).
+        /// </summary>
+        public bool TryGetAxis(out IAxis axis)
+        {
+            axis = null;
+            switch (DirectionType)
+            {
+                case Axis.Global:
+                    axis = OrthogonalAxis.Identity;
+                    return true;
+                case Axis.UCS:
+                    axis = UCS?.LocalAxis;
+                    return axis != null;
+                default:
+                    return false;
+            }
+        }
     }
 }

@@ -26,12 +26,14 @@ namespace Bentley.LorneRia.Services.ModelData
         }
 
         /// <summary>
-        /// Adds a node at point (in the units of the global unit system) and returns it.
+        /// Adds a node at point (in the units of the global unit system) and returns it; point is
+        /// set to the node's point as stored.
         /// </summary>
-        public Node AddPointToNodeList(DPoint3d point)
+        public Node AddPointToNodeList(ref DPoint3d point)
         {
             var node = Add();
             node.Point3D = point;
+            point = node.Point3D;
             return node;
         }
     }

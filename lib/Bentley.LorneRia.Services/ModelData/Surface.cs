@@ -1,3 +1,5 @@
+using Bentley.Structural.Geometry;
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
@@ -16,6 +18,7 @@ namespace Bentley.LorneRia.Services.ModelData
         {
             Nodes = new List<Node>();
             Thickness = QuantityExtensions.Zero(DataType.SectionDimension);
+            MeshSize = QuantityExtensions.Zero(DataType.Length);
             Rotation = QuantityExtensions.Zero(DataType.Angle);
             MatSubgradeModulus = QuantityExtensions.Zero(DataType.SubgradeModulus);
             EdgeRestraints = new List<SurfaceEdgeRestraint>();
@@ -44,12 +47,48 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public MatDirection SupportDirection { get; set; }
 
-        public Quantity? MeshSize { get; set; }
+        public Quantity MeshSize { get; set; }
 
         public string Story { get; set; }
 
-        public List<SurfaceEdgeRestraint> EdgeRestraints { get; set; }
+        public IReadOnlyList<SurfaceEdgeRestraint> EdgeRestraints { get; set; }
 
-        public List<SurfaceCornerRestraint> CornerRestraints { get; set; }
+        public IReadOnlyList<SurfaceCornerRestraint> CornerRestraints { get; set; }
+
+
+        /// <summary>
+        /// The points of the nodes, in order.
+        /// </summary>
+        public IReadOnlyList<DPoint3d> Points => NodePolygon.Points(Nodes);
+
+        public Polygon Polygon => new Polygon(Points);
+
+        public bool HasValidGeometry()
+        {
+            return NodePolygon.IsValid(Nodes);
+        }
+
+        /// <summary>
+        /// Sets the rotation so the local X axis lies along the projection of axis's X axis on the
+        /// surface's plane; false when the surface has no plane or the projection vanishes.
+        /// </summary>
+        public bool TryAlignLocalAxisTo(IAxis axis)
+        {
+            if (axis == null || !HasValidGeometry() || !OrthogonalAxis.TryFromPolygon(Points, out var own))
+            {
+                return false;
+            }
+            var target = axis.UnitX - own.UnitZ * own.UnitZ.DotProduct(axis.UnitX);
+            if (target.Magnitude < 1e-9)
+            {
+                return false;
+            }
+            var angle = System.Math.Atan2(own.UnitY.DotProduct(target), own.UnitX.DotProduct(target));
+            Rotation = Quantity.FromA(angle * 180 / System.Math.PI, Bentley.Structural.UnitsApi1.AngleUnit.Degrees);
+            return true;
+        }
+
+
+        public Angle RotationAngle => Angle.FromDegrees(Rotation.TransformedTo(Quantity.FromA(0, Bentley.Structural.UnitsApi1.AngleUnit.Degrees)).Value);
     }
 }

@@ -1,3 +1,5 @@
+using Bentley.Structural.Geometry;
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
@@ -30,5 +32,31 @@ namespace Bentley.LorneRia.Services.ModelData
         public Quantity? MeshSize { get; set; }
 
         public int Priority { get; set; }
+
+
+        public IReadOnlyList<DPoint3d> Points => NodePolygon.Points(Nodes);
+
+        public Polygon Polygon => new Polygon(Points);
+
+        public bool HasValidGeometry()
+        {
+            return NodePolygon.IsValid(Nodes);
+        }
+
+        /// <summary>
+        /// The region in the axes given, flattened on their XY plane.
+        /// </summary>
+        public Polygon AsPolygonXY(IAxis axis)
+        {
+            return new Polygon(Points.Select(p => axis.WorldToLocal(p)).Select(p => new DPoint3d(p.X, p.Y, 0)));
+        }
+
+        /// <summary>
+        /// The region's own mesh size in the units of the global unit system; 0 when it has none.
+        /// </summary>
+        public double MeshSizeValue()
+        {
+            return MeshSize.HasValue ? MeshSize.Value.ToDouble() : 0;
+        }
     }
 }

@@ -13,5 +13,8 @@ namespace Bentley.LorneRia.Services.ModelData
     public partial class SurfaceVariablePressureLoad : VariablePressureLoad
     {
         public Surface Surface { get; set; }
+
+
+        protected override IReadOnlyList<Node> ElementNodes => Surface?.Nodes;
     }
 }

@@ -26,5 +26,8 @@ namespace Bentley.LorneRia.Services.ModelData
         public TimeHistoryCurveType CurveType { get; set; }
 
         public Quantity StartTime { get; set; }
+
+
+        public double Factor { get; set; } = 1.0;
     }
 }

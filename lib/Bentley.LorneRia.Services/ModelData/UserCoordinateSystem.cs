@@ -1,3 +1,4 @@
+using Bentley.Structural.Geometry;
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
@@ -19,5 +20,11 @@ namespace Bentley.LorneRia.Services.ModelData
         public DVector3d XDirection { get; set; }
 
         public DVector3d YDirection { get; set; }
+
+
+        /// <summary>
+        /// The system's axes; null when its directions do not span a plane.
+        /// </summary>
+        public IAxis LocalAxis => OrthogonalAxis.TryFromThreePoints(Origin, Origin + XDirection, Origin + YDirection, out var axis) ? axis : null;
     }
 }

@@ -1,6 +1,0 @@
-namespace Bentley.LorneRia.Services.ModelData
-{
-    public enum LoadCaseType
-    {
-    }
-}
