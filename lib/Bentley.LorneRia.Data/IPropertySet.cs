@@ -26,9 +26,10 @@ namespace Bentley.LorneRia.Data
         IEnumerable<string> Names { get; }
 
         /// <summary>
-        /// The value of name when the set holds it as a T.
+        /// True when the set holds name with a value of type T. value is the stored object whenever
+        /// the set holds name, even when it is not a T.
         /// </summary>
-        bool TryGet<T>(string name, out T value);
+        bool TryGet<T>(string name, out object value);
 
         /// <summary>
         /// The runtime type of the value of name, or null when it is missing.

@@ -167,7 +167,24 @@ namespace Bentley.LorneRia.Data
                 var element = ElementType(type) ?? typeof(object);
                 return TextList.Join(sequence.Cast<object>().Select(o => ToText(o, element) ?? string.Empty));
             }
+            if (IsFieldStruct(type))
+            {
+                return TextList.Join(Fields(type).Select(f => ToText(f.GetValue(value), f.FieldType) ?? string.Empty));
+            }
             return ValueCodec.ToText(value);
+        }
+
+        /// <summary>
+        /// A struct given by its public fields (a point, a vector), written field by field.
+        /// </summary>
+        private static bool IsFieldStruct(Type type)
+        {
+            return type.IsValueType && !type.IsPrimitive && !type.IsEnum && Fields(type).Length > 0;
+        }
+
+        private static FieldInfo[] Fields(Type type)
+        {
+            return type.GetFields(BindingFlags.Public | BindingFlags.Instance).OrderBy(f => f.MetadataToken).ToArray();
         }
 
         internal static string EncodeItem(ObjectItem item)
@@ -229,6 +246,17 @@ namespace Bentley.LorneRia.Data
             if (conversor != null)
             {
                 return conversor.Unbox(text);
+            }
+            if (IsFieldStruct(underlying))
+            {
+                var boxed = Activator.CreateInstance(underlying);
+                var texts = TextList.Split(text);
+                var fields = Fields(underlying);
+                for (var i = 0; i < fields.Length && i < texts.Count; i++)
+                {
+                    fields[i].SetValue(boxed, FromText(texts[i], fields[i].FieldType, container, pending, null));
+                }
+                return boxed;
             }
             var element = ElementType(underlying);
             if (element != null)

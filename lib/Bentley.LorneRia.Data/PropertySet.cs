@@ -51,20 +51,14 @@ namespace Bentley.LorneRia.Data
             return new PropertySet(properties) { Identifier = identifier };
         }
 
-        public bool TryGet<T>(string name, out T value)
+        public bool TryGet<T>(string name, out object value)
         {
-            if (m_items.TryGetValue(name, out var stored) && stored is T typed)
-            {
-                value = typed;
-                return true;
-            }
-            value = default(T);
-            return false;
+            return m_items.TryGetValue(name, out value) && value is T;
         }
 
         public bool Contains<T>(string name)
         {
-            return TryGet<T>(name, out _);
+            return TryGet<T>(name, out object _);
         }
 
         public T Get<T>(string name)

@@ -15,15 +15,14 @@ namespace Bentley.LorneRia.Services.ModelData
         public MemberStrainLoad()
         {
             TotalExtension = QuantityExtensions.Zero(DataType.Length);
-            PerUnitLength = QuantityExtensions.Zero(DataType.Factor);
         }
 
         public Member Member { get; set; }
 
-        public StrainLoadOptions Options { get; set; }
+        public TemperatureLoadType Options { get; set; }
 
         public Quantity TotalExtension { get; set; }
 
-        public Quantity PerUnitLength { get; set; }
+        public double PerUnitLength { get; set; }
     }
 }

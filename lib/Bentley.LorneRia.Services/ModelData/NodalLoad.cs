@@ -38,34 +38,24 @@ namespace Bentley.LorneRia.Services.ModelData
         public Quantity Mzz { get; set; }
 
         /// <summary>
-        /// The axes the components are given in.
+        /// How an inclined load's user coordinate system is placed: at the node, or at its reference point.
         /// </summary>
-        public Axis DirectionType { get; set; }
+        public UCSDirection DirectionType { get; set; }
 
         /// <summary>
-        /// The user coordinate system of the components when DirectionType is UCS.
+        /// The user coordinate system the components are given in; null for the global axes.
         /// </summary>
         public UserCoordinateSystem UCS { get; set; }
 
 
         /// <summary>
-        /// The axes the components are given in: the global axes, or the user coordinate system;
-        /// false for a UCS load without one (or one without a plane).
+        /// The axes the components are given in: the user coordinate system's, or the global axes
+        /// when there is none; false when the system's directions span no plane.
         /// </summary>
         public bool TryGetAxis(out IAxis axis)
         {
-            axis = null;
-            switch (DirectionType)
-            {
-                case Axis.Global:
-                    axis = OrthogonalAxis.Identity;
-                    return true;
-                case Axis.UCS:
-                    axis = UCS?.LocalAxis;
-                    return axis != null;
-                default:
-                    return false;
-            }
+            axis = UCS == null ? OrthogonalAxis.Identity : UCS.LocalAxis;
+            return axis != null;
         }
     }
 }

@@ -158,5 +158,14 @@ namespace Bentley.LorneRia.Services.ModelData
             yield return RotationRestraintY;
             yield return RotationRestraintZ;
         }
+
+
+        /// <summary>
+        /// The distance to another node, in the units of the global unit system.
+        /// </summary>
+        public double DistanceTo(Node other)
+        {
+            return Point3D.Distance(other.Point3D);
+        }
     }
 }

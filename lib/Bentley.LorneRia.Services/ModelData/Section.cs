@@ -28,7 +28,7 @@ namespace Bentley.LorneRia.Services.ModelData
         /// The section's profile from the catalogue; null without a catalogue or when the catalogue
         /// does not know the section.
         /// </summary>
-        public ISectionProfile SectionProfile => (Manager as ICatalogManager)?.SectionProfile(this);
+        public SectionProfile SectionProfile => (Manager as ICatalogManager)?.SectionProfile(this) as SectionProfile;
 
         /// <summary>
         /// The profile of a tapered section at the depth and width given.

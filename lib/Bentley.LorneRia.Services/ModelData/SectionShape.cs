@@ -164,6 +164,16 @@ namespace Bentley.LorneRia.Services.ModelData
         HexagonalSolid,
         B_TAPERED,
         WED,
-        DBLE_ANGLE
+        DBLE_ANGLE,
+        Angle3,
+        Angle4,
+        Cee,
+        Generic,
+        Hat,
+        Hexagon,
+        RoundedRectangleHollow,
+        SolidSquare,
+        SymmetricDoubleAngles,
+        Z
     }
 }

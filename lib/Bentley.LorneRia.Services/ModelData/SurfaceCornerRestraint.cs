@@ -1,7 +1,8 @@
 namespace Bentley.LorneRia.Services.ModelData
 {
     /// <summary>
-    /// The restraint of a surface corner.
+    /// The restraint of a surface corner: none given (Undefined, Empty, NoOpinion), free, fixed,
+    /// pinned (translations held), or released in one direction.
     /// </summary>
     public enum SurfaceCornerRestraint
     {
@@ -10,6 +11,9 @@ namespace Bentley.LorneRia.Services.ModelData
         NoOpinion,
         Free,
         Fixed,
-        Translation
+        Pinned,
+        ReleasedByX,
+        ReleasedByY,
+        ReleasedByZ
     }
 }
