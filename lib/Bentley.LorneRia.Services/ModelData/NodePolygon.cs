@@ -36,6 +36,18 @@ namespace Bentley.LorneRia.Services.ModelData
         }
 
         /// <summary>
+        /// The XY distance from the point to the nearest edge of the polygon, inside or out.
+        /// </summary>
+        public static double EdgeDistanceXY(Polygon polygon, DPoint3d point)
+        {
+            return polygon.Edges().Select(e =>
+            {
+                e.ClosestFractionAndPointXY(point, true, out _, out var close);
+                return close.DistanceXY(point);
+            }).DefaultIfEmpty(double.MaxValue).Min();
+        }
+
+        /// <summary>
         /// The area enclosed by the points, in the units of the global unit system.
         /// </summary>
         public static double Area(IReadOnlyList<DPoint3d> points)

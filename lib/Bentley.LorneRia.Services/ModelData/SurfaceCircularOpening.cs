@@ -66,7 +66,7 @@ namespace Bentley.LorneRia.Services.ModelData
             var radius = Radius.ToDouble();
             var outline = NodePolygon.ToLocal(Surface.Points, surfaceAxis);
             var flat = new DPoint3d(center.X, center.Y, 0);
-            if (outline.PointInOnOutXY(flat, tolerance) != CurveVector.InOutClassification.In || outline.MinimumDistanceXY(flat) < radius - tolerance)
+            if (outline.PointInOnOutXY(flat, tolerance) != CurveVector.InOutClassification.In || NodePolygon.EdgeDistanceXY(outline, flat) < radius - tolerance)
             {
                 return false;
             }
