@@ -59,7 +59,9 @@ namespace ModelHost
                     BaseUnitSystem.Set("ModelHost", (UnitSystems)Enum.Parse(typeof(UnitSystems), w[1], true));
                     break;
                 case "vertical":
-                    OrthogonalAxis.SetVerticalAxis("ModelHost", w[1].Equals("Y", StringComparison.OrdinalIgnoreCase) ? DVector3d.UnitY : DVector3d.UnitZ);
+                    // Under the owner name the mesher and the panel creator use for the same axis.
+                    var y = w[1].Equals("Y", StringComparison.OrdinalIgnoreCase);
+                    OrthogonalAxis.SetVerticalAxis(y ? "Vertical Axis Y" : "Vertical Axis Z", y ? DVector3d.UnitY : DVector3d.UnitZ);
                     break;
                 case "section":
                     var section = catalog.Sections.Add();
