@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Framework;
+
+namespace SteelConnectionElements
+{
+    /// <summary>
+    /// Base of the steel connections: the connection database its names resolve in, and the
+    /// checks of a named section, material, bolt or weld that their error rules share.
+    /// </summary>
+    public abstract class SteelConnection : CDFConnection
+    {
+        private readonly IConnectionDatabase mDatabase;
+
+        protected SteelConnection(Guid ID, IConnectionDatabase Database) : base(ID)
+        {
+            mDatabase = Database;
+        }
+
+        /// <summary>
+        /// True when the section resolves and has one of the shapes; an unknown section matches
+        /// none.
+        /// </summary>
+        protected bool MatchesShape(string Section, params SectionShapes[] Shapes)
+        {
+            Section section = mDatabase.Sections[Section];
+            return section != null && Shapes.Contains(section.Shape);
+        }
+
+        /// <summary>
+        /// A section a connection can be built of has a positive depth and width.
+        /// </summary>
+        protected bool ValidSection(string Section)
+        {
+            Section section = mDatabase.Sections[Section];
+            return section != null && section.Depth > 0 && section.Width > 0;
+        }
+
+        /// <summary>
+        /// A connection part must be of a steel with positive yield and tensile strengths.
+        /// </summary>
+        protected bool ValidMaterial(string Material)
+        {
+            Material material = mDatabase.Materials[Material];
+            return material != null && material.MaterialType == MaterialTypes.Steel && material.Fy > 0 && material.Fu > 0;
+        }
+
+        protected bool ValidBolt(string Bolt)
+        {
+            Bolt bolt = mDatabase.Bolts[Bolt];
+            return bolt != null && bolt.Diameter > 0;
+        }
+
+        protected bool ValidWelds(string Weld)
+        {
+            Weld weld = mDatabase.Welds[Weld];
+            return weld != null && weld.Fexx > 0;
+        }
+    }
+}
