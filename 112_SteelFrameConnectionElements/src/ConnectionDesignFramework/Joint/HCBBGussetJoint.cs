@@ -3,8 +3,6 @@ namespace ConnectionDesignFramework.Joint
     using Bentley.Structural.Units;
     using ConnectionDesignFramework;
     using ConnectionDesignFramework.Database;
-    using ConnectionDesignFramework.Elements;
-    using ConnectionDesignFramework.Range;
     using ConnectionDesignFramework.Registry;
     using MathExtensions;
     using MathExtensions.XYZ;
@@ -13,11 +11,9 @@ namespace ConnectionDesignFramework.Joint
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.Connector;
     using SteelFrameConnectionElements.Definitions.Elements;
-    using SteelFrameConnectionElements.Definitions.Graphics;
     using SteelFrameConnectionElements.Design;
     using SteelFrameConnectionElements.Drawing;
     using SteelFrameConnectionElements.Drawing._3D;
-    using SteelFrameConnectionElements.Drawing.BoltedPlate;
     using SteelFrameConnectionElements.Drawing.Dxf;
     using SteelFrameConnectionElements.Drawing.Geometry;
     using SteelFrameConnectionElements.Drawing.Members;

@@ -6,14 +6,10 @@ namespace ConnectionDesignFramework.Joint
     using Bentley.GeometryNET;
     using ConnectionDesignFramework;
     using ConnectionDesignFramework.Database;
-    using ConnectionDesignFramework.Math;
     using ConnectionDesignFramework.Registry;
-    using ConnectionGraphics.Dxf;
     using DxfDrawing;
     using General.Core;
     using General.Core.Drawing;
-    using SteelConnectionElements.Elements;
-    using SteelConnectionElements.KML;
     using SteelFrameConnectionElements;
     using SteelFrameConnectionElements.LanguageStrings;
     using SteelTrussConnectionElements;

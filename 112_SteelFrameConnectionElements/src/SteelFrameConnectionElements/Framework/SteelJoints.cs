@@ -43,7 +43,7 @@ namespace SteelTrussConnectionElements
     /// <summary>
     /// Base of the truss design joints: each lists its parts (its weld groups) for the report.
     /// </summary>
-    public abstract class SteelTrussJoint : Joint
+    public abstract class SteelTrussJoint : ConnectionDesignFramework.Framework.Joint
     {
         public abstract void AssignConnectionElementList(SteelFrameConnectionElements.TConnectionElementListBase connectionElementList);
     }

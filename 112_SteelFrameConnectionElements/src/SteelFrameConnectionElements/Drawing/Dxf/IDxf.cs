@@ -17,6 +17,24 @@ namespace DxfDrawing
         eHorLeftToRight,
         eHorBottomToTop
     }
+
+    /// <summary>
+    /// Values as the DXF sheets print them: the number in the user unit followed by the unit,
+    /// with no space (e.g. "12.5mm").
+    /// </summary>
+    public static class DxfTextExtensions
+    {
+        public static string ToSmartStringDXF(this double value, General.Core.DataType dataType)
+        {
+            return General.Core.DoubleExtension.ToSmartString(value, dataType, string.Empty, string.Empty);
+        }
+
+        public static string ToSmartStringDXF(this Bentley.Structural.Units.Quantity value)
+        {
+            var quantity = General.Core.QuantityExtensions.ToUnitSystem(value);
+            return General.Core.QuantityExtensions.ToSmartString(quantity, false) + quantity.UserUnitString();
+        }
+    }
 }
 
 namespace SteelFrameConnectionElements
