@@ -1,7 +1,5 @@
 using General.Core;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
-using SteelFrameConnectionElements.SFCE;
 using MathExtensions;
 
 namespace ISConnectionDesign.IS800_07.Equations

@@ -1,8 +1,6 @@
 using System;
 using General.Core;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Design;
-using SteelFrameConnectionElements.SFCE;
 using MathExtensions;
 
 namespace ISConnectionDesign.IS800_07.Equations
