@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using Bentley.ScalableProcessing.ThinClient.FileSystem;
 using Bentley.ScalableProcessing.ThinClient.FileSystem.ModelBase;
+using Bentley.ScalableProcessing.ThinClient.Exceptions;
 using Bentley.ScalableProcessing.ThinClient.Logging;
 using Ionic.Zip;
 using Microsoft.WindowsAzure.Storage;
@@ -518,7 +519,7 @@ namespace Bentley.ScalableProcessing.ThinClient.Extensions
             if (isJobInputFile)
                 uriToUse = spsFile.SharedAccessKey;
             else
-                uriToUse = spsFile.GetAzureBlobSharedAccessUrl(isWriteable: true, expireAfterHours: (int)Math.Min(24, Math.Ceiling(totalUploadTimeout.TotalHours)));
+                uriToUse = spsFile.GetAzureBlobSharedAccessUrl(readWrite: true, validHours: (int)Math.Min(24, Math.Ceiling(totalUploadTimeout.TotalHours)));
 
             var blob = new CloudBlockBlob(new Uri(uriToUse));
             blob.UploadFromFile(fileToUpload, null, blobRequestOptions);

@@ -80,7 +80,7 @@ namespace Bentley.ScalableProcessing.ThinClient.Extensions
                 {
                     // The drive is deleted only if the file record was created.
                     if (jobDefFileId != Guid.Empty)
-                        SPSDrive.DeleteDrive(authManager, driveId, DeleteSPSDriveOption.DeleteAlways);
+                        SPSDrive.DeleteDrive(authManager, driveId, DeleteSPSDriveOption.DeleteAllContents);
 
                     if (jobDefPathName != null)
                         File.Delete(jobDefPathName);

@@ -1,6 +1,5 @@
 using Bentley.ScalableProcessing.ThinClient.ClientExceptions;
 using Bentley.ScalableProcessing.ThinClient.FileSystem.ModelBase;
-using Bentley.ScalableProcessing.ThinClient.FileSystem.ModelDefinitions;
 using Bentley.ScalableProcessing.ThinClient.FileSystem.Validation;
 using Bentley.ScalableProcessing.ThinClient.SPSRestHelper;
 using FluentValidation.Results;

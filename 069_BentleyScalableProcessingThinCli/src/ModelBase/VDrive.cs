@@ -3,8 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Bentley.ScalableProcessing.ThinClient.FileSystem.Exceptions;
 using Bentley.ScalableProcessing.ThinClient.Model;
-using Bentley.ScalableProcessing.ThinClient.Security;
-using Bentley.ScalableProcessing.ThinClient.Settings;
 using Newtonsoft.Json;
 
 

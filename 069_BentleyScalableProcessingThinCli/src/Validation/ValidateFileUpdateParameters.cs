@@ -29,8 +29,8 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem.Validation
                 .DependentRules(() =>
                 {
                     RuleFor(x => x.Md5)
-                   .When(x => x.Md5 != null && new System.Text.RegularExpressions.Regex(@"^[0-9a-fA-F]{32}$").IsMatch(x.Md5))
                    .NotEqual(x => x.Md5)
+                   .When(x => x.Md5 != null && new System.Text.RegularExpressions.Regex(@"^[0-9a-fA-F]{32}$").IsMatch(x.Md5))
                    .WithMessage(SPSFileSystemResource.INVALID_FILE_MD5);
                 });
 
@@ -40,8 +40,8 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem.Validation
                 {
                     // Fails for any description containing "<" or ">".
                     RuleFor(x => x.Description)
-                    .When(x => x.Description != null && new System.Text.RegularExpressions.Regex(@"[<>]").IsMatch(x.Description))
                     .NotEqual(x => x.Description)
+                    .When(x => x.Description != null && new System.Text.RegularExpressions.Regex(@"[<>]").IsMatch(x.Description))
                     .WithMessage(SPSFileSystemResource.INVALID_DESCRIPTION);
                 });
 

@@ -16,8 +16,8 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem.Validation
                 .DependentRules(() =>
                 {
                     RuleFor(x => x.Name)
-                    .When(x => x.Name != null && new System.Text.RegularExpressions.Regex(@"[/\\;'%""<>|:*$?,]").IsMatch(x.Name))
                     .NotEqual(x => x.Name)
+                    .When(x => x.Name != null && new System.Text.RegularExpressions.Regex(@"[/\\;'%""<>|:*$?,]").IsMatch(x.Name))
                     .WithMessage(SPSFileSystemResource.INVALID_NAME);
                 });
 
@@ -29,8 +29,8 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem.Validation
                     // single inner hyphens, at least 3 characters; with the length rule, at most
                     // 12. E.g. "ab-1" passes, "a--b" and "ab-" fail.
                     RuleFor(x => x.DrivePrefix)
-                    .When(x => !string.IsNullOrEmpty(x.DrivePrefix) && !new System.Text.RegularExpressions.Regex(@"^(([a-z\d]((-(?=[a-z\d]))|([a-z\d])){2,62})|(\$root))$").IsMatch(x.DrivePrefix))
                     .NotEqual(x => x.DrivePrefix)
+                    .When(x => !string.IsNullOrEmpty(x.DrivePrefix) && !new System.Text.RegularExpressions.Regex(@"^(([a-z\d]((-(?=[a-z\d]))|([a-z\d])){2,62})|(\$root))$").IsMatch(x.DrivePrefix))
                     .WithMessage(SPSFileSystemResource.INVALID_PREFIX);
                 });
 
