@@ -265,7 +265,16 @@ namespace TorviRel
             IS1993,
             IS2016,
             NSCP2015,
-            Others
+            Others,
+            /// <summary>
+            /// A family that no code ID maps to, so a comparison with it is never true.
+            /// </summary>
+            BNCP,
+            /// <summary>
+            /// Other names of the Euro 2004 and ACI families.
+            /// </summary>
+            EC2_2004 = Euro2004,
+            ACI318_99 = ACI
         }
 
         /// <summary>
@@ -292,7 +301,34 @@ namespace TorviRel
             EuroNBN2004,
             EuroDIN004,
             NSCP2015,
-            Others
+            Others,
+            /// <summary>
+            /// Editions that no code ID maps to. They start at 20, above every code ID, because
+            /// callers also compare their numbers with a code ID.
+            /// </summary>
+            CSA = 20,
+            CSA2014,
+            CSA2019,
+            CNS,
+            CI,
+            CA_Area,
+            CA_Strength,
+            NorteTroAcademic,
+            Australian_2001,
+            Australian_2009,
+            /// <summary>
+            /// Other names of the NSCP 2015 and IS 456 (IS 13920:1993) editions.
+            /// </summary>
+            NSCP = NSCP2015,
+            IS = IS1993
+        }
+
+        /// <summary>
+        /// The kind of element a design coefficient set belongs to.
+        /// </summary>
+        public enum DesignElementType
+        {
+            Footing
         }
     }
 }

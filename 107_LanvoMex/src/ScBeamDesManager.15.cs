@@ -13,9 +13,8 @@ namespace LanvoMex
     /// Thin front over the SCBeamDE engine held in zISBDE. Width limits, leg counts and bar string
     /// parsing are all delegated to it.
     /// </summary>
-    public class ScBeamDesManager
+    public partial class ScBeamDesManager
     {
-        private SCBeamDE zISBDE = default;
 
         /// <summary>
         /// To provide the bar configuration for the given area of reinforcement in the top
@@ -307,7 +306,7 @@ namespace LanvoMex
         /// <param name="wM2">Moment for providing reinforcement bar </param>
         /// <param name="bEditflag">Whether the evalM2 widget is used or not </param>
         /// <returns></returns>
-        public int getMaxBar(int wBarDia, int wBreadth, double wCover, double wM2, bool bEditflag)
+        public int getMaxBar(int wBarDia, int wBreadth, double wCover, double wM2, bool bEditflag = false)
         {
             // The caller in this class passes the breadth rounded to a whole number and bEditflag
             // as false.

@@ -298,7 +298,7 @@ namespace LanvoMex
                 // get mid span reinforcement based on 4.2.2
                 int n = wLocBeamType;
                 bool isAus = false;
-                if (modDesignCodeType.GetSubDesignCodeID() == modDesignCodeType.DesignSubCodeType.Australian_2018 | modDesignCodeType.GetSubDesignCodeID() == modDesignCodeType.DesignSubCodeType.Australian_2001 | modDesignCodeType.GetSubDesignCodeID() == modDesignCodeType.DesignSubCodeType.Australian_2009)
+                if (modDesignCodeType.GetSubDesignCodeID() == modDesignCodeType.DesignSubCodeType.AS2018 | modDesignCodeType.GetSubDesignCodeID() == modDesignCodeType.DesignSubCodeType.Australian_2001 | modDesignCodeType.GetSubDesignCodeID() == modDesignCodeType.DesignSubCodeType.Australian_2009)
                 {
                     isAus = true;
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using SCDesignMember;
 using scisde;
 using TorviRel;
 using Microsoft.VisualBasic;

@@ -262,12 +262,12 @@ namespace LanvoMex
 
             }
 
-            else if (TorviRel.modDesignCodeType.GetDesignCodeType(DesigCodeID) == TorviRel.modDesignCodeType.DesignCodeType.IndianStandard || DesigCodeID == 14)
+            else if (TorviRel.modDesignCodeType.GetDesignCodeType(DesigCodeID) == TorviRel.modDesignCodeType.DesignCodeType.IS1993 || DesigCodeID == 14)
              {
                 wValue = Math.Round(CalculateLD_ACI(Stlgrade, ConcGrade, dDia, wBarTagCol),0);
 
             }
-            else if (TorviRel.modDesignCodeType.GetDesignCodeType(DesigCodeID) == TorviRel.modDesignCodeType.DesignCodeType.Australian)
+            else if (TorviRel.modDesignCodeType.GetDesignCodeType(DesigCodeID) == TorviRel.modDesignCodeType.DesignCodeType.AS2018)
             {
                 wValue = CalculateLD_AUS(Stlgrade, ConcGrade, dDia, dCover, wBarTagCol);
 

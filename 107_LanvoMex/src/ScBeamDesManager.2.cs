@@ -413,7 +413,7 @@ namespace LanvoMex
 			return zISBDE.BarMinSpacingCriteria(wDia, wNoOfBars, zBreadth, wm2, wcover);
 		}
 
-		public bool BarMaxSpacingCriteria(int wDia, int wNoOfBars, double wBreadth, double wm2, double wcover, double wHSpc, bool bEditFlag)
+		public bool BarMaxSpacingCriteria(int wDia, int wNoOfBars, double wBreadth, double wm2, double wcover, double wHSpc, bool bEditFlag = false)
 		{
 			return zISBDE.BarMaxSpacingCriteria(wDia, wNoOfBars, wBreadth, wm2, wcover, wHSpc, bEditFlag);
 		}

@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using scisde;
-using static TorviRel.SCstructfn;
 using MiriTia;
-using static MiriTia.SCBeamDesignAlgorithms;
 
 namespace LanvoMex
 {

@@ -5,10 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using scisde.ModGeneral;
-using TorviRel.ModConstant;
-using static TorviRel.ModConstant.ScMainModule;
-using static MiriTia.Global_Variables;
+using static scisde.ModGeneral;
 using static LanvoMex.ScTBeamDetailingCSLib;
 
 namespace LanvoMex
@@ -19,7 +16,6 @@ namespace LanvoMex
     public partial class ScBeamDesManager
     {
         public Dictionary<String, double> zBarMarkDiadic;
-        public Hashtable oHashSupport { get; set; }
 
         /// <summary>
         /// This method is used to check and replace Two no of bar isolated case (Provides warning)

@@ -645,7 +645,7 @@ namespace LanvoMex
 				// The Euro path does no ohtAsv lookup and records axial force instead of moment,
 				// so moment stays 0 unless there is exactly one combination.
 				default:
-					if (modDesignCodeType.GetDesignCodeType(codeID) == modDesignCodeType.DesignCodeType.EURO)
+					if (modDesignCodeType.GetDesignCodeType(codeID) == modDesignCodeType.DesignCodeType.Euro2004)
 					{
 						clsEuroBaseDSG euroDesign;
 						switch (modGeneral.CodeID)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using MiriTia.AS3600_2018;
-using MiriTia.MS800_07;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 /////////////////////////////////////////////////////////////////////////////////////////////////
@@ -388,7 +387,7 @@ namespace LanvoMex
                             // This is reset for every combination, so the ductile limit replaces
                             // the input maximum only while DuctileHighCodeACI is 1.
                             wLocalMaxPercentPt = wMaxPercentPt;
-                            if (TorviRel.modDesignCodeType.GetSubDesignCodeID(-1) == TorviRel.modDesignCodeType.DesignSubCodeType.ACI318_2019_Metric)
+                            if (TorviRel.modDesignCodeType.GetSubDesignCodeID(-1) == TorviRel.modDesignCodeType.DesignSubCodeType.ACIM2019)
                             {
                                 // The metric sub-code uses 551.58 in place of 550 as the ductile
                                 // cap on steel grade.
@@ -518,7 +517,7 @@ namespace LanvoMex
                         // Code IDs not matched above are designed only when they are of Euro type.
                         // Otherwise no design runs, the result keeps its defaults and CriticalLC
                         // is 0.
-                        if (TorviRel.modDesignCodeType.GetDesignCodeType(wCodeID) == TorviRel.modDesignCodeType.DesignCodeType.Euro)
+                        if (TorviRel.modDesignCodeType.GetDesignCodeType(wCodeID) == TorviRel.modDesignCodeType.DesignCodeType.Euro2004)
                         {
                             scisde.clsEuroBaseDSG wClsEuroDSG;
                             // IDs 16 and 17 get national classes, and every other Euro ID uses the

@@ -12,7 +12,6 @@ namespace LanvoMex
     using System.Data;
     using System.Collections.Generic;
     using TorviRel;
-    using TorviRel.MathDef;
     using MiriTia;
 
 

@@ -1,4 +1,3 @@
-using ObbebexAsd;
 using scisde;
 using System;
 using System.Collections;
@@ -179,7 +178,7 @@ namespace LanvoMex
             Collection mColl = new Collection();
             // The single | evaluates every test. IS 456, Euro 2004 and code IDs 14, 15 and 17 take
             // the all-combination flexure routine, and all other codes use the single routine.
-            if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.DesignCodeIS456 | modGeneral.GetDesignCodeType(-1) == modGeneral.DesignCodeType.Euro2004 | modGeneral.CodeID == 14 | modGeneral.CodeID == 15 | modGeneral.CodeID == 17)
+            if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.IS1993 | modGeneral.GetDesignCodeType(-1) == modGeneral.DesignCodeType.Euro2004 | modGeneral.CodeID == 14 | modGeneral.CodeID == 15 | modGeneral.CodeID == 17)
             {
                 mColl = DesignFlexureRegularBeamForAllCombination(wBeamColl, dsBeam);
             }
@@ -196,7 +195,7 @@ namespace LanvoMex
             clsASVResult mColl = default(clsASVResult);
             // This uses the same code split as flexure, so shear and flexure follow matching paths
             // for each code.
-            if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.DesignCodeIS456 | (modGeneral.GetDesignCodeType(-1) == modGeneral.DesignCodeType.Euro2004) | (modGeneral.CodeID == 14) | (modGeneral.CodeID == 15) | (modGeneral.CodeID == 17))
+            if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.IS1993 | (modGeneral.GetDesignCodeType(-1) == modGeneral.DesignCodeType.Euro2004) | (modGeneral.CodeID == 14) | (modGeneral.CodeID == 15) | (modGeneral.CodeID == 17))
             {
                 mColl = DesignShearRegularBeamAllCombination(LoadTypeEQ, wMaxPt, pDsBeam, wBeamColl);
             }

@@ -10,7 +10,6 @@ namespace LanvoMex
 {
     public partial class ScBeamDesManager
     {
-        scisde.SCBeamDE zISBDE;
 
         /// <summary>
         /// Rebuilds the AutoDesign table from scratch. For every grouped beam and every station, it
@@ -101,7 +100,7 @@ namespace LanvoMex
                 // Fea is the smallest non-negative axial force over all combinations and stations
                 // of this beam. It stays 0 when every axial force is negative. It is applied only
                 // under the same code test at the force loop.
-                if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.Indian_Standards | modGeneral.CodeID == 14 | modGeneral.CodeID == 15)
+                if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.IS1993 | modGeneral.CodeID == 14 | modGeneral.CodeID == 15)
                 {                                       //For IS456
                     if (wDtDsgn.Select($"AxialForce >= 0 And GR_BeamNo = {wBR["GR_BeamNo"]}").GetLength(0) > 0)
                     {
@@ -258,7 +257,7 @@ namespace LanvoMex
                         }
                         zStrctFrc.Vu = Math.Abs(Conversions.ToDouble(wR["Shear"]));
 
-                        if ((TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.Indian_Standards | modGeneral.CodeID == 14) || modGeneral.CodeID == 15)
+                        if ((TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.IS1993 | modGeneral.CodeID == 14) || modGeneral.CodeID == 15)
                         {
                             zStrctFrc.AxFu = Fea;
                             zStrctFrc.BeamNo = Conversions.ToInteger(wBR["GR_BeamNO"]);

@@ -26,7 +26,6 @@ namespace LanvoMex
         private double iStructType;
         
 
-        public Dictionary<string, double> zBarMarkDiadic = new Dictionary<string, double>();
       scisde.ScColDE zISColumnDE = new scisde.ScColDE();
 
         private object z_ShearD;
@@ -115,7 +114,7 @@ namespace LanvoMex
                 // This branch divides by 1000; the next one does not.
                 temp = (0.4 * dFCk * ColArea + (0.67 * Fy - 0.4 * dFCk) * AreaSt) / 1000;
             }
-            else if (modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == modDesignCodeType.DesignCodeType.EN1992 || modGeneral.CodeID == (int)modGeneral.eCodeType.Euro2004 || modGeneral.CodeID == (int)modGeneral.eCodeType.IS456)
+            else if (modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == modDesignCodeType.DesignCodeType.Euro2004 || modGeneral.CodeID == (int)modGeneral.eCodeType.Euro2004 || modGeneral.CodeID == (int)modGeneral.eCodeType.IS456)
             {
                 // Same inputs give 0.52 * (2295000 + 434500) = 1419340, with no division by 1000.
                 // A CodeID that matches no branch returns 0.

@@ -41,7 +41,7 @@ namespace LanvoMex
                 default:
                     // Explicit code IDs are matched first. Only codes not listed above reach the
                     // Euro type test and then the sub-code switch.
-                    if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.Euro)
+                    if (TorviRel.modDesignCodeType.GetDesignCodeType(modGeneral.CodeID) == TorviRel.modDesignCodeType.DesignCodeType.Euro2004)
                     {
                         zFDObj = new scisde.SCFootingDEEuro();
                     }
@@ -51,7 +51,7 @@ namespace LanvoMex
                         // another. Any other sub-code falls through to the IS engine.
                         switch (TorviRel.modDesignCodeType.GetSubDesignCodeID(modGeneral.CodeID))
                         {
-                            case TorviRel.modDesignCodeType.DesignSubCodeType.ACI:
+                            case TorviRel.modDesignCodeType.DesignSubCodeType.ACI2011:
                             case TorviRel.modDesignCodeType.DesignSubCodeType.CSA:
                                 zFDObj = new scisde.SCFootingDEACI();
                                 break;

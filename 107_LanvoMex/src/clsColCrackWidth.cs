@@ -106,7 +106,7 @@ namespace LanvoMex
             else if (modGeneral.CodeID == 15) // AS3600 2018
             {
                 m_FstPerm = 0.8 * p_dSteelGrade;
-                AS3600_2018.clsAS3600_2018BaseDSG as3600BaseDSG = new AS3600_2018.clsAS3600_2018BaseDSG();
+                MiriTia.AS3600_2018.clsAS3600_2018BaseDSG as3600BaseDSG = new MiriTia.AS3600_2018.clsAS3600_2018BaseDSG();
                 double fcmi = as3600BaseDSG.CalculateFcmi(p_dConcreteGrade, concretePropertiesAt28Days);
                 double ConcreteDensity = 2400;
                 double ConcreteSEV = as3600BaseDSG.CalculateModulusofElasticityOfConcrete(ConcreteDensity, fcmi);
@@ -114,7 +114,7 @@ namespace LanvoMex
                 double SteelSEV = 200000;
                 // The int environment argument is cast straight to the library enum, so the caller
                 // must pass one of its values. The ratio depends on both areas and both ages.
-                m_dModularRatio = as3600BaseDSG.ModularRatioCrackwidth(dcolumnArea, douterArea, concreteAgeAtMoment, concreteAgeAtLoading, (AS3600_2018.clsAS3600_2018BaseDSG.EnvirionmentCondition)environmentCondition, p_dConcreteGrade, ConcreteSEV, SteelSEV);
+                m_dModularRatio = as3600BaseDSG.ModularRatioCrackwidth(dcolumnArea, douterArea, concreteAgeAtMoment, concreteAgeAtLoading, (MiriTia.AS3600_2018.clsAS3600_2018BaseDSG.EnvirionmentCondition)environmentCondition, p_dConcreteGrade, ConcreteSEV, SteelSEV);
             }
             else // IS456 can be used
             {

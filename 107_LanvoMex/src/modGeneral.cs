@@ -42,6 +42,54 @@ namespace LanvoMex
             Persistent = 0,
             Accidental = 1
         }
+        /// <summary>
+        /// Code IDs of the families that are tested by number (see TorviRel's modDesignCodeType).
+        /// </summary>
+        public enum eCodeType
+        {
+            IS456 = 1,
+            BS8110 = 2,
+            ACI = 4,
+            Euro2004 = 5,
+            AS3600 = 15
+        }
+        /// <summary>
+        /// Code IDs by country. Malaysia and Singapore are the Euro 2004 national annexes 6 and 8;
+        /// the others have no code ID in this program, so they start at 20, above every code ID.
+        /// </summary>
+        public enum DesignCode
+        {
+            Malaysia = 6,
+            Singapore = 8,
+            Nepal2020 = 20,
+            India_SP16_2014,
+            china_2010,
+            Australia,
+            Canada,
+            Brazil,
+            indonisea,
+            Japan
+        }
+        /// <summary>
+        /// Code IDs of the codes that have their own footing engine.
+        /// </summary>
+        public enum DesignCodeProperties
+        {
+            DesignCodeBS = 2,
+            DesignCodeIS1643 = 9,
+            DesignCodeEC2_UK = 13,
+            DesignCodeNSCP2015 = 14,
+            DesignCodeAS3600_2018 = 15
+        }
+        /// <summary>
+        /// Column shape IDs: 1 is the rectangle (2 the circle, 14 the capsule, 17 the regular
+        /// polygon and 18 the curved outline), so the L cross takes 3.
+        /// </summary>
+        public enum eShapeType
+        {
+            Rectangular = 1,
+            LCross = 3
+        }
 
         #endregion
 
@@ -322,7 +370,7 @@ namespace LanvoMex
                 // For example, "3", "6" and "150" give "3#Ø6 @ 150".
                 functionReturnValue = Nos + "#Ø" + dia + m_diaMainSuffix + " @ " + Spacing;
             }
-            else if (TorviRel.modDesignCodeType.GetSubDesignCodeID(CodeID) == TorviRel.modDesignCodeType.DesignSubCodeType.AS |
+            else if (TorviRel.modDesignCodeType.GetSubDesignCodeID(CodeID) == TorviRel.modDesignCodeType.DesignSubCodeType.AS2018 |
                      TorviRel.modDesignCodeType.GetSubDesignCodeID(CodeID) == TorviRel.modDesignCodeType.DesignSubCodeType.CI |
                      TorviRel.modDesignCodeType.GetSubDesignCodeID(CodeID) == (TorviRel.modDesignCodeType.DesignSubCodeType)17 |
                      TorviRel.modDesignCodeType.GetSubDesignCodeID(CodeID) == TorviRel.modDesignCodeType.DesignSubCodeType.Others |
@@ -681,7 +729,7 @@ namespace LanvoMex
                         {
                             // A new object is built for each row and each check, so no state
                             // carries from one row to the next.
-                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major, oBarInfo, clsColCrackWidth.eDesignCodes.IS456,dBoundaryPt:dBoundaryPt);
+                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major, oBarInfo, clsColCrackWidth.eDesignCodes.IS456,p_BoundaryPT:dBoundaryPt);
                             var iStatus = (int)oColCrac.Status;
                             // Overwritten for every crack row at location zero. After the loop it
                             // is the status of the last such row, not of the governing one, and -1
@@ -827,7 +875,7 @@ namespace LanvoMex
                         else
                         {
                             // crack width print
-                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major,oBarInfo, clsColCrackWidth.eDesignCodes.IS456, dBoundaryPt:dBoundaryPt);
+                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major,oBarInfo, clsColCrackWidth.eDesignCodes.IS456, p_BoundaryPT:dBoundaryPt);
                             var iStatus = (int)oColCrac.Status;
                             // Same rules as location zero, feeding the other-location trackers.
                             // tMaxEsFst ends as the status of the last such row, or -1 if there
@@ -1161,7 +1209,7 @@ namespace LanvoMex
                         {
                             // IRSCrackWidth replaces IS456; the ranking and next-bar rules below
                             // match the IS456 branch.
-                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major, oBarInfo, clsColCrackWidth.eDesignCodes.IRSCrackWidth, dBoundaryPt:dBoundaryPt);
+                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major, oBarInfo, clsColCrackWidth.eDesignCodes.IRSCrackWidth, p_BoundaryPT:dBoundaryPt);
                             var iStatus = (int)oColCrac.Status;
                             // Overwritten per row, as in the IS456 branch; it ends as the status
                             // of the last crack row at location zero.
@@ -1288,7 +1336,7 @@ namespace LanvoMex
                         else
                         {
                             // crack width print
-                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major, oBarInfo, clsColCrackWidth.eDesignCodes.IRSCrackWidth, dBoundaryPt: dBoundaryPt);
+                            var oColCrac = new clsColCrackWidth(dMaxpt, concretePropertiesAt28Days, tColArea, tColPerimeter, concreteAgeAtLoading, concreteAgeAtMoment, environmentCondition, (int)Math.Round(wColShapeArray[0]), wColShapeArray[2], wColShapeArray[1], wTransSxnData[0], wTransSxnData[1], sngAxial, sngMoment_Minor, sngMoment_Major, oBarInfo, clsColCrackWidth.eDesignCodes.IRSCrackWidth, p_BoundaryPT: dBoundaryPt);
                             var iStatus = (int)oColCrac.Status;
                             // Ends as the status of the last crack row away from location zero.
                             tMaxEsFst = iStatus;

@@ -11,7 +11,7 @@ namespace MiriTia.AS3600_2018.Footing
     /// is 1 when the last check ran to completion (pass, or report mode that passed) and 2 when no
     /// spacing or diameter passed.
     /// </summary>
-    public class SCFootingDEAS3600_2018 : SCFootingDE
+    public partial class SCFootingDEAS3600_2018 : SCFootingDE
     {
         /// <summary>
         /// Steel stress check. With vReportFlag set, only the supplied layout is checked once and

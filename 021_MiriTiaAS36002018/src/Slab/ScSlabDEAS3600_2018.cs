@@ -1,6 +1,4 @@
 using scisde;
-using scisde.Slab;
-using MiriTia.EURO._2004__DK_.Slab;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -630,7 +628,7 @@ namespace MiriTia.AS3600_2018.Slab
             clsAS3600_2018BaseDSG objAS3600 = new clsAS3600_2018BaseDSG();
             ModGeneral.structFlexureResults FlexRes = objAS3600.FlexureDesign(ModGeneral.ePermissibleReinfType.Permissible,mFlexure,mSxn,wPtMax,wPtMin,4);
             double ASTForCalculation;
-            if (FlexRes.Result == ModGeneral.eFlexureResult.Success)
+            if (FlexRes.Result == ModGeneral.eFlexureResult.Ok)
             {
                 ASTForCalculation = FlexRes.AST;
                 ThkStatus = 0;
@@ -658,7 +656,7 @@ namespace MiriTia.AS3600_2018.Slab
             clsAS3600_2018BaseDSG objAS3600 = new clsAS3600_2018BaseDSG();
             ModGeneral.structFlexureResults FlexRes = objAS3600.FlexureDesign(ModGeneral.ePermissibleReinfType.Permissible, mFlexure, mSxn, wPtMax, wPtMin, 4);
             
-            if (FlexRes.Result == ModGeneral.eFlexureResult.Success)
+            if (FlexRes.Result == ModGeneral.eFlexureResult.Ok)
             {
                 return FlexRes.AST;
               

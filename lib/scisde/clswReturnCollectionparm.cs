@@ -1,0 +1,9 @@
+namespace scisde
+{
+    /// <summary>
+    /// Result of a footing design run.
+    /// </summary>
+    public class clswReturnCollectionparm
+    {
+    }
+}

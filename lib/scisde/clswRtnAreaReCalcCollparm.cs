@@ -1,0 +1,9 @@
+namespace scisde
+{
+    /// <summary>
+    /// Result of a footing plan area recalculation.
+    /// </summary>
+    public class clswRtnAreaReCalcCollparm
+    {
+    }
+}
