@@ -299,9 +299,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -345,9 +345,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -405,9 +405,9 @@ namespace LanvoMex
 
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -443,9 +443,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsNSCP2015.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsNSCP2015.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsNSCP2015.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsNSCP2015.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -482,9 +482,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsAS3600.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsAS3600.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsAS3600.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 1, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsAS3600.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 1, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -540,9 +540,9 @@ namespace LanvoMex
                             {
                                 scisde.ModGeneral.structFlexureResults wResultMax;
                                 if (wFlangedSection)
-                                    wResultMax = wClsEuroDSG.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt);
+                                    wResultMax = wClsEuroDSG.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt);
                                 else
-                                    wResultMax = wClsEuroDSG.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0d);
+                                    wResultMax = wClsEuroDSG.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0d);
                                 w_AsvArray[i, 0] = wResultMax.ASV;
                                 w_AsvArray[i, 1] = wResultMax.ASFR;
                                 w_AsvArray[i, 2] = wDesignForces[i].ID;

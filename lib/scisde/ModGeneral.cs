@@ -38,16 +38,13 @@ namespace scisde
 
         /// <summary>
         /// Whether compression reinforcement may be added when the moment exceeds the singly
-        /// reinforced capacity. NotAllow ends such a design as not possible, Allow designs the
-        /// section doubly reinforced, and Permissible and eMaxPermissible design as far as the
-        /// code's own limits permit.
+        /// reinforced capacity: NotAllow ends such a design as not possible, Allow designs the
+        /// section doubly reinforced up to the largest steel permitted.
         /// </summary>
         public enum ePermissibleReinfType
         {
             NotAllow,
-            Allow,
-            Permissible,
-            eMaxPermissible
+            Allow
         }
 
         /// <summary>

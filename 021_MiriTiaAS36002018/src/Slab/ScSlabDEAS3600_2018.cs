@@ -626,7 +626,7 @@ namespace MiriTia.AS3600_2018.Slab
 
             mSxn.SlabSpanTypeID = span;
             clsAS3600_2018BaseDSG objAS3600 = new clsAS3600_2018BaseDSG();
-            ModGeneral.structFlexureResults FlexRes = objAS3600.FlexureDesign(ModGeneral.ePermissibleReinfType.Permissible,mFlexure,mSxn,wPtMax,wPtMin,4);
+            ModGeneral.structFlexureResults FlexRes = objAS3600.FlexureDesign(ModGeneral.ePermissibleReinfType.NotAllow,mFlexure,mSxn,wPtMax,wPtMin,4);
             double ASTForCalculation;
             if (FlexRes.Result == ModGeneral.eFlexureResult.Ok)
             {
@@ -654,7 +654,7 @@ namespace MiriTia.AS3600_2018.Slab
 
             mSxn.SlabSpanTypeID = mSpanTypeId;
             clsAS3600_2018BaseDSG objAS3600 = new clsAS3600_2018BaseDSG();
-            ModGeneral.structFlexureResults FlexRes = objAS3600.FlexureDesign(ModGeneral.ePermissibleReinfType.Permissible, mFlexure, mSxn, wPtMax, wPtMin, 4);
+            ModGeneral.structFlexureResults FlexRes = objAS3600.FlexureDesign(ModGeneral.ePermissibleReinfType.NotAllow, mFlexure, mSxn, wPtMax, wPtMin, 4);
             
             if (FlexRes.Result == ModGeneral.eFlexureResult.Ok)
             {

@@ -1,0 +1,105 @@
+using System;
+using ConcreteElementDesignHost;
+using LanvoMex;
+using Xunit;
+
+namespace ConcreteDesign.Tests.AS3600
+{
+    /// <summary>
+    /// A beam section designed to AS 3600-2018 (code 15) through the beam manager (107), which
+    /// takes the code's beam element (021), as the example host does: 300 × 600, d 540,
+    /// d' 50, f'c 32, fsy 500, N10 and N12 links.
+    /// </summary>
+    public class BeamElementTests
+    {
+        private static Beam Section(double width, double depth, double d, int mainBars, params double[][] combinations)
+        {
+            var beam = new Beam
+            {
+                Code = 15, Width = width, Depth = depth, D = d, Cover = 40, Fc = 32, Fsy = 500, PtMax = 4, MainBars = mainBars,
+                MinSpacing = 100, MaxSpacing = 300, SpacingStep = 25
+            };
+            beam.Links.Add(new[] { 10, 78.5 });
+            beam.Links.Add(new[] { 12, 113.1 });
+            beam.Combinations.AddRange(combinations);
+            return beam;
+        }
+
+        [Fact]
+        public void FlexureMatchesTheRectangularStressBlockByHand()
+        {
+            BeamResult result = Engine.Design(Section(300, 600, 540, 3, new double[] { 1, 250, 180, 0 }));
+
+            // 8.1.3: alpha2 = 0.85 - 0.0015 f'c, gamma = 0.97 - 0.0025 f'c. With phi = 0.85,
+            // M* = phi Ast fsy (d - Ast fsy / (2 alpha2 f'c b)) solved for Ast.
+            double alpha2 = 0.85 - 0.0015 * 32, gamma = 0.97 - 0.0025 * 32;
+            double ast = alpha2 * 32 / 500 * 300 * 540 * (1 - Math.Sqrt(1 - 2 * 250e6 / (0.85 * alpha2 * 32 * 300 * 540 * 540)));
+            Assert.InRange(ast, 1171, 1173);
+            Assert.True(result.Flexure.DesignFlag);
+            Assert.Equal(ast, result.Flexure.Ast, 3);
+            Assert.Equal(1, result.Flexure.CriticalLC);
+            Assert.Equal(alpha2, result.Flexure.Alpa2, 6);
+            Assert.Equal(gamma, result.Flexure.Y, 6);
+            // ku = Ast fsy / (alpha2 f'c gamma b d) = 0.158 < 0.36, so phi stays 0.85 (Table 2.2.2).
+            Assert.Equal(ast * 500 / (alpha2 * 32 * gamma * 300 * 540), result.Flexure.Ku, 6);
+            Assert.Equal(0.85, result.Phi, 6);
+        }
+
+        [Fact]
+        public void ShearStepsLinksToTheRequiredAreaAndTheSpacingLimits()
+        {
+            BeamResult result = Engine.Design(Section(300, 600, 540, 3, new double[] { 1, 250, 180, 0 }));
+
+            // 8.2.4.2: dv = max(0.72 D, 0.9 d) = 486, eps_x = (M*/dv + V*)/(2 Es Ast) with the
+            // flexural steel, kv = 0.4/(1 + 1500 eps_x), theta_v = 29 + 7000 eps_x;
+            // Asv/s = (V*/phi - kv b dv sqrt(f'c)) / (fsy.f dv cot theta_v), phi 0.75.
+            double dv = 486, ast = result.Flexure.Ast;
+            double eps = (250e6 / dv + 180e3) / (2 * 200000 * ast);
+            double kv = 0.4 / (1 + 1500 * eps), theta = (29 + 7000 * eps) * Math.PI / 180;
+            double asv = (180e3 / 0.75 - kv * 300 * dv * Math.Sqrt(32)) / (500 * dv / Math.Tan(theta)) * 1000;
+            Assert.Equal(465, asv, 0);
+            Assert.True(result.Shear.DesignFlag);
+            Assert.Equal(asv, result.Shear.Asv2, 1);
+
+            // Two N10 legs (157 mm²) cover 465 mm²/m at up to 337 mm; 8.2.12.2 caps it at
+            // min(0.5 D, 300) = 300.
+            Assert.Equal("2L-T10@300", result.Links.ShearReinforcement);
+            Assert.Equal(300, result.Links.Spacing);
+        }
+
+        [Fact]
+        public void EachEffectIsGovernedByItsOwnCombination()
+        {
+            BeamResult result = Engine.Design(Section(300, 600, 540, 3,
+                new double[] { 1, 150, 120, 0 }, new double[] { 2, 280, 150, 0 }, new double[] { 3, 200, 320, 0 }));
+
+            Assert.Equal(2, result.Flexure.CriticalLC);
+            Assert.Equal(280, result.Flexure.Moment);
+            Assert.Equal(3, result.Shear.CriticalLC);
+            Assert.Equal(320, result.Shear.Shear);
+            // 1051 mm²/m: 157000/1051 = 149, stepped down to 125.
+            Assert.Equal("2L-T10@125", result.Links.ShearReinforcement);
+        }
+
+        [Fact]
+        public void ASectionTooSmallFailsBothFlexureAndShear()
+        {
+            BeamResult result = Engine.Design(Section(200, 300, 250, 2, new double[] { 1, 250, 400, 0 }));
+
+            // M* beyond the capacity at the limiting ku takes compression steel, and the tension
+            // steel then passes 4 % of b d; V* crushes the web (8.2.3.3).
+            Assert.False(result.Flexure.DesignFlag);
+            Assert.True(result.Flexure.PT > 4);
+            Assert.False(result.Shear.DesignFlag);
+            Assert.Equal(0, result.Links.ShearLegs);
+        }
+
+        [Fact]
+        public void AnotherCodeIsRefusedWhenTheManagerIsCreated()
+        {
+            modGeneral.CodeID = 2;
+            var refused = Assert.Throws<NotSupportedException>(() => new ScBeamDesManager());
+            Assert.Contains("BS 8110", refused.Message);
+        }
+    }
+}
