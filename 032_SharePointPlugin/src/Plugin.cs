@@ -217,7 +217,7 @@ namespace SharePointPlugin
                         YammerAuthentication yammerAuthentication = new YammerAuthentication();
                         // response_type=token asks for the access token directly in the redirect.
                         // The dialog reads it from there into accessToken.
-                        string yammerUrl = "https://www.yammer.com/dialog/oauth?client_id=" + PluginConfigManager.yammerClientID +
+                        string yammerUrl = PluginConfigManager.yammerUrl + "/dialog/oauth?client_id=" + PluginConfigManager.yammerClientID +
                                "&redirect_uri=" + PluginConfigManager.yammerRedirectUrl + "&response_type=token";
                         yammerAuthentication.Show(yammerUrl);
                         PluginConfigManager.accessToken = yammerAuthentication.accessToken;
@@ -418,7 +418,7 @@ namespace SharePointPlugin
             List<YammerGroupProductMapping> yammerGroupProductMapping = new List<YammerGroupProductMapping>();
             try
             {
-                string yammerFileApiUrl = "https://www.yammer.com/api/v1/uploaded_files/" + PluginConfigManager.yammerFileID + "/download";
+                string yammerFileApiUrl = PluginConfigManager.yammerUrl + "/api/v1/uploaded_files/" + PluginConfigManager.yammerFileID + "/download";
                 string filecontent = MakeGetRequest(yammerFileApiUrl, PluginConfigManager.accessToken);
                 if (!string.IsNullOrEmpty(filecontent))
                 {
@@ -983,12 +983,12 @@ namespace SharePointPlugin
                 Logger.info("In GetCompletePost method of Yammer.");
 
                 //Make a Get request for the Current Api to Get the UserId
-                var response = MakeGetRequest("https://www.yammer.com/api/v1/users/current.json", PluginConfigManager.accessToken);
+                var response = MakeGetRequest(PluginConfigManager.yammerUrl + "/api/v1/users/current.json", PluginConfigManager.accessToken);
                 // An empty response from the current-user call leaves a default user. IsLiked is
                 // then false for every message.
                 YammerUser user = response != string.Empty ? SerializedJson<YammerUser>.GetInstanceFromJson(response) : new YammerUser();
                 string httpResponse = string.Empty;
-                string url = $"https://www.yammer.com/api/v1/messages/in_thread/{messageId}.json";
+                string url = $"{PluginConfigManager.yammerUrl}/api/v1/messages/in_thread/{messageId}.json";
                 string threadUrl = url;
                 // Make a Get request
                 httpResponse = MakeGetRequest(url, PluginConfigManager.accessToken);
@@ -1069,7 +1069,7 @@ namespace SharePointPlugin
             string response = string.Empty;
             try
             { 
-            string url = $"https://www.yammer.com/api/v1/messages/liked_by/current.json?message_id={messageId}";
+            string url = $"{PluginConfigManager.yammerUrl}/api/v1/messages/liked_by/current.json?message_id={messageId}";
             // Make a POST request
             response = MakePostRequest("POST", url, "like", string.Empty, messageId, PluginConfigManager.accessToken);
             }
@@ -1084,7 +1084,7 @@ namespace SharePointPlugin
             string response = string.Empty;
             try
             {
-                string url = $"https://www.yammer.com/api/v1/messages/liked_by/current.json?message_id={messageId}";
+                string url = $"{PluginConfigManager.yammerUrl}/api/v1/messages/liked_by/current.json?message_id={messageId}";
                 // Make a Delete request
                 response = MakePostRequest("DELETE", url, "unlike", string.Empty, messageId, PluginConfigManager.accessToken);
             }
@@ -1099,7 +1099,7 @@ namespace SharePointPlugin
             string response = string.Empty;
             try
             {
-                string url = "https://www.yammer.com/api/v1/messages.json";
+                string url = PluginConfigManager.yammerUrl + "/api/v1/messages.json";
                 // Make a POST request
                 response = MakePostRequest("POST", url, "reply", body, messageId, PluginConfigManager.accessToken);
             }
@@ -1116,7 +1116,7 @@ namespace SharePointPlugin
 
             try
             {
-                string url = "https://www.yammer.com/api/v1/messages/in_group/";
+                string url = PluginConfigManager.yammerUrl + "/api/v1/messages/in_group/";
                 string response = string.Empty;
                 // This flag is set to true just above, so the group request runs whenever a token
                 // exists.
@@ -1188,7 +1188,7 @@ namespace SharePointPlugin
             string theName = String.Empty;
             try
             {
-                string userUrl = "https://www.yammer.com/api/v1/users/" + senderId + ".json";
+                string userUrl = PluginConfigManager.yammerUrl + "/api/v1/users/" + senderId + ".json";
                 response = MakeGetRequest(userUrl, PluginConfigManager.accessToken);
                 JObject userJson = JObject.Parse(response);
                 theName = (userJson["full_name"]).ToString();
@@ -1205,7 +1205,7 @@ namespace SharePointPlugin
             List<CAProperties> conversations = new List<CAProperties>();
             try
             {
-                string url = "https://www.yammer.com/api/v1/search.json?search=";
+                string url = PluginConfigManager.yammerUrl + "/api/v1/search.json?search=";
                 // The keyword is URL-encoded, so spaces and '&' stay within the search parameter.
                 url += HttpUtility.UrlEncode(keyword);
                 string response = string.Empty;
@@ -1276,7 +1276,7 @@ namespace SharePointPlugin
             string groupName = string.Empty;
             try
             {
-                string groupUrl = "https://www.yammer.com/api/v1/groups/" + groupId + ".json";
+                string groupUrl = PluginConfigManager.yammerUrl + "/api/v1/groups/" + groupId + ".json";
                 string response = MakeGetRequest(groupUrl, PluginConfigManager.accessToken);
                 // An empty response leaves the name as "". Parse errors are logged, and "" is
                 // returned.

@@ -1,0 +1,11 @@
+namespace SharePointPlugin
+{
+    /// <summary>
+    /// The kinds of SharePoint library the content can come from (configuration "LibraryType").
+    /// </summary>
+    internal enum LibraryTypes
+    {
+        DocumentLibrary,
+        AssetLibrary
+    }
+}
