@@ -7,8 +7,6 @@ using System.Collections.Generic;
 
 namespace AltaRel.DrawingControl2d
 {
-  public delegate void AddItemEventHandler( AddItemEventArgs e );
-  public delegate void AddItemMoveOverEventHandler( AddItemMoveOverEventArgs e );
 
 
 

@@ -81,7 +81,7 @@ namespace AltaRel.DrawingControl2d
 
             m_panAnchorDrawingPoint.X = m_panAnchorDrawingPoint.Y = 0;
 
-            m_yAxisDirection = control.Drawing.DrawingAxes == DrawingAxes.NormalCartesian ? 1f : -1f;
+            m_yAxisDirection = control.Drawing.DrawingAxes == DrawingAxes.YDown ? 1f : -1f;
             ClearDrawData();
 
             m_windowSize = control.ClientSize;
@@ -218,7 +218,7 @@ namespace AltaRel.DrawingControl2d
 
         public void OnNewDrawingAxes()
         {
-            m_yAxisDirection = Control.Drawing.DrawingAxes == DrawingAxes.NormalCartesian ? 1f : -1f;
+            m_yAxisDirection = Control.Drawing.DrawingAxes == DrawingAxes.YDown ? 1f : -1f;
             InvalidateMatrix();
             InvalidateBackBuffer(false);
         }
