@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -10,6 +11,7 @@ using Bentley.ScalableProcessing.ThinClient.Extensions;
 using Bentley.ScalableProcessing.ThinClient.FileSystem;
 using Bentley.ScalableProcessing.ThinClient.FileSystem.ModelBase;
 using Bentley.ScalableProcessing.ThinClient.Logging;
+using QuavoTia;
 using ScalableProcessingService;
 
 namespace CloudClientHost
@@ -18,12 +20,19 @@ namespace CloudClientHost
     /// Does the desktop program's part with the scalable processing thin client: starts the
     /// service's stand-in (and its blob emulator) at the configured address, lists clusters and
     /// pools, makes a drive and a folder, uploads each given file, downloads it again and prints
-    /// sizes and MD5s. Arguments: file [file ...].
+    /// sizes and MD5s. Arguments: file [file ...]. With "connect" first it does the program's part
+    /// with the sign-in client's wrapper (109) instead: arguments connect [project name or id ...].
     /// </summary>
     public static class Program
     {
         public static int Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "connect")
+            {
+                Connect(args.Skip(1));
+                return 0;
+            }
+
             string baseUrl = ConfigurationManager.AppSettings["SpsServiceBaseUrl"];
             using (var blobs = BlobEmulator.Start())
             using (var service = new SpsServer(new Uri(baseUrl).Port, blobs.BlobEndpoint))
@@ -82,6 +91,40 @@ namespace CloudClientHost
                 Directory.Delete(downloads, true);
                 return failures;
             }
+        }
+
+        /// <summary>
+        /// 109's answers from the sign-in client (its stand-in answers from ConnectClient.settings,
+        /// or the file CONNECT_CLIENT_SETTINGS names).
+        /// </summary>
+        private static void Connect(IEnumerable<string> projects)
+        {
+            QuavoTiaManager.InitConnectClientAPI();
+            Console.WriteLine("Signed in: " + QuavoTiaManager.IsLoggedIn());
+            string portal = QuavoTiaManager.GetUrlFromBuddi("ConnectPortalUrl");
+            Console.WriteLine("Portal: " + portal);
+            Console.WriteLine("Unknown service: '" + QuavoTiaManager.GetUrlFromBuddi("NoSuchService") + "'");
+            Console.WriteLine("Portal page: " + (QuavoTiaManager.GetUrlContents(portal) ?? "(no answer)"));
+            foreach (string project in projects)
+            {
+                Console.WriteLine($"Project '{project}': by name {QuavoTiaManager.DoesProjectExist(project)}, by id {QuavoTiaManager.ProjectExists(project)}");
+            }
+
+            QuavoTiaManager.ShowLoginWindow(IntPtr.Zero);
+            Console.WriteLine("After the login window, signed in: " + QuavoTiaManager.IsLoggedIn());
+            try
+            {
+                var chosen = QuavoTiaManager.RunProjectChooser(IntPtr.Zero);
+                Console.WriteLine("Chosen project: " + (chosen == null ? "none" : chosen.Name + " " + chosen.Number));
+                var user = QuavoTiaManager.GetUserInfo();
+                Console.WriteLine("User: " + (user == null ? "none" : user.UserFullName + " <" + user.UserEmail + ">"));
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                Console.WriteLine("Project chooser and user information: the internet check calls wininet.dll, which is Windows only (" + ex.GetType().Name + ")");
+            }
+
+            Console.WriteLine("Log off: " + QuavoTiaManager.LogOffFromCONNECTIONClient() + ", signed in: " + QuavoTiaManager.IsLoggedIn());
         }
 
         private static string Md5(string path)
