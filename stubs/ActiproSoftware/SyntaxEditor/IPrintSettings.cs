@@ -1,0 +1,8 @@
+// Stand-in for Actipro SyntaxEditor's IPrintSettings (ActiproSoftware.Windows.Controls.SyntaxEditor),
+// which is not served: the printing options an editor hands to a file type's printing.
+namespace ActiproSoftware.Windows.Controls.SyntaxEditor
+{
+    public interface IPrintSettings
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Actipro SyntaxEditor's ISyntaxLanguage (ActiproSoftware.Text), which is not served:
+// a language is a key and the services registered on it by type.
+namespace ActiproSoftware.Text
+{
+    public interface ISyntaxLanguage
+    {
+        string Key { get; }
+
+        T GetService<T>() where T : class;
+    }
+}

@@ -1,0 +1,49 @@
+// Stand-in for Actipro SyntaxEditor's SyntaxLanguage (ActiproSoftware.Text.Implementation), which is
+// not served: a keyed language holding its services (lexer, parser, taggers...) by type.
+using System;
+using System.Collections.Generic;
+
+namespace ActiproSoftware.Text.Implementation
+{
+    public class SyntaxLanguage : ISyntaxLanguage
+    {
+        private readonly Dictionary<Type, object> m_services = new Dictionary<Type, object>();
+
+        /// <summary>
+        /// The language of plain text: no services, so no tokens, colours or outlining.
+        /// </summary>
+        public static SyntaxLanguage PlainText { get; } = new SyntaxLanguage("PlainText");
+
+        public SyntaxLanguage(string key)
+        {
+            Key = key;
+        }
+
+        public string Key { get; }
+
+        public T GetService<T>() where T : class
+        {
+            object service;
+            if (m_services.TryGetValue(typeof(T), out service))
+            {
+                return (T)service;
+            }
+
+            // A service registered under a derived type answers for its base types too.
+            foreach (var value in m_services.Values)
+            {
+                if (value is T found)
+                {
+                    return found;
+                }
+            }
+
+            return null;
+        }
+
+        public void RegisterService<T>(T service) where T : class
+        {
+            m_services[typeof(T)] = service;
+        }
+    }
+}
