@@ -1,12 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
+using Bentley.Staad.Editor.FileTypes.Anl;
+using Bentley.Staad.Editor.FileTypes.Anl.Text.Lexing;
+using Bentley.Staad.Editor.FileTypes.Anl.Text.Outlining;
+using Bentley.Staad.Editor.FileTypes.Anl.Text.Parsing;
 using Bentley.Staad.Editor.FileTypes.Err;
 using Bentley.Staad.Editor.FileTypes.Log;
 using Bentley.Staad.Editor.FileTypes.Txt;
+using Bentley.Staad.Editor.Localization;
+using Bentley.Staad.Editor.Shared.FileTypes;
 using Bentley.Staad.Editor.Shared.FileTypes.Data;
 using Bentley.Staad.Editor.Shared.FileTypes.Text;
 using Bentley.Staad.Editor.Shared.Helpers;
@@ -28,12 +37,16 @@ namespace EditorHost
             public string Description;
             public string Filter;
             public Func<FileTypeSettings> Settings;
+            public Func<ISyntaxLanguage> Language = () => SyntaxLanguage.PlainText;
+            public Action<IEditorDocument> Show = document => { };
         }
 
         private static readonly Dictionary<string, FileType> s_fileTypes = new Dictionary<string, FileType>
         {
             { ErrFileTypeModule.ERR_FILE_EXT, new FileType { Description = ErrFileTypeModule.ERR_FILE_DESC, Filter = ErrFileTypeModule.ERR_FILE_FILTER, Settings = () => new ErrFileTypeSettings() } },
             { LogFileTypeModule.LOG_FILE_EXT, new FileType { Description = LogFileTypeModule.LOG_FILE_DESC, Filter = LogFileTypeModule.LOG_FILE_FILTER, Settings = () => new LogFileTypeSettings() } },
+            { AnlFileTypeModule.ANL_FILE_EXT, new FileType { Description = StringResources.Text_StaadAnalysisOutputFile, Filter = StringResources.Text_StaadAnalysisOutputFile_Filter,
+                                                             Settings = () => new AnlFileTypeSettings(), Language = CreateAnlLanguage, Show = ShowAnl } },
             { TxtFileTypeModule.TXT_FILE_EXT, new FileType { Description = TxtFileTypeModule.TXT_FILE_DESC, Filter = TxtFileTypeModule.TXT_FILE_FILTER, Settings = () => null } },
         };
 
@@ -88,11 +101,62 @@ namespace EditorHost
                 return false;
             }
 
-            var document = new EditorDocument { FileName = fileName, Language = SyntaxLanguage.PlainText };
+            var document = new EditorDocument { FileName = fileName, Language = fileType.Language() };
             document.SetText(File.ReadAllText(fileName, encoding));
             var reader = document.CurrentSnapshot.GetReader(0);
             Console.WriteLine("  first line's words: {0}", string.Join(" | ", FileLineReaderHelper.GetListOfWordsInLine(reader)));
+            fileType.Show(document);
             return true;
+        }
+
+        /// <summary>
+        /// The services AnlFileLanguage.LoadLanguageServices registers before its token tagger,
+        /// whose colours are WPF brushes.
+        /// </summary>
+        private static ISyntaxLanguage CreateAnlLanguage()
+        {
+            var language = new SyntaxLanguage(AnlFileTypeModule.ANL_FILE_LANG);
+            language.RegisterLexer(new AnlFileLexicalParser { TokenIdProvider = new AnlFileTokenIdProvider() });
+            language.RegisterParser(new AnlFileSemanticParser());
+            language.RegisterOutliner(new AnlFileOutliner());
+            return language;
+        }
+
+        private static void ShowAnl(IEditorDocument document)
+        {
+            var snapshot = document.CurrentSnapshot;
+            var lineCounts = new Dictionary<int, int> { { AnlFileTokenIdProvider.WarningText, 0 }, { AnlFileTokenIdProvider.ErrorText, 0 }, { AnlFileTokenIdProvider.NotesText, 0 } };
+            foreach (var line in snapshot.Lines)
+            {
+                var token = snapshot.GetReader(line.StartOffset).Token;
+                if (token != null && lineCounts.ContainsKey(token.Id))
+                {
+                    lineCounts[token.Id]++;
+                }
+            }
+
+            Console.WriteLine("  lines: {0} warning, {1} error, {2} note", lineCounts[AnlFileTokenIdProvider.WarningText],
+                              lineCounts[AnlFileTokenIdProvider.ErrorText], lineCounts[AnlFileTokenIdProvider.NotesText]);
+
+            var regions = document.Language.GetService<IOutliner>().GetOutliningSource(snapshot).GetNodeRanges();
+            Console.WriteLine("  regions:{0}", regions.Any() ? string.Empty : " none");
+            foreach (var region in regions)
+            {
+                Console.WriteLine("    lines {0}-{1}: {2}", snapshot.OffsetToPosition(region.TextRange.StartOffset).Line + 1,
+                                  snapshot.OffsetToPosition(region.TextRange.EndOffset).Line + 1, region.Definition.DefaultCollapsedContent);
+            }
+
+            Console.WriteLine("  document map:");
+            PrintDocumentMap(((IDocumentMap)document.ParseData).DocumentMapTree.DocumentMapTreeRoot, "    ");
+        }
+
+        private static void PrintDocumentMap(IDocumentMapTreeNode node, string indent)
+        {
+            foreach (var child in node.Children)
+            {
+                Console.WriteLine("{0}{1} (line {2})", indent, child.DocumentMapText, child.StartPosition.Line + 1);
+                PrintDocumentMap(child, indent + "  ");
+            }
         }
     }
 }

@@ -4,5 +4,6 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 {
     public interface IEditorView
     {
+        string SelectedText { get; }
     }
 }

@@ -23,8 +23,8 @@ namespace ActiproSoftware.Text
         bool IsAtSnapshotLineEnd { get; }
 
         /// <summary>
-        /// The token of the document's lexer that holds the offset, or null when the language
-        /// has no lexer.
+        /// The token of the document language's lexer that holds the offset, or null when the
+        /// language has no lexer.
         /// </summary>
         IToken Token { get; }
 

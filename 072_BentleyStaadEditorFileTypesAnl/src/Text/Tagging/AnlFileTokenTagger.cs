@@ -82,17 +82,17 @@ namespace Bentley.Staad.Editor.FileTypes.Anl.Text.Tagging
                 return this.ClassificationTypeProvider.WhiteSpace;
             }
 
-            if (tokenId.Equals(AnlFileTokenIdProvider.Warning))
+            if (tokenId.Equals(AnlFileTokenIdProvider.WarningText))
             {
                 return this.ClassificationTypeProvider.Warning;
             }
 
-            if (tokenId.Equals(AnlFileTokenIdProvider.Error))
+            if (tokenId.Equals(AnlFileTokenIdProvider.ErrorText))
             {
                 return this.ClassificationTypeProvider.Error;
             }
 
-            if (tokenId.Equals(AnlFileTokenIdProvider.Note))
+            if (tokenId.Equals(AnlFileTokenIdProvider.NotesText))
             {
                 return this.ClassificationTypeProvider.Note;
             }
@@ -102,7 +102,7 @@ namespace Bentley.Staad.Editor.FileTypes.Anl.Text.Tagging
                 return this.ClassificationTypeProvider.Text;
             }
 
-            return tokenId.Equals(AnlFileTokenIdProvider.Symbol) ? this.ClassificationTypeProvider.Symbol : null;
+            return tokenId.Equals(AnlFileTokenIdProvider.SymbolText) ? this.ClassificationTypeProvider.Symbol : null;
         }
 
         #endregion

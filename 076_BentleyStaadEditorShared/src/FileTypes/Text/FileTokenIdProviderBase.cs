@@ -5,6 +5,8 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Text
     /// <summary>
     /// Ids start at 10000 and are grouped by hundreds: 100xx forming tokens, 101xx symbols, 102xx
     /// operators and markers, 103xx text kinds, 104xx numbers. New ids must not reuse a value.
+    /// The document markers are negative: no text is lexed as the document start, and the end is
+    /// an empty token after the last character.
     /// </summary>
     public abstract class FileTokenIdProviderBase : TokenIdProviderBase
     {
@@ -12,6 +14,10 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Text
         /// Marks a token with no id assigned yet.
         /// </summary>
         public const int Unset = 10000;
+
+        // Document markers
+        public const int DocumentEnd = -1;
+        public const int DocumentStart = -2;
 
         // Forming Tokens
         public const int Whitespace = 10001;

@@ -2,6 +2,9 @@
 // not served: a keyed language holding its services (lexer, parser, taggers...) by type.
 using System;
 using System.Collections.Generic;
+using ActiproSoftware.Text.Lexing;
+using ActiproSoftware.Text.Parsing;
+using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
 
 namespace ActiproSoftware.Text.Implementation
 {
@@ -44,6 +47,21 @@ namespace ActiproSoftware.Text.Implementation
         public void RegisterService<T>(T service) where T : class
         {
             m_services[typeof(T)] = service;
+        }
+
+        public void RegisterLexer(ILexer lexer)
+        {
+            RegisterService<ILexer>(lexer);
+        }
+
+        public void RegisterParser(IParser parser)
+        {
+            RegisterService<IParser>(parser);
+        }
+
+        public void RegisterOutliner(IOutliner outliner)
+        {
+            RegisterService<IOutliner>(outliner);
         }
     }
 }

@@ -1,12 +1,14 @@
 // Stand-in for Actipro SyntaxEditor's text snapshot (ActiproSoftware.Text.Implementation), which is
 // not served: the text with '\n' line ends, its line table and readers over it.
 using System.Collections.Generic;
+using ActiproSoftware.Text.Lexing;
 
 namespace ActiproSoftware.Text.Implementation
 {
     public class TextSnapshot : ITextSnapshot
     {
         private readonly List<ITextSnapshotLine> m_lines = new List<ITextSnapshotLine>();
+        private List<IToken> m_tokens;
 
         public TextSnapshot(ICodeDocument document, string text)
         {
@@ -56,6 +58,43 @@ namespace ActiproSoftware.Text.Implementation
             return System.Math.Min(line.StartOffset + System.Math.Max(position.Character, 0), line.EndOffset);
         }
 
+        /// <summary>
+        /// The tokens of the document language's lexer over the whole text, lexed on first use;
+        /// empty when the language has no lexer.
+        /// </summary>
+        public IList<IToken> Tokens
+        {
+            get
+            {
+                if (m_tokens == null)
+                {
+                    m_tokens = new List<IToken>();
+                    var lexer = Document?.Language?.GetService<ILexer>();
+                    lexer?.Parse(new TextSnapshotRange(this, new TextRange(0, Length)), new TokenCollector(m_tokens));
+                }
+
+                return m_tokens;
+            }
+        }
+
+        /// <summary>
+        /// The index of the token that holds the offset (or starts at it, for an empty token at
+        /// the end), or -1.
+        /// </summary>
+        public int GetTokenIndexAt(int offset)
+        {
+            var tokens = Tokens;
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                if ((tokens[i].StartOffset <= offset && offset < tokens[i].EndOffset) || tokens[i].StartOffset == offset)
+                {
+                    return i;
+                }
+            }
+
+            return -1;
+        }
+
         public ITextSnapshotLine GetLineAt(int offset)
         {
             int low = 0;
@@ -74,6 +113,26 @@ namespace ActiproSoftware.Text.Implementation
             }
 
             return m_lines[low];
+        }
+
+        private class TokenCollector : ILexerTarget
+        {
+            private readonly List<IToken> m_target;
+
+            public TokenCollector(List<IToken> target)
+            {
+                m_target = target;
+            }
+
+            public bool OnTokenParsed(IToken token, ILexerContext context)
+            {
+                m_target.Add(token);
+                return true;
+            }
+
+            public void OnPostParse(int endOffset)
+            {
+            }
         }
 
         private class TextSnapshotLine : ITextSnapshotLine

@@ -1,5 +1,6 @@
 // Stand-in for Actipro SyntaxEditor's snapshot reader (ActiproSoftware.Text.Implementation), which is
-// not served: a cursor over a snapshot's text. Reading past either end gives '\0' and stays there.
+// not served: a cursor over a snapshot's text, and its buffer reader. Reading past either end gives
+// '\0' and stays there.
 using ActiproSoftware.Text.Lexing;
 
 namespace ActiproSoftware.Text.Implementation
@@ -37,7 +38,26 @@ namespace ActiproSoftware.Text.Implementation
 
         public bool IsAtSnapshotLineEnd => m_offset == Text.Length || Text[m_offset] == '\n';
 
-        public IToken Token => null;
+        public IToken Token
+        {
+            get
+            {
+                int index = m_snapshot.GetTokenIndexAt(m_offset);
+                return index < 0 ? null : m_snapshot.Tokens[index];
+            }
+        }
+
+        public bool IsAtEnd => IsAtSnapshotEnd;
+
+        public char Peek()
+        {
+            return PeekCharacter();
+        }
+
+        public char Read()
+        {
+            return ReadCharacter();
+        }
 
         public char PeekCharacter()
         {

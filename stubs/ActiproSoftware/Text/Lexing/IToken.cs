@@ -13,5 +13,9 @@ namespace ActiproSoftware.Text.Lexing
         int EndOffset { get; }
 
         int Length { get; }
+
+        TextPosition StartPosition { get; }
+
+        TextPosition EndPosition { get; }
     }
 }

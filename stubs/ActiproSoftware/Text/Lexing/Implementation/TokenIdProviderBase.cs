@@ -1,8 +1,8 @@
 // Stand-in for Actipro SyntaxEditor's TokenIdProviderBase (ActiproSoftware.Text.Lexing.Implementation),
-// which is not served: the range of a language's token ids and their names.
+// which is not served.
 namespace ActiproSoftware.Text.Lexing.Implementation
 {
-    public abstract class TokenIdProviderBase
+    public abstract class TokenIdProviderBase : ITokenIdProvider
     {
         public abstract int MinId { get; }
 
