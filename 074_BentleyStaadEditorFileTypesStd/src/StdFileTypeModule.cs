@@ -8,7 +8,6 @@ using Bentley.Staad.Editor.FileTypes.Std.Intellisense;
 using Bentley.Staad.Editor.FileTypes.Std.Printing;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Lexing;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Parsing;
-using Bentley.Staad.Editor.FileTypes.Std.Text.StringTable;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Tagging;
 using Bentley.Staad.Editor.Localization;
 using Bentley.Staad.Editor.Shared.FileTypes;

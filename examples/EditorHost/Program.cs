@@ -13,6 +13,7 @@ using Bentley.Staad.Editor.FileTypes.Anl.Text.Outlining;
 using Bentley.Staad.Editor.FileTypes.Anl.Text.Parsing;
 using Bentley.Staad.Editor.FileTypes.Err;
 using Bentley.Staad.Editor.FileTypes.Log;
+using Bentley.Staad.Editor.FileTypes.Std;
 using Bentley.Staad.Editor.FileTypes.Txt;
 using Bentley.Staad.Editor.Localization;
 using Bentley.Staad.Editor.Shared.FileTypes;
@@ -38,7 +39,7 @@ namespace EditorHost
             public string Filter;
             public Func<FileTypeSettings> Settings;
             public Func<ISyntaxLanguage> Language = () => SyntaxLanguage.PlainText;
-            public Action<IEditorDocument> Show = document => { };
+            public Action<SyntaxEditor, TextPosition?> Show = (editor, position) => { };
         }
 
         private static readonly Dictionary<string, FileType> s_fileTypes = new Dictionary<string, FileType>
@@ -47,6 +48,8 @@ namespace EditorHost
             { LogFileTypeModule.LOG_FILE_EXT, new FileType { Description = LogFileTypeModule.LOG_FILE_DESC, Filter = LogFileTypeModule.LOG_FILE_FILTER, Settings = () => new LogFileTypeSettings() } },
             { AnlFileTypeModule.ANL_FILE_EXT, new FileType { Description = StringResources.Text_StaadAnalysisOutputFile, Filter = StringResources.Text_StaadAnalysisOutputFile_Filter,
                                                              Settings = () => new AnlFileTypeSettings(), Language = CreateAnlLanguage, Show = ShowAnl } },
+            { StdFileTypeModule.STD_FILE_EXT, new FileType { Description = StringResources.Text_StaadInputFile, Filter = StringResources.Text_StaadInputFile_Filter,
+                                                             Settings = () => new StdFileTypeSettings(), Language = StdHost.CreateLanguage, Show = StdHost.Show } },
             { TxtFileTypeModule.TXT_FILE_EXT, new FileType { Description = TxtFileTypeModule.TXT_FILE_DESC, Filter = TxtFileTypeModule.TXT_FILE_FILTER, Settings = () => null } },
         };
 
@@ -54,23 +57,33 @@ namespace EditorHost
         {
             if (args.Length == 0)
             {
-                Console.WriteLine("usage: EditorHost.exe file...");
+                Console.WriteLine("usage: EditorHost.exe file [line column]...");
                 return 2;
             }
 
             int result = 0;
-            foreach (string fileName in args)
+            for (int i = 0; i < args.Length; i++)
             {
-                if (!Open(fileName))
+                // A file may be followed by a caret position (line and column, from 1).
+                int line, column;
+                TextPosition? position = null;
+                if (i + 2 < args.Length && int.TryParse(args[i + 1], out line) && int.TryParse(args[i + 2], out column))
+                {
+                    position = new TextPosition(line - 1, column - 1);
+                }
+
+                if (!Open(args[i], position))
                 {
                     result = 1;
                 }
+
+                i += position.HasValue ? 2 : 0;
             }
 
             return result;
         }
 
-        private static bool Open(string fileName)
+        private static bool Open(string fileName, TextPosition? position)
         {
             string extension = Path.GetExtension(fileName).ToUpperInvariant();
             FileType fileType;
@@ -101,11 +114,14 @@ namespace EditorHost
                 return false;
             }
 
-            var document = new EditorDocument { FileName = fileName, Language = fileType.Language() };
+            var editor = new SyntaxEditor();
+            var document = editor.Document;
+            document.FileName = fileName;
+            document.Language = fileType.Language();
             document.SetText(File.ReadAllText(fileName, encoding));
             var reader = document.CurrentSnapshot.GetReader(0);
             Console.WriteLine("  first line's words: {0}", string.Join(" | ", FileLineReaderHelper.GetListOfWordsInLine(reader)));
-            fileType.Show(document);
+            fileType.Show(editor, position);
             return true;
         }
 
@@ -122,8 +138,9 @@ namespace EditorHost
             return language;
         }
 
-        private static void ShowAnl(IEditorDocument document)
+        private static void ShowAnl(SyntaxEditor editor, TextPosition? position)
         {
+            var document = editor.Document;
             var snapshot = document.CurrentSnapshot;
             var lineCounts = new Dictionary<int, int> { { AnlFileTokenIdProvider.WarningText, 0 }, { AnlFileTokenIdProvider.ErrorText, 0 }, { AnlFileTokenIdProvider.NotesText, 0 } };
             foreach (var line in snapshot.Lines)
@@ -138,6 +155,15 @@ namespace EditorHost
             Console.WriteLine("  lines: {0} warning, {1} error, {2} note", lineCounts[AnlFileTokenIdProvider.WarningText],
                               lineCounts[AnlFileTokenIdProvider.ErrorText], lineCounts[AnlFileTokenIdProvider.NotesText]);
 
+            PrintRegionsAndMap(document);
+        }
+
+        /// <summary>
+        /// The regions the language's outliner gives and the document map of its parse data.
+        /// </summary>
+        public static void PrintRegionsAndMap(IEditorDocument document)
+        {
+            var snapshot = document.CurrentSnapshot;
             var regions = document.Language.GetService<IOutliner>().GetOutliningSource(snapshot).GetNodeRanges();
             Console.WriteLine("  regions:{0}", regions.Any() ? string.Empty : " none");
             foreach (var region in regions)

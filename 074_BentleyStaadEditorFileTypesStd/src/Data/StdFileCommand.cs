@@ -99,6 +99,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
 
         public enum LineTypes
         {
+            NotSet = -1,
             SingleLine = 0,
             MultiLine = 1
         }

@@ -93,8 +93,8 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
         }
 
         /// <summary>
-        /// Both searches start in parallel and are not awaited, so this returns before they finish.
-        /// CommandTable must not change while they read it.
+        /// Both searches are built in parallel, and this returns when both are done, so a document
+        /// parsed right after loading finds its commands. CommandTable must not change meanwhile.
         /// </summary>
         public void PopulateSearchTable()
         {
@@ -103,6 +103,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
 
             commandSearchTask.Start();
             keywordSearchTask.Start();
+            Task.WaitAll(commandSearchTask, keywordSearchTask);
         }
 
         #endregion Public

@@ -75,14 +75,14 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
       // Bundled snippets live in a Snippets folder next to the application file. The "Std"
       // subfolder is shown as "Bentley"; "Internal" keeps its loaded name. If the folder is
       // missing, both stay null.
-      var snippetFolder = $"{Path.GetDirectoryName(ApplicationPath)}\\Snippets";
+      var snippetFolder = Path.Combine(Path.GetDirectoryName(ApplicationPath), "Snippets");
       if (!Directory.Exists(snippetFolder))
         return;
 
-      ExternalSnippetFolder = CodeSnippetFolder.LoadFrom($"{snippetFolder}\\Std", "STD") as CodeSnippetFolder;
+      ExternalSnippetFolder = CodeSnippetFolder.LoadFrom(Path.Combine(snippetFolder, "Std"), "STD") as CodeSnippetFolder;
       if (ExternalSnippetFolder != null) ExternalSnippetFolder.Name = "Bentley";
 
-      InternalSnippetFolder = CodeSnippetFolder.LoadFrom($"{snippetFolder}\\Internal", "STD") as CodeSnippetFolder;
+      InternalSnippetFolder = CodeSnippetFolder.LoadFrom(Path.Combine(snippetFolder, "Internal"), "STD") as CodeSnippetFolder;
     }
 
     private void LoadUserSnippets()
@@ -144,17 +144,12 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
     }
 
     /// <summary>
-    /// For example, "C:\App\Editor.exe" becomes "C:\App\Data\". A file at a drive root gives "C:\",
-    /// which becomes "C:\Data\".
+    /// For example, "C:\App\Editor.exe" becomes "C:\App\Data" (joined with the platform's
+    /// separator).
     /// </summary>
     private void SetDataFileLocation(string applicationPath)
     {
-      DataFileLocation = Path.GetDirectoryName(applicationPath);
-
-      if (!DataFileLocation.EndsWith("\\"))
-        DataFileLocation += "\\Data\\";
-      else
-        DataFileLocation += "Data\\";
+      DataFileLocation = Path.Combine(Path.GetDirectoryName(applicationPath), "Data");
     }
 
     /// <summary>
@@ -163,7 +158,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
     /// </summary>
     private void ReadDataFiles()
     {
-      IO.StdFileLanguageDbReader.Read(DataFileLocation + "StdFileLanguageDb.s3db", this);
+      IO.StdFileLanguageDbReader.Read(Path.Combine(DataFileLocation, "StdFileLanguageDb.s3db"), this);
       IO.StdFileDesignCodeReader.Read(this);
 
       CommandCollection.PopulateSearchTable();

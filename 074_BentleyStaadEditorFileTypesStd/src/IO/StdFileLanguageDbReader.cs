@@ -41,7 +41,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.IO
 
         private StdFileLanguageDataSet ReadFromLanguageDb()
         {
-            var dbPath = UniversalDbInterfaceProvider.BuildDbConnectionString(UniversalDbInterfaceProvider.DbProviderTypes.Sqlite, m_dataFilename);
+            var dbPath = UniversalDbInterfaceProvider.BuildDbConnectionString(UniversalDbInterfaceProvider.DbProviderTypes.SqLite, m_dataFilename);
             StdFileLanguageDataSet stdFileLanguageDataSet = null;
             // The connection is closed when this block ends. Everything later works on the filled
             // in-memory tables only.

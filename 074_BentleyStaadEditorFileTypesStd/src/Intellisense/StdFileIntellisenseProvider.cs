@@ -373,7 +373,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
                 return false;
             }
 
-            return token.Id != (int)Token.SpecialConstant && token.Id != (int)Token.Separator;
+            return token.Id != StdFileTokenIdProvider.SpecialConstant && token.Id != StdFileTokenIdProvider.SemiColon;
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
                     break;
                 }
 
-                if (previousToken.Id == (int)Token.Whitespace)
+                if (previousToken.Id == StdFileTokenIdProvider.Whitespace)
                 {
                     reader.ReadTokenReverse();
                     continue;

@@ -78,7 +78,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
         private static void PopulateCompletionItemList(string countryCodeName)
         {
             StdFileSectionDbDetail sectionDbDetail = DataManager.SectionDbDetailHolder.GetSectionDbDetail(countryCodeName);
-            List<StdFileSectionDbDetail.SectionTable> tableInfoList = DataManager.SectionDbInterface.GetSectionTableList(countryCodeName, sectionDbDetail);
+            IEnumerable<StdFileSectionDbDetail.SectionTable> tableInfoList = DataManager.SectionDbInterface.GetSectionTableList(countryCodeName, sectionDbDetail);
             foreach (StdFileSectionDbDetail.SectionTable tableInfo in tableInfoList)
             {
                 IEnumerable<string> sectionList = DataManager.SectionDbInterface.GetSectionList(countryCodeName, tableInfo.TableName);

@@ -455,7 +455,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
                     currentDirectory = Path.GetDirectoryName(ActiveEditorView.SyntaxEditor.Document.FileName);
                     // A bare file name is looked for beside the open document. "frames.upt" next
                     // to a document in folder D becomes "D\frames.upt".
-                    uptFileName = $"{currentDirectory}\\{inputText}";
+                    uptFileName = Path.Combine(currentDirectory, inputText);
                 }
             }
             // Only an existing file is returned. A missing one yields an empty string, which the

@@ -4,6 +4,8 @@
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Text.Parsing;
+using ActiproSoftware.Text.Tagging;
+using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Text.Utility;
 
 namespace ActiproSoftware.Windows.Controls.SyntaxEditor
@@ -35,6 +37,11 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public IParseData ParseData { get; private set; }
 
         public PropertyDictionary Properties { get; } = new PropertyDictionary();
+
+        public ITagAggregator<T> CreateTagAggregator<T>() where T : ITag
+        {
+            return new TagAggregator<T>(this);
+        }
 
         public void SetText(string text)
         {

@@ -2,6 +2,7 @@
 // a document with a file name, its current text, the language that reads it and what the
 // language's parser made of it.
 using ActiproSoftware.Text.Parsing;
+using ActiproSoftware.Text.Tagging;
 using ActiproSoftware.Text.Utility;
 
 namespace ActiproSoftware.Text
@@ -23,6 +24,11 @@ namespace ActiproSoftware.Text
         IParseData ParseData { get; }
 
         PropertyDictionary Properties { get; }
+
+        /// <summary>
+        /// The tags of type T from all the language's tagger providers.
+        /// </summary>
+        ITagAggregator<T> CreateTagAggregator<T>() where T : ITag;
 
         /// <summary>
         /// Replaces the text (line ends of any kind become '\n') and parses it.

@@ -12,6 +12,11 @@ namespace ActiproSoftware.Text
 
         int Length { get; }
 
+        /// <summary>
+        /// The whole text's range.
+        /// </summary>
+        TextRange TextRange { get; }
+
         IReadOnlyList<ITextSnapshotLine> Lines { get; }
 
         ITextSnapshotReader GetReader(int offset);

@@ -28,6 +28,21 @@ namespace ActiproSoftware.Text
         /// </summary>
         IToken Token { get; }
 
+        /// <summary>
+        /// The text of Token, or null.
+        /// </summary>
+        string TokenText { get; }
+
+        /// <summary>
+        /// The token before the offset (the one holding the character before it), or null.
+        /// </summary>
+        IToken PeekTokenReverse();
+
+        /// <summary>
+        /// PeekTokenReverse, moving the offset to that token's start.
+        /// </summary>
+        IToken ReadTokenReverse();
+
         char PeekCharacter();
 
         char ReadCharacter();

@@ -234,8 +234,8 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                         ParseWhitespace();
                         break;
 
-                    case StdFileTokenIdProvider.Integer:
-                    case StdFileTokenIdProvider.Float:
+                    case StdFileTokenIdProvider.IntegerNumber:
+                    case StdFileTokenIdProvider.RealNumber:
                         BeginCreateStdFileToken();
                         var ch = TheReader.ReadCharacter();
                         ParseNumber(ch);
@@ -244,7 +244,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                         wordPosition++;
                         break;
 
-                    case StdFileTokenIdProvider.CommandSeparator:
+                    case StdFileTokenIdProvider.SemiColon:
                         BeginCreateStdFileToken();
                         TheReader.ReadCharacter();
                         CreateStdFileToken(nextTokenType, TokenIdProvider.GetKey(nextTokenType));
@@ -254,7 +254,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                         wordPosition = 0;
                         break;
 
-                    case StdFileTokenIdProvider.Word:
+                    case StdFileTokenIdProvider.Text:
                         ParseCommandLineWord(nextTokenType, ref keywordPosition, ref wordPosition);
                         break;
 
@@ -324,7 +324,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
         private int PeekNextTokenTypeId()
         {
             // Every branch below overwrites this value.
-            int retValue = StdFileTokenIdProvider.Unknown;
+            int retValue = StdFileTokenIdProvider.Unset;
 
             // Peek next character of the string
             Char ch = TheReader.ReadCharacter();
@@ -337,21 +337,21 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             else if (FileLineReaderHelper.IsCharacterLineTerminator(ch))
                 retValue = StdFileTokenIdProvider.LineTerminator;
             else if (Char.IsLetter(ch))
-                retValue = StdFileTokenIdProvider.Word;
+                retValue = StdFileTokenIdProvider.Text;
             else if (Char.IsDigit(ch))
-                retValue = StdFileTokenIdProvider.Integer;
+                retValue = StdFileTokenIdProvider.IntegerNumber;
             else if (ch == '.')
                 retValue = (Char.IsDigit(TheReader.PeekCharacter()))
-                               ? StdFileTokenIdProvider.Float
+                               ? StdFileTokenIdProvider.RealNumber
                                : StdFileTokenIdProvider.Comma;
             else if (ch == '*')
-                retValue = StdFileTokenIdProvider.Multiply;
+                retValue = StdFileTokenIdProvider.Asterisk;
             else if (ch == '_')
                 retValue = (Char.IsLetter(TheReader.PeekCharacter()))
-                               ? StdFileTokenIdProvider.Word
-                               : StdFileTokenIdProvider.Underscore;
+                               ? StdFileTokenIdProvider.Text
+                               : StdFileTokenIdProvider.UnderScore;
             else if (ch == ';')
-                retValue = StdFileTokenIdProvider.CommandSeparator;
+                retValue = StdFileTokenIdProvider.SemiColon;
             else if (ch == '+')
             {
                 // "+5" is read as an Integer and "+.5" as a Float. The extra character read to
@@ -363,13 +363,13 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                     TheReader.ReadCharacter();
                     nextPeekChar = TheReader.PeekCharacter();
                     retValue = (Char.IsDigit(nextPeekChar))
-                                   ? StdFileTokenIdProvider.Float
+                                   ? StdFileTokenIdProvider.RealNumber
                                    : StdFileTokenIdProvider.Plus;
                     TheReader.ReadCharacterReverse();
                 }
                 else
                     retValue = (Char.IsDigit(nextPeekChar))
-                                   ? StdFileTokenIdProvider.Integer
+                                   ? StdFileTokenIdProvider.IntegerNumber
                                    : StdFileTokenIdProvider.Plus;
             }
             else if (ch == '-')
@@ -377,7 +377,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                 // A '-' as the last character on the line is reported as Overflow rather than
                 // Hyphen.
                 if (StdFileLineReaderHelper.IsLastCharacterOfLine(TheReader))
-                    retValue = StdFileTokenIdProvider.Overflow;
+                    retValue = StdFileTokenIdProvider.LineContinuation;
                 else
                 {
                     var nextPeekChar = TheReader.PeekCharacter();
@@ -386,18 +386,18 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                         TheReader.ReadCharacter();
                         nextPeekChar = TheReader.PeekCharacter();
                         retValue = (Char.IsDigit(nextPeekChar))
-                                       ? StdFileTokenIdProvider.Float
+                                       ? StdFileTokenIdProvider.RealNumber
                                        : StdFileTokenIdProvider.Plus;
                         TheReader.ReadCharacterReverse();
                     }
                     else
                         retValue = (Char.IsDigit(nextPeekChar))
-                                       ? StdFileTokenIdProvider.Integer
-                                       : StdFileTokenIdProvider.Hyphen;
+                                       ? StdFileTokenIdProvider.IntegerNumber
+                                       : StdFileTokenIdProvider.Minus;
                 }
             }
             else
-                retValue = StdFileTokenIdProvider.Word;
+                retValue = StdFileTokenIdProvider.Text;
 
             // This undoes the first read, so the caller is back at the first character of the
             // token.
@@ -428,7 +428,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.CommentLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.CommentLine));
+            CreateStdFileToken(StdFileTokenIdProvider.OutOfScopeText, TokenIdProvider.GetKey(StdFileTokenIdProvider.OutOfScopeText));
         }
 		
         private void ParseBlankLine()
@@ -457,7 +457,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.CommentToken, TokenIdProvider.GetKey(StdFileTokenIdProvider.CommentToken));
+            CreateStdFileToken(StdFileTokenIdProvider.CommentText, TokenIdProvider.GetKey(StdFileTokenIdProvider.CommentText));
         }
 
         private void ParseAutoGeneratedBlockStartLine()
@@ -473,7 +473,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.AutoGeneratedBlockStartLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.AutoGeneratedBlockStartLine));
+            CreateStdFileToken(StdFileTokenIdProvider.AutoGeneratedTextStart, TokenIdProvider.GetKey(StdFileTokenIdProvider.AutoGeneratedTextStart));
         }
 
         private void ParseAutoGeneratedBlockEndLine()
@@ -489,7 +489,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.AutoGeneratedBlockEndLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.AutoGeneratedBlockEndLine));
+            CreateStdFileToken(StdFileTokenIdProvider.AutoGeneratedTextEnd, TokenIdProvider.GetKey(StdFileTokenIdProvider.AutoGeneratedTextEnd));
         }
 
         private void ParseAutoGeneratedBlockLine()
@@ -501,7 +501,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.AutoGeneratedBlockLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.AutoGeneratedBlockLine));
+            CreateStdFileToken(StdFileTokenIdProvider.AutoGeneratedText, TokenIdProvider.GetKey(StdFileTokenIdProvider.AutoGeneratedText));
         }
 
         private void ParseReadOnlyBlockStartLine()
@@ -517,7 +517,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.ReadOnlyBlockLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.ReadOnlyBlockLine));
+            CreateStdFileToken(StdFileTokenIdProvider.ReadOnlyText, TokenIdProvider.GetKey(StdFileTokenIdProvider.ReadOnlyText));
         }
 
         private void ParseReadOnlyBlockEndLine()
@@ -533,7 +533,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.ReadOnlyBlockLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.ReadOnlyBlockLine));
+            CreateStdFileToken(StdFileTokenIdProvider.ReadOnlyText, TokenIdProvider.GetKey(StdFileTokenIdProvider.ReadOnlyText));
         }
 
         private void ParseReadOnlyBlockLine()
@@ -545,7 +545,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.ReadOnlyBlockLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.ReadOnlyBlockLine));
+            CreateStdFileToken(StdFileTokenIdProvider.ReadOnlyText, TokenIdProvider.GetKey(StdFileTokenIdProvider.ReadOnlyText));
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 TheReader.ReadCharacter();
             }
-            CreateStdFileToken(StdFileTokenIdProvider.CommentLine, TokenIdProvider.GetKey(StdFileTokenIdProvider.CommentLine));
+            CreateStdFileToken(StdFileTokenIdProvider.OutOfScopeText, TokenIdProvider.GetKey(StdFileTokenIdProvider.OutOfScopeText));
         }
 
         /// <summary>
@@ -609,8 +609,8 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             TheReader.ReadCharacter();
             CreateStdFileToken
                (
-                     StdFileTokenIdProvider.EndOfDocument,
-                     TokenIdProvider.GetKey(StdFileTokenIdProvider.EndOfDocument)
+                     StdFileTokenIdProvider.DocumentEnd,
+                     TokenIdProvider.GetKey(StdFileTokenIdProvider.DocumentEnd)
                );
         }
 		
@@ -623,7 +623,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
         /// <param name="ch">Character read by the caller.</param>
         private void ParseNumber(Char ch)
         {
-            int tokenType = StdFileTokenIdProvider.Integer;
+            int tokenType = StdFileTokenIdProvider.IntegerNumber;
 
             if (ch != '.')
             {
@@ -635,7 +635,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
 
             if (ch == '.' || TheReader.PeekCharacter() == '.')
             {
-                tokenType = StdFileTokenIdProvider.Float;
+                tokenType = StdFileTokenIdProvider.RealNumber;
 
                 if (ch != '.')
                     TheReader.ReadCharacter();
@@ -651,7 +651,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
 
             if (Char.ToLowerInvariant(TheReader.PeekCharacter()) == 'e')
             {
-                tokenType = StdFileTokenIdProvider.Float;
+                tokenType = StdFileTokenIdProvider.RealNumber;
                 TheReader.ReadCharacter();
                 if ("+-".IndexOf(TheReader.PeekCharacter()) != -1)
                     TheReader.ReadCharacter();
@@ -669,7 +669,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
                 && !FileLineReaderHelper.IsCharacterLineTerminator(TheReader.PeekCharacter())
                 && !TheReader.IsAtSnapshotEnd)
             {
-                tokenType = StdFileTokenIdProvider.Word;
+                tokenType = StdFileTokenIdProvider.Text;
                 while (!TheReader.IsAtSnapshotEnd)
                 {
                     TheReader.ReadCharacter();
@@ -823,8 +823,8 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
             {
                 // Create token to indicate the end of the document (a fake one)
                 tokenBuilder.BeginCreateStdFileToken();
-                tokenBuilder.CreateStdFileToken(StdFileTokenIdProvider.EndOfDocument,
-                                                tokenBuilder.TokenIdProvider.GetKey(StdFileTokenIdProvider.EndOfDocument));
+                tokenBuilder.CreateStdFileToken(StdFileTokenIdProvider.DocumentEnd,
+                                                tokenBuilder.TokenIdProvider.GetKey(StdFileTokenIdProvider.DocumentEnd));
             }
             // Uses the end of the last accepted token, or the reader offset if no token was
             // accepted.

@@ -32,6 +32,9 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Lexing
         // Keyword based on the dictionary defined for standard files
         public const int FinishCommandKeyword = 11005;
 
+        // A token after which no completion list opens. No lexer path gives it yet.
+        public const int SpecialConstant = 11006;
+
         #endregion
 
         #region - Methods   -

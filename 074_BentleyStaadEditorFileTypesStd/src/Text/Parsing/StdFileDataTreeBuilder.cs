@@ -5,7 +5,6 @@ using Bentley.Staad.Editor.FileTypes.Std.Data;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Outlining;
 using Bentley.Staad.Editor.Shared.FileTypes;
 using Bentley.Staad.Editor.Shared.FileTypes.Text;
-using Bentley.Staad.Editor.Shared.Scanner;
 using Bentley.Staad.Editor.Shared.UI;
 
 
@@ -182,20 +181,20 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
         {
             progressReport.PercentComplete = (int)(reader.Position.Line * 100 / reader.Snapshot.Lines.Count);
             progressReport.CurrentStatus = string.Format("Parsing line {0} of {1}", reader.Position.Line, reader.Snapshot.Lines.Count);
-            fileTypeModule.ReportProgressStatus(progressReport);
+            fileTypeModule?.ReportProgressStatus(progressReport);
         }
 
         private bool BuildTree()
         {
             var progressReport = new ProgressReport { CurrentStatus = "Parsing started..." };
-            OwnerModule.ReportProgressStatus(progressReport);
+            OwnerModule?.ReportProgressStatus(progressReport);
 
             var result = ProcessLines(CommandTree.Root, DocumentMapTree.Root, progressReport);
 
             progressReport.CurrentStatus = "Parsing completed";
             // Reset to zero once parsing finishes.
             progressReport.PercentComplete = 0;
-            OwnerModule.ReportProgressStatus(progressReport);
+            OwnerModule?.ReportProgressStatus(progressReport);
 
             return result;
         }

@@ -2,6 +2,7 @@
 // not served: a keyed language holding its services (lexer, parser, taggers...) by type.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ActiproSoftware.Text.Lexing;
 using ActiproSoftware.Text.Parsing;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
@@ -33,15 +34,12 @@ namespace ActiproSoftware.Text.Implementation
             }
 
             // A service registered under a derived type answers for its base types too.
-            foreach (var value in m_services.Values)
-            {
-                if (value is T found)
-                {
-                    return found;
-                }
-            }
+            return GetServices<T>().FirstOrDefault();
+        }
 
-            return null;
+        public IEnumerable<T> GetServices<T>() where T : class
+        {
+            return m_services.Values.OfType<T>().ToList();
         }
 
         public void RegisterService<T>(T service) where T : class
@@ -57,6 +55,11 @@ namespace ActiproSoftware.Text.Implementation
         public void RegisterParser(IParser parser)
         {
             RegisterService<IParser>(parser);
+        }
+
+        public void RegisterLineCommenter(ILineCommenter lineCommenter)
+        {
+            RegisterService<ILineCommenter>(lineCommenter);
         }
 
         public void RegisterOutliner(IOutliner outliner)

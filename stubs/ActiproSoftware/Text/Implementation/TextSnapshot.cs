@@ -34,6 +34,8 @@ namespace ActiproSoftware.Text.Implementation
 
         public int Length => Text.Length;
 
+        public TextRange TextRange => new TextRange(0, Length);
+
         public IReadOnlyList<ITextSnapshotLine> Lines => m_lines;
 
         public ITextSnapshotReader GetReader(int offset)

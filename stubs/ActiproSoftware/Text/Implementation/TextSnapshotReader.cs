@@ -47,6 +47,32 @@ namespace ActiproSoftware.Text.Implementation
             }
         }
 
+        public string TokenText
+        {
+            get
+            {
+                var token = Token;
+                return token == null ? null : Text.Substring(token.StartOffset, token.Length);
+            }
+        }
+
+        public IToken PeekTokenReverse()
+        {
+            int index = m_offset == 0 ? -1 : m_snapshot.GetTokenIndexAt(m_offset - 1);
+            return index < 0 ? null : m_snapshot.Tokens[index];
+        }
+
+        public IToken ReadTokenReverse()
+        {
+            var token = PeekTokenReverse();
+            if (token != null)
+            {
+                m_offset = token.StartOffset;
+            }
+
+            return token;
+        }
+
         public bool IsAtEnd => IsAtSnapshotEnd;
 
         public char Peek()
