@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using MiriTia.AS3600_2018;
-using MiriTia.MS800_07;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 /////////////////////////////////////////////////////////////////////////////////////////////////
@@ -300,9 +299,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -346,9 +345,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -388,7 +387,7 @@ namespace LanvoMex
                             // This is reset for every combination, so the ductile limit replaces
                             // the input maximum only while DuctileHighCodeACI is 1.
                             wLocalMaxPercentPt = wMaxPercentPt;
-                            if (TorviRel.modDesignCodeType.GetSubDesignCodeID(-1) == TorviRel.modDesignCodeType.DesignSubCodeType.ACI318_2019_Metric)
+                            if (TorviRel.modDesignCodeType.GetSubDesignCodeID(-1) == TorviRel.modDesignCodeType.DesignSubCodeType.ACIM2019)
                             {
                                 // The metric sub-code uses 551.58 in place of 550 as the ductile
                                 // cap on steel grade.
@@ -406,9 +405,9 @@ namespace LanvoMex
 
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsACI318.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wLocalMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -444,9 +443,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsNSCP2015.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsNSCP2015.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsNSCP2015.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsNSCP2015.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -483,9 +482,9 @@ namespace LanvoMex
                         {
                             scisde.ModGeneral.structFlexureResults wResultMax;
                             if (wFlangedSection)
-                                wResultMax = wClsAS3600.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsAS3600.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             else
-                                wResultMax = wClsAS3600.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 1, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
+                                wResultMax = wClsAS3600.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 1, wBiaxialBeamDesignFlag, wBiaxialBeamTypeBiaxial);
                             w_AsvArray[i, 0] = wResultMax.ASV;
                             w_AsvArray[i, 1] = wResultMax.ASFR;
                             w_AsvArray[i, 2] = wDesignForces[i].ID;
@@ -518,7 +517,7 @@ namespace LanvoMex
                         // Code IDs not matched above are designed only when they are of Euro type.
                         // Otherwise no design runs, the result keeps its defaults and CriticalLC
                         // is 0.
-                        if (TorviRel.modDesignCodeType.GetDesignCodeType(wCodeID) == TorviRel.modDesignCodeType.DesignCodeType.Euro)
+                        if (TorviRel.modDesignCodeType.GetDesignCodeType(wCodeID) == TorviRel.modDesignCodeType.DesignCodeType.Euro2004)
                         {
                             scisde.clsEuroBaseDSG wClsEuroDSG;
                             // IDs 16 and 17 get national classes, and every other Euro ID uses the
@@ -541,9 +540,9 @@ namespace LanvoMex
                             {
                                 scisde.ModGeneral.structFlexureResults wResultMax;
                                 if (wFlangedSection)
-                                    wResultMax = wClsEuroDSG.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt);
+                                    wResultMax = wClsEuroDSG.FlexureDesignFlange(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt);
                                 else
-                                    wResultMax = wClsEuroDSG.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.eMaxPermissible, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0d);
+                                    wResultMax = wClsEuroDSG.FlexureDesign(scisde.ModGeneral.ePermissibleReinfType.Allow, wDesignForces[i], wSecProp, wMaxPercentPt, wMinPercentPt, 0d);
                                 w_AsvArray[i, 0] = wResultMax.ASV;
                                 w_AsvArray[i, 1] = wResultMax.ASFR;
                                 w_AsvArray[i, 2] = wDesignForces[i].ID;
