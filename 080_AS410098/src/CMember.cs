@@ -181,11 +181,13 @@ namespace AS4100_98
 
         /// <summary>
         /// Effective area (6.2.2): the gross area less what the plate elements lose to local
-        /// buckling under uniform compression.
+        /// buckling under uniform compression; a circular hollow section's element gives its
+        /// effective area itself (6.2.4).
         /// </summary>
         public double EffectiveArea()
         {
-            return GetSectionArea() - Classify(new CForce()).ReductionArea();
+            CSectionClassifier Classifier = Classify(new CForce());
+            return mSection.Shape == EShape.CircularTube ? Classifier.ReductionArea() : GetSectionArea() - Classifier.ReductionArea();
         }
 
         public virtual double MinimumEffectiveArea() { return EffectiveArea(); }

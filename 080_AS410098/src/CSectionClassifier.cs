@@ -6,7 +6,8 @@ namespace AS4100_98
 {
     /// <summary>
     /// Holds the plate segments of one cross-section. It classifies the section by its most slender
-    /// segment and sums the area each segment loses to local buckling.
+    /// segment and sums the area each segment loses to local buckling (for a circular hollow
+    /// section, its effective area).
     /// </summary>
     internal class CSectionClassifier
     {
@@ -150,7 +151,8 @@ namespace AS4100_98
             }
             /// <summary>
             /// Area lost by this segment. For a plate it is (b - be) * t, for example (200 - 150) *
-            /// 10 = 500. For a circular hollow section it is PI * t * (de - t).
+            /// 10 = 500. For a circular hollow section it is not the area lost but the effective
+            /// area itself, PI * t * (de - t) (6.2.4).
             /// </summary>
             public double ReductionArea(EResidualStressCategory ResidualStressCategory, EShape SectionShape)
             {

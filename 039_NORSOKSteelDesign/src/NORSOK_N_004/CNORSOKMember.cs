@@ -214,6 +214,13 @@ namespace NORSOK_N_004
             double Mz = CMz * Mr / (1.0 - N / NEz);
             return N / CompressionCapacity + Math.Sqrt(My * My + Mz * Mz) / BendingCapacity;
         }
+
+        /// <summary>
+        /// 6.3.8.3: M_Red = M_Rd sqrt(1.4 - V_Sd / V_Rd) for V_Sd &gt;= 0.4 V_Rd; below that M_Rd. A
+        /// shear above 1.4 V_Rd leaves no moment capacity.
+        /// </summary>
+        public double MRed(double MRd, double ShearRatio) =>
+            ShearRatio < 0.4 ? MRd : MRd * Math.Sqrt(Math.Max(0.0, 1.4 - ShearRatio));
         #endregion
 
         #region Hydrostatic pressure (6.3.6)

@@ -6,7 +6,7 @@ namespace NORSOK_N_004
 {
     /// <summary>
     /// Runs the N-004 checks of one tubular member for each force. The combined checks read the
-    /// tension, compression and bending capacities, so they are listed after those designers.
+    /// tension, compression, bending and shear capacities, so they are listed after those designers.
     /// </summary>
     internal class CNORSOKMemberDesign :
         CMemberDesign<CNORSOKMember, INORSOKMemberDesignCriteria, INORSOKForce, INORSOKForceList, INORSOKMemberDesignResults>,
@@ -35,10 +35,12 @@ namespace NORSOK_N_004
             Designers.Add(Tension);
             Designers.Add(Compression);
             Designers.Add(Bending);
-            Designers.Add(new CNORSOKShearDesigner(mMember, Force, mResultCalculator));
+            var Shear = new CNORSOKShearDesigner(mMember, Force, mResultCalculator);
+            Designers.Add(Shear);
             Designers.Add(new CNORSOKHydrostaticPressureDesigner(mMember, Force, mResultCalculator));
             Designers.Add(new CNORSOKCombinedWithoutHydrostaticDesigner(mMember, Force, mResultCalculator, Tension, Compression, Bending));
             Designers.Add(new CNORSOKCombinedWithHydrostaticDesigner(mMember, Force, mResultCalculator, Tension, Compression, Bending));
+            Designers.Add(new CNORSOKCombinedShearMomentDesigner(mMember, Force, mResultCalculator, Shear, Bending));
         }
     }
 }

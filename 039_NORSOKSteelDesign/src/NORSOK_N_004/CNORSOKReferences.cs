@@ -20,6 +20,7 @@ namespace NORSOK_N_004
                 case 600: return "6.3.8.1";
                 case 601: return "6.3.8.2 Eq. 6.27";
                 case 602: return "6.3.8.2 Eq. 6.28";
+                case 603: return "6.3.8.3";
                 case 700: return "Eq. 6.34";
                 case 701: return "Eq. 6.39";
                 case 702: return "Eq. 6.41";

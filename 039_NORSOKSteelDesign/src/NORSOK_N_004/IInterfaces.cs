@@ -83,6 +83,7 @@ namespace NORSOK_N_004
 
     public interface INORSOKCombinedShearMomentCapacities : ICapacities
     {
+        ICapacityList CombinedShearAndBending { get; }
     }
 
     public interface INORSOKAxialTensionIntermediateResults
@@ -129,6 +130,8 @@ namespace NORSOK_N_004
 
     public interface INORSOKCombinedShearMomentIntermediateResults
     {
+        IIntermediateResultList VSd_byVRd { get; }
+        IIntermediateResultList MRed { get; }
     }
 
     public interface INORSOKShearCapacities : ICapacities

@@ -151,6 +151,39 @@ namespace SteelDesign.Tests.AS4100
         }
 
         /// <summary>
+        /// CHS 168.3 x 7.1 C350, L 3 m, N* = 600 kN compression, V* = 50 kN. (do / t)(fy / 250) =
+        /// 33.19 &lt;= 82, so de = do and Ae = pi t (de - t) = Ag = 3595.6 (6.2.4), kf = 1, phi Ns =
+        /// 0.9 3595.6 350 = 1,132,619. r = 57.048, lambda_n = 62.22, alpha_b = -0.5 (CF), alpha_c =
+        /// 0.8512, phi Nc = 964,087 (6.3.3). phi Vv = 0.9 0.36 fy Ae = 407,743 (5.11.4).
+        /// </summary>
+        [Fact]
+        public void CircularHollowSectionKeepsItsEffectiveArea()
+        {
+            double I = Math.PI / 64 * (Math.Pow(168.3, 4) - Math.Pow(154.1, 4));
+            ISection section = Sections.CreateCH("CHS168.3x7.1", 168.3, 7.1);
+            section.Area = Math.PI * 7.1 * (168.3 - 7.1);
+            section.IrrP = section.IttP = I;
+            section.SrrPPos = section.SrrPNeg = section.SttPPos = section.SttPNeg = I / (168.3 / 2);
+            section.ZrrP = section.ZttP = (Math.Pow(168.3, 3) - Math.Pow(154.1, 3)) / 6;
+            section.J = 2 * I;
+            var code = new CAS4100_98Code();
+            IMaterial material = Grade300(code);
+            for (int i = 0; i < material.t.Length; i++)
+                material.Fy[i] = 350.0;
+            IForces forces = code.CreateForces();
+            IForce force = forces.Add(1);
+            force.Ps = -600e3;
+            force.Vt = 50e3;
+            var results = code.CreateMember(section, material, 3000.0).Design(forces);
+
+            Assert.Equal(section.Area, results.AxialCompressionIntermediateResults.Ae[0].Value, 6);
+            Assert.Equal(1132618.9, results.AxialCompressionCapacities.PhiNs[0].Value, 0);
+            Assert.Equal(964087.1, results.AxialCompressionCapacities.PhiNcr[0].Value, 0);
+            Assert.Equal(0.62235, results.Critical[0].Ratio, 4);
+            Assert.Equal(407742.8, results.ShearCapacities.PhiVvt[0].Value, 0);
+        }
+
+        /// <summary>
         /// Web panel (d1 / tw) sqrt(fy / 250) = 96 sqrt(1.2) = 105.16 &gt; 82, so the unstiffened web
         /// buckles in shear (5.11.5.1): alpha_v = (82 / 105.16)^2 = 0.6080, Vb = alpha_v 0.6 fy d tw,
         /// phi Vv = 354,586.

@@ -108,6 +108,28 @@ namespace SteelDesign.Tests.NORSOK
         }
 
         /// <summary>
+        /// Beam shear with bending (6.3.8.3), Mz = 300 kNm: V_Rd = A fy / (2 sqrt(3) 1.15) =
+        /// 2,687,577. Below 0.4 V_Rd the moment capacity is not reduced, M_Red = M_Rd; above it
+        /// M_Red = M_Rd sqrt(1.4 - V_Sd / V_Rd).
+        /// </summary>
+        [Theory]
+        [InlineData(1.0e6, 1.0)]
+        [InlineData(2.0e6, 0.80984)]
+        public void ShearAboveFourTenthsReducesTheMomentCapacity(double Vt, double Reduction)
+        {
+            var wrapper = Wrapper(0.0, 300.0e6, 10000.0);
+            wrapper.Vt = Vt;
+            var output = Run(wrapper);
+
+            double VRd = A * Fy / (2.0 * Math.Sqrt(3.0) * 1.15);
+            Assert.Equal(Vt / VRd, wrapper.Results.CombinedShearBendingIntermediateResults.VSd_byVRd[0].Value, 6);
+            Assert.Equal(Reduction, wrapper.Results.CombinedShearBendingIntermediateResults.MRed[0].Value / 1423292753.6, 5);
+            Assert.Equal(300.0e6 / (1423292753.6 * Reduction), output.ShearBendingRatio, 4);
+            Assert.Equal(0, output.ShearBendingLoadUID);
+            Assert.Equal("6.3.8.3", wrapper.Results.CombinedShearBendingCapacities.CombinedShearAndBending[0].References.ToTextSeparatedByComma());
+        }
+
+        /// <summary>
         /// L = 40 m: lambda = 3.0821 &gt; 1.34, so fc = 0.9 / lambda^2 fcl = 33.635 (6.4) and Nc,Rd
         /// = 33.635 A / 1.15 = 882,108.
         /// </summary>
