@@ -1292,10 +1292,10 @@ namespace Bentley.Staad.AutoLoadCombGenManager
                                 {
                                     combinLoadAndFactorsNLAccum.FactorList.Add(prevFactor);
                                 }
-                            }
 
-                            combinLoadAndFactorsNLAccum.LoadCaseIDList.Add(loadID);
-                            combinLoadAndFactorsNLAccum.FactorList.Add(loadRow.Factor * NLFactor);
+                                combinLoadAndFactorsNLAccum.LoadCaseIDList.Add(loadID);
+                                combinLoadAndFactorsNLAccum.FactorList.Add(loadRow.Factor * NLFactor);
+                            }
 
                             separateNLList[i].Add(combinLoadAndFactorsNLAccum);
                         }
@@ -1424,6 +1424,7 @@ namespace Bentley.Staad.AutoLoadCombGenManager
 
                             combinLoadAndFactorNLList.Add(combinLoadAndFactorsNLAccum);
                         }
+                    }
 
                         //
                         //          Go back to the previous cross products and increment
@@ -1467,7 +1468,6 @@ namespace Bentley.Staad.AutoLoadCombGenManager
 
                             rulerow = combinLoadAndFactorList.Count;
                         }
-                    }
                 }
 
                 //

@@ -16,12 +16,12 @@ namespace Bentley.iTwinServicesAddIn.AssemblyResolver
         /// </summary>
         public static ParentAssembly ParentAssembly = ParentAssembly.ApiImplementation;
 
-        /// <summary>Looks for the requested assembly in the common assemblies folder, located next to the calling assembly or in its parent folder depending on <see cref="ParentAssembly"/>, and loads it if present.</summary>
+        /// <summary>Looks for the requested assembly in the common assemblies folder, located next to this library (the add-in's folder) or in its parent folder depending on <see cref="ParentAssembly"/>, and loads it if present.</summary>
         public static Assembly AssemblyResolve(object sender, ResolveEventArgs args)
         {
-            // CreateDirectory returns the DirectoryInfo for the caller's folder, creating it if it
-            // does not exist.
-            var addinFolder = Directory.CreateDirectory(Path.GetDirectoryName(Assembly.GetCallingAssembly().Location));
+            // CreateDirectory returns the DirectoryInfo for the add-in's folder (this library lies
+            // beside the add-in that attaches it), creating it if it does not exist.
+            var addinFolder = Directory.CreateDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
 
             string addinProjectAssembliesPath;
             switch (ParentAssembly)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -167,12 +168,12 @@ namespace Bentley.Staad.UnitConverter.Core
                 string primaryUnit1Placeholder = string.Format("[{0}]", primaryUnit1);
                 // A placeholder is the tag in square brackets. Example: an equation "[F]/[A]" with
                 // factors 2 and 0.5 becomes "2/0.5".
-                unitConversionEquation = unitConversionEquation.Replace(primaryUnit1Placeholder, primaryUnit1Factor.ToString());
+                unitConversionEquation = unitConversionEquation.Replace(primaryUnit1Placeholder, primaryUnit1Factor.ToString(CultureInfo.InvariantCulture));
 
                 primaryUnit2Placeholder = string.Format("[{0}]", primaryUnit2);
                 // When no second unit was resolved, primaryUnit2 is empty and the placeholder is
                 // "[]". Only a literal "[]" in the equation is then replaced.
-                unitConversionEquation = unitConversionEquation.Replace(primaryUnit2Placeholder, primaryUnit2Factor.ToString());
+                unitConversionEquation = unitConversionEquation.Replace(primaryUnit2Placeholder, primaryUnit2Factor.ToString(CultureInfo.InvariantCulture));
 
                 Evaluator evaluator = new Evaluator();
                 double conversionFactor = evaluator.Execute(unitConversionEquation);

@@ -575,8 +575,7 @@ namespace Bentley.Staad.Utils.Helpers
             {
                 strOut = strOut + @"""";
             }
-
-            if (Convert.ToInt32(strOut2, CultureInfo.InvariantCulture) == 0 && s_ZeroDisplayEnabled)
+            else if (Convert.ToInt32(strOut2, CultureInfo.InvariantCulture) == 0 && s_ZeroDisplayEnabled)
             {
                 strOut = strOut + @"""";
             }
@@ -678,8 +677,7 @@ namespace Bentley.Staad.Utils.Helpers
             {
                 strRetVal = strRetVal + @"""";
             }
-
-            if (Convert.ToInt32(strOut2, CultureInfo.InvariantCulture) == 0 && s_ZeroDisplayEnabled)
+            else if (Convert.ToInt32(strOut2, CultureInfo.InvariantCulture) == 0 && s_ZeroDisplayEnabled)
             {
                 strRetVal = strRetVal + @"""";
             }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Reflection.Emit;
 using Bentley.iTwinServicesAddIn.AssemblyResolver;
 using Xunit;
 
@@ -8,21 +9,32 @@ namespace Foundation.Tests.Parts
 {
     public class AssemblyResolverTests
     {
+        /// <summary>
+        /// Attached to AppDomain.AssemblyResolve as 028 attaches it, the resolver is called by the
+        /// runtime and finds a library in Assemblies/ beside the add-in (the folder the runner
+        /// loaded 064 from).
+        /// </summary>
         [Fact]
-        public void ResolverLoadsAnAssemblyFromTheAssembliesFolderBesideTheCaller()
+        public void ResolverAttachedToTheDomainLoadsAnAssemblyFromTheAssembliesFolder()
         {
-            string folder = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Assemblies");
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(CommonAssembliesResolver).Assembly.Location), "Assemblies");
             Directory.CreateDirectory(folder);
-            string source = typeof(CommonAssembliesResolver).Assembly.Location;
-            string name = "ResolverProbe" + Guid.NewGuid().ToString("N");
-            File.Copy(source, Path.Combine(folder, name + ".dll"), true);
+            var name = new AssemblyName("ResolverProbe" + Guid.NewGuid().ToString("N"));
+            AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(name, AssemblyBuilderAccess.Save, folder);
+            builder.DefineDynamicModule(name.Name, name.Name + ".dll");
+            builder.Save(name.Name + ".dll");
 
-            CommonAssembliesResolver.ParentAssembly = ParentAssembly.ApiImplementation;
-            Assembly found = CommonAssembliesResolver.AssemblyResolve(null, new ResolveEventArgs(name + ", Version=1.0.0.0"));
-            Assembly missing = CommonAssembliesResolver.AssemblyResolve(null, new ResolveEventArgs("NoSuchAssembly"));
-
-            Assert.NotNull(found);
-            Assert.Null(missing);
+            CommonAssembliesResolver.ParentAssembly = ParentAssembly.LocalServer;
+            AppDomain.CurrentDomain.AssemblyResolve += CommonAssembliesResolver.AssemblyResolve;
+            try
+            {
+                Assert.Equal(name.Name, Assembly.Load(name.Name).GetName().Name);
+                Assert.Throws<FileNotFoundException>(() => Assembly.Load("NoSuchAssembly"));
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.AssemblyResolve -= CommonAssembliesResolver.AssemblyResolve;
+            }
         }
     }
 }

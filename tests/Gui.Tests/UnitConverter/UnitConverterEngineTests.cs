@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Bentley.Staad.UnitConverter.Core;
 using Xunit;
 
@@ -15,6 +17,24 @@ namespace Gui.Tests.UnitConverter
             Assert.Equal(1.0, engine.GetConvertedValue("Length", "Inch", null, "Foot", null, 12).Value, 9);
             // 1 kip/in² = 4.4482216152605 kN / 0.00064516 m²
             Assert.Equal(6894.757, engine.GetConvertedValue("stress", "Kip", "Inch", "Kilonewton", "Meter", 1).Value, 3);
+        }
+
+        /// <summary>
+        /// Under de-DE the factors are written into the equation as the evaluator reads them.
+        /// </summary>
+        [Fact]
+        public void ConversionWorksInACommaDecimalCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(6.894757, new StaadUnitConverterEngine().GetConvertedValue("stress", "Kip", "Inch", "Newton", "Millimeter", 1).Value, 6);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -33,6 +33,25 @@ namespace Gui.Tests.Utils
             Assert.Equal("5'-6\"", FeetInchConverter.ConvertFeetToFeetInchString(5.5));
         }
 
+        /// <summary>
+        /// With zero display on, a value under one inch gets one inch mark, and a zero gets one too.
+        /// </summary>
+        [Fact]
+        public void ZeroDisplayWritesOneInchMark()
+        {
+            FeetInchConverter.EnableZeroDisplay = true;
+            try
+            {
+                Assert.Equal("0'-0 1/2\"", FeetInchConverter.ConvertInchToFeetInchString(0.5));
+                Assert.Equal("0 1/2\"", FeetInchConverter.ConvertInchToInchString(0.5));
+                Assert.Equal("0\"", FeetInchConverter.ConvertInchToInchString(0.0));
+            }
+            finally
+            {
+                FeetInchConverter.EnableZeroDisplay = false;
+            }
+        }
+
         [Fact]
         public void FileCompressionHelperZipsFolderAndUnzipsIt()
         {
