@@ -21,7 +21,7 @@ namespace Bentley.LorneRia.Services.ISM
 				return false;
 			}
 			IsmParametricShapeKind? nullable = ((IIsmFixedParametricSection)component.Section).ParametricShapeKind();
-			if (nullable.GetValueOrDefault() == IsmParametricShapeKind.IsmParametricShapeRectangle || nullable.GetValueOrDefault() == IsmParametricShapeKind.IsmParametricShapeCircle || nullable.GetValueOrDefault() == IsmParametricShapeKind.IsmParametricShapeTrapezoid || nullable.GetValueOrDefault() == IsmParametricShapeKind.IsmParametricShapeWebOnly)
+			if (nullable.GetValueOrDefault() == IsmParametricShapeKind.SolidRectangle || nullable.GetValueOrDefault() == IsmParametricShapeKind.SolidCircle || nullable.GetValueOrDefault() == IsmParametricShapeKind.Trapezoid || nullable.GetValueOrDefault() == IsmParametricShapeKind.WebOnly)
 			{
 				return true;
 			}

@@ -21,12 +21,12 @@ namespace Bentley.LorneRia.Services.ISM
 				else
 				{
 					IsmCurve3DType curveType = Member.Location.CurveType;
-					if (curveType != IsmCurve3DType.IsmCurve3DTypeLine && curveType != IsmCurve3DType.IsmCurve3DTypeLineString)
+					if (curveType != IsmCurve3DType.LineSegment && curveType != IsmCurve3DType.Polyline)
 					{
                         Omission.Add(EOmission.CurveMemberLocationMoreThan2Points);
 						flag = false;
 					}
-					else if (curveType == IsmCurve3DType.IsmCurve3DTypeLineString && Member.Location.ControlPointCount > 2)
+					else if (curveType == IsmCurve3DType.Polyline && Member.Location.ControlPointCount > 2)
 					{
                         Omission.Add(EOmission.CurveMemberLocationMoreThan2Points);
 						flag = false;
@@ -36,7 +36,7 @@ namespace Bentley.LorneRia.Services.ISM
 						IsmLoadResistance? loadResistance = ((IIsmMember)Member).LoadResistance;
 						// A missing load resistance is allowed; only an explicit Unknown is
 						// rejected.
-						if (loadResistance.HasValue && loadResistance.GetValueOrDefault() == IsmLoadResistance.IsmLoadResistanceUnknown)
+						if (loadResistance.HasValue && loadResistance.GetValueOrDefault() == IsmLoadResistance.Unset)
 						{
                             Omission.Add(EOmission.CurveMemberLoadResistanceInvalid);
 							flag = false;

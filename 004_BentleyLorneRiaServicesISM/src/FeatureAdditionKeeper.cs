@@ -22,7 +22,7 @@ namespace Bentley.LorneRia.Services.ISM
                 Omission.Add(EOmission.FeatureAdditionDifferentUseKind);
 				return false;
 			}
-			if (Object.Use.Value == IsmFeatureAdditionUse.IsmFeatureAdditionUseNotUsed || Object.Use.Value == IsmFeatureAdditionUse.IsmFeatureAdditionUseInvalid || Object.Use.Value == IsmFeatureAdditionUse.IsmFeatureAdditionUseOpening || Object.Use.Value == IsmFeatureAdditionUse.IsmFeatureAdditionUseOpeningAlongBase)
+			if (Object.Use.Value == IsmFeatureAdditionUse.Unset || Object.Use.Value == IsmFeatureAdditionUse.Invalid || Object.Use.Value == IsmFeatureAdditionUse.Opening || Object.Use.Value == IsmFeatureAdditionUse.OpeningAlongBase)
 			{
                 Omission.Add(EOmission.FeatureAdditionDifferentUseKind);
 				return false;

@@ -48,10 +48,10 @@ namespace Bentley.LorneRia.Services.ISM
 			EUnits mcurrentUnit;
 			switch (isml)
 			{
-				case IsmLengthUnit.IsmLengthUnitMm:
+				case IsmLengthUnit.Millimeter:
 				{
 					IsmForceUnit ismForceUnit = ismf;
-					if (ismForceUnit != IsmForceUnit.IsmForceUnitKn && ismForceUnit != IsmForceUnit.IsmForceUnitKgf && ismForceUnit != IsmForceUnit.IsmForceUnitTonf)
+					if (ismForceUnit != IsmForceUnit.KiloNewton && ismForceUnit != IsmForceUnit.Kilogram && ismForceUnit != IsmForceUnit.MetricTon)
 					{
                         mcurrentUnit = EUnits.N_mm;
 						break;
@@ -59,10 +59,10 @@ namespace Bentley.LorneRia.Services.ISM
                     mcurrentUnit = EUnits.kN_mm;
 					break;
 				}
-				case IsmLengthUnit.IsmLengthUnitCm:
+				case IsmLengthUnit.Centimeter:
 				{
 					IsmForceUnit ismForceUnit1 = ismf;
-					if (ismForceUnit1 != IsmForceUnit.IsmForceUnitKn && ismForceUnit1 != IsmForceUnit.IsmForceUnitKgf && ismForceUnit1 != IsmForceUnit.IsmForceUnitTonf)
+					if (ismForceUnit1 != IsmForceUnit.KiloNewton && ismForceUnit1 != IsmForceUnit.Kilogram && ismForceUnit1 != IsmForceUnit.MetricTon)
 					{
                         mcurrentUnit = EUnits.ton_cm;
 						break;
@@ -70,20 +70,20 @@ namespace Bentley.LorneRia.Services.ISM
                     mcurrentUnit = EUnits.kg_cm;
 					break;
 				}
-				case IsmLengthUnit.IsmLengthUnitM:
+				case IsmLengthUnit.Meter:
 				{
 					IsmForceUnit ismForceUnit2 = ismf;
-					if (ismForceUnit2 == IsmForceUnit.IsmForceUnitN)
+					if (ismForceUnit2 == IsmForceUnit.Newton)
 					{
                         mcurrentUnit = EUnits.N_m;
 						break;
 					}
-					if (ismForceUnit2 == IsmForceUnit.IsmForceUnitKn)
+					if (ismForceUnit2 == IsmForceUnit.KiloNewton)
 					{
                         mcurrentUnit = EUnits.kN_m;
 						break;
 					}
-					if (ismForceUnit2 != IsmForceUnit.IsmForceUnitKgf && ismForceUnit2 != IsmForceUnit.IsmForceUnitTonf)
+					if (ismForceUnit2 != IsmForceUnit.Kilogram && ismForceUnit2 != IsmForceUnit.MetricTon)
 					{
                         mcurrentUnit = EUnits.ton_m;
 						break;
@@ -91,10 +91,10 @@ namespace Bentley.LorneRia.Services.ISM
                     mcurrentUnit = EUnits.kg_m;
 					break;
 				}
-				case IsmLengthUnit.IsmLengthUnitIn:
+				case IsmLengthUnit.Inch:
 				{
 					IsmForceUnit ismForceUnit3 = ismf;
-					if (ismForceUnit3 != IsmForceUnit.IsmForceUnitKn && ismForceUnit3 != IsmForceUnit.IsmForceUnitKgf && ismForceUnit3 != IsmForceUnit.IsmForceUnitTonf)
+					if (ismForceUnit3 != IsmForceUnit.KiloNewton && ismForceUnit3 != IsmForceUnit.Kilogram && ismForceUnit3 != IsmForceUnit.MetricTon)
 					{
                         mcurrentUnit = EUnits.lb_in;
 						break;
@@ -105,7 +105,7 @@ namespace Bentley.LorneRia.Services.ISM
 				default:
 				{
 					IsmForceUnit ismForceUnit4 = ismf;
-					if (ismForceUnit4 != IsmForceUnit.IsmForceUnitKn && ismForceUnit4 != IsmForceUnit.IsmForceUnitKgf && ismForceUnit4 != IsmForceUnit.IsmForceUnitTonf)
+					if (ismForceUnit4 != IsmForceUnit.KiloNewton && ismForceUnit4 != IsmForceUnit.Kilogram && ismForceUnit4 != IsmForceUnit.MetricTon)
 					{
                         mcurrentUnit = EUnits.lb_ft;
 						break;
@@ -194,6 +194,46 @@ namespace Bentley.LorneRia.Services.ISM
 			Omission.CleanOmissionLog();
 			ObjectsKeeper objectsKeeper = new ObjectsKeeper(new AddKeeperObjectTypeDelegate(AddKeeperObjectTypeExecute), new AddKeeperPropertyDelegate(AddKeeperPropertyExecute));
 			objectsKeeper.Run(mconsiderLoads, msyncMembersAlignment, msyncSteelConnections, msyncResults);
+		}
+
+		/// <summary>
+		/// An object of a kept type is screened further by the keeper of its kind; a rejected one is
+		/// removed and its reason goes to the omission log. Curve loads on surface members have a
+		/// keeper of their own.
+		/// </summary>
+		public override bool KeepObject(IIsmObject ismObject)
+		{
+			if (!base.KeepObject(ismObject))
+			{
+				return false;
+			}
+			switch (ismObject.IsmType)
+			{
+				case IsmObjectType.CurveMember:
+					return mCurveMemberKeeper.Keep((IIsmCurveMember)ismObject);
+				case IsmObjectType.PointForceMemberLoad:
+					return mPointForceMemberLoadKeeper.Keep((IIsmPointForceMemberLoad)ismObject);
+				case IsmObjectType.CurveForceMemberLoad:
+					IIsmCurveForceMemberLoad curveLoad = (IIsmCurveForceMemberLoad)ismObject;
+					return (curveLoad.Member is IIsmSurfaceMember ? mCurveForceSurfaceMemberLoadKeeper : mCurveForceMemberLoadKeeper).Keep(curveLoad);
+				case IsmObjectType.SurfaceMember:
+					return mSurfaceMemberKeeper.Keep((IIsmSurfaceMember)ismObject);
+				case IsmObjectType.SurfaceMemberOpening:
+					return mSurfaceMemberOpeningKeeper.Keep((IIsmSurfaceMemberOpening)ismObject);
+				case IsmObjectType.SurfaceForceMemberLoad:
+					return mSurfaceMemberLoadKeeper.Keep((IIsmSurfaceForceMemberLoad)ismObject);
+				case IsmObjectType.VaryingSection:
+					return mVaryingSectionKeeper.Keep((IIsmVaryingSection)ismObject);
+				case IsmObjectType.FeatureAddition:
+					return mFeatureAdditionKeeper.Keep((IIsmFeatureAddition)ismObject);
+				case IsmObjectType.BuiltUpSection:
+					return BuiltUpSectionKeeper.Keep((IIsmBuiltUpSection)ismObject);
+				case IsmObjectType.ParametricSection:
+				case IsmObjectType.TableSection:
+					return FixedParametricSectionKeeper.Keep((IIsmFixedParametricSection)ismObject);
+				default:
+					return true;
+			}
 		}
 
 		/// <summary>

@@ -41,18 +41,18 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperLoadCases()
         {
-            AddKeeperObjectType(IsmObjectType.ismLoadCase);
-            AddKeeperProperty(IsmObjectType.ismLoadCase, "Name");
-            AddKeeperProperty(IsmObjectType.ismLoadCase, "LoadCause");
-            AddKeeperProperty(IsmObjectType.ismLoadCase, "AnalysisKind");
-            AddKeeperProperty(IsmObjectType.ismLoadCase, "IncludesSelfWeightLoads");
+            AddKeeperObjectType(IsmObjectType.LoadCase);
+            AddKeeperProperty(IsmObjectType.LoadCase, "Name");
+            AddKeeperProperty(IsmObjectType.LoadCase, "LoadCause");
+            AddKeeperProperty(IsmObjectType.LoadCase, "AnalysisKind");
+            AddKeeperProperty(IsmObjectType.LoadCase, "IncludesSelfWeightLoads");
         }
 
         private void AddKeeperNodes()
         {
-            AddKeeperObjectType(IsmObjectType.ismNode);
-            AddKeeperProperty(IsmObjectType.ismNode, "Location");
-            AddKeeperProperty(IsmObjectType.ismNode, "Members");
+            AddKeeperObjectType(IsmObjectType.Node);
+            AddKeeperProperty(IsmObjectType.Node, "Location");
+            AddKeeperProperty(IsmObjectType.Node, "Members");
         }
 
         /// <summary>
@@ -61,19 +61,19 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperPointSupports()
         {
-            AddKeeperObjectType(IsmObjectType.ismPointSupport);
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "Location");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "RepresentedMembers");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "RAxisTranslationStiffness");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "SAxisTranslationStiffness");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "TAxisTranslationStiffness");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "RAxisRotationStiffness");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "SAxisRotationStiffness");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "TAxisRotationStiffness");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "LoadResistance");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "RAxisTranslationDirection");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "SAxisTranslationDirection");
-            AddKeeperProperty(IsmObjectType.ismPointSupport, "TAxisTranslationDirection");
+            AddKeeperObjectType(IsmObjectType.PointSupport);
+            AddKeeperProperty(IsmObjectType.PointSupport, "Location");
+            AddKeeperProperty(IsmObjectType.PointSupport, "RepresentedMembers");
+            AddKeeperProperty(IsmObjectType.PointSupport, "RAxisTranslationStiffness");
+            AddKeeperProperty(IsmObjectType.PointSupport, "SAxisTranslationStiffness");
+            AddKeeperProperty(IsmObjectType.PointSupport, "TAxisTranslationStiffness");
+            AddKeeperProperty(IsmObjectType.PointSupport, "RAxisRotationStiffness");
+            AddKeeperProperty(IsmObjectType.PointSupport, "SAxisRotationStiffness");
+            AddKeeperProperty(IsmObjectType.PointSupport, "TAxisRotationStiffness");
+            AddKeeperProperty(IsmObjectType.PointSupport, "LoadResistance");
+            AddKeeperProperty(IsmObjectType.PointSupport, "RAxisTranslationDirection");
+            AddKeeperProperty(IsmObjectType.PointSupport, "SAxisTranslationDirection");
+            AddKeeperProperty(IsmObjectType.PointSupport, "TAxisTranslationDirection");
         }
 
         /// <summary>
@@ -83,26 +83,26 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperLinearSupports()
         {
-            AddKeeperObjectType(IsmObjectType.ismLinearSupport);
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "Location");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RepresentedMembers");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "SAxisTranslationFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "SAxisTranslationStiffness");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "TAxisTranslationFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "TAxisTranslationStiffness");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisTranslationFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisTranslationStiffness");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisRotationFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisRotationStiffness");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "SAxisTranslationDirection");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "TAxisTranslationDirection");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisTranslationDirection");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "SAxisTranslationFullyFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "TAxisTranslationFullyFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisTranslationFullyFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "RAxisRotationFullyFixed");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "TAxis");
-            AddKeeperProperty(IsmObjectType.ismLinearSupport, "LoadResistance");
+            AddKeeperObjectType(IsmObjectType.CurveSupport);
+            AddKeeperProperty(IsmObjectType.CurveSupport, "Location");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RepresentedMembers");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "SAxisTranslationFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "SAxisTranslationStiffness");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "TAxisTranslationFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "TAxisTranslationStiffness");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisTranslationFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisTranslationStiffness");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisRotationFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisRotationStiffness");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "SAxisTranslationDirection");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "TAxisTranslationDirection");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisTranslationDirection");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "SAxisTranslationFullyFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "TAxisTranslationFullyFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisTranslationFullyFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "RAxisRotationFullyFixed");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "TAxis");
+            AddKeeperProperty(IsmObjectType.CurveSupport, "LoadResistance");
         }
 
         /// <summary>
@@ -112,76 +112,76 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperCurveMember(bool syncAlignment, bool syncSteelConnections)
         {
-            AddKeeperObjectType(IsmObjectType.ismCurveMember);
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Location");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Section");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Material");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Orientation");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Use");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SystemKind");
+            AddKeeperObjectType(IsmObjectType.CurveMember);
+            AddKeeperProperty(IsmObjectType.CurveMember, "Location");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Section");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Material");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Orientation");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Use");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SystemKind");
 
             // "PlacementPoint" is kept only when alignment is synchronised. Every other
             // curve-member property in this method, apart from the steel-connection block, is
             // reported regardless of the flags.
             if (syncAlignment)
-                AddKeeperProperty(IsmObjectType.ismCurveMember, "PlacementPoint");
+                AddKeeperProperty(IsmObjectType.CurveMember, "PlacementPoint");
             
 
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "MirrorShapeAboutYAxis");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Rotation");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "AxialBehavior");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "RAxisTranslationFixity1");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SAxisTranslationFixity1");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "TAxisTranslationFixity1");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "RAxisRotationFixity1");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SAxisRotationFixity1");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "TAxisRotationFixity1");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "RAxisTranslationFixity2");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SAxisTranslationFixity2");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "TAxisTranslationFixity2");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "RAxisRotationFixity2");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SAxisRotationFixity2");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "TAxisRotationFixity2");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SteelConnectionTagAtStart");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "SteelConnectionTagAtEnd");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "Nodes");
-            AddKeeperProperty(IsmObjectType.ismCurveMember, "LoadResistance");
+            AddKeeperProperty(IsmObjectType.CurveMember, "MirrorShapeAboutYAxis");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Rotation");
+            AddKeeperProperty(IsmObjectType.CurveMember, "AxialBehavior");
+            AddKeeperProperty(IsmObjectType.CurveMember, "RAxisTranslationFixity1");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SAxisTranslationFixity1");
+            AddKeeperProperty(IsmObjectType.CurveMember, "TAxisTranslationFixity1");
+            AddKeeperProperty(IsmObjectType.CurveMember, "RAxisRotationFixity1");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SAxisRotationFixity1");
+            AddKeeperProperty(IsmObjectType.CurveMember, "TAxisRotationFixity1");
+            AddKeeperProperty(IsmObjectType.CurveMember, "RAxisTranslationFixity2");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SAxisTranslationFixity2");
+            AddKeeperProperty(IsmObjectType.CurveMember, "TAxisTranslationFixity2");
+            AddKeeperProperty(IsmObjectType.CurveMember, "RAxisRotationFixity2");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SAxisRotationFixity2");
+            AddKeeperProperty(IsmObjectType.CurveMember, "TAxisRotationFixity2");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SteelConnectionTagAtStart");
+            AddKeeperProperty(IsmObjectType.CurveMember, "SteelConnectionTagAtEnd");
+            AddKeeperProperty(IsmObjectType.CurveMember, "Nodes");
+            AddKeeperProperty(IsmObjectType.CurveMember, "LoadResistance");
 
             // Only "Features" here is new to the selection. The two connection-tag names were
             // already reported unconditionally above, so with this flag on the handler receives
             // them once more.
             if (syncSteelConnections)
             {
-                AddKeeperProperty(IsmObjectType.ismCurveMember, "Features");
-                AddKeeperProperty(IsmObjectType.ismCurveMember, "SteelConnectionTagAtStart");
-                AddKeeperProperty(IsmObjectType.ismCurveMember, "SteelConnectionTagAtEnd");
+                AddKeeperProperty(IsmObjectType.CurveMember, "Features");
+                AddKeeperProperty(IsmObjectType.CurveMember, "SteelConnectionTagAtStart");
+                AddKeeperProperty(IsmObjectType.CurveMember, "SteelConnectionTagAtEnd");
             }
         }
 
         private void AddKeeperParametricSection()
         {
-            AddKeeperObjectType(IsmObjectType.ismParametricSection);
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Name");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "ParametricShapeKind");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Width");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Thickness");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Angle");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Radius");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Depth");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "LipLength");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "FlangeWidth");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "FlangeThickness");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "WebThickness");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Spacing");
-            AddKeeperProperty(IsmObjectType.ismParametricSection, "Diameter");
+            AddKeeperObjectType(IsmObjectType.ParametricSection);
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Name");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "ParametricShapeKind");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Width");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Thickness");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Angle");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Radius");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Depth");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "LipLength");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "FlangeWidth");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "FlangeThickness");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "WebThickness");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Spacing");
+            AddKeeperProperty(IsmObjectType.ParametricSection, "Diameter");
         }
 
         private void AddKeeperTableSection()
         {
-            AddKeeperObjectType(IsmObjectType.ismTableSection);
-            AddKeeperProperty(IsmObjectType.ismTableSection, "Name");
-            AddKeeperProperty(IsmObjectType.ismTableSection, "SectionName");
-            AddKeeperProperty(IsmObjectType.ismTableSection, "StandardsOrganization");
+            AddKeeperObjectType(IsmObjectType.TableSection);
+            AddKeeperProperty(IsmObjectType.TableSection, "Name");
+            AddKeeperProperty(IsmObjectType.TableSection, "SectionName");
+            AddKeeperProperty(IsmObjectType.TableSection, "StandardsOrganization");
         }
 
         /// <summary>
@@ -191,90 +191,90 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperCustomSection()
         {
-            AddKeeperObjectType(IsmObjectType.ismCustomSection);
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "Name");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "Shape");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "CustomProperties");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Shape");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*YD");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*YB");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*ZD");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*ZB");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Ax");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Ay");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Az");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Ixx");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Iyy");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*Izz");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*AX");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*AY");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*AZ");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*IX");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*IY");
-            AddKeeperProperty(IsmObjectType.ismCustomSection, "*IZ");
+            AddKeeperObjectType(IsmObjectType.CustomSection);
+            AddKeeperProperty(IsmObjectType.CustomSection, "Name");
+            AddKeeperProperty(IsmObjectType.CustomSection, "Shape");
+            AddKeeperProperty(IsmObjectType.CustomSection, "CustomProperties");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Shape");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*YD");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*YB");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*ZD");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*ZB");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Ax");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Ay");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Az");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Ixx");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Iyy");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*Izz");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*AX");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*AY");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*AZ");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*IX");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*IY");
+            AddKeeperProperty(IsmObjectType.CustomSection, "*IZ");
         }
 
         private void AddKeeperBuiltUpSection()
         {
-            AddKeeperObjectType(IsmObjectType.ismBuiltUpSection);
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSection, "Name");
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSection, "Components");
+            AddKeeperObjectType(IsmObjectType.BuiltUpSection);
+            AddKeeperProperty(IsmObjectType.BuiltUpSection, "Name");
+            AddKeeperProperty(IsmObjectType.BuiltUpSection, "Components");
         }
 
         private void AddKeeperBuiltUpSectionComponent()
         {
-            AddKeeperObjectType(IsmObjectType.ismBuiltUpSectionComponent);
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSectionComponent, "Offset");
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSectionComponent, "Section");
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSectionComponent, "Rotation");
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSectionComponent, "PlacementPoint");
-            AddKeeperProperty(IsmObjectType.ismBuiltUpSectionComponent, "MirrorShapeAboutYAxis");
+            AddKeeperObjectType(IsmObjectType.BuiltUpSectionComponent);
+            AddKeeperProperty(IsmObjectType.BuiltUpSectionComponent, "Offset");
+            AddKeeperProperty(IsmObjectType.BuiltUpSectionComponent, "Section");
+            AddKeeperProperty(IsmObjectType.BuiltUpSectionComponent, "Rotation");
+            AddKeeperProperty(IsmObjectType.BuiltUpSectionComponent, "PlacementPoint");
+            AddKeeperProperty(IsmObjectType.BuiltUpSectionComponent, "MirrorShapeAboutYAxis");
         }
 
         private void AddKeeperVaryingSection()
         {
-            AddKeeperObjectType(IsmObjectType.ismVaryingSection);
-            AddKeeperProperty(IsmObjectType.ismVaryingSection, "Name");
-            AddKeeperProperty(IsmObjectType.ismVaryingSection, "Segments");
+            AddKeeperObjectType(IsmObjectType.VaryingSection);
+            AddKeeperProperty(IsmObjectType.VaryingSection, "Name");
+            AddKeeperProperty(IsmObjectType.VaryingSection, "Segments");
         }
 
         private void AddKeeperVaryingSectionSegment()
         {
-            AddKeeperObjectType(IsmObjectType.ismVaryingSectionSegment);
-            AddKeeperProperty(IsmObjectType.ismVaryingSectionSegment, "StartSection");
-            AddKeeperProperty(IsmObjectType.ismVaryingSectionSegment, "EndSection");
+            AddKeeperObjectType(IsmObjectType.VaryingSectionSegment);
+            AddKeeperProperty(IsmObjectType.VaryingSectionSegment, "StartSection");
+            AddKeeperProperty(IsmObjectType.VaryingSectionSegment, "EndSection");
         }
 
         private void AddKeeperTableJoistSection()
         {
-            AddKeeperObjectType(IsmObjectType.ismTableJoistSection);
-            AddKeeperProperty(IsmObjectType.ismTableJoistSection, "Name");
-            AddKeeperProperty(IsmObjectType.ismTableJoistSection, "JoistName");
-            AddKeeperProperty(IsmObjectType.ismTableJoistSection, "Organization");
+            AddKeeperObjectType(IsmObjectType.TableSteelJoist);
+            AddKeeperProperty(IsmObjectType.TableSteelJoist, "Name");
+            AddKeeperProperty(IsmObjectType.TableSteelJoist, "JoistName");
+            AddKeeperProperty(IsmObjectType.TableSteelJoist, "Organization");
         }
 
         private void AddKeeperConcrete()
         {
-            AddKeeperObjectType(IsmObjectType.ismConcrete);
-            AddKeeperProperty(IsmObjectType.ismConcrete, "Name");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "ElasticModulusCalc");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "CompressiveStrength");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "CompressiveStrengthTest");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "SpecifiedElasticModulus");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "PoissonsRatio");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "ThermalExpansionCoefficient");
-            AddKeeperProperty(IsmObjectType.ismConcrete, "UnitMass");
+            AddKeeperObjectType(IsmObjectType.Concrete);
+            AddKeeperProperty(IsmObjectType.Concrete, "Name");
+            AddKeeperProperty(IsmObjectType.Concrete, "ElasticModulusCalc");
+            AddKeeperProperty(IsmObjectType.Concrete, "CompressiveStrength");
+            AddKeeperProperty(IsmObjectType.Concrete, "CompressiveStrengthTest");
+            AddKeeperProperty(IsmObjectType.Concrete, "SpecifiedElasticModulus");
+            AddKeeperProperty(IsmObjectType.Concrete, "PoissonsRatio");
+            AddKeeperProperty(IsmObjectType.Concrete, "ThermalExpansionCoefficient");
+            AddKeeperProperty(IsmObjectType.Concrete, "UnitMass");
         }
 
         private void AddKeeperSteel()
         {
-            AddKeeperObjectType(IsmObjectType.ismSteel);
-            AddKeeperProperty(IsmObjectType.ismSteel, "YieldStress");
-            AddKeeperProperty(IsmObjectType.ismSteel, "Name");
-            AddKeeperProperty(IsmObjectType.ismSteel, "ElasticModulus");
-            AddKeeperProperty(IsmObjectType.ismSteel, "PoissonsRatio");
-            AddKeeperProperty(IsmObjectType.ismSteel, "TensileStrength");
-            AddKeeperProperty(IsmObjectType.ismSteel, "ThermalExpansionCoefficient");
+            AddKeeperObjectType(IsmObjectType.Steel);
+            AddKeeperProperty(IsmObjectType.Steel, "YieldStress");
+            AddKeeperProperty(IsmObjectType.Steel, "Name");
+            AddKeeperProperty(IsmObjectType.Steel, "ElasticModulus");
+            AddKeeperProperty(IsmObjectType.Steel, "PoissonsRatio");
+            AddKeeperProperty(IsmObjectType.Steel, "TensileStrength");
+            AddKeeperProperty(IsmObjectType.Steel, "ThermalExpansionCoefficient");
         }
 
         /// <summary>
@@ -283,17 +283,17 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperOtherMaterial()
         {
-            AddKeeperObjectType(IsmObjectType.ismOtherMaterial);
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "Name");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "CustomProperties");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*E");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*G");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*Mu");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*Gamma");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*Alpha");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*Poisson");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*Damp");
-            AddKeeperProperty(IsmObjectType.ismOtherMaterial, "*Density");
+            AddKeeperObjectType(IsmObjectType.OtherMaterial);
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "Name");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "CustomProperties");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*E");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*G");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*Mu");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*Gamma");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*Alpha");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*Poisson");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*Damp");
+            AddKeeperProperty(IsmObjectType.OtherMaterial, "*Density");
         }
 
         /// <summary>
@@ -302,15 +302,15 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperSurfaceMember()
         {
-            AddKeeperObjectType(IsmObjectType.ismSurfaceMember);
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "Material");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "Location");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "Thickness");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "RAxisOrientation");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "PlacementSurface");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "Use");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "LoadResistance");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMember, "PlacementSurface");
+            AddKeeperObjectType(IsmObjectType.SurfaceMember);
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "Material");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "Location");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "Thickness");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "RAxisOrientation");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "PlacementSurface");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "Use");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "LoadResistance");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "PlacementSurface");
         }
 
         /// <summary>
@@ -318,34 +318,34 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperSurfaceLoad()
         {
-            AddKeeperObjectType(IsmObjectType.ismSurfaceLoad);
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Force0");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Force1");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Force2");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Location");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Moment0");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Moment1");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "Moment2");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "ReferencePoint0");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "ReferencePoint1");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "ReferencePoint2");
-            AddKeeperProperty(IsmObjectType.ismSurfaceLoad, "UseProjectedScale");
+            AddKeeperObjectType(IsmObjectType.SurfaceForceMemberLoad);
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Force0");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Force1");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Force2");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Location");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Moment0");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Moment1");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "Moment2");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "ReferencePoint0");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "ReferencePoint1");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "ReferencePoint2");
+            AddKeeperProperty(IsmObjectType.SurfaceForceMemberLoad, "UseProjectedScale");
     }
 
         private void AddKeeperSurfaceMemberOpening()
         {
-            AddKeeperObjectType(IsmObjectType.ismSurfaceMemberOpening);
-            AddKeeperProperty(IsmObjectType.ismSurfaceMemberOpening, "Location");
+            AddKeeperObjectType(IsmObjectType.SurfaceMemberOpening);
+            AddKeeperProperty(IsmObjectType.SurfaceMemberOpening, "Location");
         }
 
         private void AddKeeperSurfaceMemberModifier()
         {
-            AddKeeperObjectType(IsmObjectType.ismSurfaceMemberModifier);
-            AddKeeperProperty(IsmObjectType.ismSurfaceMemberModifier, "Location");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMemberModifier, "Material");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMemberModifier, "Thickness");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMemberModifier, "ModificationPriority");
-            AddKeeperProperty(IsmObjectType.ismSurfaceMemberModifier, "PlacementSurface");
+            AddKeeperObjectType(IsmObjectType.SurfaceMemberModifier);
+            AddKeeperProperty(IsmObjectType.SurfaceMemberModifier, "Location");
+            AddKeeperProperty(IsmObjectType.SurfaceMemberModifier, "Material");
+            AddKeeperProperty(IsmObjectType.SurfaceMemberModifier, "Thickness");
+            AddKeeperProperty(IsmObjectType.SurfaceMemberModifier, "ModificationPriority");
+            AddKeeperProperty(IsmObjectType.SurfaceMemberModifier, "PlacementSurface");
         }
 
         /// <summary>
@@ -354,23 +354,23 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperPointForceMemberLoad()
         {
-            AddKeeperObjectType(IsmObjectType.ismPointForceMemberLoad);
-            AddKeeperProperty(IsmObjectType.ismPointForceMemberLoad, "IsNodalLoad");
-            AddKeeperProperty(IsmObjectType.ismPointForceMemberLoad, "Location");
-            AddKeeperProperty(IsmObjectType.ismPointForceMemberLoad, "Force");
-            AddKeeperProperty(IsmObjectType.ismPointForceMemberLoad, "Moment");
-            AddKeeperProperty(IsmObjectType.ismPointForceMemberLoad, "UseProjectedScale");
+            AddKeeperObjectType(IsmObjectType.PointForceMemberLoad);
+            AddKeeperProperty(IsmObjectType.PointForceMemberLoad, "IsNodalLoad");
+            AddKeeperProperty(IsmObjectType.PointForceMemberLoad, "Location");
+            AddKeeperProperty(IsmObjectType.PointForceMemberLoad, "Force");
+            AddKeeperProperty(IsmObjectType.PointForceMemberLoad, "Moment");
+            AddKeeperProperty(IsmObjectType.PointForceMemberLoad, "UseProjectedScale");
         }
 
         private void AddKeeperCurveForceMemberLoad()
         {
-            AddKeeperObjectType(IsmObjectType.ismCurveForceMemberLoad);
-            AddKeeperProperty(IsmObjectType.ismCurveForceMemberLoad, "Force0");
-            AddKeeperProperty(IsmObjectType.ismCurveForceMemberLoad, "Force1");
-            AddKeeperProperty(IsmObjectType.ismCurveForceMemberLoad, "Moment0");
-            AddKeeperProperty(IsmObjectType.ismCurveForceMemberLoad, "Moment1");
-            AddKeeperProperty(IsmObjectType.ismCurveForceMemberLoad, "Location");
-            AddKeeperProperty(IsmObjectType.ismCurveForceMemberLoad, "UseProjectedScale");
+            AddKeeperObjectType(IsmObjectType.CurveForceMemberLoad);
+            AddKeeperProperty(IsmObjectType.CurveForceMemberLoad, "Force0");
+            AddKeeperProperty(IsmObjectType.CurveForceMemberLoad, "Force1");
+            AddKeeperProperty(IsmObjectType.CurveForceMemberLoad, "Moment0");
+            AddKeeperProperty(IsmObjectType.CurveForceMemberLoad, "Moment1");
+            AddKeeperProperty(IsmObjectType.CurveForceMemberLoad, "Location");
+            AddKeeperProperty(IsmObjectType.CurveForceMemberLoad, "UseProjectedScale");
         }
 
         /// <summary>
@@ -378,17 +378,17 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddKeeperStory()
         {
-            AddKeeperObjectType(IsmObjectType.ismStory);
-            AddKeeperProperty(IsmObjectType.ismStory, "Name");
-            AddKeeperProperty(IsmObjectType.ismStory, "ReferenceElevation");
+            AddKeeperObjectType(IsmObjectType.Story);
+            AddKeeperProperty(IsmObjectType.Story, "Name");
+            AddKeeperProperty(IsmObjectType.Story, "ReferenceElevation");
         }
 
         private void AddFeaturesAddition()
         {
-            AddKeeperObjectType(IsmObjectType.ismFeatureAddition);
-            AddKeeperProperty(IsmObjectType.ismFeatureAddition, "Location");
-            AddKeeperProperty(IsmObjectType.ismFeatureAddition, "Member");
-            AddKeeperProperty(IsmObjectType.ismFeatureAddition, "Use");
+            AddKeeperObjectType(IsmObjectType.FeatureAddition);
+            AddKeeperProperty(IsmObjectType.FeatureAddition, "Location");
+            AddKeeperProperty(IsmObjectType.FeatureAddition, "Member");
+            AddKeeperProperty(IsmObjectType.FeatureAddition, "Use");
         }
         /// <summary>
         /// From here down, the design-result methods report properties only. None of them calls
@@ -398,16 +398,16 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddAnalysisDesign()
         {
-            AddKeeperProperty(IsmObjectType.ismAnalysisDesign, "Name");
-            AddKeeperProperty(IsmObjectType.ismAnalysisDesign, "DesignResults");
-            AddKeeperProperty(IsmObjectType.ismAnalysisDesign, "MemberDesignCriteria");
+            AddKeeperProperty(IsmObjectType.AnalysisDesign, "Name");
+            AddKeeperProperty(IsmObjectType.AnalysisDesign, "DesignResults");
+            AddKeeperProperty(IsmObjectType.AnalysisDesign, "MemberDesignCriteria");
         }
 
         private void AddDesignResults()
         {
-            AddKeeperProperty(IsmObjectType.ismDesignResult, "Name");
-            AddKeeperProperty(IsmObjectType.ismDesignResult, "CriticalMemberResults");
-            AddKeeperProperty(IsmObjectType.ismDesignResult, "MemberDesignResults");
+            AddKeeperProperty(IsmObjectType.DesignResults, "Name");
+            AddKeeperProperty(IsmObjectType.DesignResults, "CriticalMemberResults");
+            AddKeeperProperty(IsmObjectType.DesignResults, "MemberDesignResults");
         }
         /// <summary>
         /// Despite the method name, the kind reported here is ismMemberDesign. No steel-specific
@@ -415,19 +415,19 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddCurveMemberSteelDesignResults()
         {
-            AddKeeperProperty(IsmObjectType.ismMemberDesign, "Name");
-            AddKeeperProperty(IsmObjectType.ismMemberDesign, "Status");
-            AddKeeperProperty(IsmObjectType.ismMemberDesign, "MemberCheck");
-            AddKeeperProperty(IsmObjectType.ismMemberDesign, "MemberDesignCriteria");
-            AddKeeperProperty(IsmObjectType.ismMemberDesign, "Member");
+            AddKeeperProperty(IsmObjectType.CurveMemberSteelDesignResults, "Name");
+            AddKeeperProperty(IsmObjectType.CurveMemberSteelDesignResults, "Status");
+            AddKeeperProperty(IsmObjectType.CurveMemberSteelDesignResults, "MemberCheck");
+            AddKeeperProperty(IsmObjectType.CurveMemberSteelDesignResults, "MemberDesignCriteria");
+            AddKeeperProperty(IsmObjectType.CurveMemberSteelDesignResults, "Member");
         }
 
         private void AddCurveMemberDesignCriteria()
         {
-            AddKeeperProperty(IsmObjectType.ismCurveMemberDesignCriteria, "Name");
-            AddKeeperProperty(IsmObjectType.ismCurveMemberDesignCriteria, "DesignCode");
-            AddKeeperProperty(IsmObjectType.ismCurveMemberDesignCriteria, "DesignMethod");
-            AddKeeperProperty(IsmObjectType.ismCurveMemberDesignCriteria, "DesignParameter");
+            AddKeeperProperty(IsmObjectType.CurveMemberDesignCriteria, "Name");
+            AddKeeperProperty(IsmObjectType.CurveMemberDesignCriteria, "DesignCode");
+            AddKeeperProperty(IsmObjectType.CurveMemberDesignCriteria, "DesignMethod");
+            AddKeeperProperty(IsmObjectType.CurveMemberDesignCriteria, "DesignParameter");
         }
 
         /// <summary>
@@ -435,23 +435,23 @@ namespace Bentley.LorneRia.Services.ISM
         /// </summary>
         private void AddMemberCheck()
         {
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "CheckName");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "Name");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "CheckKind");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "QuantityKind");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "Demand");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "Capacity");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "CriticalClause");
-            AddKeeperProperty(IsmObjectType.ismMemberCheck, "CriticalLoadCase");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "CheckName");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "Name");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "CheckKind");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "QuantityKind");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "Demand");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "Capacity");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "CriticalClause");
+            AddKeeperProperty(IsmObjectType.MemberCheck, "CriticalLoadCase");
         }
         private void AddDesignParameter()
         {
-            AddKeeperProperty(IsmObjectType.ismDesignParameter, "QuantityKind");
-            AddKeeperProperty(IsmObjectType.ismDesignParameter, "StringValue");
-            AddKeeperProperty(IsmObjectType.ismDesignParameter, "IntValue");
-            AddKeeperProperty(IsmObjectType.ismDesignParameter, "DoubleValue");
-            AddKeeperProperty(IsmObjectType.ismDesignParameter, "BooleanValue");
-            AddKeeperProperty(IsmObjectType.ismDesignParameter, "Name");
+            AddKeeperProperty(IsmObjectType.DesignParameter, "QuantityKind");
+            AddKeeperProperty(IsmObjectType.DesignParameter, "StringValue");
+            AddKeeperProperty(IsmObjectType.DesignParameter, "IntValue");
+            AddKeeperProperty(IsmObjectType.DesignParameter, "DoubleValue");
+            AddKeeperProperty(IsmObjectType.DesignParameter, "BooleanValue");
+            AddKeeperProperty(IsmObjectType.DesignParameter, "Name");
         }
 
 

@@ -1,5 +1,4 @@
 using Bentley.Structural.Ism.Api_9_0;
-using Bentley.LorneRia.Services.ISM.DataConverter.SxpEntities.Enums;
 
 namespace Bentley.LorneRia.Services.ISM
 {
@@ -21,9 +20,9 @@ namespace Bentley.LorneRia.Services.ISM
 
             switch (Member.IsmType)
             {
-                case IsmObjectType.CurveMemberIsmType:
+                case IsmObjectType.CurveMember:
                     return true;
-                case IsmObjectType.SurfaceMemberIsmType:
+                case IsmObjectType.SurfaceMember:
                     Omission.Add(EOmission.PointLoadsOnSurfaceMember);
                     return false;
                 default:

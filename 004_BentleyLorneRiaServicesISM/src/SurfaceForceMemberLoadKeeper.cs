@@ -70,9 +70,9 @@ namespace Bentley.LorneRia.Services.ISM
                 // load.
                 switch (pointState)
                 {
-                    case CurveVector.InOutClassification.IN:
+                    case CurveVector.InOutClassification.In:
                         continue;
-                    case CurveVector.InOutClassification.ON:
+                    case CurveVector.InOutClassification.On:
                         continue;
                     default:
                         return false;

@@ -1,5 +1,4 @@
 using Bentley.Structural.Ism.Api_9_0;
-using Bentley.LorneRia.Services.ISM.DataConverter.SxpEntities.Enums;
 
 namespace Bentley.LorneRia.Services.ISM
 {
@@ -32,9 +31,9 @@ namespace Bentley.LorneRia.Services.ISM
                 {
                     switch (SurfaceMember.Use.Value)
                     {
-                        case IsmSurfaceMemberUse.IsmSurfaceMemberUseNone:
-                        case IsmSurfaceMemberUse.IsmSurfaceMemberUseSlab:
-                        case IsmSurfaceMemberUse.IsmSurfaceMemberUseWallOrShearWall:
+                        case IsmSurfaceMemberUse.Unset:
+                        case IsmSurfaceMemberUse.Slab:
+                        case IsmSurfaceMemberUse.Wall:
                             {
                                 break;
                             }
@@ -48,7 +47,7 @@ namespace Bentley.LorneRia.Services.ISM
 
                 if (SurfaceMember.LoadResistance != null)
                 {
-                    if (SurfaceMember.LoadResistance == IsmLoadResistance.IsmLoadResistanceArbitrarilyWeak)
+                    if (SurfaceMember.LoadResistance == IsmLoadResistance.NonStructural)
                     {
                         Omission.Add(EOmission.SurfaceLoadResistanceInvalid);
                         return false;

@@ -1,6 +1,5 @@
 using Bentley.Structural.Ism.Api_9_0;
 using Bentley.LorneRia.Services.ISM.DataConverter;
-using Bentley.LorneRia.Services.ISM.DataConverter.SxpEntities.Enums;
 
 namespace Bentley.LorneRia.Services.ISM
 {
@@ -164,47 +163,47 @@ namespace Bentley.LorneRia.Services.ISM
             // VaryingDifferentDimensions.
             switch (startShape.Value)
             {
-                case IsmParametricShapeKind.IsmParametricShapeKindI:
+                case IsmParametricShapeKind.I:
                     {
                         shapeValid = IsValidISectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindT:
+                case IsmParametricShapeKind.T:
                     {
                         shapeValid = IsValidTSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindC:
+                case IsmParametricShapeKind.C:
                     {
                         shapeValid = IsValidCSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindL:
+                case IsmParametricShapeKind.L:
                     {
                         shapeValid = IsValidLSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindDoubleL:
+                case IsmParametricShapeKind.DoubleL:
                     {
                         shapeValid = IsValidDoubleLSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindHollowRectangle:
+                case IsmParametricShapeKind.HollowRectangle:
                     {
                         shapeValid = IsValidHollowRectangleSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindSolidRectangle:
+                case IsmParametricShapeKind.SolidRectangle:
                     {
                         shapeValid = IsValidSolidRectangleSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindHollowCircle:
+                case IsmParametricShapeKind.HollowCircle:
                     {
                         shapeValid = IsValidHollowCircleSectionValues(startSection, endSection);
                         break;
                     }
-                case IsmParametricShapeKind.IsmParametricShapeKindSolidCircle:
+                case IsmParametricShapeKind.SolidCircle:
                     {
                         shapeValid = IsValidSolidCircleSectionValues(startSection, endSection);
                         break;
@@ -344,7 +343,7 @@ namespace Bentley.LorneRia.Services.ISM
                 IIsmVaryingSectionSegment Segment = VaryingSection.Segments[0];
                 // A null transition counts as gradual. Any other set transition is recorded as
                 // VaryingDifferentDimensions.
-                if (Segment.Transition != null && Segment.Transition.Value != IsmTransition.IsmTransitionGradual)
+                if (Segment.Transition != null && Segment.Transition.Value != IsmTransition.Linear)
                 {
                     Omission.Add(EOmission.VaryingDifferentDimensions);
                     return false;

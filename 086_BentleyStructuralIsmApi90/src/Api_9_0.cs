@@ -697,12 +697,15 @@ namespace Bentley.Structural.Ism.Api_9_0
     FlangeCover = 400,
     GussetPlate = 500,
     Haunch = 600,
+    Opening = 650,
+    OpeningAlongBase = 660,
     OpeningReinforcement = 700,
     ShearTab = 800,
     Splice = 900,
     WebDoubler = 1000,
     WebStiffener = 1100,
     Other = 10000,
+    Invalid = 20000,
   }
 
   /// <summary>
@@ -869,6 +872,7 @@ namespace Bentley.Structural.Ism.Api_9_0
     Unset = 0,
     Kilogram = 10,
     Pound = 20,
+    MetricTon = 30,
   }
 
   /// <summary>
@@ -883,15 +887,20 @@ namespace Bentley.Structural.Ism.Api_9_0
     Aluminum = 35,
     AnalysisDesign = 38,
     AnalysisResults = 40,
+    AnalyticalModel = 45,
     AreaSurfaceRebar = 50,
     AreaSurfaceRebarLabelRule = 60,
+    BeamCurveMember = 70,
     BuiltUpSection = 100,
     BuiltUpSectionComponent = 200,
+    CableMember = 210,
     CartesianGrid = 225,
     CartesianGridLine = 227,
+    Circle = 229,
     CircleParallelRebar = 231,
     CircleTieRebar = 233,
     CircularGridLine = 235,
+    ColumnCurveMember = 237,
     CompositeDeck = 240,
     ConcentratedSurfaceRebar = 250,
     ConcentratedSurfaceRebarLabelRule = 260,
@@ -914,6 +923,7 @@ namespace Bentley.Structural.Ism.Api_9_0
     DesignResults = 1020,
     FeatureAddition = 1060,
     FeatureSubtraction = 1065,
+    GenericCurveMember = 1080,
     GridParallelRebar = 1100,
     LappedTopRectangleTieRebar = 1160,
     LayerParallelRebar = 1170,
@@ -925,6 +935,7 @@ namespace Bentley.Structural.Ism.Api_9_0
     OpenUTieRebar = 1270,
     OtherMaterial = 1280,
     ParallelChordSteelJoist = 1300,
+    PerpendicularDimension = 1301,
     PipingAnchorSupport = 1302,
     PipingBendComponent = 1305,
     PipingConstantSupport = 1310,
@@ -951,6 +962,7 @@ namespace Bentley.Structural.Ism.Api_9_0
     RadialGridLine = 1602,
     RebarCage = 1810,
     RebarMaterial = 1830,
+    Rectangle = 1840,
     RectangleParallelRebar = 1850,
     RectangleTieRebar = 1860,
     ShearStudZone = 2200,
@@ -964,6 +976,8 @@ namespace Bentley.Structural.Ism.Api_9_0
     StraightPerpendicularRebar = 2420,
     SubStructure = 2450,
     ParametricSection = 2500,
+    ParametricIShape = 2510,
+    ParametricRegion = 2520,
     SurfaceForceMemberLoad = 2600,
     SurfaceMember = 2700,
     SurfaceMemberModifier = 2800,
@@ -980,6 +994,7 @@ namespace Bentley.Structural.Ism.Api_9_0
     TendonTensioningEndAnchor = 3065,
     TendonTightlySheathedSystem = 3070,
     Timber = 3080,
+    TrussMember = 3090,
     VaryingSection = 3100,
     VaryingSectionSegment = 3200,
   }
@@ -1018,7 +1033,9 @@ namespace Bentley.Structural.Ism.Api_9_0
     SchifflerizedL = 680,
     SolidCircle = 700,
     SolidRectangle = 800,
+    Trapezoid = 850,
     T = 900,
+    WebOnly = 950,
     Unknown = 10000,
   }
 
@@ -1274,6 +1291,9 @@ namespace Bentley.Structural.Ism.Api_9_0
     None = 70,
     OffsetLapSplice = 80,
     WeldedSplice = 90,
+    Hook30D = 100,
+    Hook40D = 110,
+    Hook80 = 120,
     Other = 1000,
   }
 
@@ -1499,6 +1519,7 @@ namespace Bentley.Structural.Ism.Api_9_0
     Unset = 0,
     Kelvin = 10,
     Rankine = 20,
+    Celsius = 30,
   }
 
   /// <summary>

@@ -185,13 +185,13 @@ namespace ELLATRO
             {
                 // Add Rectangle Section
                 case 1:
-                    IIsmParametricSection rectSection = m_ismModel.AddParametricSection(frameSection.ID, IsmParametricShapeKind.IsmRectangle);
+                    IIsmParametricSection rectSection = m_ismModel.AddParametricSection(frameSection.ID, IsmParametricShapeKind.SolidRectangle);
                     rectSection.SetSolidRectangleDimensions(frameSection.Depth, frameSection.WidthTop);
                     rectSection.Name = frameSection.Name;
                     return rectSection;
                 // Add Cirlce Section
                 case 2:
-                    IIsmParametricSection circSection = m_ismModel.AddParametricSection(frameSection.ID, IsmParametricShapeKind.IsmCircle);
+                    IIsmParametricSection circSection = m_ismModel.AddParametricSection(frameSection.ID, IsmParametricShapeKind.SolidCircle);
                     circSection.SetSolidCircleDimensions(frameSection.Depth);
                     circSection.Name = frameSection.Name;
                     return circSection;
@@ -265,43 +265,43 @@ namespace ELLATRO
             switch (rebarMaterial.DetailingCode)
             {
                 case RebarDetailingCode.Unset:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeNone;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.Unset;
                     break;
                 case RebarDetailingCode.A23_3:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeA23_3;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.A23_3;
                     break;
                 case RebarDetailingCode.Aci318:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeAci318;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.Aci318;
                     break;
                 case RebarDetailingCode.Aci318Metric:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeAci318Metric;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.Aci318Metric;
                     break;
                 case RebarDetailingCode.AS3600:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeAs3600;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.AS3600;
                     break;
                 case RebarDetailingCode.BS8110:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeBs8110;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.BS8110;
                     break;
                 case RebarDetailingCode.CP65:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeCp65;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.CP65;
                     break;
                 case RebarDetailingCode.EuroCode2:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeEc2;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.EuroCode2;
                     break;
                 case RebarDetailingCode.EuroCode2Malaysia:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeEc2Malaysia;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.EuroCode2Malaysia;
                     break;
                 case RebarDetailingCode.EuroCode2Singapore:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeEc2Singapore;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.EuroCode2Singapore;
                     break;
                 case RebarDetailingCode.EuroCode2UK:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeEc2UK;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.EuroCode2UK;
                     break;
                 case RebarDetailingCode.GB50010:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeGb50010;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.GB50010;
                     break;
                 case RebarDetailingCode.IS456:
-                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IsmRebarDetailingCodeIs456;
+                    ismMaterial.DetailingCode = IsmRebarDetailingCode.IS456;
                     break;
                 // A code with no case leaves DetailingCode as the new material holds it.
                 default:
@@ -312,8 +312,8 @@ namespace ELLATRO
             // and 0.000113, and yield stress is multiplied by 1000².
             ismMaterial.Diameter = rebarMaterial.Dia / 1000;
             ismMaterial.Area = rebarMaterial.Area / Math.Pow(1000, 2);
-            ismMaterial.Coating = IsmRebarCoating.IsmRebarUncoated;
-            ismMaterial.Surface = IsmRebarSurface.IsmRebarUndeformed;
+            ismMaterial.Coating = IsmRebarCoating.None;
+            ismMaterial.Surface = IsmRebarSurface.Smooth;
             ismMaterial.YieldStress = rebarMaterial.Strength * Math.Pow(1000, 2);
             return ismMaterial;
         }
@@ -385,14 +385,14 @@ namespace ELLATRO
             switch (member.MemberType)
             {
                 case MemberType.Column:
-                    ismMember.PlacementPoint = IsmSectionPlacementPoint.IsmSectionPlacementPointCenter;
+                    ismMember.PlacementPoint = IsmSectionPlacementPoint.MiddleMiddle;
                     break;
                 case MemberType.Beam:
-                    ismMember.PlacementPoint = IsmSectionPlacementPoint.IsmSectionPlacementPointTopCenter;
+                    ismMember.PlacementPoint = IsmSectionPlacementPoint.MiddleTop;
                     break;
             }
 
-            ismMember.LoadResistance = IsmLoadResistance.IsmLoadResistanceGravitySeismicAndWind;
+            ismMember.LoadResistance = IsmLoadResistance.GravityAndLateral;
             ismMember.MirrorShapeAboutYAxis = false;
 
             return ismMember;
@@ -447,22 +447,22 @@ namespace ELLATRO
             switch (surfaceMember.Surface)
             {
                 case SurfaceType.Slab:
-                    ismSurfaceMember.PlacementSurface = IsmPlacementSurface.IsmPlacementSurfaceCenter;
+                    ismSurfaceMember.PlacementSurface = IsmPlacementSurface.Center;
                     break;
                 case SurfaceType.TankSlab:
                     if (surfaceMember.BaseSlab == true)
                     {
-                        ismSurfaceMember.PlacementSurface = IsmPlacementSurface.IsmPlacementSurfaceBottomSurface;
+                        ismSurfaceMember.PlacementSurface = IsmPlacementSurface.Bottom;
                     }
                     else
                     {
-                        ismSurfaceMember.PlacementSurface = IsmPlacementSurface.IsmPlacementSurfaceTopSurface;
+                        ismSurfaceMember.PlacementSurface = IsmPlacementSurface.Top;
                     }
 
                     break;
             }
 
-            ismSurfaceMember.LoadResistance = IsmLoadResistance.IsmLoadResistanceGravitySeismicAndWind;
+            ismSurfaceMember.LoadResistance = IsmLoadResistance.GravityAndLateral;
             return ismSurfaceMember;
         }
 
@@ -479,10 +479,10 @@ namespace ELLATRO
             IIsmAreaSurfaceRebar ismSurfaceRebar = ((IIsmSpanningMember)ismSurfaceMember).AddAreaSurfaceRebar(rRebar.ID.ToString());
             ismSurfaceRebar.Name = rRebar.BarName;
             ismSurfaceRebar.Material = m_ismModel.FindRebarMaterial(ClsISMDataHelper.ObjectType.RebarMaterial.ToString() + rRebar.BarDia);
-            ismSurfaceRebar.Use = IsmRebarUse.IsmRebarUseFlexural;
+            ismSurfaceRebar.Use = IsmRebarUse.Primary;
             ismSurfaceRebar.SetBarSpacing(rRebar.BarSpacing);
-            ismSurfaceRebar.StartHook = IsmRebarHook.IsmRebarHook180;
-            ismSurfaceRebar.EndHook = IsmRebarHook.IsmRebarHook180;
+            ismSurfaceRebar.StartHook = IsmRebarHook.Hook180;
+            ismSurfaceRebar.EndHook = IsmRebarHook.Hook180;
 
             double angleInDegree = model.SurfaceMembers.Where(rSurfaceMember => rSurfaceMember.Member.MemberNo == rRebar.BS_MemberNo).FirstOrDefault().Member.BetaAngle;
             // For Rebar Direction
@@ -550,7 +550,7 @@ namespace ELLATRO
                     // With top-surface placement the boundary lies on the top face, so bottom
                     // layers drop by the thickness less the cover. In any other placement the
                     // cover is added upward from the boundary.
-                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.IsmPlacementSurfaceTopSurface)
+                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.Top)
                     {
                         ismSurfaceRebar.LayoutBoundary = ismSurfaceMember.GetPlanarBoundary().Offset(m_ismApi.GeometryApi.NewPoint3D(0, 0, -ismSurfaceMember.Thickness.Value + rRebar.BottomCover));
                     }
@@ -561,7 +561,7 @@ namespace ELLATRO
                     break;
                 case 8:
                     hookDirection = 270;
-                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.IsmPlacementSurfaceTopSurface)
+                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.Top)
                     {
                         ismSurfaceRebar.LayoutBoundary = ismSurfaceMember.GetPlanarBoundary().Offset(m_ismApi.GeometryApi.NewPoint3D(0, 0, -ismSurfaceMember.Thickness.Value + (rRebar.BottomCover + connectingHeight)));
                     }
@@ -572,7 +572,7 @@ namespace ELLATRO
                     break;
                 case 9:
                     hookDirection = 90;
-                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.IsmPlacementSurfaceTopSurface)
+                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.Top)
                     {
                         ismSurfaceRebar.LayoutBoundary = ismSurfaceMember.GetPlanarBoundary().Offset(m_ismApi.GeometryApi.NewPoint3D(0, 0, -rRebar.TopCover));
                     }
@@ -583,7 +583,7 @@ namespace ELLATRO
                     break;
                 case 11:
                     hookDirection = 90;
-                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.IsmPlacementSurfaceTopSurface)
+                    if (ismSurfaceMember.PlacementSurface == IsmPlacementSurface.Top)
                     {
                         ismSurfaceRebar.LayoutBoundary = ismSurfaceMember.GetPlanarBoundary().Offset(m_ismApi.GeometryApi.NewPoint3D(0, 0, -rRebar.TopCover - connectingHeight));
                     }
@@ -634,8 +634,8 @@ namespace ELLATRO
             IIsmAreaSurfaceRebar areaRebar = ((IIsmSpanningMember)surfaceMember).AddAreaSurfaceRebar(rebars.ID.ToString());
             areaRebar.SetBarSpacing(rebars.BarSpacing);
             areaRebar.Name = rebars.BarName;
-            areaRebar.StartHook = IsmRebarHook.IsmRebarHook180;     //Start hooks of rebars hooked up always
-            areaRebar.EndHook = IsmRebarHook.IsmRebarHook180;       //End hooks of rebars hooked up always
+            areaRebar.StartHook = IsmRebarHook.Hook180;     //Start hooks of rebars hooked up always
+            areaRebar.EndHook = IsmRebarHook.Hook180;       //End hooks of rebars hooked up always
 
             // Vertices[0] is read by position. Indexes 0 and 1 bound the zone: along the wall for
             // vertical bars, in height for horizontal ones. Index 2 is the bar direction in
@@ -676,12 +676,12 @@ namespace ELLATRO
                 areaRebar.StartHookDirection = startHook == -1 ? 90 : 270;
                 if (endLength != 0 && startHooks == 3)                        //3 - Hook 
                 {
-                    areaRebar.StartHook = IsmRebarHook.IsmRebarHook90;
+                    areaRebar.StartHook = IsmRebarHook.Hook90;
                     areaRebar.StartHookDirection = 0;
                 }
                 if (endHooks == 2 && startHooks == 3)                // 2 - Hook Out
                 {
-                    areaRebar.EndHook = IsmRebarHook.IsmRebarHook90;
+                    areaRebar.EndHook = IsmRebarHook.Hook90;
                     areaRebar.EndHookDirection = 0;
                 }
             }
@@ -696,12 +696,12 @@ namespace ELLATRO
                 areaRebar.StartHookDirection = startHookDir == -1 ? 270 : 90;//90 and 270
                 if (startLength != 0 && startHooks == 3)
                 {
-                    areaRebar.StartHook = IsmRebarHook.IsmRebarHook90;
+                    areaRebar.StartHook = IsmRebarHook.Hook90;
                     areaRebar.StartHookDirection = 0;
                 }
                 if (endHooks == 1 && startHooks == 3)
                 {
-                    areaRebar.EndHook = IsmRebarHook.IsmRebarHook90;
+                    areaRebar.EndHook = IsmRebarHook.Hook90;
                     areaRebar.EndHookDirection = 0;
                 }
             }
@@ -913,7 +913,7 @@ namespace ELLATRO
                         IIsmPolyline3D nextLayoutBoundary = m_ismApi.GeometryApi.NewClosedPolyline3D(xNextLayer, yNextLayer, zNextLayer);
 
                         nextAreaRebar.LayoutBoundary = nextLayoutBoundary;
-                        nextAreaRebar.Use = IsmRebarUse.IsmRebarUseFlexural;
+                        nextAreaRebar.Use = IsmRebarUse.Primary;
                         nextAreaRebar.PutInStandardForm();
 
                         //Middle Rebars if skip pattern count is 3
@@ -947,7 +947,7 @@ namespace ELLATRO
                             IIsmPolyline3D skipRegionBoundary = m_ismApi.GeometryApi.NewClosedPolyline3D(xBarSKip, yBarSkip, zBarSkip);
 
                             skipRebar.LayoutBoundary = skipRegionBoundary;
-                            skipRebar.Use = IsmRebarUse.IsmRebarUseFlexural;
+                            skipRebar.Use = IsmRebarUse.Primary;
                             skipRebar.PutInStandardForm();
                             double[] xBarSKipnext = new double[4], yBarSkipnext = new double[4], zBarSkipnext = new double[4];
                             xBarSKipnext[0] = midOriginX;
@@ -977,7 +977,7 @@ namespace ELLATRO
                             IIsmPolyline3D skipRegionBoundaryNxt = m_ismApi.GeometryApi.NewClosedPolyline3D(xBarSKipnext, yBarSkipnext, zBarSkipnext);
 
                             skipRebarNxt.LayoutBoundary = skipRegionBoundaryNxt;
-                            skipRebarNxt.Use = IsmRebarUse.IsmRebarUseFlexural;
+                            skipRebarNxt.Use = IsmRebarUse.Primary;
                             skipRebarNxt.PutInStandardForm();
                         }
                     }
@@ -1038,13 +1038,13 @@ namespace ELLATRO
                 // cover, for example 0.3 + 0.5 + 0.05 = 0.85.
                 if (rebarStartHook)
                 {
-                    areaRebar.StartHook = IsmRebarHook.IsmRebarHook80;
+                    areaRebar.StartHook = IsmRebarHook.Hook80;
                     areaRebar.StartHookDirection = areaRebar.StartHookDirection - 90;
                     areaRebar.CustomStartHookExtension = startLengthRebar + rebarLength + rebars.TopCover;
                 }
                 if (rebarEndHook)
                 {
-                    areaRebar.EndHook = IsmRebarHook.IsmRebarHook80;
+                    areaRebar.EndHook = IsmRebarHook.Hook80;
                     areaRebar.EndHookDirection = areaRebar.EndHookDirection - 90;
                     areaRebar.CustomEndHookExtension = endLengthRebar + rebarLength + rebars.TopCover;
                 }
@@ -1052,7 +1052,7 @@ namespace ELLATRO
 
             var layoutBoundary = m_ismApi.GeometryApi.NewClosedPolyline3D(x, y, z);
             areaRebar.LayoutBoundary = layoutBoundary;
-            areaRebar.Use = IsmRebarUse.IsmRebarUseFlexural;
+            areaRebar.Use = IsmRebarUse.Primary;
             areaRebar.PutInStandardForm();
             return areaRebar;
         }
@@ -1093,9 +1093,9 @@ namespace ELLATRO
             perpRebar.LayoutPath = m_ismApi.GeometryApi.NewLineSegment3D(pt[0], pt[1]);
 
             perpRebar.Spacing = rebars.BarSpacing;
-            perpRebar.StartHook = IsmRebarHook.IsmRebarHook180;
-            perpRebar.EndHook = IsmRebarHook.IsmRebarHook180;
-            perpRebar.Use = IsmRebarUse.IsmRebarUseShear;
+            perpRebar.StartHook = IsmRebarHook.Hook180;
+            perpRebar.EndHook = IsmRebarHook.Hook180;
+            perpRebar.Use = IsmRebarUse.Tie;
 
             double angle = rebars.BetaAngle * (Math.PI / 180);
 
@@ -1138,14 +1138,14 @@ namespace ELLATRO
             if (rebars.ShapeID == 1)
             {
                 perpRebar.BarShape = m_ismApi.GeometryApi.NewClosedPolyline3D(x, y, z);
-                perpRebar.StartHook = IsmRebarHook.IsmRebarHook30D;
-                perpRebar.EndHook = IsmRebarHook.IsmRebarHook30D;
+                perpRebar.StartHook = IsmRebarHook.Hook30D;
+                perpRebar.EndHook = IsmRebarHook.Hook30D;
             }
             else
             {
                 perpRebar.BarShape = m_ismApi.GeometryApi.NewPolyline3D(x, y, z);
-                perpRebar.StartHook = IsmRebarHook.IsmRebarHook40D;
-                perpRebar.EndHook = IsmRebarHook.IsmRebarHook40D;
+                perpRebar.StartHook = IsmRebarHook.Hook40D;
+                perpRebar.EndHook = IsmRebarHook.Hook40D;
             }
 
             #endregion
@@ -1156,7 +1156,7 @@ namespace ELLATRO
             perpRebar.LayoutPath = m_ismApi.GeometryApi.NewLineSegment3D(pt[0], pt[1]);
 
             perpRebar.Spacing = rebars.BarSpacing;
-            perpRebar.Use = IsmRebarUse.IsmRebarUseShear;
+            perpRebar.Use = IsmRebarUse.Tie;
 
             perpRebar.StartHookDirection = 0;
             perpRebar.EndHookDirection = 0;
@@ -1190,9 +1190,9 @@ namespace ELLATRO
             IIsmSingleRebar singleRebar = to_CreateRebar.AddSingleRebar(rebars.ID.ToString());
             singleRebar.Material = m_ismModel.FindRebarMaterial("RebarMaterial" + rebars.BarDia);
             singleRebar.Name = rebars.BarName;
-            singleRebar.StartHook = IsmRebarHook.IsmRebarHook90;
-            singleRebar.EndHook = IsmRebarHook.IsmRebarHook90;
-            singleRebar.Use = IsmRebarUse.IsmRebarUseFlexural;
+            singleRebar.StartHook = IsmRebarHook.Hook90;
+            singleRebar.EndHook = IsmRebarHook.Hook90;
+            singleRebar.Use = IsmRebarUse.Primary;
             double[] x = new double[rebars.Vertices.Count];
             double[] y = new double[rebars.Vertices.Count];
             double[] z = new double[rebars.Vertices.Count];
@@ -1372,9 +1372,9 @@ namespace ELLATRO
                         IIsmStraightPerpendicularRebar perpRebar = ((IIsmSpanningMember)surfaceMember).AddStraightPerpendicularRebar(elementId);
                         perpRebar.Name = rRebar.BarName;
                         perpRebar.Material = m_ismModel.FindRebarMaterial(ClsISMDataHelper.ObjectType.RebarMaterial.ToString() + rRebar.BarDia.ToString());
-                        perpRebar.Use = IsmRebarUse.IsmRebarUseShear;
-                        perpRebar.StartHook = IsmRebarHook.IsmRebarHook40D;
-                        perpRebar.EndHook = IsmRebarHook.IsmRebarHook40D;
+                        perpRebar.Use = IsmRebarUse.Tie;
+                        perpRebar.StartHook = IsmRebarHook.Hook40D;
+                        perpRebar.EndHook = IsmRebarHook.Hook40D;
                         // Links placed at the zone end hook at 0 degrees. Others shift back five
                         // link diameters along the wall, which is 0.05 for a 0.01 link, and hook
                         // at 180.
@@ -1416,9 +1416,9 @@ namespace ELLATRO
                                     perpRebar = ((IIsmSpanningMember)surfaceMember).AddStraightPerpendicularRebar(pairableLinksNames[z1]);
                                     perpRebar.Name = rRebar.BarName;
                                     perpRebar.Material = m_ismModel.FindRebarMaterial(ClsISMDataHelper.ObjectType.RebarMaterial.ToString() + rRebar.BarDia.ToString());
-                                    perpRebar.Use = IsmRebarUse.IsmRebarUseShear;
-                                    perpRebar.StartHook = IsmRebarHook.IsmRebarHook40D;
-                                    perpRebar.EndHook = IsmRebarHook.IsmRebarHook40D;
+                                    perpRebar.Use = IsmRebarUse.Tie;
+                                    perpRebar.StartHook = IsmRebarHook.Hook40D;
+                                    perpRebar.EndHook = IsmRebarHook.Hook40D;
                                     perpRebar.StartHookDirection = 0;
                                     perpRebar.EndHookDirection = 0;
                                     startPoint = startPointsToAdd[z1];

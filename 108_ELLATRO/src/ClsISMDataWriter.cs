@@ -191,13 +191,13 @@ namespace ELLATRO
 							// units.
 							if (baseUnitType == UnitTypes.English)
 							{
-								m_ismApi.SetApiUnits(IsmLengthUnit.ismInch, IsmForceUnit.ismPound, IsmMassUnit.ismLbm, IsmAngleUnit.ismRadian, IsmTemperatureUnit.ismCelsius);
-								m_ismApi.SetUserUnits(IsmUserUnits.British_Units);
+								m_ismApi.SetApiUnits(IsmLengthUnit.Inch, IsmForceUnit.Pound, IsmMassUnit.Pound, IsmAngleUnit.Radian, IsmTemperatureUnit.Celsius);
+								m_ismApi.SetUserUnits(IsmUserUnits.Imperial);
 							}
-							else if (baseUnitType == UnitTypes.Metric)
+							else if (baseUnitType == UnitTypes.Matric)
 							{
-								m_ismApi.SetApiUnits(IsmLengthUnit.ismMM, IsmForceUnit.ismNewton, IsmMassUnit.ismKg, IsmAngleUnit.ismRadian, IsmTemperatureUnit.ismCelsius);
-								m_ismApi.SetUserUnits(IsmUserUnits.Metric_Newtons);
+								m_ismApi.SetApiUnits(IsmLengthUnit.Millimeter, IsmForceUnit.Newton, IsmMassUnit.Kilogram, IsmAngleUnit.Radian, IsmTemperatureUnit.Celsius);
+								m_ismApi.SetUserUnits(IsmUserUnits.SI);
 							}
 							return true;
 				 }
@@ -268,7 +268,7 @@ namespace ELLATRO
 					{
 						// CommitMessage and IsCommitMajor take effect only on this path. Branch
 						// name and descriptions are always empty.
-						m_ismApi.UpdateRepositoryWithoutUi(IsmRepository,m_ismModel,BranchName,BranchDescription,VersionDescription,this.IsCommitMajor ? IsmChangeMagnitude.ismMajor  : IsmChangeMagnitude.ismMinor,Data);
+						m_ismApi.UpdateRepositoryWithoutUi(IsmRepository,m_ismModel,BranchName,BranchDescription,VersionDescription,this.IsCommitMajor ? IsmChangeMagnitude.Major  : IsmChangeMagnitude.Minor,Data);
 						Flag = true;
 					}
 				}

@@ -1,6 +1,6 @@
 using System;
 
-using Bentley.Structural.Ism.Api_7_0;
+using Bentley.Structural.Ism.Api_9_0;
 
 namespace CalvitorIsmFilters
 {
@@ -13,12 +13,12 @@ namespace CalvitorIsmFilters
         public void FdnFilterRead()
         {
             // 1475 = PointLoadResistance
-            AddKeeperObjectType(IsmObjectType.PointLoadResistance);
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Name");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Location");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Member");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Loads");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "RepresentedMembers");
+            AddKeeperObjectType(IsmObjectType.PointSupport);
+            AddKeeperProperty(IsmObjectType.PointSupport, "Name");
+            AddKeeperProperty(IsmObjectType.PointSupport, "Location");
+            AddKeeperProperty(IsmObjectType.PointSupport, "Member");
+            AddKeeperProperty(IsmObjectType.PointSupport, "Loads");
+            AddKeeperProperty(IsmObjectType.PointSupport, "RepresentedMembers");
 
             // 1400 = IsmPointForceMemberLoad
             AddKeeperObjectType(IsmObjectType.PointForceMemberLoad);
@@ -46,12 +46,12 @@ namespace CalvitorIsmFilters
         public void FdnFilterUpdate()
         {
             // 1475 = PointLoadResistance
-            AddKeeperObjectType(IsmObjectType.PointLoadResistance);
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Name");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Location");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Member");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "Loads");
-            AddKeeperProperty(IsmObjectType.PointLoadResistance, "RepresentedMembers");
+            AddKeeperObjectType(IsmObjectType.PointSupport);
+            AddKeeperProperty(IsmObjectType.PointSupport, "Name");
+            AddKeeperProperty(IsmObjectType.PointSupport, "Location");
+            AddKeeperProperty(IsmObjectType.PointSupport, "Member");
+            AddKeeperProperty(IsmObjectType.PointSupport, "Loads");
+            AddKeeperProperty(IsmObjectType.PointSupport, "RepresentedMembers");
 
             // 1400 = IsmPointForceMemberLoad
             AddKeeperObjectType(IsmObjectType.PointForceMemberLoad);
@@ -202,7 +202,7 @@ namespace CalvitorIsmFilters
                 // use are dropped even when the base keeps the type.
                 switch (member.Use)
                 {
-                    case IsmCurveMemberUse.Foundation: // 450
+                    case IsmCurveMemberUse.Pedestal: // 450
                     case IsmCurveMemberUse.Pile: // 500
                         return true;
                     default:
@@ -219,8 +219,8 @@ namespace CalvitorIsmFilters
                 // members used are left to RemoveUnusedSections.
                 switch (section.ParametricShapeKind())
                 {
-                    case IsmParametricShapeKind.PileSectionKind: // 700
-                    case IsmParametricShapeKind.SteelPipeSectionKind: // 800
+                    case IsmParametricShapeKind.SolidCircle: // 700
+                    case IsmParametricShapeKind.HollowCircle: // 800
                         return true;
                     default:
                         return false;
@@ -236,9 +236,9 @@ namespace CalvitorIsmFilters
                 // are dropped.
                 switch (member.Use)
                 {
-                    case IsmSurfaceMemberUse.FoundationCombined: // 200
-                    case IsmSurfaceMemberUse.FoundationMat: // 300
-                    case IsmSurfaceMemberUse.FoundationRaft: // 400
+                    case IsmSurfaceMemberUse.Footing: // 200
+                    case IsmSurfaceMemberUse.PileCap: // 300
+                    case IsmSurfaceMemberUse.Slab: // 400
                         return true;
                     default:
                         return false;
@@ -251,7 +251,7 @@ namespace CalvitorIsmFilters
                 IIsmRectangleParallelRebar rebar = (IIsmRectangleParallelRebar)ismObject;
 
                 // Parallel bars are kept only as primary reinforcement.
-                return rebar.Use == IsmRebarUse.PrimaryReinforcement;
+                return rebar.Use == IsmRebarUse.Primary;
 
             }
 
@@ -269,7 +269,7 @@ namespace CalvitorIsmFilters
                 IIsmConcentratedSurfaceRebar rebar = (IIsmConcentratedSurfaceRebar)ismObject;
 
                 // Only primary reinforcement is kept.
-                return rebar.Use == IsmRebarUse.PrimaryReinforcement;
+                return rebar.Use == IsmRebarUse.Primary;
 
 
             }
@@ -279,12 +279,12 @@ namespace CalvitorIsmFilters
                 IIsmAreaSurfaceRebar rebar = (IIsmAreaSurfaceRebar)ismObject;
 
                 // Only primary reinforcement is kept.
-                return rebar.Use == IsmRebarUse.PrimaryReinforcement;
+                return rebar.Use == IsmRebarUse.Primary;
 
 
             }
 
-            if (type.Equals(IsmObjectType.PointLoadResistance))
+            if (type.Equals(IsmObjectType.PointSupport))
             {
                 // Supports are kept without any further test.
                 return true;

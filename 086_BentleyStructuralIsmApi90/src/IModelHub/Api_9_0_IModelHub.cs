@@ -89,6 +89,8 @@ namespace Bentley.Structural.Ism.Api_9_0.IModelHub
     Tasks = 0,
     Kilobytes,
     Elements,
+    Percentage,
+    Unknown,
   }
 
   /// <summary>

@@ -120,13 +120,13 @@ namespace ELLATRO.RCDC.Interface
 
                 if (m_unitTypes == ELLATRO.RCDC.Interface.Shared.UnitTypes.English)
                 {
-                    m_ismApi.SetApiUnits(Bentley.Structural.Ism.Api_9_0.IsmLengthUnit.ILU_IN, Bentley.Structural.Ism.Api_9_0.IsmForceUnit.IFU_KN, Bentley.Structural.Ism.Api_9_0.IsmMassUnit.IMU_T, Bentley.Structural.Ism.Api_9_0.IsmAngleUnit.IAU_DEG, Bentley.Structural.Ism.Api_9_0.IsmTemperatureUnit.ITU_CEL);
-                    m_ismApi.SetUserUnits(Bentley.Structural.Ism.Api_9_0.IsmUserUnits.IUU_US_STEEL_KIP_IN);
+                    m_ismApi.SetApiUnits(Bentley.Structural.Ism.Api_9_0.IsmLengthUnit.Inch, Bentley.Structural.Ism.Api_9_0.IsmForceUnit.KiloNewton, Bentley.Structural.Ism.Api_9_0.IsmMassUnit.MetricTon, Bentley.Structural.Ism.Api_9_0.IsmAngleUnit.Degree, Bentley.Structural.Ism.Api_9_0.IsmTemperatureUnit.Celsius);
+                    m_ismApi.SetUserUnits(Bentley.Structural.Ism.Api_9_0.IsmUserUnits.Imperial);
                 }
-                else if (m_unitTypes == ELLATRO.RCDC.Interface.Shared.UnitTypes.Metric)
+                else if (m_unitTypes == ELLATRO.RCDC.Interface.Shared.UnitTypes.Matric)
                 {
-                    m_ismApi.SetApiUnits(Bentley.Structural.Ism.Api_9_0.IsmLengthUnit.ILU_M, Bentley.Structural.Ism.Api_9_0.IsmForceUnit.IFU_N, Bentley.Structural.Ism.Api_9_0.IsmMassUnit.IMU_KG, Bentley.Structural.Ism.Api_9_0.IsmAngleUnit.IAU_DEG, Bentley.Structural.Ism.Api_9_0.IsmTemperatureUnit.ITU_CEL);
-                    m_ismApi.SetUserUnits(Bentley.Structural.Ism.Api_9_0.IsmUserUnits.IUU_SI_METER_KN_ANGLE_C);
+                    m_ismApi.SetApiUnits(Bentley.Structural.Ism.Api_9_0.IsmLengthUnit.Meter, Bentley.Structural.Ism.Api_9_0.IsmForceUnit.Newton, Bentley.Structural.Ism.Api_9_0.IsmMassUnit.Kilogram, Bentley.Structural.Ism.Api_9_0.IsmAngleUnit.Degree, Bentley.Structural.Ism.Api_9_0.IsmTemperatureUnit.Celsius);
+                    m_ismApi.SetUserUnits(Bentley.Structural.Ism.Api_9_0.IsmUserUnits.SI);
                 }
                 // The token is fetched on each hub request through this delegate, not once here,
                 // so the backend authenticator must already exist.
@@ -142,19 +142,19 @@ namespace ELLATRO.RCDC.Interface
             ProgressUnit progressUnit = default(ProgressUnit);
             switch (progress.Unit)
             {
-                case IsmIModelProgressUnit.IMP_MEGABYTES:
+                case IsmIModelProgressUnit.Kilobytes:
                     {
-                        progressUnit = ProgressUnit.Megabytes;
+                        progressUnit = ProgressUnit.Kilobytes;
                         break;
                     }
 
-                case IsmIModelProgressUnit.IMP_PERCENTAGE:
+                case IsmIModelProgressUnit.Percentage:
                     {
                         progressUnit = ProgressUnit.Percentage;
                         break;
                     }
 
-                case IsmIModelProgressUnit.IMP_UNKNOWN:
+                case IsmIModelProgressUnit.Unknown:
                     {
                         progressUnit = ProgressUnit.Unknown;
                         break;
@@ -208,9 +208,9 @@ namespace ELLATRO.RCDC.Interface
                     m_remoteRepositoryHandler.OnGetModels += WorkFlowOnRemoteOnGetModels;
 
                     // Every units value other than Metric maps to US structural English.
-                    m_localServer.SyncSettings.UserUnits = m_unitTypes == ELLATRO.RCDC.Interface.Shared.UnitTypes.Metric
-                        ? UserUnit.SIStructuralMetric
-                        : UserUnit.USStructuralEnglish;
+                    m_localServer.SyncSettings.UserUnits = m_unitTypes == ELLATRO.RCDC.Interface.Shared.UnitTypes.Matric
+                        ? UserUnit.Metric
+                        : UserUnit.Imperial;
                     // Restores the offset saved with the project, in the order X, Y, Z, rotation,
                     // so a reopened session keeps the previous placement.
                     var offsetx = ItwinModelInfo.m_modelOffset[0];

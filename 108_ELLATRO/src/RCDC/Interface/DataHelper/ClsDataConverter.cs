@@ -1,4 +1,3 @@
-using Bentley.Structural.Ism.Api.Dto;
 using ELLATRO.RCDC.Interface.DataHelper;
 using ELLATRO.RCDC.Interface.Shared;
 using System.Collections.Generic;

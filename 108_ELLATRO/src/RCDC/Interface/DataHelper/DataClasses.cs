@@ -55,7 +55,8 @@ namespace ELLATRO.RCDC.Interface.DataHelper
     public enum SurfaceType
     {
         TankWall = 0,
-        TankSlab = 1
+        TankSlab = 1,
+        Slab = 2
     }
 
     /// <summary>
