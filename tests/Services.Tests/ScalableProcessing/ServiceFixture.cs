@@ -17,8 +17,17 @@ namespace Services.Tests.ScalableProcessing
         public ServiceFixture()
         {
             _blobs = BlobEmulator.Start();
-            _service = new SpsServer(BlobEmulator.FreeTcpPort(), _blobs.BlobEndpoint);
-            _service.Start();
+            try
+            {
+                _service = new SpsServer(BlobEmulator.FreeTcpPort(), _blobs.BlobEndpoint);
+                _service.Start();
+            }
+            catch
+            {
+                _blobs.Dispose();
+                throw;
+            }
+
             Auth = NewAuth();
         }
 
