@@ -67,7 +67,8 @@ namespace ConnectionGraphics._3D
         void SetColor(Color Color);
 
         /// <summary>
-        /// A member piece: its outline points.
+        /// A straight member piece: the corners of its start section followed by those of its end
+        /// section, in the same order.
         /// </summary>
         void DrawMemberSegment(ConnectionGraphics.XYZ[] Points);
 
@@ -75,6 +76,9 @@ namespace ConnectionGraphics._3D
 
         void DrawPipe(ConnectionGraphics.XYZ Start, ConnectionGraphics.XYZ End, double Diameter, double Thickness);
 
+        /// <summary>
+        /// A plate centred on the origin: length along X, width along Z, thickness along Y.
+        /// </summary>
         void DrawPlate(double Length, double Width, double Thickness);
 
         void DrawPoints(ConnectionGraphics.XYZ[] Points);
