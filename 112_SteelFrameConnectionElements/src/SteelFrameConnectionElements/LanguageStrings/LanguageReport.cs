@@ -23,9 +23,6 @@ namespace SteelFrameConnectionElements.LanguageStrings
     {
         public static string DxfGroupLayerGeometry => SteelFrameStrings.DxfGroupLayerGeometry;
         public static string DxfLayerMembers => SteelFrameStrings.DxfLayerMembers;
-        public static string DxfLayerConnectors => SteelFrameStrings.DxfLayerConnectors;
-        public static string DxfLayerDimensions => SteelFrameStrings.DxfLayerDimensions;
-        public static string DxfLayerTexts => SteelFrameStrings.DxfLayerTexts;
         public static string MainViewTitle => SteelFrameStrings.MainViewTitle;
         public static string GussetDetailTitle => SteelFrameStrings.GussetDetailTitle;
         public static string BeamOnColumnFlangeDetailTitle => SteelFrameStrings.BeamOnColumnFlangeDetailTitle;

@@ -90,21 +90,6 @@ namespace SteelFrameConnectionElements.LanguageStrings
             get { return ResourceManager.GetString("DxfLayerMembers", Culture); }
         }
 
-        internal static string DxfLayerConnectors
-        {
-            get { return ResourceManager.GetString("DxfLayerConnectors", Culture); }
-        }
-
-        internal static string DxfLayerDimensions
-        {
-            get { return ResourceManager.GetString("DxfLayerDimensions", Culture); }
-        }
-
-        internal static string DxfLayerTexts
-        {
-            get { return ResourceManager.GetString("DxfLayerTexts", Culture); }
-        }
-
         internal static string MainViewTitle
         {
             get { return ResourceManager.GetString("MainViewTitle", Culture); }
