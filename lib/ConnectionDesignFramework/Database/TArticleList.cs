@@ -46,11 +46,6 @@ namespace ConnectionDesignFramework.Database
             }
         }
 
-        public T this[int Index]
-        {
-            get { return mItems[Index]; }
-        }
-
         /// <summary>
         /// The first article that matches, or null when none does.
         /// </summary>

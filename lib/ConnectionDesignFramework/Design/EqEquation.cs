@@ -52,11 +52,6 @@ namespace ConnectionDesignFramework.Design
         {
             get { return mEntries.AsReadOnly(); }
         }
-
-        public void Clear()
-        {
-            mEntries.Clear();
-        }
     }
 
     /// <summary>

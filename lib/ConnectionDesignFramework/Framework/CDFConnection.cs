@@ -44,39 +44,6 @@ namespace ConnectionDesignFramework.Framework
             return true;
         }
 
-        public int DataCount
-        {
-            get { return GetDataCount(); }
-        }
-
-        public string GetVariableName(int ID)
-        {
-            return VariableName(ID);
-        }
-
-        /// <summary>
-        /// The error of an active variable; a variable that does not apply has none.
-        /// </summary>
-        public int? Error(int ID)
-        {
-            return IsActive(ID) ? HasError(ID) : null;
-        }
-
-        /// <summary>
-        /// True when any active variable is in error; the design runs only without errors.
-        /// </summary>
-        public bool HasErrors()
-        {
-            for (int id = 0; id < GetDataCount(); id++)
-            {
-                if (Error(id).HasValue)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         #endregion
 
         #region Data control
