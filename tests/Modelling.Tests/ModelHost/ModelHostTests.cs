@@ -96,8 +96,8 @@ loadcase 1 ULS 1 1.35
             Assert.Same(first, creator.AddNode(new DPoint3d(0.01, 0, 0)));
             var past = creator.AddNode(new DPoint3d(0, 0.0101, 0));
             Assert.NotSame(first, past);
-            // Across a grid cell's border the nearest node within tolerance is found.
-            Assert.Same(past, creator.AddNode(new DPoint3d(0, 0.0199, 0.0005)));
+            // Within tolerance of both, across a grid cell's border: the nearer node.
+            Assert.Same(past, creator.AddNode(new DPoint3d(0, 0.0095, 0)));
             Assert.Equal(2, nodes.Count);
         }
 
