@@ -35,9 +35,9 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
             // included, becomes Worded_Unknown rather than throwing.
             switch (shape)
             {
-                case Bentley.Staad.DBInterface.Section.SectionShape.I:
+                case Bentley.Staad.DBInterface.Section.SectionShape.ISECTION:
                     return SectionShape.Builtup_Boxed_Plate;
-                case Bentley.Staad.DBInterface.Section.SectionShape.W:
+                case Bentley.Staad.DBInterface.Section.SectionShape.WIDEFLANGE:
                     return SectionShape.Worded_Wide_Flange_W;
                 case Bentley.Staad.DBInterface.Section.SectionShape.S:
                     return SectionShape.Worded_American_Standard_S;
@@ -45,23 +45,23 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                     return SectionShape.Worded_Miscellaneous_M;
                 case Bentley.Staad.DBInterface.Section.SectionShape.HP:
                     return SectionShape.HP_Bearing_Pile_HP;
-                case Bentley.Staad.DBInterface.Section.SectionShape.C:
+                case Bentley.Staad.DBInterface.Section.SectionShape.CHANNEL:
                     return SectionShape.Worded_American_Standard_Channel;
                 case Bentley.Staad.DBInterface.Section.SectionShape.MC:
                     return SectionShape.Worded_Miscellaneous_Channel_MC;
-                case Bentley.Staad.DBInterface.Section.SectionShape.L:
+                case Bentley.Staad.DBInterface.Section.SectionShape.ANGLE:
                     return SectionShape.Worded_Angle_Equal_Legs;
                 case Bentley.Staad.DBInterface.Section.SectionShape.L2:
                     return SectionShape.Worded_Angle_Unequal_Legs;
-                case Bentley.Staad.DBInterface.Section.SectionShape.T:
+                case Bentley.Staad.DBInterface.Section.SectionShape.TEE:
                     return SectionShape.Worded_WT_Shape;
-                case Bentley.Staad.DBInterface.Section.SectionShape.FLBAR:
+                case Bentley.Staad.DBInterface.Section.SectionShape.RECTANGLE:
                     return SectionShape.Worded_Flat;
-                case Bentley.Staad.DBInterface.Section.SectionShape.RDBAR:
+                case Bentley.Staad.DBInterface.Section.SectionShape.CIRCLE:
                     return SectionShape.Worded_Round;
                 case Bentley.Staad.DBInterface.Section.SectionShape.SQBAR:
                     return SectionShape.Worded_Square;
-                case Bentley.Staad.DBInterface.Section.SectionShape.ISA:
+                case Bentley.Staad.DBInterface.Section.SectionShape.DOUBLEANGLE:
                     return SectionShape.Worded_Double_Angle_Equal_L2I;
                 case Bentley.Staad.DBInterface.Section.SectionShape.TA:
                     return SectionShape.Worded_Double_Angle_Equal_T;
@@ -90,10 +90,10 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
             switch (shape)
             {
                 case SectionShape.Builtup_Boxed_Plate:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.I;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.ISECTION;
 
                 case SectionShape.Worded_Wide_Flange_W:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.W;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.WIDEFLANGE;
 
                 case SectionShape.Worded_American_Standard_S:
                     return Bentley.Staad.DBInterface.Section.SectionShape.S;
@@ -105,31 +105,31 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                     return Bentley.Staad.DBInterface.Section.SectionShape.HP;
 
                 case SectionShape.Worded_American_Standard_Channel:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.C;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.CHANNEL;
 
                 case SectionShape.Worded_Miscellaneous_Channel_MC:
                     return Bentley.Staad.DBInterface.Section.SectionShape.MC;
 
                 case SectionShape.Worded_Angle_Equal_Legs:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.L;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.ANGLE;
 
                 case SectionShape.Worded_Angle_Unequal_Legs:
                     return Bentley.Staad.DBInterface.Section.SectionShape.L2;
 
                 case SectionShape.Worded_WT_Shape:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.T;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.TEE;
 
                 case SectionShape.Worded_Flat:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.FLBAR;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.RECTANGLE;
 
                 case SectionShape.Worded_Round:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.RDBAR;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.CIRCLE;
 
                 case SectionShape.Worded_Square:
                     return Bentley.Staad.DBInterface.Section.SectionShape.SQBAR;
 
                 case SectionShape.Worded_Double_Angle_Equal_L2I:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.ISA;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.DOUBLEANGLE;
 
                 case SectionShape.Worded_Double_Angle_Equal_T:
                     return Bentley.Staad.DBInterface.Section.SectionShape.TA;
@@ -151,7 +151,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
 
                 // Every unmapped SPPM shape, Worded_Unknown included, becomes Unknown.
                 default:
-                    return Bentley.Staad.DBInterface.Section.SectionShape.Unknown;
+                    return Bentley.Staad.DBInterface.Section.SectionShape.UNKNOWN;
 
             }
         }

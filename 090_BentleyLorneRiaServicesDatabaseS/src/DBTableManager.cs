@@ -3,7 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 using Bentley.LorneRia.Data;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services.Persistence;
 using Bentley.LorneRia.Services.ModelData;

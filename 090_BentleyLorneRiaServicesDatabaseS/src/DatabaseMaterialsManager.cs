@@ -8,9 +8,9 @@ using Bentley.Structural.Units;
 
 using Bentley.LorneRia.Services.ModelData;
 
-using Bentley.Staad.UtilitiesInterface;
 
 using Bentley.Staad.DBInterface.Material;
+using MaterialType = Bentley.LorneRia.Services.ModelData.MaterialType;
 
 namespace Bentley.LorneRia.Services.DatabaseSPro
 {

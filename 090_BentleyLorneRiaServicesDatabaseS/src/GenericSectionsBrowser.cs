@@ -1,6 +1,5 @@
 using Bentley.Staad.DBInterface.Section;
 
-using Bentley.Staad.UtilitiesInterface;
 
 using Bentley.Structural.Units;
 
@@ -12,6 +11,7 @@ using System.Collections.Generic;
 using Bentley.LorneRia.Data;
 
 using Bentley.LorneRia.Services.ModelData;
+using SectionType = Bentley.LorneRia.Services.ModelData.SectionType;
 
 namespace Bentley.LorneRia.Services.DatabaseSPro
 {

@@ -11,7 +11,10 @@ using Bentley.LorneRia.Services.ModelData;
 using SPro = Bentley.Staad.DBInterface;
 using SectionShape = Bentley.LorneRia.Services.ModelData.SectionShape;
 using SProSectionShape = Bentley.Staad.DBInterface.Section.SectionShape;
-using DataType = Bentley.LorneRia.Core.DataType;
+using DataType = General.Core.DataType;
+using ISectionProfile = Bentley.LorneRia.Services.ModelData.ISectionProfile;
+using SectionType = Bentley.LorneRia.Services.ModelData.SectionType;
+using SectionProfile = Bentley.LorneRia.Services.ModelData.SectionProfile;
 
 namespace Bentley.LorneRia.Services.DatabaseSPro
 {
@@ -323,7 +326,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
             GetSectionProperties(section, sections.Shape, out var inputproperties, out var otherProperties);
 
             IReadOnlyList<ProfileBoundary> profileBoundaries;
-            if (sections.Shape == SProSectionShape.Generic)
+            if (sections.Shape == SProSectionShape.GENERAL)
             {
                 if (section.ProfilePoints != null && section.ProfilePoints.Count > 0)
                 {
@@ -642,19 +645,19 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
             // other.
             switch (sectionShape)
             {
-                case SProSectionShape.Angle:
+                case SProSectionShape.ANGLE:
                     if( depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
                         geomOptions = geomOptions.UpdateItem(width, new[] { "BF", "WF", "W", "B" });
                     break;
-                case SProSectionShape.I:
+                case SProSectionShape.ISECTION:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
                         geomOptions = geomOptions.UpdateItem(width, new[] { "BF", "WF" });
                     break;
-                case SProSectionShape.Channel:
+                case SProSectionShape.CHANNEL:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D"});
                     if (width != null)
@@ -667,7 +670,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                         geomOptions = geomOptions.UpdateItem(width, new[] { "WF" });
 
                     break;
-                case SProSectionShape.PipeSection:
+                case SProSectionShape.PIPE:
                     {
                         object outer; object inner;
                         geomOptions.TryGet<Quantity>("OD", out outer);
@@ -688,7 +691,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                         }
                     }
                     break;
-                case SProSectionShape.Tee:
+                case SProSectionShape.TEE:
                     {
                         object HT; object WF;
                         geomOptions.TryGet<Quantity>("D", out HT);
@@ -717,7 +720,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                         }
                     }
                     break;
-                case SProSectionShape.SymmetricDoubleAngles:
+                case SProSectionShape.DOUBLEANGLE:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
@@ -729,7 +732,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "YD", "OD"});
                     break;
                 // Depth sets D and YD, and width sets B and ZD, so either naming stays in step.
-                case SProSectionShape.Rectangle:
+                case SProSectionShape.RECTANGLE:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D", "YD" });
                     if (width != null)
@@ -753,7 +756,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                     if (width != null)
                         geomOptions = geomOptions.UpdateItem(width, new[] { "B" });
                     break;
-                case SProSectionShape.Hat:
+                case SProSectionShape.CF_HAT:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
@@ -765,19 +768,19 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                     if (width != null)
                         geomOptions = geomOptions.UpdateItem(width, new[] { "B" });
                     break;
-                case SProSectionShape.Z:
+                case SProSectionShape.CF_Z:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
                         geomOptions = geomOptions.UpdateItem(width, new[] { "B" });
                     break;
-                case SProSectionShape.Cee:
+                case SProSectionShape.CF_CHANNELLIPS:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
                         geomOptions = geomOptions.UpdateItem(width, new[] { "B", "W" });
                     break;
-                case SProSectionShape.Trapezoid:
+                case SProSectionShape.TRAPEZOIDAL:
                     if (depth != null)
                         geomOptions = geomOptions.UpdateItem(depth, new[] { "D" });
                     if (width != null)
@@ -818,7 +821,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                         return (Quantity)value;
                 }
             }
-            return Bentley.LorneRia.Core.QuantityExtensions.Zero(DataType.Distance);
+            return General.Core.QuantityExtensions.Zero(DataType.Distance);
         }
 
         /// <summary>
@@ -834,7 +837,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
             return GetSectionProperties(geometry, new[] { "WF", "BF", "B", "ZD" });
         }
         /// <summary>
-        /// Ratios, flags and unlisted keys map to Undefined.
+        /// Ratios, flags and unlisted keys map to None.
         /// </summary>
         public static DataType GetPropertyDataType(string propertyKey)
         {
@@ -847,7 +850,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 case "IX":
                 case "IY":
                 case "IZ":
-                    return DataType.SectionMomentOfInertia;
+                    return DataType.MomentOfInertia;
                 case "CY":
                 case "CZ":
                 case "RVV":
@@ -859,7 +862,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 case "BSP_THICKNESS":
                     return DataType.Distance;
                 case "CF_MODULARRATIO":
-                    return DataType.Undefined;
+                    return DataType.None;
                 case "E":
                 case "G":
                 case "Fy":
@@ -869,14 +872,14 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 case "Density":
                     return DataType.MassDensity;
                 case "Alpha":
-                    return DataType.ThermalExpansionRate;
+                    return DataType.Alpha;
                 case "Poisson":
                 case "Damp":
                 case "Ry":
                 case "Rt":
-                    return DataType.Undefined;
+                    return DataType.None;
                 default:
-                    return DataType.Undefined;
+                    return DataType.None;
             }
         }
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.Staad.Units;
 using System.Xml;
-using Bentley.Staad.UnitsUIWrapper;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;

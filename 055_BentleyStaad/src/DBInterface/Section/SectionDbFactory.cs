@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Bentley.Staad.SharedUtilities.Managed;
 using Bentley.Staad.Utils.Helpers;
-using Bentley.Staad.Utils.PropertySet;
 using Bentley.Staad.SectionDbInterface;
 using Bentley.Staad.SectionDbInterface.Data;
 using Bentley.Structural.UnitsApi1;

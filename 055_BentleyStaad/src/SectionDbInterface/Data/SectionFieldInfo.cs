@@ -118,18 +118,18 @@ namespace Bentley.Staad.SectionDbInterface.Data
         this._lSize = this.GetFieldDefaultSize();
       }
 
-      this._lAttributes |= (long)FieldAttributes.dbUpdatableField;
+      this._lAttributes |= (long)FieldAttributes.SQLITE_UPDATABLE_FIELD;
       var isText = this._nType == (short)FieldType.SQLITE_TEXT;
       var isString = this._nType == (short)FieldType.SQLITE_STRING;
       var isVarchar = this._nType == (short)FieldType.SQLITE_VARCHAR;
 
       if (isText || isString || isVarchar)
       {
-        this._lAttributes |= (long)FieldAttributes.dbVariableField;
+        this._lAttributes |= (long)FieldAttributes.SQLITE_VARIABLE_FIELD;
       }
       else
       {
-        this._lAttributes |= (long)FieldAttributes.dbFixedField;
+        this._lAttributes |= (long)FieldAttributes.SQLITE_FIXED_FIELD;
       }
 
       this._strSourceField = this._strName;
@@ -159,18 +159,18 @@ namespace Bentley.Staad.SectionDbInterface.Data
         this._lSize = this.GetFieldDefaultSize();
       }
 
-      this._lAttributes |= (long)FieldAttributes.dbUpdatableField;
+      this._lAttributes |= (long)FieldAttributes.SQLITE_UPDATABLE_FIELD;
       var isText = this._nType == (short)FieldType.SQLITE_TEXT;
       var isString = this._nType == (short)FieldType.SQLITE_STRING;
       var isVarchar = this._nType == (short)FieldType.SQLITE_VARCHAR;
 
       if (isText || isString || isVarchar)
       {
-        this._lAttributes |= (long)FieldAttributes.dbVariableField;
+        this._lAttributes |= (long)FieldAttributes.SQLITE_VARIABLE_FIELD;
       }
       else
       {
-        this._lAttributes |= (long)FieldAttributes.dbFixedField;
+        this._lAttributes |= (long)FieldAttributes.SQLITE_FIXED_FIELD;
       }
 
       this._strSourceField = this._strName;
