@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Data;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using Bentley.Structural.PropertyCatalog.Client;
 using Bentley.Structural.Units;

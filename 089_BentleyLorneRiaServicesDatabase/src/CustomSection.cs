@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;
 using SteelSectionsLibrary;
@@ -30,11 +31,11 @@ namespace Bentley.LorneRia.Services.Database
             switch (sectionType)
             {
                 case CustomSectionType.Closed:
-                    return ESectionType.eSectionType_Closed;
+                    return ESectionType.eClosedThinWalled;
                 case CustomSectionType.Open:
-                    return ESectionType.eSectionType_Open;
+                    return ESectionType.eOpenThinWalled;
                 case CustomSectionType.Solid:
-                    return ESectionType.eSectionType_Solid;
+                    return ESectionType.eSolid;
                 default:
                     throw new ArgumentException(Bentley.LorneRia.Resources.Database.ERROR_INVALID_CUSTOM_SECTION);
             }
@@ -80,7 +81,7 @@ namespace Bentley.LorneRia.Services.Database
         /// <summary>
         /// Builds one entry per MemberAlignment value. X is always negated and Y never is, and a
         /// new case must keep that convention. Example: points spanning R 10..50 and T 0..30 give
-        /// MA_MID_MID (-30, 15), MA_BOT_LEFT (-10, 0) and MA_TOP_RIGHT (-50, 30).
+        /// CenterCenter (-30, 15), BottomLeft (-10, 0) and TopRight (-50, 30).
         /// </summary>
         private IReadOnlyDictionary<MemberAlignment, DPoint2d> GetInsertionPoints()
         {
@@ -93,14 +94,14 @@ namespace Bentley.LorneRia.Services.Database
             {
                 switch (alignment)
                 {
-                    case MemberAlignment.MA_BOT_MID:
+                    case MemberAlignment.BottomCenter:
                         {
                             var insertionPoint = DPoint2d.FromXY(-(minX.X + maxX.X) / 2, minY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
                     // The _1 variants repeat the point of their base alignment.
-                    case MemberAlignment.MA_BOT_MID_1:
+                    case MemberAlignment.GravityBottom:
                         {
                             var insertionPoint = DPoint2d.FromXY(-(minX.X + maxX.X) / 2, minY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
@@ -109,103 +110,103 @@ namespace Bentley.LorneRia.Services.Database
                     // Rsc and Tsc are used as they are, not derived from the extreme points. This
                     // method is only reached from GetSectionProfile, after CalculateProperties has
                     // run.
-                    case MemberAlignment.MA_BOT_SC:
+                    case MemberAlignment.ShearBottom:
                         {
                             var insertionPoint = DPoint2d.FromXY(-m_section.Rsc, minY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_BOT_LEFT:
+                    case MemberAlignment.BottomLeft:
                         {
                             var insertionPoint = DPoint2d.FromXY(-minX.X, minY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_BOT_RIGHT:
+                    case MemberAlignment.BottomRight:
                         {
                             var insertionPoint = DPoint2d.FromXY(-maxX.X, minY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_MID_MID_1:
+                    case MemberAlignment.Gravity:
                         {
                             var insertionPoint = DPoint2d.FromXY(-(minX.X + maxX.X) / 2, (minY.Y + maxY.Y) / 2);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_MID_LEFT_1:
+                    case MemberAlignment.GravityLeft:
                         {
                             var insertionPoint = DPoint2d.FromXY(-minX.X, (minY.Y + maxY.Y) / 2);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_LEFT_SC:
+                    case MemberAlignment.ShearLeft:
                         {
                             var insertionPoint = DPoint2d.FromXY(-minX.X, m_section.Tsc);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_MID_MID:
+                    case MemberAlignment.CenterCenter:
                         {
                             var insertionPoint = DPoint2d.FromXY(-(minX.X + maxX.X) / 2, (minY.Y + maxY.Y) / 2);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_MID_LEFT:
+                    case MemberAlignment.CenterLeft:
                         {
                             var insertionPoint = DPoint2d.FromXY(-minX.X, (minY.Y + maxY.Y) / 2);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_MID_RIGHT:
+                    case MemberAlignment.CenterRight:
                         {
                             var insertionPoint = DPoint2d.FromXY(-maxX.X, (minY.Y + maxY.Y) / 2);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_MID_RIGHT_1:
+                    case MemberAlignment.GravityRight:
                         {
                             var insertionPoint = DPoint2d.FromXY(-maxX.X, (minY.Y + maxY.Y) / 2);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_RIGHT_SC:
+                    case MemberAlignment.ShearRight:
                         {
                             var insertionPoint = DPoint2d.FromXY(-maxX.X, m_section.Tsc);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_TSC_BSC:
+                    case MemberAlignment.Shear:
                         {
                             var insertionPoint = DPoint2d.FromXY(-m_section.Rsc, m_section.Tsc);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_TOP_MID:
+                    case MemberAlignment.TopCenter:
                         {
                             var insertionPoint = DPoint2d.FromXY(-(minX.X + maxX.X) / 2, maxY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_TOP_MID_1:
+                    case MemberAlignment.GravityTop:
                         {
                             var insertionPoint = DPoint2d.FromXY(-(minX.X + maxX.X) / 2, maxY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_TOP_SC:
+                    case MemberAlignment.ShearTop:
                         {
                             var insertionPoint = DPoint2d.FromXY(-m_section.Rsc, maxY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_TOP_LEFT:
+                    case MemberAlignment.TopLeft:
                         {
                             var insertionPoint = DPoint2d.FromXY(-minX.X, maxY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
                             break;
                         }
-                    case MemberAlignment.MA_TOP_RIGHT:
+                    case MemberAlignment.TopRight:
                         {
                             var insertionPoint = DPoint2d.FromXY(-maxX.X, maxY.Y);
                             insertionPoints.Add(alignment, insertionPoint);
@@ -294,30 +295,30 @@ namespace Bentley.LorneRia.Services.Database
             profileProperties.Add("A", m_section.Area.FromDataType(DataType.Area));
             profileProperties.Add("AY", m_section.Awt.FromDataType(DataType.Area));
             profileProperties.Add("AX", m_section.Awr.FromDataType(DataType.Area));
-            profileProperties.Add("IU", m_section.IrrP.FromDataType(DataType.AreaRaised2));
-            profileProperties.Add("IV", m_section.IttP.FromDataType(DataType.AreaRaised2));
+            profileProperties.Add("IU", m_section.IrrP.FromDataType(DataType.MomentOfInertia));
+            profileProperties.Add("IV", m_section.IttP.FromDataType(DataType.MomentOfInertia));
             // From here the values are AreaRaised2 and then AreaRaised3 quantities, with the two
             // groups kept apart by unit.
-            profileProperties.Add("J", m_section.Irt.FromDataType(DataType.AreaRaised2));
-            profileProperties.Add("IY", m_section.Itt.FromDataType(DataType.AreaRaised2));
-            profileProperties.Add("IX", m_section.Irr.FromDataType(DataType.AreaRaised2));
-            profileProperties.Add("SUMINUS", m_section.SrrPNeg.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SUPLUS", m_section.SrrPPos.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SXMINUS", m_section.SrrNeg.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SXPLUS", m_section.SrrPos.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SVMINUS", m_section.SttPNeg.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SVPLUS", m_section.SttPPos.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SYMINUS", m_section.SttNeg.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("SYPLUS", m_section.SttPos.FromDataType(DataType.AreaRaised3));
+            profileProperties.Add("J", m_section.Irt.FromDataType(DataType.MomentOfInertia));
+            profileProperties.Add("IY", m_section.Itt.FromDataType(DataType.MomentOfInertia));
+            profileProperties.Add("IX", m_section.Irr.FromDataType(DataType.MomentOfInertia));
+            profileProperties.Add("SUMINUS", m_section.SrrPNeg.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SUPLUS", m_section.SrrPPos.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SXMINUS", m_section.SrrNeg.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SXPLUS", m_section.SrrPos.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SVMINUS", m_section.SttPNeg.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SVPLUS", m_section.SttPPos.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SYMINUS", m_section.SttNeg.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("SYPLUS", m_section.SttPos.FromDataType(DataType.SectionModulusElastic));
             // Math.Tan takes AngleP as radians. The result is a plain ratio, so no unit conversion
             // is applied.
             profileProperties.Add("TAN_ALPHA", Math.Tan(m_section.AngleP));
-            profileProperties.Add("Y", m_section.Tgc.FromDataType(DataType.Linear));
-            profileProperties.Add("X", m_section.Rgc.FromDataType(DataType.Linear));
-            profileProperties.Add("ZU", m_section.ZrrP.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("ZV", m_section.ZttP.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("ZY", m_section.Ztt.FromDataType(DataType.AreaRaised3));
-            profileProperties.Add("Zx", m_section.Zrr.FromDataType(DataType.AreaRaised3));
+            profileProperties.Add("Y", m_section.Tgc.FromDataType(DataType.Length));
+            profileProperties.Add("X", m_section.Rgc.FromDataType(DataType.Length));
+            profileProperties.Add("ZU", m_section.ZrrP.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("ZV", m_section.ZttP.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("ZY", m_section.Ztt.FromDataType(DataType.SectionModulusElastic));
+            profileProperties.Add("Zx", m_section.Zrr.FromDataType(DataType.SectionModulusElastic));
 
             return new SectionProfile(inputProperties, PropertySet.New(profileProperties), GetSectionBoundaries(), GetInsertionPoints());
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 
 namespace Bentley.LorneRia.Services.Database
@@ -317,7 +317,7 @@ namespace Bentley.LorneRia.Services.Database
             var properties = new PropertyList();
             foreach (var dimension in m_xmlDimensions)
             {
-                properties.Add(dimension.Key, 0.0.FromDataType(DataType.Linear));
+                properties.Add(dimension.Key, 0.0.FromDataType(DataType.Length));
             }
 
             return properties;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;

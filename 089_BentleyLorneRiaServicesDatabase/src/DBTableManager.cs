@@ -68,7 +68,7 @@ namespace Bentley.LorneRia.Services.Database
         private string GetKeyName(IPropertySet properties)
         {
             if (!properties.TryGet(m_keyName, out string strValue))
-                throw new InvalidOperationException(String.Format(Database.ERROR_SET_NOT_CONTAIN_PROPERTY, m_keyName));
+                throw new InvalidOperationException(String.Format(Bentley.LorneRia.Resources.Database.ERROR_SET_NOT_CONTAIN_PROPERTY, m_keyName));
 
             return strValue;
         }
@@ -165,7 +165,7 @@ namespace Bentley.LorneRia.Services.Database
         {
             string name = GetTableName(properties);
             if (!TryReadTable(name, properties, out Table table))
-                throw new InvalidOperationException(string.Format(Database.ERROR_READ_CREATE_TABLE, name));
+                throw new InvalidOperationException(string.Format(Bentley.LorneRia.Resources.Database.ERROR_READ_CREATE_TABLE, name));
 
             string keyValue = GetKeyName(properties);
 
@@ -184,7 +184,7 @@ namespace Bentley.LorneRia.Services.Database
                     else if (item.Value is IReadOnlyList<IPropertySet>)
                         table.Column<ArrayColumn<IPropertySet>>(item.Key)[guid] = item.Value as IReadOnlyList<IPropertySet>;
                     else
-                        throw new InvalidOperationException(Database.ERROR_UNKNOWN_PROPERTY_TYPE);
+                        throw new InvalidOperationException(Bentley.LorneRia.Resources.Database.ERROR_UNKNOWN_PROPERTY_TYPE);
                 }
             }
 
@@ -284,7 +284,7 @@ namespace Bentley.LorneRia.Services.Database
                 else if (item.Value is IReadOnlyList<IPropertySet>)
                     pl.Add(item.Key, table.Column<ArrayColumn<IPropertySet>>(item.Key)[guid]);
                 else
-                    throw new InvalidOperationException(Database.ERROR_UNKNOWN_PROPERTY_TYPE);
+                    throw new InvalidOperationException(Bentley.LorneRia.Resources.Database.ERROR_UNKNOWN_PROPERTY_TYPE);
             }
 
             return PropertySet.New(pl);

@@ -11,11 +11,10 @@ namespace Bentley.LorneRia.Services.Database
     using ModelData;
     using Structural.Units;
     using Structural.PropertyCatalog.Client;
-    using Structural.PropertyCatalog.Client.Sections;
     using Resources;
     using Database;
     using Data;
-    using Core;
+    using General.Core;
 
     /// <summary>
     /// Connects to one catalogue version at a time, turns catalogue sections and materials into

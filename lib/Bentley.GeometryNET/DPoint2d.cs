@@ -53,6 +53,11 @@ namespace Bentley.GeometryNET
             return new DPoint2d(s * p.X, s * p.Y);
         }
 
+        public static DPoint2d operator *(DPoint2d p, double s)
+        {
+            return s * p;
+        }
+
         public static bool operator ==(DPoint2d a, DPoint2d b)
         {
             return a.X == b.X && a.Y == b.Y;
