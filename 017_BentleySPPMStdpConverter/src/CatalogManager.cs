@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Bentley.Staad.SectionDbInterface;
 using Bentley.Structural.Units;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.ModelData;

@@ -30,11 +30,11 @@ namespace Bentley.SPPM.StdpConverter
         /// <summary>
         /// Zeros with their quantity type, used where a length must be present but has no value.
         /// </summary>
-        public static Quantity ZeroDimension = LorneRia.Core.QuantityExtensions.FromDataType(0.0, LorneRia.Core.DataType.Length);
+        public static Quantity ZeroDimension = General.Core.QuantityExtensions.FromDataType(0.0, General.Core.DataType.Length);
 
         /// <summary>
         /// Stress counterpart of ZeroDimension.
         /// </summary>
-        public static Quantity ZeroStress = LorneRia.Core.QuantityExtensions.FromDataType(0.0, LorneRia.Core.DataType.Stress);
+        public static Quantity ZeroStress = General.Core.QuantityExtensions.FromDataType(0.0, General.Core.DataType.Stress);
     }
 }

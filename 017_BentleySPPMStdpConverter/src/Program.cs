@@ -1,6 +1,6 @@
 using System;
 using IO = System.IO;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.ModelData;
 

@@ -1,12 +1,14 @@
 using System;
 using Bentley.Staad.DBInterface.Section;
 using Bentley.Structural.Units;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.ModelData;
 using IProp = Bentley.LorneRia.Data.IPropertySet;
 using PropertyList = Bentley.LorneRia.Data.PropertyList;
-using DataType = Bentley.LorneRia.Core.DataType;
+using DataType = General.Core.DataType;
+using SectionType = Bentley.LorneRia.Services.ModelData.SectionType;
+using SectionShape = Bentley.LorneRia.Services.ModelData.SectionShape;
 
 namespace Bentley.SPPM.StdpConverter
 {

@@ -65,35 +65,35 @@ namespace Bentley.SPPM.StdpConverter
         private static Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable ToCountryTable(this string country)
         {
             // The match is exact and case-sensitive. "Britain" maps to UK. Any other text yields
-            // Unknown.
+            // NOTSUPPORTED.
             switch(country)
             {
                 case "Australia":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Australia;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.AU;
                     case "Brazil":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Brazil;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.BR;
                     case "Canada":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Canada;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.CA;
                     case "China":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.China;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.CN;
                     case "Germany":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Germany;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.DE;
                     case "Europe":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Europe;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.EU;
                     case "India":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.India;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.IN;
                     case "Japan":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Japan;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.JP;
                     case "Mexico":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Mexico;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.MX;
                     case "South Africa":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.SouthAfrica;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.SA;
                     case "Britain":
                     return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.UK;
                     case "USA":
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.USA;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.US;
                 default:
-                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.Unknown;
+                    return Bentley.LorneRia.Services.Database.SectionMapHandler.CountryTable.NOTSUPPORTED;
             }
         }
 
@@ -116,10 +116,10 @@ namespace Bentley.SPPM.StdpConverter
             if (string.IsNullOrEmpty(category) || string.IsNullOrEmpty(table) || string.IsNullOrEmpty(country))
                 return false;
             var countryTable = country.ToCountryTable();
-            if (countryTable == SectionMapHandler.CountryTable.Unknown)
+            if (countryTable == SectionMapHandler.CountryTable.NOTSUPPORTED)
                 return false;
             // Uses the first name found for this country table; an empty result means no mapping.
-            sproName = Singleton.Instance.SectionMap.GetStaadName(countryTable, sectionName, sectionType).FirstOrDefault<string>();
+            sproName = Singleton.Instance.SectionMap.GetStaadSection(countryTable, sectionName, sectionType);
             if (string.IsNullOrEmpty(sproName))
                 return false;
             return true;

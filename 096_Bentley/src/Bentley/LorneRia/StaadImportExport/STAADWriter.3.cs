@@ -5,6 +5,7 @@ using System.Linq;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Core;
 using Bentley.LorneRia.Data;
+using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Services.ModelData;
 using STAADLibBentley;

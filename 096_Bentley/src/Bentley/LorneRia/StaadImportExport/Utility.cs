@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using STAADLibBentley;
+using Bentley.LorneRia.Services.Database;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia.StaadImportExport

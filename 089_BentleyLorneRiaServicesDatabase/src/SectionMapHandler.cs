@@ -6,7 +6,7 @@ using System.IO;
 using System.Runtime;
 using Bentley.LorneRia.Resources;
 
-namespace Bentley.LorneRia.StaadImportExport
+namespace Bentley.LorneRia.Services.Database
 {
     /// <summary>
     /// Looks up section names in an SQLite file holding one table per country code.
