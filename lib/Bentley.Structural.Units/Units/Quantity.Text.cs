@@ -120,7 +120,7 @@ namespace Bentley.Structural.Units
 
         #region Reading
 
-        private static readonly Dictionary<string, UnitInfo> s_codes = UnitInfo.All.ToDictionary(u => u.Code);
+        private static readonly Dictionary<string, UnitInfo> s_codes = WithOtherCodes(UnitInfo.All.ToDictionary(u => u.Code));
 
         /// <summary>
         /// Reads the text of ToPersistenceString, e.g. "100 mm" or "0.5 kp in-2".
