@@ -4,7 +4,7 @@
 //   data|<data version>
 //   property|<ID>|<kind of quantity>|<output unit>|input or result|double, string or variable|<display name>
 //   shape|<ID>|<display name>
-//   sectiontemplate|<ID>|<shape ID>|<property IDs, ','>|<outline: "x,y" points ';', polygons '/'>
+//   sectiontemplate|<ID>|<shape ID>|<property IDs, ','>|<outline: "x,y" points ';', polygons '&'>
 //   sectiontype|<ID>|<display name>|<template ID>|<Property=id:display name;...>
 //   section|<section type ID>|<name>|<Property=value;...>
 //   materialtemplate|<ID>|<property IDs, ','>|<table property=row template ID;...>
@@ -44,7 +44,7 @@ namespace Bentley.Structural.PropertyCatalog.Client
                         shapes.Add(f[1], new SpcShape(f[1], f[2]));
                         break;
                     case "sectiontemplate":
-                        var outline = f[4].Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(polygon => polygon
+                        var outline = f[4].Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries).Select(polygon => polygon
                             .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(point => point.Split(',')).ToList()).ToList();
                         catalog.SectionTemplates.Add(f[1], new SpcSectionTemplate(f[1], shapes[f[2]], Properties(definitions, f[3]), outline));
                         break;
