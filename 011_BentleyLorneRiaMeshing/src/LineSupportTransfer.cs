@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
@@ -40,8 +40,8 @@ namespace Bentley.LorneRia.Meshing
         {
             if (restraintType1 == RestraintType.Fixed || restraintType2 == RestraintType.Fixed)
                 return RestraintType.Fixed;
-            if (restraintType1 == RestraintType.Restrained || restraintType2 == RestraintType.Restrained)
-                return RestraintType.Restrained;
+            if (restraintType1 == RestraintType.Spring || restraintType2 == RestraintType.Spring)
+                return RestraintType.Spring;
             return RestraintType.Free;
         }
 
@@ -78,9 +78,9 @@ namespace Bentley.LorneRia.Meshing
             node.RotationRestraintX = support.RotationRestraintX;
             node.RotationRestraintY = support.RotationRestraintY;
             node.RotationRestraintZ = support.RotationRestraintZ;
-            node.RotationSpringX = (support.RotationSpringX.ToDouble() * length).FromDataType(DataType.ForceLength);
-            node.RotationSpringY = (support.RotationSpringY.ToDouble() * length).FromDataType(DataType.ForceLength);
-            node.RotationSpringZ = (support.RotationSpringZ.ToDouble() * length).FromDataType(DataType.ForceLength);
+            node.RotationSpringX = (support.RotationSpringX.ToDouble() * length).FromDataType(DataType.Moment);
+            node.RotationSpringY = (support.RotationSpringY.ToDouble() * length).FromDataType(DataType.Moment);
+            node.RotationSpringZ = (support.RotationSpringZ.ToDouble() * length).FromDataType(DataType.Moment);
             node.TranslationRestraintX = support.TranslationRestraintX;
             node.TranslationRestraintY = support.TranslationRestraintY;
             node.TranslationRestraintZ = support.TranslationRestraintZ;
@@ -106,9 +106,9 @@ namespace Bentley.LorneRia.Meshing
             node.RotationRestraintX = GetRestraintType(node.RotationRestraintX, support.RotationRestraintX);
             node.RotationRestraintY = GetRestraintType(node.RotationRestraintY, support.RotationRestraintY);
             node.RotationRestraintZ = GetRestraintType(node.RotationRestraintZ, support.RotationRestraintZ);
-            node.RotationSpringX += (support.RotationSpringX.ToDouble() * length).FromDataType(DataType.ForceLength);
-            node.RotationSpringY += (support.RotationSpringY.ToDouble() * length).FromDataType(DataType.ForceLength);
-            node.RotationSpringZ += (support.RotationSpringZ.ToDouble() * length).FromDataType(DataType.ForceLength);
+            node.RotationSpringX += (support.RotationSpringX.ToDouble() * length).FromDataType(DataType.Moment);
+            node.RotationSpringY += (support.RotationSpringY.ToDouble() * length).FromDataType(DataType.Moment);
+            node.RotationSpringZ += (support.RotationSpringZ.ToDouble() * length).FromDataType(DataType.Moment);
             node.TranslationRestraintX = GetRestraintType(node.TranslationRestraintX, support.TranslationRestraintX);
             node.TranslationRestraintY = GetRestraintType(node.TranslationRestraintY, support.TranslationRestraintY);
             node.TranslationRestraintZ = GetRestraintType(node.TranslationRestraintZ, support.TranslationRestraintZ);

@@ -6,11 +6,13 @@ using System.Linq;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
-using Structural = Bentley.Structural.Units;
 
 namespace Bentley.LorneRia.Meshing
    {
+   using Structural = Bentley.Structural.Units;
+
    /// <summary>
    /// Copies a split member's properties onto its segments. Segment 0 receives only the
    /// end-specific and node-level data; the general properties go to segments 1 onward.

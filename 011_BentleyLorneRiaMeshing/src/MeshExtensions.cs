@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.Modeling;
 using Bentley.LorneRia.Services.ModelData;
 

@@ -32,7 +32,7 @@ namespace Bentley.LorneRia.Meshing
                     return GetDivisions(false, length, meshSize);
 
                 default:
-                    throw new ArgumentException(Meshing.ERROR_InvalidMeshType);
+                    throw new ArgumentException(Resources.Meshing.ERROR_InvalidMeshType);
             }
         }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.PolyfaceSolid;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Resources;

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Constructs;
+using Bentley.Structural.Geometry;
+using IProgress = Bentley.LorneRia.Constructs.IProgress;
 using Bentley.LorneRia.Resources;
 using System.Linq;
 

@@ -6,6 +6,8 @@ using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
+using IProgress = Bentley.LorneRia.Constructs.IProgress;
 using Bentley.LorneRia.Services.Modeling;
 using InOutClassification = Bentley.GeometryNET.CurveVector.InOutClassification;
 
@@ -214,7 +216,7 @@ namespace Bentley.LorneRia.Meshing
 			m_skipIntersectionBetween = skipIntersectionBetween;
 			m_progress = progress;
 			m_pointComparer = new DPoint3dComparer(tolerance);
-			m_lineComparer = new DSegment3dComparer(m_pointComparer, true);
+			m_lineComparer = new DSegment3dComparer(m_pointComparer);
 			m_rayComparer = new DRay3dComparer(m_pointComparer);
 			m_points = new UniqueDPoint3dList<PointIntersection>(tolerance);
 			m_lines = new UniqueDSegment3dList<LineIntersection>(tolerance, true);
@@ -262,7 +264,7 @@ namespace Bentley.LorneRia.Meshing
 
 		public EnumeratePolygonsDelegate OnEnumeratePolygons { get; set; }
 
-		public EnumerateRefPolygonsDelegate OnEnumerateOpenings { get; set; }
+		public EnumerateOpeningsDelegate OnEnumerateOpenings { get; set; }
 
 		#region Intersects
 

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.GeometryNET;
@@ -11,7 +11,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="ModifierPressureLoadTransferrer"/> for copying modifier pressure load in one model to another model
     /// </summary>
-    public class ModifierPressureLoadTransferrer : IServiceProvider
+    public class ModifierPressureLoadTransferrer : Services.IServiceProvider
     {
         #region Constructors
 
@@ -63,9 +63,9 @@ namespace Bentley.LorneRia.Meshing
                                 targetSurfacePressure.Node3 = 2;
                                 // Pressures returns plain doubles; FromDataType turns each one
                                 // back into a pressure quantity.
-                                targetSurfacePressure.Magnitude1 = pressures[0].FromDataType(DataType.PressureOrForcePerArea);
-                                targetSurfacePressure.Magnitude2 = pressures[1].FromDataType(DataType.PressureOrForcePerArea);
-                                targetSurfacePressure.Magnitude3 = pressures[2].FromDataType(DataType.PressureOrForcePerArea);
+                                targetSurfacePressure.Magnitude1 = pressures[0].FromDataType(DataType.Pressure);
+                                targetSurfacePressure.Magnitude2 = pressures[1].FromDataType(DataType.Pressure);
+                                targetSurfacePressure.Magnitude3 = pressures[2].FromDataType(DataType.Pressure);
                                 targetSurfacePressure.Direction = sourceModifierPressure.Direction;
                                 // The target load is placed on the same shell that was sampled
                                 // above.

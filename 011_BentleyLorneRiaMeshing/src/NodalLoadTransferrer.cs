@@ -10,7 +10,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="NodalLoadTransferrer"/> for copying nodal load in one model to another model
     /// </summary>
-    public class NodalLoadTransferrer : IServiceProvider
+    public class NodalLoadTransferrer : Services.IServiceProvider
     {
         #region Methods
 

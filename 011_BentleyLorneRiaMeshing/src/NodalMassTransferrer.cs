@@ -10,7 +10,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="NodalMassTransferrer"/> for copying nodal mass in one model to another model
     /// </summary>
-    public class NodalMassTransferrer : IServiceProvider
+    public class NodalMassTransferrer : Services.IServiceProvider
     {
         #region Methods
 

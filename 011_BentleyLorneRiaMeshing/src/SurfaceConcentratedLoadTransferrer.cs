@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
@@ -13,7 +13,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="SurfaceConcentratedLoadTransferrer"/> for copying surface concentrated load from ETABS to STAAD
     /// </summary>
-    public class SurfaceConcentratedLoadTransferrer : IServiceProvider
+    public class SurfaceConcentratedLoadTransferrer : Services.IServiceProvider
     {
         #region Constructors
 
@@ -61,7 +61,7 @@ namespace Bentley.LorneRia.Meshing
                     
                     // Points inside the polygon or on its boundary both match; OUT and UNKNOWN do
                     // not. If no shell matches, this load adds nothing to the target.
-                    if (!classification.Equals(CurveVector.InOutClassification.OUT) && !classification.Equals(CurveVector.InOutClassification.UNKNOWN))
+                    if (!classification.Equals(CurveVector.InOutClassification.Out) && !classification.Equals(CurveVector.InOutClassification.Unknown))
                     {
                         SurfaceConcentratedLoad targetLoad = data.TargetLoadGroup.Add();
                         // The new position is the point's X and Y in the matched shell's local

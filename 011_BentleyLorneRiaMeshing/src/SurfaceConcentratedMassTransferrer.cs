@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
@@ -13,7 +13,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="SurfaceConcentratedMassTransferrer"/> for copying surface concentrated mass from ETABS to STAAD
     /// </summary>
-    public class SurfaceConcentratedMassTransferrer : IServiceProvider
+    public class SurfaceConcentratedMassTransferrer : Services.IServiceProvider
     {
         #region Constructors
         
@@ -63,7 +63,7 @@ namespace Bentley.LorneRia.Meshing
 
                     // Points inside the polygon or on its boundary both match; OUT and UNKNOWN do
                     // not. If no shell matches, this mass adds nothing to the target.
-                    if (!classification.Equals(CurveVector.InOutClassification.OUT) && !classification.Equals(CurveVector.InOutClassification.UNKNOWN))
+                    if (!classification.Equals(CurveVector.InOutClassification.Out) && !classification.Equals(CurveVector.InOutClassification.Unknown))
                     {
                         SurfaceConcentratedMass targetConcentratedMass = data.TargetMasses.Add();
                         // The new position is the point's X and Y in the matched shell's local

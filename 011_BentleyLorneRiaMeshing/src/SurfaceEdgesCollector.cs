@@ -1,6 +1,7 @@
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Services.ModelData;
 

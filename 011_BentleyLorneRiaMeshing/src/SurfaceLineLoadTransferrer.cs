@@ -3,6 +3,7 @@ using System.Linq;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 

@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Common.Utilities;
 using Bentley.LorneRia.Services.Geometry;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Services.ModelData;

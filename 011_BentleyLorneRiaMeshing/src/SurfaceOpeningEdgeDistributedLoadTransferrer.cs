@@ -1,6 +1,7 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;
 using System;
@@ -11,7 +12,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="SurfaceOpeningEdgeDistributedLoadTransferrer"/> for copying surface opening edge distributed load from ETABS to STAAD
     /// </summary>
-    public class SurfaceOpeningEdgeDistributedLoadTransferrer : IServiceProvider
+    public class SurfaceOpeningEdgeDistributedLoadTransferrer : Services.IServiceProvider
     {
         #region Constructors
        

@@ -9,7 +9,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="SurfacePhysicalEdgeSupportTransferrer"/> for copying surface edge supports in one model to another model
     /// </summary>
-    public class SurfacePhysicalEdgeSupportTransferrer : IServiceProvider
+    public class SurfacePhysicalEdgeSupportTransferrer : Services.IServiceProvider
     {
         #region Methods
 

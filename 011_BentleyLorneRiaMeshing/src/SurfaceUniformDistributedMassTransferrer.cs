@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
@@ -12,7 +12,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="SurfaceUniformDistributedMassTransferrer"/> for copying surface uniform distributed mass from ETABS to STAAD
     /// </summary>
-    public class SurfaceUniformDistributedMassTransferrer : IServiceProvider
+    public class SurfaceUniformDistributedMassTransferrer : Services.IServiceProvider
     {
         #region Methods
      

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.GeometryNET;
@@ -10,7 +10,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="Transferrer"/> for copying surface pressure loads from ETABS to STAAD
     /// </summary>
-    public class SurfaceVariablePressureLoadTransferrer : IServiceProvider
+    public class SurfaceVariablePressureLoadTransferrer : Services.IServiceProvider
     {
         #region Methods
 
@@ -39,9 +39,9 @@ namespace Bentley.LorneRia.Meshing
                     quadraturePressure.Node1 = 0;
                     quadraturePressure.Node2 = 1;
                     quadraturePressure.Node3 = 2;
-                    quadraturePressure.Magnitude1 = pressures[0].FromDataType(DataType.PressureOrForcePerArea);
-                    quadraturePressure.Magnitude2 = pressures[1].FromDataType(DataType.PressureOrForcePerArea);
-                    quadraturePressure.Magnitude3 = pressures[2].FromDataType(DataType.PressureOrForcePerArea);
+                    quadraturePressure.Magnitude1 = pressures[0].FromDataType(DataType.Pressure);
+                    quadraturePressure.Magnitude2 = pressures[1].FromDataType(DataType.Pressure);
+                    quadraturePressure.Magnitude3 = pressures[2].FromDataType(DataType.Pressure);
                     quadraturePressure.Direction = sourceQuadraturePressure.Direction;
                     quadraturePressure.Surface = targetShell;
                 }

@@ -10,7 +10,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="TimeHistoryGroundMotionTransferrer"/> for copying time history ground motion loads in one model to another model
     /// </summary>
-    public class TimeHistoryGroundMotionTransferrer : IServiceProvider
+    public class TimeHistoryGroundMotionTransferrer : Services.IServiceProvider
     {
         #region Methods
 

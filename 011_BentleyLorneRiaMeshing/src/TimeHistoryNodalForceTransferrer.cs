@@ -10,7 +10,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="TimeHistoryNodalForceTransferrer"/> for copying time history nodal force loads in one model to another model
     /// </summary>
-    public class TimeHistoryNodalForceTransferrer : IServiceProvider
+    public class TimeHistoryNodalForceTransferrer : Services.IServiceProvider
     {
         #region Methods
 

@@ -10,7 +10,7 @@ namespace Bentley.LorneRia.Meshing
     /// <summary>
     /// The implementation of <see cref="TimeHistoryNodalMomentTransferrer"/> for copying time history nodal moment loads in one model to another model
     /// </summary>
-    public class TimeHistoryNodalMomentTransferrer : IServiceProvider
+    public class TimeHistoryNodalMomentTransferrer : Services.IServiceProvider
     {
         #region Methods
 

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;
 

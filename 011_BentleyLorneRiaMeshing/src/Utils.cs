@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
+using Bentley.Structural.Geometry;
 
 namespace Bentley.LorneRia.Meshing;
 

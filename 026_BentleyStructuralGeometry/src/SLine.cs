@@ -18,6 +18,11 @@ namespace Bentley.Structural.Geometry {
 		public GeometryNET.DSegment3d Segment { get; private set; }
 		public object SourceN1 { get; private set; }
 		public object SourceN2 { get; private set; }
+		/// <summary>
+		/// True for a physical line such as a member. A line that only guides the mesh (a line
+		/// modifier) is not physical and connects nothing.
+		/// </summary>
+		public bool Physical { get; set; } = true;
 
 	}
 }

@@ -15,7 +15,7 @@ namespace Bentley.Structural.ModelMeshGenerator
         /// only for a point exactly on the plane (distance 0.0). Any other point is judged by
         /// comparing that distance with tolerance alone.
         /// </summary>
-        public static bool IsPointWithinPolygon(DPoint3d point, IEnumerable<DPoint3d> boundingNodes, double tolerance, bool considerOnEdgeAsIn)
+        public static bool IsPointWithinPolygon(DPoint3d point, IEnumerable<DPoint3d> boundingNodes, double tolerance, bool considerOnEdgeAsIn = true)
         {
             double area = 0;
             DPoint3d coordinate = new DPoint3d();

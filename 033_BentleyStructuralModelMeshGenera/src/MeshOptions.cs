@@ -1,3 +1,4 @@
+using System;
 using Bentley.Structural.Units;
 
 namespace Bentley.Structural.ModelMeshGenerator
@@ -30,5 +31,22 @@ namespace Bentley.Structural.ModelMeshGenerator
             SurfaceActive = true;
             SegmentIShapedMember = false;
         }
+
+        /// <summary>
+        /// The number of polygons and lines to mesh, against which IncreasePolygonProgress counts.
+        /// </summary>
+        public int ProgressCount { get; set; }
+
+        /// <summary>
+        /// Counts one more meshed polygon or line and gives the share of ProgressCount done, at
+        /// most 1.
+        /// </summary>
+        public double IncreasePolygonProgress()
+        {
+            m_progressDone++;
+            return ProgressCount > 0 ? Math.Min(1.0, (double)m_progressDone / ProgressCount) : 1.0;
+        }
+
+        private int m_progressDone;
     }
 }

@@ -1,5 +1,6 @@
 using Bentley.GeometryNET;
 using Bentley.Structural.Geometry;
+using System;
 using System.Collections.Generic;
 
 namespace Bentley.Structural.ModelMeshGenerator

@@ -65,6 +65,12 @@ namespace Bentley.GeometryNET
             return dd == 0.0 ? 0.0 : (point - StartPoint).DotProduct(d) / dd;
         }
 
+        /// <summary>The projection of the point on the segment's line; when bounded the fraction is clamped to [0,1]. False for a degenerate segment.</summary>
+        public bool ClosestFractionAndPoint(DPoint3d point, bool bounded, out double fraction, out DPoint3d closePoint)
+        {
+            return new DRay3d(StartPoint, EndPoint).ClosestFractionAndPoint(point, bounded, out fraction, out closePoint);
+        }
+
         /// <summary>The closest point in XY; when bounded the fraction is clamped to [0,1].</summary>
         public bool ClosestFractionAndPointXY(DPoint3d point, bool bounded, out double fraction, out DPoint3d closePoint)
         {
