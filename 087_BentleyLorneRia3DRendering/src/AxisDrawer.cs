@@ -1,6 +1,6 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.LorneRia.Services;
 
 namespace Bentley.LorneRia._3DRendering
@@ -55,14 +55,14 @@ namespace Bentley.LorneRia._3DRendering
       m_gc.SetFont(color, 10);
       #region Draw text
       // The label sits at the arrow tip, centred with its bottom edge on the tip.
-      m_gc.DrawText(text, DPoint3d.UnitX, HorizontalTextAlignment.TEXT_ALIGN_CENTER, VerticalTextAlignment.TEXT_ALIGN_BOTTOM);
+      m_gc.DrawText(text, DPoint3d.UnitX, HorizontalTextAlignment.Center, VerticalTextAlignment.Bottom);
       #endregion
       #region Draw cone
-      m_gc.SetMaterial(m_transparent, color, 1, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(m_transparent, color, 1, LineStyles.Solid);
       m_gc.DrawBlock(GetArrowBlock());
       #endregion
       #region Draw active segment
-      m_gc.SetMaterial(color, color, 3, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(color, color, 3, LineStyles.Solid);
       m_gc.DrawLines(new DPoint3d[] { DVector3d.Zero, m_pointX });
       #endregion
       m_gc.PopMatrix();

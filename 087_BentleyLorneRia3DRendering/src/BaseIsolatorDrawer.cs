@@ -1,7 +1,7 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.Structural.Units;
 
@@ -87,7 +87,7 @@ namespace Bentley.LorneRia._3DRendering
       m_gc.BeginID(baseIsolator.ID);
       if (baseIsolator.FillColor != null)
       {
-        m_gc.SetMaterial(baseIsolator.LineColor, baseIsolator.FillColor.Value, 1, LineStyles.LINE_STYLE_SOLID);
+        m_gc.SetMaterial(baseIsolator.LineColor, baseIsolator.FillColor.Value, 1, LineStyles.Solid);
       }
       else
       {

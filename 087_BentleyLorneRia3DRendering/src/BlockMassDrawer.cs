@@ -1,5 +1,5 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using System.Collections.Generic;
 
 namespace Bentley.LorneRia._3DRendering
@@ -48,7 +48,7 @@ namespace Bentley.LorneRia._3DRendering
                 };
 
                 // The profile is extruded Dist_t = 0.2 thick, centred on y = 0.
-                m_distributedMass.AddExtrudedShape(points12, new DPoint3d(0, 0 - Dist_t * 0.5, 0), new DPoint3d(0, 0 + Dist_t * 0.5, 0));
+                m_distributedMass.AddExtrudedShape(points12, new DPoint3d(0, 0 - Dist_t * 0.5, 0), new DPoint3d(0, 0 + Dist_t * 0.5, 0), DVector2d.Zero, DVector3d.UnitZ, 1, true);
                 // A ring of radius 0.15 centred at z = 0.81 sits on top of the trapezoid, whose
                 // top is at 0.75.
                 m_distributedMass.AddTorus(Dist_r, 0.05, new DPoint3d(0, 0, 0.81), DVector3d.UnitY);
@@ -66,17 +66,17 @@ namespace Bentley.LorneRia._3DRendering
                 // A tapered base from z 0 to 0.9, going from Conc_d1 = 0.75 to Conc_d2 = 0.4875.
                 var a1 = DPoint3d.Zero;
                 var a2 = a1 + new DPoint3d(0, 0, Conc_k);
-                m_concentratedMass.AddCone(Conc_d1, Conc_d2, a1, a2);
+                m_concentratedMass.AddCone(Conc_d1, Conc_d2, a1, a2, DVector2d.Zero, true);
 
                 var b1 = a2;
                 var b2 = a2 + new DPoint3d(0, 0, Conc_t2);
                 // A neck of Conc_d4 = 0.225 from z 0.9 to 1.15.
-                m_concentratedMass.AddCone(Conc_d4, Conc_d4, b1, b2);
+                m_concentratedMass.AddCone(Conc_d4, Conc_d4, b1, b2, DVector2d.Zero, true);
 
                 var c1 = b2;
                 var c2 = a2 + new DPoint3d(0, 0, (Conc_h - 0.6));
                 // A head of Conc_d3 = 0.375 from z 1.15 up to 0.9 + 0.4 = 1.3.
-                m_concentratedMass.AddCone(Conc_d3, Conc_d3, c1, c2);
+                m_concentratedMass.AddCone(Conc_d3, Conc_d3, c1, c2, DVector2d.Zero, true);
             }
 
             return m_concentratedMass;

@@ -1,6 +1,6 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.LorneRia.Services;
 
 namespace Bentley.LorneRia._3DRendering
@@ -52,7 +52,7 @@ namespace Bentley.LorneRia._3DRendering
       // The block is scaled by 0.2 times the member length. For example, a 10 m member puts the
       // rings 0.91 m either side of the midpoint.
       m_gc.Scale(0.2 * tLength);
-      m_gc.SetMaterial(m_color, m_color, 3, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(m_color, m_color, 3, LineStyles.Solid);
       m_gc.DrawBlock(GetCompressionOnlyBlock());
       m_gc.PopMatrix();
     }

@@ -1,16 +1,13 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Core.Extensions;
-using Bentley.LorneRia.Core.Testing;
-using Bentley.LorneRia.Interop;
+using General.Core.Drawing;
+using General.Core;
+using General.Core.Testing;
 using Bentley.LorneRia.Services;
-using Bentley.LorneRia.Structural.DataProviders;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class ConcentratedMassDrawer : IServiceProvider
+    public class ConcentratedMassDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private static readonly Guid m_guid = new Guid("843AA304-6559-40B9-A478-195E043E8217");
@@ -49,9 +46,9 @@ namespace Bentley.LorneRia._3DRendering
             {
                 var toDraw = new[]
                             {
-                    new ValueData(data.Masses.X, DataType.ConMass, "Tx"),
-                    new ValueData(data.Masses.Y, DataType.ConMass, "Ty"),
-                    new ValueData(data.Masses.Z, DataType.ConMass, "Tz"),
+                    new ValueData(data.Masses.X, DataType.Mass, "Tx"),
+                    new ValueData(data.Masses.Y, DataType.Mass, "Ty"),
+                    new ValueData(data.Masses.Z, DataType.Mass, "Tz"),
                 };
 
                 foreach (var loadData in toDraw)

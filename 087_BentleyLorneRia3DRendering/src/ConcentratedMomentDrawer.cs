@@ -1,6 +1,6 @@
 using System;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 
 namespace Bentley.LorneRia._3DRendering
@@ -37,12 +37,12 @@ namespace Bentley.LorneRia._3DRendering
         return;
       }
       var tScale = ScaledLoad.GetScaleFactor(m_modelFactor, m_maxMoment, load.Value);
-      m_gc.SetMaterial(load.Color, load.Color, 3, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(load.Color, load.Color, 3, LineStyles.Solid);
       m_gc.BeginID(load.ID);
       m_gc.PushMatrix();
       m_gc.Translate(load.Point);
       // The label, when wanted, is the value formatted as a moment. Null draws none.
-      m_moment.Draw(m_gc, load.Normal, tScale, load.IncludeLabel ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.Value, DataType.MOMENT)) : null);
+      m_moment.Draw(m_gc, load.Normal, tScale, load.IncludeLabel ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.Value, DataType.Moment)) : null);
       m_gc.PopMatrix();
       m_gc.EndID();
     }

@@ -1,13 +1,12 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Interop;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class ConeDrawer : IServiceProvider
+    public class ConeDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private static readonly Guid m_guid = new Guid("2BF3C8A6-FCA6-4F1B-8FA9-0D2BA1C963EA");

@@ -1,10 +1,10 @@
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.LorneRia.Services;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class ContourFillDrawer : IServiceProvider
+    public class ContourFillDrawer : Services.IServiceProvider
     {
         private static readonly Guid m_guid = new Guid("AA638355-A18D-40AE-8B50-0B6687F94B2E");
         private readonly IDrawingCore m_gc;

@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class DEllipse3dDrawer : IServiceProvider
+    public class DEllipse3dDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private readonly RGBAColor m_color;
@@ -23,7 +23,7 @@ namespace Bentley.LorneRia._3DRendering
             // sweep are included.
             int step = 10;
             m_gc.PushAttrib();
-            m_gc.SetMaterial(m_color, m_color, 1.0f, LineStyles.Dotted);
+            m_gc.SetMaterial(m_color, m_color, 1, LineStyles.Dotted);
             // The cast avoids integer division; without it every fraction but the last would be 0.
             m_gc.DrawLines((Enumerable.Range(0, step + 1).Select(x => ellipse.PointAtFraction((double)x / step))).ToList());
             m_gc.PopAttrib();

@@ -1,11 +1,11 @@
 using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class DPoint3dDrawer : IServiceProvider
+    public class DPoint3dDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private readonly RGBAColor m_color;

@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class DPolygonDrawer : IServiceProvider
+    public class DPolygonDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private readonly RGBAColor m_color;
@@ -22,7 +22,7 @@ namespace Bentley.LorneRia._3DRendering
             // PushAttrib and PopAttrib bracket the material so the dotted style does not stay in
             // effect after this call.
             m_gc.PushAttrib();
-            m_gc.SetMaterial(m_color, m_color, 1.0f, LineStyles.Dotted);
+            m_gc.SetMaterial(m_color, m_color, 1, LineStyles.Dotted);
             // Drawn as a polyline through the points in their given order.
             m_gc.DrawLines(polygon.Points().ToList());
             m_gc.PopAttrib();

@@ -1,11 +1,11 @@
 using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class DSegment3dDrawer : IServiceProvider
+    public class DSegment3dDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private readonly RGBAColor m_color;
@@ -21,7 +21,7 @@ namespace Bentley.LorneRia._3DRendering
             // PushAttrib and PopAttrib bracket the material so the dotted style does not stay in
             // effect after this call.
             m_gc.PushAttrib();
-            m_gc.SetMaterial(m_color, m_color, 1.0f, LineStyles.Dotted);
+            m_gc.SetMaterial(m_color, m_color, 1, LineStyles.Dotted);
             // A single line from the start point to the end point.
             m_gc.DrawLines(new DPoint3d[] { segment.StartPoint, segment.EndPoint });
             m_gc.PopAttrib();

@@ -3,8 +3,8 @@ namespace Bentley.LorneRia._3DRendering
     using System.Collections.Generic;
     using Bentley.GeometryNET;
 
-    using Staad.GraphicsCoreApi;
-    using Bentley.LorneRia.Services.Geometry;
+    using General.Core.Drawing;
+    using Bentley.Structural.Geometry;
 
     /// <summary>
     /// Plain holder for an extruded surface. Nothing is validated, and the lists are kept as

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
-using Bentley.Staad.GraphicsCoreApi;
+using Bentley.Structural.Geometry;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,13 +1,14 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class DimensionDrawer : IServiceProvider
+    public class DimensionDrawer : Services.IServiceProvider
     {
         private static readonly Guid m_guid = new Guid("721BBFD1-A2FA-49A1-A2D9-2E8F513684D7");
         private readonly IDrawingCore m_gc;

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 
 namespace Bentley.LorneRia._3DRendering
@@ -40,7 +40,7 @@ namespace Bentley.LorneRia._3DRendering
         return;
       var tStartScale = ScaledLoad.GetScaleFactor(m_modelFactor, m_maxLoad, load.StartValue);
       var tEndScale = ScaledLoad.GetScaleFactor(m_modelFactor, m_maxLoad, load.EndValue);
-      m_gc.SetMaterial(tColor, tColor, 3, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(tColor, tColor, 3, LineStyles.Solid);
       m_gc.BeginID(load.ID);
       // Start point
       if (load.StartValue != 0)
@@ -48,7 +48,7 @@ namespace Bentley.LorneRia._3DRendering
         m_gc.PushMatrix();
         m_gc.Translate(load.StartPoint);
         // End labels are formatted as intensities.
-        m_force.Draw(m_gc, load.Direction, tStartScale, load.IncludeLabel ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.StartValue, DataType.INTENSITY)) : null);
+        m_force.Draw(m_gc, load.Direction, tStartScale, load.IncludeLabel ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.StartValue, DataType.DistributedForce)) : null);
         m_gc.PopMatrix();
       }
       // End point
@@ -56,10 +56,10 @@ namespace Bentley.LorneRia._3DRendering
       {
         m_gc.PushMatrix();
         m_gc.Translate(load.EndPoint);
-        m_force.Draw(m_gc, load.Direction, tEndScale, load.IncludeLabel ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.EndValue, DataType.INTENSITY)) : null);
+        m_force.Draw(m_gc, load.Direction, tEndScale, load.IncludeLabel ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.EndValue, DataType.DistributedForce)) : null);
         m_gc.PopMatrix();
       }
-      m_gc.SetMaterial(tColor, load.Color, 3, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(tColor, load.Color, 3, LineStyles.Solid);
       // Corners go start, end, then back along the tails, offset against Direction. For example,
       // Direction (0,0,-1) with end scale 2 puts a corner 2 above the end point.
       m_gc.DrawComplexShape(new DPoint3d[] { load.StartPoint, load.EndPoint, load.EndPoint - load.Direction * tEndScale, load.StartPoint - load.Direction * tStartScale }, new IReadOnlyList<DPoint3d>[0]);

@@ -1,7 +1,7 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 
 namespace Bentley.LorneRia._3DRendering
@@ -42,7 +42,7 @@ namespace Bentley.LorneRia._3DRendering
       // ends get one and k/(tCount-1) stays defined. For example, length 10 and scale 2 give 10
       // symbols, 10/9 apart.
       var tCount = Math.Max(2, (int)Math.Floor(tVector.Magnitude / (Math.Abs(tScale) * 0.5)));
-      m_gc.SetMaterial(load.Color, load.Color, 3, LineStyles.LINE_STYLE_SOLID);
+      m_gc.SetMaterial(load.Color, load.Color, 3, LineStyles.Solid);
       m_gc.BeginID(load.ID);
       for (int k = 0; k < tCount; k++)
       {
@@ -50,7 +50,7 @@ namespace Bentley.LorneRia._3DRendering
         m_gc.Translate(load.StartPoint + 1.0 * k / (tCount - 1) * tVector);
         // Only the first and last symbols carry the label.
         var tIsLabelRequired = ((k == 0) || (k == tCount - 1)) && load.IncludeLabel;
-        m_moment.Draw(m_gc, load.Normal, tScale, tIsLabelRequired ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.Value, DataType.VECTOR)) : null);
+        m_moment.Draw(m_gc, load.Normal, tScale, tIsLabelRequired ? QuantityExtensions.ToSmartString(QuantityExtensions.FromDataType(load.Value, DataType.DistributedMoment)) : null);
         m_gc.PopMatrix();
       }
       // tAxisY is perpendicular to X, so the rotation is a right angle whenever Normal is not

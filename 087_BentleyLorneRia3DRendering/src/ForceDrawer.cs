@@ -1,7 +1,7 @@
 using System;
 
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -42,7 +42,7 @@ namespace Bentley.LorneRia._3DRendering
 
         #endregion
 
-        public void Draw(IDrawingCore gc, DVector3d direction, double scale, string label)
+        public void Draw(IDrawingCore gc, DVector3d direction, double scale, string label = null)
         {
             gc.PushMatrix();
 

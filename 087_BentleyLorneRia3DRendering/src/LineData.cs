@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -17,7 +17,7 @@ namespace Bentley.LorneRia._3DRendering
         /// <param name="color">Color</param>
         /// <param name="penSize">Pen size</param>
         /// <param name="lineStyle">Line style.</param>
-        public LineData(IReadOnlyList<DPoint3d> points, RGBAColor color, double penSize, LineStyles lineStyle = LineStyles.Normal)
+        public LineData(IReadOnlyList<DPoint3d> points, RGBAColor color, double penSize, LineStyles lineStyle = LineStyles.Solid)
         {
             // The list is kept by reference, not copied. This constructor accepts any number of
             // points, including none or null. The two-point overload always builds a fresh
@@ -37,7 +37,7 @@ namespace Bentley.LorneRia._3DRendering
         /// <param name="color">Color</param>
         /// <param name="penSize">Pen size</param>
         /// <param name="lineStyle">Line style.</param>
-        public LineData(DPoint3d startPoint, DPoint3d endPoint, RGBAColor color, double penSize, LineStyles lineStyle = LineStyles.Normal)
+        public LineData(DPoint3d startPoint, DPoint3d endPoint, RGBAColor color, double penSize, LineStyles lineStyle = LineStyles.Solid)
             : this(new[] { startPoint, endPoint }, color, penSize, lineStyle)
         {
 

@@ -1,13 +1,12 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Interop;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.LorneRia.Services;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class LineDrawer : IServiceProvider
+    public class LineDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private static readonly Guid m_guid = new Guid("4A0E9327-C564-453C-879B-E9C2D5DEE3AC");

@@ -1,5 +1,5 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

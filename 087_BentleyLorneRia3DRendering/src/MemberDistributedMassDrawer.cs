@@ -1,15 +1,14 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using Bentley.Structural.Geometry;
+using General.Core.Drawing;
 using Bentley.Structural.Units;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Interop;
+using General.Core;
 using Bentley.LorneRia.Services;
-using Bentley.LorneRia.Structural.DataProviders;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class MemberDistributedMassDrawer : IServiceProvider
+    public class MemberDistributedMassDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private static readonly Guid m_guid = new Guid("7CF3C2C1-5EA1-464A-9516-829CB8B6DA62");
@@ -44,7 +43,7 @@ namespace Bentley.LorneRia._3DRendering
             // length of 10, that is 0.1 off the member.
             var length = vector.Magnitude;
             var al = OrthogonalAxis.FromLine(data.StartPoint, data.EndPoint);
-            var localCoordSys = DrawingTools.Center(data.StartPoint, data.EndPoint);
+            var localCoordSys = DrawingTools.Center(new[] { data.StartPoint, data.EndPoint });
             m_gc.Translate(localCoordSys + 0.01 * length * al.UnitY);
             m_gc.BeginID(data.ID);
             // The symbol is rotated onto the member vector and sized by m_scale.
@@ -57,16 +56,16 @@ namespace Bentley.LorneRia._3DRendering
                 // its own end of the member.
                 var toDraw1 = new[]
                             {
-                    new ValueData(data.StartMasses.X, DataType.MemMass, "Tx1"),
-                    new ValueData(data.StartMasses.Y, DataType.MemMass, "Ty1"),
-                    new ValueData(data.StartMasses.Z, DataType.MemMass, "Tz1"),
+                    new ValueData(data.StartMasses.X, DataType.DistributedMass, "Tx1"),
+                    new ValueData(data.StartMasses.Y, DataType.DistributedMass, "Ty1"),
+                    new ValueData(data.StartMasses.Z, DataType.DistributedMass, "Tz1"),
                 };
 
                 var toDraw2 = new[]
                 {
-                    new ValueData(data.EndMasses.X, DataType.MemMass, "Tx2"),
-                    new ValueData(data.EndMasses.Y, DataType.MemMass, "Ty2"),
-                    new ValueData(data.EndMasses.Z, DataType.MemMass, "Tz2"),
+                    new ValueData(data.EndMasses.X, DataType.DistributedMass, "Tx2"),
+                    new ValueData(data.EndMasses.Y, DataType.DistributedMass, "Ty2"),
+                    new ValueData(data.EndMasses.Z, DataType.DistributedMass, "Tz2"),
                 };
 
                 foreach (var loadData in toDraw1)
@@ -145,7 +144,7 @@ namespace Bentley.LorneRia._3DRendering
 
             var length = vector.Magnitude;
             var al = OrthogonalAxis.FromLine(data.StartPoint, data.EndPoint);
-            var localCoordSys = DrawingTools.Center(data.StartPoint, data.EndPoint);
+            var localCoordSys = DrawingTools.Center(new[] { data.StartPoint, data.EndPoint });
             m_locator.Translate(localCoordSys + 0.01 * length * al.UnitY);
             m_locator.BeginID(data.ID);
             m_drawer.DrawDistributedMass(m_locator, vector, m_scale);

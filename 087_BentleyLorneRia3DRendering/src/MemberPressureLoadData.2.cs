@@ -1,10 +1,8 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.Structural.Units;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Interop;
+using General.Core;
 using Bentley.LorneRia.Services;
-using Bentley.LorneRia.Structural.DataProviders;
 using System;
 
 namespace Bentley.LorneRia._3DRendering
@@ -64,7 +62,7 @@ namespace Bentley.LorneRia._3DRendering
         }
     }
 
-    public class MemberPressureLoadDrawer : IServiceProvider
+    public class MemberPressureLoadDrawer : Services.IServiceProvider
     {
         private readonly IDrawingCore m_gc;
         private readonly ForceDrawer m_force;
@@ -101,14 +99,14 @@ namespace Bentley.LorneRia._3DRendering
                 m_gc.Translate(load.StartPoint);
                 // The label shows the value in line-pressure units only when IncludeLabel is set.
                 // Otherwise null is passed.
-                m_force.Draw(m_gc, load.Direction, startPointScaleFactor, load.IncludeLabel ? load.Value.FromDataType(DataType.Line_Pressure).ToSmartString() : null);
+                m_force.Draw(m_gc, load.Direction, startPointScaleFactor, load.IncludeLabel ? load.Value.FromDataType(DataType.Pressure).ToSmartString() : null);
                 m_gc.PopMatrix();
             }
             if (load.Value != 0)
             {
                 m_gc.PushMatrix();
                 m_gc.Translate(load.EndPoint);
-                m_force.Draw(m_gc, load.Direction, endPointScaleFactor, load.IncludeLabel ? load.Value.FromDataType(DataType.Line_Pressure).ToSmartString() : null);
+                m_force.Draw(m_gc, load.Direction, endPointScaleFactor, load.IncludeLabel ? load.Value.FromDataType(DataType.Pressure).ToSmartString() : null);
                 m_gc.PopMatrix();
             }
 

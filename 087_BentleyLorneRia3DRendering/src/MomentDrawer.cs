@@ -1,7 +1,7 @@
 using System;
 
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -72,7 +72,7 @@ namespace Bentley.LorneRia._3DRendering
             return m_moment;
         }
 
-        public void Draw(IDrawingCore gc, DVector3d normal, double scale, string label)
+        public void Draw(IDrawingCore gc, DVector3d normal, double scale, string label = null)
         {
             gc.PushMatrix();
 

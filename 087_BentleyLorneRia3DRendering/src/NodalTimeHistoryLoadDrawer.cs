@@ -1,14 +1,14 @@
 using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
     /// <summary>
     /// Represents a nodal time history load drawer.
     /// </summary>
-    public class NodalTimeHistoryLoadDrawer : IServiceProvider
+    public class NodalTimeHistoryLoadDrawer : Services.IServiceProvider
     {
         private static readonly Guid m_guid = new Guid("BEA17A09-78A0-4C84-93A1-495AA2180CC7");
         private readonly IDrawingCore m_gc;
@@ -35,7 +35,7 @@ namespace Bentley.LorneRia._3DRendering
         public void Run(NodalTimeHistoryLoadData load)
         {
             // Material is set without PushAttrib, so this color stays in effect after the call.
-            m_gc.SetMaterial(load.Color, load.Color, 3.0f, LineStyles.Solid);
+            m_gc.SetMaterial(load.Color, load.Color, 3, LineStyles.Solid);
             m_gc.BeginID(load.ID); // add an id to the graphic element
             m_gc.PushMatrix();
             {

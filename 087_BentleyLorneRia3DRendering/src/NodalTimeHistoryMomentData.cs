@@ -1,7 +1,7 @@
 using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services.ModelData;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -91,11 +91,11 @@ namespace Bentley.LorneRia._3DRendering
         {
             switch (direction)
             {
-                case TimeHistoryDirection.X:
+                case TimeHistoryDirection.GLOBAL_X:
                     return DVector3d.UnitX;
-                case TimeHistoryDirection.Y:
+                case TimeHistoryDirection.GLOBAL_Y:
                     return DVector3d.UnitY;
-                case TimeHistoryDirection.Z:
+                case TimeHistoryDirection.GLOBAL_Z:
                     return DVector3d.UnitZ;
                 // This branch also catches integer values cast to the enum that match no named
                 // member. The throw reaches the caller of the constructor.

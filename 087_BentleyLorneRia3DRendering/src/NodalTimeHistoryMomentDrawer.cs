@@ -1,11 +1,11 @@
 using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    public class NodalTimeHistoryMomentDrawer : IServiceProvider
+    public class NodalTimeHistoryMomentDrawer : Services.IServiceProvider
     {
         private static readonly Guid s_guid = new Guid("26235417-F095-488C-A5E9-9D4CF28D9ACB");
         private readonly IDrawingCore m_gc;
@@ -22,7 +22,7 @@ namespace Bentley.LorneRia._3DRendering
         public void Run(NodalTimeHistoryMomentData moment)
         {
             // Material is set without PushAttrib, so this color stays in effect after the call.
-            m_gc.SetMaterial(moment.Color, moment.Color, 3.0f, LineStyles.Solid);
+            m_gc.SetMaterial(moment.Color, moment.Color, 3, LineStyles.Solid);
             m_gc.BeginID(moment.ID);
             m_gc.PushMatrix();
             m_gc.Translate(moment.Point);

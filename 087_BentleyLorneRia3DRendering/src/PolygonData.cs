@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -21,7 +21,7 @@ namespace Bentley.LorneRia._3DRendering
         public PolygonData(IReadOnlyList<DPoint3d> points, RGBAColor color, double penSize, LineStyles lineStyle)
         {
             // This constructor has no default line style, unlike LineData. The shorter overload
-            // supplies a pen size of 1.0 and LineStyles.Normal. The points list is kept by
+            // supplies a pen size of 1.0 and LineStyles.Solid. The points list is kept by
             // reference, not copied, and is not checked for count or closure.
             Points = points;
             Color = color;
@@ -34,7 +34,7 @@ namespace Bentley.LorneRia._3DRendering
         /// </summary>
         /// <param name="points">Polygon points</param>
         /// <param name="color">Color</param>
-        public PolygonData(IReadOnlyList<DPoint3d> points, RGBAColor color) : this(points, color, 1.0, LineStyles.Normal)
+        public PolygonData(IReadOnlyList<DPoint3d> points, RGBAColor color) : this(points, color, 1.0, LineStyles.Solid)
         {
 
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,8 +1,7 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.Structural.Units;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Interop;
+using General.Core;
 using System.Collections.Generic;
 
 namespace Bentley.LorneRia._3DRendering

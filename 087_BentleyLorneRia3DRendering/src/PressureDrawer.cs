@@ -1,8 +1,7 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Services.Preferences;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia._3DRendering
@@ -85,7 +84,7 @@ namespace Bentley.LorneRia._3DRendering
                             m_gc, 
                             pressure.Direction, 
                             lengths[i], 
-                            pressure.IncludeLabel ? pressure.Points[i].W.FromDataType(DataType.PressureForce).ToSmartString() : null);
+                            pressure.IncludeLabel ? pressure.Points[i].W.FromDataType(DataType.Pressure).ToSmartString() : null);
                     }
                     m_gc.PopMatrix();
                 }

@@ -1,8 +1,8 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,7 +1,6 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad;
-using g = Bentley.Staad.GraphicsCoreApi;
+using g = General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.Staad;
-using g = Bentley.Staad.GraphicsCoreApi;
+using g = General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,7 +1,7 @@
 using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services.ModelData;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

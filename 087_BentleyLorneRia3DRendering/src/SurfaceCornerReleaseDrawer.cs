@@ -2,7 +2,7 @@ using System;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.ModelData;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -10,7 +10,7 @@ namespace Bentley.LorneRia._3DRendering
     /// This is a service provider of type SurfaceCornerReleaseData
     /// Draws a release on corner of a surface.
     /// </summary>
-    public class SurfaceCornerReleaseDrawer : IServiceProvider
+    public class SurfaceCornerReleaseDrawer : Services.IServiceProvider
     {
         private static readonly Guid m_guid = new Guid("F2648CDF-880A-4B93-AA67-F71EFF49BEBF");
         private const double HEAD_SIZE = 0.2;
@@ -104,7 +104,7 @@ namespace Bentley.LorneRia._3DRendering
             // Alpha 200 of 255 leaves the symbol partly transparent.
             var color = RGBAColor.FromRGBa(release.Color, 200);
             m_gc.PushAttrib();
-            m_gc.SetMaterial(color, color, 3.0f, LineStyles.Solid);
+            m_gc.SetMaterial(color, color, 3, LineStyles.Solid);
             m_gc.PushMatrix();
             {
                 m_gc.Translate(point);

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.GeometryNET;
 
 namespace Bentley.LorneRia._3DRendering

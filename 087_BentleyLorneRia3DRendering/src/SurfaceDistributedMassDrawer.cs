@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -99,7 +99,7 @@ namespace Bentley.LorneRia._3DRendering
                     // Labels are bottom-aligned at the surface centre, and components below
                     // tolerance are skipped.
                     m_gc.DrawText(valueData.Name + " = " +
-                        quantity.ToSmartString(), DPoint3d.Zero, verticalAlignment: VerticalTextAlignment.Bottom);
+                        quantity.ToSmartString(), DPoint3d.Zero, vAlignment: VerticalTextAlignment.Bottom);
                 }
             }
 

@@ -4,8 +4,9 @@ namespace Bentley.LorneRia._3DRendering
     using System.Linq;
 
     using Bentley.GeometryNET;
+using Bentley.Structural.Geometry;
     using Bentley.LorneRia.Services.Geometry;
-    using Bentley.Staad.GraphicsCoreApi;
+    using General.Core.Drawing;
 
     /// <summary>
     /// Draws one tapered member as a closed solid: a start cap, one side quad per profile edge,

@@ -1,6 +1,5 @@
 using System;
-using Bentley.Staad;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
-    using Bentley.LorneRia.Core;
+    using General.Core;
     using Bentley.Structural.Units;
 
     /// <summary>
@@ -293,25 +293,25 @@ namespace Bentley.LorneRia._3DRendering
                     gc.SetMaterial(lineColor, RGBAColor.FromRGBa(100, 200, 255, fillColor.alpha));
                     break;
                 case MaterialType.ColdFormedSurfaceSteel:
-                    gc.SetMaterial(Staad.GraphicsCoreApi.MaterialTypes.matSteelShadow, fillColor.alpha, lineColor);
+                    gc.SetMaterial(MaterialTypes.matSteelShadow, fillColor.alpha, lineColor);
                     break;
                 case MaterialType.MemberConcrete:
-                    gc.SetMaterial(TextureType.Concrete, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, surfaceColor: lineColor);
+                    gc.SetMaterial(TextureType.Concrete, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, lineColor: lineColor);
                     break;
                 case MaterialType.SurfaceConcrete:
-                    gc.SetMaterial(TextureType.ConcreteSurface, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, surfaceColor: lineColor);
+                    gc.SetMaterial(TextureType.ConcreteSurface, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, lineColor: lineColor);
                     break;
                 case MaterialType.ClayMasonry:
-                    gc.SetMaterial(TextureType.ClayMasonry, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, surfaceColor: lineColor);
+                    gc.SetMaterial(TextureType.ClayMasonry, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, lineColor: lineColor);
                     break;
                 case MaterialType.ConcreteMasonry:
-                    gc.SetMaterial(TextureType.ConcreteMasonry, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, surfaceColor: lineColor);
+                    gc.SetMaterial(TextureType.ConcreteMasonry, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, lineColor: lineColor);
                     break;
                 case MaterialType.Timber:
-                    gc.SetMaterial(TextureType.Wood, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, surfaceColor: lineColor);
+                    gc.SetMaterial(TextureType.Wood, MappingMode.Automatic, 32 * GlobalUnitSystem.Length.In, alpha: fillColor.alpha, lineColor: lineColor);
                     break;
                 case MaterialType.Aluminum:
-                    gc.SetMaterial(Staad.GraphicsCoreApi.MaterialTypes.matConcreteShadow, alpha: fillColor.alpha, surfaceColor: lineColor);
+                    gc.SetMaterial(MaterialTypes.matConcreteShadow, alpha: fillColor.alpha, lineColor: lineColor);
                     break;
                 case MaterialType.None:
                     gc.SetMaterial(lineColor, fillColor);

@@ -1,7 +1,8 @@
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
-using Bentley.Staad.GraphicsCoreApi;
+using Bentley.Structural.Geometry;
+using General.Core.Drawing;
 using Bentley.Structural.Units;
 using System;
 

@@ -1,14 +1,14 @@
 using System;
 using System.Linq;
 using Bentley.LorneRia.Services;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia._3DRendering
 {
     /// <summary>
     /// Represent a variable surface element drawer.
     /// </summary>
-    public class VariableSurfaceDrawer : IServiceProvider
+    public class VariableSurfaceDrawer : Services.IServiceProvider
     {
         private static readonly Guid s_guid = new Guid("ACF80940-7C44-4A9A-835E-2316DCCFE211");
         private readonly IDrawingCore m_gc;

@@ -1,6 +1,6 @@
 using System;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 
 namespace Bentley.LorneRia._3DRendering
 {
@@ -45,12 +45,12 @@ namespace Bentley.LorneRia._3DRendering
             if (node.IncludeLabel)
             {
                 var textValues = new[] {
-                    new ValueData(node.TranslationalMasses.X, Core.DataType.LinearMass,       "Tx"),
-                    new ValueData(node.TranslationalMasses.Y, Core.DataType.LinearMass,       "Ty"),
-                    new ValueData(node.TranslationalMasses.Z, Core.DataType.LinearMass,       "Tz"),
-                    new ValueData(node.RotationalMasses.X,    Core.DataType.RotationalMass,   "Rx"),
-                    new ValueData(node.RotationalMasses.Y,    Core.DataType.RotationalMass,   "Ry"),
-                    new ValueData(node.RotationalMasses.Z,    Core.DataType.RotationalMass,   "Rz"),
+                    new ValueData(node.TranslationalMasses.X, DataType.Mass,       "Tx"),
+                    new ValueData(node.TranslationalMasses.Y, DataType.Mass,       "Ty"),
+                    new ValueData(node.TranslationalMasses.Z, DataType.Mass,       "Tz"),
+                    new ValueData(node.RotationalMasses.X,    DataType.RotationalMass,   "Rx"),
+                    new ValueData(node.RotationalMasses.Y,    DataType.RotationalMass,   "Ry"),
+                    new ValueData(node.RotationalMasses.Z,    DataType.RotationalMass,   "Rz"),
                 };
 
                 foreach (var textValue in textValues)

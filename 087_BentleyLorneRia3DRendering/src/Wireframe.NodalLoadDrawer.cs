@@ -1,8 +1,7 @@
 using System;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Services.Preferences;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia._3DRendering
@@ -51,16 +50,16 @@ namespace Bentley.LorneRia._3DRendering
             try
             {
                 m_gc.Translate(load.Point);
-                var systemAxis = load.Axis ?? Services.Geometry.OrthogonalAxis.Identity;
+                var systemAxis = load.Axis ?? Structural.Geometry.OrthogonalAxis.Identity;
 
                 var values = new[] {
-                    new ValueData(load.Forces.X,  systemAxis.UnitX,  DataType.LinearForce,      "Fx"),
-                    new ValueData(load.Forces.Y,  systemAxis.UnitY,  DataType.LinearForce,      "Fy"),
-                    new ValueData(load.Forces.Z,  systemAxis.UnitZ,  DataType.LinearForce,      "Fz"),
+                    new ValueData(load.Forces.X,  systemAxis.UnitX,  DataType.Force,      "Fx"),
+                    new ValueData(load.Forces.Y,  systemAxis.UnitY,  DataType.Force,      "Fy"),
+                    new ValueData(load.Forces.Z,  systemAxis.UnitZ,  DataType.Force,      "Fz"),
 
-                    new ValueData(load.Moments.X, systemAxis.UnitX,  DataType.RotationalForce,  "Mxx"),
-                    new ValueData(load.Moments.Y, systemAxis.UnitY,  DataType.RotationalForce,  "Myy"),
-                    new ValueData(load.Moments.Z, systemAxis.UnitZ,  DataType.RotationalForce,  "Mzz"),
+                    new ValueData(load.Moments.X, systemAxis.UnitX,  DataType.Moment,  "Mxx"),
+                    new ValueData(load.Moments.Y, systemAxis.UnitY,  DataType.Moment,  "Myy"),
+                    new ValueData(load.Moments.Z, systemAxis.UnitZ,  DataType.Moment,  "Mzz"),
                 };
 
                 // Components below tolerance after unit conversion are skipped, so a zero load
@@ -84,14 +83,14 @@ namespace Bentley.LorneRia._3DRendering
 
                     switch (value.DataType)
                     {
-                        case DataType.LinearForce:
+                        case DataType.Force:
                             // The factor takes the raw signed value, so a negative load reverses
                             // the arrow; forces clamp against the largest force, moments against
                             // the largest moment.
                             m_force.Draw(m_gc, value.Direction, ScaledLoad.GetClampedFactor(m_modelFactor, m_maxForce, value.Value), null);
                             break;
 
-                        case DataType.RotationalForce:
+                        case DataType.Moment:
                             m_moment.Draw(m_gc, value.Direction, ScaledLoad.GetClampedFactor(m_modelFactor, m_maxMoment, value.Value), null);
                             break;
 

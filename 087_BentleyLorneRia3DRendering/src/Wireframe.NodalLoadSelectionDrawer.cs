@@ -1,7 +1,6 @@
 using System;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Services.Preferences;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia._3DRendering
@@ -49,16 +48,16 @@ namespace Bentley.LorneRia._3DRendering
             m_locator.PushMatrix();
 
             m_locator.Translate(load.Point);
-            var systemAxis = load.Axis ?? Services.Geometry.OrthogonalAxis.Identity;
+            var systemAxis = load.Axis ?? Structural.Geometry.OrthogonalAxis.Identity;
 
             var values = new[] {
-                new ValueData(load.Forces.X,  systemAxis.UnitX,  DataType.LinearForce,      "Fx"),
-                new ValueData(load.Forces.Y,  systemAxis.UnitY,  DataType.LinearForce,      "Fy"),
-                new ValueData(load.Forces.Z,  systemAxis.UnitZ,  DataType.LinearForce,      "Fz"),
+                new ValueData(load.Forces.X,  systemAxis.UnitX,  DataType.Force,      "Fx"),
+                new ValueData(load.Forces.Y,  systemAxis.UnitY,  DataType.Force,      "Fy"),
+                new ValueData(load.Forces.Z,  systemAxis.UnitZ,  DataType.Force,      "Fz"),
 
-                new ValueData(load.Moments.X, systemAxis.UnitX,  DataType.RotationalForce,  "Mxx"),
-                new ValueData(load.Moments.Y, systemAxis.UnitY,  DataType.RotationalForce,  "Myy"),
-                new ValueData(load.Moments.Z, systemAxis.UnitZ,  DataType.RotationalForce,  "Mzz"),
+                new ValueData(load.Moments.X, systemAxis.UnitX,  DataType.Moment,  "Mxx"),
+                new ValueData(load.Moments.Y, systemAxis.UnitY,  DataType.Moment,  "Myy"),
+                new ValueData(load.Moments.Z, systemAxis.UnitZ,  DataType.Moment,  "Mzz"),
             };
 
             foreach (var value in values)
@@ -70,13 +69,13 @@ namespace Bentley.LorneRia._3DRendering
 
                 switch (value.DataType)
                 {
-                    case DataType.LinearForce:
+                    case DataType.Force:
                         // Forces clamp against maxForce and moments against maxMoment, using the
                         // signed raw value as the drawn version does.
                         m_force.DrawSelection(m_locator, value.Direction, ScaledLoad.GetClampedFactor(m_modelFactor, m_maxForce, value.Value));
                         break;
 
-                    case DataType.RotationalForce:
+                    case DataType.Moment:
                         m_moment.DrawSelection(m_locator, value.Direction, ScaledLoad.GetClampedFactor(m_modelFactor, m_maxMoment, value.Value));
                         break;
 

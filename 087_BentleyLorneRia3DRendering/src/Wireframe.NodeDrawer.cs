@@ -1,5 +1,5 @@
 using System;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 using pt = Bentley.LorneRia._3DRendering.DrawingTools;
 

@@ -1,7 +1,6 @@
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Services.Preferences;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia._3DRendering

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 using pt = Bentley.LorneRia._3DRendering.DrawingTools;
 
@@ -28,7 +28,7 @@ namespace Bentley.LorneRia._3DRendering
         public void Run(ExtrudedSurfaceData surface)
         {
             pt.AssignMaterial(m_gc, surface.MaterialType, surface.FillColor, surface.LineColor);
-            var axis = Services.Geometry.OrthogonalAxis.FromPolygon(surface.Points);
+            var axis = Structural.Geometry.OrthogonalAxis.FromPolygon(surface.Points);
             var normal = axis.UnitZ;
 
             // Remap surface outer polygon

@@ -52,7 +52,7 @@ namespace General.Core.Drawing
         /// Each SetMaterial overload sets the material used by later draw calls. Wrap the calls in
         /// PushAttrib and PopAttrib to get the previous material back.
         /// </summary>
-        void SetMaterial(RGBAColor lineColor, RGBAColor fillColor, int penSize, LineStyles lineStyle);
+        void SetMaterial(RGBAColor lineColor, RGBAColor fillColor, int penSize = 1, LineStyles lineStyle = LineStyles.Solid);
 
         void SetMaterial(TextureType texture, MappingMode mappingMode, double scale, RGBAColor lineColor);
 
@@ -218,7 +218,7 @@ namespace General.Core.Drawing
         /// </summary>
         /// <param name="points"></param>
         /// <param name="openings"></param>
-        void DrawComplexShape(IReadOnlyList<DPoint3d> points, IReadOnlyList<IReadOnlyList<DPoint3d>> openings);
+        void DrawComplexShape(IReadOnlyList<DPoint3d> points, IReadOnlyList<IReadOnlyList<DPoint3d>> openings = null);
 
         /// <summary>
         /// Takes circular openings as Circle3d alongside the polygon openings.
@@ -344,7 +344,7 @@ namespace General.Core.Drawing
         /// <summary>
         /// Single anchor point; the alignments decide which part of the text sits on it.
         /// </summary>
-        void DrawText(string text, DPoint3d point, HorizontalTextAlignment hAlignment, VerticalTextAlignment vAlignment);
+        void DrawText(string text, DPoint3d point, HorizontalTextAlignment hAlignment = HorizontalTextAlignment.Left, VerticalTextAlignment vAlignment = VerticalTextAlignment.Bottom);
 
         /// <summary>
         /// Dibuja una malla a partir de una nube de puntos, valores dados.  

@@ -51,9 +51,9 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public string Story { get; set; }
 
-        public IReadOnlyList<SurfaceEdgeRestraint> EdgeRestraints { get; set; }
+        public IReadOnlyList<SurfaceEdgeRestraint> EdgeRestraints { get => PerNode(ref m_edgeRestraints, SurfaceEdgeRestraint.Free); set => m_edgeRestraints = value; }
 
-        public IReadOnlyList<SurfaceCornerRestraint> CornerRestraints { get; set; }
+        public IReadOnlyList<SurfaceCornerRestraint> CornerRestraints { get => PerNode(ref m_cornerRestraints, SurfaceCornerRestraint.Undefined); set => m_cornerRestraints = value; }
 
 
         /// <summary>
