@@ -1,5 +1,6 @@
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.Structural.Units;
 using System.Collections.Generic;
 using System;

@@ -1,5 +1,4 @@
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Services.Diagnostics;
 using Bentley.LorneRia.Services.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;
@@ -48,7 +47,7 @@ namespace Bentley.LorneRia.Services.HealingTools
             GenerateCoplanerGroups(container.SourcePlates, container.Tolerance);
             foreach (CoplanerGroup m_coplanerGroup in m_coplanerGroups)
             {
-                CreatePhysicalSurfaceLayout(m_coplanerGroup);
+                container.CollatedSurfaces.AddRange(CreatePhysicalSurfaceLayout(m_coplanerGroup));
             }
         }
 
@@ -83,9 +82,11 @@ namespace Bentley.LorneRia.Services.HealingTools
         /// <summary>
         /// Counts how often each node pair occurs as an edge across the group's plates. Pairs
         /// counted more than once are shared between plates and are removed. The maps are cleared
-        /// per group so counts from another group do not leak in.
+        /// per group so counts from another group do not leak in. The edges left are walked into
+        /// closed loops, and each plate goes with the smallest loop around it: the plates of each
+        /// outer boundary are one merged plate, in the order given.
         /// </summary>
-        private void CreatePhysicalSurfaceLayout(CoplanerGroup coplanerGrp)
+        private List<IReadOnlyList<Surface>> CreatePhysicalSurfaceLayout(CoplanerGroup coplanerGrp)
         {
             if (m_edgeOccurance == null)
             {
@@ -107,7 +108,7 @@ namespace Bentley.LorneRia.Services.HealingTools
 
             foreach (var plate in coplanerGrp.Plates)
             {
-                for (int i = 0; i < plate.Nodes.Count; i++)
+                for (int i = 0; i < plate.Nodes.Count - 1; i++)
                 {
                     AddEdgeOccurances(plate.Nodes[i].ID, plate.Nodes[i + 1].ID);
                     if (!m_nodes.ContainsKey(plate.Nodes[i].ID))
@@ -129,10 +130,37 @@ namespace Bentley.LorneRia.Services.HealingTools
             }
 
             List<ClosedPolygon> allClosedPolygon = new List<ClosedPolygon>();
-            do
+            while (m_edgeOccurance.Count > 0)
             {
+                var closedPolygon = GenerateClosedPolygon(m_edgeOccurance);
+                // A walk that does not get back to its first node gives no polygon.
+                if (closedPolygon.Polygon != null)
+                {
+                    allClosedPolygon.Add(closedPolygon);
+                }
             }
-            while (m_edgeOccurance.Count > 0);
+
+            // Smallest first, so a plate on an island inside a hole goes with the island, and a
+            // hole takes no plate.
+            allClosedPolygon.Sort();
+            var collated = new List<IReadOnlyList<Surface>>();
+            var plates = new List<Surface>(coplanerGrp.Plates);
+            foreach (var closedPolygon in allClosedPolygon)
+            {
+                closedPolygon.Plates = plates.FindAll(plate => closedPolygon.Polygon.Contains(Centroid(plate), m_tolerance));
+                plates.RemoveAll(closedPolygon.Plates.Contains);
+                if (closedPolygon.Plates.Count > 0)
+                {
+                    collated.Add(closedPolygon.Plates);
+                }
+            }
+            return collated;
+        }
+
+        private static DPoint3d Centroid(Surface plate)
+        {
+            plate.Polygon.CentroidNormalArea(out DPoint3d centroid, out _, out _);
+            return centroid;
         }
 
         /// <summary>
@@ -154,8 +182,8 @@ namespace Bentley.LorneRia.Services.HealingTools
 
         private void AddEdgeOccurances(int n1, int n2)
         {
-            // Keys compare by ordered pair, so (3,7) and (7,3) are counted as separate edges.
-            EdgeDefinition ed = new EdgeDefinition(n1, n2);
+            // The smaller node ID goes first, so (3,7) and (7,3) are counted as one edge.
+            EdgeDefinition ed = new EdgeDefinition(Math.Min(n1, n2), Math.Max(n1, n2));
             if (m_edgeOccurance.ContainsKey(ed))
             {
                 var value = m_edgeOccurance[ed];
@@ -251,9 +279,9 @@ namespace Bentley.LorneRia.Services.HealingTools
 
         /// <summary>
         /// Gathers the edges touching the current node; when there are several, one that leads back
-        /// to the start is chosen.
+        /// to the start is chosen. Null when no edge is left at the node.
         /// </summary>
-        private EdgeDefinition GetNextEdge(List<EdgeDefinition> edges, int ndIdTemp, int firstNode)
+        private EdgeDefinition? GetNextEdge(List<EdgeDefinition> edges, int ndIdTemp, int firstNode)
         {
             EdgeDefinition edg = new EdgeDefinition();
             List<EdgeDefinition> coincidentToCurr = new List<EdgeDefinition>();
@@ -271,8 +299,10 @@ namespace Bentley.LorneRia.Services.HealingTools
             {
                 return FindEdgeOfCurrentSurface(edges, coincidentToCurr, ndIdTemp, firstNode);
             }
+            else if (coincidentToCurr.Count == 1)
+                return coincidentToCurr[0];
             else
-                return new EdgeDefinition();
+                return null;
         }
 
         /// <summary>
@@ -333,7 +363,7 @@ namespace Bentley.LorneRia.Services.HealingTools
                     return false;
                 }
 
-                nextEdge = GetNextEdge(edges, temp, prevRoute);
+                nextEdge = GetNextEdge(edges, temp, prevRoute) ?? nextEdge;
 
             } while (closed);
 
@@ -381,8 +411,8 @@ namespace Bentley.LorneRia.Services.HealingTools
         internal struct EdgeDefinition
         {
             /// <summary>
-            /// Default struct equality compares both fields in order, which is what makes the edge
-            /// counting direction-sensitive.
+            /// Default struct equality compares both fields in order; AddEdgeOccurances puts the
+            /// smaller node ID first.
             /// </summary>
             private readonly int m_node1;
             private readonly int m_node2;

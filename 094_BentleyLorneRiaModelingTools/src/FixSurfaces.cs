@@ -4,6 +4,7 @@ using Bentley.GeometryNET;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.Modeling;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;

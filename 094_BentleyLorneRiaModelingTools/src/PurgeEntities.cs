@@ -2,6 +2,7 @@ using Bentley.GeometryNET;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Services.Modeling;
 using System;
@@ -132,11 +133,11 @@ namespace Bentley.LorneRia.ModelingTools
                     header = Resources.ModelingTools.INFO_DELETED_ELEMENTS;
                 }
 
-                m_config.Message?.Add(MessageType.Information, header, m_details.ToArray());
+                m_config.Message?.Add(MessageType.Info, header, m_details.ToArray());
             }
             else
             {
-                m_config.Message?.Add(MessageType.Information, Resources.ModelingTools.INFO_NO_ERRORS_DETECTED);
+                m_config.Message?.Add(MessageType.Info, Resources.ModelingTools.INFO_NO_ERRORS_DETECTED);
             }
         }
 
@@ -256,7 +257,8 @@ namespace Bentley.LorneRia.ModelingTools
         private void DuplicatePolygonalOpenings(IEnumerable<SurfaceOpening> polygonalOpenings)
         {
             var result = ModelingService.DuplicatedPolygonalOpenings(polygonalOpenings);
-            m_config.PurgeElements(result, false);
+            foreach (var item in result)
+                m_config.PurgeElements(item, true);
 
             if (result.Count() > 0)
                 DisplayMessage(result.Count(), Resources.ModelingTools.INFO_DUPLICATE_OPENINGS);
@@ -265,7 +267,8 @@ namespace Bentley.LorneRia.ModelingTools
         private void DuplicateCircularOpenings(IEnumerable<SurfaceCircularOpening> circularOpenings)
         {
             var result = ModelingService.DuplicatedCircularOpenings(circularOpenings);
-            m_config.PurgeElements(result, false);
+            foreach (var item in result)
+                m_config.PurgeElements(item, true);
 
             if (result.Count() > 0)
                 DisplayMessage(result.Count(), Resources.ModelingTools.INFO_DUPLICATE_CIRCULAR_OPENINGS);

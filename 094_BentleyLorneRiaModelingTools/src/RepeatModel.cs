@@ -6,6 +6,7 @@ using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 
 namespace Bentley.LorneRia.ModelingTools
@@ -115,7 +116,7 @@ namespace Bentley.LorneRia.ModelingTools
             if (m_linkedNodes == null)
             {
                 m_linkedNodes = new HashSet<Node>();
-                if (m_config.LinkType == LinkType.NoLinks)
+                if (m_config.LinkType == LinkType.None)
                 {
                     // The empty set is cached, so later calls also return no links.
                     return m_linkedNodes;
@@ -275,7 +276,7 @@ namespace Bentley.LorneRia.ModelingTools
                     // the same node.
                     if (node0 != node1)
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             node0.CopyTo(node1);
                             foreach (var mass in m_sourceModel.NodalMasses.MassesAttachedTo(node0))
@@ -285,7 +286,7 @@ namespace Bentley.LorneRia.ModelingTools
                                 params1.Node = node1;
                             }
                         }
-                        if (m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.All)
                         {
                             // Source and target load containers are matched by index, so the
                             // target needs at least as many containers, in the same order.
@@ -344,14 +345,14 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                     else if (m_membersCreator.TryAdd(nodesMap[member0.N1], nodesMap[member0.N2], out var member1))
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             member0.CopyTo(member1);
                             RotateMemberEndOffsets(axis, member1.EndOffset1);
                             RotateMemberEndOffsets(axis, member1.EndOffset2);
                             member1.Rotation += GetDeltaRotation(vector, memberLocalAxis[member1]);
                         }
-                        if (m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.All)
                         {
                             for (var index = 0; index < m_sourceModel.LoadContainers.Count; ++index)
                             {
@@ -447,7 +448,7 @@ namespace Bentley.LorneRia.ModelingTools
                         // Only copies are recorded. In Move mode the map stays empty, and moved
                         // openings and regions keep their current surface.
                         dictionary.Add(surface0, surface1);
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             surface0.CopyTo(surface1);
                             foreach (var support in m_sourceModel.SurfaceEdgeSupports.EdgeSupportsAttachedTo(surface0))
@@ -462,7 +463,7 @@ namespace Bentley.LorneRia.ModelingTools
                                 params1.Node2 = nodesMap[support.Node2];
                             }
                         }
-                        if (m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.All)
                         {
                             for (var index = 0; index < m_sourceModel.LoadContainers.Count; ++index)
                             {
@@ -514,7 +515,7 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                     else if (m_regionsCreator.TryAdd(list, out var region1))
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             region0.CopyTo(region1);
                         }
@@ -523,7 +524,7 @@ namespace Bentley.LorneRia.ModelingTools
                         {
                             region1.Surface = surface;
                         }
-                        if (m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.All)
                         {
                             for (var index = 0; index < m_sourceModel.LoadContainers.Count; ++index)
                             {
@@ -558,7 +559,7 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                     else if (m_circularOpeningCreator.TryAdd(point3d, opening0.Radius.ToDouble(), out var opening1))
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             opening0.CopyTo(opening1);
                         }
@@ -586,7 +587,7 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                     else if (m_polygonOpeningsCreator.TryAdd(list, out var opening1))
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             opening0.CopyTo(opening1);
                         }
@@ -612,11 +613,11 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                     else if (m_referenceLinesCreator.TryAdd(nodesMap[referenceLine0.Node1], nodesMap[referenceLine0.Node2], out var referenceLine1))
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             referenceLine0.CopyTo(referenceLine1);
                         }
-                        if (m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.All)
                         {
                             for (var index = 0; index < m_sourceModel.LoadContainers.Count; ++index)
                             {
@@ -648,11 +649,11 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                     else if (m_panelsCreator.TryAdd(list, out var panel1))
                     {
-                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.GeometryAndProperties || m_config.Options == RepeatOptions.All)
                         {
                             panel0.CopyTo(panel1);
                         }
-                        if (m_config.Options == RepeatOptions.GeometryPropertiesAndLoads)
+                        if (m_config.Options == RepeatOptions.All)
                         {
                             for (var index = 0; index < m_sourceModel.LoadContainers.Count; ++index)
                             {
@@ -673,7 +674,7 @@ namespace Bentley.LorneRia.ModelingTools
 
         private void CreateLinks(IEnumerable<Node> nodes0, IReadOnlyDictionary<Node, Node> nodesMap1)
         {
-            if (m_config.LinkType == LinkType.NoLinks)
+            if (m_config.LinkType == LinkType.None)
             {
                 return;
             }
@@ -810,7 +811,7 @@ namespace Bentley.LorneRia.ModelingTools
                     }
                 }
             }
-            if (m_config.LinkType != LinkType.NoLinks)
+            if (m_config.LinkType != LinkType.None)
             {
                 // Links are drawn as segments between successive positions of each linked node,
                 // starting at the untransformed source point. source3 is deferred and is

@@ -47,7 +47,7 @@ namespace Bentley.LorneRia.ValidationTools
             {
                 // With Absolute combination, only AISC_15_3 and ASCE_41_13_2 pass. Any other
                 // combination method passes every code.
-                if (m_config.ResponseSpectrumCombination == ResponseSpectrumCombinationMethod.Absolute)
+                if (m_config.ResponseSpectrumCombination == ResponseSpectrumCombinationMethod.AbsoluteSum)
                 {
                     switch (definition.Code)
                     {

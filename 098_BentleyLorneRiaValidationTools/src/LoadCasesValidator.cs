@@ -53,7 +53,7 @@ namespace Bentley.LorneRia.ValidationTools
 			{
 				// Counts the set's LoadCases directly, without applying the configured combination
 				// type.
-				if (item.AnalysisType == Bentley.LorneRia.Services.AnalysisCommands.AnalysisType.GeometricNonLinear && item.LoadCases.Count > 1)
+				if (item.AnalysisType == Bentley.LorneRia.Services.AnalysisCommands.AnalysisType.NonLinear && item.LoadCases.Count > 1)
 				{
 					return true;
 				}
@@ -102,7 +102,7 @@ namespace Bentley.LorneRia.ValidationTools
 			{
 				// A mass group counts only if a self-weight multiplier is not exactly 0.0 or it
 				// carries at least one load item.
-				if (item.Type == Bentley.LorneRia.Services.ModelData.LoadGroupType.Mass && (item.SelfWeightMultiplierX != 0.0 || item.SelfWeightMultiplierY != 0.0 || item.SelfWeightMultiplierZ != 0.0 || HasItemsAssignedToEntities(item)))
+				if (item.Type == Bentley.LorneRia.Services.ModelData.LoadGroupType.MASS && (item.SelfWeightMultiplierX != 0.0 || item.SelfWeightMultiplierY != 0.0 || item.SelfWeightMultiplierZ != 0.0 || HasItemsAssignedToEntities(item)))
 				{
 					return true;
 				}
@@ -353,7 +353,7 @@ namespace Bentley.LorneRia.ValidationTools
 			{
 				List<MessageItem> list = new List<MessageItem>();
 				// User cases are never reported as unused.
-				if (loadCase.LoadCaseType == Bentley.LorneRia.Services.ModelData.LoadCaseType.User)
+				if (loadCase.LoadCaseType == Bentley.LorneRia.Services.ModelData.LoadGroupType.NONE)
 				{
 					return list;
 				}

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 
 using static Bentley.LorneRia.ValidationTools.ValidationExtensions;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
@@ -267,12 +267,12 @@ namespace Bentley.LorneRia.ValidationTools
                     
 
                     //What if dependent node has a support
-                    if ((node.TranslationRestraintX == RestraintType.Support && node.IsFxChecked) ||
-                        (node.TranslationRestraintY == RestraintType.Support && node.IsFyChecked) ||
-                        (node.TranslationRestraintZ == RestraintType.Support && node.IsFzChecked) ||
-                        (node.RotationRestraintX == RestraintType.Support && node.IsMxChecked) ||
-                        (node.RotationRestraintY == RestraintType.Support && node.IsMyChecked) ||
-                        (node.RotationRestraintZ == RestraintType.Support && node.IsMzChecked))
+                    if ((node.TranslationRestraintX == RestraintType.Fixed && node.IsFxChecked) ||
+                        (node.TranslationRestraintY == RestraintType.Fixed && node.IsFyChecked) ||
+                        (node.TranslationRestraintZ == RestraintType.Fixed && node.IsFzChecked) ||
+                        (node.RotationRestraintX == RestraintType.Fixed && node.IsMxChecked) ||
+                        (node.RotationRestraintY == RestraintType.Fixed && node.IsMyChecked) ||
+                        (node.RotationRestraintZ == RestraintType.Fixed && node.IsMzChecked))
                     {
                         // A support counts only in a direction that is also ticked. A support in X
                         // with only Fy ticked passes.

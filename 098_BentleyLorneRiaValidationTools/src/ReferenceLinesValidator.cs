@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.ModelData;

@@ -1,5 +1,6 @@
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using System.Collections.Generic;
 using System.Linq;
 

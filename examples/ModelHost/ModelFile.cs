@@ -19,7 +19,7 @@ namespace ModelHost
     ///   section NAME                        material NAME
     ///   node ID X Y Z                       support NODE fixed|pinned
     ///   member ID N1 N2 [SECTION [MATERIAL]]
-    ///   plate ID THICKNESS N1 N2 N3 …       opening ID PLATE N1 N2 N3 …
+    ///   plate ID THICKNESS [MATERIAL] N1 N2 N3 …                opening ID PLATE N1 N2 N3 …
     ///   circle ID PLATE X Y Z RADIUS
     ///   loadgroup ID TYPE NAME…             loadcase ID NAME GROUP FACTOR [GROUP FACTOR …]
     ///   nodalload GROUP NODE FX FY FZ [MX MY MZ]
@@ -90,7 +90,8 @@ namespace ModelHost
                 case "plate":
                     var plate = model.Surfaces.Add(new Surface { ID = Int(w[1]) });
                     plate.Thickness = Length(w[2]);
-                    plate.Nodes = w.Skip(3).Select(id => model.Nodes[Int(id)]).ToList();
+                    plate.Material = catalog.Materials.SingleOrDefault(m => m.Name == w[3]);
+                    plate.Nodes = w.Skip(plate.Material == null ? 3 : 4).Select(id => model.Nodes[Int(id)]).ToList();
                     break;
                 case "opening":
                     var opening = model.SurfaceOpenings.Add(new SurfaceOpening { ID = Int(w[1]) });

@@ -28,6 +28,11 @@ namespace ModelHost
             ModelFile.Read(args[0], catalog, model);
             var printed = Describe(model);
             Console.Write(printed);
+            var steps = ModellingSteps.Run(args, catalog, model);
+            if (steps >= 0)
+            {
+                return steps;
+            }
 
             var file = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ModelHost.stp");
             File.Delete(file);

@@ -67,7 +67,7 @@ namespace Bentley.GeometryNET
             return new DPoint3d(a.X + fraction * (b.X - a.X), a.Y + fraction * (b.Y - a.Y), a.Z + fraction * (b.Z - a.Z));
         }
 
-        internal double Magnitude
+        public double Magnitude
         {
             get { return Math.Sqrt(X * X + Y * Y + Z * Z); }
         }

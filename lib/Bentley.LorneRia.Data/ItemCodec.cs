@@ -104,6 +104,10 @@ namespace Bentley.LorneRia.Data
         {
             foreach (var property in Properties(source.GetType()))
             {
+                if (property.IsDefined(typeof(PlacementAttribute), true))
+                {
+                    continue;
+                }
                 var value = property.GetValue(source);
                 if (IsOwned(property.PropertyType))
                 {

@@ -272,9 +272,13 @@ namespace Bentley.LorneRia.Data
             item.Owner = this;
         }
 
+        /// <summary>
+        /// Walks the items held when the walk starts, so a tool may add to the collection while it
+        /// walks it or a query over it (as a repeat does with the loads of a load group).
+        /// </summary>
         public IEnumerator<T> GetEnumerator()
         {
-            return m_items.GetEnumerator();
+            return m_items.ToList().GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

@@ -24,7 +24,8 @@ namespace Bentley.LorneRia.Data
 
         /// <summary>
         /// Copies the stored values of this item onto another of the same type: values and the
-        /// items referred to are shared, owned parts are copied; the identity (ID, guid) stays.
+        /// items referred to are shared, owned parts are copied; the identity (ID, guid) and the
+        /// placement (nodes, coordinates) stay.
         /// </summary>
         public void CopyTo(ObjectItem target)
         {

@@ -17,6 +17,7 @@ namespace Bentley.LorneRia.Services.ModelData
             Nodes = new List<Node>();
         }
 
+        [Placement]
         public List<Node> Nodes { get; set; }
 
 

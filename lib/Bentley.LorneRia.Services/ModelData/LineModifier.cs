@@ -17,8 +17,10 @@ namespace Bentley.LorneRia.Services.ModelData
             Support = new LinearSupport<LineModifier>();
         }
 
+        [Placement]
         public Node Node1 { get; set; }
 
+        [Placement]
         public Node Node2 { get; set; }
 
         public LinearSupport<LineModifier> Support { get; }

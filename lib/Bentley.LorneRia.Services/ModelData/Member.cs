@@ -34,8 +34,10 @@ namespace Bentley.LorneRia.Services.ModelData
             Support = new LinearSupport<Member>();
         }
 
+        [Placement]
         public Node N1 { get; set; }
 
+        [Placement]
         public Node N2 { get; set; }
 
         public Section Section { get; set; }

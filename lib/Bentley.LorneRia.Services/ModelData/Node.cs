@@ -28,10 +28,13 @@ namespace Bentley.LorneRia.Services.ModelData
             Direction = AxialRigidity.None;
         }
 
+        [Placement]
         public Quantity X { get; set; }
 
+        [Placement]
         public Quantity Y { get; set; }
 
+        [Placement]
         public Quantity Z { get; set; }
 
         /// <summary>

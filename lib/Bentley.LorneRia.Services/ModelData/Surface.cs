@@ -25,6 +25,7 @@ namespace Bentley.LorneRia.Services.ModelData
             CornerRestraints = new List<SurfaceCornerRestraint>();
         }
 
+        [Placement]
         public List<Node> Nodes { get; set; }
 
         public Quantity Thickness { get; set; }

@@ -24,10 +24,13 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public Surface Surface { get; set; }
 
+        [Placement]
         public Quantity X { get; set; }
 
+        [Placement]
         public Quantity Y { get; set; }
 
+        [Placement]
         public Quantity Z { get; set; }
 
         public Quantity Radius { get; set; }

@@ -21,6 +21,7 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public Surface Surface { get; set; }
 
+        [Placement]
         public List<Node> Nodes { get; set; }
 
 
