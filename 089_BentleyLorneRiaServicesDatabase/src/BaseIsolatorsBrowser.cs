@@ -36,8 +36,9 @@ namespace Bentley.LorneRia.Services.Database
 
         public IEnumerable<string> BaseIsolators(string type)
         {
-            // The type's default set is passed as the template for the stored items.
-            return m_baseIsolatorsDB.Items(Properties(type), null);
+            // The type's default set is the template for the stored items; the type names their table,
+            // as CreateBaseIsolator saves them.
+            return m_baseIsolatorsDB.Items(Properties(type), type);
         }
         public IEnumerable<string> Tables()
         {

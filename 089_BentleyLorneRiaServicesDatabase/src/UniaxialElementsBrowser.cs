@@ -79,7 +79,7 @@ namespace Bentley.LorneRia.Services.Database {
         public IEnumerable<string> UniaxialElements( string type ) {
             // The element list is looked up with the default property set for the type, so an
             // unknown type passes an empty set.
-            return m_uniaxialElementsDB.Items(Properties(type), null);
+            return m_uniaxialElementsDB.Items(Properties(type), type);
         }
 
         /// <summary>

@@ -121,5 +121,18 @@ namespace Database.Tests.Catalog
             map.Disconnect();
             Assert.Throws<FileNotFoundException>(() => map.Connect(file + ".missing"));
         }
+
+        [Fact]
+        public void BaseIsolatorKeepsOnlyItsTypesPropertiesAndUnknownTypesAreRefused()
+        {
+            var folder = Folder();
+            var service = new AdvancedCatalogService(Path.Combine(folder, "B.db"), Path.Combine(folder, "U.db"));
+            var isolator = service.CreateBaseIsolator(Set("BaseIsolatorType", "LRB", "BaseIsolatorName", "Pad 1", "A", 0.5, "GAMMA", 0.7));
+
+            Assert.Equal("LRB", isolator.Identifier);
+            Assert.Equal(new[] { "A" }, isolator.Names);
+            Assert.Equal(new[] { "Pad 1" }, service.BaseIsolators.BaseIsolators("LRB"));
+            Assert.Throws<ArgumentException>(() => service.CreateBaseIsolator(Set("BaseIsolatorType", "Spring", "BaseIsolatorName", "Pad 2")));
+        }
     }
 }
