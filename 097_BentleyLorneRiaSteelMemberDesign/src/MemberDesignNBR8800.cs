@@ -1,6 +1,6 @@
 using System;
 using SteelDesignLibrary;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.Structural.Units;
 
@@ -29,7 +29,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 		/// </summary>
 		void UpdateMemberDesign(DesignStationNBR station, Quantity length, MemberSectionType memberSectionType)
 		{
-			if (m_member != null && memberSectionType == MemberSectionType.Linear)
+			if (m_member != null && memberSectionType == MemberSectionType.Uniform)
 			{
 				return; 
 			}
@@ -37,7 +37,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 			AssignDesignCriteria(station, m_member.DesignCriteria);
 
 			AssignSingleAngleDesignCriteria(station, m_member.SingleAngleDesignCriteria);
-			if (memberSectionType == MemberSectionType.Linear || memberSectionType == MemberSectionType.TaperedBuiltUpI)
+			if (memberSectionType == MemberSectionType.Uniform || memberSectionType == MemberSectionType.TaperedBuiltUpI)
 			{
 				AssignTaperedDesignCriteria(station, m_member.TaperedDesignCriteria);
 			}
@@ -159,7 +159,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 				ICapacityList Critical = designResults.DesignResults.Critical;
 				int criticalCombo = Critical.CriticalForce;
 				double ratio = Critical[criticalCombo].Ratio;
-				string references = "";
+				string references = Critical[criticalCombo].References.ToTextSeparatedByComma();
 				SetDesignComboCriticalRatio(criticalCombo, ratio, GetStatus(ratio,  designResults.Warnings.Count), references);
 				
 				// Written after every station, so the member holds the running maximum even if the

@@ -26,11 +26,11 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
 		public INBRMember CreateMemberDesign( DesignStationNBR station, Quantity memberLength, MemberSectionType memberSectionType)
 		{
-			if (memberSectionType == MemberSectionType.Linear)
+			if (memberSectionType == MemberSectionType.Uniform)
 			{
 				m_member = m_code.CreateMember(station.Section, station.Material, memberLength.Value);
 			}
-			if (memberSectionType == MemberSectionType.TaperedBuiltUpI || memberSectionType == MemberSectionType.TaperedRolledI)
+			if (memberSectionType == MemberSectionType.TaperedBuiltUpI || memberSectionType == MemberSectionType.TaperedGeneral)
 			{
 				m_member = m_code.CreateTaperedMember(station.Section, station.Material, memberLength.Value);
 			}			
@@ -75,7 +75,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 			// With no member, the results from the previous call stay in place.
 			if (m_member != null)
 			{
-				m_memberDesignResults = (m_member as IMemberDesign<IMemberDesignCriteria08,IForce, IForces, IMemberDesignResults08>).Design(forces);
+				m_memberDesignResults = (m_member as SteelDesignLibrary.IMemberDesign<IMemberDesignCriteria08,IForce, IForces, IMemberDesignResults08>).Design(forces);
 			}
 			return this;
 		}

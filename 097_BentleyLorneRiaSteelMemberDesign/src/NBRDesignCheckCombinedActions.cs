@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using NBRSteelDesignLibrary.NBR_8800_08;
 using NBRSteelDesignLibrary.NBR_8800_08.Results;

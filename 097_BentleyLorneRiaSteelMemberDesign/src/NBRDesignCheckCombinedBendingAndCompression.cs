@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using NBRSteelDesignLibrary.NBR_8800_08;
 using SteelDesignLibrary;
 using Bentley.LorneRia.Resources;
@@ -62,12 +62,12 @@ namespace Bentley.LorneRia.SteelMemberDesign
             if (GetCapacities().BendingAndCompressionInteraction != null)
             {
                 m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_INTERACTION_RATIO_FLEXURE_AND_AXIAL, GetCapacities().BendingAndCompressionInteraction, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NCSD, GetIntermediateResults().Ncsd, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NCRD, GetIntermediateResults().Ncrd, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXSD, GetIntermediateResults().Mxsd, capacityIndex, DataType.DTMoment);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXRD, GetIntermediateResults().Mxrd, capacityIndex, DataType.DTMoment);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYSD, GetIntermediateResults().Mysd, capacityIndex, DataType.DTMoment);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYRD, GetIntermediateResults().Myrd, capacityIndex, DataType.DTMoment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NCSD, GetIntermediateResults().Ncsd, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NCRD, GetIntermediateResults().Ncrd, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXSD, GetIntermediateResults().Mxsd, capacityIndex, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXRD, GetIntermediateResults().Mxrd, capacityIndex, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYSD, GetIntermediateResults().Mysd, capacityIndex, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYRD, GetIntermediateResults().Myrd, capacityIndex, DataType.Moment);
             }
         }
     }

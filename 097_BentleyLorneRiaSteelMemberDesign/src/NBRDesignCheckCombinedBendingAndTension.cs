@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using NBRSteelDesignLibrary.NBR_8800_08;
 using SteelDesignLibrary;
 using Bentley.LorneRia.Resources;
@@ -62,12 +62,12 @@ namespace Bentley.LorneRia.SteelMemberDesign
             {
                 // The tension pair Ntsd and Ntrd takes the place of the compression pair. The four
                 // moment lines match the compression check.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NTSD, GetIntermediateResults().Ntsd, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NTRD, GetIntermediateResults().Ntrd, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXSD, GetIntermediateResults().Mxsd, capacityIndex, DataType.DTMoment);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXRD, GetIntermediateResults().Mxrd, capacityIndex, DataType.DTMoment);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYSD, GetIntermediateResults().Mysd, capacityIndex, DataType.DTMoment);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYRD, GetIntermediateResults().Myrd, capacityIndex, DataType.DTMoment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NTSD, GetIntermediateResults().Ntsd, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NTRD, GetIntermediateResults().Ntrd, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXSD, GetIntermediateResults().Mxsd, capacityIndex, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXRD, GetIntermediateResults().Mxrd, capacityIndex, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYSD, GetIntermediateResults().Mysd, capacityIndex, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYRD, GetIntermediateResults().Myrd, capacityIndex, DataType.Moment);
             }
         }
     }

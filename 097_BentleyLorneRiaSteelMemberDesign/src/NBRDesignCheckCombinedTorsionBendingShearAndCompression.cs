@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SteelDesignLibrary;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 
 namespace Bentley.LorneRia.SteelMemberDesign

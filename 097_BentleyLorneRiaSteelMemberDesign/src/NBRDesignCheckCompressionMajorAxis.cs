@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using NBRSteelDesignLibrary.NBR_8800_08;
 using NBRSteelDesignLibrary.NBR_8800_08.Results;
 using SteelDesignLibrary;
@@ -74,7 +74,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
         public override void Report()
         {
             // Compression major axis
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMPRESSION_MAJOR_TITLE, GetCriticalCapacity(), DataType.DTForce);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMPRESSION_MAJOR_TITLE, GetCriticalCapacity(), DataType.Force);
 
             // The index is used directly as an array index on the classification lists. It must be
             // a valid load case there as well.
@@ -95,27 +95,27 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // left out when the flexural buckling list is absent.
             if (GetCapacities().NcrdFlexuralBucklingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_FLEXURAL_BUCKLING, GetCapacities().NcrdFlexuralBucklingr, capacityIndex, DataType.DTForce);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_FLEXURAL_BUCKLING, GetCapacities().NcrdFlexuralBucklingr, capacityIndex, DataType.Force);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_COMPRESSION, GetForceAmplificationIntermediateResults().NsdCompression, capacityIndex, DataType.DTForce);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_COMPRESSION, GetForceAmplificationIntermediateResults().NsdCompression, capacityIndex, DataType.Force);
                 // SumNsdr, SumHsdr and B2r are the r-suffixed set. NsdCompression, Nnt and Nlt are
                 // shared with the minor-axis report.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdr, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdr, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2r, capacityIndex, DataType.DTForce);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdr, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdr, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2r, capacityIndex, DataType.Force);
 
                 // The r-suffixed values mirror the t-suffixed flexural buckling values of the
                 // minor-axis check, line for line and under the same labels.
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_K_FACTOR, GetIntermediateResults().Kr, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengthr, capacityIndex, DataType.DTLength);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_EFFECTIVE_UNBRACED_LENGTH, GetIntermediateResults().EffectiveUnbracedLengthr, capacityIndex, DataType.DTLength);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengthr, capacityIndex, DataType.Length);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_EFFECTIVE_UNBRACED_LENGTH, GetIntermediateResults().EffectiveUnbracedLengthr, capacityIndex, DataType.Length);
                 // Ner is reported under the NER label, the same label the minor-axis check uses
                 // for Net.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NER, GetIntermediateResults().Ner, capacityIndex, DataType.DTForce);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NER, GetIntermediateResults().Ner, capacityIndex, DataType.Force);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_QS, GetIntermediateResults().QsFlexuralBucklingr, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AE, GetIntermediateResults().AeFlexuralBucklingr, capacityIndex, DataType.DTSectionProperty);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AE, GetIntermediateResults().AeFlexuralBucklingr, capacityIndex, DataType.SectionArea);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_QA, GetIntermediateResults().QaFlexuralBucklingr, capacityIndex);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_Q, GetIntermediateResults().QFlexuralBucklingr, capacityIndex);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LAMBDA_0, GetIntermediateResults().Lambda0r, capacityIndex);

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using NBRSteelDesignLibrary.NBR_8800_08;
 using NBRSteelDesignLibrary.NBR_8800_08.Results;
 using SteelDesignLibrary;
@@ -76,7 +76,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
         public override void Report()
         {
             // Compression minor axis
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMPRESSION_MINOR_TITLE, GetCriticalCapacity(), DataType.DTForce);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMPRESSION_MINOR_TITLE, GetCriticalCapacity(), DataType.Force);
 
             // The index is used directly as an array index on the classification lists below. It
             // must therefore be a valid load case for those lists as well as for the capacity
@@ -96,29 +96,29 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // The stability values are written whether or not either buckling list exists.
             // SumNsdt, SumHsdt and B2t are the t-suffixed set. NsdCompression, Nnt and Nlt are the
             // same values the major-axis check reports.
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_COMPRESSION, GetForceAmplificationIntermediateResults().NsdCompression, capacityIndex, DataType.DTForce);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdt, capacityIndex, DataType.DTForce);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdt, capacityIndex, DataType.DTForce);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, capacityIndex, DataType.DTForce);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, capacityIndex, DataType.DTForce);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2t, capacityIndex, DataType.DTForce);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_COMPRESSION, GetForceAmplificationIntermediateResults().NsdCompression, capacityIndex, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdt, capacityIndex, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdt, capacityIndex, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, capacityIndex, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, capacityIndex, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2t, capacityIndex, DataType.Force);
 
             // Each buckling block is written only when its capacity list exists. A member may show
             // one block, both or neither.
             if (GetCapacities().NcrdFlexuralBucklingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_FLEXURAL_BUCKLING, GetCapacities().NcrdFlexuralBucklingt, capacityIndex, DataType.DTForce);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_FLEXURAL_BUCKLING, GetCapacities().NcrdFlexuralBucklingt, capacityIndex, DataType.Force);
                 // The t-suffixed values belong to flexural buckling. The block below uses the
                 // z-suffixed and flexural-torsional values under the same labels.
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_K_FACTOR, GetIntermediateResults().Kt, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengtht, capacityIndex, DataType.DTLength);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_EFFECTIVE_UNBRACED_LENGTH, GetIntermediateResults().EffectiveUnbracedLengtht, capacityIndex, DataType.DTLength);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengtht, capacityIndex, DataType.Length);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_EFFECTIVE_UNBRACED_LENGTH, GetIntermediateResults().EffectiveUnbracedLengtht, capacityIndex, DataType.Length);
                 // Net is reported under the same NER label that the major-axis check uses for Ner.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NER, GetIntermediateResults().Net, capacityIndex, DataType.DTForce);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NER, GetIntermediateResults().Net, capacityIndex, DataType.Force);
                 // These Qs, Ae, Qa and Q values come from the flexural-buckling set. The torsional
                 // block reports its own set.
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_QS, GetIntermediateResults().QsFlexuralBucklingt, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AE, GetIntermediateResults().AeFlexuralBucklingt, capacityIndex, DataType.DTSectionProperty);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AE, GetIntermediateResults().AeFlexuralBucklingt, capacityIndex, DataType.SectionArea);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_QA, GetIntermediateResults().QaFlexuralBucklingt, capacityIndex);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_Q, GetIntermediateResults().QFlexuralBucklingt, capacityIndex);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LAMBDA_0, GetIntermediateResults().Lambda0t, capacityIndex);
@@ -129,16 +129,16 @@ namespace Bentley.LorneRia.SteelMemberDesign
             {
                 // This block has no effective unbraced length line. Only Kz and the z unbraced
                 // length are shown.
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_TORSIONAL_OR_FLEXURAL_BUCKLING, GetCapacities().NcrdTorsionalOrFlexuralTorsionalBuckling, capacityIndex, DataType.DTForce);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_TORSIONAL_OR_FLEXURAL_BUCKLING, GetCapacities().NcrdTorsionalOrFlexuralTorsionalBuckling, capacityIndex, DataType.Force);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_K_FACTOR, GetIntermediateResults().Kz, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengthz, capacityIndex, DataType.DTLength);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengthz, capacityIndex, DataType.Length);
                 // The three component forces are listed ahead of Ne.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NEXZ, GetIntermediateResults().Nexz, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NEYZ, GetIntermediateResults().Neyz, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NEZ, GetIntermediateResults().Nez, capacityIndex, DataType.DTForce);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NE, GetIntermediateResults().Ne, capacityIndex, DataType.DTForce);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NEXZ, GetIntermediateResults().Nexz, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NEYZ, GetIntermediateResults().Neyz, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NEZ, GetIntermediateResults().Nez, capacityIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NE, GetIntermediateResults().Ne, capacityIndex, DataType.Force);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_QS, GetIntermediateResults().QsFlexuralTorsionalBuckling, capacityIndex);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AE, GetIntermediateResults().AeFlexuralTorsionalBuckling, capacityIndex, DataType.DTSectionProperty);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AE, GetIntermediateResults().AeFlexuralTorsionalBuckling, capacityIndex, DataType.SectionArea);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_QA, GetIntermediateResults().QaFlexuralTorsionalBuckling, capacityIndex);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_Q, GetIntermediateResults().QFlexuralTorsionalBuckling, capacityIndex);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LAMBDA_0, GetIntermediateResults().Lambda0FlexuralTorsionalBuckling, capacityIndex);

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using System.Collections.Generic;
 
@@ -59,7 +59,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
         public override void Report()
         {
             // The title row carries the critical capacity itself, in kN_m.
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_FLEXURE_MAJOR_TITLE, GetCriticalCapacity(), DataType.kN_m);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_FLEXURE_MAJOR_TITLE, GetCriticalCapacity(), DataType.Moment);
 
             // Every row below takes this one case index from the critical capacity. The rows all
             // describe that governing case, not each capacity's own worst case.
@@ -83,9 +83,9 @@ namespace Bentley.LorneRia.SteelMemberDesign
             #region MrdYielding
             // The plastic moment and kpg rows are written even when MrdYieldingr is null. Their
             // lists must hold redCase regardless.
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MPL, GetIntermediateResults().MplPlasticMomentr, redCase, DataType.kN_m);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MPL, GetIntermediateResults().MplPlasticMomentr, redCase, DataType.Moment);
 
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KPG, GetIntermediateResults().kpg, redCase, DataType.kN_m);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KPG, GetIntermediateResults().kpg, redCase, DataType.Moment);
             #endregion
 
             #region Force amplification
@@ -93,18 +93,18 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // The force amplification rows are written with no guard. Nnt and Nlt carry no axis
             // suffix and are the same lists the minor-axis report reads. The rest are the
             // r-suffixed members.
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_MSD, GetForceAmplificationIntermediateResults().Msdr, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdr, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdr, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NE_STA, GetForceAmplificationIntermediateResults().Ner, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_CM, GetForceAmplificationIntermediateResults().Cmr, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MNT, GetForceAmplificationIntermediateResults().Mntr, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MLT, GetForceAmplificationIntermediateResults().Mltr, redCase, DataType.kN);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_MSD, GetForceAmplificationIntermediateResults().Msdr, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdr, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdr, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NE_STA, GetForceAmplificationIntermediateResults().Ner, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_CM, GetForceAmplificationIntermediateResults().Cmr, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MNT, GetForceAmplificationIntermediateResults().Mntr, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MLT, GetForceAmplificationIntermediateResults().Mltr, redCase, DataType.Force);
 
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B1, GetForceAmplificationIntermediateResults().B1r, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2r, redCase, DataType.kN);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B1, GetForceAmplificationIntermediateResults().B1r, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2r, redCase, DataType.Force);
 
             #endregion
 
@@ -113,7 +113,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // are read only inside the guard, so they need to exist only alongside that capacity.
             if (GetCapacities().MrdYieldingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_YIELDING, GetCapacities().MrdYieldingr, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_YIELDING, GetCapacities().MrdYieldingr, redCase, DataType.Moment);
             }
             #endregion
 
@@ -123,17 +123,17 @@ namespace Bentley.LorneRia.SteelMemberDesign
                 // The lateral-torsional buckling rows follow the capacity row and are read only
                 // when that capacity exists. This block is the longest source of per-case lookups
                 // in the report.
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LTB, GetCapacities().MrdLateralTorsionalBuckling, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LTB, GetCapacities().MrdLateralTorsionalBuckling, redCase, DataType.Moment);
 
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_KPG, GetIntermediateResults().kpgLTB, redCase);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_MPL_X, GetIntermediateResults().MplPlasticMomentrLTB, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_MPL_X, GetIntermediateResults().MplPlasticMomentrLTB, redCase, DataType.Moment);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_CB, GetIntermediateResults().Cb, redCase);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_MR_YIELDING, GetIntermediateResults().MrYieldMomentLTB, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_MR_YIELDING, GetIntermediateResults().MrYieldMomentLTB, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_RYC, GetIntermediateResults().RycRadiusOfGyration, redCase, DataType.cm);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_RYT, GetIntermediateResults().RytRadiusOfGyration, redCase, DataType.cm);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_RYC, GetIntermediateResults().RycRadiusOfGyration, redCase, DataType.Length);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_RYT, GetIntermediateResults().RytRadiusOfGyration, redCase, DataType.Length);
 
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_LIMITING_LAMBDA, GetIntermediateResults().LimitingLengthLambda, redCase);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_LIMITING_LAMBDA_P, GetIntermediateResults().LimitingLengthLambdap, redCase);
@@ -148,7 +148,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_B_FACTOR, GetIntermediateResults().BFactor, redCase);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_ME, GetIntermediateResults().Me, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LTB_ME, GetIntermediateResults().Me, redCase, DataType.Moment);
             }
 
             #endregion
@@ -156,30 +156,30 @@ namespace Bentley.LorneRia.SteelMemberDesign
             #region MrdFlangeLocalBuckling
             if (GetCapacities().MrdFlangeLocalBucklingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_FLB, GetCapacities().MrdFlangeLocalBucklingr, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_FLB, GetCapacities().MrdFlangeLocalBucklingr, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentFLBr, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentFLBr, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MCR, GetIntermediateResults().McrElasticBucklingMomentFLBr, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MCR, GetIntermediateResults().McrElasticBucklingMomentFLBr, redCase, DataType.Moment);
             }
             #endregion
 
             #region MrdWebLocalBuckling
             if (GetCapacities().MrdWebLocalBucklingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_WLB, GetCapacities().MrdWebLocalBucklingr, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_WLB, GetCapacities().MrdWebLocalBucklingr, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentWLBr, redCase, DataType.kN_m);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MCR, GetIntermediateResults().McrElasticBucklingMomentWLBr, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentWLBr, redCase, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MCR, GetIntermediateResults().McrElasticBucklingMomentWLBr, redCase, DataType.Moment);
             }
             #endregion
 
             #region MrdLegLocalBuckling
             if (GetCapacities().MrdLegLocalBucklingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LLB, GetCapacities().MrdLegLocalBucklingr, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LLB, GetCapacities().MrdLegLocalBucklingr, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LLB_FCR, GetIntermediateResults().LLBFcrCriticalStressr, redCase, DataType.kN_mm2);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LLB_FCR, GetIntermediateResults().LLBFcrCriticalStressr, redCase, DataType.Stress);
             }
             #endregion
 
@@ -187,7 +187,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // The general local buckling capacity is reported with no intermediate values.
             if (GetCapacities().MrdLocalBucklingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LB, GetCapacities().MrdLocalBucklingr, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LB, GetCapacities().MrdLocalBucklingr, redCase, DataType.Moment);
             }
             #endregion
         }

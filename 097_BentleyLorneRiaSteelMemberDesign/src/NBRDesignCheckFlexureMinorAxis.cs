@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using System.Collections.Generic;
 
@@ -52,7 +52,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_FLEXURE_MINOR_TITLE, GetCriticalCapacity(), DataType.kN_m);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_FLEXURE_MINOR_TITLE, GetCriticalCapacity(), DataType.Moment);
 
             // All rows below use this single case index taken from the critical capacity.
             int redCase = GetCriticalCapacity().CriticalForce;
@@ -74,25 +74,25 @@ namespace Bentley.LorneRia.SteelMemberDesign
             #region MrdYielding
             // Only the plastic moment is listed here, with no kpg row as in the major-axis report.
             // It is written whether or not MrdYieldingt exists.
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MPL, GetIntermediateResults().MplPlasticMomentt, redCase, DataType.kN_m);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MPL, GetIntermediateResults().MplPlasticMomentt, redCase, DataType.Moment);
             #endregion
 
             #region Force amplification
 
             // These rows are written with no guard. Nnt and Nlt are the same unsuffixed lists the
             // major-axis report uses. The others are the t-suffixed members.
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_MSD, GetForceAmplificationIntermediateResults().Msdt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NE_STA, GetForceAmplificationIntermediateResults().Net, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_CM, GetForceAmplificationIntermediateResults().Cmt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MNT, GetForceAmplificationIntermediateResults().Mntt, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MLT, GetForceAmplificationIntermediateResults().Mltt, redCase, DataType.kN);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NSD_MSD, GetForceAmplificationIntermediateResults().Msdt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NNT, GetForceAmplificationIntermediateResults().Nnt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NLT, GetForceAmplificationIntermediateResults().Nlt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_NSD, GetForceAmplificationIntermediateResults().SumNsdt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SUM_HSD, GetForceAmplificationIntermediateResults().SumHsdt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_NE_STA, GetForceAmplificationIntermediateResults().Net, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_CM, GetForceAmplificationIntermediateResults().Cmt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MNT, GetForceAmplificationIntermediateResults().Mntt, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_MLT, GetForceAmplificationIntermediateResults().Mltt, redCase, DataType.Force);
 
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B1, GetForceAmplificationIntermediateResults().B1t, redCase, DataType.kN);
-            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2t, redCase, DataType.kN);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B1, GetForceAmplificationIntermediateResults().B1t, redCase, DataType.Force);
+            m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_B2, GetForceAmplificationIntermediateResults().B2t, redCase, DataType.Force);
 
             #endregion
 
@@ -101,44 +101,44 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // are read only inside the guard.
             if (GetCapacities().MrdYieldingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_YIELDING, GetCapacities().MrdYieldingt, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_YIELDING, GetCapacities().MrdYieldingt, redCase, DataType.Moment);
             }
             #endregion
 
             #region MrdFlangeLocalBuckling
             if (GetCapacities().MrdFlangeLocalBucklingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_FLB, GetCapacities().MrdFlangeLocalBucklingt, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_FLB, GetCapacities().MrdFlangeLocalBucklingt, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentFLBt, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentFLBt, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MCR, GetIntermediateResults().McrElasticBucklingMomentFLBt, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_FLB_MCR, GetIntermediateResults().McrElasticBucklingMomentFLBt, redCase, DataType.Moment);
             }
             #endregion
 
             #region MrdWebLocalBuckling
             if (GetCapacities().MrdWebLocalBucklingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_WLB, GetCapacities().MrdWebLocalBucklingt, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_WLB, GetCapacities().MrdWebLocalBucklingt, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentWLBt, redCase, DataType.kN_m);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MCR, GetIntermediateResults().McrElasticBucklingMomentWLBt, redCase, DataType.kN_m);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MR_YIELDING, GetIntermediateResults().MrYieldMomentWLBt, redCase, DataType.Moment);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_WLB_MCR, GetIntermediateResults().McrElasticBucklingMomentWLBt, redCase, DataType.Moment);
             }
             #endregion
 
             #region MrdLegLocalBuckling
             if (GetCapacities().MrdLegLocalBucklingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LLB, GetCapacities().MrdLegLocalBucklingt, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LLB, GetCapacities().MrdLegLocalBucklingt, redCase, DataType.Moment);
 
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LLB_FCR, GetIntermediateResults().LLBFcrCriticalStresst, redCase, DataType.kN_mm2);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_LLB_FCR, GetIntermediateResults().LLBFcrCriticalStresst, redCase, DataType.Stress);
             }
             #endregion
 
             #region MrdLocalBuckling
             if (GetCapacities().MrdLocalBucklingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LB, GetCapacities().MrdLocalBucklingt, redCase, DataType.kN_m);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_MRD_LB, GetCapacities().MrdLocalBucklingt, redCase, DataType.Moment);
             }
             #endregion
         }

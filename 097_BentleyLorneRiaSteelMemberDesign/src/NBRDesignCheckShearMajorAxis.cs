@@ -2,6 +2,7 @@ using Bentley.LorneRia.Resources;
 using SteelDesignLibrary;
 using NBRSteelDesignLibrary.NBR_8800_08.Results;
 using System.Collections.Generic;
+using General.Core;
 
 namespace Bentley.LorneRia.SteelMemberDesign
 {
@@ -44,7 +45,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MAJOR_TITLE, GetCriticalCapacity(), Core.DataType.RATIO);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MAJOR_TITLE, GetCriticalCapacity(), DataType.Ratio);
             // Read after the title line is written and reused for every sub-line, so all
             // intermediate values come from the same load combination.
             var criticalComboIndex = GetCriticalCapacity().CriticalForce;
@@ -53,14 +54,14 @@ namespace Bentley.LorneRia.SteelMemberDesign
             // skipped.
             if (GetCapacities().Vrdr != null)
             {
-                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VRD, GetCapacities().Vrdr, Core.DataType.RATIO);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AW, GetIntermediateResults().Awr, criticalComboIndex, Core.DataType.AREA_ONE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA, GetIntermediateResults().Lambdar, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KV, GetIntermediateResults().Kvr, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_R, GetIntermediateResults().Lambdar, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_P, GetIntermediateResults().Lambdapr, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_TAU_HSS, GetIntermediateResults().TauHSSCirc, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VPL, GetIntermediateResults().Vplr, criticalComboIndex, Core.DataType.RATIO);
+                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VRD, GetCapacities().Vrdr, DataType.Ratio);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AW, GetIntermediateResults().Awr, criticalComboIndex, DataType.SectionArea);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA, GetIntermediateResults().Lambdar, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KV, GetIntermediateResults().Kvr, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_R, GetIntermediateResults().Lambdar, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_P, GetIntermediateResults().Lambdapr, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_TAU_HSS, GetIntermediateResults().TauHSSCirc, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VPL, GetIntermediateResults().Vplr, criticalComboIndex, DataType.Ratio);
             }
         }
     }

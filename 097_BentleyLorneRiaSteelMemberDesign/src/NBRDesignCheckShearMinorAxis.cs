@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using System.Collections.Generic;
 
@@ -41,7 +41,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MINOR_TITLE, GetCriticalCapacity(), DataType.kN);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MINOR_TITLE, GetCriticalCapacity(), DataType.Force);
 
             int redCase = GetCriticalCapacity().CriticalForce;
 
@@ -50,18 +50,18 @@ namespace Bentley.LorneRia.SteelMemberDesign
             {
                 // Unlike the flexure capacities, Vrdt goes through MainCheck as a whole list
                 // rather than through Check with redCase. The rows below still use redCase.
-                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VRD, GetCapacities().Vrdt, DataType.kN);
+                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VRD, GetCapacities().Vrdt, DataType.Force);
 
                 // The intermediate values are read only when Vrdt exists.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AW, GetIntermediateResults().Awt, redCase, DataType.cm2);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AW, GetIntermediateResults().Awt, redCase, DataType.SectionArea);
 
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA, GetIntermediateResults().Lambdat, redCase);
 
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KV, GetIntermediateResults().Kvt, redCase);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_R, GetIntermediateResults().Lambdat, redCase);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_P, GetIntermediateResults().Lambdapt, redCase);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_TAU_HSS, GetIntermediateResults().TauHSSCirc, redCase, DataType.kN_mm2);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VPL, GetIntermediateResults().Vplt, redCase, DataType.kN);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_TAU_HSS, GetIntermediateResults().TauHSSCirc, redCase, DataType.Stress);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VPL, GetIntermediateResults().Vplt, redCase, DataType.Force);
             }
             #endregion
         }

@@ -2,6 +2,7 @@ using Bentley.LorneRia.Resources;
 using NBRSteelDesignLibrary.NBR_8800_08.Results;
 using SteelDesignLibrary;
 using System.Collections.Generic;
+using General.Core;
 
 namespace Bentley.LorneRia.SteelMemberDesign
 {
@@ -46,13 +47,13 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_TENSION_TITLE, GetCriticalCapacity(), Core.DataType.RATIO);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_TENSION_TITLE, GetCriticalCapacity(), DataType.Ratio);
             var criticalComboIndex = GetCriticalCapacity().CriticalForce;
 
             // Both capacities are reported at the single governing combination index, not each at
             // its own worst combination.
-            m_reporter.Check(CHECK_NTRD, GetCapacities().Ntrd, criticalComboIndex, Core.DataType.RATIO);
-            m_reporter.Check(CHECK_NTRD_RUPTURE, GetCapacities().NtrdRupture, criticalComboIndex, Core.DataType.RATIO);
+            m_reporter.Check(CHECK_NTRD, GetCapacities().Ntrd, criticalComboIndex, DataType.Ratio);
+            m_reporter.Check(CHECK_NTRD_RUPTURE, GetCapacities().NtrdRupture, criticalComboIndex, DataType.Ratio);
         }
     }
 }

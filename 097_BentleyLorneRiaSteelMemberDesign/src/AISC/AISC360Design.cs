@@ -1,4 +1,4 @@
-using Bentley.Structural.AISCSteelDesign;
+using Bentley.Structural.AiscSteelDesign;
 
 namespace Bentley.LorneRia.SteelMemberDesign.AISC
 {

@@ -5,7 +5,7 @@ using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using SteelSectionsLibrary;
 using Bentley.Structural.AiscSteelDesign;
 using Quantity = Bentley.Structural.Units.Quantity;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Resources;
 
@@ -49,8 +49,8 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             // Only ASD and LRFD map to a library design method; any other value throws.
             switch (designMethod)
             {
-                case DesignMethod.ASD: m_code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.eDM_ASD); break;
-                case DesignMethod.LRFD: m_code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.eDM_LRFD); break;
+                case DesignMethod.ASD: m_code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.ASD); break;
+                case DesignMethod.LRFD: m_code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.LRFD); break;
                 default:
                     throw new System.ArgumentException("Invalid design method");
             }
@@ -65,14 +65,12 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         {
             switch (memberSectionType)
             {
-                case MemberSectionType.SingleAngle:
-                case MemberSectionType.DoubleAngleLong:
+                case MemberSectionType.Uniform:
                     // The library takes the length as a plain double.
                     m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
                     break;
 
-                case MemberSectionType.TaperedILeft:
-                case MemberSectionType.TaperedIRight:
+                case MemberSectionType.TaperedBuiltUpI:
                     if (m_useMBMASpecialConsiderations)
                      { 
                         // The as cast yields null when the section is not an ISectionBuiltUpI, and

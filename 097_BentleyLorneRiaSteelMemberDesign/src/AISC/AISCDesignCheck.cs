@@ -3,7 +3,7 @@ using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.SteelDesign;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Resources;
 

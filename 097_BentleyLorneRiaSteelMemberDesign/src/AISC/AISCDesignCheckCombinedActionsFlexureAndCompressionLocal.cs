@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using SteelMemberDesignResources = Bentley.LorneRia.Resources.SteelMemberDesignResources;
 using Bentley.Structural.SteelDesign;
@@ -48,19 +48,19 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRXLOCAL,
                                        GetIntermediateResultsLocal().Mrx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCXLOCAL,
                                        GetIntermediateResultsLocal().Mcx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRYLOCAL,
                                        GetIntermediateResultsLocal().Mry,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCYLOCAL,
                                        GetIntermediateResultsLocal().Mcy,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             // Axial compression is read from the general intermediate results, not the local ones,
             // even in this local check.
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PR_COMPRESSION,
@@ -104,7 +104,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
             m_reporter.MainCheck( SteelMemberDesignResources.REPORT_STEEL_COMBINED_FLEXURE_AND_AXIAL_TENSION_TITLE,
                                     GetCriticalCapacity(),
-                                    DataType.Dimensionless);
+                                    DataType.Unitless);
 
             // As in the other combined checks, -1 means no governing force. Only the heading and
             // ratio stay in the report.
@@ -114,19 +114,19 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRX,
                                        ResLocal.Mrx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCX,
                                        ResLocal.Mcx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRY,
                                        ResLocal.Mry,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCY,
                                        ResLocal.Mcy,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PR_TENSION,
                                        GetIntermediateResults().PrTension,
                                        cf,
@@ -189,7 +189,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.MainCheck(
                 SteelMemberDesignResources.REPORT_STEEL_COMBINED_FLEXURE_AND_AXIAL_TENSION_LOCAL_TITLE,
                 GetCriticalCapacity(),
-                DataType.Dimensionless);
+                DataType.Unitless);
 
             if (cf == -1)
                 return;
@@ -199,19 +199,19 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRXLOCAL,
                        GetIntermediateResultsLocal().Mrx,
                        cf,
-                       DataType.ForceTimesLength);
+                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCXLOCAL,
                                        GetIntermediateResultsLocal().Mcx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRYLOCAL,
                                        GetIntermediateResultsLocal().Mry,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCYLOCAL,
                                        GetIntermediateResultsLocal().Mcy,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PR_TENSION,
                                        GetIntermediateResults().PrTension,
                                        cf,
@@ -248,7 +248,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
             m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMBINED_TORSION_FLEXURE_SHEAR_AND_AXIAL_COMPRESSION_TITLE,
                                 GetCriticalCapacity(),
-                                DataType.Dimensionless);
+                                DataType.Unitless);
 
             var cf = GetCriticalCapacity().CriticalForce;
             // A critical force of -1 stops the report after the heading and governing ratio.
@@ -266,11 +266,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRX,
                                        Results.Mrx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCX,
                                        Results.Mcx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             // The shears are listed as both required values (y, then x) and then both available
             // values in the same order. They are not listed as required/available pairs.
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_VRY,
@@ -293,11 +293,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TR,
                                        GetIntermediateResults().Tr,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TC,
                                        GetIntermediateResults().Tc,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
         }
     }
 
@@ -325,7 +325,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
             m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMBINED_TORSION_FLEXURE_SHEAR_AND_AXIAL_TENSION_TITLE,
                                 GetCriticalCapacity(),
-                                DataType.Dimensionless);
+                                DataType.Unitless);
 
             var cf = GetCriticalCapacity().CriticalForce;
             // A critical force of -1 stops the report after the heading and governing ratio.
@@ -342,11 +342,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MRX,
                                        Results.Mrx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MCX,
                                        Results.Mcx,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_VRY,
                                        GetIntermediateResults().Vry,
                                        cf,
@@ -366,11 +366,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TR,
                                        GetIntermediateResults().Tr,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
             m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TC,
                                        GetIntermediateResults().Tc,
                                        cf,
-                                       DataType.ForceTimesLength);
+                                       DataType.Moment);
         }
     }
 
@@ -398,7 +398,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
             m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMBINED_TORSION_AND_SHEAR_STRESSES_TITLE,
                                 GetCriticalCapacity(),
-                                DataType.Dimensionless);
+                                DataType.Unitless);
 
             var cf = GetCriticalCapacity().CriticalForce;
             // A critical force of -1 means no governing force, so neither the available stress nor
@@ -509,7 +509,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_RM_FACTOR,
                                            GetForceAmplificationIntermediateResults().Rmr,
                                            cf,
-                                           DataType.Dimensionless);
+                                           DataType.Unitless);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SUM_PNT,
                                            GetForceAmplificationIntermediateResults().SumPnt,
                                            cf,
@@ -525,11 +525,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_B1_B2_FACTOR,
                                            GetForceAmplificationIntermediateResults().B2r,
                                            cf,
-                                           DataType.Dimensionless);
+                                           DataType.Unitless);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_B1_B2_FACTOR,
                                            GetForceAmplificationIntermediateResults().B2t,
                                            cf,
-                                           DataType.Dimensionless);
+                                           DataType.Unitless);
 
                 // The nominal tensile strength is listed last, after every amplification value.
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PNT,

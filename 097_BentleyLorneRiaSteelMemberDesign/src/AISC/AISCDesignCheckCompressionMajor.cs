@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
 using Bentley.Structural.SteelDesign;
@@ -48,7 +48,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMPRESSION_MAJOR_TITLE, GetCriticalCapacity(), DataType.FORCE);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_COMPRESSION_MAJOR_TITLE, GetCriticalCapacity(), DataType.Force);
 
             // Every line below reads this same force index, so each list must hold its entries per
             // force in the same order.
@@ -57,29 +57,29 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             // When the list is null, the report for this check has only its title line.
             if (GetCapacities().PhiPnFlexuralBucklingr != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_AISC_FLEXURAL_BUCKLING_PHIPN, GetCapacities().PhiPnFlexuralBucklingr, criticalForceIndex, DataType.FORCE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SUM_PE2, GetForceAmplificationIntermediateResults().SumPe2r, criticalForceIndex, DataType.FORCE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_RM_FACTOR, GetForceAmplificationIntermediateResults().Rmr, criticalForceIndex, DataType.UNITLESS);
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_AISC_FLEXURAL_BUCKLING_PHIPN, GetCapacities().PhiPnFlexuralBucklingr, criticalForceIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SUM_PE2, GetForceAmplificationIntermediateResults().SumPe2r, criticalForceIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_RM_FACTOR, GetForceAmplificationIntermediateResults().Rmr, criticalForceIndex, DataType.Unitless);
                 // Sum Pnt, Pnt and Plt are the same t-suffixed values the minor check prints. Only
                 // sum Pe2, Rm and B2 switch to their r forms.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SUM_PNT, GetForceAmplificationIntermediateResults().SumPnt, criticalForceIndex, DataType.FORCE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PNT, GetForceAmplificationIntermediateResults().Pnt, criticalForceIndex, DataType.FORCE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PLT, GetForceAmplificationIntermediateResults().Plt, criticalForceIndex, DataType.FORCE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_B1_B2_FACTOR, GetForceAmplificationIntermediateResults().B2r, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_K_FACTOR, GetIntermediateResults().Kr, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengthr, criticalForceIndex, DataType.LENGTH);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SUM_PNT, GetForceAmplificationIntermediateResults().SumPnt, criticalForceIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PNT, GetForceAmplificationIntermediateResults().Pnt, criticalForceIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PLT, GetForceAmplificationIntermediateResults().Plt, criticalForceIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_B1_B2_FACTOR, GetForceAmplificationIntermediateResults().B2r, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_K_FACTOR, GetIntermediateResults().Kr, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_UNBRACED_LENGTH, GetIntermediateResults().UnbracedLengthr, criticalForceIndex, DataType.Length);
                 // No section classification lines appear in this check. They are printed only by
                 // the minor check.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_EFFECTIVE_SLENDERNESS, GetIntermediateResults().EffectiveSlendernessr, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TAPERED_PER_FLEXURAL_BUCKLING, GetIntermediateResults().Per, criticalForceIndex, DataType.FORCE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_ELASTIC_CRITICAL_BUCKLING_FE, GetIntermediateResults().Fer, criticalForceIndex, DataType.STRESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TAPERED_MULTIPLIER_FLEXURAL_BUCKLING, GetIntermediateResults().MultiplierFlexuralBucklingr, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SLENDER_UNSTIFFED_QS, GetIntermediateResults().QsFlexuralBucklingr, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_AEFF, GetIntermediateResults().AeFlexuralBucklingr, criticalForceIndex, DataType.AREA);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SLENDER_STIFFENED_QA, GetIntermediateResults().QaFlexuralBucklingr, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SLENDER_Q, GetIntermediateResults().QFlexuralBucklingr, criticalForceIndex, DataType.UNITLESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FLEXURAL_BUCKLING_FCR, GetIntermediateResults().FcrFlexuralBucklingr, criticalForceIndex, DataType.STRESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FLEXURAL_BUCKLING_PN, GetIntermediateResults().PnFlexuralBucklingr, criticalForceIndex, DataType.FORCE);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_EFFECTIVE_SLENDERNESS, GetIntermediateResults().EffectiveSlendernessr, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TAPERED_PER_FLEXURAL_BUCKLING, GetIntermediateResults().Per, criticalForceIndex, DataType.Force);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_ELASTIC_CRITICAL_BUCKLING_FE, GetIntermediateResults().Fer, criticalForceIndex, DataType.Stress);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_TAPERED_MULTIPLIER_FLEXURAL_BUCKLING, GetIntermediateResults().MultiplierFlexuralBucklingr, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SLENDER_UNSTIFFED_QS, GetIntermediateResults().QsFlexuralBucklingr, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_AEFF, GetIntermediateResults().AeFlexuralBucklingr, criticalForceIndex, DataType.SectionArea);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SLENDER_STIFFENED_QA, GetIntermediateResults().QaFlexuralBucklingr, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SLENDER_Q, GetIntermediateResults().QFlexuralBucklingr, criticalForceIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FLEXURAL_BUCKLING_FCR, GetIntermediateResults().FcrFlexuralBucklingr, criticalForceIndex, DataType.Stress);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FLEXURAL_BUCKLING_PN, GetIntermediateResults().PnFlexuralBucklingr, criticalForceIndex, DataType.Force);
             }
         }
     }

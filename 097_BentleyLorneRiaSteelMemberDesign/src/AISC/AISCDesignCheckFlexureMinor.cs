@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using Bentley.Structural.AiscSteelDesign.AISC360_05;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
 using Bentley.Structural.SteelDesign;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
-using DataType = Bentley.LorneRia.Core.DataType;
+using DataType = General.Core.DataType;
 
 namespace Bentley.LorneRia.SteelMemberDesign.AISC
 {

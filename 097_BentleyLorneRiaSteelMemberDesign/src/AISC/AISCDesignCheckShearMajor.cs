@@ -1,7 +1,7 @@
 using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
 using Bentley.Structural.SteelDesign;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Resources;
 using System.Collections.Generic;
@@ -45,7 +45,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         /// </summary>
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MAJOR_TITLE, GetCriticalCapacity(), DataType.DESIGN_RATIO);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MAJOR_TITLE, GetCriticalCapacity(), DataType.Ratio);
 
             // Index of the governing force within the critical capacity list. Every sub-result
             // below is read at this same index, so all rows describe one force.
@@ -55,15 +55,15 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             // library produced a PhiVnr list.
             if (GetCapacities().PhiVnr != null)
             {
-                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_VN, GetCapacities().PhiVnr, DataType.DESIGN_RATIO);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_WEB_SLENDERNESS, GetIntermediateResults().WebSlendernessr, offset, DataType.DESIGN_DOUBLE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SHEAR_AREA, GetIntermediateResults().Awr, offset, DataType.DESIGN_AREA);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_KV, GetIntermediateResults().kvr, offset, DataType.DESIGN_DOUBLE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_CV, GetIntermediateResults().Cvr, offset, DataType.DESIGN_DOUBLE);
+                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_VN, GetCapacities().PhiVnr, DataType.Ratio);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_WEB_SLENDERNESS, GetIntermediateResults().WebSlendernessr, offset, DataType.Double);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SHEAR_AREA, GetIntermediateResults().Awr, offset, DataType.SectionArea);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_KV, GetIntermediateResults().kvr, offset, DataType.Double);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_CV, GetIntermediateResults().Cvr, offset, DataType.Double);
                 // FcrRoundHSS has no axis suffix, so the same value also appears in the minor-axis
                 // report.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FCR_ROUND_HSS, GetIntermediateResults().FcrRoundHSS, offset, DataType.DESIGN_STRESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_VN, GetIntermediateResults().Vnr, offset, DataType.DESIGN_RATIO);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FCR_ROUND_HSS, GetIntermediateResults().FcrRoundHSS, offset, DataType.Stress);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_VN, GetIntermediateResults().Vnr, offset, DataType.Ratio);
             }
             
         }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.SteelDesign;
 using Bentley.LorneRia.Services;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Results;
 using Bentley.LorneRia.Resources;
 
@@ -46,7 +46,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         /// </summary>
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MINOR_TITLE, GetCriticalCapacity(), DataType.DESIGN_RATIO);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_SHEAR_MINOR_TITLE, GetCriticalCapacity(), DataType.Ratio);
 
             // Index of the governing force within the critical capacity list. Every sub-result
             // below is read at this same index, so all rows describe one force.
@@ -55,15 +55,15 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             // library produced a PhiVnt list.
             if (GetCapacities().PhiVnt != null)
             {
-                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_VN, GetCapacities().PhiVnt, DataType.DESIGN_RATIO);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_WEB_SLENDERNESS, GetIntermediateResults().WebSlendernesst, offset, DataType.DESIGN_DOUBLE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SHEAR_AREA, GetIntermediateResults().Awt, offset, DataType.DESIGN_AREA);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_KV, GetIntermediateResults().kvt, offset, DataType.DESIGN_DOUBLE);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_CV, GetIntermediateResults().Cvt, offset, DataType.DESIGN_DOUBLE);
+                m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_VN, GetCapacities().PhiVnt, DataType.Ratio);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_WEB_SLENDERNESS, GetIntermediateResults().WebSlendernesst, offset, DataType.Double);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_SHEAR_AREA, GetIntermediateResults().Awt, offset, DataType.SectionArea);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_KV, GetIntermediateResults().kvt, offset, DataType.Double);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_CV, GetIntermediateResults().Cvt, offset, DataType.Double);
                 // FcrRoundHSS has no axis suffix, so the same value also appears in the major-axis
                 // report.
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FCR_ROUND_HSS, GetIntermediateResults().FcrRoundHSS, offset, DataType.DESIGN_STRESS);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_VN, GetIntermediateResults().Vnt, offset, DataType.DESIGN_RATIO);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_FCR_ROUND_HSS, GetIntermediateResults().FcrRoundHSS, offset, DataType.Stress);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_VN, GetIntermediateResults().Vnt, offset, DataType.Ratio);
             }
         }
     }

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services;
-using S3DDataTypes = Bentley.LorneRia.Core.DataType;
+using S3DDataTypes = General.Core.DataType;
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
@@ -278,7 +278,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 // The critical force is stored as an int and becomes the critical combination.
                 int criticalForce = (int)criticalCapacityList.CriticalForce;
                 double criticalRatio = criticalCapacityList.MaxRatio;
-                string criticalReferences = "FALTA";
+                string criticalReferences = criticalCapacityList[criticalForce].References?.HigherReferenceToText(GetReferenceConverter()) ?? "";
                 SetDesignComboCriticalRatio(criticalForce, criticalRatio, GetStatus(criticalRatio, results.Warnings.Count), criticalReferences);
             }
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
-using Bentley.LorneRia.Report;
-using Bentley.LorneRia.SteelMemberDesign.Report;
+using General.Core;
 using Bentley.LorneRia.Services;
-using S3DDataTypes = Bentley.LorneRia.Core.DataType;
+using S3DDataTypes = General.Core.DataType;
 using Bentley.Structural.SteelDesign;
 using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;

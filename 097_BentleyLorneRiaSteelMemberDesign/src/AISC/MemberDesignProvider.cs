@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using Expression = System.Linq.Expressions.Expression;
 
 using Bentley.LorneRia.Services;
-using Bentley.LorneRia.Core;
-using DataType = Bentley.LorneRia.Core.DataType;
+using General.Core;
+using DataType = General.Core.DataType;
 
 using Bentley.Structural.Units;
 using Bentley.Structural.SteelDesign;
@@ -162,14 +162,14 @@ namespace Bentley.LorneRia.SteelMemberDesign
         /// MainCheck opens a check section. Check and SubCheck add lines under it, with
         /// criticalForce picking which force's values are shown.
         /// </summary>
-        void MainCheck(string title, CCapacityList capacityList, DataType dataType);
-        void MainCheck(string title, ICapacityList capacityList, DataType dataType);
+        void MainCheck(string title, CCapacityList capacityList, DataType dataType = DataType.Unitless);
+        void MainCheck(string title, ICapacityList capacityList, DataType dataType = DataType.Unitless);
 
-        void Check(string title, CCapacityList capacityList, int criticalForce, DataType dataType);
-        void Check(string title, ICapacityList capacityList, int criticalForce, DataType dataType);
+        void Check(string title, CCapacityList capacityList, int criticalForce, DataType dataType = DataType.Unitless);
+        void Check(string title, ICapacityList capacityList, int criticalForce, DataType dataType = DataType.Unitless);
         void Check(string title);
-        void SubCheck(string title, CIntermediateResultList intermediateResults, int criticalForce, DataType dataType);
-        void SubCheck(string title, IIntermediateResultList intermediateResults, int criticalForce, DataType dataType);
+        void SubCheck(string title, CIntermediateResultList intermediateResults, int criticalForce, DataType dataType = DataType.Unitless);
+        void SubCheck(string title, IIntermediateResultList intermediateResults, int criticalForce, DataType dataType = DataType.Unitless);
         void SubCheck(string title, string value);
 
     }

@@ -2,6 +2,7 @@ using Bentley.LorneRia.Resources;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
+using General.Core;
 
 namespace Bentley.LorneRia.SteelMemberDesign.AISI
 {
@@ -43,7 +44,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
 
         public override void Report()
         {
-            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_TENSION_TITLE, GetCriticalCapacity(), Core.DataType.RATIO);
+            m_reporter.MainCheck(SteelMemberDesignResources.REPORT_STEEL_TENSION_TITLE, GetCriticalCapacity(), DataType.Ratio);
             // Every line below uses this one index, including the fracture lines, which are not
             // the source of the index.
             var criticalComboIndex = GetCriticalCapacity().CriticalForce;
@@ -51,14 +52,14 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
             // both or neither may appear.
             if (GetCapacities().PhiTnYielding != null)
             {
-                m_reporter.Check("Yielding", GetCapacities().PhiTnYielding, criticalComboIndex, Core.DataType.RATIO);
-                m_reporter.SubCheck("Nominal tension strength", GetIntermediateResults().TnYielding, criticalComboIndex, Core.DataType.RATIO);
+                m_reporter.Check("Yielding", GetCapacities().PhiTnYielding, criticalComboIndex, DataType.Ratio);
+                m_reporter.SubCheck("Nominal tension strength", GetIntermediateResults().TnYielding, criticalComboIndex, DataType.Ratio);
             }
             if (GetCapacities().PhiTnFracture != null)
             {
-                m_reporter.Check("Fracture", GetCapacities().PhiTnFracture, criticalComboIndex, Core.DataType.RATIO);
-                m_reporter.SubCheck("Net area", GetIntermediateResults().An, criticalComboIndex, Core.DataType.RATIO);
-                m_reporter.SubCheck("Nominal tension strength", GetIntermediateResults().TnFracture, criticalComboIndex, Core.DataType.RATIO); 
+                m_reporter.Check("Fracture", GetCapacities().PhiTnFracture, criticalComboIndex, DataType.Ratio);
+                m_reporter.SubCheck("Net area", GetIntermediateResults().An, criticalComboIndex, DataType.Ratio);
+                m_reporter.SubCheck("Nominal tension strength", GetIntermediateResults().TnFracture, criticalComboIndex, DataType.Ratio); 
             }
         }
     }

@@ -124,7 +124,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
                 // list, which is then compared against the member maximum.
                 double ratio = criticalCapacity[criticalComboIndex].Ratio;
                 
-                string references = "";
+                string references = criticalCapacity[criticalComboIndex].References?.HigherReferenceToText(m_designer.ReferenceConverter()) ?? "";
 
                 SetDesignComboCriticalRatio(criticalComboIndex, ratio, GetStatus(ratio, results.Warnings.Count), references);
             }

@@ -51,7 +51,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.AISI2004
 
         public IReferenceConverter ReferenceConverter()
         {
-            return null;
+            return m_code.ReferenceConverter;
         }
 
         public System.Collections.Generic.IReadOnlyList<int> Warnings
@@ -79,6 +79,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.AISI2004
         /// </summary>
         public IAISI2004Member CreateMemberDesign(DesignStationAISI station, Structural.Units.Quantity memberLength)
         {
+            m_member = m_code.CreateMember(station.Section, station.Material, memberLength.Value);
             return this;
         }
 
@@ -88,6 +89,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.AISI2004
         /// </summary>
         public IAISIDesignResults Design(Forces foces)
         {
+            m_designResults2004 = m_member.Check(foces);
             return this;
         }
 

@@ -4,6 +4,7 @@ using Bentley.Structural.AISISteelDesign.AISI2007.Results;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
+using General.Core;
 
 namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 {
@@ -50,73 +51,73 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
         {
             // The title line is formatted as NON_BENDING_MOMENT, the same type as the detail lines
             // below.
-            m_reporter.MainCheck("Bending about the major axis", GetCriticalCapacity(), Core.DataType.NON_BENDING_MOMENT);
+            m_reporter.MainCheck("Bending about the major axis", GetCriticalCapacity(), DataType.Moment);
             // Every block, including the distortional one, is reported at this single index.
             var criticalComboIndex = GetCriticalCapacity().CriticalForce;
             if (GetCapacities().PhiMnSectionStrengthr != null)
             {
-                m_reporter.Check("Section strenght", GetCapacities().PhiMnSectionStrengthr, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.Check("Section strenght", GetCapacities().PhiMnSectionStrengthr, criticalComboIndex, DataType.Moment);
                 // SeTop and SeBot read SePosr and SeNegr.
-                m_reporter.SubCheck("SeTop", GetIntermediateResults().SePosr, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("SeBot", GetIntermediateResults().SeNegr, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Se", GetIntermediateResults().Ser, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Mn", GetIntermediateResults().MnSectionStrengthr, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.SubCheck("SeTop", GetIntermediateResults().SePosr, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("SeBot", GetIntermediateResults().SeNegr, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Se", GetIntermediateResults().Ser, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Mn", GetIntermediateResults().MnSectionStrengthr, criticalComboIndex, DataType.Moment);
             }
             if (GetCapacities().PhiMnLateralTorsionalBucklingStrengthr != null)
             {
-                m_reporter.Check("Lateral-torsional buckling", GetCapacities().PhiMnLateralTorsionalBucklingStrengthr, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.Check("Lateral-torsional buckling", GetCapacities().PhiMnLateralTorsionalBucklingStrengthr, criticalComboIndex, DataType.Moment);
                 // The labels do not follow the property names: Ky reads Kt, Ly reads Lt, Kt reads
                 // Kz, Lt reads Lz and Sigmat reads Sigmaz. Keep each pair together when editing.
-                m_reporter.SubCheck("Cb", GetIntermediateResults().Cbr, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("ro", GetIntermediateResults().ro, criticalComboIndex, Core.DataType.DIMENSIONLESS);
-                m_reporter.SubCheck("Ky", GetIntermediateResults().Kt, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Ly", GetIntermediateResults().Lt, criticalComboIndex, Core.DataType.L_DX);
-                m_reporter.SubCheck("Sigmaey", GetIntermediateResults().Sigmaet, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Kt", GetIntermediateResults().Kz, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Lt", GetIntermediateResults().Lz, criticalComboIndex, Core.DataType.L_DX);
-                m_reporter.SubCheck("Sigmat", GetIntermediateResults().Sigmaz, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Sf", GetIntermediateResults().Sfr, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Lu", GetIntermediateResults().Lur, criticalComboIndex, Core.DataType.L_DX);
-                m_reporter.SubCheck("CTF", GetIntermediateResults().CTFr, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Cs", GetIntermediateResults().Csr, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Fe", GetIntermediateResults().Fer, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Fc", GetIntermediateResults().Fcr, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Sc", GetIntermediateResults().Scr, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Mn", GetIntermediateResults().MnLateralTorsionalBucklingStrengthr, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.SubCheck("Cb", GetIntermediateResults().Cbr, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("ro", GetIntermediateResults().ro, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Ky", GetIntermediateResults().Kt, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Ly", GetIntermediateResults().Lt, criticalComboIndex, DataType.Length);
+                m_reporter.SubCheck("Sigmaey", GetIntermediateResults().Sigmaet, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Kt", GetIntermediateResults().Kz, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Lt", GetIntermediateResults().Lz, criticalComboIndex, DataType.Length);
+                m_reporter.SubCheck("Sigmat", GetIntermediateResults().Sigmaz, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Sf", GetIntermediateResults().Sfr, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Lu", GetIntermediateResults().Lur, criticalComboIndex, DataType.Length);
+                m_reporter.SubCheck("CTF", GetIntermediateResults().CTFr, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Cs", GetIntermediateResults().Csr, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Fe", GetIntermediateResults().Fer, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Fc", GetIntermediateResults().Fcr, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Sc", GetIntermediateResults().Scr, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Mn", GetIntermediateResults().MnLateralTorsionalBucklingStrengthr, criticalComboIndex, DataType.Moment);
             }
             // Printed only when the reduced capacity exists. When printed, it shows the reduction
             // factor R next to the resulting Mn.
             if (GetCapacities().PhiMnReducedByRotationalStiffness != null)
             {
-                m_reporter.Check("Reduced moment due rotational stiffness", GetCapacities().PhiMnReducedByRotationalStiffness, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
-                m_reporter.SubCheck("R", GetIntermediateResults().RBendingReductionFactor, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Mn", GetIntermediateResults().MnReducedByRotationalStiffness, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.Check("Reduced moment due rotational stiffness", GetCapacities().PhiMnReducedByRotationalStiffness, criticalComboIndex, DataType.Moment);
+                m_reporter.SubCheck("R", GetIntermediateResults().RBendingReductionFactor, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Mn", GetIntermediateResults().MnReducedByRotationalStiffness, criticalComboIndex, DataType.Moment);
             }
             // The is test must come first. For 2004 capacities the as cast yields null, and the
             // short-circuit && keeps it from being dereferenced.
             if (GetCapacities() is IBendingCapacities2007 && (GetCapacities() as IBendingCapacities2007).PhiMnDistortionalBucklingStrength != null)
             {
-                m_reporter.Check("Distortional buckling", (GetCapacities() as IBendingCapacities2007).PhiMnDistortionalBucklingStrength, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.Check("Distortional buckling", (GetCapacities() as IBendingCapacities2007).PhiMnDistortionalBucklingStrength, criticalComboIndex, DataType.Moment);
                 // The intermediate results are cast without a check. This relies on them being the
                 // 2007 type whenever the capacities are, because a null cast here throws
                 // NullReferenceException.
-                m_reporter.SubCheck("Sfy", (GetIntermediateResults() as IBendingIntermediateResults2007).Sfy, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("My", (GetIntermediateResults() as IBendingIntermediateResults2007).My, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
-                m_reporter.SubCheck("Sf", (GetIntermediateResults() as IBendingIntermediateResults2007).Sf, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Lcr", (GetIntermediateResults() as IBendingIntermediateResults2007).Lcr, criticalComboIndex, Core.DataType.L_DX);
-                m_reporter.SubCheck("Beta", (GetIntermediateResults() as IBendingIntermediateResults2007).Beta, criticalComboIndex, Core.DataType.COUNT_ONE);
+                m_reporter.SubCheck("Sfy", (GetIntermediateResults() as IBendingIntermediateResults2007).Sfy, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("My", (GetIntermediateResults() as IBendingIntermediateResults2007).My, criticalComboIndex, DataType.Moment);
+                m_reporter.SubCheck("Sf", (GetIntermediateResults() as IBendingIntermediateResults2007).Sf, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Lcr", (GetIntermediateResults() as IBendingIntermediateResults2007).Lcr, criticalComboIndex, DataType.Length);
+                m_reporter.SubCheck("Beta", (GetIntermediateResults() as IBendingIntermediateResults2007).Beta, criticalComboIndex, DataType.Unitless);
                 // The kphife, kphiwe and kphi lines are formatted as RATIO, while the kphifg and
                 // kphiwg lines use UNIT_OF_ROT_STIFFNESS.
-                m_reporter.SubCheck("kphife", (GetIntermediateResults() as IBendingIntermediateResults2007).kphife, criticalComboIndex, Core.DataType.RATIO);
-                m_reporter.SubCheck("kphiwe", (GetIntermediateResults() as IBendingIntermediateResults2007).kphiwe, criticalComboIndex, Core.DataType.RATIO);
-                m_reporter.SubCheck("kphi", (GetIntermediateResults() as IBendingIntermediateResults2007).kphi, criticalComboIndex, Core.DataType.RATIO);
-                m_reporter.SubCheck("kphifg", (GetIntermediateResults() as IBendingIntermediateResults2007).kphifg, criticalComboIndex, Core.DataType.UNIT_OF_ROT_STIFFNESS);
-                m_reporter.SubCheck("kphifg", (GetIntermediateResults() as IBendingIntermediateResults2007).kphifg, criticalComboIndex, Core.DataType.UNIT_OF_ROT_STIFFNESS);
-                m_reporter.SubCheck("kphiwg", (GetIntermediateResults() as IBendingIntermediateResults2007).kphiwg, criticalComboIndex, Core.DataType.UNIT_OF_ROT_STIFFNESS);
-                m_reporter.SubCheck("Fd", (GetIntermediateResults() as IBendingIntermediateResults2007).Fd, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Mcrd", (GetIntermediateResults() as IBendingIntermediateResults2007).Mcrd, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
-                m_reporter.SubCheck("Lambdad", (GetIntermediateResults() as IBendingIntermediateResults2007).Lambdad, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Mn", (GetIntermediateResults() as IBendingIntermediateResults2007).MnDistortionalBuckling, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.SubCheck("kphife", (GetIntermediateResults() as IBendingIntermediateResults2007).kphife, criticalComboIndex, DataType.Ratio);
+                m_reporter.SubCheck("kphiwe", (GetIntermediateResults() as IBendingIntermediateResults2007).kphiwe, criticalComboIndex, DataType.Ratio);
+                m_reporter.SubCheck("kphi", (GetIntermediateResults() as IBendingIntermediateResults2007).kphi, criticalComboIndex, DataType.Ratio);
+                m_reporter.SubCheck("kphifg", (GetIntermediateResults() as IBendingIntermediateResults2007).kphifg, criticalComboIndex, DataType.RotationalSpringStiffnessForLinearSupport);
+                m_reporter.SubCheck("kphifg", (GetIntermediateResults() as IBendingIntermediateResults2007).kphifg, criticalComboIndex, DataType.RotationalSpringStiffnessForLinearSupport);
+                m_reporter.SubCheck("kphiwg", (GetIntermediateResults() as IBendingIntermediateResults2007).kphiwg, criticalComboIndex, DataType.RotationalSpringStiffnessForLinearSupport);
+                m_reporter.SubCheck("Fd", (GetIntermediateResults() as IBendingIntermediateResults2007).Fd, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Mcrd", (GetIntermediateResults() as IBendingIntermediateResults2007).Mcrd, criticalComboIndex, DataType.Moment);
+                m_reporter.SubCheck("Lambdad", (GetIntermediateResults() as IBendingIntermediateResults2007).Lambdad, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Mn", (GetIntermediateResults() as IBendingIntermediateResults2007).MnDistortionalBuckling, criticalComboIndex, DataType.Moment);
 
             }
         }

@@ -3,6 +3,7 @@ using Bentley.Structural.AISISteelDesign;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
+using General.Core;
 
 namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 {
@@ -44,7 +45,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
         {
             // The title line is formatted as RATIO, while the detail lines below use
             // NON_BENDING_MOMENT.
-            m_reporter.MainCheck("Bending about the minor axis", GetCriticalCapacity(), Core.DataType.RATIO);
+            m_reporter.MainCheck("Bending about the minor axis", GetCriticalCapacity(), DataType.Ratio);
             // All detail lines are reported at this one combination, taken from whichever of the
             // two lists governed.
             var criticalComboIndex = GetCriticalCapacity().CriticalForce;
@@ -52,30 +53,30 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
             // on which capacity lists exist.
             if (GetCapacities().PhiMnSectionStrengtht != null)
             {
-                m_reporter.Check("Section strenght", GetCapacities().PhiMnSectionStrengtht , criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
-                m_reporter.SubCheck("SePos", GetIntermediateResults().SePost, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("SeNeg", GetIntermediateResults().SeNegt, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Se", GetIntermediateResults().Set, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Mn", GetIntermediateResults().MnSectionStrengtht, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.Check("Section strenght", GetCapacities().PhiMnSectionStrengtht , criticalComboIndex, DataType.Moment);
+                m_reporter.SubCheck("SePos", GetIntermediateResults().SePost, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("SeNeg", GetIntermediateResults().SeNegt, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Se", GetIntermediateResults().Set, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Mn", GetIntermediateResults().MnSectionStrengtht, criticalComboIndex, DataType.Moment);
             }
             if (GetCapacities().PhiMnLateralTorsionalBucklingStrengtht != null)
             {
-                m_reporter.Check("Lateral-torsional buckling", GetCapacities().PhiMnLateralTorsionalBucklingStrengtht , criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.Check("Lateral-torsional buckling", GetCapacities().PhiMnLateralTorsionalBucklingStrengtht , criticalComboIndex, DataType.Moment);
                 // The labels are fixed display text and do not match the property names: Kx reads
                 // Kr, Lx reads Lr and Sigmaex reads Sigmaer. Edit a label and its property
                 // together.
-                m_reporter.SubCheck("Cb", GetIntermediateResults().Cbt, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Kx", GetIntermediateResults().Kr, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Lx", GetIntermediateResults().Lr, criticalComboIndex, Core.DataType.L_DX);
-                m_reporter.SubCheck("Sigmaex", GetIntermediateResults().Sigmaer, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Sf", GetIntermediateResults().Sft, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Lu", GetIntermediateResults().Lut, criticalComboIndex, Core.DataType.L_DX);
-                m_reporter.SubCheck("CTF", GetIntermediateResults().CTFt, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Cs", GetIntermediateResults().Cst, criticalComboIndex, Core.DataType.COUNT_ONE);
-                m_reporter.SubCheck("Fe", GetIntermediateResults().Fet, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY);
-                m_reporter.SubCheck("Fc", GetIntermediateResults().Fct, criticalComboIndex, Core.DataType.CEMAGEDUCTILITY); 
-                m_reporter.SubCheck("Sc", GetIntermediateResults().Sct, criticalComboIndex, Core.DataType.SECTION_MODULUS);
-                m_reporter.SubCheck("Mn", GetIntermediateResults().MnLateralTorsionalBucklingStrengtht, criticalComboIndex, Core.DataType.NON_BENDING_MOMENT);
+                m_reporter.SubCheck("Cb", GetIntermediateResults().Cbt, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Kx", GetIntermediateResults().Kr, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Lx", GetIntermediateResults().Lr, criticalComboIndex, DataType.Length);
+                m_reporter.SubCheck("Sigmaex", GetIntermediateResults().Sigmaer, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Sf", GetIntermediateResults().Sft, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Lu", GetIntermediateResults().Lut, criticalComboIndex, DataType.Length);
+                m_reporter.SubCheck("CTF", GetIntermediateResults().CTFt, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Cs", GetIntermediateResults().Cst, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck("Fe", GetIntermediateResults().Fet, criticalComboIndex, DataType.Stress);
+                m_reporter.SubCheck("Fc", GetIntermediateResults().Fct, criticalComboIndex, DataType.Stress); 
+                m_reporter.SubCheck("Sc", GetIntermediateResults().Sct, criticalComboIndex, DataType.SectionModulus);
+                m_reporter.SubCheck("Mn", GetIntermediateResults().MnLateralTorsionalBucklingStrengtht, criticalComboIndex, DataType.Moment);
             }
 
         }

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
@@ -27,7 +27,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 
         public override void Report()
         {
-            m_reporter.MainCheck("Combined tensile axial load and bending", GetCriticalCapacity(), DataType.DesignRatioDataType);
+            m_reporter.MainCheck("Combined tensile axial load and bending", GetCriticalCapacity(), DataType.Ratio);
 
             // One force index serves both blocks, so both sections are reported for the same
             // governing force.
@@ -38,26 +38,26 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
             // tension rows.
             if (GetCapacities().BendingAndTensionInteractionForFullSection != null)
             {
-                m_reporter.Check("Interaction ratio bending and tensile axial for full section", GetCapacities().BendingAndTensionInteractionForFullSection, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("Mx", GetIntermediateResults().Mx, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("PhiMnxt", GetIntermediateResults().PhiMnxt, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("My", GetIntermediateResults().My, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("PhiMnyt", GetIntermediateResults().PhiMnyt, criticalForce, DataType.ActionDataType);
+                m_reporter.Check("Interaction ratio bending and tensile axial for full section", GetCapacities().BendingAndTensionInteractionForFullSection, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("Mx", GetIntermediateResults().Mx, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("PhiMnxt", GetIntermediateResults().PhiMnxt, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("My", GetIntermediateResults().My, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("PhiMnyt", GetIntermediateResults().PhiMnyt, criticalForce, DataType.Moment);
                 // The tension demand appears under the label "T" but is read from Pt. Its
                 // capacity, labelled "PhiPT", is read from PhiTn.
-                m_reporter.SubCheck("T", GetIntermediateResults().Pt, criticalForce, DataType.ForceDataType);
-                m_reporter.SubCheck("PhiPT", GetIntermediateResults().PhiTn, criticalForce, DataType.ForceDataType);
+                m_reporter.SubCheck("T", GetIntermediateResults().Pt, criticalForce, DataType.Force);
+                m_reporter.SubCheck("PhiPT", GetIntermediateResults().PhiTn, criticalForce, DataType.Force);
             }
 
             if (GetCapacities().BendingAndTensionInteractionForEffectiveSection != null)
             {
-                m_reporter.Check("Interaction ratio bending and tensile axial for effective section", GetCapacities().BendingAndTensionInteractionForEffectiveSection, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("Mx", GetIntermediateResults().Mx, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("PhiMnx", GetIntermediateResults().PhiMnx, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("My", GetIntermediateResults().My, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("PhiMny", GetIntermediateResults().PhiMny, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("T", GetIntermediateResults().Pt, criticalForce, DataType.ForceDataType);
-                m_reporter.SubCheck("PhiPT", GetIntermediateResults().PhiTn, criticalForce, DataType.ForceDataType);
+                m_reporter.Check("Interaction ratio bending and tensile axial for effective section", GetCapacities().BendingAndTensionInteractionForEffectiveSection, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("Mx", GetIntermediateResults().Mx, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("PhiMnx", GetIntermediateResults().PhiMnx, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("My", GetIntermediateResults().My, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("PhiMny", GetIntermediateResults().PhiMny, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("T", GetIntermediateResults().Pt, criticalForce, DataType.Force);
+                m_reporter.SubCheck("PhiPT", GetIntermediateResults().PhiTn, criticalForce, DataType.Force);
             }
         }
     }

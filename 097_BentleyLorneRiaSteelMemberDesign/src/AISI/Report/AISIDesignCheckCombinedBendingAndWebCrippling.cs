@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
@@ -26,20 +26,20 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 
         public override void Report()
         {
-            m_reporter.MainCheck("Combined bending and web crippling", GetCriticalCapacity(), DataType.DesignRatioDataType);
+            m_reporter.MainCheck("Combined bending and web crippling", GetCriticalCapacity(), DataType.Ratio);
 
             int criticalForce = GetCriticalCapacity().CriticalForce;
 
             // The ratio and its rows appear only when the interaction list is non-null.
             if (GetCapacities().BendingAndCripplingInteraction != null)
             {
-                m_reporter.Check("Interaction ratio bending and web crippling", GetCapacities().BendingAndCripplingInteraction, criticalForce, DataType.DesignRatioDataType);
+                m_reporter.Check("Interaction ratio bending and web crippling", GetCapacities().BendingAndCripplingInteraction, criticalForce, DataType.Ratio);
                 // Forces come first, then moments about the major axis only. These resistances
                 // carry no Phi prefix, unlike the other combined checks.
-                m_reporter.SubCheck("P", GetIntermediateResults().Pcripling, criticalForce, DataType.ForceDataType);
-                m_reporter.SubCheck("Pn", GetIntermediateResults().PnCrippling, criticalForce, DataType.ForceDataType);
-                m_reporter.SubCheck("M", GetIntermediateResults().Mx, criticalForce, DataType.ActionDataType);
-                m_reporter.SubCheck("Mnxo", GetIntermediateResults().Mnxo, criticalForce, DataType.ActionDataType);
+                m_reporter.SubCheck("P", GetIntermediateResults().Pcripling, criticalForce, DataType.Force);
+                m_reporter.SubCheck("Pn", GetIntermediateResults().PnCrippling, criticalForce, DataType.Force);
+                m_reporter.SubCheck("M", GetIntermediateResults().Mx, criticalForce, DataType.Moment);
+                m_reporter.SubCheck("Mnxo", GetIntermediateResults().Mnxo, criticalForce, DataType.Moment);
             }
         }
 

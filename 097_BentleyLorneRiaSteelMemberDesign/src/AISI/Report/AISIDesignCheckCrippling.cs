@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
@@ -35,25 +35,25 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 
         public override void Report()
         {
-            m_reporter.MainCheck("Web crippling strength", GetCriticalCapacity(), DataType.ForceDataType);
+            m_reporter.MainCheck("Web crippling strength", GetCriticalCapacity(), DataType.Force);
 
             int criticalForce = GetCriticalCapacity().CriticalForce;
             // Rows appear only when PhiPnWebCrippling is non-null. The main check line is written
             // regardless.
             if (GetCapacities().PhiPnWebCrippling != null)
             {
-                m_reporter.Check("Web crippling", GetCapacities().PhiPnWebCrippling, criticalForce, DataType.ForceDataType);
+                m_reporter.Check("Web crippling", GetCapacities().PhiPnWebCrippling, criticalForce, DataType.Force);
                 // The bearing length N is a dimension. C, CR, CN, Ch and the R/t limit are
                 // dimensionless, so they use the design-ratio type.
-                m_reporter.SubCheck("N", GetIntermediateResults().NbearingLength, criticalForce, DataType.DimensionDataType);
-                m_reporter.SubCheck("C", GetIntermediateResults().CoefficientC, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("CR", GetIntermediateResults().CoefficientCR, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("CN", GetIntermediateResults().CoefficientCN, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("Ch", GetIntermediateResults().CoefficientCh, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("R/t limit", GetIntermediateResults().R_by_t_Limit, criticalForce, DataType.DesignRatioDataType);
+                m_reporter.SubCheck("N", GetIntermediateResults().NbearingLength, criticalForce, DataType.Dimension);
+                m_reporter.SubCheck("C", GetIntermediateResults().CoefficientC, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("CR", GetIntermediateResults().CoefficientCR, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("CN", GetIntermediateResults().CoefficientCN, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("Ch", GetIntermediateResults().CoefficientCh, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("R/t limit", GetIntermediateResults().R_by_t_Limit, criticalForce, DataType.Ratio);
                 // The nominal strength is listed after the coefficients and before any factor is
                 // applied. The factored value appears in the check row above.
-                m_reporter.SubCheck("Pn", GetIntermediateResults().PnWebCrippling, criticalForce, DataType.ForceDataType);
+                m_reporter.SubCheck("Pn", GetIntermediateResults().PnWebCrippling, criticalForce, DataType.Force);
             }
         }
     }

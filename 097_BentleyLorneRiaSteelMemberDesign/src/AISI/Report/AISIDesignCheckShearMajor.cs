@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
@@ -36,21 +36,21 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 
         public override void Report()
         {
-            m_reporter.MainCheck("Shear at major axis", GetCriticalCapacity(), DataType.ForceDataType);
+            m_reporter.MainCheck("Shear at major axis", GetCriticalCapacity(), DataType.Force);
 
             int criticalForce = GetCriticalCapacity().CriticalForce;
             // Rows are written only when PhiVnr is non-null. The main check line is written
             // regardless.
             if (GetCapacities().PhiVnr != null)
             {
-                m_reporter.Check("Shear", GetCapacities().PhiVnr, criticalForce, DataType.ForceDataType);
+                m_reporter.Check("Shear", GetCapacities().PhiVnr, criticalForce, DataType.Force);
 
                 // The labels match the minor-axis report exactly, so only the heading tells the
                 // two apart.
-                m_reporter.SubCheck("Aw", GetIntermediateResults().ShearArear, criticalForce, DataType.AreaDataType);
-                m_reporter.SubCheck("kv", GetIntermediateResults().kvr, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("Fv", GetIntermediateResults().Fvr, criticalForce, DataType.StressDataType);
-                m_reporter.SubCheck("Vn", GetIntermediateResults().Vnr, criticalForce, DataType.ForceDataType);
+                m_reporter.SubCheck("Aw", GetIntermediateResults().ShearArear, criticalForce, DataType.SectionArea);
+                m_reporter.SubCheck("kv", GetIntermediateResults().kvr, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("Fv", GetIntermediateResults().Fvr, criticalForce, DataType.Stress);
+                m_reporter.SubCheck("Vn", GetIntermediateResults().Vnr, criticalForce, DataType.Force);
             }
         }
 

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.AISISteelDesign.AISI2004.Results;
 using Bentley.Structural.SteelDesign;
 using System.Collections.Generic;
@@ -36,21 +36,21 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
 
         public override void Report()
         {
-            m_reporter.MainCheck("Shear at minor axis", GetCriticalCapacity(), DataType.ForceDataType);
+            m_reporter.MainCheck("Shear at minor axis", GetCriticalCapacity(), DataType.Force);
 
             int criticalForce = GetCriticalCapacity().CriticalForce;
             // Rows are written only when PhiVnt is non-null. The main check line is written
             // regardless.
             if (GetCapacities().PhiVnt != null)
             {
-                m_reporter.Check("Shear", GetCapacities().PhiVnt, criticalForce, DataType.ForceDataType);
+                m_reporter.Check("Shear", GetCapacities().PhiVnt, criticalForce, DataType.Force);
 
                 // The labels match the major-axis report exactly, so only the heading tells the
                 // two apart.
-                m_reporter.SubCheck("Aw", GetIntermediateResults().ShearAreat, criticalForce, DataType.AreaDataType);
-                m_reporter.SubCheck("kv", GetIntermediateResults().kvt, criticalForce, DataType.DesignRatioDataType);
-                m_reporter.SubCheck("Fv", GetIntermediateResults().Fvt, criticalForce, DataType.StressDataType);
-                m_reporter.SubCheck("Vn", GetIntermediateResults().Vnt, criticalForce, DataType.ForceDataType);
+                m_reporter.SubCheck("Aw", GetIntermediateResults().ShearAreat, criticalForce, DataType.SectionArea);
+                m_reporter.SubCheck("kv", GetIntermediateResults().kvt, criticalForce, DataType.Ratio);
+                m_reporter.SubCheck("Fv", GetIntermediateResults().Fvt, criticalForce, DataType.Stress);
+                m_reporter.SubCheck("Vn", GetIntermediateResults().Vnt, criticalForce, DataType.Force);
             }
         }
     }
