@@ -28,6 +28,11 @@ namespace ModelHost
             ModelFile.Read(args[0], catalog, model);
             var printed = Describe(model);
             Console.Write(printed);
+            var design = DesignSteps.Run(args, catalog, model);
+            if (design >= 0)
+            {
+                return design;
+            }
 
             var file = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ModelHost.stp");
             File.Delete(file);

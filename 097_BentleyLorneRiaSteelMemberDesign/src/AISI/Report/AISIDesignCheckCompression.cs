@@ -63,9 +63,8 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI.Report
                 m_reporter.SubCheck("Pn", GetIntermediateResults().PnNominalCompression, criticalForce, DataType.Force);
             }
             // This block needs the capacity and intermediate-result objects to implement the 2007
-            // interfaces. With "as", any other object yields null and the property access then
-            // throws NullReferenceException.
-            if ((GetCapacities() as Structural.AISISteelDesign.AISI2007.Results.IAxialCompressionCapacities2007).PhiPnDistortionalbuckling != null)
+            // interfaces; other results (2004) skip it.
+            if ((GetCapacities() as Structural.AISISteelDesign.AISI2007.Results.IAxialCompressionCapacities2007)?.PhiPnDistortionalbuckling != null)
             {
                 m_reporter.Check("Distortional buckling strength", (GetCapacities() as Structural.AISISteelDesign.AISI2007.Results.IAxialCompressionCapacities2007).PhiPnDistortionalbuckling,
                     criticalForce, DataType.Force);

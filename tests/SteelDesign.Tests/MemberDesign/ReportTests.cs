@@ -1,0 +1,138 @@
+using System.Collections.Generic;
+using System.Linq;
+using Bentley.LorneRia.SteelMemberDesign;
+using Bentley.LorneRia.SteelMemberDesign.AISC;
+using Bentley.LorneRia.SteelMemberDesign.AISI;
+using Bentley.LorneRia.SteelMemberDesign.AISI.Report;
+using Bentley.Structural.AiscSteelDesign;
+using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
+using Bentley.Structural.AISISteelDesign;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using General.Core;
+using NBRSteelDesignLibrary;
+using SteelDesignLibrary;
+using SteelSectionsLibrary;
+using Xunit;
+using CCapacityList = Bentley.Structural.SteelDesign.CCapacityList;
+using CIntermediateResultList = Bentley.Structural.SteelDesign.CIntermediateResultList;
+
+namespace SteelDesign.Tests.MemberDesign
+{
+    /// <summary>
+    /// The *Report plug-ins of 097 write each check of the member's governing station through the
+    /// shell's reporter (here one that keeps the lines). Units N and mm.
+    /// </summary>
+    public class ReportTests
+    {
+        /// <summary>
+        /// Keeps each check's title with its ratio at its governing force, and counts the value
+        /// lines written under the checks.
+        /// </summary>
+        private class Recorder : ISteelDesignRepoter
+        {
+            public readonly List<KeyValuePair<string, double?>> Checks = new List<KeyValuePair<string, double?>>();
+            public int Values;
+
+            public void MainCheck(string title, CCapacityList capacityList, DataType dataType)
+            {
+                Checks.Add(new KeyValuePair<string, double?>(title, capacityList.CriticalForce < 0 ? (double?)null : capacityList[capacityList.CriticalForce].Ratio));
+            }
+
+            public void MainCheck(string title, ICapacityList capacityList, DataType dataType)
+            {
+                Checks.Add(new KeyValuePair<string, double?>(title, capacityList.CriticalForce < 0 ? (double?)null : capacityList[capacityList.CriticalForce].Ratio));
+            }
+
+            public void Check(string title, CCapacityList capacityList, int criticalForce, DataType dataType) { Values++; }
+            public void Check(string title, ICapacityList capacityList, int criticalForce, DataType dataType) { Values++; }
+            public void Check(string title) { Values++; }
+            public void SubCheck(string title, CIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; }
+            public void SubCheck(string title, IIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; }
+            public void SubCheck(string title, string value) { Values++; }
+
+            public double Largest => Checks.Max(c => c.Value ?? 0);
+        }
+
+        /// <summary>
+        /// NBR 8800: a beam-column at two stations. Eleven title lines: nine checks (the torsion
+        /// interactions, for tubes, write nothing for an I section), shear about each axis twice
+        /// (its title and Vrd); the largest is the member's ratio, here the interaction.
+        /// </summary>
+        [Fact]
+        public void Nbr_ReportsEveryCheck()
+        {
+            var code = NBRSteelDesign.CreateNBR_8800_08Code();
+            ISection section = MemberDesignTests.I(300, 200, 10, 20);
+            DesignStationNBR Station(double at, double mr)
+            {
+                IForces forces = code.CreateForces();
+                IForce force = forces.Add(1);
+                force.Ps = -8.0e5; force.Mr = mr; force.Vr = 1.0e5;
+                return new DesignStationNBR { Section = section, Material = MemberDesignTests.Steel(code), Forces = forces, AtPercentage = at };
+            }
+            var member = new NBRMemberData(new[] { Station(0, 5.0e7), Station(50, 1.5e8) }, Quantity.FromL(4000, LengthUnit.mm), MemberSectionType.Uniform);
+            var reporter = new Recorder();
+
+            new MemberDesignNBR8800Report(false, reporter).Run(member);
+
+            Assert.Equal(11, reporter.Checks.Count);
+            Assert.Equal(member.MaxRatio, reporter.Largest, 9);
+            Assert.Contains("5.5.1.2", member.Refereces);
+            Assert.True(reporter.Values > 50);
+        }
+
+        /// <summary>
+        /// AISC 360-05 ASD: tension, compression about both axes and flexure about both axes.
+        /// </summary>
+        [Fact]
+        public void Aisc_ReportsItsChecks()
+        {
+            var code = AISCSteelDesign.CreateAISC360_05Code(Bentley.Structural.AiscSteelDesign.EDesignMethod.ASD);
+            Bentley.Structural.AiscSteelDesign.CMaterial steel = code.CreateMaterial("A992");
+            steel.Fy = 345; steel.Fu = 450; steel.E = 200000; steel.G = 77200; steel.Mu = 0.3;
+            steel.FinishedBuilding();
+            Bentley.Structural.AiscSteelDesign.CForces forces = code.CreateForces();
+            Bentley.Structural.AiscSteelDesign.CForce force = forces.Add(1);
+            force.Ps = -5.0e5;
+            force.Mr = 1.0e8;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+            var station = new DesignStationAISC { Section = MemberDesignTests.I(300, 200, 10, 20), Material = steel, Forces = forces, L33 = 3000, L22 = 3000, LbPos = 3000, LbNeg = 3000 };
+            var member = new AISCMemberData(new[] { station }, MemberSectionType.Uniform, Quantity.FromL(3000, LengthUnit.mm));
+            var reporter = new Recorder();
+
+            new MemberDesignAISC360Report(Bentley.LorneRia.SteelMemberDesign.DesignCode.DESIGNCODE_AISC_05_ASD, false, false, false, false, EAnalysisType.FirstOrderElastic, reporter).Run(member);
+
+            Assert.Equal(5, reporter.Checks.Count);
+            Assert.True(reporter.Largest > 0 && reporter.Largest <= member.MaxRatio);
+        }
+
+        /// <summary>
+        /// AISI S100-2004 LRFD, lipped channel in compression: the seven cold-formed checks.
+        /// </summary>
+        [Fact]
+        public void Aisi_ReportsItsChecks()
+        {
+            AISISteelDesign.Configuration.CurrentUnits = UnitConversions.EUnits.N_mm;
+            var code = AISISteelDesign.CreateAISI_2004Code(Bentley.Structural.AISISteelDesign.EDesignMethod.LRFD);
+            ISection section = Sections.CreateColdFormedCWithLips("C200", 200, 75, 20, 2.5, 4);
+            MemberDesignTests.Copy(CustomSections.CreateColdFormedCS("C200", 20, 75, 200, 4, 2.5), section);
+            Material steel = code.CreateMaterial("ZAR-345");
+            steel.Fy = 345; steel.Fu = 430; steel.E = 200000; steel.G = 77000; steel.Mu = 0.3;
+            steel.FinishedBuilding();
+            Forces forces = code.CreateForces();
+            Force force = forces.Add(1);
+            force.Ps = -2.0e4;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+            var member = new AISIMemberData(new[] { new DesignStationAISI { Section = section, Material = steel, Forces = forces } }, Quantity.FromL(1500, LengthUnit.mm));
+            var reporter = new Recorder();
+
+            new MemberDesignAISIReport(Bentley.LorneRia.SteelMemberDesign.AISI.DesignCode.DESIGNCODE_AISI_04_LRFD, reporter).Run(member);
+
+            Assert.Equal(7, reporter.Checks.Count);
+            Assert.Equal(member.MaxRatio, reporter.Largest, 9);
+        }
+    }
+}
