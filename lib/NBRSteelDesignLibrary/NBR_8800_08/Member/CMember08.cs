@@ -88,7 +88,7 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Member
         public double ry { get { return Math.Sqrt(Iy / Area); } }
 
         /// <summary>
-        /// Elastic section modulus of the flange compressed (TopCompressed) or in tension.
+        /// Elastic section modulus about the major axis at the top (Top) or the bottom flange.
         /// </summary>
         public double Wx(bool Top)
         {

@@ -23,7 +23,6 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Results
         public CAxialTensionIntermediateResults08(int ForceCount) : base(ForceCount, COUNT)
         {
         }
-
     }
 
     internal class CAxialCompressionCapacities08 : CCapacities, IAxialCompressionCapacities08
