@@ -25,6 +25,7 @@ namespace Bentley.LorneRia.Services.ModelData
             CornerRestraints = new List<SurfaceCornerRestraint>();
         }
 
+        [Placement]
         public List<Node> Nodes { get; set; }
 
         public Quantity Thickness { get; set; }
@@ -51,9 +52,9 @@ namespace Bentley.LorneRia.Services.ModelData
 
         public string Story { get; set; }
 
-        public IReadOnlyList<SurfaceEdgeRestraint> EdgeRestraints { get; set; }
+        public IReadOnlyList<SurfaceEdgeRestraint> EdgeRestraints { get => PerNode(ref m_edgeRestraints, SurfaceEdgeRestraint.Free); set => m_edgeRestraints = value; }
 
-        public IReadOnlyList<SurfaceCornerRestraint> CornerRestraints { get; set; }
+        public IReadOnlyList<SurfaceCornerRestraint> CornerRestraints { get => PerNode(ref m_cornerRestraints, SurfaceCornerRestraint.Undefined); set => m_cornerRestraints = value; }
 
 
         /// <summary>
