@@ -79,7 +79,7 @@ namespace ModelHost
                     {
                         Section = section, Material = aiscSteel, AtPercentage = s.Key,
                         L33 = member.Length, L22 = member.Length, LbPos = member.Length, LbNeg = member.Length,
-                        Forces = AiscForces(aisc.CreateForces(), cases.Select(c => s.Single(f => f.Case == c)))
+                        Forces = StationForces<Bentley.Structural.AiscSteelDesign.CForce, AiscCForces>(aisc.CreateForces(), cases.Select(c => s.Single(f => f.Case == c)))
                     }).ToArray(), MemberSectionType.Uniform, length);
                     shell.SubscribeServiceProvider(new MemberDesignAISC360Report(AiscCode.DESIGNCODE_AISC_10_LRFD, false, false, false, false, EAnalysisType.FirstOrderElastic, reporter));
                     var aiscMember = (AISCMemberData)memberData;
@@ -95,7 +95,7 @@ namespace ModelHost
                     memberData = new AISIMemberData(stations.Select(s => new DesignStationAISI
                     {
                         Section = section, Material = aisiSteel, AtPercentage = s.Key,
-                        Forces = AisiForces(aisi.CreateForces(), cases.Select(c => s.Single(f => f.Case == c)))
+                        Forces = StationForces<Force, Forces>(aisi.CreateForces(), cases.Select(c => s.Single(f => f.Case == c)))
                     }).ToArray(), length);
                     // The AISI plug-in's report variant is internal to it: the shell runs the designer.
                     shell.SubscribeServiceProvider(new MemberDesignAISI(AisiCode.DESIGNCODE_AISI_04_LRFD));
@@ -130,19 +130,11 @@ namespace ModelHost
             return ratio > 1.0 ? 1 : 0;
         }
 
-        private static AiscCForces AiscForces(AiscCForces forces, IEnumerable<DesignData.MemberForces> values)
-        {
-            foreach (var value in values)
-            {
-                var force = forces.Add(forces.Count + 1);
-                force.Ps = value.N; force.Vr = value.Vr; force.Vt = value.Vt; force.Mr = value.Mr; force.Mt = value.Mt;
-                force.FinishedBuilding();
-            }
-            forces.FinishedBuilding();
-            return forces;
-        }
-
-        private static Forces AisiForces(Forces forces, IEnumerable<DesignData.MemberForces> values)
+        /// <summary>
+        /// The forces of one station, a force per load case, for the AISC and AISI libraries.
+        /// </summary>
+        private static FS StationForces<F, FS>(FS forces, IEnumerable<DesignData.MemberForces> values)
+            where F : Bentley.Structural.SteelDesign.CForceBase, new() where FS : Bentley.Structural.SteelDesign.CForces<F>
         {
             foreach (var value in values)
             {

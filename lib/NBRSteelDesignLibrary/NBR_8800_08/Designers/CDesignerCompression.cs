@@ -15,6 +15,7 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Designers
         public const int WARNING_COMPRESSION_SLENDERNESS = 1;
 
         private readonly CDesignerStability mStability;
+        private double mEffectiveLengtht;
 
         public CDesignerCompression(CDesignCode DesignCode, IResultCalculator ResultCalculator, CMember08 Member, IForce Force, CDesignerStability Stability)
             : base(DesignCode, ResultCalculator, Member, Force)
@@ -40,29 +41,7 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Designers
             Assign((r, i) => r.AxialCompressionIntermediateResults.StiffenedElementClassification[i] = Classify(ht, htLim));
 
             // Flexural buckling about the major (r) and minor (t) axes.
-            double kr = Result(r => r.AxialCompressionIntermediateResults.Kr,
-                () => m.Kr ?? Code.EffectiveLengthFactor(m.FrameTyper, m.CompressionEndConditionsr, m.EffectiveLengthFactorValueType)).Value;
-            double lr = Result(r => r.AxialCompressionIntermediateResults.UnbracedLengthr, () => m.UnbracedLengthCompressionr ?? m.Length).Value;
-            double klr = Result(r => r.AxialCompressionIntermediateResults.EffectiveUnbracedLengthr, () => kr * lr).Value;
-            double ner = Result(r => r.AxialCompressionIntermediateResults.Ner, () => Code.FlexuralBucklingForce(m.E, m.Ix, klr)).Value;
-            double ncrdr = Mode(ner, r => r.AxialCompressionCapacities.NcrdFlexuralBucklingr, r => r.AxialCompressionIntermediateResults.QsFlexuralBucklingr,
-                r => r.AxialCompressionIntermediateResults.QaFlexuralBucklingr, r => r.AxialCompressionIntermediateResults.QFlexuralBucklingr,
-                r => r.AxialCompressionIntermediateResults.AeFlexuralBucklingr, r => r.AxialCompressionIntermediateResults.Lambda0r,
-                r => r.AxialCompressionIntermediateResults.XReductionFactorr);
-
-            double kt = Result(r => r.AxialCompressionIntermediateResults.Kt,
-                () => m.Kt ?? Code.EffectiveLengthFactor(m.FrameTypet, m.CompressionEndConditionst, m.EffectiveLengthFactorValueType)).Value;
-            double lt = Result(r => r.AxialCompressionIntermediateResults.UnbracedLengtht, () => m.UnbracedLengthCompressiont ?? m.Length).Value;
-            double klt = Result(r => r.AxialCompressionIntermediateResults.EffectiveUnbracedLengtht, () => kt * lt).Value;
-            double net = Result(r => r.AxialCompressionIntermediateResults.Net, () => Code.FlexuralBucklingForce(m.E, m.Iy, klt)).Value;
-            double ncrdt = Mode(net, r => r.AxialCompressionCapacities.NcrdFlexuralBucklingt, r => r.AxialCompressionIntermediateResults.QsFlexuralBucklingt,
-                r => r.AxialCompressionIntermediateResults.QaFlexuralBucklingt, r => r.AxialCompressionIntermediateResults.QFlexuralBucklingt,
-                r => r.AxialCompressionIntermediateResults.AeFlexuralBucklingt, r => r.AxialCompressionIntermediateResults.Lambda0t,
-                r => r.AxialCompressionIntermediateResults.XReductionFactort);
-            Ncrd = Math.Min(ncrdr, ncrdt);
-
-            if (m.ConsiderSlendernessWarnings && (Code.CompressionSlendernessExceeded(klr, m.rx) || Code.CompressionSlendernessExceeded(klt, m.ry)))
-                Warn(WARNING_COMPRESSION_SLENDERNESS);
+            Ncrd = Math.Min(FlexuralBuckling(true), FlexuralBuckling(false));
 
             if (m.ContinuousFlexuralTorsionalRestraint)
                 return;
@@ -77,7 +56,7 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Designers
             double ne = nez;
             if (!m.DoublySymmetric)
             {
-                double netz = Code.FlexuralBucklingForce(m.E, m.Iy, kt * lt);
+                double netz = Code.FlexuralBucklingForce(m.E, m.Iy, mEffectiveLengtht);
                 ne = Result(r => r.AxialCompressionIntermediateResults.Neyz, () => Code.FlexuralTorsionalBucklingForce(netz, nez, y0, r0)).Value;
             }
             Result(r => r.AxialCompressionIntermediateResults.Ne, () => ne);
@@ -86,6 +65,29 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Designers
                 r => r.AxialCompressionIntermediateResults.AeFlexuralTorsionalBuckling, r => r.AxialCompressionIntermediateResults.Lambda0FlexuralTorsionalBuckling,
                 r => r.AxialCompressionIntermediateResults.XReductionFactorFlexuralTorsionalBuckling);
             Ncrd = Math.Min(Ncrd, ncrdz);
+        }
+
+        /// <summary>
+        /// Nc,Rd of flexural buckling about one axis: K given, else of the end conditions (table
+        /// E.1); the unbraced length given, else the member's; KL/r past 200 is warned about.
+        /// </summary>
+        private double FlexuralBuckling(bool Major)
+        {
+            CMember08 m = Member;
+            var c = (Func<IMemberDesignResults08, IAxialCompressionIntermediateResults08>)(r => r.AxialCompressionIntermediateResults);
+            double k = Result(r => Major ? c(r).Kr : c(r).Kt, () => (Major ? m.Kr : m.Kt)
+                ?? Code.EffectiveLengthFactor(Major ? m.FrameTyper : m.FrameTypet, Major ? m.CompressionEndConditionsr : m.CompressionEndConditionst, m.EffectiveLengthFactorValueType)).Value;
+            double l = Result(r => Major ? c(r).UnbracedLengthr : c(r).UnbracedLengtht, () => (Major ? m.UnbracedLengthCompressionr : m.UnbracedLengthCompressiont) ?? m.Length).Value;
+            double kl = Result(r => Major ? c(r).EffectiveUnbracedLengthr : c(r).EffectiveUnbracedLengtht, () => k * l).Value;
+            double ne = Result(r => Major ? c(r).Ner : c(r).Net, () => Code.FlexuralBucklingForce(m.E, Major ? m.Ix : m.Iy, kl)).Value;
+            if (!Major)
+                mEffectiveLengtht = kl;
+            if (m.ConsiderSlendernessWarnings && Code.CompressionSlendernessExceeded(kl, Major ? m.rx : m.ry))
+                Warn(WARNING_COMPRESSION_SLENDERNESS);
+            return Mode(ne, r => Major ? r.AxialCompressionCapacities.NcrdFlexuralBucklingr : r.AxialCompressionCapacities.NcrdFlexuralBucklingt,
+                r => Major ? c(r).QsFlexuralBucklingr : c(r).QsFlexuralBucklingt, r => Major ? c(r).QaFlexuralBucklingr : c(r).QaFlexuralBucklingt,
+                r => Major ? c(r).QFlexuralBucklingr : c(r).QFlexuralBucklingt, r => Major ? c(r).AeFlexuralBucklingr : c(r).AeFlexuralBucklingt,
+                r => Major ? c(r).Lambda0r : c(r).Lambda0t, r => Major ? c(r).XReductionFactorr : c(r).XReductionFactort);
         }
 
         private static ECompressionSlendernessClassification Classify(double Lambda, double Limit)
