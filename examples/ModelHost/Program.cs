@@ -38,6 +38,11 @@ namespace ModelHost
             {
                 return meshing;
             }
+            var design = DesignSteps.Run(args, catalog, model);
+            if (design >= 0)
+            {
+                return design;
+            }
 
             var file = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ModelHost.stp");
             File.Delete(file);
