@@ -8,7 +8,7 @@ using System.IO;
 using System.Security.Cryptography;
 using Bentley.LorneRia.Services.Geometry;
 using Quantity = Bentley.Structural.Units.Quantity;
-using Bentley.LorneRia.Core;
+using General.Core;
 using SectionShape = Bentley.LorneRia.Services.ModelData.SectionShape;
 using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Resources;
@@ -34,7 +34,7 @@ namespace Bentley.LorneRia.StaadImportExport
         /// <summary>
         /// This variable stores the instance of ModelCatalogService.
         /// </summary>
-        private IModelCatalogService m_spcDbService;
+        private Bentley.LorneRia.Services.Database.IModelCatalogService m_spcDbService;
         /// <summary>
         /// This variable stores the instance of AdvancedCatalogService.
         /// </summary>
@@ -207,7 +207,7 @@ namespace Bentley.LorneRia.StaadImportExport
             {
                 // Every read rebuilds the folder path and creates the Database folder if it is
                 // missing. Each service file below lives in it.
-                PlatformApplicationFolders folders = new PlatformApplicationFolders("Bentley", "STAAD(X)", "Engineering", string.Empty, true);
+                PlatformApplicationFolders folders = new PlatformApplicationFolders("Bentley", "STAAD(X)", "Engineering", true);
                 string dbFolder = Path.Combine(folders.ApplicationData, "Database");
                 if (!Directory.Exists(dbFolder))
                 {
@@ -225,7 +225,7 @@ namespace Bentley.LorneRia.StaadImportExport
             // The SPC and STAAD.Pro services are opened on the same file names in the same folder.
             // Only the SPC service also takes CustomSections.db.
             string dbFolder = DataBase;
-            m_spcDbService = new ModelCatalogService(Path.Combine(dbFolder, "PrismaticSections.db"),
+            m_spcDbService = new Bentley.LorneRia.Services.Database.ModelCatalogService(Path.Combine(dbFolder, "PrismaticSections.db"),
                                                      Path.Combine(dbFolder, "CustomSections.db"),
                                                      Path.Combine(dbFolder, "GenericSections.db"),
                                                      Path.Combine(dbFolder, "CustomMaterials.db"),
@@ -288,7 +288,7 @@ namespace Bentley.LorneRia.StaadImportExport
         /// <summary>
         /// A property that gets the instance of ModelCatalogService.
         /// </summary>
-        public IModelCatalogService SpcService
+        public Bentley.LorneRia.Services.Database.IModelCatalogService SpcService
         {
             get { return m_spcDbService; }
         }

@@ -24,7 +24,10 @@ namespace Bentley.LorneRia.StaadImportExport
             var option = new CommandLineOption();
             // The parser reports its own usage errors. A false result only tells us to stop with
             // the generic argument error.
-            var result = Parser.Default.ParseArguments(args, option);
+            var result = true;
+            Parser.Default.ParseArguments<CommandLineOption>(args)
+                .WithParsed(parsed => option = parsed)
+                .WithNotParsed(errors => result = false);
             if (!result)
             {
                 ThrowException();
@@ -411,7 +414,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
         private void ThrowException()
         {
-            throw new InvalidOperationException(Resources.ERROR_ImproperCommandArguments);
+            throw new InvalidOperationException(Resources.Import.ERROR_ImproperCommandArguments);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace Bentley.LorneRia.StaadImportExport
         /// Import process will generate a Log file if it is 1 else nothing. Default value is 1
         /// </summary>
         ///
-        [Option('l', "exportlog", DefaultValue = 1, HelpText = "Log File to be generated, after STD file creation")]
+        [Option('l', "exportlog", Default = 1, HelpText = "Log File to be generated, after STD file creation")]
         public int EnableLog { get; set; }
 
         ///
@@ -61,7 +61,7 @@ namespace Bentley.LorneRia.StaadImportExport
         /// value is false.
         /// </summary>
         ///
-        [Option('i', "ipc", DefaultValue = 0, HelpText = "Inter process communication can be happened while importing")]
+        [Option('i', "ipc", Default = 0, HelpText = "Inter process communication can be happened while importing")]
         public int EnableIpc { get; set; }
         ///
         /// <summary>
@@ -70,7 +70,7 @@ namespace Bentley.LorneRia.StaadImportExport
         /// the model will have Z axis at vertical. Default value is 0.
         /// </summary>
         ///
-        [Option('a', "axis", DefaultValue = 0, HelpText = "vertical Axis System of generated model")]
+        [Option('a', "axis", Default = 0, HelpText = "vertical Axis System of generated model")]
         public int VerticalAxis { get; set; }
 
         ///
@@ -79,7 +79,7 @@ namespace Bentley.LorneRia.StaadImportExport
         /// or not to generate Physical model. The default value will be zero which will indicate heal the model.
         /// </summary>
         ///
-        [Option('h', "healing", DefaultValue = 0, HelpText = "Heal Staad Analytical model to generate Physical model")]
+        [Option('h', "healing", Default = 0, HelpText = "Heal Staad Analytical model to generate Physical model")]
         public int EnableHealing { get; set; }
         ///
         /// <summary>
@@ -87,14 +87,14 @@ namespace Bentley.LorneRia.StaadImportExport
         /// Default will be English
         /// </summary>
         ///
-        [Option('u', "unit", DefaultValue = 0, HelpText = "Unit System")]
+        [Option('u', "unit", Default = 0, HelpText = "Unit System")]
         public int UnitSystem { get; set; }
         ///
         /// <summary>
         /// This is an optional value. At present it has been used to provide the message strings while creating log file.
         /// </summary>
         ///
-        [Option('n',"LNG",DefaultValue ="en",HelpText = "Language")]
+        [Option('n',"LNG",Default ="en",HelpText = "Language")]
         public string Language
         {
             // When no language is passed, "en" is used to pick the message strings for the log

@@ -1,10 +1,10 @@
 using Bentley.GeometryNET;
-using Bentley.GeometryNET.Structs;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.AnalysisCommands;
 using Bentley.LorneRia.Services.ConnectionTags;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
@@ -268,12 +268,12 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (stxDir)
             {
-                case LoadDirection.LDIR_GLOBAL_X: return STAADLibBentley.Direction.Global_X;
-                case LoadDirection.LDIR_GLOBAL_Y: return STAADLibBentley.Direction.Global_Y;
-                case LoadDirection.LDIR_GLOBAL_Z: return STAADLibBentley.Direction.Global_Z;
-                case LoadDirection.LDIR_LOCAL_X: return STAADLibBentley.Direction.Local_X;
-                case LoadDirection.LDIR_LOCAL_Y: return STAADLibBentley.Direction.Local_Y;
-                case LoadDirection.LDIR_LOCAL_Z: return STAADLibBentley.Direction.Local_Z;
+                case LoadDirection.GlobalX: return STAADLibBentley.Direction.Global_X;
+                case LoadDirection.GlobalY: return STAADLibBentley.Direction.Global_Y;
+                case LoadDirection.GlobalZ: return STAADLibBentley.Direction.Global_Z;
+                case LoadDirection.LocalX: return STAADLibBentley.Direction.Local_X;
+                case LoadDirection.LocalY: return STAADLibBentley.Direction.Local_Y;
+                case LoadDirection.LocalZ: return STAADLibBentley.Direction.Local_Z;
                 default: return STAADLibBentley.Direction.Global_X;
             }
         }
@@ -556,11 +556,11 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (type)
             {
-                case TimeHistoryCurveType.ACCELERATION: return STAADLibBentley.TimeHistoryType.Accleration;
+                case TimeHistoryCurveType.Acceleration: return STAADLibBentley.TimeHistoryType.Accleration;
 
-                case TimeHistoryCurveType.FORCE: return STAADLibBentley.TimeHistoryType.Force;
+                case TimeHistoryCurveType.Force: return STAADLibBentley.TimeHistoryType.Force;
 
-                case TimeHistoryCurveType.MOMENT: return STAADLibBentley.TimeHistoryType.Momement;
+                case TimeHistoryCurveType.Moment: return STAADLibBentley.TimeHistoryType.Momement;
 
                 default: return STAADLibBentley.TimeHistoryType.Force;
             }
@@ -696,10 +696,10 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (loadCase.ExposedSurfaceDirection)
             {
-                case WindLoadExposedSurfaceDirection.WLSUR_DIR_FRONT: return loadCase.Oblique ? 4 : 3;
-                case WindLoadExposedSurfaceDirection.WLSUR_DIR_RIGHT: return loadCase.Oblique ? 0 : 1;
-                case WindLoadExposedSurfaceDirection.WLSUR_DIR_LEFT: return loadCase.Oblique ? 2 : 7;
-                case WindLoadExposedSurfaceDirection.WLSUR_DIR_BACK: return loadCase.Oblique ? 6 : 5;
+                case WindLoadExposedSurfaceDirection.Positive_Z: return loadCase.Oblique ? 4 : 3;
+                case WindLoadExposedSurfaceDirection.Positive_X: return loadCase.Oblique ? 0 : 1;
+                case WindLoadExposedSurfaceDirection.Negative_X: return loadCase.Oblique ? 2 : 7;
+                case WindLoadExposedSurfaceDirection.Negative_Z: return loadCase.Oblique ? 6 : 5;
                 default: throw new ArgumentException();
             }
         }
@@ -852,9 +852,9 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (node.Direction)
             {
-                case AxialRigidity.MAXIAL_RIGID_ROTATION_IS_AXIS:
+                case AxialRigidity.Rigid:
                     return 0;
-                case AxialRigidity.MAXIAL_RIGID_ROTATION_IS_NORMAL:
+                case AxialRigidity.Infinite:
                     return 1;
                 default:
                     throw new ArgumentException();
@@ -936,13 +936,13 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             switch (printOption)
             {
-                case PrintOption.LOAD: return STAADLibBentley.AnalysisPrintOption.PrintLoadData;
-                case PrintOption.MODE: return STAADLibBentley.AnalysisPrintOption.PrintModeShapes;
-                case PrintOption.STATICS: return STAADLibBentley.AnalysisPrintOption.PrintStaticCheck;
-                case PrintOption.BOTH: return STAADLibBentley.AnalysisPrintOption.PrintBoth;
-                case PrintOption.STATIC_LOAD: return STAADLibBentley.AnalysisPrintOption.PrintStaticLoad;
-                case PrintOption.ALL: return STAADLibBentley.AnalysisPrintOption.PrintAll;
-                case PrintOption.NONE: return STAADLibBentley.AnalysisPrintOption.NoPrint;
+                case PrintOption.PrintLoadData: return STAADLibBentley.AnalysisPrintOption.PrintLoadData;
+                case PrintOption.PrintModeShapes: return STAADLibBentley.AnalysisPrintOption.PrintModeShapes;
+                case PrintOption.PrintStaticCheck: return STAADLibBentley.AnalysisPrintOption.PrintStaticCheck;
+                case PrintOption.PrintAll: return STAADLibBentley.AnalysisPrintOption.PrintBoth;
+                case PrintOption.PrintStaticLoad: return STAADLibBentley.AnalysisPrintOption.PrintStaticLoad;
+                case PrintOption.PrintEverything: return STAADLibBentley.AnalysisPrintOption.PrintAll;
+                case PrintOption.PrintNone: return STAADLibBentley.AnalysisPrintOption.NoPrint;
                 default: throw new ArgumentException();
             }
         }

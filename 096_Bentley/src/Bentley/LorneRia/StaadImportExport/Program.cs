@@ -1,6 +1,7 @@
 using Bentley.LorneRia.Constructs;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.ModelData;
 using CommandLine;
 using System;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Bentley.GeometryNET;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.Meshing;
@@ -20,15 +20,15 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             // When no direction is released at this end, the existing release specification at
             // that end is removed and no new one is created.
-            if (release.TranslationTypeX == ReleaseType.None &&
-                release.RotationTypeX == ReleaseType.None &&
-                release.TranslationTypeY == ReleaseType.None &&
-                release.RotationTypeY == ReleaseType.None &&
-                release.TranslationTypeZ == ReleaseType.None &&
-                release.RotationTypeZ == ReleaseType.None)
+            if (release.TranslationTypeX == ReleaseType.Fixed &&
+                release.RotationTypeX == ReleaseType.Fixed &&
+                release.TranslationTypeY == ReleaseType.Fixed &&
+                release.RotationTypeY == ReleaseType.Fixed &&
+                release.TranslationTypeZ == ReleaseType.Fixed &&
+                release.RotationTypeZ == ReleaseType.Fixed)
             {
                 m_openStaadHandler.ResetSpecification(STAADEntityType.PhysicalMemberEntity, new[] {pMemberId},
-                    SpecificationType.Release, start ? EntityEnd.At_i_end : EntityEnd.At_j_end);
+                    SpecificationType.Release, start ? EntityEnd.Start : EntityEnd.End);
                 return;
             }
 
@@ -36,12 +36,12 @@ namespace Bentley.LorneRia.StaadImportExport
             // flags. A slot is 1 only for Fixed; Spring and None both give 0.
             int[] translationConstants = new int[6];
             double[] translationValues = new double[6];
-            translationConstants[0] = release.TranslationTypeX == ReleaseType.Fixed ? 1 : 0;
-            translationConstants[1] = release.TranslationTypeY == ReleaseType.Fixed ? 1 : 0;
-            translationConstants[2] = release.TranslationTypeZ == ReleaseType.Fixed ? 1 : 0;
-            translationConstants[3] = release.RotationTypeX == ReleaseType.Fixed ? 1 : 0;
-            translationConstants[4] = release.RotationTypeY == ReleaseType.Fixed ? 1 : 0;
-            translationConstants[5] = release.RotationTypeZ == ReleaseType.Fixed ? 1 : 0;
+            translationConstants[0] = release.TranslationTypeX == ReleaseType.Released ? 1 : 0;
+            translationConstants[1] = release.TranslationTypeY == ReleaseType.Released ? 1 : 0;
+            translationConstants[2] = release.TranslationTypeZ == ReleaseType.Released ? 1 : 0;
+            translationConstants[3] = release.RotationTypeX == ReleaseType.Released ? 1 : 0;
+            translationConstants[4] = release.RotationTypeY == ReleaseType.Released ? 1 : 0;
+            translationConstants[5] = release.RotationTypeZ == ReleaseType.Released ? 1 : 0;
 
             // Stiffness is passed only for Spring directions; every other direction gets 0.0.
             translationValues[0] = release.TranslationTypeX == ReleaseType.Spring
@@ -405,7 +405,7 @@ namespace Bentley.LorneRia.StaadImportExport
                     // Of the six flags, Translation sets the first three and Fixed sets all six.
                     // Any other restraint kind creates no specification.
                     int[] spec = new int[6];
-                    if (element.Key == SurfaceCornerRestraint.Translation)
+                    if (element.Key == SurfaceCornerRestraint.Pinned)
                     {
                         spec[0] = spec[1] = spec[2] = 1;
                     }

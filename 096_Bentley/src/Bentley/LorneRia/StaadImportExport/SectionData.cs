@@ -1,7 +1,6 @@
 using System;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.ModelData;
-using Bentley.LorneRia.Services.ProgramData;
 using Bentley.LorneRia.Resources;
 using Bentley.Structural.Units;
 

@@ -3,7 +3,7 @@ using System.Text;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia.StaadImportExport
@@ -4035,7 +4035,7 @@ namespace Bentley.LorneRia.StaadImportExport
                     Utility.AppendLine(m_log, "GetConversionFactorToBaseForceUnit", factorforceLen, fUnit);
                 }
 
-                Bentley.LorneRia.Core.UnitSystems sX_units;
+                General.Core.UnitSystems sX_units;
                 Bentley.Structural.UnitsApi1.UnitSystemSpec s_units;
                 // Converts the file's OpenSTAAD length and force units into the platform's two
                 // unit-system forms.
@@ -4043,7 +4043,7 @@ namespace Bentley.LorneRia.StaadImportExport
                 // Both converted forms are registered under the key "StaadImportExport". This is
                 // the only place in this class that writes to BaseUnitSystem. Every other path
                 // only reads BaseUnitSystem.UnitSystem.
-                Bentley.LorneRia.Core.BaseUnitSystem.Set("StaadImportExport", sX_units, s_units);
+                General.Core.BaseUnitSystem.Set("StaadImportExport", sX_units, s_units);
             }
             else
             {

@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Linq;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.AnalysisCommands;
 using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.ModelData;
-using Bentley.LorneRia.Services.Temperature;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
-using StaadImportExport;
 using STAADLibBentley;
+using ForceUnit = Bentley.Structural.UnitsApi1.ForceUnit;
+using LengthUnit = Bentley.Structural.UnitsApi1.LengthUnit;
 using System.Windows.Forms;
 using Bentley.LorneRia.Services.Meshing;
 
@@ -529,8 +529,7 @@ namespace Bentley.LorneRia.StaadImportExport
                         Force = ForceUnit.KILONEWTONS
                     };
                     break;
-                case UnitSystems.US:
-                case UnitSystems.Imperial:
+                case UnitSystems.English:
                     rUnits = new UnitSystemSpec
                     {
                         Length = LengthUnit.Feet,
@@ -579,11 +578,11 @@ namespace Bentley.LorneRia.StaadImportExport
             // deletions above the model has none.
             switch (analysisType)
             {
-                case AnalysisType.LinearElasticAnalysis:
+                case AnalysisType.Static:
                     m_openStaadHandler.PerformAnalysis(staadPrintOption);
                     break;
 
-                case AnalysisType.PDeltaAnalysis:
+                case AnalysisType.PDelta:
                     {
                         int iterations = m_stdpModel.AnalysisOptions.Get<int>("PDeltaIterationCount");
                         var hasSmallDeltaAssumption = m_stdpModel.AnalysisOptions.Get<bool>("SmallDelta");
@@ -596,7 +595,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
                 case AnalysisType.DirectAnalysis:
                     {
-                        var staadDirectAnalysisOption = m_stdpModel.AnalysisOptions.Get<DesignOption>("DesignOptions") == DesignOption.NoDesignPerformed ? DirectAnalysisOption.SectionDesign : DirectAnalysisOption.NoSectionDesign;
+                        var staadDirectAnalysisOption = m_stdpModel.AnalysisOptions.Get<DesignOption>("DesignOptions") == DesignOption.NoDesignPerformed ? DirectAnalysisOption.LRFD : DirectAnalysisOption.ASD;
                         var iterations = m_stdpModel.AnalysisOptions.Get<int>("DirectAnalysisIterationCount");
                         var additionalPDeltaIterations = m_stdpModel.AnalysisOptions.Get<int>("DirectAnalysisPDeltaIterationCount");
                         var applyReducedEstiffnesses = m_stdpModel.AnalysisOptions.Get<bool>("DirectAnalysisReducedEI");
@@ -614,15 +613,15 @@ namespace Bentley.LorneRia.StaadImportExport
                         break;
                     }
 
-                case AnalysisType.BucklingAnalysis:
+                case AnalysisType.Buckling:
                     // Any method other than Matrix is sent as Eigen.
-                    var method = m_stdpModel.AnalysisOptions.Get<AnalysisMethod>("BucklingAnalysisMethod") == AnalysisMethod.Matrix ? BucklingAnalysisMethod.Matrix : BucklingAnalysisMethod.Eigen;
+                    var method = m_stdpModel.AnalysisOptions.Get<AnalysisMethod>("BucklingAnalysisMethod") == AnalysisMethod.Matrix ? BucklingAnalysisMethod.Iterative : BucklingAnalysisMethod.Eigen;
                     var iters = m_stdpModel.AnalysisOptions.Get<int>("BucklingAnalysisIterationCount");
 
                     m_openStaadHandler.PerformBucklingAnalysisEx(method, iters, staadPrintOption);
                     break;
 
-                case AnalysisType.CableAnalysis:
+                case AnalysisType.Cable:
                     {
                         var cableAnalysisMethod = m_stdpModel.AnalysisOptions.Get<CableAnalysisMethod>("CableAnalysisMethod");
                         var hasAdvancedOption = cableAnalysisMethod == CableAnalysisMethod.Advanced;
@@ -647,7 +646,7 @@ namespace Bentley.LorneRia.StaadImportExport
                         break;
                     }
 
-                case AnalysisType.NonLinearAnalysis:
+                case AnalysisType.NonLinear:
                     var ltsteps = m_stdpModel.AnalysisOptions.Get<int>("NonLinearLoadSteps");
                     var iteration = m_stdpModel.AnalysisOptions.Get<int>("NonLinearIterationCount");
                     var displacement = m_stdpModel.AnalysisOptions.Get<Quantity>("NonLinearDisplacementControl").ConvertTo(rUnits).Value;
@@ -663,22 +662,22 @@ namespace Bentley.LorneRia.StaadImportExport
 
                     switch (m_stdpModel.AnalysisOptions.Get<TargetNodeDirection>("NonLinearTargetDirection"))
                     {
-                        case TargetNodeDirection.Positive_X:
+                        case TargetNodeDirection.X:
                             dofConstraint = (int)NonlinearAnalysisLoadDirection.KLX_UGX;
                             break;
-                        case TargetNodeDirection.Positive_Y:
+                        case TargetNodeDirection.Y:
                             dofConstraint = (int)NonlinearAnalysisLoadDirection.KLY_UGY;
                             break;
-                        case TargetNodeDirection.Positive_Z:
+                        case TargetNodeDirection.Z:
                             dofConstraint = (int)NonlinearAnalysisLoadDirection.KLZ_UGZ;
                             break;
-                        case TargetNodeDirection.Positive_Xrotation:
+                        case TargetNodeDirection.Mx:
                             dofConstraint = (int)NonlinearAnalysisLoadDirection.RLX_RGX;
                             break;
-                        case TargetNodeDirection.Positive_Yrotation:
+                        case TargetNodeDirection.My:
                             dofConstraint = (int)NonlinearAnalysisLoadDirection.RLY_RGY;
                             break;
-                        case TargetNodeDirection.Positive_Zrotation:
+                        case TargetNodeDirection.Mz:
                             dofConstraint = (int)NonlinearAnalysisLoadDirection.RLZ_RGZ;
                             break;
                     }

@@ -4,13 +4,12 @@ using System.Linq;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.DatabaseSPro;
-using Bentley.LorneRia.Services.FileImport;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Units;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Resources;
 using Bentley.LorneRia.Services;
-using Bentley.LorneRia.Core;
+using General.Core;
 
 namespace Bentley.LorneRia.StaadImportExport
 {

@@ -1,6 +1,7 @@
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services.ConnectionTags;
 using Bentley.LorneRia.Services.Geometry;
+using Bentley.Structural.Geometry;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Resources;
@@ -26,11 +27,11 @@ namespace Bentley.LorneRia.StaadImportExport
                     object join;      // type: int (0 fixed, 1 pinned, 2 enforced), CustomSupportEntity or CustomEnforcedSupportEntity
                     // All six restraints rigid gives a fixed support, or the enforced code 2 when
                     // the node has enforced displacement.
-                    if (node.TranslationRestraintX == RestraintType.Rigid && node.TranslationRestraintY == RestraintType.Rigid && node.TranslationRestraintZ == RestraintType.Rigid &&
-                        node.RotationRestraintX == RestraintType.Rigid && node.RotationRestraintY == RestraintType.Rigid && node.RotationRestraintZ == RestraintType.Rigid)
+                    if (node.TranslationRestraintX == RestraintType.Fixed && node.TranslationRestraintY == RestraintType.Fixed && node.TranslationRestraintZ == RestraintType.Fixed &&
+                        node.RotationRestraintX == RestraintType.Fixed && node.RotationRestraintY == RestraintType.Fixed && node.RotationRestraintZ == RestraintType.Fixed)
                         join = HasEnforcedDisplacement(node) ? 2 : 0;
-                    else if (node.TranslationRestraintX == RestraintType.Rigid && node.TranslationRestraintY == RestraintType.Rigid && node.TranslationRestraintZ == RestraintType.Rigid &&
-                        node.RotationRestraintX == RestraintType.None && node.RotationRestraintY == RestraintType.None && node.RotationRestraintZ == RestraintType.None)
+                    else if (node.TranslationRestraintX == RestraintType.Fixed && node.TranslationRestraintY == RestraintType.Fixed && node.TranslationRestraintZ == RestraintType.Fixed &&
+                        node.RotationRestraintX == RestraintType.Free && node.RotationRestraintY == RestraintType.Free && node.RotationRestraintZ == RestraintType.Free)
                     {
                         // No plain code covers a pinned node with enforced displacement, so it
                         // becomes an enforced-but support that releases the three rotations
@@ -110,7 +111,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
                 // Only supported nodes whose axial direction is not Free take part; they are
                 // grouped under TensionCompressingOnlySpringComparer.
-                if (node.HasSupport() && node.Direction != AxialRigidity.Free)
+                if (node.HasSupport() && node.Direction != AxialRigidity.None)
                 {
                     if (!groups.TryGetValue(node, out List<int> nodes))
                     {

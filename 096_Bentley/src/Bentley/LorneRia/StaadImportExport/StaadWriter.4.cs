@@ -6,7 +6,7 @@ using STAADLibBentley;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia.StaadImportExport

@@ -479,81 +479,81 @@ namespace Bentley.LorneRia.StaadImportExport
 				case "UNITED STATES":
 					if (materialCategory.ToUpperInvariant().Equals("HOT ROLLED"))
 					{
-						countryTable = CountryTable.CODE_USA;
+						countryTable = CountryTable.American;
 						result = Convert.ToInt32(countryTable);
 					}
 					else if (materialCategory.ToUpperInvariant().Equals("COLD ROLLED"))
 					{
-						countryTable = CountryTable.CODE_US_COLD;
+						countryTable = CountryTable.AmericanColdFormed;
 						result = Convert.ToInt32(countryTable);
 					}
 					break;
 				case "UNITED KINGDOM":
 					if (materialCategory.ToUpperInvariant().Equals("HOT ROLLED"))
 					{
-						countryTable = CountryTable.CODE_BS;
+						countryTable = CountryTable.British;
 						result = Convert.ToInt32(countryTable);
 					}
 					else if (materialCategory.ToUpperInvariant().Equals("COLD ROLLED"))
 					{
-						countryTable = CountryTable.CODE_UK_COLD;
+						countryTable = CountryTable.BritishColdFormed;
 						result = Convert.ToInt32(countryTable);
 					}
 					break;
 				case "EUROPE":
 					if (materialCategory.ToUpperInvariant().Equals("HOT ROLLED"))
 					{
-						countryTable = CountryTable.CODE_EURO;
+						countryTable = CountryTable.European;
 						result = Convert.ToInt32(countryTable);
 					}
 					else if (materialCategory.ToUpperInvariant().Equals("COLD ROLLED"))
 					{
-						countryTable = CountryTable.CODE_EURO_COLD;
+						countryTable = CountryTable.EuropeanColdFormed;
 						result = Convert.ToInt32(countryTable);
 					}
 					break;
 				case "INDIA":
-					countryTable = CountryTable.CODE_INDIA;
+					countryTable = CountryTable.Indian;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "AUSTRALIA":
 					if (materialCategory.ToUpperInvariant().Equals("HOT ROLLED"))
 					{
-						countryTable = CountryTable.CODE_AU;
+						countryTable = CountryTable.Australian;
 						result = Convert.ToInt32(countryTable);
 					}
 					else if (materialCategory.ToUpperInvariant().Equals("COLD ROLLED"))
 					{
-						countryTable = CountryTable.CODE_AU_COLD;
+						countryTable = CountryTable.AustralianColdFormed;
 						result = Convert.ToInt32(countryTable);
 					}
 					break;
 				case "JAPAN":
-					countryTable = CountryTable.CODE_JISJ;
+					countryTable = CountryTable.Japanese;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "MEXICO":
-					countryTable = CountryTable.CODE_MEXICO;
+					countryTable = CountryTable.Mexican;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "CHINA":
-					countryTable = CountryTable.CODE_GB;
+					countryTable = CountryTable.Chinese;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "BRAZIL":
-					countryTable = CountryTable.CODE_BR;
+					countryTable = CountryTable.Brazilian;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "CANADA":
-					countryTable = CountryTable.CODE_CANADIAN;
+					countryTable = CountryTable.Canadian;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "GERMANY":
-					countryTable = CountryTable.CODE_GERMAN;
+					countryTable = CountryTable.German;
 					result = Convert.ToInt32(countryTable);
 					break;
 				case "SOUTH AFRICA":
-					countryTable = CountryTable.CODE_SOUTH_AFRICA;
+					countryTable = CountryTable.SouthAfrican;
 					result = Convert.ToInt32(countryTable);
 					break;
 			}

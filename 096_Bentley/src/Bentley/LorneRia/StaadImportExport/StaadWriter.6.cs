@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services;
 using Bentley.LorneRia.Services.Meshing;
@@ -36,19 +36,19 @@ namespace Bentley.LorneRia.StaadImportExport
                     {
                         // The assignment sets the ref table, and its enum value is converted to
                         // int as the result.
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.us);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.American);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.cfus);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.AmericanColdFormed);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("ALUMINUM"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.aluminum);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.Aluminum);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("TIMBER"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.wood);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.AITCTimber);
                     }
                     break;
                 }
@@ -56,11 +56,11 @@ namespace Bentley.LorneRia.StaadImportExport
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.br);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.British);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.kup);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.BritishColdFormed);
                     }
                     break;
                 }
@@ -68,11 +68,11 @@ namespace Bentley.LorneRia.StaadImportExport
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.eu);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.European);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.aisieu);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.EuropeanColdFormed);
                     }
                     break;
                 }
@@ -80,11 +80,11 @@ namespace Bentley.LorneRia.StaadImportExport
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.ip);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.Indian);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.scs);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.IndianColdFormed);
                     }
                     break;
                 }
@@ -92,11 +92,11 @@ namespace Bentley.LorneRia.StaadImportExport
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.aus);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.Australian);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.cfs);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.AustralianColdFormed);
                     }
                     break;
                 }
@@ -104,11 +104,11 @@ namespace Bentley.LorneRia.StaadImportExport
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.jp);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.Japanese);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.njcf);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.JapaneseColdFormed);
                     }
                     break;
                 }
@@ -116,116 +116,116 @@ namespace Bentley.LorneRia.StaadImportExport
                 {
                     // Here and in the other cases without an inner test, the material category is
                     // ignored and never read.
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.mex);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Mexican);
                     break;
                 }
                 case "CHINA" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.chin);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Chinese);
                     break;
                 }
                 case "BRAZIL" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.sbr);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Brazilian);
                     break;
                 }
                 case "CANADA" :
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.ca);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.Canadian);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("TIMBER"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.cwood);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.CanadianTimber);
                     }
                     break;
                 }
                 case "GERMANY" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.gr);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.German);
                     break;
                 }
                 case "SOUTH AFRICA" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.sa);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.SouthAfrican);
                     break;
                 }
                 case "FRANCE" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.fr);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.French);
                     break;
                 }
                 case "RUSSIA" :
                 {
                     if (materialCategory.ToUpperInvariant().Equals("ROLLED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.ru);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.Russian);
                     }
                     else if (materialCategory.ToUpperInvariant().Equals("COLDFORMED STEEL"))
                     {
-                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.rucf);
+                        countryID = Convert.ToInt32(enumCountryTable = CountryTable.RussianColdFormed);
                     }
                     break;
                 }
                 case "VENEZUELA" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.ven);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Venezuelan);
                     break;
                 }
                 case "SOUTH KOREA" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.sk);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Korean);
                     break;
                 }
                 case "LYSAGHT" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.blysaght);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.LysaghtColdFormed);
                     break;
                 }
                 case "BUTLER" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.bc);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.ButlerColdFormed);
                     break;
                 }
                 case "KINGSPAN" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.ksp);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.KingspanColdFormed);
                     break;
                 }
                 case "ROBERTSON CECO" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.rc);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.RCecoColdFormed);
                     break;
                 }
                 case "STO ASCHM" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.saschm);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.STOASChM);
                     break;
                 }
                 case "JINDAL" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.jspl);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Jindal);
                     break;
                 }
                 case "TATASTRUCTURA" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.tts);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.TataStructura);
                     break;
                 }
                 case "APLAPOLLOTUBES" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.apl);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.APLApolloTubes);
                     break;
                 }
                 case "NETHERLANDS" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.nl);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Dutch);
                     break;
                 }
                 case "SPAIN" :
                 {
-                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.span);
+                    countryID = Convert.ToInt32(enumCountryTable = CountryTable.Spanish);
                     break;
                 }
             }
@@ -254,7 +254,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
                     break;
                 }
-                case RestraintType.Elastic:
+                case RestraintType.Spring:
                 {
                     // A spring whose stiffness is within tolerance of zero is written as released
                     // with no spring, the same as Fixed. Only a spring above tolerance gives

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Bentley.GeometryNET;
-using Bentley.SXP.Services.OperationProxy;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Resources;
-using Bentley.LorneRia.Services.BIM.ModelGeneral;
 using Bentley.LorneRia.Services.ModelData;
-using Bentley.Structural.DataServices;
 using Bentley.Structural.Units;
 using STAADLibBentley;
-using View = Bentley.LorneRia.Data.View;
 
 namespace Bentley.LorneRia.StaadImportExport
 {

@@ -10,9 +10,8 @@ using Bentley.LorneRia.Services.DatabaseSPro;
 using Bentley.LorneRia.Services.Meshing;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.Resources;
-using Bentley.LorneRia.Core;
+using General.Core;
 using STAADLibBentley;
-using StateMessages = Bentley.LorneRia.Resources.StateMessages;
 
 namespace Bentley.LorneRia.StaadImportExport
 {
@@ -147,8 +146,8 @@ namespace Bentley.LorneRia.StaadImportExport
 					{
 						var designOption = analysisOptions.Get<DesignOption>("DesignOptions");
 						var directAnalysisOption = designOption == DesignOption.NoDesign
-							? DirectAnalysisOption.DirectAnalysisCodeCheck
-							: DirectAnalysisOption.DirectAnalysisDesign;
+							? DirectAnalysisOption.LRFD
+							: DirectAnalysisOption.ASD;
 						// unsused
 						analysisOptions.Get<DesignOption>("DesignOptions");
 						int itrCount = analysisOptions.Get<int>
@@ -177,8 +176,8 @@ namespace Bentley.LorneRia.StaadImportExport
 						var bucklingMethod = analysisOptions
 							.Get<AnalysisMethod>("BucklingAnalysisMethod") ==
 							AnalysisMethod.Approximated
-								? BucklingAnalysisMethod.Approximated
-								: BucklingAnalysisMethod.Exact;
+								? BucklingAnalysisMethod.Eigen
+								: BucklingAnalysisMethod.Iterative;
 						int iterationCount = analysisOptions
 							.Get<int>("BucklingAnalysisIterationCount");
 

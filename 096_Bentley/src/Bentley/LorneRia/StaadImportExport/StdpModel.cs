@@ -1,7 +1,5 @@
 using Bentley.LorneRia.Data;
-using Bentley.LorneRia.Services.Config;
 using Bentley.LorneRia.Services.ModelData;
-using Literals = Bentley.LorneRia.Services.ProgramData.Literals;
 
 namespace Bentley.LorneRia.StaadImportExport
 {
