@@ -43,6 +43,11 @@ namespace ModelHost
             {
                 return design;
             }
+            var export = ExportSteps.Run(args, catalog, model);
+            if (export >= 0)
+            {
+                return export;
+            }
 
             var file = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ModelHost.stp");
             File.Delete(file);
