@@ -1,0 +1,165 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using Bentley.LorneRia.StaadImportExport;
+using ModelHost;
+using Modelling.Tests.ModelHostTests;
+using Xunit;
+
+namespace Modelling.Tests.StaadExport
+{
+    /// <summary>
+    /// 096, the export program: its command line (CommandLineParser 2.9.1), the mode its file
+    /// extensions choose, and the export, which stops before the automation server here.
+    /// </summary>
+    public class StaadExportTests
+    {
+        private static string Folder(params string[] files)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            foreach (var file in files)
+            {
+                File.WriteAllText(Path.Combine(folder, file), string.Empty);
+            }
+            return folder;
+        }
+
+        private static ImportExportConfiguration Parse(params string[] args)
+        {
+            var culture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                return new CommandLineHandler().Parse(args);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        [Theory]
+        [InlineData("m.stxa", "m.stdp", null, OperationMode.CreateNewStd, "m.stdp", "m.std")]
+        [InlineData("m.stdp", "m.stxa", "new.std", OperationMode.CreateNewStd, "m.stdp", "new.std")]
+        [InlineData("m.stdp", "m.stxa", "old.std", OperationMode.UpdateStdp, "m.stdp", "old.std")]
+        [InlineData("m.std", null, "m.stxm", OperationMode.ReadStd, "m.stxm", "m.std")]
+        [InlineData("m.std", null, "m.stxa", OperationMode.ReadStdp, "m.stxa", "m.std")]
+        public void TheExtensionsChooseTheMode(string primary, string secondary, string output, OperationMode mode, string stxfile, string staadFile)
+        {
+            var folder = Folder("m.stxa", "m.stdp", "m.std", "old.std");
+            var args = "-p " + Path.Combine(folder, primary) + (secondary == null ? "" : " -s " + Path.Combine(folder, secondary)) +
+                (output == null ? "" : " -o " + Path.Combine(folder, output)) + " -c catalog.spc";
+
+            var configuration = Parse(args.Split(' '));
+
+            Assert.Equal(mode, configuration.Mode);
+            Assert.Equal(Path.Combine(folder, stxfile), configuration.Stxfile);
+            Assert.Equal(Path.Combine(folder, staadFile), configuration.StaadFile);
+            if (mode == OperationMode.CreateNewStd || mode == OperationMode.UpdateStdp)
+            {
+                Assert.Equal(Path.Combine(folder, "m.stxa"), configuration.SecondaryStxfile);
+            }
+        }
+
+        [Fact]
+        public void OtherExtensionsAreNotSupported()
+        {
+            var folder = Folder("m.txt", "m.stdp", "m.std");
+
+            Assert.Throws<NotSupportedException>(() => Parse("-p", Path.Combine(folder, "m.txt"), "-s", Path.Combine(folder, "m.stdp"), "-c", "catalog.spc"));
+            Assert.Throws<NotSupportedException>(() => Parse("-p", Path.Combine(folder, "m.std"), "-o", Path.Combine(folder, "m.txt"), "-c", "catalog.spc"));
+        }
+
+        [Fact]
+        public void TheCommandLineTakesItsDefaultsAndIntFlags()
+        {
+            var folder = Folder("m.stxa", "m.stdp");
+            string stxa = Path.Combine(folder, "m.stxa"), stdp = Path.Combine(folder, "m.stdp");
+
+            var defaults = Parse("-p", stxa, "-s", stdp, "-c", "catalog.spc");
+            Assert.Equal("catalog.spc", defaults.Catalog);
+            Assert.False(defaults.EnableIpc);
+            Assert.False(defaults.EnableHealing);
+            Assert.Equal(VerticalAxis.YUp, defaults.VerticalAxis);
+            Assert.Equal(BaseUnit.English, defaults.UnitSystem);
+            Assert.False(defaults.UseSProDatabase);
+            Assert.Equal(string.Empty, defaults.ConfigFile);
+
+            var culture = Thread.CurrentThread.CurrentUICulture;
+            ImportExportConfiguration flags;
+            CultureInfo uiCulture;
+            try
+            {
+                flags = new CommandLineHandler().Parse(new[] { "--primaryinputfile", stxa, "-s", stdp, "-c", "catalog.spc", "-i", "1", "-h", "1", "-a", "1", "-u", "1", "-d", "1", "-n", "fr", "-x", "tags.cfg" });
+                uiCulture = Thread.CurrentThread.CurrentUICulture;
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+            Assert.True(flags.EnableIpc);
+            Assert.True(flags.EnableHealing);
+            Assert.Equal(VerticalAxis.ZUp, flags.VerticalAxis);
+            Assert.Equal(BaseUnit.Metric, flags.UnitSystem);
+            Assert.True(flags.UseSProDatabase);
+            Assert.Equal("tags.cfg", flags.ConfigFile);
+            Assert.Equal("fr", uiCulture.Name);
+
+            // Only 1 sets a flag.
+            Assert.Equal(VerticalAxis.YUp, Parse("-p", stxa, "-s", stdp, "-c", "catalog.spc", "-a", "2").VerticalAxis);
+        }
+
+        [Fact]
+        public void AMissingRequiredOptionOrInputIsRefused()
+        {
+            var folder = Folder("m.stxa", "m.stdp");
+            string stxa = Path.Combine(folder, "m.stxa"), stdp = Path.Combine(folder, "m.stdp");
+
+            var noCatalog = Assert.Throws<InvalidOperationException>(() => Parse("-p", stxa, "-s", stdp));
+            Assert.Equal(Bentley.LorneRia.Resources.Import.ERROR_ImproperCommandArguments, noCatalog.Message);
+            Assert.Throws<InvalidOperationException>(() => Parse("-p", Path.Combine(folder, "none.stxa"), "-s", stdp, "-c", "catalog.spc"));
+            Assert.Throws<InvalidOperationException>(() => Parse("-p", stxa, "-s", stdp, "-c", "catalog.spc", "-a", "up"));
+        }
+
+        [Fact]
+        public void AHandlerWithoutAuthorizationCreatesAndOpensNoModel()
+        {
+            var handler = new StaadHandler();
+
+            Assert.False(handler.NewStaadModel(Path.Combine(Path.GetTempPath(), "none"), out int created));
+            Assert.Equal(0, created);
+            Assert.Equal(-1, handler.OpenStaadModel(Path.Combine(Path.GetTempPath(), "none.std"), out int opened));
+            Assert.Equal(0, opened);
+            Assert.Throws<OpenStaadException>(() => handler.SaveStaadModel());
+        }
+
+        [Fact]
+        public void TheExportIsRefusedBeforeAnyModelIsWritten()
+        {
+            var folder = Folder();
+            string stdp = Path.Combine(folder, "frame.stdp"), stxa = Path.Combine(folder, "frame.stxa"), std = Path.Combine(folder, "frame.std");
+            var model = ModelFileTests.Read(ModelFileTests.Model, out var catalog);
+            Assert.Equal(0, ExportSteps.Run(new[] { "model.txt", "export", stdp, stxa }, catalog, model));
+
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bentley.LorneRia.StaadImportExport.exe");
+            bool onMono = Type.GetType("Mono.Runtime") != null;
+            var arguments = $"-p \"{stxa}\" -s \"{stdp}\" -c catalog.spc -d 1";
+            var start = new ProcessStartInfo(onMono ? "mono" : exe, onMono ? "\"" + exe + "\" " + arguments : arguments) { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var process = Process.Start(start))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+
+            // Both inputs were read: the export reached the automation server, which does not
+            // start here (Mono has no COM) and grants no licence where it does.
+            Assert.False(File.Exists(std));
+            Assert.NotEqual(string.Empty, File.ReadAllText(Path.Combine(folder, "frame.ERROR.Log")));
+            Assert.True(File.Exists(Path.Combine(folder, "frame.OS_OEM.log")));
+            Assert.Contains("BEGIN ImportExportController", File.ReadAllText(Path.Combine(folder, "frame.AfterSPPM.log")));
+        }
+    }
+}
