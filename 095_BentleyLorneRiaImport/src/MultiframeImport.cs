@@ -1054,13 +1054,13 @@ namespace Bentley.LorneRia.Import
             }
 
             // Any non-zero restraint code fixes the direction; zero leaves it free.
-            node.TranslationRestraintX = Convert.ToBoolean(rValue[0]) ? RestraintType.Fix : RestraintType.Free;
-            node.TranslationRestraintY = Convert.ToBoolean(rValue[1]) ? RestraintType.Fix : RestraintType.Free;
-            node.TranslationRestraintZ = Convert.ToBoolean(rValue[2]) ? RestraintType.Fix : RestraintType.Free;
+            node.TranslationRestraintX = Convert.ToBoolean(rValue[0]) ? RestraintType.Fixed : RestraintType.Free;
+            node.TranslationRestraintY = Convert.ToBoolean(rValue[1]) ? RestraintType.Fixed : RestraintType.Free;
+            node.TranslationRestraintZ = Convert.ToBoolean(rValue[2]) ? RestraintType.Fixed : RestraintType.Free;
 
-            node.RotationRestraintX = Convert.ToBoolean(rValue[3]) ? RestraintType.Fix : RestraintType.Free;
-            node.RotationRestraintY = Convert.ToBoolean(rValue[4]) ? RestraintType.Fix : RestraintType.Free;
-            node.RotationRestraintZ = Convert.ToBoolean(rValue[5]) ? RestraintType.Fix : RestraintType.Free;
+            node.RotationRestraintX = Convert.ToBoolean(rValue[3]) ? RestraintType.Fixed : RestraintType.Free;
+            node.RotationRestraintY = Convert.ToBoolean(rValue[4]) ? RestraintType.Fixed : RestraintType.Free;
+            node.RotationRestraintZ = Convert.ToBoolean(rValue[5]) ? RestraintType.Fixed : RestraintType.Free;
         }
 
         /// <summary>
@@ -2511,49 +2511,49 @@ namespace Bentley.LorneRia.Import
             switch (fLoadType)
             {
                 case LoadType.ltUnknown:
-                    return LoadGroupType.EUW;
+                    return LoadGroupType.NONE;
 
                 case LoadType.ltPermanent:
-                    return LoadGroupType.Dead; //PERMANENT
+                    return LoadGroupType.DEAD; //PERMANENT
 
                 case LoadType.ltImposed:
-                    return LoadGroupType.Live; //IMPOSED
+                    return LoadGroupType.LIVE; //IMPOSED
 
                 case LoadType.ltWind:
-                    return LoadGroupType.Wind; //WIND
+                    return LoadGroupType.WIND_STATIC; //WIND
 
                 case LoadType.ltEarthquake:
-                    return LoadGroupType.EarthquakeX; //EARTHQUAKE
+                    return LoadGroupType.SEISMIC_PX; //EARTHQUAKE
 
                 case LoadType.ltSnow:
-                    return LoadGroupType.SnowDrift; //SNOW                
+                    return LoadGroupType.SNOW_DRIFT; //SNOW                
 
                 case LoadType.ltRainwaterPonding:
-                    return LoadGroupType.SnowFull; //RAINWATERPONDING
+                    return LoadGroupType.SNOW; //RAINWATERPONDING
 
                 case LoadType.ltLiquidPressure:
-                    return LoadGroupType.Rain; //LIQUIDPRESSURE                
+                    return LoadGroupType.RAIN; //LIQUIDPRESSURE                
 
                 case LoadType.ltEarthPressure:
-                    return LoadGroupType.EarthPressure;
+                    return LoadGroupType.SOIL;
 
                 case LoadType.ltGroundWater:
-                    return LoadGroupType.GroundWater;
+                    return LoadGroupType.FLUIDS;
 
                 case LoadType.ltThermal:
-                    return LoadGroupType.Temperature;
+                    return LoadGroupType.TEMPERATURE;
 
                 case LoadType.ltMovementEffects:
-                    return LoadGroupType.EUW;
+                    return LoadGroupType.NONE;
 
                 case LoadType.ltOther:
-                    return LoadGroupType.EUW;
+                    return LoadGroupType.NONE;
 
                 case LoadType.ltCombined:
-                    return LoadGroupType.EUW;
+                    return LoadGroupType.NONE;
 
                 default:
-                    return LoadGroupType.EUW;
+                    return LoadGroupType.NONE;
             }
         }
 
@@ -2809,12 +2809,12 @@ namespace Bentley.LorneRia.Import
 
             switch (loadDir)
             {
-                case 4: loadItem.Direction = LinearLoadDirection.MemberXX; break;
-                case 14: loadItem.Direction = LinearLoadDirection.MemberYY; break;
-                case 24: loadItem.Direction = LinearLoadDirection.MemberZZ; break;
-                case -4: loadItem.Direction = LinearLoadDirection.LocalXp; break;
-                case -14: loadItem.Direction = LinearLoadDirection.LocalYp; break;
-                case -24: loadItem.Direction = LinearLoadDirection.LocalZp; break;
+                case 4: loadItem.Direction = LinearLoadDirection.LDIR_GLOBAL_X; break;
+                case 14: loadItem.Direction = LinearLoadDirection.LDIR_GLOBAL_Y; break;
+                case 24: loadItem.Direction = LinearLoadDirection.LDIR_GLOBAL_Z; break;
+                case -4: loadItem.Direction = LinearLoadDirection.LDIR_LOCAL_X; break;
+                case -14: loadItem.Direction = LinearLoadDirection.LDIR_LOCAL_Y; break;
+                case -24: loadItem.Direction = LinearLoadDirection.LDIR_LOCAL_Z; break;
             }
 
             loadItem.Distance1 = Quantity.FromL(leftDist, LengthUnit.Feet);
@@ -2834,12 +2834,12 @@ namespace Bentley.LorneRia.Import
 
             switch (loadDir)
             {
-                case 3: loadItem.Direction = LoadDirection.X; break;
-                case 13: loadItem.Direction = LoadDirection.Y; break;
-                case 23: loadItem.Direction = LoadDirection.Z; break;
-                case -3: loadItem.Direction = LoadDirection.Xp; break;
-                case -13: loadItem.Direction = LoadDirection.Yp; break;
-                case -23: loadItem.Direction = LoadDirection.Zp; break;
+                case 3: loadItem.Direction = LoadDirection.GlobalX; break;
+                case 13: loadItem.Direction = LoadDirection.GlobalY; break;
+                case 23: loadItem.Direction = LoadDirection.GlobalZ; break;
+                case -3: loadItem.Direction = LoadDirection.LocalX; break;
+                case -13: loadItem.Direction = LoadDirection.LocalY; break;
+                case -23: loadItem.Direction = LoadDirection.LocalZ; break;
             }
 
             loadItem.Distance = Quantity.FromL(leftDist, LengthUnit.Feet);
@@ -2857,12 +2857,12 @@ namespace Bentley.LorneRia.Import
 
             switch (loadDir)
             {
-                case 5: loadItem.Direction = LoadDirection.X; break;
-                case 15: loadItem.Direction = LoadDirection.Y; break;
-                case 25: loadItem.Direction = LoadDirection.Z; break;
-                case -5: loadItem.Direction = LoadDirection.Xp; break;
-                case -15: loadItem.Direction = LoadDirection.Yp; break;
-                case -25: loadItem.Direction = LoadDirection.Zp; break;
+                case 5: loadItem.Direction = LoadDirection.GlobalX; break;
+                case 15: loadItem.Direction = LoadDirection.GlobalY; break;
+                case 25: loadItem.Direction = LoadDirection.GlobalZ; break;
+                case -5: loadItem.Direction = LoadDirection.LocalX; break;
+                case -15: loadItem.Direction = LoadDirection.LocalY; break;
+                case -25: loadItem.Direction = LoadDirection.LocalZ; break;
             }
 
             loadItem.Distance = Quantity.FromL(leftDist, LengthUnit.Feet);
@@ -3083,32 +3083,32 @@ namespace Bentley.LorneRia.Import
                 {
                     case 1:
                         item.Magnitude = Quantity.FromF_PER_L2(magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.X;
+                        item.Direction = LoadDirection.GlobalX;
                         break;
 
                     case 2:
                         item.Magnitude = Quantity.FromF_PER_L2(magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Y;
+                        item.Direction = LoadDirection.GlobalY;
                         break;
 
                     case 3:
                         item.Magnitude = Quantity.FromF_PER_L2(magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Z;
+                        item.Direction = LoadDirection.GlobalZ;
                         break;
 
                     case -1:
                         item.Magnitude = Quantity.FromF_PER_L2(-magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.X;
+                        item.Direction = LoadDirection.GlobalX;
                         break;
 
                     case -2:
                         item.Magnitude = Quantity.FromF_PER_L2(-magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Y;
+                        item.Direction = LoadDirection.GlobalY;
                         break;
 
                     case -3:
                         item.Magnitude = Quantity.FromF_PER_L2(-magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Z;
+                        item.Direction = LoadDirection.GlobalZ;
                         break;
                 }
             }
@@ -3118,32 +3118,32 @@ namespace Bentley.LorneRia.Import
                 {
                     case 1:
                         item.Magnitude = Quantity.FromF_PER_L2(magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Xp;
+                        item.Direction = LoadDirection.LocalX;
                         break;
 
                     case 2:
                         item.Magnitude = Quantity.FromF_PER_L2(magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Yp;
+                        item.Direction = LoadDirection.LocalY;
                         break;
 
                     case 3:
                         item.Magnitude = Quantity.FromF_PER_L2(magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Zp;
+                        item.Direction = LoadDirection.LocalZ;
                         break;
 
                     case -1:
                         item.Magnitude = Quantity.FromF_PER_L2(-magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Xp;
+                        item.Direction = LoadDirection.LocalX;
                         break;
 
                     case -2:
                         item.Magnitude = Quantity.FromF_PER_L2(-magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Yp;
+                        item.Direction = LoadDirection.LocalY;
                         break;
 
                     case -3:
                         item.Magnitude = Quantity.FromF_PER_L2(-magnitude, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LoadDirection.Zp;
+                        item.Direction = LoadDirection.LocalZ;
                         break;
                 }
             }
@@ -3169,32 +3169,32 @@ namespace Bentley.LorneRia.Import
                 {
                     case 1:
                         item.Magnitude = Quantity.FromF(magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.X;
+                        item.Direction = LoadDirection.GlobalX;
                         break;
 
                     case 2:
                         item.Magnitude = Quantity.FromF(magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Y;
+                        item.Direction = LoadDirection.GlobalY;
                         break;
 
                     case 3:
                         item.Magnitude = Quantity.FromF(magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Z;
+                        item.Direction = LoadDirection.GlobalZ;
                         break;
 
                     case -1:
                         item.Magnitude = Quantity.FromF(-magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.X;
+                        item.Direction = LoadDirection.GlobalX;
                         break;
 
                     case -2:
                         item.Magnitude = Quantity.FromF(-magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Y;
+                        item.Direction = LoadDirection.GlobalY;
                         break;
 
                     case -3:
                         item.Magnitude = Quantity.FromF(-magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Z;
+                        item.Direction = LoadDirection.GlobalZ;
                         break;
                 }
             }
@@ -3204,32 +3204,32 @@ namespace Bentley.LorneRia.Import
                 {
                     case 1:
                         item.Magnitude = Quantity.FromF(magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Xp;
+                        item.Direction = LoadDirection.LocalX;
                         break;
 
                     case 2:
                         item.Magnitude = Quantity.FromF(magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Yp;
+                        item.Direction = LoadDirection.LocalY;
                         break;
 
                     case 3:
                         item.Magnitude = Quantity.FromF(magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Zp;
+                        item.Direction = LoadDirection.LocalZ;
                         break;
 
                     case -1:
                         item.Magnitude = Quantity.FromF(-magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Xp;
+                        item.Direction = LoadDirection.LocalX;
                         break;
 
                     case -2:
                         item.Magnitude = Quantity.FromF(-magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Yp;
+                        item.Direction = LoadDirection.LocalY;
                         break;
 
                     case -3:
                         item.Magnitude = Quantity.FromF(-magnitude, ForceUnit.MetricTon);
-                        item.Direction = LoadDirection.Zp;
+                        item.Direction = LoadDirection.LocalZ;
                         break;
                 }
             }
@@ -3274,37 +3274,37 @@ namespace Bentley.LorneRia.Import
                     case 1:
                         item.Magnitude1 = Quantity.FromF_PER_L(magnitude1, ForceUnit.MetricTon, LengthUnit.Feet);
                         item.Magnitude2 = Quantity.FromF_PER_L(magnitude2, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LinearLoadDirection.LocalXp;
+                        item.Direction = LinearLoadDirection.LDIR_LOCAL_X;
                         break;
 
                     case 2:
                         item.Magnitude1 = Quantity.FromF_PER_L(magnitude1, ForceUnit.MetricTon, LengthUnit.Feet);
                         item.Magnitude2 = Quantity.FromF_PER_L(magnitude2, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LinearLoadDirection.LocalYp;
+                        item.Direction = LinearLoadDirection.LDIR_LOCAL_Y;
                         break;
 
                     case 3:
                         item.Magnitude1 = Quantity.FromF_PER_L(magnitude1, ForceUnit.MetricTon, LengthUnit.Feet);
                         item.Magnitude2 = Quantity.FromF_PER_L(magnitude2, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LinearLoadDirection.LocalZp;
+                        item.Direction = LinearLoadDirection.LDIR_LOCAL_Z;
                         break;
 
                     case -1:
                         item.Magnitude1 = Quantity.FromF_PER_L(-magnitude1, ForceUnit.MetricTon, LengthUnit.Feet);
                         item.Magnitude2 = Quantity.FromF_PER_L(-magnitude2, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LinearLoadDirection.LocalXp;
+                        item.Direction = LinearLoadDirection.LDIR_LOCAL_X;
                         break;
 
                     case -2:
                         item.Magnitude1 = Quantity.FromF_PER_L(-magnitude1, ForceUnit.MetricTon, LengthUnit.Feet);
                         item.Magnitude2 = Quantity.FromF_PER_L(-magnitude2, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LinearLoadDirection.LocalYp;
+                        item.Direction = LinearLoadDirection.LDIR_LOCAL_Y;
                         break;
 
                     case -3:
                         item.Magnitude1 = Quantity.FromF_PER_L(-magnitude1, ForceUnit.MetricTon, LengthUnit.Feet);
                         item.Magnitude2 = Quantity.FromF_PER_L(-magnitude2, ForceUnit.MetricTon, LengthUnit.Feet);
-                        item.Direction = LinearLoadDirection.LocalZp;
+                        item.Direction = LinearLoadDirection.LDIR_LOCAL_Z;
                         break;
                 }
             }

@@ -1,5 +1,5 @@
 using System;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Resources;
 
 namespace Bentley.LorneRia.Import

@@ -209,7 +209,7 @@ namespace ModelHost
         /// <summary>
         /// The shell's message log: each message is printed with the elements it concerns.
         /// </summary>
-        private class HostMessaging : IMessaging
+        internal class HostMessaging : IMessaging
         {
             public void Add(MessageType type, string message)
             {

@@ -43,6 +43,11 @@ namespace ModelHost
             {
                 return design;
             }
+            var import = ImportSteps.Run(args, catalog, model);
+            if (import >= 0)
+            {
+                return import;
+            }
 
             var file = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ModelHost.stp");
             File.Delete(file);
