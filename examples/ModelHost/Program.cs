@@ -48,6 +48,11 @@ namespace ModelHost
             {
                 return export;
             }
+            var import = ImportSteps.Run(args, catalog, model);
+            if (import >= 0)
+            {
+                return import;
+            }
 
             var file = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ModelHost.stp");
             File.Delete(file);
