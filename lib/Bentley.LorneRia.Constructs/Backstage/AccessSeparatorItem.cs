@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Constructs.Backstage
+{
+    public class AccessSeparatorItem : AccessBaseItem
+    {
+    }
+}

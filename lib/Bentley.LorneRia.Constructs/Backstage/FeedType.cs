@@ -1,0 +1,7 @@
+namespace Bentley.LorneRia.Constructs.Backstage
+{
+    public enum FeedType
+    {
+        News
+    }
+}

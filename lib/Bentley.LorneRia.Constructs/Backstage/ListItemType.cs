@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.Backstage
+{
+    public enum ListItemType
+    {
+        Generic,
+        Browser,
+        Link
+    }
+}

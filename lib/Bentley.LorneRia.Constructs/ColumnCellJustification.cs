@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.Constructs
+{
+    public enum ColumnCellJustification
+    {
+        UNKNOWN,
+        LEFT,
+        CENTER,
+        RIGHT
+    }
+}

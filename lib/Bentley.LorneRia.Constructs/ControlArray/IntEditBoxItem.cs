@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.Constructs.ControlArray
+{
+    public class IntEditBoxItem : EditBoxItem
+    {
+    }
+}

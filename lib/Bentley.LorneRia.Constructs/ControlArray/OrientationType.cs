@@ -1,0 +1,8 @@
+namespace Bentley.LorneRia.Constructs.ControlArray
+{
+    public enum OrientationType
+    {
+        Horizontal,
+        Vertical
+    }
+}

@@ -1,0 +1,7 @@
+namespace Bentley.LorneRia.Constructs.ControlArray
+{
+    public class StringEditBoxItem : EditBoxItem
+    {
+        public bool ConsiderTextWrapping { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.DisplayTable
+{
+    public enum ColumnSortingDirection
+    {
+        None,
+        Ascending,
+        Descending
+    }
+}

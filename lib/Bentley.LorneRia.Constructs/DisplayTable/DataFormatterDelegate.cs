@@ -1,0 +1,4 @@
+namespace Bentley.LorneRia.Constructs.DisplayTable
+{
+    public delegate string DataFormatterDelegate(object value);
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs
+{
+    public enum IconSize
+    {
+        Small,
+        Medium,
+        Large
+    }
+}

@@ -1,0 +1,8 @@
+namespace Bentley.LorneRia.Constructs.Legend
+{
+    public enum Orientation
+    {
+        Horizontal,
+        Vertical
+    }
+}

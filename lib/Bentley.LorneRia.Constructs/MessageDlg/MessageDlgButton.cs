@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.Constructs.MessageDlg
+{
+    public enum MessageDlgButton
+    {
+        OK,
+        OKCancel,
+        YesNo,
+        YesNoCancel
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace Bentley.LorneRia.Constructs.MessageLog
+{
+    /// <summary>
+    /// A message of the message log: its type, its text and the detail lines shown as bullets.
+    /// </summary>
+    public interface IMessageItem
+    {
+        MessageType MessageType { get; }
+
+        string MainText { get; }
+
+        IEnumerable<string> Details { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.MessageLog
+{
+    public enum MessageType
+    {
+        Info,
+        Warning,
+        Error
+    }
+}

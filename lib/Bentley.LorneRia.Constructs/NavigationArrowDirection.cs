@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.Constructs
+{
+    public enum NavigationArrowDirection
+    {
+        Left,
+        Right,
+        Up,
+        Down
+    }
+}

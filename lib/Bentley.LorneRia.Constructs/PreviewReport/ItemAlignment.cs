@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.PreviewReport
+{
+    public enum ItemAlignment
+    {
+        Left,
+        Centre,
+        Right
+    }
+}

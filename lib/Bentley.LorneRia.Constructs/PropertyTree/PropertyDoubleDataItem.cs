@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.Constructs.PropertyTree
+{
+    public class PropertyDoubleDataItem : PropertyTextDataItem
+    {
+        public PropertyDoubleDataItem(int id, string property, IPropertyLinker<string> linkedText)
+            : base(id, property, linkedText)
+        {
+        }
+    }
+}

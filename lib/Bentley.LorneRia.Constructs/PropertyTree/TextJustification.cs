@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.PropertyTree
+{
+    public enum TextJustification
+    {
+        Left,
+        Center,
+        Right
+    }
+}

@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.Constructs.RibbonToolbar
+{
+    public enum EditorDataType
+    {
+        Double,
+        Integer,
+        Quantity,
+        String
+    }
+}

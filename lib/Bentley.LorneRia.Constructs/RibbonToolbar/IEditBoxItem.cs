@@ -1,0 +1,7 @@
+namespace Bentley.LorneRia.Constructs.RibbonToolbar
+{
+    public interface IEditBoxItem
+    {
+        EditorDataType EditorDataType { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.Constructs.RibbonToolbar
+{
+    public class RibbonEditBoxDoubleItem : RibbonEditBoxItem
+    {
+        public RibbonEditBoxDoubleItem(string caption, IPropertyLinker<string> textLinker)
+            : base(EditorDataType.Double, caption, textLinker)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.StandardDlgResult
+{
+    public enum StandardDlgResult
+    {
+        None,
+        OK,
+        Cancel
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.Constructs.Worksheet
+{
+    public enum TextAligment
+    {
+        Left,
+        Center,
+        Right
+    }
+}

@@ -1,0 +1,8 @@
+namespace Bentley.LorneRia.Constructs.XYScatterChart
+{
+    public enum VerticalAxisPosition
+    {
+        Left,
+        Right
+    }
+}
