@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Controls;
 using System.Text.RegularExpressions;
 using Bentley.LorneRia.Constructs;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Core.Resources;
 using Bentley.Structural.Units;
 

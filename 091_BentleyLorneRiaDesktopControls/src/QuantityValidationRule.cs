@@ -1,6 +1,6 @@
 using System.Globalization;
 using System.Windows.Controls;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.Structural.Units;
 
 namespace Bentley.LorneRia.DesktopControls

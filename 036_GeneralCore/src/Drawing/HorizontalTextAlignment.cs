@@ -10,6 +10,9 @@ namespace General.Core.Drawing
         /// </summary>
         Left,
         Center,
-        Right
+        Right,
+        // M7: the left and right edges of an ellipse (DXF drawer)
+        EdgeLeft,
+        EdgeRight
     }
 }

@@ -10,6 +10,10 @@ namespace General.Core.Drawing
         /// </summary>
         Bottom,
         Center,
-        Top
+        Top,
+        // M7: the DXF drawer's text base line and the top and bottom edges of an ellipse
+        Baseline,
+        EdgeTop,
+        EdgeBottom
     }
 }

@@ -170,6 +170,12 @@ namespace General.Core.Drawing
         Unstacked,
         Upwards,
         Downwards,
+        // M7: the directions the DXF drawer stacks texts in
+        LeftToRight,
+        RightToLeft,
+        BottomUp,
+        Center,
+        TopDown,
     }
 
 }

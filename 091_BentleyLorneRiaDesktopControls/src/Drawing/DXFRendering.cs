@@ -1,9 +1,8 @@
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using Bentley.LorneRia.DesktopControls.Dxf;
 using MathExtensions.XYZ;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Bentley.Staad.GraphicsCoreApi;
 using System.Linq;
 
 namespace Bentley.LorneRia.DesktopControls.Drawing

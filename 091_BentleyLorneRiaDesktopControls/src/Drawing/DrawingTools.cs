@@ -4,13 +4,12 @@ using System.Windows;
 using System.Windows.Media;
 using System.Globalization;
 using MathExtensions.XYZ;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using Bentley.LorneRia.DesktopControls.Dxf;
 using FontFamily = System.Windows.Media.FontFamily;
 using FontStyles = System.Windows.FontStyles;
 using FontWeights = System.Windows.FontWeights;
-using RenderContracts = Bentley.Staad.GraphicsCoreApi;
+using RenderContracts = General.Core.Drawing;
 
 
 namespace Bentley.LorneRia.DesktopControls.Drawing
@@ -88,29 +87,29 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
         /// Returns the installed family name WPF resolves, which can differ from the enum name,
         /// e.g. AlgerianRegular becomes "Algerian". Unlisted values fall back to "Arial".
         /// </summary>
-        public static string ToFontName(Core.Drawing.FontFamily fontTypes)
+        public static string ToFontName(General.Core.Drawing.FontFamily fontTypes)
         {
             switch (fontTypes)
             {
-                case Core.Drawing.FontFamily.Arial:
+                case General.Core.Drawing.FontFamily.Arial:
                     return "Arial";
-                case Core.Drawing.FontFamily.Tahoma:
+                case General.Core.Drawing.FontFamily.Tahoma:
                     return "Tahoma";
-                case Core.Drawing.FontFamily.BrushScriptMT:
+                case General.Core.Drawing.FontFamily.BrushScriptMT:
                     return "Brush Script MT";
-                case Core.Drawing.FontFamily.CommercialScriptBT:
+                case General.Core.Drawing.FontFamily.CommercialScriptBT:
                     return "CommercialScript BT";
-                case Core.Drawing.FontFamily.AlgerianRegular:
+                case General.Core.Drawing.FontFamily.Algerian:
                     return "Algerian";
-                case Core.Drawing.FontFamily.CourierNew:
+                case General.Core.Drawing.FontFamily.CourierNew:
                     return "Courier New";
-                case Core.Drawing.FontFamily.MicrosoftSansSerif:
+                case General.Core.Drawing.FontFamily.MSSansSerif:
                     return "Microsoft Sans Serif";
-                case Core.Drawing.FontFamily.TimesNewRoman:
+                case General.Core.Drawing.FontFamily.TimesNewRoman:
                     return "Times New Roman";
-                case Core.Drawing.FontFamily.Calibri:
+                case General.Core.Drawing.FontFamily.Calibri:
                     return "Calibri";
-                case Core.Drawing.FontFamily.Symbol:
+                case General.Core.Drawing.FontFamily.Symbol:
                     return "Symbol";
                 default:
                     return "Arial";
@@ -127,11 +126,11 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
             {
                 case FontDecoration.None:
                     return null;
-                case FontDecoration.Baseline:
+                case FontDecoration.BaseLine:
                     return TextDecorations.Baseline;
-                case FontDecoration.OverLine:
+                case FontDecoration.Overline:
                     return TextDecorations.OverLine;
-                case FontDecoration.Strikethrough:
+                case FontDecoration.StrikeThrough:
                     return TextDecorations.Strikethrough;
                 case FontDecoration.Underline:
                     return TextDecorations.Underline;
@@ -227,7 +226,7 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
         /// </summary>
         public static double CalculateDraftTextWidht(string text,
                                                      double textFontSize,
-                                                     Core.Drawing.FontFamily textFont,
+                                                     General.Core.Drawing.FontFamily textFont,
                                                      RenderContracts.FontStyles textFontStyle,
                                                      RenderContracts.FontWeights textFontWeights)
         
@@ -239,7 +238,7 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
 
             FormattedText draftText = new FormattedText(text,
                                                         CultureInfo.CurrentCulture,
-                                                        FlowDirection.LeftToRight,
+                                                        System.Windows.FlowDirection.LeftToRight,
                                                         textTypeface,
                                                         textFontSize,
                                                         null,

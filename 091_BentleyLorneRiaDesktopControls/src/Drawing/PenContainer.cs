@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Media;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.Drawing
 {
@@ -56,22 +56,22 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
 
         private Pen GetTextGeometryPen()
         {
-            return GetPen(LineStyles.SOLID, LineWidth.DEFAULT, 1.0, RGBAColor.DarkRed);
+            return GetPen(LineStyles.Solid, LineWidth.Default, 1.0, RGBAColor.DarkRed);
         }
 
         private double GetPenWidth(string penKey)
         {
-            LineWidth lw = LineWidth.DEFAULT;
+            LineWidth lw = LineWidth.Default;
             // On a miss, out overwrites lw with the enum's zero value. Every value other than
             // HEAVY gives the default width.
             this.m_LineWidths.TryGetValue(penKey, out lw);
             switch (lw)
             {
-                case LineWidth.DEFAULT:
+                case LineWidth.Default:
                 {
                     return LINE_WIDTH_DEFAULT;
                 }
-                case LineWidth.HEAVY:
+                case LineWidth.Heavy:
                 {
                     return LINE_WIDTH_HEAVY;
                 }
@@ -86,11 +86,11 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
         {
             switch (lineWidth)
             {
-                case LineWidth.DEFAULT:
+                case LineWidth.Default:
                     {
                         return DpiTools.DiuToPixel(LINE_WIDTH_DEFAULT);
                     }
-                case LineWidth.HEAVY:
+                case LineWidth.Heavy:
                     {
                         return DpiTools.DiuToPixel(LINE_WIDTH_HEAVY);
                     }
@@ -107,27 +107,27 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
 
             switch (lineStyle)
             {
-                case LineStyles.SOLID:
+                case LineStyles.Solid:
                     {
                         return DashStyles.Solid;
                     }
-                case LineStyles.DOTTED:
+                case LineStyles.Dotted:
                     {
 
                         return new DashStyle(new[] {5 * scale, 2 * scale, 1 * scale, 2 * scale}, 0);
                     }
-                case LineStyles.DASHDOTDOT:
+                case LineStyles.DashDotDot:
                     {
 
                         return new DashStyle(new[] {5 * scale, 2 * scale, 1 * scale, 2 * scale, 1 * scale, 2 * scale},
                             0);
                     }
-                case LineStyles.DASHED:
+                case LineStyles.Dashed:
                     {
 
                         return new DashStyle(new[] {5 * scale, 5 * scale}, 0);
                     }
-                case LineStyles.DOTTEDSPACED:
+                case LineStyles.DottedSpaced:
                     {
                         return new DashStyle(new[] {1 * scale, 2 * scale}, 0);
                     }

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using MathExtensions;
 using MathExtensions.XYZ;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using System.Diagnostics.CodeAnalysis;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.DesktopControls.Drawing;
 using System.Globalization;
 
@@ -182,7 +181,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
             result = 0;
 
-            if ((m_Mode == Element.GRDSEnumCircleType || m_Mode == Element.GRDSEnumArcType || m_Mode == Element.GRDSEnumEllipseType))
+            if ((m_Mode == Element.Circles || m_Mode == Element.Arcs || m_Mode == Element.ArrowArcs))
             {
                 result = v.Radius;
             }
@@ -204,12 +203,12 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
             result = 0;
 
-            if ((m_Mode == Element.GRDSEnumCircleType || m_Mode == Element.GRDSEnumArcType))
+            if ((m_Mode == Element.Circles || m_Mode == Element.Arcs))
             {
                 result = v.Radius;
             }
 
-            if (m_Mode == Element.GRDSEnumEllipseType)
+            if (m_Mode == Element.ArrowArcs)
             {
                 result = v.Radius2;
             }
@@ -352,7 +351,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
                 RLimits result
                 )
         {
-            if (m_Mode != Element.GRDSEnumDimensionType)
+            if (m_Mode != Element.Dim)
             {
                 return result;
             }
@@ -541,7 +540,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             limits;
             limits = GetCommnadLimits();
 
-            if (m_Mode == Element.GRDSEnumDimensionType)
+            if (m_Mode == Element.Dim)
             {
                 limits = CalculateDimensionLimits(limits);
             }
@@ -614,7 +613,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             // not depend on the user's locale. The first text of v1, or otherwise of v2, replaces
             // it.
             string
-                result = v1.Location.DistanceToPoint(v2.Location).ToSmartString(DataType.Other, CultureInfo.InvariantCulture);
+                result = v1.Location.DistanceToPoint(v2.Location).ToSmartString(DataType.Unitless, CultureInfo.InvariantCulture);
 
             if (v1.Texts.Count > 0)
             {

@@ -1,5 +1,4 @@
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
 {

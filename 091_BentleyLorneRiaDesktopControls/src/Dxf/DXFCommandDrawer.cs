@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using Bentley.LorneRia.Data;
 using System.Windows;
 using MathExtensions;
@@ -127,7 +126,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
         public abstract void DrawPoints(xyz[] locations);
 
-        public abstract void DrawLines(xyz[] locations, Bentley.LorneRia.Core.Drawing.Element option);
+        public abstract void DrawLines(xyz[] locations, General.Core.Drawing.Element option);
 
         public abstract void DrawArrowHead(TVertex vertex, xyz v1, xyz v2, xyz v3);
 
@@ -182,7 +181,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
             xyz p1 = xyz.ZERO, p2 = xyz.ZERO;
 
-            if(v.ArrowDirection == ArrowPosition.InitialArrow || v.ArrowDirection == ArrowPosition.BothArrows)
+            if(v.ArrowDirection == ArrowPosition.InStart || v.ArrowDirection == ArrowPosition.InBoth)
             {
                 p1 = GetDrawingPointForArrowHead(TransformAngleForDrawArrowHead(v.Radius, v.Radius2, v.StartAngle), v);
 
@@ -197,7 +196,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
                 DrawArrowHeadForEllipseEx(p1, p2, v); 
             }
 
-            if(v.ArrowDirection == ArrowPosition.EndArrow || v.ArrowDirection == ArrowPosition.BothArrows)
+            if(v.ArrowDirection == ArrowPosition.InEnd || v.ArrowDirection == ArrowPosition.InBoth)
             {
                 p1 = GetDrawingPointForArrowHead(TransformAngleForDrawArrowHead(v.Radius, v.Radius2, v.EndAngle), v);
 
@@ -353,47 +352,47 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             // the mode on to DrawLines.
             switch (m_Command.Mode)
             {
-                case Bentley.LorneRia.Core.Drawing.Element.ArrowArc:
+                case General.Core.Drawing.Element.ArrowArcs:
                     DrawVertexesArrowArcs();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Dimension:
+                case General.Core.Drawing.Element.Dim:
                     
                     DrawVertexesDimimensions();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Solid:
+                case General.Core.Drawing.Element.Solid:
                     DrawSolid();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Circle:
+                case General.Core.Drawing.Element.Circles:
                     DrawCircles();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Arc:
+                case General.Core.Drawing.Element.Arcs:
                     DrawArcs();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Leader:
+                case General.Core.Drawing.Element.Arrow:
                     DrawLeader();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Text:
+                case General.Core.Drawing.Element.Text:
                     DrawText();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Point:
+                case General.Core.Drawing.Element.Points:
                     DrawVertexesPoints();
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Line:
-                case Bentley.LorneRia.Core.Drawing.Element.Plane:
-                case Bentley.LorneRia.Core.Drawing.Element.Surface:
+                case General.Core.Drawing.Element.Lines:
+                case General.Core.Drawing.Element.LineStrip:
+                case General.Core.Drawing.Element.LineLoop:
 
                     DrawLeaderLines(m_Command.Mode);
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.SolidCircle:
+                case General.Core.Drawing.Element.SolidCircles:
                     DrawSolidCircles();
                     break;
             }
@@ -431,7 +430,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
         #region Protected   Methods
 
-        protected void DrawLeaderLines(Bentley.LorneRia.Core.Drawing.Element option)
+        protected void DrawLeaderLines(General.Core.Drawing.Element option)
         {
             DrawLines(m_Command.VertexLocations, option);
             DrawText();

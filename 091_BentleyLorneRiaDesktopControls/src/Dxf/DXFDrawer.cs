@@ -1,5 +1,4 @@
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using Bentley.LorneRia.Data;
 using MathExtensions.XYZ;
 using System;
@@ -133,7 +132,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
         #region Command Manipulation
 
-        public void Begin(Bentley.LorneRia.Core.Drawing.Element Mode)
+        public void Begin(General.Core.Drawing.Element Mode)
         {
             // Begin calls cannot nest; each one needs an End first.
             if (m_DxfBeginActive)
@@ -265,7 +264,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             m_StackAttributes.Peek().TextColor = color;
         }
 
-        public bool CommandEnabled(Bentley.LorneRia.Core.Drawing.Element mode)
+        public bool CommandEnabled(General.Core.Drawing.Element mode)
         {
             return (!m_StackAttributes.Peek().IncludedAsDisabledMode(mode));
         }
@@ -288,12 +287,12 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             return m_CommandList.CurrentCommandEnabled;
         }
 
-        public void Disable(Bentley.LorneRia.Core.Drawing.Element element)
+        public void Disable(General.Core.Drawing.Element element)
         {
             m_StackAttributes.Peek().DisableElement(element);
         }
 
-        public void FontName(Bentley.LorneRia.Core.Drawing.FontFamily fontName)
+        public void FontName(General.Core.Drawing.FontFamily fontName)
         {
             m_StackAttributes.Peek().TextFontName = fontName;
         }
@@ -306,17 +305,17 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             m_MinTextFontSize = Math.Min(m_MinTextFontSize, size);
         }
 
-        public void FontStyle(Bentley.Staad.GraphicsCoreApi.FontStyles style)
+        public void FontStyle(General.Core.Drawing.FontStyles style)
         {
             m_StackAttributes.Peek().TextFontStyle = style;
         }
 
-        public void FontDecoration(Bentley.LorneRia.Core.Drawing.FontDecoration fontDecoration)
+        public void FontDecoration(General.Core.Drawing.FontDecoration fontDecoration)
         {
             m_StackAttributes.Peek().TextFontDecoration = fontDecoration;
         }
 
-        public void FontWeights(Bentley.Staad.GraphicsCoreApi.FontWeights fontWeight)
+        public void FontWeights(General.Core.Drawing.FontWeights fontWeight)
         {
             m_StackAttributes.Peek().TextFontWeights = fontWeight;
         }
@@ -336,12 +335,12 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             m_StackAttributes.Peek().JustificationTextEnabled = justification;
         }
 
-        public void LineStyle(Bentley.Staad.GraphicsCoreApi.LineStyles lineStyle)
+        public void LineStyle(General.Core.Drawing.LineStyles lineStyle)
         {
             m_StackAttributes.Peek().LineStyle = lineStyle;
         }
 
-        public void LineWidth(Bentley.Staad.GraphicsCoreApi.LineWidth width)
+        public void LineWidth(General.Core.Drawing.LineWidth width)
         {
             m_StackAttributes.Peek().LineWidth = width;
         }
@@ -443,20 +442,20 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             // TVertex.
             switch (m_CommandList.CurrentCommandMode)
             {
-                case Bentley.LorneRia.Core.Drawing.Element.Dimension:
+                case General.Core.Drawing.Element.Dim:
                     vertex = new TDimVertex(position, transformedPosition, GetTexts(), GetVertexAttributes());
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Circle:
-                case Bentley.LorneRia.Core.Drawing.Element.SolidCircle:
+                case General.Core.Drawing.Element.Circles:
+                case General.Core.Drawing.Element.SolidCircles:
                     vertex = new TCircleVertex(position, transformedPosition, GetTexts(), GetVertexAttributes());
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.Arc:
+                case General.Core.Drawing.Element.Arcs:
                     vertex = new TArcVertex(position, transformedPosition, GetTexts(), GetVertexAttributes());
                     break;
 
-                case Bentley.LorneRia.Core.Drawing.Element.ArrowArc:
+                case General.Core.Drawing.Element.ArrowArcs:
                     vertex = new TArrowArcVertex(position, transformedPosition, GetTexts(), GetVertexAttributes()); 
                     break; 
 

@@ -1,7 +1,6 @@
 using Bentley.LorneRia.DesktopControls.Dxf;
-using Bentley.Staad.GraphicsCoreApi;
 using MathExtensions.XYZ;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
 {

@@ -1,5 +1,4 @@
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using MathExtensions.XYZ;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
@@ -40,7 +39,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
         public void Polygon(xyz[] points)
         {
-            m_DxfDrawer.Begin(Element.Polygon);
+            m_DxfDrawer.Begin(Element.Solid);
             foreach (xyz p in points)
             {
                 m_DxfDrawer.Vertex(p.x, p.y);
@@ -62,7 +61,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
         /// </summary>
         public void Circumference(double radius)
         {
-            m_DxfDrawer.Begin(Element.Circumference);
+            m_DxfDrawer.Begin(Element.Circles);
             m_DxfDrawer.Radius(radius);
             m_DxfDrawer.Vertex(0, 0);
             m_DxfDrawer.End();
@@ -70,7 +69,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
         public void Circle(double radius)
         {
-            m_DxfDrawer.Begin(Element.Circle);
+            m_DxfDrawer.Begin(Element.SolidCircles);
             m_DxfDrawer.Radius(radius);
             m_DxfDrawer.Vertex(0, 0);
             m_DxfDrawer.End();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using MathExtensions;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
@@ -60,7 +59,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
         private FontFamily m_TextFontName;
         private FontStyles m_TextFontStyle;
         private FontDecoration m_TextFontDecoration;
-        private FontWeights m_TextFontWeights = FontWeights.MSoBold;
+        private FontWeights m_TextFontWeights = FontWeights.Bold;
         private bool m_JustificationTextEnabled;
 
         private List<Element> m_DisabledModes = new List<Element>();
@@ -72,7 +71,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
         private double m_ArrowHeadSize = 1.0;
         private double m_StartAngle;
         private double m_EndAngle;
-        private ArrowPosition m_ArrowDirection = ArrowPosition.Head;
+        private ArrowPosition m_ArrowDirection = ArrowPosition.InEnd;
         private StackedTextDirection m_StackedTextDirection;
         /// <summary>
         /// Null means no text ID has been assigned.

@@ -3,8 +3,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 using Bentley.LorneRia.DesktopControls.Drawing;
 using MathExtensions.XYZ;
 

@@ -53,11 +53,12 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
         private Point m_Flip = new Point(1.0, 1.0);
         public Matrixes()
         {
-            // new Matrix() is the identity in WPF, so every matrix starts as no transform.
-            m_Rotation = new Matrix();
-            m_Scale = new Matrix();
-            m_Translation = new Matrix();
-            m_All = new Matrix();
+            // Every matrix starts as no transform. (Matrix.Identity is what new Matrix() gives in WPF;
+            // Mono's WindowsBase gives all zeros for new Matrix().)
+            m_Rotation = Matrix.Identity;
+            m_Scale = Matrix.Identity;
+            m_Translation = Matrix.Identity;
+            m_All = Matrix.Identity;
         }
         public void Rotate(double angle)
         {

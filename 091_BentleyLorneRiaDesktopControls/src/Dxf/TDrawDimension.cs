@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using Bentley.LorneRia.Core;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core;
+using General.Core.Drawing;
 using Bentley.LorneRia.Data;
-using Bentley.LorneRia.DesktopControls.Controls;
-using Bentley.LorneRia.DesktopControls.Elements;
 using Bentley.LorneRia.DesktopControls.Drawing;
 using MathExtensions;
 
@@ -144,11 +141,11 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
 			switch (alignment)
 			{
-				case VerticalTextAlignment.VL_ALIGN_UP:
-					return VerticalTextAlignment.VL_ALIGN_DOWN;
+				case VerticalTextAlignment.Top:
+					return VerticalTextAlignment.Bottom;
 
-				case VerticalTextAlignment.VL_ALIGN_DOWN:
-					return VerticalTextAlignment.VL_ALIGN_UP;
+				case VerticalTextAlignment.Bottom:
+					return VerticalTextAlignment.Top;
 
 				default:
 					return alignment;
@@ -158,18 +155,18 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
 		private HorizontalTextAlignment GetHorizontalJustForTextOutSide(double distancePercentInX, double distancePercentInY)
 		{
-			var result = HorizontalTextAlignment.HL_ALIGN_CENTER;
+			var result = HorizontalTextAlignment.Center;
 			// Steep line: the text sits beside the line, and which side it takes depends on the Y
 			// ratio times the dimension direction.
 			if (Math.Abs(distancePercentInX) < PERCENT_TEXT_IN)
 			{
 				if (distancePercentInY*GetDimDirection() < MathEx.ZERO)
 				{
-					result = HorizontalTextAlignment.HL_ALIGN_LEFT;
+					result = HorizontalTextAlignment.Left;
 				}
 				else
 				{
-					result = HorizontalTextAlignment.HL_ALIGN_RIGHT;
+					result = HorizontalTextAlignment.Right;
 				}
 			}
             return result;
@@ -182,15 +179,15 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 			// on the X ratio times the dimension direction.
 			if (Math.Abs(distancePercentInY) > PERCENT_TEXT_IN)
 			{
-				result = VerticalTextAlignment.VL_ALIGN_BASELINE;
+				result = VerticalTextAlignment.Baseline;
 			}
 			else if (distancePercentInX*GetDimDirection() > MathEx.ZERO)
 			{
-				result = VerticalTextAlignment.VL_ALIGN_DOWN;
+				result = VerticalTextAlignment.Bottom;
 			}
 			else
 			{
-				result = VerticalTextAlignment.VL_ALIGN_UP;
+				result = VerticalTextAlignment.Top;
 			}
 
 			return VerticalFlipOnTextAlignment(result);
@@ -201,15 +198,15 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 			VerticalTextAlignment result;
 			if (Math.Abs(distancePercentInY) < PERCENT_TEXT_IN)
 			{
-				result = VerticalTextAlignment.VL_ALIGN_BASELINE;
+				result = VerticalTextAlignment.Baseline;
 			}
 			else if (distancePercentInY > MathEx.ZERO)
 			{
-				result = VerticalTextAlignment.VL_ALIGN_UP;
+				result = VerticalTextAlignment.Top;
 			}
 			else
 			{
-				result = VerticalTextAlignment.VL_ALIGN_DOWN;
+				result = VerticalTextAlignment.Bottom;
 			}
 
 			return VerticalFlipOnTextAlignment(result);
@@ -220,15 +217,15 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 			HorizontalTextAlignment result;
 			if (Math.Abs(distancePercentInX) < PERCENT_TEXT_IN)
 			{
-				result = HorizontalTextAlignment.HL_ALIGN_CENTER;
+				result = HorizontalTextAlignment.Center;
 			}
 			else if (distancePercentInX > MathEx.ZERO)
 			{
-				result = HorizontalTextAlignment.HL_ALIGN_RIGHT;
+				result = HorizontalTextAlignment.Right;
 			}
 			else
 			{
-				result = HorizontalTextAlignment.HL_ALIGN_LEFT;
+				result = HorizontalTextAlignment.Left;
 			}
 
 			return result;
@@ -317,14 +314,14 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 			var offsetLocationY = 0.0;
 			switch (justHorizontal)
 			{
-				case HorizontalTextAlignment.HL_ALIGN_LEFT: offsetLocationX = GetTextWidthOfCommand(); break;
-				case HorizontalTextAlignment.HL_ALIGN_CENTER: offsetLocationX = GetTextWidthOfCommand() / 2; break;
-				case HorizontalTextAlignment.HL_ALIGN_RIGHT: offsetLocationX = -GetTextWidthOfCommand(); break;
+				case HorizontalTextAlignment.Left: offsetLocationX = GetTextWidthOfCommand(); break;
+				case HorizontalTextAlignment.Center: offsetLocationX = GetTextWidthOfCommand() / 2; break;
+				case HorizontalTextAlignment.Right: offsetLocationX = -GetTextWidthOfCommand(); break;
 			}
 			switch (justVertical)
 			{
-				case VerticalTextAlignment.VL_ALIGN_UP: offsetLocationY = GetTextHeightOfCommand(); break;
-				case VerticalTextAlignment.VL_ALIGN_BASELINE:
+				case VerticalTextAlignment.Top: offsetLocationY = GetTextHeightOfCommand(); break;
+				case VerticalTextAlignment.Baseline:
 					// For baseline text the sign of the global Y decides whether the top or the
 					// bottom corner is counted.
 					if (p1.y > MathEx.ZERO)
@@ -336,7 +333,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 						offsetLocationY = -GetTextHeightOfCommand();
 					}
 					break;
-				case VerticalTextAlignment.VL_ALIGN_DOWN: offsetLocationY = -GetTextHeightOfCommand(); break;
+				case VerticalTextAlignment.Bottom: offsetLocationY = -GetTextHeightOfCommand(); break;
 			}
 
 			SetMinMaxPoint(new MathExtensions.XYZ.xyz(p1.x + offsetLocationX, p1.y + offsetLocationY));
@@ -393,7 +390,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 				CalculateLimitForDrawLinesEx(positionList);
 				return;
 			}
-			RaiseDrawLinesEvent(positionList, Element.Dimension);
+			RaiseDrawLinesEvent(positionList, Element.Dim);
 		}
 
 		private void DrawTopLinesForTextInSide(double distancePercentInX)
@@ -415,11 +412,11 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 			// The text takes its colour from the second vertex only when that vertex has texts.
 			if (m_V2.Texts.Count == 0)
 			{
-				DrawDimText(m_V1, text, textID, p1, HorizontalTextAlignment.HL_ALIGN_CENTER, VerticalTextAlignment.VL_ALIGN_BASELINE);
+				DrawDimText(m_V1, text, textID, p1, HorizontalTextAlignment.Center, VerticalTextAlignment.Baseline);
 			}
 			else
 			{
-				DrawDimText(m_V2, text, textID, p1, HorizontalTextAlignment.HL_ALIGN_CENTER, VerticalTextAlignment.VL_ALIGN_BASELINE);
+				DrawDimText(m_V2, text, textID, p1, HorizontalTextAlignment.Center, VerticalTextAlignment.Baseline);
 			}
 		}
 
@@ -500,15 +497,15 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 			double distancePercentInY = (m_V2.Location.y - m_V1.Location.y)/m_DistanceBetweenVertexes;
 			switch (m_Command.DimStyle)
 			{
-				case DimStyles.Inside:
+				case DimStyles.TextNormal:
 					DrawTopLinesAndTextInSide(GetDimText(), GetDimTextID(), distancePercentInX, distancePercentInY);
 					break;
 
-				case DimStyles.Outside:
+				case DimStyles.TextOutSide:
 					DrawTopLinesAndTextOutSide(GetDimText(), GetDimTextID(), distancePercentInX, distancePercentInY);
 					break;
 
-				case DimStyles.ASide:
+				case DimStyles.ForceTextASide:
 					DrawTopLinesAndTextAside(GetDimText(), GetDimTextID(), distancePercentInX, distancePercentInY);
 					break;
 			}

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
 {

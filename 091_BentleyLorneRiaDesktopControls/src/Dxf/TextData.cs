@@ -1,6 +1,5 @@
 using System;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
 {

@@ -1,6 +1,5 @@
 using System.Security.AccessControl;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core.Drawing;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
 {
@@ -29,7 +28,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
             HorizontalTextAlignment horizontalJustification,
             VerticalTextAlignment verticalJustification,
             uint? id,
-            double angle)
+            double angle = 0)
         {
             m_TextColor = textColor;
             m_HorizontalJustification = horizontalJustification;

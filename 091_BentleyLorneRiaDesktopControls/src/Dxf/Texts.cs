@@ -2,9 +2,8 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
-using Bentley.LorneRia.Core.Drawing;
-using Bentley.Staad.GraphicsCoreApi;
-using Bentley.LorneRia.Core;
+using General.Core.Drawing;
+using General.Core;
 
 namespace Bentley.LorneRia.DesktopControls.Dxf
 {

@@ -3,7 +3,7 @@ using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Constructs.ControlArray;
 using Bentley.LorneRia.Constructs.PropertyTree;
 using System.Windows;
-using Bentley.LorneRia.Core;
+using General.Core;
 
 namespace Bentley.LorneRia.DesktopControls.PropertyDataEditor
 {

@@ -3,7 +3,7 @@ using System.Resources;
 using System.Windows;
 using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Constructs.PropertyTree;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.DesktopControls.PropertyDataEditor;
 using PropertyTreeStructure = Bentley.LorneRia.Constructs.PropertyTree.PropertyTreeStructure;

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 
 namespace Bentley.LorneRia.DesktopControls.RegionZonesControl
 {

@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Bentley.LorneRia.Core;
+using General.Core;
 
 namespace Bentley.LorneRia.DesktopControls.Toolbars
 {

@@ -2,7 +2,7 @@ using Bentley.LorneRia.Constructs.Worksheet;
 using Bentley.LorneRia.DesktopControls.Worksheet.Columns;
 using Bentley.LorneRia.DesktopControls.Worksheet.Drawing;
 using Bentley.LorneRia.DesktopControls.Worksheet.Headings;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.Core.Resources;
 using System.Windows;
 using System.Windows.Data;

@@ -1,6 +1,6 @@
 using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Constructs.Worksheet;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Bentley.LorneRia.DesktopControls.Worksheet.Columns;
 using Bentley.LorneRia.DesktopControls.Worksheet.Drawing;
 using Bentley.LorneRia.DesktopControls.Worksheet.Headings;

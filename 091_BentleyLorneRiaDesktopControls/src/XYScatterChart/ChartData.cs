@@ -1,4 +1,4 @@
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.XYScatterChart
 {

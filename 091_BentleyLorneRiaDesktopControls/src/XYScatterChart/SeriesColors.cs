@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using Bentley.LorneRia.Constructs.XYScatterChart;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 namespace Bentley.LorneRia.DesktopControls.XYScatterChart
 {

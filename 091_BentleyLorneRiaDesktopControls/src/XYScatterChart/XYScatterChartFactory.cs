@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
 using MathExtensions;
-using Bentley.LorneRia.Core;
+using General.Core;
 using Telerik.Windows.Controls;
 
 namespace Bentley.LorneRia.DesktopControls.XYScatterChart
