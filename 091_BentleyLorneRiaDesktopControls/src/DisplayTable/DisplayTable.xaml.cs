@@ -209,11 +209,11 @@ namespace Bentley.LorneRia.DesktopControls.DisplayTable
         {
             switch (columnAlignment)
             {
-                case ColumnCellJustification.Center:
+                case ColumnCellJustification.CENTER:
                     return HorizontalAlignment.Center;
-                case ColumnCellJustification.Left:
+                case ColumnCellJustification.LEFT:
                     return HorizontalAlignment.Left;
-                case ColumnCellJustification.Right:
+                case ColumnCellJustification.RIGHT:
                     return HorizontalAlignment.Right;
                 default:
                     return HorizontalAlignment.Right;

@@ -3,7 +3,6 @@ using Bentley.LorneRia.Constructs.PreviewReport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraReports;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 
 namespace Bentley.LorneRia.DesktopControls.PreviewReport

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Native;
 
 namespace Bentley.LorneRia.DesktopControls.PreviewReport
 {

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 using Bentley.LorneRia.Constructs;
-using Bentley.LorneRia.Constructs.Framework;
 using Bentley.LorneRia.Constructs.StatusBar;
 using Bentley.LorneRia.DesktopControls.ControlArray;
 

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.DesktopControls.PreviewReport
+{
+    public enum HeaderTextAlignment
+    {
+        Left,
+        Centre,
+        Right
+    }
+}

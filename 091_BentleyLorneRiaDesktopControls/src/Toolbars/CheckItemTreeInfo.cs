@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.DesktopControls.Toolbars
+{
+    internal class CheckItemTreeInfo : ItemBaseInfo<CheckItemGroupInfo>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Bentley.LorneRia.DesktopControls.Toolbars
+{
+    internal class ItemTreeInfo : ItemBaseInfo<ItemTreeInfoCollection>
+    {
+    }
+}

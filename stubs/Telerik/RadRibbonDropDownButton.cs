@@ -1,0 +1,7 @@
+// Stand-in for Telerik UI for WPF's RadRibbonDropDownButton (Telerik.Windows.Controls), which is not served.
+namespace Telerik.Windows.Controls
+{
+    public class RadRibbonDropDownButton : RadDropDownButton
+    {
+    }
+}
