@@ -25,6 +25,11 @@ namespace Telerik.Windows.Controls
             }
         }
 
+        public static T GetVisualParent<T>(this DependencyObject element) where T : DependencyObject
+        {
+            return element.ParentOfType<T>();
+        }
+
         public static T ParentOfType<T>(this DependencyObject element) where T : DependencyObject
         {
             DependencyObject parent = VisualTreeHelper.GetParent(element);

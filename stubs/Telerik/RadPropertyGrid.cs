@@ -30,6 +30,8 @@ namespace Telerik.Windows.Controls
 
         public ObservableCollection<PropertyDefinition> PropertyDefinitions { get; } = new ObservableCollection<PropertyDefinition>();
 
+        public ObservableCollection<PropertyDefinition> SelectedPropertyDefinitions { get; } = new ObservableCollection<PropertyDefinition>();
+
         public PropertyGridCommandProvider CommandProvider { get; set; }
 
         public PropertyDefinition SelectedPropertyDefinition

@@ -122,7 +122,7 @@ namespace Bentley.LorneRia.DesktopControls.ControlArray
                 control.Add(bind, CreateCheck(bind));
                 return;
             }
-            var combo = item as ComboBoxItem;
+            var combo = item as Constructs.ControlArray.ComboBoxItem;
             if (combo != null)
             {
                 var bind = new SelectionItemBind(combo, combo.LinkedItemsValue, combo.LinkedSelectedItemValue);

@@ -121,7 +121,7 @@ namespace Bentley.LorneRia.DesktopControls.MatrixAccessToolbarDeprecated
             uctrlMatrixControl.Items = null;
             uctrlMatrixControl.Visibility = Visibility.Collapsed;
 
-            foreach (var CurrentItem in libMainToolbar.ItemsSource as MatrixElements)
+            foreach (IMatrixItem CurrentItem in libMainToolbar.ItemsSource as MatrixElements)
             {
                 if (Command.Equals(CurrentItem.Command))
                 {
@@ -170,7 +170,7 @@ namespace Bentley.LorneRia.DesktopControls.MatrixAccessToolbarDeprecated
         /// </summary>
         private void UncheckedAllItems(IMatrixItem ExcludeItem)
         {
-            foreach (var CurrentItem in libMainToolbar.ItemsSource as MatrixElements)
+            foreach (IMatrixItem CurrentItem in libMainToolbar.ItemsSource as MatrixElements)
             {
                 if (CurrentItem != ExcludeItem)
                 {

@@ -2,6 +2,7 @@ using System;
 using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Constructs.ControlArray;
 using Bentley.LorneRia.Constructs.PropertyTree;
+using ListItemType = Bentley.LorneRia.Constructs.PropertyTree.ListItemType;
 using System.Windows;
 using General.Core;
 

@@ -8,11 +8,11 @@ namespace Bentley.LorneRia.DesktopControls.PropertyTree
     /// </summary>
     internal class NodeImages
     {
-        private Drawing m_collapsed;
-        private Drawing m_expanded;
-        private Drawing m_leaf;
+        private System.Windows.Media.Drawing m_collapsed;
+        private System.Windows.Media.Drawing m_expanded;
+        private System.Windows.Media.Drawing m_leaf;
 
-        public NodeImages(Drawing collapsed, Drawing expanded, Drawing leaf)
+        public NodeImages(System.Windows.Media.Drawing collapsed, System.Windows.Media.Drawing expanded, System.Windows.Media.Drawing leaf)
         {
             m_collapsed = collapsed;
             m_expanded = expanded;
@@ -29,7 +29,7 @@ namespace Bentley.LorneRia.DesktopControls.PropertyTree
             m_leaf = System.Windows.Media.VisualTreeHelper.GetDrawing(leaf);
         }
 
-        public Drawing ImageFrom(NodeImageType type)
+        public System.Windows.Media.Drawing ImageFrom(NodeImageType type)
         {
             switch (type)
             {

@@ -3,6 +3,7 @@ using System.Resources;
 using System.Windows;
 using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Constructs.PropertyTree;
+using ListItemType = Bentley.LorneRia.Constructs.PropertyTree.ListItemType;
 using General.Core;
 using Bentley.LorneRia.Data;
 using Bentley.LorneRia.DesktopControls.PropertyDataEditor;

@@ -14,7 +14,7 @@ namespace Bentley.LorneRia.DesktopControls.Toolbars
             Items = items;
             UriResource = uriResource;
             BackIconName = backIconName;
-            SelectedItemIndexPropertyName = selectedItemIndexPropertyName;
+            SelectedIndexPropertyName = selectedItemIndexPropertyName;
             OnClickMethod = onClickMethod;
         }
 
@@ -31,7 +31,7 @@ namespace Bentley.LorneRia.DesktopControls.Toolbars
 
         public string BackIconName { get; private set; }
 
-        public string SelectedItemIndexPropertyName { get; private set; }
+        public string SelectedIndexPropertyName { get; private set; }
 
         public MethodInfo OnClickMethod { get; private set; }
     }

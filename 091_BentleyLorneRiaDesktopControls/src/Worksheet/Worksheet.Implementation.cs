@@ -1,6 +1,7 @@
 using Bentley.LorneRia.Constructs;
 using Bentley.LorneRia.Constructs.Worksheet;
 using General.Core;
+using General.Core.Testing;
 using Bentley.LorneRia.DesktopControls.Worksheet.Columns;
 using Bentley.LorneRia.DesktopControls.Worksheet.Drawing;
 using Bentley.LorneRia.DesktopControls.Worksheet.Headings;
@@ -498,8 +499,8 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
         /// </summary>
         protected override void OnRender(DrawingContext Context)
         {
-            ChronometerWrapper.Clear();
-            ChronometerWrapper.Start(RENDER_TOTAL_TIME);
+            Chronometer.Clear();
+            Chronometer.Start(RENDER_TOTAL_TIME);
             LogDataTimer logData = new LogDataTimer();
             try
             {
@@ -562,9 +563,9 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
                         Context.PushTransform(new TranslateTransform(0, mHeadingDrawingInfo.TotalHeight));
                         try
                         {
-                            ChronometerWrapper.Start(RENDER_GEOMETRY_TIME);
+                            Chronometer.Start(RENDER_GEOMETRY_TIME);
                             mCellsGeometry = new VisualCellsGeometry(mDisplayedRows.RowCount, displayedColumns, GetRowHeight());
-                            ChronometerWrapper.Stop(RENDER_GEOMETRY_TIME);
+                            Chronometer.Stop(RENDER_GEOMETRY_TIME);
                             render.DrawContent(IsEditing, mIsActive, displayedColumns, mCellsGeometry, CellForegroundTextBrush);
                         }
                         finally
@@ -592,9 +593,9 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
             }
             finally
             {
-                ChronometerWrapper.Stop(RENDER_TOTAL_TIME);
-                logData.Insert(0, "Total", ChronometerWrapper.Counter(RENDER_TOTAL_TIME), ChronometerWrapper.Time(RENDER_TOTAL_TIME));
-                logData.Add("Geom", ChronometerWrapper.Counter(RENDER_GEOMETRY_TIME), ChronometerWrapper.Time(RENDER_GEOMETRY_TIME));
+                Chronometer.Stop(RENDER_TOTAL_TIME);
+                logData.Insert(0, "Total", Chronometer.Counter(RENDER_TOTAL_TIME), Chronometer.Time(RENDER_TOTAL_TIME));
+                logData.Add("Geom", Chronometer.Counter(RENDER_GEOMETRY_TIME), Chronometer.Time(RENDER_GEOMETRY_TIME));
                 RenderLegendTime = logData.ToFormattedString();
             }
         }

@@ -62,7 +62,7 @@ namespace Bentley.LorneRia.DesktopControls.XYScatterChart
             // Truncate moves the logarithm toward zero.
             double ten_step = Math.Pow(10, Math.Truncate(Math.Log10(step))) / 2;
 
-            step = MathEx.Round(ERoundingType.roundUp, step, ten_step);
+            step = MathEx.Round(ERoundingType.Upper, step, ten_step);
 
             // These count whole steps above and below zero. Both ends therefore fall on multiples
             // of step, with zero on a gridline.
@@ -288,7 +288,7 @@ namespace Bentley.LorneRia.DesktopControls.XYScatterChart
             foreach (ChartSeries chartSerie in m_series.Values)
             {
                 var serie = new Telerik.Windows.Controls.ChartView.ScatterAreaSeries();
-                DataType dataType = DataType.UnknownType;
+                DataType dataType = DataType.None;
                 Color color = GetSerieColor(chartSerie, seriesColors);
 
                 serie.StrokeThickness = chartSerie.LineThickness;

@@ -23,5 +23,10 @@ namespace Bentley.LorneRia.Constructs.DisplayTable
         public ColumnCellJustification Alignment { get; private set; }
 
         public DataFormatterDelegate DataFormatter { get; private set; }
+
+        /// <summary>
+        /// The unit shown under the header (none when empty).
+        /// </summary>
+        public string DisplayUnit { get; set; }
     }
 }

@@ -22,6 +22,16 @@ namespace Bentley.LorneRia.Constructs.DisplayTable
             return other == null ? 1 : Value.Value.CompareTo(other.Value.Value);
         }
 
+        public static bool operator <(QuantityFilterColumn left, QuantityFilterColumn right)
+        {
+            return left.CompareTo(right) < 0;
+        }
+
+        public static bool operator >(QuantityFilterColumn left, QuantityFilterColumn right)
+        {
+            return left.CompareTo(right) > 0;
+        }
+
         public override string ToString()
         {
             return Value.ToString();

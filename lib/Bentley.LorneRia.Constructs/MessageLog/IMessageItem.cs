@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Bentley.LorneRia.Constructs.MessageLog
 {
     /// <summary>
@@ -11,6 +9,6 @@ namespace Bentley.LorneRia.Constructs.MessageLog
 
         string MainText { get; }
 
-        IEnumerable<string> Details { get; }
+        string[] Details { get; }
     }
 }

@@ -15,5 +15,20 @@ namespace Bentley.LorneRia.Constructs.PropertyTree
         public PropertyTreeNode[] Items { get; private set; }
 
         public double MultiLinesItemHeight { get; private set; }
+
+        /// <summary>
+        /// The label and whole property column widths, whose ratio divides a row between label
+        /// and editor; or, when the tree keeps fixed widths, the editor's width.
+        /// </summary>
+        public double LabelWidth { get; set; } = 1;
+
+        public double PropertyColumnWidth { get; set; } = 2;
+
+        public double EditorWidth { get; set; }
+
+        /// <summary>
+        /// Asks the program for the tree's description again (e.g. after a change of selection).
+        /// </summary>
+        public System.Action RequestControlSource { get; set; }
     }
 }

@@ -108,7 +108,7 @@ namespace Bentley.Structural.Units
         {
             if (!SameDimension(Units, units))
             {
-                throw new InvalidOperationException($"The units '{UserUnitString()}' cannot be converted to '{UnitString(units)}'.");
+                throw new QuantityException($"The units '{UserUnitString()}' cannot be converted to '{UnitString(units)}'.");
             }
             return FromBase(ToBase(m_value, Units), units);
         }

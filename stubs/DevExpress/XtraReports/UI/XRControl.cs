@@ -123,6 +123,22 @@ namespace DevExpress.XtraReports.UI
 
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
 
+        /// <summary>
+        /// The position in the parent's controls (-1 without a parent).
+        /// </summary>
+        public int Index
+        {
+            get { return Parent == null ? -1 : Parent.Controls.IndexOf(this); }
+        }
+
+        public void SuspendLayout()
+        {
+        }
+
+        public void ResumeLayout()
+        {
+        }
+
         public virtual XtraReport Report
         {
             get { return Parent == null ? null : Parent.Report; }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress XtraReports' XRControlCollection, which is not served: the child controls of a report
 // control (adding one makes this control its parent).
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace DevExpress.XtraReports.UI
 {
@@ -17,6 +18,20 @@ namespace DevExpress.XtraReports.UI
         {
             item.Parent = m_owner;
             base.InsertItem(index, item);
+        }
+
+        /// <summary>
+        /// Adds the control and gives its index.
+        /// </summary>
+        public new int Add(XRControl control)
+        {
+            base.Add(control);
+            return Count - 1;
+        }
+
+        public XRControl this[string name]
+        {
+            get { return this.FirstOrDefault(control => control.Name == name); }
         }
 
         public void AddRange(XRControl[] controls)

@@ -13,14 +13,6 @@ namespace DevExpress.XtraReports.UI
         public XRTableRowCollection Rows { get; private set; }
 
         public object DataSource { get; set; }
-
-        public void SuspendLayout()
-        {
-        }
-
-        public void ResumeLayout()
-        {
-        }
     }
 
     public class XRTableRow : XRControl
@@ -50,6 +42,15 @@ namespace DevExpress.XtraReports.UI
         {
             m_table.Controls.Add(item);
             base.InsertItem(index, item);
+        }
+
+        /// <summary>
+        /// Adds the row and gives its index.
+        /// </summary>
+        public new int Add(XRTableRow row)
+        {
+            base.Add(row);
+            return Count - 1;
         }
     }
 

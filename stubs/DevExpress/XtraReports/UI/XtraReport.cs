@@ -27,6 +27,8 @@ namespace DevExpress.XtraReports.UI
 
         public bool Landscape { get; set; }
 
+        public ReportUnit ReportUnit { get; set; } = ReportUnit.HundredthsOfAnInch;
+
         public int PageWidth
         {
             get { return Landscape ? PrintingSystem.PageBounds.Height : PrintingSystem.PageBounds.Width; }

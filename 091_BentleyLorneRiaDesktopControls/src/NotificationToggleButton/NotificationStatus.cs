@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.DesktopControls.NotificationToggleButton
+{
+    public enum NotificationStatus
+    {
+        Clear,
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.DesktopControls.PropertyTree
+{
+    public enum NodeImageType
+    {
+        collapsed,
+        expanded,
+        leaf
+    }
+}

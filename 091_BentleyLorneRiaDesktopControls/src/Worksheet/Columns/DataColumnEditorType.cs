@@ -1,0 +1,9 @@
+namespace Bentley.LorneRia.DesktopControls.Worksheet.Columns
+{
+    public enum DataColumnEditorType
+    {
+        TextBox,
+        ComboBox,
+        ChechBox
+    }
+}

@@ -1,0 +1,10 @@
+namespace Bentley.LorneRia.DesktopControls.Worksheet
+{
+    internal enum MouseDownPressedType
+    {
+        None,
+        CellData,
+        Title,
+        CellComment
+    }
+}
