@@ -8,8 +8,9 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
     /// Writes a recorded command as DXF entities through a DXFFileFormatWriter: points as POINT,
     /// lines as LINE, strips and loops as LWPOLYLINE (open or closed), solids and arrow heads as
     /// SOLID (more than four corners: a closed LWPOLYLINE), circles (outlined or solid) as CIRCLE,
-    /// arcs as ARC, arrow arcs as ELLIPSE and texts as TEXT. Each entity goes on the command's
-    /// layer (layer 0 when it has none) with its line type and the colour of its vertex.
+    /// arcs as ARC, arrow arcs as ELLIPSE and texts as TEXT. Each entity goes on its command's
+    /// layer under the name the layer table gives it (group and name; layer 0 without a layer),
+    /// with the command's line type and the colour of its vertex.
     /// </summary>
     public class DXFFileFormatCommadDrawer : DxfCommandDrawer
     {
@@ -23,7 +24,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
 
         private void BeginEntity(string entityType, string subclass, RGBAColor color)
         {
-            string layer = string.IsNullOrEmpty(m_Command.Layer) ? "0" : m_Writer.LayerNameAsDxfValidName(m_Command.Layer);
+            string layer = string.IsNullOrEmpty(m_Command.Layer) ? "0" : m_Writer.LayerNameAsDxfValidName(m_Command.LayerID);
             m_Writer.DXFwrite(0, entityType);
             m_Writer.DXFwrite(5, m_Writer.DXFGetHandle());
             m_Writer.DXFwrite(100, "AcDbEntity");

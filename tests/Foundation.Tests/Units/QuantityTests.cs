@@ -53,8 +53,8 @@ namespace Foundation.Tests.UnitsOfMeasure
         {
             var length = Quantity.FromL(1, LengthUnit.Meters);
             var force = Quantity.FromF(1, ForceUnit.Newtons);
-            Assert.Throws<InvalidOperationException>(() => length + force);
-            Assert.Throws<InvalidOperationException>(() => length.TransformedTo(force));
+            Assert.Throws<QuantityException>(() => length + force);
+            Assert.Throws<QuantityException>(() => length.TransformedTo(force));
         }
 
         [Fact]
