@@ -1,16 +1,27 @@
+using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Bentley.LorneRia.Constructs.ContextMenu;
+using Bentley.LorneRia.DesktopControls.RibbonToolbar;
 
 namespace Bentley.LorneRia.DesktopControls.ContextMenu
 {
     /// <summary>
-    /// Fills a context menu from its description: separators, and entries running their action,
-    /// showing their shortcut and holding their sub-entries.
+    /// Builds a context menu from its description: a separator or a menu item per entry (caption,
+    /// command, gesture text, nested entries), each item enabled while its linker says so.
     /// </summary>
     public class ContextMenuFactory
     {
-        private static object CreateItem(ContextMenuItem item)
+        public void Run(System.Windows.Controls.ContextMenu menu, ContextMenuStructure structure)
+        {
+            menu.Items.Clear();
+            foreach (var item in structure.Items)
+            {
+                menu.Items.Add(Create(item));
+            }
+        }
+
+        private static Control Create(ContextMenuItem item)
         {
             if (item.IsSeparator)
             {
@@ -20,30 +31,16 @@ namespace Bentley.LorneRia.DesktopControls.ContextMenu
             {
                 Header = item.Caption,
                 Command = item.Action?.Command,
-                InputGestureText = item.Gesture?.GetDisplayStringForCulture(System.Globalization.CultureInfo.CurrentCulture)
+                InputGestureText = item.Gesture?.GetDisplayStringForCulture(System.Globalization.CultureInfo.CurrentUICulture)
             };
-            if (item.IsEnabledLinker != null)
-            {
-                menuItem.IsEnabled = item.IsEnabledLinker.Value;
-            }
+            var binder = new RibbonBaseItemBind(item.IsEnabledLinker);
+            menuItem.SetBinding(UIElement.IsEnabledProperty, new Binding("IsEnabled") { Source = binder });
+            item.NotifyHandler += binder.NotifyChange;
             foreach (var child in item.Items)
             {
-                menuItem.Items.Add(CreateItem(child));
+                menuItem.Items.Add(Create(child));
             }
             return menuItem;
-        }
-
-        public void Run(System.Windows.Controls.ContextMenu menu, ContextMenuStructure structure)
-        {
-            menu.Items.Clear();
-            if (structure == null)
-            {
-                return;
-            }
-            foreach (var item in structure.Items)
-            {
-                menu.Items.Add(CreateItem(item));
-            }
         }
     }
 }

@@ -1,31 +1,19 @@
-using System.ComponentModel;
 using Bentley.LorneRia.Constructs.SelectableItemList;
 
 namespace Bentley.LorneRia.DesktopControls.SelectableItemList
 {
     /// <summary>
-    /// An entry of a selectable item list as its view binds it: its caption can be edited in
-    /// place and its selection is shown.
+    /// A row of the selectable item list: the item it shows, by its id.
     /// </summary>
-    public class SelectableItemBind : SelectableItem, INotifyPropertyChanged
+    public class SelectableItemBind
     {
-        private bool m_isSelected;
-
-        public SelectableItemBind(int id, string caption, string iconName = null)
-            : base(id, caption, iconName)
+        public SelectableItemBind(SelectableItem item)
         {
+            Item = item;
         }
 
-        public bool IsSelected
-        {
-            get { return m_isSelected; }
-            set
-            {
-                m_isSelected = value;
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsSelected"));
-            }
-        }
+        public SelectableItem Item { get; }
 
-        public event PropertyChangedEventHandler PropertyChanged;
+        public int ID => Item.ID;
     }
 }

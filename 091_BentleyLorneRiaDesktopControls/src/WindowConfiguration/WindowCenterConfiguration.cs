@@ -4,7 +4,8 @@ namespace Bentley.LorneRia.DesktopControls.WindowConfiguration
 {
     /// <summary>
     /// Where a window opens centred on the main window: the main window's rectangle is in device
-    /// pixels, so it is divided by the DPI scales first.
+    /// pixels, the window's size and the point returned (its top-left corner) in device-independent
+    /// units, the DPI scales turning the one into the other.
     /// </summary>
     public class WindowCenterConfiguration
     {
@@ -14,11 +15,9 @@ namespace Bentley.LorneRia.DesktopControls.WindowConfiguration
 
         public Point GetInitialCenterPoint(Size windowSize, Rect mainWindowRect)
         {
-            double left = mainWindowRect.Left / DpiScaleHorizontal;
-            double top = mainWindowRect.Top / DpiScaleVertical;
-            double width = mainWindowRect.Width / DpiScaleHorizontal;
-            double height = mainWindowRect.Height / DpiScaleVertical;
-            return new Point(left + (width - windowSize.Width) / 2, top + (height - windowSize.Height) / 2);
+            double centerX = (mainWindowRect.Left + mainWindowRect.Width / 2) / DpiScaleHorizontal;
+            double centerY = (mainWindowRect.Top + mainWindowRect.Height / 2) / DpiScaleVertical;
+            return new Point(centerX - windowSize.Width / 2, centerY - windowSize.Height / 2);
         }
     }
 }

@@ -3,9 +3,9 @@ using System.Windows;
 namespace Bentley.LorneRia.DesktopControls.WindowConfiguration
 {
     /// <summary>
-    /// A window's stored place: top, left, height, width and state.
+    /// A window's stored place: its top-left corner, its size and its state.
     /// </summary>
-    public struct WindowConfigurationValues
+    public class WindowConfigurationValues
     {
         public WindowConfigurationValues(double top, double left, double height, double width, WindowState state)
         {
@@ -16,14 +16,14 @@ namespace Bentley.LorneRia.DesktopControls.WindowConfiguration
             State = state;
         }
 
-        public double Top { get; private set; }
+        public double Top { get; }
 
-        public double Left { get; private set; }
+        public double Left { get; }
 
-        public double Height { get; private set; }
+        public double Height { get; }
 
-        public double Width { get; private set; }
+        public double Width { get; }
 
-        public WindowState State { get; private set; }
+        public WindowState State { get; }
     }
 }

@@ -1,12 +1,10 @@
-using System;
 using System.Windows;
 
 namespace Bentley.LorneRia.DesktopControls.WindowConfiguration
 {
     /// <summary>
-    /// Puts a window back where it was: its stored size and position, kept inside the virtual
-    /// screen (a window stored on a screen no longer there comes back onto the visible area),
-    /// and its state (a minimized window opens normal).
+    /// Puts a window back where its stored values say: place and size first, then its state (a
+    /// maximized window keeps the place it returns to).
     /// </summary>
     public class WindowLocationConfiguration
     {
@@ -19,17 +17,11 @@ namespace Bentley.LorneRia.DesktopControls.WindowConfiguration
 
         public void Run(WindowConfigurationValues values)
         {
-            double screenLeft = SystemParameters.VirtualScreenLeft;
-            double screenTop = SystemParameters.VirtualScreenTop;
-            double screenWidth = SystemParameters.VirtualScreenWidth;
-            double screenHeight = SystemParameters.VirtualScreenHeight;
-            double width = Math.Min(values.Width, screenWidth);
-            double height = Math.Min(values.Height, screenHeight);
-            m_window.Width = width;
-            m_window.Height = height;
-            m_window.Left = Math.Max(screenLeft, Math.Min(values.Left, screenLeft + screenWidth - width));
-            m_window.Top = Math.Max(screenTop, Math.Min(values.Top, screenTop + screenHeight - height));
-            m_window.WindowState = values.State == WindowState.Minimized ? WindowState.Normal : values.State;
+            m_window.Top = values.Top;
+            m_window.Left = values.Left;
+            m_window.Height = values.Height;
+            m_window.Width = values.Width;
+            m_window.WindowState = values.State;
         }
     }
 }
