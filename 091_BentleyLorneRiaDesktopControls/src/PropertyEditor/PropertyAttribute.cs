@@ -12,14 +12,27 @@ namespace Bentley.LorneRia.DesktopControls.PropertyEditor
     [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
     public class PropertyAttribute : Attribute
     {
-        public PropertyAttribute(int ID, string Title)
+        public PropertyAttribute(int index, string Title)
         {
-            this.ID = ID;
+            ID = index;
             this.Title = Title;
         }
 
-        public PropertyAttribute(int ID, string Title, Type ResourcesType)
-            : this(ID, ResourcesType.ResourceString(Title))
+        public PropertyAttribute(int index, string Title, Type ResourcesType)
+            : this(index, ResourcesType.ResourceString(Title))
+        {
+        }
+
+        /// <summary>
+        /// The same with the id written as an unsigned number (some callers write 350U).
+        /// </summary>
+        public PropertyAttribute(uint index, string Title)
+            : this((int)index, Title)
+        {
+        }
+
+        public PropertyAttribute(uint index, string Title, Type ResourcesType)
+            : this((int)index, Title, ResourcesType)
         {
         }
 

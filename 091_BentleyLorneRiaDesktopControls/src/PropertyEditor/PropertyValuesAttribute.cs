@@ -13,9 +13,17 @@ namespace Bentley.LorneRia.DesktopControls.PropertyEditor
         {
         }
 
-        public PropertyValuesAttribute(int ID)
+        public PropertyValuesAttribute(int index)
         {
-            this.ID = ID;
+            ID = index;
+        }
+
+        /// <summary>
+        /// The same with the id written as an unsigned number (some callers write 349U).
+        /// </summary>
+        public PropertyValuesAttribute(uint index)
+            : this((int)index)
+        {
         }
 
         public int ID { get; set; }

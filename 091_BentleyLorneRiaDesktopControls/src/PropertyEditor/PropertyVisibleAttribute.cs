@@ -12,9 +12,17 @@ namespace Bentley.LorneRia.DesktopControls.PropertyEditor
         {
         }
 
-        public PropertyVisibleAttribute(int ID)
+        public PropertyVisibleAttribute(int index)
         {
-            this.ID = ID;
+            ID = index;
+        }
+
+        /// <summary>
+        /// The same with the id written as an unsigned number (some callers write 349U).
+        /// </summary>
+        public PropertyVisibleAttribute(uint index)
+            : this((int)index)
+        {
         }
 
         public int ID { get; set; }
