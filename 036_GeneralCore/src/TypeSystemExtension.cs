@@ -1,11 +1,12 @@
 using System;
 using System.Reflection;
+using System.Resources;
 
 namespace General.Core {
   public static class TypeSystemExtension {
     /// <summary>
-    /// Reads a static property by name and returns an empty string when the ID is empty or no such
-    /// property exists.
+    /// Reads a static property by name, else the key from the type's ResourceManager, and returns
+    /// an empty string when the ID is empty or neither holds it.
     /// </summary>
     public static string ResourceString(this Type ResourceType, string ResourceID) {
       if (string.IsNullOrEmpty(ResourceID))
@@ -13,7 +14,7 @@ namespace General.Core {
 
       var property = ResourceType.GetProperty(ResourceID);
       if (property == null)
-        return string.Empty;
+        return (ResourceType.GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null) as ResourceManager)?.GetString(ResourceID) ?? string.Empty;
 
       return property.GetValue(ResourceType, null).ToString();
     }

@@ -105,10 +105,10 @@ namespace Bentley.LorneRia.DesktopControls.PropertyEditor
                 {
                     row.Articles = criteria => (NameImagePair[])articleMethod.Invoke(item, new object[] { criteria });
                 }
-                var quantity = property.GetCustomAttribute<QuantitySpecificationsAttribute>(true);
+                var quantity = property.GetCustomAttribute<General.Core.QuantitySpecificationsAttribute>(true);
                 if (quantity != null)
                 {
-                    row.ExampleValue = Quantity.Parse(quantity.ExampleValue);
+                    row.ExampleValue = quantity.ExampleValue;
                 }
                 rows.Add(row);
             }

@@ -77,7 +77,7 @@ namespace Bentley.LorneRia.DesktopControls.PropertyEditor
             if (type == typeof(Quantity))
             {
                 var specification = property.GetCustomAttribute<QuantitySpecificationsAttribute>(true);
-                Quantity example = specification == null ? Quantity.FromFactor(0) : Quantity.Parse(specification.ExampleValue);
+                Quantity example = specification == null ? Quantity.FromFactor(0) : specification.ExampleValue;
                 return new QuantityColumnData(property.Name, attribute.Title, new QuantityData(example, false));
             }
             return new StringColumnData(property.Name, attribute.Title);

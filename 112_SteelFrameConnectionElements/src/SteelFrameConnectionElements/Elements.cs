@@ -47,7 +47,10 @@ public enum WeldTypeDraw
 {
     None = 0,
     Fillet = 1,
-    Groove = 2
+    Groove = 2,
+    Flare_Bevel = 3,
+    Full_groove = 4,
+    GroovedPartialPenetration = 5
 }
 
 public enum AnchorTypes
@@ -236,13 +239,17 @@ public enum DxfDrawingView
 }
 
 /// <summary>
-/// How a member's section runs along it.
+/// How a member's section runs along it, or how it is made (the editors' beam types).
 /// </summary>
 public enum MemberSectionType
 {
     UniformSection = 0,
     TaperedSection = 1,
-    HaunchedSection = 2
+    HaunchedSection = 2,
+    Built_up = 3,
+    Rolled = 4,
+    DoubleChannels = 5,
+    IWelded = 6
 }
 
 /// <summary>

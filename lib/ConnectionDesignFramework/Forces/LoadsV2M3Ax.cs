@@ -5,9 +5,9 @@ namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
     /// A load table of axial force, shear V2 and moment M33 per load case, column by column, as
-    /// the editors show it.
+    /// the editors show it; its rows are those of the sheet.
     /// </summary>
-    public interface ILoadsV2M3Ax
+    public interface ILoadsV2M3Ax : ISpreadSheetData
     {
         IStringColumn Description { get; }
 
