@@ -5,8 +5,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using BSConnectionDesign.LanguageStrings;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using General.Core;
 using BSConnectionDesign.Connections;
 using SteelFrameConnectionElements;
@@ -217,16 +217,16 @@ namespace BSConnectionDesignVM.Connections
 				// so it sees the database's current entries. Only W shapes are offered for the
 				// beam.
 				this.mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,
-													item => this.mDatabase.Sections[item].Shape == SectionShapes.W);
+													item => this.mDatabase.Sections[item].Shape == SectionShapes.IBeam);
 				// Only materials of type Steel are offered for the beam and plate.
 				this.mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials,
 													item => this.mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 				// Mini haunch and haunch sections accept W or WT shapes. The two factories are
 				// separate instances with the same filter.
 				this.mArticleFactoryMiniHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,
-													item => this.mDatabase.Sections[item].Shape == SectionShapes.W || this.mDatabase.Sections[item].Shape == SectionShapes.WT);
+													item => this.mDatabase.Sections[item].Shape == SectionShapes.IBeam || this.mDatabase.Sections[item].Shape == SectionShapes.Tee);
 				this.mArticleFactoryHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections,
-													item => this.mDatabase.Sections[item].Shape == SectionShapes.W || this.mDatabase.Sections[item].Shape == SectionShapes.WT);
+													item => this.mDatabase.Sections[item].Shape == SectionShapes.IBeam || this.mDatabase.Sections[item].Shape == SectionShapes.Tee);
 			}
 			#endregion
 
@@ -1273,7 +1273,7 @@ namespace BSConnectionDesignVM.Connections
 					{
 						// The hole type options are Standard, Oversized, ShortSlot and LongSlot,
 						// cast to HoleTypes in the setter.
-						return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, BSStrings.DROPDOWN_JOA_00000009), new DisplayedKeyValuePair<int>((int) HoleTypes.Oversized, BSStrings.DROPDOWN_JOA_0000000A), new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, BSStrings.DROPDOWN_JOA_0000000B), new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, BSStrings.DROPDOWN_JOA_0000000C)};
+						return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, BSStrings.DROPDOWN_JOA_00000009), new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, BSStrings.DROPDOWN_JOA_0000000A), new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, BSStrings.DROPDOWN_JOA_0000000B), new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, BSStrings.DROPDOWN_JOA_0000000C)};
 					}
 				}
 			
@@ -1308,7 +1308,7 @@ namespace BSConnectionDesignVM.Connections
 						// The slot direction options are HorizontalSlot and VerticalSlot, cast to
 						// SlotDirection in the setter. The field is shown only while IsActive(37)
 						// holds.
-						return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int) SlotDirection.HorizontalSlot, BSStrings.DROPDOWN_JOA_0000000D), new DisplayedKeyValuePair<int>((int) SlotDirection.VerticalSlot, BSStrings.DROPDOWN_JOA_0000000E)};
+						return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int) SlotDirection.Horizontal, BSStrings.DROPDOWN_JOA_0000000D), new DisplayedKeyValuePair<int>((int) SlotDirection.Vertical, BSStrings.DROPDOWN_JOA_0000000E)};
 					}
 				}
 			

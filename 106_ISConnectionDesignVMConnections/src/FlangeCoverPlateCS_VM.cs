@@ -3,8 +3,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using ISConnectionDesign;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
@@ -544,7 +544,7 @@ namespace ISConnectionDesignVM.Connections
             {
                 mConnection = Connection;
                 mDatabase = Database;
-                mArticleFactoryTopColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.I; });
+                mArticleFactoryTopColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
                 mArticleFactoryTopColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
             }
 
@@ -692,7 +692,7 @@ namespace ISConnectionDesignVM.Connections
                 mDatabase = Database;
                 // The same I-shape and steel filters as the top column, each held in its own
                 // factory instance.
-                mArticleFactoryBotColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.I; });
+                mArticleFactoryBotColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
                 mArticleFactoryBotColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
             }
 

@@ -1,11 +1,11 @@
 using General.Core;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.DesktopControls.PropertyEditor;
-using PropertyEditor = General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using PropertyEditor = Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ISConnectionDesign.Connections;
 using ISConnectionDesign.LanguageStrings;
 using System;
@@ -571,7 +571,7 @@ namespace ISConnectionDesignVM.Connections
 				// name up in mDatabase.Sections.
 				mArticleFactoryBeamSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.IShape;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
 				});
 
 				// Beam material lists offer steel only. Every material factory in this file uses
@@ -794,7 +794,7 @@ namespace ISConnectionDesignVM.Connections
 
 				mArticleFactoryLeftBeamSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.IShape;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
 				});
 
 				mArticleFactoryLeftBeamMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) =>
@@ -804,14 +804,14 @@ namespace ISConnectionDesignVM.Connections
 
 				mArticleFactoryLeftMiniHaunchSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.IShape ||
-								mDatabase.Sections[Item].Shape == SectionShapes.CShape;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+								mDatabase.Sections[Item].Shape == SectionShapes.Channel;
 				});
 
 				mArticleFactoryLeftHaunchSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.IShape ||
-								mDatabase.Sections[Item].Shape == SectionShapes.CShape;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+								mDatabase.Sections[Item].Shape == SectionShapes.Channel;
 				});
 			}	
 		
@@ -1278,7 +1278,7 @@ namespace ISConnectionDesignVM.Connections
 
 				mArticleFactorySupportSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.IShape;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
 				});
 
 				mArticleFactorySupportMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) =>
@@ -1466,7 +1466,7 @@ namespace ISConnectionDesignVM.Connections
 				// Seat angle lists offer angle shapes only.
 				mArticleFactorySeatAngleSection = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) =>
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.AShape;
+					return mDatabase.Sections[Item].Shape == SectionShapes.Angle;
 				});
 
 				mArticleFactorySeatAngleMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) =>
@@ -1840,10 +1840,10 @@ namespace ISConnectionDesignVM.Connections
 					// same captions.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSize, ISStrings.DROPDOWN_SER_0000003C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHole, ISStrings.DROPDOWN_SER_0000003D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortslotHole, ISStrings.DROPDOWN_SER_0000003E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.LongslotHole, ISStrings.DROPDOWN_SER_0000003F)
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 					};
 				}
 			}
@@ -1913,10 +1913,10 @@ namespace ISConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSize, ISStrings.DROPDOWN_SER_0000003C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHole, ISStrings.DROPDOWN_SER_0000003D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortslotHole, ISStrings.DROPDOWN_SER_0000003E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.LongslotHole, ISStrings.DROPDOWN_SER_0000003F)
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 					};
 				}
 			}
@@ -2096,10 +2096,10 @@ namespace ISConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSize, ISStrings.DROPDOWN_SER_0000003C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHole, ISStrings.DROPDOWN_SER_0000003D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortslotHole, ISStrings.DROPDOWN_SER_0000003E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.LongslotHole, ISStrings.DROPDOWN_SER_0000003F)
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 					};
 				}
 			}
@@ -2168,10 +2168,10 @@ namespace ISConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSize, ISStrings.DROPDOWN_SER_0000003C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHole, ISStrings.DROPDOWN_SER_0000003D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortslotHole, ISStrings.DROPDOWN_SER_0000003E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.LongslotHole, ISStrings.DROPDOWN_SER_0000003F)
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, ISStrings.DROPDOWN_SER_0000003C),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, ISStrings.DROPDOWN_SER_0000003D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, ISStrings.DROPDOWN_SER_0000003E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, ISStrings.DROPDOWN_SER_0000003F)
 					};
 				}
 			}
