@@ -1,5 +1,7 @@
 using Bentley.LorneRia.Constructs;
+using Bentley.Structural.Geometry;
 using System;
+using IProgress = Bentley.LorneRia.Constructs.IProgress;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {
@@ -184,7 +186,7 @@ namespace Bentley.LorneRia.Services.UI.Infrastructure
 		/// <summary>
 		/// Setting through the interface does not raise NotifyTypeHasChanged.
 		/// </summary>
-		TaskType IProgress.Type
+		TaskType Bentley.Structural.Geometry.IProgress.Type
 		{
 			get { return mType; }
 			set { mType = value; }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using Microsoft.Practices.Prism.PubSubEvents;
 
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 
 using Bentley.GeometryNET;
 

@@ -5,7 +5,7 @@ using Bentley.LorneRia.DesktopControls.ModelImage;
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Constructs.PropertyTree;
 using Bentley.LorneRia.Constructs.PreviewReport;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {
     /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Media.Imaging;
 using Bentley.LorneRia.Constructs.ContextMenu;
 using Bentley.GeometryNET;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {
     /// <summary>

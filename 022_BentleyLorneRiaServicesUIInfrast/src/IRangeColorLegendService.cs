@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Bentley.LorneRia.Constructs.Legend;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure

@@ -1,6 +1,6 @@
 using Bentley.LorneRia.Constructs.PreviewReport;
 using Bentley.LorneRia.DesktopControls.PreviewReport;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {

@@ -1,5 +1,5 @@
 using System.Collections;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {

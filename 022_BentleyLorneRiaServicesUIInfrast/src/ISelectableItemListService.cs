@@ -1,5 +1,5 @@
 using Bentley.LorneRia.Constructs.SelectableItemList;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Resources;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure

@@ -1,5 +1,5 @@
 using Bentley.LorneRia.Constructs.SelectableItemList;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections;
 using System.Resources;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 using Bentley.LorneRia.Constructs.StandardDlgResult;
-using Microsoft.Practices.Unity;
+using Unity;
 using Bentley.LorneRia.Constructs;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure

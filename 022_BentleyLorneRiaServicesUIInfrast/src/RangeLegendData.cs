@@ -1,4 +1,4 @@
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using System;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure

@@ -1,4 +1,7 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
+using Unity.Resolution;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Bentley.LorneRia.Services.UI.Infrastructure.Application;
@@ -13,7 +16,7 @@ namespace Bentley.LorneRia
 		/// Null lets Unity fall back to its default transient lifetime, so each resolve builds a
 		/// new instance; true shares one instance per container.
 		/// </summary>
-		LifetimeManager GetLifeManager(bool singleton)
+		ITypeLifetimeManager GetLifeManager(bool singleton)
 		{
 			if (!singleton)
 				return null;
