@@ -14,11 +14,6 @@ using Bentley.LorneRia.Constructs.PropertyTree;
 using Bentley.LorneRia.DesktopControls.ModelImage;
 
 using Bentley.LorneRia.Data;
-using Bentley.LorneRia.Data.Model.Result;
-using Bentley.LorneRia.Data.XYGraph;
-using Bentley.LorneRia.Data.Model;
-using Bentley.LorneRia.Data.StructType;
-using ModelDataName = Bentley.LorneRia.Data.DataItemName;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {

@@ -15,7 +15,7 @@ namespace Bentley.LorneRia.Services.UI.Infrastructure
 		private readonly DeleteRecordsDelegate m_deleteRecords;
 		private readonly string m_iconResourceUri;
 		private readonly string m_title;
-		private ObservableCollection<SelectableItemList.SelectableItem> m_records;
+		private ObservableCollection<Constructs.SelectableItemList.SelectableItem> m_records;
 
 		/// <summary>
 		/// Only removals are passed to the delete callback; adds and moves stay local.
@@ -34,7 +34,7 @@ namespace Bentley.LorneRia.Services.UI.Infrastructure
 			if (m_records != null)
 				return;
 
-			m_records = new ObservableCollection<SelectableItemList.SelectableItem>(m_collectRecords());
+			m_records = new ObservableCollection<Constructs.SelectableItemList.SelectableItem>(m_collectRecords());
 			m_records.CollectionChanged += OnRecordCollectionChanged;
 		}
 

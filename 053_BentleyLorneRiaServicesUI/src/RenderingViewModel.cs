@@ -1,6 +1,6 @@
 using Bentley.GeometryNET;
 using Bentley.Staad.GraphicsCore;
-using Bentley.Staad.GraphicsCoreApi;
+using General.Core.Drawing;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using Microsoft.Practices.Prism.Commands;
@@ -603,7 +603,7 @@ namespace Bentley.LorneRia.Services.UI
             AddFreehandPoint(point);
             switch (m_modelImageStatus)
             {
-                case ModelImageStatus.AddLine:
+                case ModelImageStatus.DrawingLine:
                     m_events.PublishElementPointsEvent(GetFreehandPoints());
                     // A line is done after two points, so the list clears to start the next line.
                     if (m_freehandPoints.Count == 2)
@@ -611,7 +611,7 @@ namespace Bentley.LorneRia.Services.UI
                         m_freehandPoints.Clear();
                     }
                     break;
-                case ModelImageStatus.EditLine:
+                case ModelImageStatus.DrawingPolyline:
                     m_events.PublishElementPointsEvent(GetFreehandPoints());
                     // When editing a line, the first point is dropped and the second stays as the
                     // start of the next segment, so clicks draw a chain.
@@ -620,7 +620,7 @@ namespace Bentley.LorneRia.Services.UI
                         m_freehandPoints.RemoveAt(0);
                     }
                     break;
-                case ModelImageStatus.AddPolygon:
+                case ModelImageStatus.DrawingPolygon:
                     // A polygon is published only on double-click; single clicks just add
                     // vertices.
                     if (clickCount == 2)
@@ -628,8 +628,8 @@ namespace Bentley.LorneRia.Services.UI
                         m_events.PublishElementPointsEvent(GetFreehandPoints());
                     }
                     break;
-                case ModelImageStatus.AddMember:
-                case ModelImageStatus.EditMember:
+                case ModelImageStatus.SelectPoint:
+                case ModelImageStatus.SelectNode:
                     m_events.PublishElementPointsEvent(GetFreehandPoints());
                     m_freehandPoints.Clear();
                     break;                
@@ -653,7 +653,7 @@ namespace Bentley.LorneRia.Services.UI
                     m_modelService.DeleteSelectedElements();
                     break;
 
-                case ModelImageStatus.AddLine:
+                case ModelImageStatus.DrawingLine:
                     if (m_freehandPoints.Count > 0)
                     {
                         // Only the line mode republishes after an undo; edit-line and polygon
@@ -664,8 +664,8 @@ namespace Bentley.LorneRia.Services.UI
                     }
                     break;
 
-                case ModelImageStatus.EditLine:
-                case ModelImageStatus.AddPolygon:
+                case ModelImageStatus.DrawingPolyline:
+                case ModelImageStatus.DrawingPolygon:
                     if (m_freehandPoints.Count > 0)
                     {
                         m_freehandPoints.Remove(m_freehandPoints[m_freehandPoints.Count - 1]);
@@ -1130,20 +1130,20 @@ namespace Bentley.LorneRia.Services.UI
                     break;
 
                 case ModelImageStatus.None:
-                case ModelImageStatus.AddMember:
-                case ModelImageStatus.EditMember:
+                case ModelImageStatus.SelectPoint:
+                case ModelImageStatus.SelectNode:
                     FreehandLineVisibility = Visibility.Hidden;
                     FreehandPolygonVisibility = Visibility.Hidden;
                     SetSnapPointsVisibility(SnapPointShape.None);
                     break;
 
-                case ModelImageStatus.AddLine:
-                case ModelImageStatus.EditLine:
+                case ModelImageStatus.DrawingLine:
+                case ModelImageStatus.DrawingPolyline:
                     FreehandLineVisibility = System.Windows.Visibility.Visible;
                     FreehandPolygonVisibility = Visibility.Hidden;
                     break;
 
-                case ModelImageStatus.AddPolygon:
+                case ModelImageStatus.DrawingPolygon:
                     FreehandLineVisibility = Visibility.Hidden;
                     FreehandPolygonVisibility = System.Windows.Visibility.Visible;
                     break;
@@ -1165,7 +1165,7 @@ namespace Bentley.LorneRia.Services.UI
             {
                 // The current cursor is saved so that ending the edit can restore it.
                 m_previousCursor = Cursor;
-                if (parameter == ModelImageStatus.AddMember || parameter == ModelImageStatus.EditMember)
+                if (parameter == ModelImageStatus.SelectPoint || parameter == ModelImageStatus.SelectNode)
                     Cursor = new Cursor(new MemoryStream(Properties.Resources.ElementCursor));
                 else
                     Cursor = new Cursor(new MemoryStream(Properties.Resources.AddElementCursor));

@@ -28,7 +28,7 @@ namespace Bentley.Staad.GraphicsCore
 
         public DMatrix3d ViewMatrix { get; set; } = DMatrix3d.Identity;
 
-        /// <summary>Pixels per model unit.</summary>
+        /// <summary>Model units per pixel: a smaller zoom shows the model larger.</summary>
         public double Zoom { get; set; } = 1;
 
         public double Perspective { get; set; } = 1;
@@ -43,13 +43,13 @@ namespace Bentley.Staad.GraphicsCore
         public IReadOnlyList<RGBAColor> MeshColors { get; } = new[] { RGBAColor.Blue, RGBAColor.Aqua, RGBAColor.Lime, RGBAColor.Yellow, RGBAColor.Red };
 
         /// <summary>
-        /// The point on the device context: the model point turned by the view matrix, scaled by the
+        /// The point on the device context: the model point turned by the view matrix, divided by the
         /// zoom, with y down, about the centre moved by the pan (a parallel view: perspective is not applied).
         /// </summary>
         public DPoint2d ModelToScreen(DPoint3d point)
         {
             var view = ViewMatrix * point;
-            return DPoint2d.FromXY(DCSize.X / 2 + PanDelta.X + view.X * Zoom, DCSize.Y / 2 + PanDelta.Y - view.Y * Zoom);
+            return DPoint2d.FromXY(DCSize.X / 2 + PanDelta.X + view.X / Zoom, DCSize.Y / 2 + PanDelta.Y - view.Y / Zoom);
         }
 
         /// <summary>Starts a new drawing: the recorded calls are dropped.</summary>
