@@ -1,4 +1,4 @@
-using Bentley.LorneRia.Core;
+using General.Core;
 using System;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure

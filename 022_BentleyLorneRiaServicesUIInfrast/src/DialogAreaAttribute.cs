@@ -1,5 +1,5 @@
 using System;
-using Bentley.LorneRia.Core;
+using General.Core;
 
 namespace Bentley.LorneRia.Services.UI.Infrastructure
 {

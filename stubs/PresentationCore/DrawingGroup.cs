@@ -10,10 +10,13 @@ namespace System.Windows.Media
         {
             get
             {
-                var bounds = Rect.Empty;
+                Rect? bounds = null;
                 foreach (var child in Children)
-                    bounds.Union(child.Bounds);
-                return bounds;
+                {
+                    if (!child.Bounds.IsEmpty)
+                        bounds = bounds.HasValue ? Rect.Union(bounds.Value, child.Bounds) : child.Bounds;
+                }
+                return bounds ?? Rect.Empty;
             }
         }
     }
