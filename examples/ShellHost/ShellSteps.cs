@@ -21,10 +21,6 @@ namespace ShellHost
     {
         public static int Run(string[] args)
         {
-            if (args.Length < 2 || args[0] != "action")
-            {
-                return -1;
-            }
             var nodes = new Nodes();
             var services = Register(new ServiceRegistry(new UnityContainer()), nodes);
             var events = services.Resolve<IEvents>();
