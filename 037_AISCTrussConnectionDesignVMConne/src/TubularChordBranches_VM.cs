@@ -4,11 +4,11 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using AISCTrussConnectionDesign;
 using AISCTrussConnectionDesign.Connections;
+using LanguageStrings = AISCTrussConnectionDesign.LanguageStrings;
 using System;
 using System.Collections.Generic;
 
@@ -89,7 +89,7 @@ namespace AISCTrussConnectionDesignVM.Connections
       /// throws, so an int outside this list is stored unchanged.
       /// </summary>
       [PropertyValues(2)]
-      public DisplayedKeyValuePair<int>[] DesignCodeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)AISCTrussConnectionDesign.AISCDesignCode.AISCLRFDv14, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<int>((int)AISCTrussConnectionDesign.AISCDesignCode.AISCASDv9, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000006) }; } }
+      public DisplayedKeyValuePair<int>[] DesignCodeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)AISCTrussConnectionDesign.AISCDesignCode.AISC_16_LRFD, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<int>((int)AISCTrussConnectionDesign.AISCDesignCode.AISC_16_ASD, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000006) }; } }
       [PropertyVisible(2)]
       public bool IsVisibleDesignCode { get { return mConnection.IsActive(2); } }
     }
@@ -166,7 +166,7 @@ namespace AISCTrussConnectionDesignVM.Connections
       /// read.
       /// </summary>
       [PropertyValues(9)]
-      public DisplayedKeyValuePair<int>[] TopConfigList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.HasCoveredChord, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000007), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.HasUncoveredChord, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000008) }; } }
+      public DisplayedKeyValuePair<int>[] TopConfigList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.Overlapped, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000007), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.Gapped, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000008) }; } }
 
       [PropertyVisible(9)]
       public bool IsVisibleTopConfig { get { return mConnection.IsActive(9); } }
@@ -202,14 +202,14 @@ namespace AISCTrussConnectionDesignVM.Connections
       /// other makes the two sides differ.
       /// </summary>
       [PropertyValues(13)]
-      public DisplayedKeyValuePair<int>[] TopBranchPlacementOrderList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.UrMinusUlLd, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000013), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.UrMinusLlLd, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000014) }; } }
+      public DisplayedKeyValuePair<int>[] TopBranchPlacementOrderList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.OverlappedOrder, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000013), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.OverlappingOrder, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000014) }; } }
 
       [PropertyVisible(13)]
       public bool IsVisibleTopBranchPlacementOrder { get { return mConnection.IsActive(13); } }
       [Property(14,"LABEL_SER_00000042",typeof(AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings),OrderIndex=11,Html="AdjacentBranch",IsLeading=false)]
       public int BottomConfig { get { return System.Convert.ToInt32(mConnection.BottomConfig); } set { if(mConnection.BottomConfig==(SteelTrussConnectionElements.AdjacentBranchConfiguration)value) return; mConnection.BottomConfig=(SteelTrussConnectionElements.AdjacentBranchConfiguration)value; NotifyPropertiesChanged(); } }
       [PropertyValues(14)]
-      public DisplayedKeyValuePair<int>[] BottomConfigList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.HasCoveredChord, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000007), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.HasUncoveredChord, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000008) }; } }
+      public DisplayedKeyValuePair<int>[] BottomConfigList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.Overlapped, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000007), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.AdjacentBranchConfiguration.Gapped, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000008) }; } }
 
       [PropertyVisible(14)]
       public bool IsVisibleBottomConfig { get { return mConnection.IsActive(14); } }
@@ -236,7 +236,7 @@ namespace AISCTrussConnectionDesignVM.Connections
       [Property(18,"LABEL_SER_0000003D",typeof(AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings),OrderIndex=15,Html="BranchOrder",IsLeading=false)]
       public int BottomBranchPlacementOrder { get { return System.Convert.ToInt32(mConnection.BottomBranchPlacementOrder); } set { if(mConnection.BottomBranchPlacementOrder==(SteelTrussConnectionElements.TrussBranchPlacementOrder)value) return; mConnection.BottomBranchPlacementOrder=(SteelTrussConnectionElements.TrussBranchPlacementOrder)value; NotifyPropertiesChanged(); } }
       [PropertyValues(18)]
-      public DisplayedKeyValuePair<int>[] BottomBranchPlacementOrderList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.UrMinusUlLd, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000013), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.UrMinusLlLd, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000014) }; } }
+      public DisplayedKeyValuePair<int>[] BottomBranchPlacementOrderList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.OverlappedOrder, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000013), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussBranchPlacementOrder.OverlappingOrder, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_00000014) }; } }
 
       [PropertyVisible(18)]
       public bool IsVisibleBottomBranchPlacementOrder { get { return mConnection.IsActive(18); } }
@@ -264,7 +264,7 @@ namespace AISCTrussConnectionDesignVM.Connections
           // Only round and square pipe sections are offered. Each name is used as a key into
           // mDatabase.Sections, twice per call, so the filter relies on every name it receives
           // being present there.
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryChordMaterial=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -339,7 +339,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         mArticleFactoryURBranch_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,
         (string Item)=>
         {
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryURBranch_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -411,7 +411,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         mArticleFactoryUBranch_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,
         (string Item)=>
         {
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryUBranch_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -478,7 +478,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         mArticleFactoryULBranch_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,
         (string Item)=>
         {
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryULBranch_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -546,7 +546,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         mArticleFactoryLLBranch_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,
         (string Item)=>
         {
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryLLBranch_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -614,7 +614,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         mArticleFactoryLBranch_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,
         (string Item)=>
         {
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryLBranch_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -681,7 +681,7 @@ namespace AISCTrussConnectionDesignVM.Connections
         mArticleFactoryLRBranch_Section=new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,
         (string Item)=>
         {
-          return mDatabase.Sections[Item].Shape==SectionShapes.PipeRound || mDatabase.Sections[Item].Shape==SectionShapes.PipeSquare;
+          return mDatabase.Sections[Item].Shape==SectionShapes.Pipe || mDatabase.Sections[Item].Shape==SectionShapes.Rectangular;
         });
         mArticleFactoryLRBranch_Material=new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,
         (string Item)=>
@@ -797,7 +797,7 @@ namespace AISCTrussConnectionDesignVM.Connections
       [Property(45,"LABEL_SER_0000003B",typeof(AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings),OrderIndex=1,Html="WeldTypeAISC",IsLeading=false)]
       public int WeldType { get { return System.Convert.ToInt32(mConnection.WeldType); } set { if(mConnection.WeldType==(SteelTrussConnectionElements.TrussWeldType)value) return; mConnection.WeldType=(SteelTrussConnectionElements.TrussWeldType)value; NotifyPropertiesChanged(); } }
       [PropertyValues(45)]
-      public DisplayedKeyValuePair<int>[] WeldTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussWeldType.CJP_Weld, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000D), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussWeldType.AISC_Fillet, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000E) }; } }
+      public DisplayedKeyValuePair<int>[] WeldTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussWeldType.FullPenetration, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000D), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussWeldType.Fillet, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000E) }; } }
 
       [PropertyVisible(45)]
       public bool IsVisibleWeldType { get { return mConnection.IsActive(45); } }
@@ -817,7 +817,7 @@ namespace AISCTrussConnectionDesignVM.Connections
       [Property(47,"LABEL_SER_00000036",typeof(AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings),OrderIndex=3,Html="TrussReinforcementPlate",IsLeading=false)]
       public int ReinforcingPlateType { get { return System.Convert.ToInt32(mConnection.ReinforcingPlateType); } set { if(mConnection.ReinforcingPlateType==(SteelTrussConnectionElements.TrussReinforcingPlateType)value) return; mConnection.ReinforcingPlateType=(SteelTrussConnectionElements.TrussReinforcingPlateType)value; NotifyPropertiesChanged(); } }
       [PropertyValues(47)]
-      public DisplayedKeyValuePair<int>[] ReinforcingPlateTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussReinforcingPlateType.None, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000A), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussReinforcingPlateType.ReinforcingPlate, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000B), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussReinforcingPlateType.DoublerPlate, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000C) }; } }
+      public DisplayedKeyValuePair<int>[] ReinforcingPlateTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussReinforcingPlateType.None, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000A), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussReinforcingPlateType.Flange, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000B), new DisplayedKeyValuePair<int>((int)SteelTrussConnectionElements.TrussReinforcingPlateType.Side, AISCTrussConnectionDesign.LanguageStrings.AISCTrussStrings.DROPDOWN_SER_0000000C) }; } }
 
       [PropertyVisible(47)]
       public bool IsVisibleReinforcingPlateType { get { return mConnection.IsActive(47); } }
@@ -894,11 +894,11 @@ namespace AISCTrussConnectionDesignVM.Connections
       }
     }
 
-    public General.DesktopControls.RegionZonesControl.IRegion[] Assemble()
+    public Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[] Assemble()
     {
       // Each call creates fresh Region objects, but mZones is not reset here. Zones added by an
       // earlier Assemble therefore stay in the list and keep receiving notifications.
-      General.DesktopControls.RegionZonesControl.IRegion[] Regions=new General.DesktopControls.RegionZonesControl.IRegion[]
+      Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[] Regions=new Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[]
       {
 CreateRegion0(),
 CreateRegion1(),

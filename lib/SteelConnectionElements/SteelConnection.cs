@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
+using MathExtensions;
 
 namespace SteelConnectionElements
 {
@@ -56,6 +57,38 @@ namespace SteelConnectionElements
         {
             Weld weld = mDatabase.Welds[Weld];
             return weld != null && weld.Fexx > 0;
+        }
+
+        /// <summary>
+        /// A hollow branch and chord form a truss joint the design rules cover when both are
+        /// round or both are rectangular.
+        /// </summary>
+        protected bool ChordBranchConfigurationApply(string BranchSection, string ChordSection)
+        {
+            Section branch = mDatabase.Sections[BranchSection];
+            Section chord = mDatabase.Sections[ChordSection];
+            return branch != null && chord != null && branch.Shape == chord.Shape
+                && (chord.Shape == SectionShapes.Rectangular || chord.Shape == SectionShapes.Pipe);
+        }
+
+        /// <summary>
+        /// The branch must not be wider than the chord across the truss plane: a tube's width
+        /// there is b, or a when the tube is rotated; a pipe's is its diameter.
+        /// </summary>
+        protected bool ChordWiderThanBranch(string ChordSection, string BranchSection, bool ChordRotated, bool BranchRotated)
+        {
+            Section chord = mDatabase.Sections[ChordSection];
+            Section branch = mDatabase.Sections[BranchSection];
+            return chord != null && branch != null && !MathEx.IsLessThan(WidthAcrossPlane(chord, ChordRotated), WidthAcrossPlane(branch, BranchRotated));
+        }
+
+        private static double WidthAcrossPlane(Section Section, bool Rotated)
+        {
+            if (Section.Shape == SectionShapes.Pipe)
+            {
+                return Section.d;
+            }
+            return Rotated ? Section.a : Section.b;
         }
     }
 }

@@ -78,8 +78,8 @@ namespace AISCTrussConnectionDesign.Connections
         /// The reinforcing plate views apply only to a rectangular chord. A round chord hides them
         /// whatever ReinforcingPlateType holds.
         /// </summary>
-        public bool AISCTrussFlangeReinforced_Visible() { return MatchesShape(ChordSection, SectionShapes.HSSRect) && ReinforcingPlateType == TrussReinforcingPlateType.ReinforcedFlange; }
-        public bool AISCTrussSideReinforced_Visible() { return MatchesShape(ChordSection, SectionShapes.HSSRect) && ReinforcingPlateType == TrussReinforcingPlateType.ReinforcedSide; }
+        public bool AISCTrussFlangeReinforced_Visible() { return MatchesShape(ChordSection, SectionShapes.Rectangular) && ReinforcingPlateType == TrussReinforcingPlateType.ReinforcedFlange; }
+        public bool AISCTrussSideReinforced_Visible() { return MatchesShape(ChordSection, SectionShapes.Rectangular) && ReinforcingPlateType == TrussReinforcingPlateType.ReinforcedSide; }
         /// <summary>
         /// Gap and overlap are shown only for the two-adjacent-branch configurations on that side.
         /// The config test alone is not enough.
@@ -633,7 +633,7 @@ namespace AISCTrussConnectionDesign.Connections
                 // Rotation is offered only for rectangular sections, since a round section has no
                 // orientation.
                 case 21: // Chord rotated
-                    return this.MatchesShape(this.ChordSection, SectionShapes.HSSRect);
+                    return this.MatchesShape(this.ChordSection, SectionShapes.Rectangular);
 
                 case 22: // URBranch_Section
                     return this.HasUR;
@@ -647,7 +647,7 @@ namespace AISCTrussConnectionDesign.Connections
                     return this.HasUR;
 
                 case 25: // URBranch rotated
-                    return this.HasUR && this.MatchesShape(this.URBranch_Section, SectionShapes.HSSRect);
+                    return this.HasUR && this.MatchesShape(this.URBranch_Section, SectionShapes.Rectangular);
 
                 case 26: // UBranch_Section
                     return this.HasU;
@@ -656,7 +656,7 @@ namespace AISCTrussConnectionDesign.Connections
                     return this.HasU;
 
                 case 28: // UBranch rotated
-                    return this.HasU && this.MatchesShape(this.UBranch_Section, SectionShapes.HSSRect);
+                    return this.HasU && this.MatchesShape(this.UBranch_Section, SectionShapes.Rectangular);
 
                 case 29: // ULBranch_Section
                     return this.HasUL;
@@ -668,7 +668,7 @@ namespace AISCTrussConnectionDesign.Connections
                     return this.HasUL;
 
                 case 32: // ULBranch rotated
-                    return this.HasUL && this.MatchesShape(this.ULBranch_Section, SectionShapes.HSSRect);
+                    return this.HasUL && this.MatchesShape(this.ULBranch_Section, SectionShapes.Rectangular);
 
                 case 33: // LLBranch_Section
                     return this.HasLL;
@@ -680,7 +680,7 @@ namespace AISCTrussConnectionDesign.Connections
                     return this.HasLL;
 
                 case 36: // LLBranch rotated
-                    return this.HasLL && this.MatchesShape(this.LLBranch_Section, SectionShapes.HSSRect);
+                    return this.HasLL && this.MatchesShape(this.LLBranch_Section, SectionShapes.Rectangular);
 
                 case 37: // LBranch_Section
                     return this.HasL;
@@ -689,7 +689,7 @@ namespace AISCTrussConnectionDesign.Connections
                     return this.HasL;
 
                 case 39: // LBranch rotated
-                    return this.HasL && this.MatchesShape(this.LBranch_Section, SectionShapes.HSSRect);
+                    return this.HasL && this.MatchesShape(this.LBranch_Section, SectionShapes.Rectangular);
 
                 case 40: // LRBranch_Section
                     return this.HasLR;
@@ -701,36 +701,36 @@ namespace AISCTrussConnectionDesign.Connections
                     return this.HasLR;
 
                 case 43: // LRBranch rotated
-                    return this.HasLR && this.MatchesShape(this.LRBranch_Section, SectionShapes.HSSRect);
+                    return this.HasLR && this.MatchesShape(this.LRBranch_Section, SectionShapes.Rectangular);
 
                 // Reinforcing plates are offered only on a rectangular chord and only when neither
                 // side is overlapped.
                 case 47: // ReinforcingPlateType
-                    return this.MatchesShape(this.ChordSection, SectionShapes.HSSRect) 
+                    return this.MatchesShape(this.ChordSection, SectionShapes.Rectangular) 
 						&& this.TopConfig != AdjacentBranchConfiguration.Overlapped 
 						&& this.BottomConfig != AdjacentBranchConfiguration.Overlapped;
 
                 // Plate material and dimensions additionally require a plate type other than None.
                 case 48: // ReinforcingPlateMaterial
-                    return this.MatchesShape(this.ChordSection, SectionShapes.HSSRect)
+                    return this.MatchesShape(this.ChordSection, SectionShapes.Rectangular)
                         && this.ReinforcingPlateType != TrussReinforcingPlateType.None
                         && this.TopConfig != AdjacentBranchConfiguration.Overlapped 
 						&& this.BottomConfig != AdjacentBranchConfiguration.Overlapped;
 
                 case 49: // ReinforcingPlateLength
-                    return this.MatchesShape(this.ChordSection, SectionShapes.HSSRect)
+                    return this.MatchesShape(this.ChordSection, SectionShapes.Rectangular)
                         && this.ReinforcingPlateType != TrussReinforcingPlateType.None
                         && this.TopConfig != AdjacentBranchConfiguration.Overlapped 
 						&& this.BottomConfig != AdjacentBranchConfiguration.Overlapped;
 
                 case 50: // ReinforcingPlateWidth
-                    return this.MatchesShape(this.ChordSection, SectionShapes.HSSRect)
+                    return this.MatchesShape(this.ChordSection, SectionShapes.Rectangular)
                         && this.ReinforcingPlateType != TrussReinforcingPlateType.None
                         && this.TopConfig != AdjacentBranchConfiguration.Overlapped 
 						&& this.BottomConfig != AdjacentBranchConfiguration.Overlapped;
 
                 case 51: // ReinforcingPlateThickness
-                    return this.MatchesShape(this.ChordSection, SectionShapes.HSSRect)
+                    return this.MatchesShape(this.ChordSection, SectionShapes.Rectangular)
                         && this.ReinforcingPlateType != TrussReinforcingPlateType.None
                         && this.TopConfig != AdjacentBranchConfiguration.Overlapped 
 						&& this.BottomConfig != AdjacentBranchConfiguration.Overlapped;
@@ -1353,7 +1353,7 @@ namespace AISCTrussConnectionDesign.Connections
                     if (String.IsNullOrWhiteSpace(ChordSection)) { return (int)ErrorNumber.InvalidEntry; }
                     if (mDatabase.Sections[ChordSection] == null) { return (int)ErrorNumber.InvalidReference; }
                     // The chord must be rectangular or round hollow section.
-                    if (!MatchesShape(ChordSection, SectionShapes.HSSRect, SectionShapes.HSSRound)) { return (int)ErrorNumber.IncompatibleSectionShape; }
+                    if (!MatchesShape(ChordSection, SectionShapes.Rectangular, SectionShapes.Pipe)) { return (int)ErrorNumber.IncompatibleSectionShape; }
                     break;
 
                 case 20: // Material
@@ -1367,7 +1367,7 @@ namespace AISCTrussConnectionDesign.Connections
                     // A branch section is rejected if it is not hollow, if the chord and branch
                     // shapes don't form an applicable pairing, or if the chord is not wider than
                     // the branch once both rotations are applied.
-                    if (!MatchesShape(URBranch_Section, SectionShapes.HSSRect, SectionShapes.HSSRound) ||
+                    if (!MatchesShape(URBranch_Section, SectionShapes.Rectangular, SectionShapes.Pipe) ||
 						!ChordBranchConfigurationApply(URBranch_Section, ChordSection) ||
 						!ChordWiderThanBranch(ChordSection, URBranch_Section, ChordRotated, URBranch_Rotated)) { return (int)ErrorNumber.IncompatibleBranchSection; }
                     break;
@@ -1386,7 +1386,7 @@ namespace AISCTrussConnectionDesign.Connections
                 case 26:
                     if (String.IsNullOrWhiteSpace(UBranch_Section)) { return (int)ErrorNumber.InvalidEntry; }
                     if (mDatabase.Sections[UBranch_Section] == null) { return (int)ErrorNumber.InvalidReference; }
-                    if (!MatchesShape(UBranch_Section, SectionShapes.HSSRect, SectionShapes.HSSRound) ||
+                    if (!MatchesShape(UBranch_Section, SectionShapes.Rectangular, SectionShapes.Pipe) ||
 						!ChordBranchConfigurationApply(UBranch_Section, ChordSection) ||
 						!ChordWiderThanBranch(ChordSection, UBranch_Section, ChordRotated, UBranch_Rotated) ||
 						!ValidateAllBranchesAreTheSameType(true)) { return (int)ErrorNumber.IncompatibleBranchSection; }
@@ -1400,7 +1400,7 @@ namespace AISCTrussConnectionDesign.Connections
                 case 29: //UL
                     if (String.IsNullOrWhiteSpace(ULBranch_Section)) { return (int)ErrorNumber.InvalidEntry; }
                     if (mDatabase.Sections[ULBranch_Section] == null) { return (int)ErrorNumber.InvalidReference; }
-                    if (!MatchesShape(ULBranch_Section, SectionShapes.HSSRect, SectionShapes.HSSRound) ||
+                    if (!MatchesShape(ULBranch_Section, SectionShapes.Rectangular, SectionShapes.Pipe) ||
 						!ChordBranchConfigurationApply(ULBranch_Section, ChordSection) ||
 						!ChordWiderThanBranch(ChordSection, ULBranch_Section, ChordRotated, ULBranch_Rotated) ||
                         !ValidateAllBranchesAreTheSameType(true)) { return (int)ErrorNumber.IncompatibleBranchSection; }
@@ -1417,7 +1417,7 @@ namespace AISCTrussConnectionDesign.Connections
                 case 33: // LL
                     if (String.IsNullOrWhiteSpace(LLBranch_Section)) { return (int)ErrorNumber.InvalidEntry; }
                     if (mDatabase.Sections[LLBranch_Section] == null) { return (int)ErrorNumber.InvalidReference; }
-                    if (!MatchesShape(LLBranch_Section, SectionShapes.HSSRect, SectionShapes.HSSRound) || 
+                    if (!MatchesShape(LLBranch_Section, SectionShapes.Rectangular, SectionShapes.Pipe) || 
 						!ChordBranchConfigurationApply(LLBranch_Section, ChordSection) || 
 						!ChordWiderThanBranch(ChordSection, LLBranch_Section, ChordRotated, LLBranch_Rotated) ||
                         !ValidateAllBranchesAreTheSameType(true)) { return (int)ErrorNumber.IncompatibleBranchSection; }
@@ -1434,7 +1434,7 @@ namespace AISCTrussConnectionDesign.Connections
                 case 37: // L
                     if (String.IsNullOrWhiteSpace(LBranch_Section)) { return (int)ErrorNumber.InvalidEntry; }
                     if (mDatabase.Sections[LBranch_Section] == null) { return (int)ErrorNumber.InvalidReference; }
-                    if (!MatchesShape(LBranch_Section, SectionShapes.HSSRect, SectionShapes.HSSRound) ||
+                    if (!MatchesShape(LBranch_Section, SectionShapes.Rectangular, SectionShapes.Pipe) ||
 						!ChordBranchConfigurationApply(LBranch_Section, ChordSection) ||
 						!ChordWiderThanBranch(ChordSection, LBranch_Section, ChordRotated, LBranch_Rotated) ||
                         !ValidateAllBranchesAreTheSameType(true)) { return (int)ErrorNumber.IncompatibleBranchSection; }
@@ -1448,7 +1448,7 @@ namespace AISCTrussConnectionDesign.Connections
                 case 40: // LR
                     if (String.IsNullOrWhiteSpace(LRBranch_Section)) { return (int)ErrorNumber.InvalidEntry; }
                     if (mDatabase.Sections[LRBranch_Section] == null) { return (int)ErrorNumber.InvalidReference; }
-                    if (!MatchesShape(LRBranch_Section, SectionShapes.HSSRect, SectionShapes.HSSRound) ||
+                    if (!MatchesShape(LRBranch_Section, SectionShapes.Rectangular, SectionShapes.Pipe) ||
 						!ChordBranchConfigurationApply(LRBranch_Section, ChordSection) ||
 						!ChordWiderThanBranch(ChordSection, LRBranch_Section, ChordRotated, LRBranch_Rotated) ||
                         !ValidateAllBranchesAreTheSameType(true)) { return (int)ErrorNumber.IncompatibleBranchSection; }

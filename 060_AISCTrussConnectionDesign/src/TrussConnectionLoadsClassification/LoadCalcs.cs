@@ -80,7 +80,7 @@ namespace AISCTrussConnectionDesign.TrussConnectionLoadsClassification
     /// and right bottom braces are in connnection, but it is inverted in all other cases.
     /// </summary>
     /// <param name="orientations"></param>
-    public static bool InvertJointLoad(BranchOrientation[] orientations)
+    public static bool InvertJointLoad(params BranchOrientation[] orientations)
     {
       // Returns true only when every orientation is Branch4, Branch5 or Branch6. An empty array
       // returns true.

@@ -3,10 +3,16 @@ using System.Runtime.InteropServices;
 
 namespace SteelTrussConnectionElements;
 
+/// <summary>
+/// Which branch of a side laps over its neighbour. RightBranchOnTop is the overlapped order;
+/// B1B3B2 (branches laid 1, 3, 2) the overlapping one.
+/// </summary>
 public enum TrussBranchPlacementOrder
 {
     OverlappedOrder = 0,
     OverlappingOrder = 1,
+    RightBranchOnTop = OverlappedOrder,
+    B1B3B2 = OverlappingOrder,
 }
 
 /// <summary>
@@ -33,7 +39,14 @@ public enum TrussBranchValidConfiguration
     KN_4_5 = 24,
     KN_5_6 = 48,
     KT_1_2_3 = 7,
-    KT_4_5_6 = 56
+    KT_4_5_6 = 56,
+    // The two-branch K configurations under the names the connections' rules use.
+    KPlusNRightBranch = KN_1_2,
+    KGroupOfTwoTopBranches = K_1_3,
+    KPlusNLeftBranch = KN_2_3,
+    KPlusNBottomLeftBranch = KN_4_5,
+    KGroupOfTwoBottomBranches = K_4_6,
+    KPlusNBottomRightBranch = KN_5_6
 }
 
 [ComVisible(true), Guid("B1EBA387-6A76-4C0C-ADB7-32FCB3FD2293")]
@@ -41,7 +54,11 @@ public enum TrussWeldType
 {
     Fillet = 0,
     FullPenetration = 1,
-    PartialPenetration = 2
+    PartialPenetration = 2,
+    /// <summary>
+    /// The connections' default: a fillet weld.
+    /// </summary>
+    TypeSAW = Fillet
 }
 
 [ComVisible(true), Guid("137CF379-81EC-482B-B054-0E87209D1789"), Flags()]
@@ -52,7 +69,31 @@ public enum BranchOrientation
     TopLeft = 4,
     BottomLeft = 8,
     Bottom = 16,
-    BottomRight = 32
+    BottomRight = 32,
+    // The designs name the same positions by their model numbers 1 to 6 (UR, U, UL, LL, L, LR),
+    Branch1 = TopRight,
+    Branch2 = Top,
+    Branch3 = TopLeft,
+    Branch4 = BottomLeft,
+    Branch5 = Bottom,
+    Branch6 = BottomRight,
+    // the two-branch design by the pairs they form (opposite: X_1_4, X_2_5, X_3_6; same side:
+    // the K pairs),
+    Twobranches_OppositeBottom = TopRight,
+    Twobranches_OppositeLeftSide = Top,
+    Twobranches_OppositeLeft = TopLeft,
+    Twobranches_OppositeTop = BottomLeft,
+    Twobranches_OppositeRightSide = Bottom,
+    Twobranches_OppositeRight = BottomRight,
+    // the three-branch design its outer branches (Rgt the right, Lef the left one of the top
+    // set),
+    Rgt = TopRight,
+    Lef = TopLeft,
+    // and the four-branch design its two X pairs (1-3 and 2-4 in the joint's order).
+    RightUpperChord = TopRight,
+    BottomRightChord = TopLeft,
+    LeftUpperChord = BottomLeft,
+    BottomLeftChord = BottomRight
 }
 
 /// <summary>
@@ -81,5 +122,7 @@ public enum TrussReinforcingPlateType
     /// </summary>
     None = -1,
     Flange = 0,
-    Side = 1
+    Side = 1,
+    ReinforcedFlange = Flange,
+    ReinforcedSide = Side
 }

@@ -53,6 +53,13 @@ namespace ConnectionDesignFramework.Database
 
         public double Syy { get; set; }
 
+        /// <summary>
+        /// Plastic section moduli about the strong and weak axes.
+        /// </summary>
+        public double Zxx { get; set; }
+
+        public double Zyy { get; set; }
+
         public double bfTop { get { return mbfTop ?? bf; } set { mbfTop = value; } }
 
         public double bfBot { get { return mbfBot ?? bf; } set { mbfBot = value; } }

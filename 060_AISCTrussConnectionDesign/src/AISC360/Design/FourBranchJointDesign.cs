@@ -1533,7 +1533,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // The global ratio, the nomenclature and the references are written after every
             // designer and the interaction section, so they close the report.
             m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.MaxGlobalRatioHeading);
-            AISCTrussConnectionDesign.Design.EquationNomenclature equationNomenclature = new AISCTrussConnectionDesign.Design.EquationNomenclature();
+            global::AISCTrussConnectionDesign.Design.EquationNomenclature equationNomenclature = new global::AISCTrussConnectionDesign.Design.EquationNomenclature();
             m_designer.ReportEquationNomenclature(equationNomenclature);
             m_designer.ReportOtherReferences(LanguageReport.OtherReferences, equationNomenclature);
 

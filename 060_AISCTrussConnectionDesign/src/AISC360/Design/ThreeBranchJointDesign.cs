@@ -990,7 +990,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 GetTotalWeldRatioBranch1, GetTotalWeldRatioBranch2, GetTotalWeldRatioBranch3);
 
             m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.MaxGlobalRatioHeading);
-            var nomenclature = new AISCTrussConnectionDesign.Design.EquationNomenclature();
+            var nomenclature = new global::AISCTrussConnectionDesign.Design.EquationNomenclature();
             m_designer.ReportEquationNomenclature(nomenclature);
             m_designer.ReportOtherReferences(LanguageStrings.LanguageReport.OtherReferences, nomenclature);
         }

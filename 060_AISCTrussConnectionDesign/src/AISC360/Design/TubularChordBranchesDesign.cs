@@ -1,7 +1,7 @@
 namespace AISCTrussConnectionDesign.AISC360.Design
 {
-    using AISCTrussConnectionDesign.AISC360.DesignCode;
-    using AISCTrussConnectionDesign.Loads;
+    using global::AISCTrussConnectionDesign.AISC360.DesignCode;
+    using global::AISCTrussConnectionDesign.Loads;
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Framework;
     using SteelTrussConnectionElements;
@@ -83,12 +83,12 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // the report shows no branch number.
             switch (branchOrientation)
             {
-                case BranchOrientation.Branch1: return AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch1Number;
-                case BranchOrientation.Branch2: return AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch2Number;
-                case BranchOrientation.Branch3: return AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch3Number;
-                case BranchOrientation.Branch4: return AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch4Number;
-                case BranchOrientation.Branch5: return AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch5Number;
-                case BranchOrientation.Branch6: return AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch6Number;
+                case BranchOrientation.Branch1: return global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch1Number;
+                case BranchOrientation.Branch2: return global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch2Number;
+                case BranchOrientation.Branch3: return global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch3Number;
+                case BranchOrientation.Branch4: return global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch4Number;
+                case BranchOrientation.Branch5: return global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch5Number;
+                case BranchOrientation.Branch6: return global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.Branch6Number;
                 default: return string.Empty;
             }
         }
@@ -310,7 +310,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             // The report opens with the design code and a blank line. It then reports each created
             // designer in order of branch count.
-            m_designer.ReportText($"\t{AISCTrussConnectionDesign.LanguageStrings.LanguageReport.DesignCode}: {m_designCode.Description}");
+            m_designer.ReportText($"\t{(global::AISCTrussConnectionDesign.LanguageStrings.LanguageReport.DesignCode)}: {m_designCode.Description}");
             m_designer.ReportText(string.Empty);
             if (m_oneBranchJointDesigner != null)
             {

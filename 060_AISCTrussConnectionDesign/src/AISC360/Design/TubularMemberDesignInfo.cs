@@ -53,8 +53,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 // throws ArgumentException.
                 switch (m_section.Shape)
                 {
-                    case ConnectionDesignFramework.Database.SectionShapes.RectangularTube:
-                    case ConnectionDesignFramework.Database.SectionShapes.RoundTube:
+                    case ConnectionDesignFramework.Database.SectionShapes.Rectangular:
+                    case ConnectionDesignFramework.Database.SectionShapes.Pipe:
                         return m_section.T;
                     default:
                         throw new System.ArgumentException();
@@ -74,6 +74,6 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public double SlopeAngle => m_slope;
 
-        public bool IsRoundSection => m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.RoundTube;
+        public bool IsRoundSection => m_section.Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe;
     }
 }

@@ -45,6 +45,17 @@ namespace ConnectionDesignFramework.Joint
 
         public override string DesignTag => string.Empty;
 
+        /// <summary>
+        /// The top and bottom joints are built from the values set when first asked for; once
+        /// every value is assigned they are dropped, so the next use builds them from the new
+        /// ones.
+        /// </summary>
+        public override void UpdateData()
+        {
+            m_topJoint = null;
+            m_bottomJoint = null;
+        }
+
         public bool HasTopRightBranch { get; set; }
 
         public bool HasTopBranch { get; set; }
