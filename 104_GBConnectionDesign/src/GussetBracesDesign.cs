@@ -1,29 +1,18 @@
 using System;
 
-using General.Data;
-using General.DxfDrawing;
 
 
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Physical;
-using ConnectionDesignFramework.Section;
-using ConnectionDesignFramework.Memebers;
 using ConnectionDesignFramework.Joint;
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Section;
-using SteelFrameConnectionElements.Members;
-using SteelFrameConnectionElements.Bolts;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.LanguageStrings;
 using SteelFrameConnectionElements.Loads;
 
 using GBConnectionDesign.Loads;
-using GBConnectionDesign.Optimization;
-using GBConnectionDesign.GB50017_2013.Section;
-using GBConnectionDesign.GB50017_2013.Parameters;
 
 using LanguageReport = GBConnectionDesign.LanguageStrings.LanguageReport;
 

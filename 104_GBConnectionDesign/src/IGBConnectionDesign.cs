@@ -1,13 +1,8 @@
 using System.Runtime.InteropServices;
 using General.Core;
-using General.Core.IO;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Design.Database;
-using General.DataRepository.Database;
-using SteelFrameConnectionElements.Database;
-using General.DataRepository.Database.Modifiers;
 
 namespace GBConnectionDesign
 {

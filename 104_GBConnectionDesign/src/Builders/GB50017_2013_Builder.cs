@@ -6,7 +6,6 @@ using GBConnectionDesign.Loads;
 using ConnectionDesignFramework.Database;
 using System;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Members;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements;

@@ -1,9 +1,4 @@
-using GBConnectionDesign.GB50017_2013.Components.Capacity;
-using GBConnectionDesign.GB50017_2013.Components.Loads;
-using GBConnectionDesign.GB50017_2013.Design.BasePlate;
 using GBConnectionDesign.GB50017_2013.DesignCode;
-using GBConnectionDesign.GB50017_2013.Framework;
-using GBConnectionDesign.Model;
 using System;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;
@@ -12,14 +7,8 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
-using General.Core.IO.Data;
-using General.Core.IO.DataRepository;
-using General.Core.Data;
 using General.Core;
-using General.DataRepository.Database;
 using Bentley.Structural.Units;
-using General.Core.IO;
-using ConnectionDesignFramework.Exceptions;
 
 namespace GBConnectionDesign.Builders
 {

@@ -8,7 +8,6 @@ using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.GB50017_2013.Design;
 using GBConnectionDesign.Loads;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Analysis;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Loads;

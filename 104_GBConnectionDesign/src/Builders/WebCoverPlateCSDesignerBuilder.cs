@@ -3,9 +3,9 @@ namespace GBConnectionDesign.Builders
     using ConnectionDesignFramework.Design;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.Joint;
-    using GBConnectionDesign.GB50017_2013.DesignCode;
-    using GBConnectionDesign.GB50017_2013.Design.WebCoverPlate;
-    using GBConnectionDesign.Loads;
+    using global::GBConnectionDesign.GB50017_2013.DesignCode;
+    using global::GBConnectionDesign.GB50017_2013.Design.WebCoverPlate;
+    using global::GBConnectionDesign.Loads;
     using global::SteelFrameConnectionElements;
     using global::SteelFrameConnectionElements.Design;
     using global::SteelFrameConnectionElements.Optimization;

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
-using General.DxfDrawing;
 using GBConnectionDesign.LanguageStrings;
 using MathExtensions;
 using Bentley.Structural.Units;

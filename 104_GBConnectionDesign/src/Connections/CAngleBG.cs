@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
-using General.Data;
 using General.DataRepository;
 using MathExtensions;
 using System;

@@ -12,7 +12,7 @@ namespace GBConnectionDesign.Connections
     using ConnectionDesignFramework.Framework;
     using System.Collections.Generic;
     using MathExtensions;
-    using GBConnectionDesign.LanguageStrings;
+    using global::GBConnectionDesign.LanguageStrings;
     using General.DataRepository;
     using General.Core;
 

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Database.Repositories;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
@@ -9,7 +8,6 @@ using General.Core;
 using MathExtensions;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.ConnectionFeatures;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Database.TableEntryAttributeExtensions;
 using General.Core;
 using General.DataRepository;
 using Bentley.Structural;
 using Bentley.Structural.Units;
-using General.Tools;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using General.DxfDrawing;
-using ConnectionDesignFramework.Registry.Library;
 using GBConnectionDesign.LanguageStrings;
 
 namespace GBConnectionDesign.Connections

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using General.Core;
 using General.DataRepository;
-using General.Data;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using GBConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.CriteriaData;
 
 using ConnectionDesignFramework.Model;
 using SteelFrameConnectionElements;

@@ -5,7 +5,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Utilities;
 
 namespace GBConnectionDesign.Connections
 {

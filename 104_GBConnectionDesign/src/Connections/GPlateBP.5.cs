@@ -1,18 +1,11 @@
 using System;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Exception;
 using MathExtensions;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Report;
-using ConnectionDesignFramework.DesignCheckLogic;
 using ConnectionDesignFramework.Model;
 using SteelConnectionElements;
 using SteelFrameConnectionElements.Elements;
-using SteelFrameConnectionElements.Elements.Plates;
-using SteelFrameConnectionElements.Elements.Bolts;
 using ConnectionDesignFramework.Registry;
-using SteelFrameConnectionElements.Elements.Welds;
-using SteelFrameConnectionElements.Elements.Angles;
 
 
 namespace GBConnectionDesign.Connections

@@ -20,7 +20,7 @@ namespace GBConnectionDesign.Connections
     [Model(typeof(IModelJointColumnBase), typeof(IModelJointDesignColumnBaseGB))]
     [Design(typeof(GussetBasePlateBracesJoint), typeof(DesignParametersGB))]
 
-    public class GPlateBP : SteelConnection, IGPlateBP
+    public partial class GPlateBP : SteelConnection, IGPlateBP
     {
         /// <summary>
         /// Copies every user input from this connection onto the design joint, and the GB-only

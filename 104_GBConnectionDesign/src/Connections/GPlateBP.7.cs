@@ -1,18 +1,12 @@
 using System.Windows.Forms;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Connection;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Event;
-using ConnectionDesignFramework.Detailing;
 using SteelConnectionElements;
-using ConnectionDesignFramework.Math;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Tool;
-using ConnectionDesignFramework.Verification;
 
 namespace GBConnectionDesign.Connections
 {

@@ -3,7 +3,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Joint;
-using GBConnectionDesign.Shared;
 using SteelConnectionElements;
 
 namespace GBConnectionDesign.Connections

@@ -1,20 +1,13 @@
-using ConnectionDesignFramework.Log;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.SteelParts;
 using General.Core;
 using General.DataRepository;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using SteelConnectionElements;
 using ConnectionDesignFramework.Joint;
-using General.Core.Api.UnitsApi;
 
 namespace GBConnectionDesign.Connections
 {
-    [Connection("Bentley.GB.GPlateBP", "GBP", "GPlateBP.html", "｛5406D6F4-F00D-4147-9288-129CA8F73598｝")]
-    [Model(typeof(IModelJointColumnBase), typeof(IModelJointDesignColumnBaseGB))]
-    [Design(typeof(GussetBasePlateBracesJoint), typeof(DesignParametersGB))]
-    [GBConnection("Gusset", "ColumnToBase", "Gusset")]
     public partial class GPlateBP : SteelConnection, IGPlateBP
     {
         /// <summary>

@@ -1,13 +1,8 @@
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Loads;
-using ConnectionDesignFramework.Math;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Report;
-using GBConnectionDesign.Report;
 using General.Core;
-using General.Core.Exceptions;
 using General.DataRepository;
 using System;
 using SteelConnectionElements;

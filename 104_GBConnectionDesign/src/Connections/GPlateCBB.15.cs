@@ -1,20 +1,11 @@
 using ConnectionDesignFramework.Joint;
-using Bentley.Structural.Initialize;
-using ConnectionDesignFramework.Logging;
 using Bentley.Structural;
 using Bentley.Structural.Units;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Controller;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ConnectionElements.GusSplice;
-using ConnectionDesignFramework.ConnectionElements.ChannelToGusset;
-using ConnectionDesignFramework.ConnectionElements.AngleToGusset;
-using ConnectionDesignFramework.FailureMessages;
-using ConnectionDesignFramework.ConnectionElements.GusPlate;
-using ConnectionDesignFramework.ConnectionElements.BoltedOffsetClaw;
 
 
 namespace GBConnectionDesign.Connections

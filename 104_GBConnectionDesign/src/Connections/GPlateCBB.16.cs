@@ -2,13 +2,9 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Architecture;
-using ConnectionDesignFramework.Validation;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Errors;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Framework;
-using GBConnectionDesign.TransversalConnectionsElements;
 
 namespace GBConnectionDesign.Connections
 {

@@ -1,20 +1,12 @@
-using ConnectionDesignFramework.Base;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Mapping;
-using ConnectionDesignFramework.Math;
-using ConnectionDesignFramework.Messages;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Status;
-using General.Core.Units;
 using MathExtensions;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
-using General.Core.Extensions;
 using GBConnectionDesign.Connections;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Codes;
 
 namespace GBConnectionDesign.Connections
 {

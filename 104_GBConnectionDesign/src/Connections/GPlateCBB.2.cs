@@ -1,13 +1,7 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Data;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Valuation;
-using GBConnectionDesign.Evaluations;
 using SteelConnectionElements;
-using SteelConnectionElements.Plates;
-using SteelConnectionElements.Plates.Gusset;
-using SteelConnectionElements.Welds;
 
 namespace GBConnectionDesign.Connections
 {

@@ -1,26 +1,17 @@
 using System;
 
-using GBConnectionDesign.Framework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Controls;
 using GBConnectionDesign.LanguageStrings;
 
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Weld;
-using ConnectionDesignFramework.Bolt;
 using General.DataRepository;
 
 using SteelFrameConnectionElements;
 using static ConnectionDesignFramework.Framework.IConnection;
 using static ConnectionDesignFramework.Section.StdSection;
-using ConnectionDesignFramework.Interfaces;
-using ConnectionDesignFramework.Section;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Helper;
-using SteelFrameConnectionElements.PlateElements;
-using ConnectionDesignFramework.Subtask;
 
 namespace GBConnectionDesign.Connections
 {

@@ -1,12 +1,5 @@
-using ConnectionDesignFramework.Collections.Geometrical;
-using ConnectionDesignFramework.Collections.Output;
-using ConnectionDesignFramework.Collections.Protection;
-using ConnectionDesignFramework.DesignModel.Geometry;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
-using GBConnectionDesign.Connections.Display;
-using GBConnectionDesign.Connections.Protection;
-using General.DxfDrawing.LineStypes;
 using SteelConnectionElements;
 
 namespace GBConnectionDesign.Connections

@@ -3,14 +3,8 @@ using SteelFrameConnectionElements;
 using System.Xml.Serialization;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Exceptions;
-using GBConnectionDesign.GB50017_2013.Framework;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements.Optimization;
-using GBConnectionDesign.GB50017_2013.Design.WPlate;
-using GBConnectionDesign.GB50017_2013.Design.IPlate;
-using General.Core.IO.Data;
-using General.Core.IO.DataRepository;
 
 namespace GBConnectionDesign.Connections
 {

@@ -10,15 +10,10 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 
 using General.Core;
-using General.Data;
 using General.DataRepository;
-using General.DxfDrawing;
-using GBConnectionDesign.Joints;
 using GBConnectionDesign.LanguageStrings;
-using GBConnectionDesign.ModelConversors;
 
 using MathExtensions;
-using ConnectionDesign.Steel.GB_T50011_2010.Loads;
 
 namespace GBConnectionDesign.Connections
 {

@@ -8,7 +8,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
-using ConnectionDesignFramework.Request;
 using GBConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using MathExtensions;

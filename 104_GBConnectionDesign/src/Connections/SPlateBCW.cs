@@ -12,34 +12,22 @@ namespace GBConnectionDesign.Connections
     using System.Linq;
     using System.Collections.Generic;
     using ConnectionDesignFramework;
-    using ConnectionDesignFramework.Annotations;
-    using ConnectionDesignFramework.Spreadsheet;
-    using ConnectionDesignFramework.Helpers;
-    using ConnectionDesignFramework.UpdatePanel;
     using ConnectionDesignFramework.Framework;
     using ConnectionDesignFramework.LanguageStrings;
-    using ConnectionDesignFramework.Taxonomy;
     using ConnectionDesignFramework.Registry;
     using ConnectionDesignFramework.Model;
     using ConnectionDesignFramework.Joint;
     using ConnectionDesignFramework.Database;
     using SteelFrameConnectionElements;
-    using GBConnectionDesign.LanguageStrings;
-    using ConnectionDesignFramework.Model.Utilities;
-    using ConnectionDesignFramework.Registry.Profiles;
-    using ConnectionDesignFramework.Reporting;
-    using ConnectionDesignFramework.Views;
+    using global::GBConnectionDesign.LanguageStrings;
 #line 1 "SPlateBCW.tt"
-    using Bentley.Data.Geometry;
 
 #line default
 #line hidden
     using System.Xml.Schema;
     using Bentley.Structural.Units;
-    using Bentley.Structural.Runtime;
     using General.Core;
     using General.DataRepository;
-    using General.DxfDrawing;
     using MathExtensions;
 
     /// <summary>
@@ -67,7 +55,7 @@ namespace GBConnectionDesign.Connections
         /// Target connection has to be the same type
         /// </summary>
         /// <param name="Target">Target connection</param>
-        private void CopySpreadsheetsTo(GBConnectionDesign.Connections.ISPlateBCW Target)
+        private void CopySpreadsheetsTo(global::GBConnectionDesign.Connections.ISPlateBCW Target)
         {
             Loads.CopyDataTo(Target.Loads);
         }

@@ -8,7 +8,6 @@ using General.Core;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
 using SteelFrameConnectionElements;
-using General.DxfDrawing;
 using ConnectionDesignFramework.Database;
 using System.Runtime.InteropServices;
 using Bentley.Structural.Units;

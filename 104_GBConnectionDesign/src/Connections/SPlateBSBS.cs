@@ -3,8 +3,6 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
-using ConnectionDesignFramework.Registry.ExternalClasses;
-using ConnectionDesignFramework.Ribbon;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Joint;

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Model;
 using GBConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using General.Data;
 using General.DataRepository;
 using General.Core;
 

@@ -2,7 +2,7 @@ namespace GBConnectionDesign.Loads
 {
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Reports;
-	using GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.LanguageStrings;
 	using General.Core;
 
 	/// <summary>

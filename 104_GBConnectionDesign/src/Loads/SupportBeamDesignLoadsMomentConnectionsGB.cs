@@ -5,7 +5,7 @@ namespace GBConnectionDesign.Loads
 
 	using ConnectionDesignFramework.Reports;
 	using SteelFrameConnectionElements.Loads;
-	using GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.LanguageStrings;
 	using General.Core;
 	using ConnectionDesignFramework.Design;
 

@@ -7,11 +7,8 @@ namespace GBConnectionDesign.Loads
 	using SteelFrameConnectionElements.Loads;
 	using ConnectionDesignFramework.Design;
 	using SteelFrameConnectionElements.Connector;
-	using SteelFrameConnectionElements.Members;
 
 	using General.Core;
-	using SteelFrameConnectionElements.Geometry;
-	using General.Data;
 
 	/// <summary>
 	/// Places each load case's forces at three points: the column and the right and left base-plate

@@ -1,19 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
-using General.Core.Data;
 using General.Core;
-using General.DataRepository.Database;
-using General.Core.IO.Data;
-using General.Core.IO.DataRepository;
-using General.DataRepository.Database.Modifiers;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
 
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Design.Database;
 
-using GBConnectionDesign.GB50017_2013.Design.WPlate;
-using GBConnectionDesign.GB50017_2013.Design.IPlate;
 
 using ConnectionDesignFramework.Framework;
 

@@ -92,7 +92,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         /// <summary>
         /// Design code.
         /// </summary>
-        readonly GBConnectionDesign.GB50017_2013.DesignCode.DesignCodeGB m_designCode;
+        readonly global::GBConnectionDesign.GB50017_2013.DesignCode.DesignCodeGB m_designCode;
 
         /// <summary>
         /// <see cref="TDesignStiffenerInfo">Stiffener</see>
@@ -117,7 +117,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         /// <summary>
         /// <see cref="GBConnectionDesign.Loads.ColumnBaseDesignLoadsGB">Loads used to desing connection.</see>
         /// </summary>
-        readonly GBConnectionDesign.Loads.ColumnBaseDesignLoadsGB m_loads;
+        readonly global::GBConnectionDesign.Loads.ColumnBaseDesignLoadsGB m_loads;
 
         /// <summary>
         /// Bolts with tensile forces.
@@ -179,10 +179,10 @@ namespace GBConnectionDesign.GB50017_2013.Design
         /// <param name="Location">Position of the design in the report.</param>
         /// <param name="OptimizationParameters">Optimization parameters.</param>
         public BasePlateDesignGB(
-            GBConnectionDesign.Loads.ColumnBaseDesignLoadsGB Loads
+            global::GBConnectionDesign.Loads.ColumnBaseDesignLoadsGB Loads
             , ConnectionDesignFramework.Design.ConnectionDesigner Designer
             , SteelFrameConnectionOptimizer Optimizer
-            , GBConnectionDesign.GB50017_2013.DesignCode.DesignCodeGB DesignCodeGB
+            , global::GBConnectionDesign.GB50017_2013.DesignCode.DesignCodeGB DesignCodeGB
             , DesignParametersGB DesignParameters
             , RDesignBasePlateInfo BasePlate
             , RWeldInfoAlert BPWeldDefinition

@@ -1,9 +1,7 @@
-using BeamConnectionMethods;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Resources;
 using GBConnectionDesign.Loads;
 using GBConnectionDesign.LanguageStrings;
 using GBConnectionDesign.GB50017_2013.DesignCode;
@@ -14,7 +12,6 @@ using System;
 using System.Linq;
 using SteelFrameConnectionElements.Design;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Loads;
 using SteelFrameConnectionElements.Warnings;
 
 namespace GBConnectionDesign.GB50017_2013.Design

@@ -4,9 +4,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
 	using SteelFrameConnectionElements.Definitions.Elements;
 	using SteelFrameConnectionElements.Definitions.Connectors;
 	using MathExtensions;
-	using GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.Loads;
 	using SteelFrameConnectionElements;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using ConnectionDesignFramework.Joint;
 	using ConnectionDesignFramework.Design;
 

@@ -1,6 +1,6 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
-	using GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.Loads;
 	using MathExtensions;
 
     /// <summary>

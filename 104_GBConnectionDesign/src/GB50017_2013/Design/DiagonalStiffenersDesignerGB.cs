@@ -3,9 +3,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
 	using SteelFrameConnectionElements.Definitions.Connectors;
 	using SteelFrameConnectionElements.Optimization;
 	using MathExtensions;
-	using GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.Loads;
 	using ConnectionDesignFramework.Design;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using ConnectionDesignFramework.Joint;
 
     /// <summary>

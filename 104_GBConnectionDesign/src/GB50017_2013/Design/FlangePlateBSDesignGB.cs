@@ -3,12 +3,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
 	using ConnectionDesignFramework;
 	using SteelFrameConnectionElements.Connector;
 	using SteelFrameConnectionElements.Definitions.Elements;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Framework;
-	using GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.LanguageStrings;
 	using ConnectionDesignFramework.Joint;
-	using GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.Loads;
 	using SteelFrameConnectionElements.Design;
 	using SteelFrameConnectionElements.Optimization;
 

@@ -9,7 +9,6 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Reports;
 using General.Core;
-using General.Data;
 using GBConnectionDesign.Loads;
 using MathExtensions;
 using SteelFrameConnectionElements.Connector;
@@ -20,7 +19,6 @@ using SteelFrameConnectionElements.Plates;
 using SteelFrameConnectionElements.Warnings;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
-using SteelConnectionElements.Design;
 using SteelConnectionElements.Optimization;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 
@@ -567,8 +565,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.PlateBeamSide);
             try
             {
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalBoltSpacing, new DoubleCheckDelegate(CheckBeamSpaV), DataType.LENGTH);
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalBoltSpacing, new DoubleCheckDelegate(CheckBeamSpaH), DataType.LENGTH);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalBoltSpacing, new DoubleCheckDelegate(CheckBeamSpaV), DataType.Length);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalBoltSpacing, new DoubleCheckDelegate(CheckBeamSpaH), DataType.Length);
             }
             finally
             {
@@ -578,8 +576,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.TopFlangePlateData);
             try
             {
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, new DoubleCheckDelegate(CheckTopFlangePlateBeamLeV), DataType.LENGTH);
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalEdgeDistance, new DoubleCheckDelegate(CheckTopFlangePlateBeamLeH), DataType.LENGTH);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, new DoubleCheckDelegate(CheckTopFlangePlateBeamLeV), DataType.Length);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalEdgeDistance, new DoubleCheckDelegate(CheckTopFlangePlateBeamLeH), DataType.Length);
             }
             finally
             {
@@ -592,8 +590,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.BottomFlangePlateData);
                 try
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, new DoubleCheckDelegate(CheckBottomFlangePlateBeamLeV), DataType.LENGTH);
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalEdgeDistance, new DoubleCheckDelegate(CheckBottomFlangePlateBeamLeH), DataType.LENGTH);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, new DoubleCheckDelegate(CheckBottomFlangePlateBeamLeV), DataType.Length);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.HorizontalEdgeDistance, new DoubleCheckDelegate(CheckBottomFlangePlateBeamLeH), DataType.Length);
                 }
                 finally
                 {
@@ -607,12 +605,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.PlateBeamSide);
             try
             {
-                m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideTopFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamTopFlangePlateWeldSize), DataType.LENGTH);
+                m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideTopFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamTopFlangePlateWeldSize), DataType.Length);
                 // The bottom plate weld is checked only when a bottom plate exists, which excludes
                 // G1.
                 if (m_connector.SupportPositionType != JointType.G1)
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideBottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamBottomFlangePlateWeldSize), DataType.LENGTH);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideBottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamBottomFlangePlateWeldSize), DataType.Length);
                 }
             }
             finally
@@ -630,8 +628,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private	void ReportGeometryBeamSideReportBoltedSide()
         {
-            m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateDistToBeamEdge, new DoubleCheckDelegate(CheckTopFlangePlateDistToBeamEdge), DataType.LENGTH);
-            m_designer.ReportCheck(LanguageStrings.LanguageReport.BottomFlangePlateDistToBeamEdge, new DoubleCheckDelegate(CheckBottomFlangePlateDistToBeamEdge), DataType.LENGTH);
+            m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateDistToBeamEdge, new DoubleCheckDelegate(CheckTopFlangePlateDistToBeamEdge), DataType.Length);
+            m_designer.ReportCheck(LanguageStrings.LanguageReport.BottomFlangePlateDistToBeamEdge, new DoubleCheckDelegate(CheckBottomFlangePlateDistToBeamEdge), DataType.Length);
         }
 
         private void ReportGeometryConnector()
@@ -641,7 +639,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.FlangePlate);
                 try
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, new DoubleCheckDelegate(CheckBeamThickness), DataType.LENGTH);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, new DoubleCheckDelegate(CheckBeamThickness), DataType.Length);
                 }
                 finally
                 {
@@ -658,14 +656,14 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 // Only normally drawn welds get a size check.
                 if (m_connector.TopFlangePlate.WeldType == WeldTypeDraw.Normal)
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportTopFlangePlateWeldSize), DataType.LENGTH);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportTopFlangePlateWeldSize), DataType.Length);
                 }
 
                 if (m_connector.SupportPositionType != JointType.G1)
                 {
                     if (m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Normal)
                     {
-                        m_designer.ReportCheck(LanguageStrings.LanguageReport.BottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportBottomFlangePlateWeldSize), DataType.LENGTH);
+                        m_designer.ReportCheck(LanguageStrings.LanguageReport.BottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportBottomFlangePlateWeldSize), DataType.Length);
                     }
                 }
             }
@@ -700,8 +698,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             {
                 if (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.G1)
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeLength, new DoubleCheckDelegate(CheckTopCopeLength), DataType.LENGTH);
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeDepth, new DoubleCheckDelegate(CheckTopCopeDepth), DataType.LENGTH);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeLength, new DoubleCheckDelegate(CheckTopCopeLength), DataType.Length);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeDepth, new DoubleCheckDelegate(CheckTopCopeDepth), DataType.Length);
                 }
 
                 if (m_connector.BeamPlate.PlateType == ConnectionTypes.BOLTED)
@@ -731,7 +729,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
                 try
                 {
-                    m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, new DoubleCheckDelegate(CheckSupportThickness), DataType.LENGTH);
+                    m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, new DoubleCheckDelegate(CheckSupportThickness), DataType.Length);
                 }
                 finally
                 {

@@ -1,16 +1,14 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
 	using System;
-	using General.Data;
 	using SteelFrameConnectionElements;
 	using SteelFrameConnectionElements.Connector;
 	using SteelFrameConnectionElements.Optimization;
 	using ConnectionDesignFramework.Reports;
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Loads;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
-	using GBConnectionDesign.Loads;
-	using GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.LanguageStrings;
 	using General.DataRepository;
 	
 	/// <summary>

@@ -1,19 +1,17 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
 	using System;
-	using General.Data;
 	
 	using SteelFrameConnectionElements;
 	using SteelFrameConnectionElements.Connector;
 	using SteelFrameConnectionElements.Optimization;
 	
 	using ConnectionDesignFramework.Design;
-	using ConnectionDesignFramework.Loads;
 	using General.DataRepository;
 	
-	using GBConnectionDesign.GB50017_2013.DesignCode;
-	using GBConnectionDesign.Loads;
-	using GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.LanguageStrings;
 	using ConnectionDesignFramework.Reports;
 
 	/// <summary>

@@ -4,12 +4,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
 	using ConnectionDesignFramework.Database;
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Framework;
-	using GBConnectionDesign.LanguageStrings;
-	using Loads;
+	using global::GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.Loads;
 	using SteelFrameConnectionElements.Connector;
 	using SteelFrameConnectionElements.Design;
 	using SteelFrameConnectionElements.Optimization;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using ConnectionDesignFramework.Joint;
 	using ConnectionDesignFramework.Reports;
 	using General.Core;

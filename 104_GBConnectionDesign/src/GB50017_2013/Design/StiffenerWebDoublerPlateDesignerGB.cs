@@ -1,10 +1,10 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
 	using Bentley.Structural.Units;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Joint;
-	using GBConnectionDesign.LanguageStrings;
+	using global::GBConnectionDesign.LanguageStrings;
 	using SteelFrameConnectionElements.Definitions.Connectors;
 	using SteelFrameConnectionElements.Definitions.Elements;
 	using SteelFrameConnectionElements.Optimization;

@@ -1,7 +1,7 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
 	using ConnectionDesignFramework.Design;
-	using GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.Loads;
 	using MathExtensions;
 	using SteelFrameConnectionElements;
 	using SteelFrameConnectionElements.Connector;

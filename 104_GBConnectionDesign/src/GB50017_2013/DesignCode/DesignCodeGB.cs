@@ -2,21 +2,16 @@ using MathExtensions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ConnectionDesignFramework.Analysis.Elements;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Buckling;
-using SteelFrameConnectionElements.Api.Section;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Plates;
-using SteelFrameConnectionElements.Sections;
 using GBConnectionDesign.GB50017_2013.Calculators;
 using SteelFrameConnectionElements.Calculators;
 using GBConnectionDesign.GB50017_2013.Equations;
 using Bentley.Structural.Units;
-using GBConnectionDesign.GB50017_2013.Database;
 
 namespace GBConnectionDesign.GB50017_2013.DesignCode
 {

@@ -1,13 +1,3 @@
-using Bentley.Structures.SteelFrame.Connection;
-using Bentley.Structures.SteelFrame.Connection.Design;
-using Bentley.Structures.Model;
-using Bentley.Structures.Analytical;
-using Bentley.Structures.GeneralTypes3D;
-using Bentley.Structures.GeneralTypes3D.Utilities;
-using Bentley.Structures.SteelFrame.Connection.GeneralParts;
-using Bentley.Structures.SteelFrame.ConnectionElements.GeneralParts;
-using Bentley.Structures.SteelFrame.Connection.Utilities;
-using Bentley.Structures.SteelFrame.Member;
 using General.Core;
 using ConnectionDesignFramework.Design;
 

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Data;
 
 namespace GBConnectionDesign.GB50017_2013.Equations
 {

@@ -1,4 +1,3 @@
-using Bentley.Structural.Algorithms;
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using General.Core;
@@ -40,7 +39,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					f_u.ToSmartString(DataType.YIELD_STRENGTH),
 					H_s.ToSmartString(DataType.BOX_WIDTH),
 					t_f.ToSmartString(DataType.BOX_WIDTH),
-					Result.ToSmartString(DataType.MOMENT)
+					Result.ToSmartString(DataType.Moment)
 				}, "R-JDSC", EQuationPriority.STANDARD);
 			}
 			else
@@ -66,7 +65,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					f_u.ToSmartString(DataType.YIELD_STRENGTH),
 					H_s.ToSmartString(DataType.BOX_WIDTH),
 					t_f.ToSmartString(DataType.BOX_WIDTH),
-					Result.ToSmartString(DataType.MOMENT)
+					Result.ToSmartString(DataType.Moment)
 				}, "R-JDSC", EQuationPriority.STANDARD);
 			}
 		}

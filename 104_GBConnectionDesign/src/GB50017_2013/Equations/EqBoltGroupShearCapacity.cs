@@ -1,4 +1,3 @@
-using Bentley.Structural.Algorithms;
 using ConnectionDesignFramework.Design;
 using Bentley.Structural.Units;
 using General.Core;

@@ -31,7 +31,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					Nomenclature.DisplayName(Nomenclature.Y_T_I),
 					n.ToSmartString(),
 					N_tb.ToSmartString(DataType.BOLT_CAPACITY),
-					M.ToSmartString(DataType.MOMENT),
+					M.ToSmartString(DataType.Moment),
 					Y_max.ToSmartString(DataType.BOX_WIDTH),
 					Y_i.ToSmartString(DataType.CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
@@ -55,7 +55,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					Nomenclature.DisplayName(Nomenclature.Y_T_I),
 					n.ToSmartString(),
 					N_tb.ToSmartString(DataType.BOLT_CAPACITY),
-					M.ToSmartString(DataType.MOMENT),
+					M.ToSmartString(DataType.Moment),
 					Y_max.ToSmartString(DataType.BOX_WIDTH),
 					Y_i.ToSmartString(DataType.CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)

@@ -35,7 +35,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					a_out.ToSmartString(DataType.BOX_WIDTH),
 					b_inner.ToSmartString(DataType.BOX_WIDTH),
 					N_tb.ToSmartString(DataType.BOLT_CAPACITY),
-					M.ToSmartString(DataType.MOMENT),
+					M.ToSmartString(DataType.Moment),
 					D.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
 				},"DLT 7.3.8-2", EQuationPriority.IMPORTANT);
@@ -61,7 +61,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					a_out.ToSmartString(DataType.BOX_WIDTH),
 					b_inner.ToSmartString(DataType.BOX_WIDTH),
 					N_tb.ToSmartString(DataType.BOLT_CAPACITY),
-					M.ToSmartString(DataType.MOMENT),
+					M.ToSmartString(DataType.Moment),
 					D.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
 				},"DLT 7.3.8-2", EQuationPriority.IMPORTANT);

@@ -24,9 +24,9 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         TimesFactor.ToSmartString(),
                         Nomenclature.DisplayName(Nomenclature.eecOuterColBltFlangeWidth),
                         Nomenclature.DisplayName(Nomenclature.eecBeamFlangeWidth),
-                        b_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        b_f.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "", EQuationPriority.Normal);
             else
@@ -37,9 +37,9 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecLength),
                         Nomenclature.DisplayName(Nomenclature.eecOuterColBltFlangeWidth),
                         Nomenclature.DisplayName(Nomenclature.eecBeamFlangeWidth),
-                        b_p.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        b_f.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        b_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        b_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                     "", EQuationPriority.Normal);
         }

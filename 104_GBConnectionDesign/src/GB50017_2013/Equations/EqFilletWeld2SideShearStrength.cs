@@ -22,10 +22,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldEffectiveSize),
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldEffectiveLength),
                         Nomenclature.DisplayName(Nomenclature.eecWeldEffectiveThroat),
-                        N.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
-                        l_w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h_e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.STRESS, "{2}[", "]{2}")
+                        N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                        l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                        "11.2.2-2",
                        EQuationPriority.Low);
@@ -38,10 +38,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldEffectiveSize),
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldEffectiveLength),
                         Nomenclature.DisplayName(Nomenclature.eecWeldEffectiveThroat),
-                        N.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
-                        l_w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h_e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.STRESS, "{2}[", "]{2}")
+                        N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                        l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                        "11.2.2-2", EQuationPriority.Low);
         }

@@ -1,16 +1,9 @@
 using System;
-using Bentley.Connect.Elements;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Factories;
-using ConnectionDesignFramework.Managers;
 using General.Core;
 using MathExtensions;
 using General.DataRepository;
-using General.Data;
-using General.DataRepository.Contracts;
-using General.DataRepository.Repositories;
-using Bentley.Structural.Administration;
 
 namespace GBConnectionDesign.GB50017_2013.Equations
 {

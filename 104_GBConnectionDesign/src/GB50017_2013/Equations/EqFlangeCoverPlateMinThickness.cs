@@ -1,17 +1,10 @@
 using System;
 using System.Linq;
-using Bentley.Connect.Elements;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
-using ConnectionDesignFramework.Factories;
-using ConnectionDesignFramework.Managers;
 using General.Core;
 using MathExtensions;
 using General.DataRepository;
-using General.Data;
-using General.DataRepository.Contracts;
-using General.DataRepository.Repositories;
-using Bentley.Structural.Administration;
 
 namespace GBConnectionDesign.GB50017_2013.Equations
 {

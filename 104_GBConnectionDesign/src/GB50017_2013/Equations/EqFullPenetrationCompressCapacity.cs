@@ -23,10 +23,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldEffectiveLength),
                         Nomenclature.DisplayName(Nomenclature.eecWeldEffectiveThroat),
                         Nomenclature.DisplayName(Nomenclature.eecDesignStrengthCompress),
-                        l_w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h_e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        f_w.ToSmartString(DataType.STRESS, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
+                        l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        f_w.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                        "11.2.1-1",
                        priority: EQuationPriority.Lowest);
@@ -39,10 +39,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldEffectiveLength),
                         Nomenclature.DisplayName(Nomenclature.eecWeldEffectiveThroat),
                         Nomenclature.DisplayName(Nomenclature.eecDesignStrengthCompress),
-                        l_w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h_e.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        f_w.ToSmartString(DataType.STRESS, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.FORCE, "{2}[", "]{2}")
+                        l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        f_w.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                        "11.2.1-1",
                        priority: EQuationPriority.Lowest);

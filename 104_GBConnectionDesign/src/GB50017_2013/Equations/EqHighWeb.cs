@@ -21,9 +21,9 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         TimesFactor.ToSmartString(),
                         Nomenclature.DisplayName(Nomenclature.eecBeamSectHeight),
                         Nomenclature.DisplayName(Nomenclature.eecOuterColBltFlangeThickness),
-                        H_s.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        t_fb.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        H_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                        "",
                        priority:
@@ -36,9 +36,9 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecHeightHC),
                         Nomenclature.DisplayName(Nomenclature.eecBeamSectHeight),
                         Nomenclature.DisplayName(Nomenclature.eecOuterColBltFlangeThickness),
-                        H_s.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        t_fb.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        H_s.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        t_fb.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                        "",
                        priority:

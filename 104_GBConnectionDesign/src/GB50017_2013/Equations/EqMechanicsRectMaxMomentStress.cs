@@ -1,7 +1,6 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Design;
 using General.Core;
-using General.Data.Localization;
 
 namespace GBConnectionDesign.GB50017_2013.Equations
 {

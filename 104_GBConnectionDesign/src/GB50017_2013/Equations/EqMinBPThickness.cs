@@ -20,7 +20,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateThickness),
                         TimesFactor.ToSmartString(),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                  "R 8-86",
                         priority: EQuationPriority.Lowest);

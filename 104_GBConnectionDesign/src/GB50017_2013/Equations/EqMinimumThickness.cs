@@ -25,10 +25,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecColWebThickness),
                         Nomenclature.DisplayName(Nomenclature.eecFirstExtensionPlateHBase),
                         Nomenclature.DisplayName(Nomenclature.eecWebStiffenerSpace),
-                        t_w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h1.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "R 8-35",
                         priority: EQuationPriority.Lowest);
@@ -41,10 +41,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecColWebThickness),
                         Nomenclature.DisplayName(Nomenclature.eecFirstExtensionPlateHBase),
                         Nomenclature.DisplayName(Nomenclature.eecWebStiffenerSpace),
-                        t_w.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h1.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        h2.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        t_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h1.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        h2.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "R 8-35",
                         priority: EQuationPriority.Lowest);

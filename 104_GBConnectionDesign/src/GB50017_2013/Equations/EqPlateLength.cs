@@ -23,10 +23,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecExpectHorizDistToBoltAndWeldSeam),
                         Nomenclature.DisplayName(Nomenclature.eecBoltNumRow),
                         Nomenclature.DisplayName(Nomenclature.eecBoltColSpa),
-                        L_ev.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
+                        L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n.ToSmartString(),
-                        spa_V.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                        "",
                        priority: EQuationPriority.Normal);
@@ -39,10 +39,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecExpectHorizDistToBoltAndWeldSeam),
                         Nomenclature.DisplayName(Nomenclature.eecBoltNumRow),
                         Nomenclature.DisplayName(Nomenclature.eecBoltColSpa),
-                        L_ev.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
+                        L_ev.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         n.ToSmartString(),
-                        spa_V.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        spa_V.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                        "",
                        priority: EQuationPriority.Normal);

@@ -22,10 +22,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateAxialForce),
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateSectionHeight),
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateSectionWidth),
-                        BP_N.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
-                        BP_L.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        BP_B.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.STRESS, "{2}[", "]{2}")
+                        BP_N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                        BP_L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        BP_B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                                 "R 8-117",
                 priority: EQuationPriority.Lowest);
@@ -38,10 +38,10 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateAxialForce),
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateSectionHeight),
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateSectionWidth),
-                        BP_N.ToSmartString(DataType.FORCE, "{2}[", "]{2}"),
-                        BP_L.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        BP_B.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.STRESS, "{2}[", "]{2}")
+                        BP_N.ToSmartString(DataType.Force, "{2}[", "]{2}"),
+                        BP_L.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        BP_B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                                 "R 8-117",
                 priority: EQuationPriority.Lowest);

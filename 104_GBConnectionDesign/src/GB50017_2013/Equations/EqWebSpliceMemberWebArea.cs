@@ -1,19 +1,7 @@
 using System;
 using General.DataRepository;
 using General.Core;
-using General.Data;
-using SteelFrameConnectionElements.Components;
-using SteelFrameConnectionElements.Component;
-using SteelFrameConnectionElements.PlateComponent;
-using SteelFrameConnectionElements.Geometry;
-using SteelFrameConnectionElements.Bolt;
-using SteelFrameConnectionElements.Weld;
-using General.Core.UI;
-using ConnectionDesignFramework.ResourceDesign;
 using ConnectionDesignFramework.Design;
-using General.Core.Text;
-using General.Data.Csv;
-using ConnectionDesignFramework.CommonClasses;
 
 namespace GBConnectionDesign.GB50017_2013.Equations
 {

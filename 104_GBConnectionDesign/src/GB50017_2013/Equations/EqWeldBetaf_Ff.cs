@@ -22,8 +22,8 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecWeldBetafOrBetaw),
                         Nomenclature.DisplayName(Nomenclature.eecDesignStrengthCompress),
                         Beta_f.ToSmartString(),
-                        f_w.ToSmartString(DataType.STRESS, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.STRESS, "{2}[", "]{2}")
+                        f_w.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "11.2.2-1",
                     priority: EQuationPriority.Lowest);
@@ -36,8 +36,8 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecWeldBetafOrBetaw),
                         Nomenclature.DisplayName(Nomenclature.eecDesignStrengthCompress),
                         Beta_f.ToSmartString(),
-                        f_w.ToSmartString(DataType.STRESS, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.STRESS, "{2}[", "]{2}")
+                        f_w.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "11.2.2-1",
                     priority: EQuationPriority.Lowest);

@@ -21,8 +21,8 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecWeldEffectiveThroat),
                         TimesFactor.ToSmartString(),
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldSize),
-                        h_f.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        h_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "",
                                 priority: EQuationPriority.Low);
@@ -33,8 +33,8 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                         Nomenclature.DisplayName(Nomenclature.eecWeldEffectiveThroat),
                         Nomenclature.DisplayName(Nomenclature.eecFilletWeldSize),
-                        h_f.ToSmartString(DataType.LENGTH, "{2}[", "]{2}"),
-                        Result.ToSmartString(DataType.LENGTH, "{2}[", "]{2}")
+                        h_f.ToSmartString(DataType.Length, "{2}[", "]{2}"),
+                        Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "",
                                 priority: EQuationPriority.Low);

@@ -1,5 +1,4 @@
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
 
 using ConnectionDesignFramework.Database;
 

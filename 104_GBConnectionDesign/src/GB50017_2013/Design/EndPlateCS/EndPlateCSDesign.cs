@@ -6,22 +6,15 @@ using SteelConnectionElements;
 using SteelConnectionElements.Optimization;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Hss.Database;
-using ConnectionDesignFramework.Collections;
-using ConnectionDesignFramework.w3dm;
-using ConnectionDesignFramework.Tools;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Database;
 using SteelFrameConnectionElements.Definitions;
 using SteelFrameConnectionElements.Optimization;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Definitions.Elements.w3dm;
-using SteelFrameConnectionElements.Definitions.Loads;
 using SteelFrameConnectionElements.Design;
 
 using GBConnectionDesign.Loads;

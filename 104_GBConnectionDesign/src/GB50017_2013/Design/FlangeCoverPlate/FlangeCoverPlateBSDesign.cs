@@ -1,5 +1,4 @@
 using System;
-using GBConnectionDesign.GB50017_2013.Calcs;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using GBConnectionDesign.GB50017_2013.DesignCode;
@@ -8,7 +7,6 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Framework;
-using SteelFrameConnectionElements.DesignedObjects;
 
 namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
 {

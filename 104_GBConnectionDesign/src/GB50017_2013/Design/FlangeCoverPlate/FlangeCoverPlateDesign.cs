@@ -2,7 +2,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using GBConnectionDesign.GB50017_2013.Design.Equations;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.LanguageStrings;
 using GBConnectionDesign.Loads;
@@ -834,7 +833,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
       m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.FlangeCoverPlate);
       try
       {
-        m_designer.ReportCheck(LanguageReport.BoltDiameter, CheckBoltDiameterWithPlatesThickness, DataType.length);
+        m_designer.ReportCheck(LanguageReport.BoltDiameter, CheckBoltDiameterWithPlatesThickness, DataType.Length);
       }
       finally
       {
@@ -847,12 +846,12 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
       m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.TopFlangePlate(IsVerticallyLoaded()));
       try
       {
-        m_designer.ReportCheck(LanguageReport.Thickness, CheckTopFlangePlateThickness, DataType.length);
-        m_designer.ReportCheck(LanguageReport.AreaOfCoverPlate, CheckTopFlangePlateArea, DataType.area);
-        m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsTopPlateLongitudinalSpacing, DataType.length);
-        m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckBoltsTopPlateTransverseSpacing, DataType.length);
-        m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckTopPlateLongitudinalEdgeDistance, DataType.length);
-        m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckTopPlateTransversalEdgeDistance, DataType.length);
+        m_designer.ReportCheck(LanguageReport.Thickness, CheckTopFlangePlateThickness, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.AreaOfCoverPlate, CheckTopFlangePlateArea, DataType.Area);
+        m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsTopPlateLongitudinalSpacing, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckBoltsTopPlateTransverseSpacing, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckTopPlateLongitudinalEdgeDistance, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckTopPlateTransversalEdgeDistance, DataType.Length);
       }
       finally
       {
@@ -865,12 +864,12 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
       m_designer.ReportBegin(EParagraphType.SubSection, LanguageReport.BottomFlangePlate(IsVerticallyLoaded()));
       try
       {
-        m_designer.ReportCheck(LanguageReport.Thickness, CheckBottomFlangePlateThickness, DataType.length);
-        m_designer.ReportCheck(LanguageReport.AreaOfCoverPlate, CheckBottomFlangePlateArea, DataType.area);
-        m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsBottomPlateLongitudinalSpacing, DataType.length);
-        m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckBoltsBottomPlateTransverseSpacing, DataType.length);
-        m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckBottomPlateLongitudinalEdgeDistance, DataType.length);
-        m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckBottomPlateTransversalEdgeDistance, DataType.length);
+        m_designer.ReportCheck(LanguageReport.Thickness, CheckBottomFlangePlateThickness, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.AreaOfCoverPlate, CheckBottomFlangePlateArea, DataType.Area);
+        m_designer.ReportCheck(LanguageReport.LongitudinalBoltSpacing, CheckBoltsBottomPlateLongitudinalSpacing, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.TransversalBoltSpacing, CheckBoltsBottomPlateTransverseSpacing, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.LongitudinalEdgeDistance, CheckBottomPlateLongitudinalEdgeDistance, DataType.Length);
+        m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckBottomPlateTransversalEdgeDistance, DataType.Length);
       }
       finally
       {

@@ -1,10 +1,8 @@
 using GBConnectionDesign.Loads;
-using General.Data;
 using ConnectionDesignFramework.Database;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
-using SteelFrameConnectionElements.DesignedObjects;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;

@@ -1,8 +1,6 @@
-using SteelFrameConnectionElements.DesignedObjects;
 using SteelFrameConnectionElements.Connector;
 using SteelFrameConnectionElements;
 using GBConnectionDesign.Loads;
-using General.Data;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Joint;

@@ -1,11 +1,9 @@
 using System;
-using SteelFrameConnectionElements.DesignedObjects;
 using SteelFrameConnectionElements.Connector;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using GBConnectionDesign.Loads;
-using General.Data;
 using SteelFrameConnectionElements.Optimization;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;

@@ -1,13 +1,9 @@
 using System;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Data;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Drawing;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Optimization;
-using Data.Bolts.BoltConnections;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.Loads;
 

@@ -5,8 +5,8 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
 	using ConnectionDesignFramework.Database;
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Framework;
-	using GBConnectionDesign.Loads;
-	using GBConnectionDesign.GB50017_2013.DesignCode;
+	using global::GBConnectionDesign.Loads;
+	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using MathExtensions;
 	using SteelFrameConnectionElements.Design;
 	using SteelFrameConnectionElements.Optimization;

@@ -4,7 +4,6 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.View;
 
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.Loads;

@@ -1,8 +1,6 @@
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Database.Codes;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.View;
 
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.Loads;
