@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Bentley.Structural.UnitsApi1;
-using static General.Core.Symbols;
 using SteelFrameConnectionElements;
 using static GBConnectionDesign.LanguageStrings.LanguageReport;
 

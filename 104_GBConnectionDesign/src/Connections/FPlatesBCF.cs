@@ -14,6 +14,7 @@ using General.DataRepository;
 
 using MathExtensions;
 
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;

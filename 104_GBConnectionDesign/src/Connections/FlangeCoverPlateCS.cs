@@ -10,6 +10,7 @@ using ConnectionDesignFramework.Registry;
 using GBConnectionDesign.LanguageStrings;
 
 using ConnectionDesignFramework.Model;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 
 namespace GBConnectionDesign.Connections

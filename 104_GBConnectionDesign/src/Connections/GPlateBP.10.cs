@@ -1,6 +1,7 @@
 using System;
 using General.Core;
 using GBConnectionDesign.LanguageStrings;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;

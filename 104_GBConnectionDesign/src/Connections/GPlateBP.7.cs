@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;

@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using SteelConnectionElements;
-using System.Windows.Controls;
 
 namespace GBConnectionDesign.Connections
 {

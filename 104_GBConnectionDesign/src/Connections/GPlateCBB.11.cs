@@ -4,7 +4,6 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using General.DataRepository;
-using UlsLoadCombinationExpression = General.Core.UlsLoadCombinationExpression;
 using QuantityRepositoryTools = General.Core.QuantityRepositoryTools;
 
 namespace GBConnectionDesign.Connections

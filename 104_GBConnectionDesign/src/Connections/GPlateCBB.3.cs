@@ -10,7 +10,6 @@ using General.DataRepository;
 
 using SteelFrameConnectionElements;
 using static ConnectionDesignFramework.Framework.IConnection;
-using static ConnectionDesignFramework.Section.StdSection;
 using ConnectionDesignFramework.Design;
 
 namespace GBConnectionDesign.Connections

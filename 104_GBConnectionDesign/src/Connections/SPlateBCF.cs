@@ -17,7 +17,7 @@ using General.Core;
 namespace GBConnectionDesign.Connections
 {
     /// <summary>
-    /// Table implementation of beam to column flange connection <see cref="SteelFrameConnectionElements.SteelConnection"/>.
+    /// Table implementation of beam to column flange connection <see cref="SteelConnectionElements.SteelConnection"/>.
     /// Acts as unit standard table.
     /// </summary>
     [
@@ -26,7 +26,7 @@ namespace GBConnectionDesign.Connections
         Model(typeof(IModelJointBeamColumnFlange), typeof(IModelJointDesignSupportBeamMomentGB)),
         Design(typeof(SinglePlateJoint), typeof(DesignParametersGB))
     ]
-    public class SPlateBCF : SteelFrameConnectionElements.SteelConnection, ISPlateBCF, IConnection {
+    public class SPlateBCF : SteelConnectionElements.SteelConnection, ISPlateBCF, IConnection {
 
         /// <summary>
         /// Used for defaults, validation and name lookups of sections, materials, bolts and welds.

@@ -34,7 +34,7 @@ namespace GBConnectionDesign.Connections
     /// Class to represent the connection SPlateBCW
     /// </summary>
     [ConnectionDesignFramework.Registry.ConnectionAttribute("Bentley.GB.SPlateBCW", "SP", "SPlateBCW.html", "{E9D22ABE-29F1-4E70-ADC3-B9AD94E5864A}")]
-    [GBConnectionAttribute("Shear", "BeamToColumnWeb", "Single plate")]
+    [GBConnection("Shear", "BeamToColumnWeb", "Single plate")]
     [ConnectionDesignFramework.Registry.ModelAttribute(typeof(ConnectionDesignFramework.Model.IModelJointBeamColumnWeb), typeof(ConnectionDesignFramework.Model.IModelJointDesignSupportBeamMomentGB))]
     [ConnectionDesignFramework.Registry.DesignAttribute(typeof(ConnectionDesignFramework.Joint.SinglePlateJoint), typeof(ConnectionDesignFramework.Joint.DesignParametersGB))]
     public class SPlateBCW : SteelConnectionElements.SteelConnection, ISPlateBCW

@@ -7,6 +7,7 @@ using General.DataRepository;
 using General.Core;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using System.Runtime.InteropServices;

@@ -8,6 +8,7 @@ using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Model;
 using GBConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using General.DataRepository;
 using General.Core;

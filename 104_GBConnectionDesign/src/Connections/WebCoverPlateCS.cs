@@ -10,6 +10,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using General.Core;
 using General.DataRepository;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using GBConnectionDesign.LanguageStrings;
 

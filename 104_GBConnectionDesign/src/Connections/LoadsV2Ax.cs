@@ -1,0 +1,128 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Forces.G;
+using ConnectionDesignFramework.Registry;
+using General.Core;
+using General.DataRepository;
+
+namespace GBConnectionDesign.Connections
+{
+    /// <summary>
+    /// Table of load cases for one connection. Each row holds a description and an axial force and a shear V2.
+    /// Laid out as <see cref="LoadsV2M3Ax"/>.
+    /// </summary>
+    public class LoadsV2Ax : SpreadSheetData<LoadsV2AxRecord>
+    {
+        private IStringColumn mDescription;
+
+        private IQuantityColumn mAxial;
+
+        private IQuantityColumn mV2;
+
+        public LoadsV2Ax(string Name)
+            : base(Name)
+        {
+        }
+
+        protected override LoadsV2AxRecord CreateRecord()
+        {
+            return new LoadsV2AxRecord();
+        }
+
+        private string GetDescription(int Row)
+        {
+            return base[Row].Description;
+        }
+
+        private void SetDescription(int Row, string Value)
+        {
+            base[Row].Description = Value;
+        }
+
+        private Quantity GetAxial(int Row)
+        {
+            return base[Row].Axial;
+        }
+
+        private void SetAxial(int Row, Quantity Value)
+        {
+            base[Row].Axial = Value;
+        }
+
+        private Quantity GetV2(int Row)
+        {
+            return base[Row].V2;
+        }
+
+        private void SetV2(int Row, Quantity Value)
+        {
+            base[Row].V2 = Value;
+        }
+
+        public void SaveToRepository(string Name, IData Data)
+        {
+            new SpreadSheetTableDataTransporter<LoadsV2AxRecord>(this).WriteToTable(Name, Data);
+        }
+
+        public void ReadFromRepository(IData Data, string Name)
+        {
+            new SpreadSheetTableDataTransporter<LoadsV2AxRecord>(this).ReadFromTable(Name, Data);
+        }
+
+        /// <summary>
+        /// Replaces the target's rows with one appended row per source record.
+        /// </summary>
+        public void CopyDataTo(LoadsV2Ax target)
+        {
+            if (Count != 0)
+            {
+                target.Clear();
+                foreach (LoadsV2AxRecord record in this)
+                {
+                    int num = target.Append();
+                    target[num].Description = record.Description;
+                    target[num].Axial = record.Axial;
+                    target[num].V2 = record.V2;
+                }
+            }
+        }
+
+        [Descriptor]
+        public IStringColumn Description
+        {
+            get
+            {
+                if (mDescription == null)
+                {
+                    mDescription = new CStringColumn(new DGetCellValue<string>(GetDescription), new DSetCellValue<string>(SetDescription));
+                }
+                return mDescription;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn Axial
+        {
+            get
+            {
+                if (mAxial == null)
+                {
+                    mAxial = new CQuantityColumn(new DGetCellValue<Quantity>(GetAxial), new DSetCellValue<Quantity>(SetAxial));
+                }
+                return mAxial;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn V2
+        {
+            get
+            {
+                if (mV2 == null)
+                {
+                    mV2 = new CQuantityColumn(new DGetCellValue<Quantity>(GetV2), new DSetCellValue<Quantity>(SetV2));
+                }
+                return mV2;
+            }
+        }
+    }
+}

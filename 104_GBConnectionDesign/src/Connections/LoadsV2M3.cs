@@ -1,0 +1,128 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Forces.G;
+using ConnectionDesignFramework.Registry;
+using General.Core;
+using General.DataRepository;
+
+namespace GBConnectionDesign.Connections
+{
+    /// <summary>
+    /// Table of load cases for one connection. Each row holds a description and a shear V2 and a moment M33.
+    /// Laid out as <see cref="LoadsV2M3Ax"/>.
+    /// </summary>
+    public class LoadsV2M3 : SpreadSheetData<LoadsV2M3Record>
+    {
+        private IStringColumn mDescription;
+
+        private IQuantityColumn mV2;
+
+        private IQuantityColumn mM33;
+
+        public LoadsV2M3(string Name)
+            : base(Name)
+        {
+        }
+
+        protected override LoadsV2M3Record CreateRecord()
+        {
+            return new LoadsV2M3Record();
+        }
+
+        private string GetDescription(int Row)
+        {
+            return base[Row].Description;
+        }
+
+        private void SetDescription(int Row, string Value)
+        {
+            base[Row].Description = Value;
+        }
+
+        private Quantity GetV2(int Row)
+        {
+            return base[Row].V2;
+        }
+
+        private void SetV2(int Row, Quantity Value)
+        {
+            base[Row].V2 = Value;
+        }
+
+        private Quantity GetM33(int Row)
+        {
+            return base[Row].M33;
+        }
+
+        private void SetM33(int Row, Quantity Value)
+        {
+            base[Row].M33 = Value;
+        }
+
+        public void SaveToRepository(string Name, IData Data)
+        {
+            new SpreadSheetTableDataTransporter<LoadsV2M3Record>(this).WriteToTable(Name, Data);
+        }
+
+        public void ReadFromRepository(IData Data, string Name)
+        {
+            new SpreadSheetTableDataTransporter<LoadsV2M3Record>(this).ReadFromTable(Name, Data);
+        }
+
+        /// <summary>
+        /// Replaces the target's rows with one appended row per source record.
+        /// </summary>
+        public void CopyDataTo(LoadsV2M3 target)
+        {
+            if (Count != 0)
+            {
+                target.Clear();
+                foreach (LoadsV2M3Record record in this)
+                {
+                    int num = target.Append();
+                    target[num].Description = record.Description;
+                    target[num].V2 = record.V2;
+                    target[num].M33 = record.M33;
+                }
+            }
+        }
+
+        [Descriptor]
+        public IStringColumn Description
+        {
+            get
+            {
+                if (mDescription == null)
+                {
+                    mDescription = new CStringColumn(new DGetCellValue<string>(GetDescription), new DSetCellValue<string>(SetDescription));
+                }
+                return mDescription;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn V2
+        {
+            get
+            {
+                if (mV2 == null)
+                {
+                    mV2 = new CQuantityColumn(new DGetCellValue<Quantity>(GetV2), new DSetCellValue<Quantity>(SetV2));
+                }
+                return mV2;
+            }
+        }
+
+        [Descriptor]
+        public IQuantityColumn M33
+        {
+            get
+            {
+                if (mM33 == null)
+                {
+                    mM33 = new CQuantityColumn(new DGetCellValue<Quantity>(GetM33), new DSetCellValue<Quantity>(SetM33));
+                }
+                return mM33;
+            }
+        }
+    }
+}

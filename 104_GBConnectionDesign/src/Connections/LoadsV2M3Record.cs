@@ -1,0 +1,29 @@
+using System;
+using Bentley.Structural.Units;
+using General.Core;
+using static General.Core.QuantityExtensions;
+
+namespace GBConnectionDesign.Connections
+{
+    /// <summary>
+    /// One load case of <see cref="LoadsV2M3"/>. Forces start at zero force and moments at zero
+    /// moment, so a new row never holds an unset quantity.
+    /// </summary>
+    [Serializable]
+    public class LoadsV2M3Record
+    {
+        public LoadsV2M3Record()
+        {
+            V2 = 0d.FromDataType(DataType.Force);
+            M33 = 0d.FromDataType(DataType.Moment);
+        }
+
+        public string Description { get; set; }
+
+        [QuantitySpecifications(DataType.Force)]
+        public Quantity V2 { get; set; }
+
+        [QuantitySpecifications(DataType.Moment)]
+        public Quantity M33 { get; set; }
+    }
+}
