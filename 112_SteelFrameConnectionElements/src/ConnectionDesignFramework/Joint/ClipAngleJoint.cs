@@ -1,0 +1,159 @@
+using System;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Definitions.Elements;
+using SteelFrameConnectionElements.Connector;
+
+namespace ConnectionDesignFramework.Joint
+{
+    /// <summary>
+    /// The design data of a connection of this kind, as its connection assigns and reads it.
+    /// </summary>
+    public partial class ClipAngleJoint : SteelFrameJoint
+    {
+        public override string DesignTag => string.Empty;
+
+        public HoleTypes AngleBeamHoleType { get; set; }
+
+        public double AngleBeamLeH { get; set; }
+
+        public double AngleBeamLeHFor2LineBolts { get; set; }
+
+        public double AngleBeamLeV { get; set; }
+
+        public int AngleBeamNcol { get; set; }
+
+        public int AngleBeamNrow { get; set; }
+
+        public double AngleBeamSpaH { get; set; }
+
+        public double AngleBeamSpaV { get; set; }
+
+        public SlotDirection AngleBeamVertSlot { get; set; }
+
+        public double AngleLength { get; set; }
+
+        public double AngleSupportGage { get; set; }
+
+        public HoleTypes AngleSupportHoleType { get; set; }
+
+        public double AngleSupportLeH { get; set; }
+
+        public double AngleSupportLeV { get; set; }
+
+        public int AngleSupportNcol { get; set; }
+
+        public int AngleSupportNrow { get; set; }
+
+        public double AngleSupportSpaH { get; set; }
+
+        public double AngleSupportSpaV { get; set; }
+
+        public SlotDirection AngleSupportVertSlot { get; set; }
+
+        public double AngleThickness { get; set; }
+
+        public ConnectionTypes BeamConnectionType { get; set; }
+
+        public double BeamCopedDc1 { get; set; }
+
+        public double BeamCopedDc2 { get; set; }
+
+        public BuiltUpIFlangePosition BeamFlangePosition { get; set; }
+
+        public HoleTypes BeamHoleType { get; set; }
+
+        public double BeamLeH { get; set; }
+
+        public double BeamLeV { get; set; }
+
+        public Material BeamMaterial { get; set; }
+
+        public Section BeamSection { get; set; }
+
+        public double BeamSectionD { get; set; }
+
+        public SlotDirection BeamVertSlot { get; set; }
+
+        public int BeamWeldD { get; set; }
+
+        public double BoltLengthBeam { get; set; }
+
+        public double BoltLengthSupport { get; set; }
+
+        public Bolt BoltsBeam { get; set; }
+
+        public Bolt BoltsSupport { get; set; }
+
+        public double BottomCopeDepth { get; set; }
+
+        public double BottomCopeLength { get; set; }
+
+        public GirderBeamAlignment CenteredMembers { get; set; }
+
+        public double Clearance { get; set; }
+
+        public double ConcentratedForceToMemberEndDistance { get; set; }
+
+        public double ConnectorAngleLength { get; set; }
+
+        public double DistTopEdge { get; set; }
+
+        public double DistTopGirder { get; set; }
+
+        public bool DoubleAngle { get; set; }
+
+        public double Eccentricity { get; set; }
+
+        public double GravityCenterX { get; set; }
+
+        public double HorizontalEccentricity { get; set; }
+
+        public bool IsColumnEnd { get; set; }
+
+        public int Location { get; set; }
+
+        public Material Material { get; set; }
+
+        public double MaxAngleLength { get; set; }
+
+        public ConnectionPosition PosOfConnection { get; set; }
+
+        public Section Section { get; set; }
+
+        public double Setback { get; set; }
+
+        public bool ShortSideOnBeam { get; set; }
+
+        public double SkewAngle { get; set; }
+
+        public double SlopeAngle { get; set; }
+
+        public ConnectionTypes SupportConnectionType { get; set; }
+
+        public HoleTypes SupportHoleType { get; set; }
+
+        public double SupportLeH { get; set; }
+
+        public double SupportLeV { get; set; }
+
+        public Material SupportMaterial { get; set; }
+
+        public JointType SupportPositionType { get; set; }
+
+        public Section SupportSection { get; set; }
+
+        public double SupportSectionTf { get; set; }
+
+        public double SupportSectionTw { get; set; }
+
+        public SlotDirection SupportVertSlot { get; set; }
+
+        public int SupportWeldD { get; set; }
+
+        public double TopCopeDepth { get; set; }
+
+        public double TopCopeLength { get; set; }
+    }
+}

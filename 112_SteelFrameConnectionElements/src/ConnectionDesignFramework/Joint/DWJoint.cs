@@ -1,0 +1,139 @@
+using System;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Definitions.Elements;
+using SteelFrameConnectionElements.Connector;
+
+namespace ConnectionDesignFramework.Joint
+{
+    /// <summary>
+    /// The design data of a connection of this kind, as its connection assigns and reads it.
+    /// </summary>
+    public partial class DWJoint : SteelFrameJoint
+    {
+        public override string DesignTag => string.Empty;
+
+        public ConnectionTypes BeamConnectionType { get; set; }
+
+        public Weld BeamFlangeWeld { get; set; }
+
+        public Material BeamMaterial { get; set; }
+
+        public Section BeamSection { get; set; }
+
+        public WeldTypeDraw BeamWebWeldType { get; set; }
+
+        public bool CenteredBeamMembers { get; set; }
+
+        public ConnectionDesignFramework.Design.GetBooleanDelegate CheckConnectorFitInBeam { get; set; }
+
+        public ConnectionDesignFramework.Design.GetBooleanDelegate CheckMembersCompatibility { get; set; }
+
+        public double DistanceBetweenFlanges { get; set; }
+
+        public WebDoublerLocation DoublerLocation { get; set; }
+
+        public bool DoublersFlush { get; set; }
+
+        public double ExtentionPlateThickness { get; set; }
+
+        public Weld ExtentionWeld { get; set; }
+
+        public Weld ExtentionWeldColumnWeb { get; set; }
+
+        public double ExtentionWeldColumnWebSize { get; set; }
+
+        public double ExtentionWeldSize { get; set; }
+
+        public bool HasOppositeBeam { get; set; }
+
+        public bool IsColumnEnd { get; set; }
+
+        public bool IsStiffenersFullDepth { get; set; }
+
+        public bool IsStiffenersSloped { get; set; }
+
+        public MomentConnectorTypes LeftBeamConnectorType { get; set; }
+
+        public Material LeftBeamMaterial { get; set; }
+
+        public Section LeftBeamSection { get; set; }
+
+        public double LeftBeamSkewAngle { get; set; }
+
+        public double LeftBeamSlopeAngle { get; set; }
+
+        public double LeftConnectorThickness { get; set; }
+
+        public bool LeftIsRBS { get; set; }
+
+        public double LeftRBSa { get; set; }
+
+        public double LeftRBSb { get; set; }
+
+        public double LeftRBSc { get; set; }
+
+        public Material Material { get; set; }
+
+        public double RBSa { get; set; }
+
+        public double RBSb { get; set; }
+
+        public double RBSc { get; set; }
+
+        public double Setback { get; set; }
+
+        public double SkewAngle { get; set; }
+
+        public double SlopeAngle { get; set; }
+
+        public Weld StiffenerVerticalWeld { get; set; }
+
+        public double StiffenerVerticalWeldSize { get; set; }
+
+        public WeldTypeDraw StiffenerWeldType { get; set; }
+
+        public double StiffenersCornerClipLength { get; set; }
+
+        public double StiffenersCornerClipWidth { get; set; }
+
+        public double StiffenersLength { get; set; }
+
+        public Material StiffenersMaterial { get; set; }
+
+        public double StiffenersTp { get; set; }
+
+        public Weld StiffenersWeld { get; set; }
+
+        public double StiffenersWeldSize { get; set; }
+
+        public double StiffenersWidth { get; set; }
+
+        public Material SupportMaterial { get; set; }
+
+        public Section SupportSection { get; set; }
+
+        public TransverseStiffenerLocation TransverseStiffenersLocation { get; set; }
+
+        public double VerticalStiffenerThickness { get; set; }
+
+        public WebStiffenerType WebPanelZoneStiffenersType { get; set; }
+
+        public double WebStiffenerCornerClipLength { get; set; }
+
+        public double WebStiffenerCornerClipWidth { get; set; }
+
+        public Material WebStiffenerMaterial { get; set; }
+
+        public double WebStiffenerTp { get; set; }
+
+        public Weld WebStiffenerWeld { get; set; }
+
+        public double WebStiffenerWeldSize { get; set; }
+
+        public WeldTypeDraw WebStiffenerWeldType { get; set; }
+
+        public double WebStiffenerWidth { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ConnectionDesignFramework.Joint
+{
+    public class GussetBeamBracesJointDXF : GussetBeamBracesJoint
+    {
+    }
+}

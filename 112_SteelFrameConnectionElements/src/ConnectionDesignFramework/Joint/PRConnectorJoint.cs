@@ -1,0 +1,23 @@
+using System;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Definitions.Elements;
+using SteelFrameConnectionElements.Connector;
+
+namespace ConnectionDesignFramework.Joint
+{
+    /// <summary>
+    /// The design data of a connection of this kind, as its connection assigns and reads it.
+    /// </summary>
+    public partial class PRConnectorJoint : SteelFrameJoint
+    {
+        public override string DesignTag => string.Empty;
+
+        public bool HasOppositeBeam { get; set; }
+
+        public double LeftBeamSlopeAngle { get; set; }
+
+        public double SlopeAngle { get; set; }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Definitions.Elements;
+using SteelFrameConnectionElements.Connector;
+
+namespace ConnectionDesignFramework.Joint
+{
+    /// <summary>
+    /// The design data of a connection of this kind, as its connection assigns and reads it.
+    /// </summary>
+    public partial class SinglePlateJoint : SteelFrameJoint
+    {
+        public override string DesignTag => string.Empty;
+
+        public ConnectionTypes BeamConnectionType { get; set; }
+
+        public BuiltUpIFlangePosition BeamFlangePosition { get; set; }
+
+        public HoleTypes BeamHoleType { get; set; }
+
+        public double BeamLeH { get; set; }
+
+        public double BeamLeV { get; set; }
+
+        public Material BeamMaterial { get; set; }
+
+        public int BeamNcol { get; set; }
+
+        public int BeamNrow { get; set; }
+
+        public Section BeamSection { get; set; }
+
+        public double BeamSpaH { get; set; }
+
+        public double BeamSpaV { get; set; }
+
+        public SlotDirection BeamVertSlot { get; set; }
+
+        public Bolt BoltsBeam { get; set; }
+
+        public double BoltsEccentricity { get; set; }
+
+        public Bolt BoltsPlate { get; set; }
+
+        public double BottomCopeDepth { get; set; }
+
+        public double BottomCopeLength { get; set; }
+
+        public GirderBeamAlignment CenteredMembers { get; set; }
+
+        public double DistTopEdge { get; set; }
+
+        public double DistTopGirder { get; set; }
+
+        public double DistanceBoltLineWeldLine { get; set; }
+
+        public double HorizontalEccentricity { get; set; }
+
+        public bool IsBeamEndInsideSupport { get; set; }
+
+        public bool IsColumnEnd { get; set; }
+
+        public bool IsStandardSinglePlate { get; set; }
+
+        public Material Material { get; set; }
+
+        public ConnectionPosition PosOfConnection { get; set; }
+
+        public double Setback { get; set; }
+
+        public double ShearPlateBeamLength { get; set; }
+
+        public bool SinglePlateBeveledEdge { get; set; }
+
+        public HoleTypes SinglePlateHoleType { get; set; }
+
+        public double SinglePlateLeH { get; set; }
+
+        public double SinglePlateLeV { get; set; }
+
+        public double SinglePlateLength { get; set; }
+
+        public int SinglePlateNcol { get; set; }
+
+        public int SinglePlateNrow { get; set; }
+
+        public double SinglePlateSpaH { get; set; }
+
+        public double SinglePlateSpaV { get; set; }
+
+        public double SinglePlateTp { get; set; }
+
+        public SinglePlateTypes SinglePlateType { get; set; }
+
+        public SlotDirection SinglePlateVertSlot { get; set; }
+
+        public Weld SinglePlateWeld { get; set; }
+
+        public double SinglePlateWeldSize { get; set; }
+
+        public double SkewAngle { get; set; }
+
+        public double SlopeAngle { get; set; }
+
+        public ConnectionTypes SupportConnectionType { get; set; }
+
+        public Material SupportMaterial { get; set; }
+
+        public JointType SupportPositionType { get; set; }
+
+        public Section SupportSection { get; set; }
+
+        public double TopCopeDepth { get; set; }
+
+        public double TopCopeLength { get; set; }
+    }
+}
