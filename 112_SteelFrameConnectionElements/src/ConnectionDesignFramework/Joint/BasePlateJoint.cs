@@ -76,6 +76,8 @@ namespace ConnectionDesignFramework.Joint
 
         public double OptimizationMinAnchorEffectiveLength { get; set; }
 
+        public ROptimizationParameters OptimizationParameters { get; set; }
+
         public double OptimizationPlateDimStep { get; set; }
 
         public double OptimizationPlateMaxLongDim { get; set; }

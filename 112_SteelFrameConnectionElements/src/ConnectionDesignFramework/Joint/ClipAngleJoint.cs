@@ -132,6 +132,8 @@ namespace ConnectionDesignFramework.Joint
 
         public ConnectionTypes SupportConnectionType { get; set; }
 
+        public ConnectedElementType SupportElementType { get; set; }
+
         public HoleTypes SupportHoleType { get; set; }
 
         public double SupportLeH { get; set; }

@@ -20,6 +20,8 @@ namespace ConnectionDesignFramework.Joint
 
         public Material BeamMaterial { get; set; }
 
+        public RBeamIInfo BeamMemberInfo { get; set; }
+
         public Section BeamSection { get; set; }
 
         public WeldTypeDraw BeamWebWeldType { get; set; }
@@ -29,6 +31,8 @@ namespace ConnectionDesignFramework.Joint
         public ConnectionDesignFramework.Design.GetBooleanDelegate CheckConnectorFitInBeam { get; set; }
 
         public ConnectionDesignFramework.Design.GetBooleanDelegate CheckMembersCompatibility { get; set; }
+
+        public RColumnPanelZoneInfo ColumnPanelZoneInfo { get; set; }
 
         public double DistanceBetweenFlanges { get; set; }
 
@@ -76,6 +80,10 @@ namespace ConnectionDesignFramework.Joint
 
         public Material Material { get; set; }
 
+        public RBeamIInfo OppositeBeamMemberInfo { get; set; }
+
+        public RBeamToColumnConnectorInfo OppositeConnectorInfo { get; set; }
+
         public double RBSa { get; set; }
 
         public double RBSb { get; set; }
@@ -111,6 +119,8 @@ namespace ConnectionDesignFramework.Joint
         public double StiffenersWidth { get; set; }
 
         public Material SupportMaterial { get; set; }
+
+        public RSupportInfo SupportMemberInfo { get; set; }
 
         public Section SupportSection { get; set; }
 

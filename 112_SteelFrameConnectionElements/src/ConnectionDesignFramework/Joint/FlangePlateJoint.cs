@@ -20,6 +20,8 @@ namespace ConnectionDesignFramework.Joint
 
         public Material BeamMaterial { get; set; }
 
+        public RBeamIInfo BeamMemberInfo { get; set; }
+
         public Section BeamSection { get; set; }
 
         public SlotDirection BeamVertSlot { get; set; }
@@ -51,6 +53,8 @@ namespace ConnectionDesignFramework.Joint
         public ConnectionDesignFramework.Design.GetBooleanDelegate CheckConnectorFitInBeam { get; set; }
 
         public ConnectionDesignFramework.Design.GetBooleanDelegate CheckMembersCompatibility { get; set; }
+
+        public RColumnPanelZoneInfo ColumnPanelZoneInfo { get; set; }
 
         public double DistanceBetweenFlanges { get; set; }
 
@@ -125,6 +129,8 @@ namespace ConnectionDesignFramework.Joint
         public ConnectionTypes SupportConnectionType { get; set; }
 
         public Material SupportMaterial { get; set; }
+
+        public RSupportInfo SupportMemberInfo { get; set; }
 
         public Section SupportSection { get; set; }
 

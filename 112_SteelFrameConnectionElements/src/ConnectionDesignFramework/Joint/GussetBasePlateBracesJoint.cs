@@ -54,6 +54,8 @@ namespace ConnectionDesignFramework.Joint
 
         public int BasePlateWeldD { get; set; }
 
+        public RDesignColumnInfo ColumnInfo { get; set; }
+
         public bool ColumnInverted { get; set; }
 
         public double ColumnLongitudinalOffset { get; set; }
@@ -91,6 +93,8 @@ namespace ConnectionDesignFramework.Joint
         public int OppositeStiffenerWeldD { get; set; }
 
         public double OptimizationMinAnchorEffectiveLength { get; set; }
+
+        public ROptimizationParameters OptimizationParameters { get; set; }
 
         public double OptimizationPlateDimStep { get; set; }
 
@@ -297,6 +301,8 @@ namespace ConnectionDesignFramework.Joint
         public Weld UpperLeftConnectorBeamDirectlyWeldedBeamWeld { get; set; }
 
         public int UpperLeftConnectorBeamDirectlyWeldedBeamWeldD { get; set; }
+
+        public GussetConnectorType UpperLeftConnectorBeamType { get; set; }
 
         public Bolt UpperLeftConnectorColumnClipAnglesBeamBolt { get; set; }
 
@@ -555,6 +561,8 @@ namespace ConnectionDesignFramework.Joint
         public Weld UpperRightConnectorBeamDirectlyWeldedBeamWeld { get; set; }
 
         public int UpperRightConnectorBeamDirectlyWeldedBeamWeldD { get; set; }
+
+        public GussetConnectorType UpperRightConnectorBeamType { get; set; }
 
         public Bolt UpperRightConnectorColumnClipAnglesBeamBolt { get; set; }
 

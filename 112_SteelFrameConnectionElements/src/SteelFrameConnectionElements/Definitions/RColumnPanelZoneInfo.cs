@@ -1,0 +1,9 @@
+using System;
+using ConnectionDesignFramework.Database;
+
+namespace SteelFrameConnectionElements.Definitions.Elements
+{
+    public class RColumnPanelZoneInfo
+    {
+    }
+}
