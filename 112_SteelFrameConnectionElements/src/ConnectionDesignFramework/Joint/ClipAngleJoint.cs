@@ -8,7 +8,7 @@ using SteelFrameConnectionElements.Connector;
 namespace ConnectionDesignFramework.Joint
 {
     /// <summary>
-    /// The design data of a connection of this kind, as its connection assigns and reads it.
+    /// The design data of a clip angle connection (one or two angles bolted to the beam's web and to the support), as its connection assigns and reads it; the geometry derived from it is in ClipAngleJoint.Geometry.cs.
     /// </summary>
     public partial class ClipAngleJoint : SteelFrameJoint
     {
@@ -17,8 +17,6 @@ namespace ConnectionDesignFramework.Joint
         public HoleTypes AngleBeamHoleType { get; set; }
 
         public double AngleBeamLeH { get; set; }
-
-        public double AngleBeamLeHFor2LineBolts { get; set; }
 
         public double AngleBeamLeV { get; set; }
 
@@ -52,13 +50,7 @@ namespace ConnectionDesignFramework.Joint
 
         public SlotDirection AngleSupportVertSlot { get; set; }
 
-        public double AngleThickness { get; set; }
-
         public ConnectionTypes BeamConnectionType { get; set; }
-
-        public double BeamCopedDc1 { get; set; }
-
-        public double BeamCopedDc2 { get; set; }
 
         public BuiltUpIFlangePosition BeamFlangePosition { get; set; }
 
@@ -71,8 +63,6 @@ namespace ConnectionDesignFramework.Joint
         public Material BeamMaterial { get; set; }
 
         public Section BeamSection { get; set; }
-
-        public double BeamSectionD { get; set; }
 
         public SlotDirection BeamVertSlot { get; set; }
 
@@ -90,13 +80,15 @@ namespace ConnectionDesignFramework.Joint
 
         public double BottomCopeLength { get; set; }
 
+        public double BottomFilletBeam { get; set; }
+
+        public double BottomFilletSupport { get; set; }
+
         public GirderBeamAlignment CenteredMembers { get; set; }
 
         public double Clearance { get; set; }
 
         public double ConcentratedForceToMemberEndDistance { get; set; }
-
-        public double ConnectorAngleLength { get; set; }
 
         public double DistTopEdge { get; set; }
 
@@ -106,8 +98,6 @@ namespace ConnectionDesignFramework.Joint
 
         public double Eccentricity { get; set; }
 
-        public double GravityCenterX { get; set; }
-
         public double HorizontalEccentricity { get; set; }
 
         public bool IsColumnEnd { get; set; }
@@ -115,8 +105,6 @@ namespace ConnectionDesignFramework.Joint
         public int Location { get; set; }
 
         public Material Material { get; set; }
-
-        public double MaxAngleLength { get; set; }
 
         public ConnectionPosition PosOfConnection { get; set; }
 
@@ -126,6 +114,8 @@ namespace ConnectionDesignFramework.Joint
 
         public bool ShortSideOnBeam { get; set; }
 
+        public double SideFillet { get; set; }
+
         public double SkewAngle { get; set; }
 
         public double SlopeAngle { get; set; }
@@ -133,6 +123,8 @@ namespace ConnectionDesignFramework.Joint
         public ConnectionTypes SupportConnectionType { get; set; }
 
         public ConnectedElementType SupportElementType { get; set; }
+
+        public BuiltUpIFlangePosition SupportFlangePosition { get; set; }
 
         public HoleTypes SupportHoleType { get; set; }
 
@@ -146,10 +138,6 @@ namespace ConnectionDesignFramework.Joint
 
         public Section SupportSection { get; set; }
 
-        public double SupportSectionTf { get; set; }
-
-        public double SupportSectionTw { get; set; }
-
         public SlotDirection SupportVertSlot { get; set; }
 
         public int SupportWeldD { get; set; }
@@ -157,5 +145,17 @@ namespace ConnectionDesignFramework.Joint
         public double TopCopeDepth { get; set; }
 
         public double TopCopeLength { get; set; }
+
+        public double TopFilletBeam { get; set; }
+
+        public double TopFilletSupport { get; set; }
+
+        public bool UseDistTopEdgeUser { get; set; }
+
+        public bool UseUserLength { get; set; }
+
+        public double VerticalEccentricity { get; set; }
+
+        public FilletArrangeType WeldArrangeType { get; set; }
     }
 }

@@ -1,0 +1,154 @@
+using System;
+using ConnectionDesignFramework.Database;
+using SteelFrameConnectionElements;
+
+namespace ConnectionDesignFramework.Joint
+{
+    /// <summary>
+    /// What a clip angle joint derives from its sections and bolt layout. The angle's legs are a
+    /// (on the beam) and b (on the support), its thickness T; lengths are in the sections' units.
+    /// </summary>
+    public partial class ClipAngleJoint
+    {
+        public double AngleThickness => Section == null ? 0.0 : Section.T;
+
+        public double BeamSectionD => BeamSection == null ? 0.0 : BeamSection.d;
+
+        public double SupportSectionTf => SupportSection == null ? 0.0 : SupportSection.tf;
+
+        public double SupportSectionTw => SupportSection == null ? 0.0 : SupportSection.tw;
+
+        public double BeamCopedDc1 => TopCopeDepth;
+
+        public double BeamCopedDc2 => BottomCopeDepth;
+
+        public bool HasTopCoped => TopCopeDepth > 0.0 && TopCopeLength > 0.0;
+
+        public bool HasBottomCoped => BottomCopeDepth > 0.0 && BottomCopeLength > 0.0;
+
+        public bool HasDoubleCoped => HasTopCoped && HasBottomCoped;
+
+        public bool BeamHasCoped => HasTopCoped || HasBottomCoped;
+
+        public bool BeamOneFlangeCoped => HasTopCoped != HasBottomCoped;
+
+        public bool DoubleConnector => DoubleAngle;
+
+        public bool IsBeamSideBolted => BeamConnectionType == ConnectionTypes.Bolted;
+
+        public bool IsSupportSideBolted => SupportConnectionType == ConnectionTypes.Bolted;
+
+        /// <summary>
+        /// The support's plate (its flange or web) takes bolts when the angle is bolted to it.
+        /// </summary>
+        public bool IsSupportPlateBolted => IsSupportSideBolted;
+
+        public bool IsBeamToColumnFlange => SupportPositionType == JointType.BeamToColumnFlange;
+
+        /// <summary>
+        /// Each side's angle length is its bolt rows' spread plus an edge distance at each end; the
+        /// angle takes the longer side. Two rows at 70 with edge distances of 35 give 140.
+        /// </summary>
+        public double ConnectorAngleLength
+        {
+            get
+            {
+                double beamSide = Math.Max(AngleBeamNrow - 1, 0) * AngleBeamSpaV + 2.0 * AngleBeamLeV;
+                double supportSide = Math.Max(AngleSupportNrow - 1, 0) * AngleSupportSpaV + 2.0 * AngleSupportLeV;
+                return Math.Max(beamSide, supportSide);
+            }
+        }
+
+        /// <summary>
+        /// The web depth an angle may cover: the beam's depth less, at each end, the cope where
+        /// there is one, else the flange and its fillet (k).
+        /// </summary>
+        public double MaxAngleLength
+        {
+            get
+            {
+                if (BeamSection == null)
+                {
+                    return 0.0;
+                }
+                double top = HasTopCoped ? TopCopeDepth : BeamSection.k;
+                double bottom = HasBottomCoped ? BottomCopeDepth : BeamSection.k;
+                return BeamSection.d - top - bottom;
+            }
+        }
+
+        /// <summary>
+        /// The distance from the beam's top to the angle's top: the one given, else below the top
+        /// cope, else below the top flange and its fillet.
+        /// </summary>
+        public double GetDistTopEdge()
+        {
+            if (DistTopEdge > 0.0)
+            {
+                return DistTopEdge;
+            }
+            if (HasTopCoped)
+            {
+                return TopCopeDepth;
+            }
+            return BeamSection == null ? 0.0 : BeamSection.k;
+        }
+
+        /// <summary>
+        /// The centroid of the angle from its heel along the support leg b:
+        /// (b² + a·T − T²) / (2(a + b − T)).
+        /// </summary>
+        public double GravityCenterX
+        {
+            get
+            {
+                if (Section == null)
+                {
+                    return 0.0;
+                }
+                double a = Section.a, b = Section.b, t = Section.T;
+                double area = a + b - t;
+                return area <= 0.0 ? 0.0 : (b * b + a * t - t * t) / (2.0 * area);
+            }
+        }
+
+        /// <summary>
+        /// With two lines of bolts in the beam-side leg, the edge distance of the outer line: the
+        /// leg's edge distance less the spacing between the lines.
+        /// </summary>
+        public double AngleBeamLeHFor2LineBolts => AngleBeamNcol > 1 ? AngleBeamLeH - (AngleBeamNcol - 1) * AngleBeamSpaH : AngleBeamLeH;
+
+        /// <summary>
+        /// Across the support (from the beam web's axis): the angles' support legs, both sides for
+        /// a double angle, one side else; along it (down from the beam's top): the angle; the room
+        /// for erection across it is the beam flange's width.
+        /// </summary>
+        public void GetLimits(out double ConnectionLeft, out double ConnectionRight, out double ConnectionBottom, out double ConnectionTop, out double ConstructionLeft, out double ConstructionRight)
+        {
+            double halfWeb = BeamSection == null ? 0.0 : BeamSection.tw / 2.0;
+            double leg = Section == null ? 0.0 : Section.b;
+            ConnectionLeft = -(halfWeb + leg);
+            ConnectionRight = DoubleAngle ? halfWeb + leg : halfWeb;
+            ConnectionTop = -GetDistTopEdge();
+            ConnectionBottom = ConnectionTop - ConnectorAngleLength;
+            double halfFlange = BeamSection == null ? 0.0 : BeamSection.bf / 2.0;
+            ConstructionLeft = -halfFlange;
+            ConstructionRight = halfFlange;
+        }
+
+        /// <summary>
+        /// The angles fit across the support's flange (or between a column's flanges at its web).
+        /// </summary>
+        public bool CheckConnectorFitInSupport()
+        {
+            if (SupportSection == null)
+            {
+                return true;
+            }
+            double left, right, bottom, top, constructionLeft, constructionRight;
+            GetLimits(out left, out right, out bottom, out top, out constructionLeft, out constructionRight);
+            double width = SupportPositionType == JointType.BeamToColumnFlange ? SupportSection.bf : SupportSection.d - 2.0 * SupportSection.k;
+            return Math.Max(right, constructionRight) - Math.Min(left, constructionLeft) <= width + MathExtensions.MathEx.ZERO;
+        }
+    }
+}
