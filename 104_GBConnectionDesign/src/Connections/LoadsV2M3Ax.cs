@@ -4,6 +4,7 @@ using General.Core;
 using General.DataRepository;
 using System;
 using System.Collections;
+using IDataColumn = ConnectionDesignFramework.Reports.IDataColumn;
 
 namespace GBConnectionDesign.Connections
 {

@@ -1,3 +1,4 @@
+using Anchor = ConnectionDesignFramework.Database.Anchor;
 using System;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;

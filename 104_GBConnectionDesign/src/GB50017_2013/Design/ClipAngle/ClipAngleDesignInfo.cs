@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using BeamDesingInfo = GBConnectionDesign.GB50017_2013.Design.ClipAngle.BeamDesignInfo;
 using SupportDesingInfo = GBConnectionDesign.GB50017_2013.Design.ClipAngle.SupportDesignInfo;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;

@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using BeamDesingInfo = GBConnectionDesign.GB50017_2013.Design.ClipAngle.BeamDesignInfo;
 using SupportDesingInfo = GBConnectionDesign.GB50017_2013.Design.ClipAngle.SupportDesignInfo;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
