@@ -1,9 +1,16 @@
 using System;
 using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
+    /// <summary>
+    /// Design data of a connection part as the design reads it.
+    /// </summary>
     public class RBeamToColumnConnectorInfo
     {
+        public double WeldSize { get; set; }
     }
 }

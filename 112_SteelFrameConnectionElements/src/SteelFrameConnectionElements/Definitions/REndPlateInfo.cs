@@ -1,9 +1,22 @@
 using System;
 using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
+    /// <summary>
+    /// Design data of a connection part as the design reads it.
+    /// </summary>
     public class REndPlateInfo
     {
+        public RBoltHolesOptimizableInfo BoltHoleInfo { get; set; }
+
+        public PlateDirection PlateAlignment { get; set; }
+
+        public double Thickness { get; set; }
+
+        public double Width { get; set; }
     }
 }

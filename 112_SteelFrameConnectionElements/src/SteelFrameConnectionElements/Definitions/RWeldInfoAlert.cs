@@ -1,9 +1,18 @@
 using System;
 using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
+    /// <summary>
+    /// Design data of a connection part as the design reads it.
+    /// </summary>
     public class RWeldInfoAlert
     {
+        public double WeldSize { get; set; }
+
+        public WeldTypeDraw WeldType { get; set; }
     }
 }
