@@ -9,7 +9,7 @@ namespace GBConnectionDesign
     /// to Count() - 1, and every ID is a position in both index arrays. Several IDs point at the
     /// same table entry, so one symbol or text can serve more than one variable.
     /// </summary>
-    public class Nomenclature
+    public partial class Nomenclature
     {
         /// <summary>
         /// Reading a description counts as using the variable, so it will appear in the legend

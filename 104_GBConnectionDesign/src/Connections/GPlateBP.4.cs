@@ -1,4 +1,5 @@
 using System;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;

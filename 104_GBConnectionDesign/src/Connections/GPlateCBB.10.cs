@@ -1,5 +1,6 @@
 using System;
 
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 
 using General.Core;

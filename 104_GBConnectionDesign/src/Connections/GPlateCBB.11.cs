@@ -2,6 +2,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Framework;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using General.DataRepository;
 using QuantityRepositoryTools = General.Core.QuantityRepositoryTools;

@@ -1,3 +1,4 @@
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Joint;

@@ -8,6 +8,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Joint;
 using General.DataRepository;
 
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using static ConnectionDesignFramework.Framework.IConnection;
 using ConnectionDesignFramework.Design;

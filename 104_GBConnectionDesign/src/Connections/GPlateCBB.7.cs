@@ -2,6 +2,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
+using SteelConnectionElements;
 using SteelFrameConnectionElements;
 
 namespace GBConnectionDesign.Connections

@@ -16,8 +16,6 @@ using SteelFrameConnectionElements.Elements;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
-using System.Windows.Controls;
-using System.Windows.Forms;
 
 namespace GBConnectionDesign.Connections
 {

@@ -418,13 +418,13 @@ namespace GBConnectionDesign.Loads {
         /// </summary>
         public virtual double BraceAxial(BracePosition BraceIndex) {
             switch (BraceIndex) {
-                case BracePosition.RightBrace:
+                case BracePosition.Right:
                     return Brace1Axial;
-                case BracePosition.LeftBrace:
+                case BracePosition.Left:
                     return Brace2Axial;
-                case BracePosition.TopRightBrace:
+                case BracePosition.Top:
                     return Brace3Axial;
-                case BracePosition.TopLeftBrace:
+                case BracePosition.Beam:
                     return Brace4Axial;
                 default:
                     return 0;

@@ -68,7 +68,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                       , General.Core.DoubleExtension.ToSmartString(Bolt_Thread, DataType.Distance_Section,"{2}[","]{2}")
                       , General.Core.DoubleExtension.ToSmartString(Result, DataType.Distance_Section,"{2}[","]{2}")},
                 "Anchor Table",
-            EQuationPriority.Middle);
+            EQuationPriority.Normal);
             }
             else
             {
@@ -88,7 +88,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                       , General.Core.DoubleExtension.ToSmartString(Bolt_Thread, DataType.Distance_Section,"{2}[","]{2}")
                       , General.Core.DoubleExtension.ToSmartString(Result, DataType.Distance_Section,"{2}[","]{2}")},
                 "Anchor Table",
-            EQuationPriority.Middle);
+            EQuationPriority.Normal);
             }
         }
     }

@@ -30,7 +30,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
     		                  DoubleExtension.ToSmartString( Result, General.Core.DataType.Force, "{2}[", "]{2}" ) //12
     		                  },
     		                  "", //reference
-    		                  EQuationPriority.Detailed
+    		                  EQuationPriority.Optional
     		                  );
 		  }
 		  else
@@ -47,7 +47,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
     		                  DoubleExtension.ToSmartString( Result, General.Core.DataType.Force, "{2}[", "]{2}" )
     		                  },
     		                  "", //reference
-    		                  EQuationPriority.Detailed
+    		                  EQuationPriority.Optional
     		                  );
 		  }
 		}

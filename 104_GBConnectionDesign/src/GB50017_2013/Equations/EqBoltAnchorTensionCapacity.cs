@@ -17,11 +17,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ((π*{8}{1}2{1}/4)*{9}) = {7} * ((π*{10}{1}2{1}/4)*{11}) = {5}{12}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_ta), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.d_e), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.f_ta), d_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ta.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.1-6", EQuationPriority.MAIN);
+                "11.4.1-6", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = (π*{7}{1}2{1}/4)*{8} = (π*{9}{1}2{1}/4)*{10} = {5}{11}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_ta), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.d_e), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.f_ta), d_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_ta.ToSmartString(DataType.Stress, "{2}[", "]{2}"),  Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.1-6", EQuationPriority.MAIN);
+                "11.4.1-6", EQuationPriority.High);
             }
         }
         #region Main

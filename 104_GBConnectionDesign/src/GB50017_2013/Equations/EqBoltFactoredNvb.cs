@@ -29,7 +29,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					ReductionCeofficient.ToSmartString(),
 					N_vb.ToSmartString(DataType.BOLT_CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				}, "", EQuationPriority.STANDARD);
+				}, "", EQuationPriority.Normal);
 			}
 			else
 			{
@@ -47,7 +47,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					ReductionCeofficient.ToSmartString(),
 					N_vb.ToSmartString(DataType.BOLT_CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				}, "", EQuationPriority.STANDARD);
+				}, "", EQuationPriority.Normal);
 			}
         }
 

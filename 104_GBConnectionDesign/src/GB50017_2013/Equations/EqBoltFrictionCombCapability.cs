@@ -17,11 +17,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if (MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ({8}/{9} + {10}/{11}) = {7} * ({12}/{13} + {14}/{15}) = {5}{16}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vtb), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_v), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vb) , Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_t), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_tb), N_v.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_vb.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_t.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_tb.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString()},
-                "11.4.2-3", EQuationPriority.PRIMARY);
+                "11.4.2-3", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = {7}/{8} + {9}/{10} = {11}/{12} + {13}/{14} = {5}{15}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vtb), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_v), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vb) , Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_t), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_tb), N_v.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_vb.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_t.ToSmartString(DataType.Force, "{2}[", "]{2}"), N_tb.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString()},
-                "11.4.2-3", EQuationPriority.PRIMARY);
+                "11.4.2-3", EQuationPriority.High);
             }
         }
         #region Main

@@ -17,11 +17,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * (0.9*{8}*{9}*{10}*{11}) = {7} * (0.9*{12}*{13}*{14}*{15}) = {5}{16}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vb), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.k), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.n_f), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.miu), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.P), kBolt.ToSmartString(), n_f.ToSmartString(), muBolt.ToSmartString(), P.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.2-1", EQuationPriority.MAIN);
+                "11.4.2-1", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = 0.9*{7}*{8}*{9}*{10} = 0.9*{11}*{12}*{13}*{14} = {5}{15}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vb), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.k), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.n_f), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.miu), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.P), kBolt.ToSmartString(), n_f.ToSmartString(), muBolt.ToSmartString(), P.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.2-1", EQuationPriority.MAIN);
+                "11.4.2-1", EQuationPriority.High);
             }
         }
         #region Main

@@ -12,11 +12,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * (0.8*{8}) = {7} * (0.8*{9}) = {5}{10}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_tb), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.P), P.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.2-2", EQuationPriority.MAIN);
+                "11.4.2-2", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = 0.8*{7} = 0.8*{8} = {5}{9}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_tb), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.P), P.ToSmartString(DataType.Force, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.2-2", EQuationPriority.MAIN);
+                "11.4.2-2", EQuationPriority.High);
             }
         }
         #region Main

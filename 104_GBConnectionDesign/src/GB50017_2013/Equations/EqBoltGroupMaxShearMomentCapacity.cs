@@ -40,7 +40,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					H_s.ToSmartString(DataType.BOX_WIDTH),
 					t_f.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.Moment)
-				}, "R-JDSC", EQuationPriority.STANDARD);
+				}, "R-JDSC", EQuationPriority.Normal);
 			}
 			else
 			{
@@ -66,7 +66,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					H_s.ToSmartString(DataType.BOX_WIDTH),
 					t_f.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.Moment)
-				}, "R-JDSC", EQuationPriority.STANDARD);
+				}, "R-JDSC", EQuationPriority.Normal);
 			}
 		}
 

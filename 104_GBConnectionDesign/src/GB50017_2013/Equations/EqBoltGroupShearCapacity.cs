@@ -30,7 +30,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					n.ToSmartString(),
 					N_vb.ToSmartString(DataType.BOLT_CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				}, "", EQuationPriority.STANDARD);
+				}, "", EQuationPriority.Normal);
 			}
 			else
 			{
@@ -48,7 +48,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					n.ToSmartString(),
 					N_vb.ToSmartString(DataType.BOLT_CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				}, "", EQuationPriority.STANDARD);
+				}, "", EQuationPriority.Normal);
 			}
 		}
 

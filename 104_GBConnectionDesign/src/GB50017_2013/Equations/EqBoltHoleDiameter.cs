@@ -30,7 +30,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					d.ToSmartString(DataType.BOX_WIDTH),
 					d_0.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.BOX_WIDTH)
-				}, "Table 11.5.2-3", EQuationPriority.IMPORTANT);
+				}, "Table 11.5.2-3", EQuationPriority.High);
             }
 			else
 			{
@@ -48,7 +48,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					d.ToSmartString(DataType.BOX_WIDTH),
 					d_0.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.BOX_WIDTH)
-				}, "Table 11.5.2-3", EQuationPriority.IMPORTANT);
+				}, "Table 11.5.2-3", EQuationPriority.High);
 			}
 		}
 

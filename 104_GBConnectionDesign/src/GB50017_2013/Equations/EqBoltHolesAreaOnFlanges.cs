@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					t_f.ToSmartString(DataType.BOX_WIDTH),
 					L_h.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.CAPACITY)
-				}, "", EQuationPriority.TRIVIAL);
+				}, "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -53,7 +53,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					t_f.ToSmartString(DataType.BOX_WIDTH),
 					L_h.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.CAPACITY)
-				}, "", EQuationPriority.TRIVIAL);
+				}, "", EQuationPriority.Low);
             }
         }
 

@@ -31,7 +31,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					t_w.ToSmartString(DataType.BOX_WIDTH),
 					L_h.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.CAPACITY)
-				}, "", EQuationPriority.TRIVIAL);
+				}, "", EQuationPriority.Low);
 			}
 			else
 			{
@@ -51,7 +51,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					t_w.ToSmartString(DataType.BOX_WIDTH),
 					L_h.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.CAPACITY)
-				}, "", EQuationPriority.TRIVIAL);
+				}, "", EQuationPriority.Low);
             }
         }
 

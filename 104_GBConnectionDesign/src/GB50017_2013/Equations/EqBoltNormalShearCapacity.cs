@@ -17,11 +17,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ({8}*(π*{9}{1}2{1}/4)*{10}) = {7} * ({11}*(π*{12}{1}2{1}/4)*{13}) = {5}{14}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vb), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.n_v), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.d), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.f_vb), n_v.ToSmartString(), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_vb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.1-1", EQuationPriority.MAIN);
+                "11.4.1-1", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = {7}*(π*{8}{1}2{1}/4)*{9} = {10}*(π*{11}{1}2{1}/4)*{12} = {5}{13}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N_vb), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.n_v), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.d), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.f_vb), n_v.ToSmartString(), d.ToSmartString(DataType.Length, "{2}[", "]{2}"), f_vb.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}")},
-                "11.4.1-1", EQuationPriority.MAIN);
+                "11.4.1-1", EQuationPriority.High);
             }
         }
         #region Main

@@ -35,7 +35,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					Y_max.ToSmartString(DataType.BOX_WIDTH),
 					Y_i.ToSmartString(DataType.CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				},"DLT 7.3.8-2", EQuationPriority.IMPORTANT);
+				},"DLT 7.3.8-2", EQuationPriority.High);
 			}
 			else
 			{
@@ -59,7 +59,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					Y_max.ToSmartString(DataType.BOX_WIDTH),
 					Y_i.ToSmartString(DataType.CAPACITY),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				},"DLT 7.3.8-2", EQuationPriority.IMPORTANT);
+				},"DLT 7.3.8-2", EQuationPriority.High);
 			}
 		}
 

@@ -38,7 +38,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					M.ToSmartString(DataType.Moment),
 					D.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				},"DLT 7.3.8-2", EQuationPriority.IMPORTANT);
+				},"DLT 7.3.8-2", EQuationPriority.High);
 			}
 			else
 			{
@@ -64,7 +64,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 					M.ToSmartString(DataType.Moment),
 					D.ToSmartString(DataType.BOX_WIDTH),
 					Result.ToSmartString(DataType.BOLT_CAPACITY)
-				},"DLT 7.3.8-2", EQuationPriority.IMPORTANT);
+				},"DLT 7.3.8-2", EQuationPriority.High);
 			}
         }
 

@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                         Convert.ToString(Result)
                     },
-                "", EQuationPriority.Primary);
+                "", EQuationPriority.High);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.FactorOfSafety)
                         },
-                    "11.4.5", EQuationPriority.Primary);
+                    "11.4.5", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = 1.1 - {7}/150/{8} = 1.1 - {9}/150/{10} = {5}{11}{5}",
                     new[]
@@ -80,7 +80,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.FactorOfSafety)
                         },
-                    "11.4.5", EQuationPriority.Primary);
+                    "11.4.5", EQuationPriority.High);
         }
 
         /// <summary>
@@ -102,9 +102,9 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             TimesFactor.ToSmartString(DataType.FactorOfSafety),
                             Result.ToSmartString(DataType.FactorOfSafety)
                         },
-                    "11.4.5", EQuationPriority.Primary);
+                    "11.4.5", EQuationPriority.High);
             else
-                AddEquationToLog("{6} = 0.7", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(176)}, "11.4.5", EQuationPriority.Primary);
+                AddEquationToLog("{6} = 0.7", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(176)}, "11.4.5", EQuationPriority.High);
         }
 
         /// <summary>

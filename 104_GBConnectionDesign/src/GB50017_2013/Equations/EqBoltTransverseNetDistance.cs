@@ -38,7 +38,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             d_hs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
-                    "12.2.2", EQuationPriority.Premier);
+                    "12.2.2", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} + 2*{8} - {9} - {10}*{11} = {12} + 2*{13} - {14} - {15}*{16} = {5}{17}{5}",
                     new[]
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             d_hs.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                         },
-                    "12.2.2", EQuationPriority.Premier);
+                    "12.2.2", EQuationPriority.High);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             A_hw.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                         },
-                    "", EQuationPriority.Primary);
+                    "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7} - {8} - {9} = {10} - {11} - {12} = {5}{13}{5}",
                     new[]
@@ -53,7 +53,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             A_hw.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Area, "{2}[", "]{2}")
                         },
-                    "", EQuationPriority.Primary);
+                    "", EQuationPriority.High);
         }
 
         /// <summary>

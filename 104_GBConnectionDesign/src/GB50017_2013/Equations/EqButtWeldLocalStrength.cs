@@ -13,11 +13,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * (({8}{1}2{1} + 3*{9}{1}2{1}){1}1/2{1}) = {7} * (({10}{1}2{1} + 3*{11}{1}2{1}){1}1/2{1}) = {5}{12}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Sigma_w), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Sigma), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Tau), Sigma.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Tau.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
-                "11.2.1-2", EQuationPriority.MAIN);
+                "11.2.1-2", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = ({7}{1}2{1} + 3*{8}{1}2{1}){1}1/2{1} = ({9}{1}2{1} + 3*{10}{1}2{1}){1}1/2{1} = {5}{11}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Sigma_w), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Sigma), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Tau), Sigma.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Tau.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
-                "11.2.1-2", EQuationPriority.MAIN);
+                "11.2.1-2", EQuationPriority.High);
             }
         }
         #region Main

@@ -17,11 +17,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ({8}/({9}*{10})) = {7} * ({11}/({12}*{13})) = {5}{14}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Sigma), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.lw), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.he), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
-                "11.2.2-1", EQuationPriority.MAIN);
+                "11.2.2-1", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Sigma), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.lw), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.he), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"), h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
-                "11.2.2-1", EQuationPriority.MAIN);
+                "11.2.2-1", EQuationPriority.High);
             }
         }
         #region Main

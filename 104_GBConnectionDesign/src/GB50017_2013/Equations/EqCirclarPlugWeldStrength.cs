@@ -17,11 +17,11 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ({8}/{9}) = {7} * ({10}/{11}) = {5}{12}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Tau_w), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.A_w), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
-                "11.2.5-1", EQuationPriority.MAIN);
+                "11.2.5-1", EQuationPriority.High);
             }else{
                 AddEquationToLog("{6} = {7}/{8} = {9}/{10} = {5}{11}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.Tau_w), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.N), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.A_w), N.ToSmartString(DataType.Force, "{2}[", "]{2}"), A_w.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")},
-                "11.2.5-1", EQuationPriority.MAIN);
+                "11.2.5-1", EQuationPriority.High);
             }
         }
         #region Main

@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             d_in.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.SectionModulusElastic, "{2}[", "]{2}")
                         },
-                    "", EQuationPriority.Premier);
+                    "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = π*{7}{1}3{1}/32*(1 - ({8}/{7}){1}4{1}) = π*{9}{1}3{1}/32*(1 - ({10}/{9}){1}4{1}) = {5}{11}{5}",
                     new[]
@@ -51,7 +51,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             d_in.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.SectionModulusElastic, "{2}[", "]{2}")
                         },
-                    "", EQuationPriority.Premier);
+                    "", EQuationPriority.High);
         }
 
         /// <summary>

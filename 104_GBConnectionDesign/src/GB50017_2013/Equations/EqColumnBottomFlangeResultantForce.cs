@@ -38,7 +38,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             h_spl.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-                    "Reference", EQuationPriority.Primary);
+                    "Reference", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*({8}/{9}) + {10}/{11} = {12}*({13}/{14}) + {15}/{16} = {5}{17}{5}",
                     new[]
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             h_spl.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-                    "Reference", EQuationPriority.Primary);
+                    "Reference", EQuationPriority.High);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Torque, "{2}[", "]{2}")
                         },
-                    "", EQuationPriority.Premier);
+                    "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new[]
@@ -51,7 +51,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             e.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Torque, "{2}[", "]{2}")
                         },
-                    "", EQuationPriority.Premier);
+                    "", EQuationPriority.High);
         }
 
         /// <summary>

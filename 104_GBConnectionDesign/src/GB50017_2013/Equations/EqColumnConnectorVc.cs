@@ -32,7 +32,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             sintheta.ToSmartString(DataType.FactorOfSafety),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-                        "", EQuationPriority.Premier);
+                        "", EQuationPriority.High);
             else
                 AddEquationToLog("{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new[]
@@ -50,7 +50,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             sintheta.ToSmartString(DataType.FactorOfSafety),
                             Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                         },
-                        "", EQuationPriority.Premier);
+                        "", EQuationPriority.High);
         }
 
         /// <summary>

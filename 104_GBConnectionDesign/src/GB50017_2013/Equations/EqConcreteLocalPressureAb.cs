@@ -63,7 +63,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                       , General.Core.DoubleExtension.ToSmartString(b, DataType.Distance_Section,"{2}[","]{2}")
                       , General.Core.DoubleExtension.ToSmartString(Result, DataType.Area,"{2}[","]{2}")},
                 "GB 50017 7.8.1",
-            EQuationPriority.VeryHigh);
+            EQuationPriority.High);
             }
             else
             {
@@ -83,7 +83,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                       , General.Core.DoubleExtension.ToSmartString(b, DataType.Distance_Section,"{2}[","]{2}")
                       , General.Core.DoubleExtension.ToSmartString(Result, DataType.Area,"{2}[","]{2}")},
                 "GB 50017 7.8.1",
-            EQuationPriority.VeryHigh);
+            EQuationPriority.High);
             }
         }
     }

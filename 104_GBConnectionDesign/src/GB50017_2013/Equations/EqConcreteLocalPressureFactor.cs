@@ -64,7 +64,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                       , General.Core.DoubleExtension.ToSmartString(A_l, DataType.Area,"{2}[","]{2}")
                       , General.Core.DoubleExtension.ToSmartString(Result, DataType.Integer)},
                 "GB 50017 7.8.1",
-            EQuationPriority.Middle);
+            EQuationPriority.Normal);
             }
             else
             {
@@ -84,7 +84,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                       , General.Core.DoubleExtension.ToSmartString(A_l, DataType.Area,"{2}[","]{2}")
                       , General.Core.DoubleExtension.ToSmartString(Result, DataType.Integer)},
                 "GB 50017 7.8.1",
-            EQuationPriority.Middle);
+            EQuationPriority.Normal);
             }
         }
     }

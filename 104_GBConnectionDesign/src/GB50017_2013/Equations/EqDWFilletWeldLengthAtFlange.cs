@@ -18,12 +18,12 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if(MustApplyTimesFactor(TimesFactor)){
                 AddEquationToLog("{6} = {7} * ({8} - {9} - {10} - 2*{11}) = {7} * ({12} - {13} - {14} - 2*{15}) = {5}{16}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.l_w), TimesFactor.ToSmartString(DataType.IntSep), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.L_pe), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.csetback), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.clipExtension), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.w_size), L_pe.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_setback.ToSmartString(DataType.Length, "{2}[", "]{2}"), clipExtention.ToSmartString(DataType.Length, "{2}[", "]{2}"), w_size.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                "", EQuationPriority.SECONDARY);
+                "", EQuationPriority.Normal);
             }
             else{
                 AddEquationToLog("{6} = {7} - {8} - {9} - 2*{10} = {11} - {12} - {13} - 2*{14} = {5}{15}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.l_w), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.L_pe), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.csetback), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.clipExtension), Nomenclature.DisplayName(Nomenclature.EnuNomenclatureName.w_size), L_pe.ToSmartString(DataType.Length, "{2}[", "]{2}"), c_setback.ToSmartString(DataType.Length, "{2}[", "]{2}"), clipExtention.ToSmartString(DataType.Length, "{2}[", "]{2}"), w_size.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}")},
-                "", EQuationPriority.SECONDARY);                
+                "", EQuationPriority.Normal);                
               }
         }
         #region Main

@@ -23,7 +23,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(NomenclatureItem.BoltOnFourSides), BoltOnFourSides.ToString(), Convert.ToString(Result) },
-                "", EQuationPriority.Minor);
+                "", EQuationPriority.Low);
         }
         private static void WriteCalcTrueToLog(double TimesFactor, double b, double h, double Result)
         {
@@ -36,7 +36,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.ThroatThicknessRequired), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(NomenclatureItem.b),
                     Nomenclature.DisplayName(NomenclatureItem.h), b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), h.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Minor);
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.b),
                     Nomenclature.DisplayName(NomenclatureItem.h), b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), h.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Minor);
+                    "", EQuationPriority.Low);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double h, double Result)
@@ -60,7 +60,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.ThroatThicknessRequired), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(NomenclatureItem.h),
                     h.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Minor);
+                    "", EQuationPriority.Low);
             }
             else
             {
@@ -69,7 +69,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.ThroatThicknessRequired),
                     Nomenclature.DisplayName(NomenclatureItem.h), h.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "", EQuationPriority.Minor);
+                    "", EQuationPriority.Low);
             }
         }
         /// <summary>

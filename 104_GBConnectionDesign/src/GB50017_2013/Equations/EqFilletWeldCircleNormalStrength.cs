@@ -29,7 +29,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.W),
                     N.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), l_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), W.ToSmartString(DataType.Modulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "11.2", EQuationPriority.Main);
+                    "11.2", EQuationPriority.High);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.W),
                     N.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), l_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     M.ToSmartString(DataType.Moment, "{2}[", "]{2}"), W.ToSmartString(DataType.Modulus, "{2}[", "]{2}"), Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                    "11.2", EQuationPriority.Main);
+                    "11.2", EQuationPriority.High);
             }
         }
         /// <summary>

@@ -21,7 +21,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 EqEquation.AddEquationToLog("{6} = {7} * ({8} - 2.0*{9}) = {7} * ({10} - 2.0*{11}) = {5}{12}{5}",
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(NomenclatureItem.EffectiveWeldRectLength), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(NomenclatureItem.EffectiveWeldRectLength), Nomenclature.DisplayName(NomenclatureItem.WeldLengthDeduction), l_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    h_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "11.2.2", EQuationPriority.Main);
+                    h_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "11.2.2", EQuationPriority.High);
             }
             else
             {
@@ -29,7 +29,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(NomenclatureItem.EffectiveWeldRectLength), Nomenclature.DisplayName(NomenclatureItem.EffectiveWeldRectLength), Nomenclature.DisplayName(NomenclatureItem.WeldLengthDeduction),
                     l_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    h_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "11.2.2", EQuationPriority.Main);
+                    h_f.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "11.2.2", EQuationPriority.High);
             }
         }
         /// <summary>

@@ -28,7 +28,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.FilletWeldThroatSize), Nomenclature.DisplayName(NomenclatureItem.Allowable_f_w),
                     Beta_f.ToSmartString(DataType.Double), l_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     h_e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), f_w.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "11.2.2-1", EQuationPriority.Secondary);
+                    "11.2.2-1", EQuationPriority.Normal);
             }
             else
             {
@@ -39,7 +39,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.FilletWeldThroatSize), Nomenclature.DisplayName(NomenclatureItem.Allowable_f_w),
                     Beta_f.ToSmartString(DataType.Double), l_w.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
                     h_e.ToSmartString(DataType.Distance, "{2}[", "]{2}"), f_w.ToSmartString(DataType.Stress, "{2}[", "]{2}"), Result.ToSmartString(DataType.Force, "{2}[", "]{2}") },
-                    "11.2.2-1", EQuationPriority.Secondary);
+                    "11.2.2-1", EQuationPriority.Normal);
             }
         }
         /// <summary>

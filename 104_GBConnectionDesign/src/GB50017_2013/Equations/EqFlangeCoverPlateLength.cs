@@ -26,7 +26,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   Nomenclature.DisplayName(NomenclatureItem.FlangePlateLength), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(NomenclatureItem.OverhangBeyondBeamFlangeEdges),
                    Nomenclature.DisplayName(NomenclatureItem.NumberOfBolts), Nomenclature.DisplayName(NomenclatureItem.BoltLineConstantSpacingInEndPlate), L_ev.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    n.ToSmartString(DataType.Double), spa_V.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Reference", EQuationPriority.Minor);
+                    n.ToSmartString(DataType.Double), spa_V.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Reference", EQuationPriority.Low);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                    Nomenclature.DisplayName(NomenclatureItem.FlangePlateLength), Nomenclature.DisplayName(NomenclatureItem.OverhangBeyondBeamFlangeEdges),
                    Nomenclature.DisplayName(NomenclatureItem.NumberOfBolts), Nomenclature.DisplayName(NomenclatureItem.BoltLineConstantSpacingInEndPlate), L_ev.ToSmartString(DataType.Distance, "{2}[", "]{2}"),
-                    n.ToSmartString(DataType.Double), spa_V.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Reference", EQuationPriority.Minor);
+                    n.ToSmartString(DataType.Double), spa_V.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") }, "Reference", EQuationPriority.Low);
             }
         }
         /// <summary>

@@ -19,7 +19,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             EqEquation.AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                 Nomenclature.DisplayName(NomenclatureItem.EffectInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) },
-                "", EQuationPriority.Main);
+                "", EQuationPriority.High);
         }
 
         private static void WriteCalcTrueToLog(double TimesFactor, double t_fc, double Result)
@@ -32,7 +32,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                   new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                   Nomenclature.DisplayName(NomenclatureItem.t_fcEffective), TimesFactor.ToSmartString(DataType.Double),
                    Nomenclature.DisplayName(NomenclatureItem.t_fc), t_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "R 8-57", EQuationPriority.Main);
+                    "R 8-57", EQuationPriority.High);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                     Nomenclature.DisplayName(NomenclatureItem.t_fcEffective),
                   Nomenclature.DisplayName(NomenclatureItem.t_fc), t_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "R 8-57", EQuationPriority.Main);
+                    "R 8-57", EQuationPriority.High);
             }
         }
         private static void WriteCalcFalseToLog(double TimesFactor, double t_fc, double Result)
@@ -51,14 +51,14 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                    Nomenclature.DisplayName(NomenclatureItem.t_fcEffective), TimesFactor.ToSmartString(DataType.Double),
                      Nomenclature.DisplayName(NomenclatureItem.t_fc), t_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "R 8-59", EQuationPriority.Main);
+                    "R 8-59", EQuationPriority.High);
             }
             else
             {
                 EqEquation.AddEquationToLog("{6} = Max({7} + 3 {2}[mm]{2}, 10.0 {2}[mm]{2}) = Max({8} + 3 {2}[mm]{2}, 10.0 {2}[mm]{2}) = {5}{9}{5}",
                    new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
                    Nomenclature.DisplayName(NomenclatureItem.t_fcEffective),    Nomenclature.DisplayName(NomenclatureItem.t_fc), t_fc.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.Distance, "{2}[", "]{2}") },
-                    "R 8-59", EQuationPriority.Main);
+                    "R 8-59", EQuationPriority.High);
             }
         }
         /// <summary>

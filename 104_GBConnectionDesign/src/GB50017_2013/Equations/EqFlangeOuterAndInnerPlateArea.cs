@@ -24,7 +24,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                   Nomenclature.DisplayName(NomenclatureItem.A_TensileOnTheNetSection), TimesFactor.ToSmartString(DataType.Double),
                    Nomenclature.DisplayName(NomenclatureItem.A_TensileOnTheNetSectionOuter), Nomenclature.DisplayName(NomenclatureItem.A_TensileOnTheNetSectionInner), An_Outer.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                      An_Inner.ToSmartString(DataType.Area, "{2}[", "]{2}"),  Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Reference", EQuationPriority.Main);
+                    "Reference", EQuationPriority.High);
             }
             else
             {
@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.A_TensileOnTheNetSection),
                   Nomenclature.DisplayName(NomenclatureItem.A_TensileOnTheNetSectionOuter), Nomenclature.DisplayName(NomenclatureItem.A_TensileOnTheNetSectionInner), An_Outer.ToSmartString(DataType.Area, "{2}[", "]{2}"),
                      An_Inner.ToSmartString(DataType.Area, "{2}[", "]{2}"),  Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                    "Reference", EQuationPriority.Main);
+                    "Reference", EQuationPriority.High);
             }
         }
         public static double Calc(double TimesFactor, double An_Outer, double An_Inner)

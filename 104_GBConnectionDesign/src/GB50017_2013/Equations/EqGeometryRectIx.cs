@@ -24,7 +24,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.I_MomentOfInertia), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(NomenclatureItem.b),
                     Nomenclature.DisplayName(NomenclatureItem.H_s),
                     b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), H_s.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") },
-                    "", EQuationPriority.Main);
+                    "", EQuationPriority.High);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                     Nomenclature.DisplayName(NomenclatureItem.I_MomentOfInertia), Nomenclature.DisplayName(NomenclatureItem.b),
                     Nomenclature.DisplayName(NomenclatureItem.H_s),
                     b.ToSmartString(DataType.Distance, "{2}[", "]{2}"), H_s.ToSmartString(DataType.Distance, "{2}[", "]{2}"), Result.ToSmartString(DataType.MomentOfInertia, "{2}[", "]{2}") },
-                    "", EQuationPriority.Main);
+                    "", EQuationPriority.High);
             }
         }
         /// <summary>

@@ -15,14 +15,14 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ({8}) = {7} * ({9}) = {5}{10}{5}",
-                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.A_n), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.A_g), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                   new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.A_n), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.A_g), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
             else
             {
                 // Only the symbols and the result are printed. The numeric A_g in slot 8 is
                 // skipped by this format.
                 AddEquationToLog("{6} = {7} = {5}{9}{5}",
-                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.A_n), Nomenclature.DisplayName(NomenclatureSymbol.A_g), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.Important);
+                 new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.A_n), Nomenclature.DisplayName(NomenclatureSymbol.A_g), A_g.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString(DataType.Area, "{2}[", "]{2}") }, "", EQuationPriority.High);
             }
         }
 

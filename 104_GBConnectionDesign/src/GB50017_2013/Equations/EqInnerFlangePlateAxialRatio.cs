@@ -14,28 +14,28 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 		private static void WriteConditionToLog(bool EffectiveInteriorPlates, bool Result)
 		{
 			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
-				new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.EffectiveInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Important);
+				new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.EffectiveInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
 		}
 		private static void WriteCalcTrueToLog(double TimesFactor, double A_if, double A_of, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}/({9} + {8})) = {7} * ({10}/({11} + {10})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.A_if), Nomenclature.DisplayName(NomenclatureSymbol.A_of), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = {7} * ({8}/({9} + {8})) = {7} * ({10}/({11} + {10})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.A_if), Nomenclature.DisplayName(NomenclatureSymbol.A_of), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/({8} + {7}) = {9}/({10} + {9}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange), Nomenclature.DisplayName(NomenclatureSymbol.A_if), Nomenclature.DisplayName(NomenclatureSymbol.A_of), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = {7}/({8} + {7}) = {9}/({10} + {9}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange), Nomenclature.DisplayName(NomenclatureSymbol.A_if), Nomenclature.DisplayName(NomenclatureSymbol.A_of), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.High);
 			}
 		}
 		private static void WriteCalcFalseToLog(double TimesFactor, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (0) = {7} * (0) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = {7} * (0) = {7} * (0) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Reference", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = 0", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange) }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = 0", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_InnerFlange) }, "Reference", EQuationPriority.High);
 			}
 		}
 

@@ -18,12 +18,12 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 // The report text hard-codes "40 [mm]" whatever the display unit. The entry cites
                 // clause 11.3.5 at NotImportant priority.
                 AddEquationToLog("{6} = {7} * (max(8*{8}, 40 {2}[mm]{2})) = {7} * (max(8*{9}, 40 {2}[mm]{2})) = {5}{10}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.l_w_min), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.h_f), h_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "11.3.5", EQuationPriority.NotImportant);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.l_w_min), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.h_f), h_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "11.3.5", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = max(8*{7}, 40 {2}[mm]{2}) = max(8*{8}, 40 {2}[mm]{2}) = {5}{9}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.l_w_min), Nomenclature.DisplayName(NomenclatureSymbol.h_f), h_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "11.3.5", EQuationPriority.NotImportant);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.l_w_min), Nomenclature.DisplayName(NomenclatureSymbol.h_f), h_f.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "11.3.5", EQuationPriority.Low);
             }
         }
 

@@ -14,28 +14,28 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 		private static void WriteConditionToLog(bool EffectiveInteriorPlates, bool Result)
 		{
 			AddEquationToLog("{6}{3} ® {3}{5}{8}{5}",
-				new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.EffectiveInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.Important);
+				new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.EffectiveInteriorPlates), EffectiveInteriorPlates.ToString(), Convert.ToString(Result) }, "", EQuationPriority.High);
 		}
 		private static void WriteCalcTrueToLog(double TimesFactor, double A_of, double A_if, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.A_of), Nomenclature.DisplayName(NomenclatureSymbol.A_if), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = {7} * ({8}/({8} + {9})) = {7} * ({10}/({10} + {11})) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.A_of), Nomenclature.DisplayName(NomenclatureSymbol.A_if), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange), Nomenclature.DisplayName(NomenclatureSymbol.A_of), Nomenclature.DisplayName(NomenclatureSymbol.A_if), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = {7}/({7} + {8}) = {9}/({9} + {10}) = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange), Nomenclature.DisplayName(NomenclatureSymbol.A_of), Nomenclature.DisplayName(NomenclatureSymbol.A_if), A_of.ToSmartString(DataType.Area, "{2}[", "]{2}"), A_if.ToSmartString(DataType.Area, "{2}[", "]{2}"), Result.ToSmartString() }, "Reference", EQuationPriority.High);
 			}
 		}
 		private static void WriteCalcFalseToLog(double TimesFactor, double Result)
 		{
 			if (MustApplyTimesFactor(TimesFactor))
 			{
-				AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = {7} * (1) = {7} * (1) = {5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange), TimesFactor.ToSmartString(), Result.ToSmartString() }, "Reference", EQuationPriority.High);
 			}
 			else
 			{
-				AddEquationToLog("{6} = 1", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange) }, "Reference", EQuationPriority.Important);
+				AddEquationToLog("{6} = 1", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.Ratio_OuterFlange) }, "Reference", EQuationPriority.High);
 			}
 		}
 

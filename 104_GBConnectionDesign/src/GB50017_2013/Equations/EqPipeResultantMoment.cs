@@ -16,12 +16,12 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             if (MustApplyTimesFactor(TimesFactor))
             {
                 AddEquationToLog("{6} = {7} * ((({8}){1}2.0{1} + ({9}){1}2.0{1}){1}1/2{1}) = {7} * ((({10}){1}2.0{1} + ({11}){1}2.0{1}){1}1/2{1}) = {5}{12}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.M), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.Mx), Nomenclature.DisplayName(NomenclatureSymbol.My), Mx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), My.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.NotImportant);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.M), TimesFactor.ToSmartString(), Nomenclature.DisplayName(NomenclatureSymbol.Mx), Nomenclature.DisplayName(NomenclatureSymbol.My), Mx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), My.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
             else
             {
                 AddEquationToLog("{6} = (({7}){1}2.0{1} + ({8}){1}2.0{1}){1}1/2{1} = (({9}){1}2.0{1} + ({10}){1}2.0{1}){1}1/2{1} = {5}{11}{5}",
-                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.M), Nomenclature.DisplayName(NomenclatureSymbol.Mx), Nomenclature.DisplayName(NomenclatureSymbol.My), Mx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), My.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.NotImportant);
+                    new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(NomenclatureSymbol.M), Nomenclature.DisplayName(NomenclatureSymbol.Mx), Nomenclature.DisplayName(NomenclatureSymbol.My), Mx.ToSmartString(DataType.Moment, "{2}[", "]{2}"), My.ToSmartString(DataType.Moment, "{2}[", "]{2}"), Result.ToSmartString(DataType.Moment, "{2}[", "]{2}") }, "", EQuationPriority.Low);
             }
         }
 

@@ -18,7 +18,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
         {
             // This is logged at Critical priority with no clause reference, unlike the width
             // formulas, which cite 12.2.2.
-            AddEquationToLog("{6}<=1{3} ® {3}{7}<=1{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(155), n_c.ToSmartString(DataType.Double), Convert.ToString(Result) }, "", EQuationPriority.Critical);
+            AddEquationToLog("{6}<=1{3} ® {3}{7}<=1{3} ® {3}{5}{8}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(155), n_c.ToSmartString(DataType.Double), Convert.ToString(Result) }, "", EQuationPriority.High);
         }
 
         static void WriteCalcTrueToLog(double TimesFactor, double BoltTransverseDistance, double BoltVerticalDistance, double Result)
@@ -26,18 +26,18 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             // The angle is written into the report text as a literal, so it must match the angle
             // used in CalcTrue.
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * ({8} + 2*tan(π*30/180)*{9}) = {7} * ({10} + 2*tan(π*30/180)*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.Critical);
+                AddEquationToLog("{6} = {7} * ({8} + 2*tan(π*30/180)*{9}) = {7} * ({10} + 2*tan(π*30/180)*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.High);
             else
-                AddEquationToLog("{6} = {7} + 2*tan(π*30/180)*{8} = {9} + 2*tan(π*30/180)*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.Critical);
+                AddEquationToLog("{6} = {7} + 2*tan(π*30/180)*{8} = {9} + 2*tan(π*30/180)*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.High);
         }
 
         static void WriteCalcFalseToLog(double TimesFactor, double BoltTransverseDistance, double BoltVerticalDistance, double Result)
         {
             // The 22 degree text must match the angle used in CalcFalse.
             if (MustApplyTimesFactor(TimesFactor))
-                AddEquationToLog("{6} = {7} * ({8} + 2*tan(π*22/180)*{9}) = {7} * ({10} + 2*tan(π*22/180)*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.Critical);
+                AddEquationToLog("{6} = {7} * ({8} + 2*tan(π*22/180)*{9}) = {7} * ({10} + 2*tan(π*22/180)*{11}) = {5}{12}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), TimesFactor.ToSmartString(DataType.Double), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.High);
             else
-                AddEquationToLog("{6} = {7} + 2*tan(π*22/180)*{8} = {9} + 2*tan(π*22/180)*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.Critical);
+                AddEquationToLog("{6} = {7} + 2*tan(π*22/180)*{8} = {9} + 2*tan(π*22/180)*{10} = {5}{11}{5}", new[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~", Nomenclature.DisplayName(30), Nomenclature.DisplayName(38), Nomenclature.DisplayName(39), BoltTransverseDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), BoltVerticalDistance.ToSmartString(DataType.Length, "{2}[", "]{2}"), Result.ToSmartString(DataType.Length, "{2}[", "]{2}") }, "12.2.2", EQuationPriority.High);
         }
 
         #endregion

@@ -27,7 +27,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(44), Nomenclature.DisplayName(46),
                 BP_BetaC.ToSmartString(), BP_fc.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Table 8-3", EQuationPriority.Fourth);
+                "Table 8-3", EQuationPriority.Low);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(44), Nomenclature.DisplayName(46),
                 BP_BetaC.ToSmartString(), BP_fc.ToSmartString(DataType.Stress, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Table 8-3", EQuationPriority.Fourth);
+                "Table 8-3", EQuationPriority.Low);
             }
         }
 

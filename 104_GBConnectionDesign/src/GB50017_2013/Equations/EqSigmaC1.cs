@@ -25,7 +25,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(51), Nomenclature.DisplayName(45), Nomenclature.DisplayName(47), Nomenclature.DisplayName(43),
                 BP_N.ToSmartString(DataType.Force, "{2}[", "]{2}"), BP_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_L.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Table 8-3 C1", EQuationPriority.Fourth);
+                "Table 8-3 C1", EQuationPriority.Low);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(51), Nomenclature.DisplayName(45), Nomenclature.DisplayName(47), Nomenclature.DisplayName(43),
                 BP_N.ToSmartString(DataType.Force, "{2}[", "]{2}"), BP_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_L.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_B.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Table 8-3 C1", EQuationPriority.Fourth);
+                "Table 8-3 C1", EQuationPriority.Low);
             }
         }
 

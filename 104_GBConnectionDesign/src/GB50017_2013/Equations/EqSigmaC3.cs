@@ -30,7 +30,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(51), Nomenclature.DisplayName(45), Nomenclature.DisplayName(47), Nomenclature.DisplayName(48), Nomenclature.DisplayName(43), Nomenclature.DisplayName(53),
                 BP_N.ToSmartString(DataType.Force, "{2}[", "]{2}"), BP_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_L.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_lt.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_B.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_xn.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Table 8-3 C3", EQuationPriority.Fourth);
+                "Table 8-3 C3", EQuationPriority.Low);
             }
             else
             {
@@ -40,7 +40,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(51), Nomenclature.DisplayName(45), Nomenclature.DisplayName(47), Nomenclature.DisplayName(48), Nomenclature.DisplayName(43), Nomenclature.DisplayName(53),
                 BP_N.ToSmartString(DataType.Force, "{2}[", "]{2}"), BP_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_L.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_lt.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_B.ToSmartString(DataType.Length, "{2}[", "]{2}"), BP_xn.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "Table 8-3 C3", EQuationPriority.Fourth);
+                "Table 8-3 C3", EQuationPriority.Low);
             }
         }
 

@@ -46,7 +46,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(f, General.Core.DataType.Force, "{2}[", "]{2}"),
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
-                    , "DLT 7.3.8-4", EQuationPriority.Full);
+                    , "DLT 7.3.8-4", EQuationPriority.Normal);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(f, General.Core.DataType.Force, "{2}[", "]{2}"),
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
-                    , "DLT 7.3.8-4", EQuationPriority.Full);
+                    , "DLT 7.3.8-4", EQuationPriority.Normal);
             }
 
         }

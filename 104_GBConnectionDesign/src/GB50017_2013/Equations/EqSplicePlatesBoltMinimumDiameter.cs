@@ -33,7 +33,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
             else
             {
@@ -46,7 +46,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
 
         }

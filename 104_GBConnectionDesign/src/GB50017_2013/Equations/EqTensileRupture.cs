@@ -37,7 +37,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Count, "{2}[", "]{2}"),
                    }
                     , "7.1.1-2"
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
             else
             {
@@ -52,7 +52,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Count, "{2}[", "]{2}"),
                    }
                     , "7.1.1-2"
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
 
         }

@@ -43,7 +43,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Count, "{2}[", "]{2}"),
                    }
                     , "7.1.1-3"
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Count, "{2}[", "]{2}"),
                    }
                     , "7.1.1-3"
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
 
         }

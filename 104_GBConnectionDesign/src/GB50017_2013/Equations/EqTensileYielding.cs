@@ -36,7 +36,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Count, "{2}[", "]{2}"),
                    }
                     , "7.1.1-1"
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
             else
             {
@@ -51,7 +51,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Count, "{2}[", "]{2}"),
                    }
                     , "7.1.1-1"
-                    , EQuationPriority.Full);
+                    , EQuationPriority.Normal);
             }
 
         }

@@ -18,7 +18,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
         {
             if (MustApplyTimesFactor(TimesFactor))
             {
-                // The reference label and EQuationPriority.Second are identical in both branches,
+                // The reference label and EQuationPriority.Normal are identical in both branches,
                 // so change them together.
                 AddEquationToLog(@"{6} = {7} * (({8} - {9}/2)*{10}) = {7} * (({11} - {12}/2)*{13}) = {5}{14}{5}",
                 new string[] { "~*s~", "~*S~", "~Unit1~", "~symbol~", "~*I~", "~*B~",
@@ -26,7 +26,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(129), Nomenclature.DisplayName(76), Nomenclature.DisplayName(202),
                 L_eh.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                "12.2.1-2", EQuationPriority.Second);
+                "12.2.1-2", EQuationPriority.Normal);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(129), Nomenclature.DisplayName(76), Nomenclature.DisplayName(202),
                 L_eh.ToSmartString(DataType.Length, "{2}[", "]{2}"), dh_h.ToSmartString(DataType.Length, "{2}[", "]{2}"), t_p.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Area, "{2}[", "]{2}") },
-                "12.2.1-2", EQuationPriority.Second);
+                "12.2.1-2", EQuationPriority.Normal);
             }
         }
 

@@ -7,7 +7,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 {
     /// <summary>
     /// Major-axis section modulus built from two flange terms and the web height between them. Its
-    /// log entries use EQuationPriority.Aux, while the capacity equations use Full.
+    /// log entries use EQuationPriority.Low, while the capacity equations use Full.
     /// </summary>
     public class EqTubeSectionMajorWp : EqEquation
     {
@@ -43,7 +43,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Sectional, "{2}[", "]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Aux);
+                    , EQuationPriority.Low);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.Sectional, "{2}[", "]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Aux);
+                    , EQuationPriority.Low);
             }
         }
         /// <summary>

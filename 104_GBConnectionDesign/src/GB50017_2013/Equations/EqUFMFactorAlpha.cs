@@ -7,7 +7,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 {
     /// <summary>
     /// Uniform force method factor alpha, built from the stiffness and geometry terms. Its log
-    /// entries use EQuationPriority.Require.
+    /// entries use EQuationPriority.High.
     /// </summary>
     public class EqUFMFactorAlpha : EqEquation
     {
@@ -50,7 +50,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Require);
+                    , EQuationPriority.High);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Require);
+                    , EQuationPriority.High);
             }
 
         }

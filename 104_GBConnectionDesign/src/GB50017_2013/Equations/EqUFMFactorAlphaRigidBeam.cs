@@ -42,7 +42,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Require);
+                    , EQuationPriority.High);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         General.Core.DoubleExtension.ToSmartString(Result, General.Core.DataType.SectionProperty, "{2}[","]{2}"),
                    }
                     , ""
-                    , EQuationPriority.Require);
+                    , EQuationPriority.High);
             }
 
         }

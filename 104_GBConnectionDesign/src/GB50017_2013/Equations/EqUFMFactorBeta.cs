@@ -35,7 +35,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             tanTHETA.ToSmartString(DataType.Normal1),
                             D_UFM.ToSmartString(DataType.Normal1),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -56,7 +56,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             tanTHETA.ToSmartString(DataType.Normal1),
                             D_UFM.ToSmartString(DataType.Normal1),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

@@ -23,7 +23,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             Nomenclature.DisplayName(35),
                             betaBar.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -34,7 +34,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             Nomenclature.DisplayName(35),
                             betaBar.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

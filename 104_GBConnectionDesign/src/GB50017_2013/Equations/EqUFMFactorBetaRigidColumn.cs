@@ -32,7 +32,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             tanTHETA.ToSmartString(DataType.Normal1),
                             e_b.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             tanTHETA.ToSmartString(DataType.Normal1),
                             e_b.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

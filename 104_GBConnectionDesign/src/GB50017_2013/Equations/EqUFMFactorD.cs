@@ -31,7 +31,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             alphaBar.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             betaBar.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Normal1),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             alphaBar.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             betaBar.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Normal1),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

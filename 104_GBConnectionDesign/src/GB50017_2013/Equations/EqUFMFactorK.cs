@@ -29,7 +29,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             tanTHETA.ToSmartString(DataType.Normal1),
                             e_c.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             tanTHETA.ToSmartString(DataType.Normal1),
                             e_c.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

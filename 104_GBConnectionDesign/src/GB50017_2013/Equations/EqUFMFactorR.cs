@@ -34,7 +34,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             beta.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             e_b.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -53,7 +53,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             beta.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             e_b.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

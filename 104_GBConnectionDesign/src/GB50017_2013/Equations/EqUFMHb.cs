@@ -31,7 +31,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             P.ToSmartString(DataType.Force3, "{2}[", "]{2}"),
                             r_UFM.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force3, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                             P.ToSmartString(DataType.Force3, "{2}[", "]{2}"),
                             r_UFM.ToSmartString(DataType.Force1, "{2}[", "]{2}"),
                             Result.ToSmartString(DataType.Force3, "{2}[", "]{2}"),
-                            "", EQuationPriority.LogicalDirectPath);
+                            "", EQuationPriority.Normal);
             }
         }
 

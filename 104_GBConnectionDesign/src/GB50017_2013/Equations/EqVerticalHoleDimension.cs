@@ -25,7 +25,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(69),
                 d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "", EQuationPriority.Second);
+                "", EQuationPriority.Normal);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(69),
                 d_0.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "", EQuationPriority.Second);
+                "", EQuationPriority.Normal);
             }
         }
 

@@ -25,7 +25,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(136),
                 L_plate.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "", EQuationPriority.Fourth);
+                "", EQuationPriority.Low);
             }
             else
             {
@@ -35,7 +35,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(136),
                 L_plate.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "", EQuationPriority.Fourth);
+                "", EQuationPriority.Low);
             }
         }
 

@@ -26,7 +26,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(26), Nomenclature.DisplayName(121),
                 b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_1dist.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "", EQuationPriority.Fourth);
+                "", EQuationPriority.Low);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(26), Nomenclature.DisplayName(121),
                 b_cf.ToSmartString(DataType.Length, "{2}[", "]{2}"), k_1dist.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Length, "{2}[", "]{2}") },
-                "", EQuationPriority.Fourth);
+                "", EQuationPriority.Low);
             }
         }
 

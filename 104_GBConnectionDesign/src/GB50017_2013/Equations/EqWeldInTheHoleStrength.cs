@@ -26,7 +26,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 TimesFactor.ToSmartString(), Nomenclature.DisplayName(162), Nomenclature.DisplayName(99), Nomenclature.DisplayName(116),
                 N.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "11.2.5-1", EQuationPriority.Sixth);
+                "11.2.5-1", EQuationPriority.TooLow);
 
             }
             else
@@ -37,7 +37,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                 Nomenclature.DisplayName(162), Nomenclature.DisplayName(99), Nomenclature.DisplayName(116),
                 N.ToSmartString(DataType.Force, "{2}[", "]{2}"), h_e.ToSmartString(DataType.Length, "{2}[", "]{2}"), l_w.ToSmartString(DataType.Length, "{2}[", "]{2}"),
                 Result.ToSmartString(DataType.Stress, "{2}[", "]{2}") },
-                "11.2.5-1", EQuationPriority.Sixth);
+                "11.2.5-1", EQuationPriority.TooLow);
             }
         }
 

@@ -79,13 +79,13 @@ namespace GBConnectionDesign.GB50017_2013.Design.GussetBrace
 
             // A connector that is not a TDirectlyWeldedPlateConnector leaves its field null, and
             // every later weld step skips it.
-            TConnectorDXF rightGusset = Connectors[ConnectorPosition.XDESRIGHTCONNECTOR];
+            TConnectorDXF rightGusset = Connectors[ConnectorPosition.BasePlateRight];
             if (rightGusset is TDirectlyWeldedPlateConnector)
             {
                 m_rightGussetConnector = (TDirectlyWeldedPlateConnector)rightGusset;
             }
 
-            TConnectorDXF leftGusset = Connectors[ConnectorPosition.XDESLEFTCONNECTOR];
+            TConnectorDXF leftGusset = Connectors[ConnectorPosition.BasePlateLeft];
             if (leftGusset is TDirectlyWeldedPlateConnector)
             {
                 m_leftGussetConnector = (TDirectlyWeldedPlateConnector)leftGusset;
