@@ -10,7 +10,7 @@ namespace SteelConnectionElements
     /// Base of the steel connections: the connection database its names resolve in, and the
     /// checks of a named section, material, bolt or weld that their error rules share.
     /// </summary>
-    public abstract class SteelConnection : CDFConnection
+    public abstract partial class SteelConnection : CDFConnection
     {
         private readonly IConnectionDatabase mDatabase;
 
