@@ -12,6 +12,15 @@ namespace ConnectionDesignFramework.Database
     /// <summary>
     /// Bearing is the default; every other class is slip critical.
     /// </summary>
+    /// <summary>
+    /// Whether a bolt's threads are in its shear planes.
+    /// </summary>
+    public enum BoltThreads
+    {
+        Included,
+        Excluded
+    }
+
     public enum BoltSlipClass
     {
         Bearing,
@@ -46,5 +55,12 @@ namespace ConnectionDesignFramework.Database
         public bool IsPreStressed { get; set; }
 
         public double MinimumPretension { get; set; }
+
+        public BoltThreads Threads { get; set; }
+
+        /// <summary>
+        /// The width across the corners of the bolt's nut, in the global length units.
+        /// </summary>
+        public double WidthAcrossCorners { get; set; }
     }
 }

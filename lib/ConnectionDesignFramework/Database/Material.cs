@@ -23,5 +23,10 @@ namespace ConnectionDesignFramework.Database
         public double Fu { get; set; }
 
         public double E { get; set; }
+
+        /// <summary>
+        /// A concrete's compressive strength (the concrete under a base plate).
+        /// </summary>
+        public double Fc { get; set; }
     }
 }

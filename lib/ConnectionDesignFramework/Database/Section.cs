@@ -1,3 +1,5 @@
+using System;
+
 namespace ConnectionDesignFramework.Database
 {
     public enum SectionShapes
@@ -17,6 +19,9 @@ namespace ConnectionDesignFramework.Database
     /// </summary>
     public class Section : Article
     {
+        private double? mkTop;
+        private double? mkBot;
+        private double? mk1;
         private double? mbfTop;
         private double? mbfBot;
         private double? mtfTop;
@@ -59,6 +64,23 @@ namespace ConnectionDesignFramework.Database
         public double Zxx { get; set; }
 
         public double Zyy { get; set; }
+
+        /// <summary>
+        /// Second moments of area about the strong and weak axes.
+        /// </summary>
+        public double Ixx { get; set; }
+
+        public double Iyy { get; set; }
+
+        /// <summary>
+        /// The flange-to-web fillet of each flange (default k) and its reach from the web's axis
+        /// (default tw/2 plus the fillet's radius, k - tf).
+        /// </summary>
+        public double kTop { get { return mkTop ?? k; } set { mkTop = value; } }
+
+        public double kBot { get { return mkBot ?? k; } set { mkBot = value; } }
+
+        public double k1 { get { return mk1 ?? tw / 2.0 + Math.Max(k - tf, 0.0); } set { mk1 = value; } }
 
         public double bfTop { get { return mbfTop ?? bf; } set { mbfTop = value; } }
 
