@@ -203,16 +203,16 @@ namespace GBConnectionDesign.Connections
                     // name is not in the library, the item is of the wrong kind. Only the first
                     // failure is reported.
                     if (string.IsNullOrWhiteSpace(BeamSection) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Sections[BeamSection] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     // The beam must be a W shape. The column check below also accepts rectangular
                     // and round tubes.
                     if (MatchesShape(BeamSection, SectionShapes.WShape) == false) {
-                        return ValidationError.NotWShape;
+                        return LanguageStrings.ConnectionErrors.MustBeISection;
                     }
 
                     #endregion
@@ -220,14 +220,14 @@ namespace GBConnectionDesign.Connections
                 case 6:
                     #region Check is correctly assigned Beam Material
                     if (string.IsNullOrWhiteSpace(BeamPlateMaterial) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Materials[BeamPlateMaterial] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     if (ValidMaterial(BeamPlateMaterial) == false) {
-                        return ValidationError.NotASteel;
+                        return LanguageStrings.ConnectionErrors.MustBeValidMaterial;
                     }
                     #endregion
                     break;
@@ -235,7 +235,7 @@ namespace GBConnectionDesign.Connections
                     // Zero is allowed for the setback; only negative values fail. Most other
                     // lengths below must be strictly positive.
                     if (Setback.ToDouble() < 0.0) {
-                        return ValidationError.NotAPositiveOrZeroValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanOrEqualToZero;
                     }
                     break;
                 case 8:
@@ -243,28 +243,28 @@ namespace GBConnectionDesign.Connections
                     // also uses for angle equality. A skew entered at the limit is therefore not
                     // rejected by rounding. The sign is ignored, so -59 and 59 behave alike.
                     if (System.Math.Abs(SkewAngle) >= 60.0 + MathEx.ZERO) {
-                        return ValidationError.IncorrectValue;
+                        return LanguageStrings.ConnectionErrors.InvidValue;
                     }
                     break;
                 case 9:
                     // Same pattern as the skew check, with a 45 degree limit on the absolute
                     // slope.
                     if (System.Math.Abs(SlopeAngle) >= 45.0 + MathEx.ZERO) {
-                        return ValidationError.IncorrectValue;
+                        return LanguageStrings.ConnectionErrors.InvidValue;
                     }
                     break;
                 //Variable 10 has no validation (can be whatever, from the major web centreline)
                 case 11:
                     #region Check is correctly assigned Column Section
                     if (string.IsNullOrWhiteSpace(SupportSection) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Sections[SupportSection] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     if (MatchesShape(SupportSection, SectionShapes.WShape, SectionShapes.TubeRect, SectionShapes.TubeRound) == false) {
-                        return ValidationError.NotAColumnShape;
+                        return LanguageStrings.ConnectionErrors.MustBeValid_I_RECT_CIRC;
                     }
 
                     #endregion
@@ -272,53 +272,53 @@ namespace GBConnectionDesign.Connections
                 case 12:
                     #region Check is correctly assigned ColumnMaterial
                     if (string.IsNullOrWhiteSpace(SupportPlateMaterial) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Materials[SupportPlateMaterial] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     if (ValidMaterial(SupportPlateMaterial) == false) {
-                        return ValidationError.NotASteel;
+                        return LanguageStrings.ConnectionErrors.MustBeValidMaterial;
                     }
                     #endregion
                     break;
                 case 14:
                     if (plateTp.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 case 15:
                     #region Check is correctly assigned Plate Material
                     if (string.IsNullOrWhiteSpace(PlateMaterial) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Materials[PlateMaterial] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     if (ValidMaterial(PlateMaterial) == false) {
-                        return ValidationError.NotASteel;
+                        return LanguageStrings.ConnectionErrors.MustBeValidMaterial;
                     }
                     #endregion
                     break;
                 //Variable 16 is IntEnum, so no need to validate;
                 case 17:
                     if (DistTopPlateEdge.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 case 18:
                     #region Check is correctly assigned bolt plate
                     if (string.IsNullOrWhiteSpace(Bolt) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Bolts[Bolt] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     if (ValidBolt(Bolt) == false) {
-                        return ValidationError.NotValidBolt;
+                        return LanguageStrings.ConnectionErrors.MustBeValidBolt;
                     }
                     #endregion
                     break;
@@ -326,37 +326,37 @@ namespace GBConnectionDesign.Connections
                     // At least two bolt rows are required, so Nrow = 1 is rejected even though it
                     // is positive. Columns, checked next with the same error code, accept 1.
                     if (Nrow <= 1) {
-                        return ValidationError.NotGrBoltsOne;
+                        return LanguageStrings.ConnectionErrors.MustBeInt1OrMore;
                     }
                     break;
                 case 20:
                     if (Ncol <= 0) {
-                        return ValidationError.NotGrBoltsOne;
+                        return LanguageStrings.ConnectionErrors.MustBeInt1OrMore;
                     }
                     break;
                 case 21:
                     if (SpaH.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 case 22:
                     if (SpaV.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 case 23:
                     if (Lev.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 case 24:
                     if (Leh.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 case 25:
                     if (A.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
                 //Variable 26 refers to eccentricity (can be whatever, from weld line)
@@ -367,20 +367,20 @@ namespace GBConnectionDesign.Connections
                 case 31:
                     #region Check is correctly assigned weld
                     if (string.IsNullOrWhiteSpace(Weld) == true) {
-                        return ValidationError.NockResource;
+                        return LanguageStrings.ConnectionErrors.ObjectMustBeAssigned;
                     }
                     if (mDatabase.Welds[Weld] == null) {
-                        return ValidationError.NockResourceLibrary;
+                        return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
                     if (ValidWelds(Weld) == false) {
-                        return ValidationError.NotValidWelds;
+                        return LanguageStrings.ConnectionErrors.MustBeValidWeld;
                     }
                     #endregion
                     break;
                 case 32:
                     if (WeldSize.ToDouble() <= 0.0) {
-                        return ValidationError.NotAPositiveValue;
+                        return LanguageStrings.ConnectionErrors.MustBeGreaterThanZero;
                     }
                     break;
             }
@@ -983,9 +983,9 @@ namespace GBConnectionDesign.Connections
             // All failing checks are collected, not just the first, so the caller sees every
             // reason at once.
             if (mJoint.AreMembersPrismatic == false)
-                lErrors.Add((int)ValidationError.MemberNotUniform);
+                lErrors.Add((int)LanguageStrings.ConnectionErrors.ConnectionSupportsOnlyPrismaticMembers);
             if (mJoint.AreSymmetricFlangesMembers == false)
-                lErrors.Add((int)ValidationError.NotSimmetric);
+                lErrors.Add((int)LanguageStrings.ConnectionErrors.ConnectionSupportsOnlySymmetricFlangesMembers);
 
             // Errors is always set, as an empty array when the joint is accepted.
             Errors = lErrors.ToArray();

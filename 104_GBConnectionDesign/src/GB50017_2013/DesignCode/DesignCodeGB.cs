@@ -1256,7 +1256,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             double HoleDiameter = GetHoleDiaOfHSBolt(HoleType, Diameter);
             double Distance;
             if (bAlongForce)
-                Distance = EqMinBoltSpacing4SideBoltsParF.Calc(HoleDiameter);
+                Distance = EqMinBoltSpacing4SideBoltsPerF.Calc(HoleDiameter);
             else
                 Distance = EqMinBoltSpacing4SideBoltsPerF.Calc(HoleDiameter);
 
@@ -1334,7 +1334,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         public double GetAnchorMinDistanceToPlate(double Diameter)
         {
-            return EqMinBoltSpacing4SideBoltsParF.Calc(GetHoleDiaOfHSBolt(HoleTypes.StandardSize, Diameter));
+            return EqMinBoltSpacing4SideBoltsPerF.Calc(GetHoleDiaOfHSBolt(HoleTypes.StandardSize, Diameter));
         }
 
         /// <summary>

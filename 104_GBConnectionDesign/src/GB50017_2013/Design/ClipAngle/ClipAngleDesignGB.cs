@@ -56,7 +56,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
             // Null is returned when the beam side is not ConnectionTypes.Beam, and callers must
             // accept a null capacity.
             if (m_angleInfo.BeamSideConnectionType != ConnectionTypes.Beam) return result;
-            result = m_designer.ReportCapacity(GetAngleBeamNvbCapacities, (SimpleFunctionDelegate)GetAngleBeamPerBoltMaxShear, (int)EquationLabels.AngleBeamShearBolt, m_location);
+            result = m_designer.ReportCapacity(GetAngleBeamNvbCapacities, (SimpleFunctionDelegate)GetAngleBeamPerBoltMaxShear, LanguageStrings.CapacityDescriptors.ConnectorBeamBoltShear, m_location);
             return result;
         }
 
@@ -66,7 +66,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
             // Each support-side report returns null unless the support side is
             // ConnectionTypes.Beam.
             if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Beam) return result;
-            result = m_designer.ReportCapacity(GetAngleSupportNvbCapacities, GetAngleSupportPerBoltMaxShear, (int)EquationLabels.AngleSupportShearBolt, m_location);
+            result = m_designer.ReportCapacity(GetAngleSupportNvbCapacities, GetAngleSupportPerBoltMaxShear, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltShear, m_location);
             return result;
         }
 
@@ -74,7 +74,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             RCapacity result = null;
             if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Beam) return result;
-            result = m_designer.ReportCapacity(GetAngleSupportNtbCapacities, GetAngleSupportPerBoltMaxTension, (int)EquationLabels.AngleSupportTensileBolt, m_location);
+            result = m_designer.ReportCapacity(GetAngleSupportNtbCapacities, GetAngleSupportPerBoltMaxTension, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltTensile, m_location);
             return result;
         }
 
@@ -82,7 +82,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             RCapacity result = null;
             if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Beam) return result;
-            result = m_designer.ReportCapacity(GetAngleSupportNvNtCapacities, GetBoltTensionShearInteraction, (int)EquationLabels.AngleSupportTensileShearBolt, m_location);
+            result = m_designer.ReportCapacity(GetAngleSupportNvNtCapacities, GetBoltTensionShearInteraction, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltShearTensile, m_location);
             return result;
         }
 
