@@ -45,12 +45,12 @@ namespace GBConnectionDesign.Builders
         private BeamDesignInfo CreateBeamIDesignInfo()
         {
             var designInfo = new BeamDesignInfo();
-            if (m_joint.BeamSection.Shape == I)
+            if (m_joint.BeamSection.Shape == IBeam)
             {
                 var sectionInfo = new SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 var dimensions = new SectionDimensionsInfo(sectionInfo.d, sectionInfo.bfTop, sectionInfo.bfBot, sectionInfo.tfTop,
                     sectionInfo.tfBot, sectionInfo.kTop, sectionInfo.kBot, sectionInfo.k1, sectionInfo.tw, sectionInfo.T);
-                var properties = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.I, sectionInfo.Area, sectionInfo.Ixx,
+                var properties = new SectionPropertiesInfo(ConnectionDesignFramework.Database.SectionShapes.IBeam, sectionInfo.Area, sectionInfo.Ixx,
                      sectionInfo.SxxTop, sectionInfo.SxxBot, sectionInfo.SyyTop, sectionInfo.SyyBot, sectionInfo.Zxx, sectionInfo.Zyy);
 
                 designInfo = new BeamDesignInfo(m_joint.BeamMaterial, dimensions, properties, m_joint.SkewAngle,

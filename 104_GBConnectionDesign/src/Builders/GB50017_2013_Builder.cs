@@ -169,7 +169,7 @@ namespace GBConnectionDesign.Builders
 
 		double GetSupportPlateTp(SinglePlateJoint joint)
 		{
-			if (joint.SupportSection.Shape == SectionShapes.Rectangular || joint.SupportSection.Shape == SectionShapes.Tubular)
+			if (joint.SupportSection.Shape == SectionShapes.Rectangular || joint.SupportSection.Shape == SectionShapes.Pipe)
 			{
 				return joint.SupportSection.T;
 			}
@@ -349,7 +349,7 @@ namespace GBConnectionDesign.Builders
 
 		double GetSupportPlateTp(DWJoint joint)
 		{
-			if (joint.SupportSection.Shape == SectionShapes.IBuiltUp)
+			if (joint.SupportSection.Shape == SectionShapes.IBeam)
 			{
 				if (joint.SupportPositionType == JointType.Str_to_Column_Flange || joint.SupportPositionType == JointType.Str_to_Column_Web)
 				{
@@ -364,7 +364,7 @@ namespace GBConnectionDesign.Builders
 		{
 			switch (joint.SupportSection.Shape)
 			{
-				case SectionShapes.IBuiltUp:
+				case SectionShapes.IBeam:
 				if (joint.SupportPositionType == JointType.Str_to_Beam_Web)
 				{
 					switch (joint.SupportFlangePosition)
@@ -391,9 +391,9 @@ namespace GBConnectionDesign.Builders
 				{
 					return joint.SupportSection.a;
 				}
-				case SectionShapes.Tubular:
+				case SectionShapes.Pipe:
 				return joint.SupportSection.d;
-				case SectionShapes.DoubleChannels:
+				case SectionShapes.Channel:
 				return joint.SupportSection.bf;
 				default:
 				throw new System.ArgumentException("No more shapes implemented");

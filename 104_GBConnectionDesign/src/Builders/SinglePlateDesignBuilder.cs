@@ -81,13 +81,13 @@ namespace GBConnectionDesign.Builders
         {
             BeamDesignInfo designInfo = new BeamDesignInfo();
 
-            if (m_joint.BeamSection.Shape == SectionShapes.I)
+            if (m_joint.BeamSection.Shape == SectionShapes.IBeam)
             {
                 // SectionIInfo is built with the flange position and supplies separate top and
                 // bottom flange values for the dimensions and section moduli.
                 SteelFrameConnectionElements.Design.SectionIInfo beamIInfo = new SteelFrameConnectionElements.Design.SectionIInfo(m_joint.BeamSection, m_joint.BeamFlangePosition);
                 SectionDimensionsInfo beamDimensions = new SectionDimensionsInfo(beamIInfo.d, beamIInfo.bfTop, beamIInfo.bfBot, beamIInfo.tfTop, beamIInfo.tfBot, beamIInfo.kTop, beamIInfo.kBot, beamIInfo.k1, beamIInfo.tw, beamIInfo.T);
-                SectionPropertiesInfo beamProperties = new SectionPropertiesInfo(SectionShapes.I, beamIInfo.Area, beamIInfo.Ixx, beamIInfo.SxxTop, beamIInfo.SxxBot, beamIInfo.SyyTop, beamIInfo.SyyBot, beamIInfo.Zxx, beamIInfo.Zyy);
+                SectionPropertiesInfo beamProperties = new SectionPropertiesInfo(SectionShapes.IBeam, beamIInfo.Area, beamIInfo.Ixx, beamIInfo.SxxTop, beamIInfo.SxxBot, beamIInfo.SyyTop, beamIInfo.SyyBot, beamIInfo.Zxx, beamIInfo.Zyy);
                 designInfo = new BeamDesignInfo(m_joint.BeamMaterial, beamDimensions, beamProperties, m_joint.SkewAngle, m_joint.SlopeAngle, m_joint.BeamLeH, m_joint.BeamLeV, 0, 0, 0, 0, m_joint.DistTopGirder, m_joint.Setback, 
                                                 m_joint.BoltsEccentricity, m_joint.HorizontalEccentricity, m_joint.BeamHoleType, m_joint.BeamVertSlot,m_joint.CenteredMembers);
             }

@@ -379,7 +379,7 @@ namespace GBConnectionDesign.Connections
                     // A circular column with any stiffened plate type is rejected with 39.
                     // IsActive(24) hides the plate type for circular columns, so the conflict is
                     // reported against the section instead.
-                    if (BasePlateConnectionType != BasePlateType.BasePlateNoStiffener && MatchesShape(ColumnSection, SectionShapes.Circular))
+                    if (BasePlateConnectionType != BasePlateType.BasePlateNoStiffener && MatchesShape(ColumnSection, SectionShapes.Pipe))
                         return 39;
                     break;
                 case 19:
@@ -540,36 +540,36 @@ namespace GBConnectionDesign.Connections
 
         public bool BasePlateShapeIWithoutStiffener_Visible()
         {
-            return (MatchesShape(ColumnSection, SectionShapes.BuiltUpI) || MatchesShape(ColumnSection, SectionShapes.WideFlange))
+            return (MatchesShape(ColumnSection, SectionShapes.IBeam) || MatchesShape(ColumnSection, SectionShapes.IBeam))
                 && BasePlateConnectionType == BasePlateType.BasePlateNoStiffener;
         }
 
         public bool BasePlateShapeIWithPlateStiffener_Visible()
         {
-            return (MatchesShape(ColumnSection, SectionShapes.BuiltUpI) || MatchesShape(ColumnSection, SectionShapes.WideFlange))
+            return (MatchesShape(ColumnSection, SectionShapes.IBeam) || MatchesShape(ColumnSection, SectionShapes.IBeam))
                 && BasePlateConnectionType == BasePlateType.BasePlateVerticalStiffener;
         }
 
         public bool BasePlateShapeIWithChannelStiffener_Visible()
         {
-            return (MatchesShape(ColumnSection, SectionShapes.BuiltUpI) || MatchesShape(ColumnSection, SectionShapes.WideFlange))
+            return (MatchesShape(ColumnSection, SectionShapes.IBeam) || MatchesShape(ColumnSection, SectionShapes.IBeam))
                 && BasePlateConnectionType == BasePlateType.BasePlateHorizontalStiffener;
         }
 
         public bool BasePlateShapeHSSRectWithoutStiffener_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.RectHollow) && BasePlateConnectionType == BasePlateType.BasePlateNoStiffener;
+            return MatchesShape(ColumnSection, SectionShapes.Rectangular) && BasePlateConnectionType == BasePlateType.BasePlateNoStiffener;
         }
 
         public bool BasePlateShapeHSSRectWithPlateStiffener_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.RectHollow)
+            return MatchesShape(ColumnSection, SectionShapes.Rectangular)
                 && BasePlateConnectionType == BasePlateType.BasePlateVerticalStiffener;
         }
 
         public bool BasePlateShapeHSSRectWithChannelStiffener_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.RectHollow)
+            return MatchesShape(ColumnSection, SectionShapes.Rectangular)
                 && BasePlateConnectionType == BasePlateType.BasePlateHorizontalStiffener;
         }
 
@@ -578,12 +578,12 @@ namespace GBConnectionDesign.Connections
 
             // This is not split by plate type, because HasError rejects stiffened plates on
             // circular columns with 39.
-            return MatchesShape(ColumnSection, SectionShapes.Circular);
+            return MatchesShape(ColumnSection, SectionShapes.Pipe);
         }
 
         public bool BasePlateShapeBuiltUpI_Visible()
         {
-            return MatchesShape(ColumnSection, SectionShapes.BuiltUpI);
+            return MatchesShape(ColumnSection, SectionShapes.IBeam);
 
         }
         #region API
@@ -699,9 +699,9 @@ namespace GBConnectionDesign.Connections
                 case 24:
                     // A stiffener choice is offered only for prismatic, non-circular columns.
                     // HasError on IDs 18 and 24 rejects the other combinations.
-                    return !MatchesShape(ColumnSection, SectionShapes.Circular) && ColumnType == MemberSectionType.Prismatic;
+                    return !MatchesShape(ColumnSection, SectionShapes.Pipe) && ColumnType == MemberSectionType.Prismatic;
                 case 25:
-                    return !MatchesShape(ColumnSection, SectionShapes.Circular) && BasePlateConnectionType == BasePlateType.BasePlateHorizontalStiffener && ColumnType == MemberSectionType.Prismatic;
+                    return !MatchesShape(ColumnSection, SectionShapes.Pipe) && BasePlateConnectionType == BasePlateType.BasePlateHorizontalStiffener && ColumnType == MemberSectionType.Prismatic;
                 case 27:
                     // The longitudinal offset is unused for CenterX, CenterY and CenterXandY.
                     return BasePlateLocation != BasePlateLocationOnSupport.CenterX && BasePlateLocation != BasePlateLocationOnSupport.CenterXandY && BasePlateLocation != BasePlateLocationOnSupport.CenterY;

@@ -78,9 +78,9 @@ namespace GBConnectionDesign.Connections
 			BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("100 mm");
 			BeamSidePlateLev = Quantity.ParsePersistenceString("30 mm");
 			BeamSidePlateLeh = Quantity.ParsePersistenceString("30 mm");
-			BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHoles;
+			BeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
 			BeamPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
-			BeamSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHoles;
+			BeamSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
 			BeamSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
 			SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			SupportPlateBoltSlidingCoe = 0.45;
@@ -92,9 +92,9 @@ namespace GBConnectionDesign.Connections
 			SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("75 mm");
 			SupSidePlateLev = Quantity.ParsePersistenceString("30 mm");
 			SupSidePlateLeh = Quantity.ParsePersistenceString("30 mm");
-			SupportPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHoles;
+			SupportPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
 			SupportPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
-			SupSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.StandardHoles;
+			SupSidePlateBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
 			SupSidePlateBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Vertical;
         }
 
@@ -226,7 +226,7 @@ namespace GBConnectionDesign.Connections
 					    return 41;
 					}
 		
-					if (!MatchesShape(BeamSection, SectionShapes.I)) {
+					if (!MatchesShape(BeamSection, SectionShapes.IBeam)) {
 					    return 22;
 					} break;
 				case 4:
@@ -268,7 +268,7 @@ namespace GBConnectionDesign.Connections
 					    return 41;
 					}
 		
-					if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HSS)) {
+					if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Rectangular)) {
 					    return 21;
 					} break;
 				case 10:
@@ -485,7 +485,7 @@ namespace GBConnectionDesign.Connections
             {
                 case 11:
                     // ColumnEnd (ID 11) applies only to I-section supports.
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 16:
                     // Clearance (ID 16) applies only to double angles.
                     return Double;
@@ -502,19 +502,19 @@ namespace GBConnectionDesign.Connections
                     // Slot direction (ID 28) matters only for short or long slotted holes, and
                     // standard holes make it inactive. IDs 30, 40 and 42 follow the same rule,
                     // each with its own hole type.
-                    return (BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotted ||
-                        BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotted);
+                    return (BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot ||
+                        BeamPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
 				case 30:
-                    return (BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotted ||
-                        BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotted);
+                    return (BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot ||
+                        BeamSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
 				case 35:
                     return SupportPlateBoltsNcol > 1;
 				case 40:
-                    return (SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotted ||
-                        SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotted);
+                    return (SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot ||
+                        SupportPlateBoltsBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
 				case 42:
-                    return (SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlotted ||
-                        SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlotted);
+                    return (SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.ShortSlot ||
+                        SupSidePlateBoltHT == SteelFrameConnectionElements.HoleTypes.LongSlot);
                 default:
                     return base.IsActive(ID);
             }
@@ -1154,7 +1154,7 @@ namespace GBConnectionDesign.Connections
         public bool CnxClipAngleColFlangeBolt_Visible()
         {
             // Together with the HSS test below, this picks the support drawing by section shape.
-            return MatchesShape(SupportSection, SectionShapes.I);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
 
         /// <summary>
@@ -1162,7 +1162,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool CnxClipAngleColFlangeBoltHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS);
+            return MatchesShape(SupportSection, SectionShapes.Rectangular);
         }
 
         /// <summary>

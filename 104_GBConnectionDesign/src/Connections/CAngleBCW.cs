@@ -79,10 +79,10 @@ namespace GBConnectionDesign.Connections
             BeamPlateBoltsSpaV = Quantity.ParsePersistenceString("100 mm");
             BeamSidePlateLev = Quantity.ParsePersistenceString("30 mm");
             BeamSidePlateLeh = Quantity.ParsePersistenceString("30 mm");
-            BeamPlateBoltsBoltHT = HoleTypes.standard;
-            BeamPlateBoltsBoltVertSlot = SlotDirection.standard;
-            BeamSidePlateBoltHT = HoleTypes.standard;
-            BeamSidePlateBoltVertSlot = SlotDirection.standard;
+            BeamPlateBoltsBoltHT = HoleTypes.Standard;
+            BeamPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
+            BeamSidePlateBoltHT = HoleTypes.Standard;
+            BeamSidePlateBoltVertSlot = SlotDirection.Horizontal;
             SupportPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             SupportPlateBoltSlidingCoe = 0.45;
             SupportPlateBoltsNcol = 1;
@@ -91,10 +91,10 @@ namespace GBConnectionDesign.Connections
             SupportPlateBoltsSpaV = Quantity.ParsePersistenceString("75 mm");
             SupSidePlateLev = Quantity.ParsePersistenceString("30 mm");
             SupSidePlateLeh = Quantity.ParsePersistenceString("30 mm");
-            SupportPlateBoltsBoltHT = HoleTypes.standard;
-            SupportPlateBoltsBoltVertSlot = SlotDirection.standard;
-            SupSidePlateBoltHT = HoleTypes.standard;
-            SupSidePlateBoltVertSlot = SlotDirection.standard;
+            SupportPlateBoltsBoltHT = HoleTypes.Standard;
+            SupportPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
+            SupSidePlateBoltHT = HoleTypes.Standard;
+            SupSidePlateBoltVertSlot = SlotDirection.Horizontal;
         }
         ///<inheritdoc />
         protected override int GetDataCount()
@@ -215,7 +215,7 @@ namespace GBConnectionDesign.Connections
                     // 41 is detected.
                     if (mDatabase.Sections[BeamSection] == null)
                         return 41;
-                    if (!MatchesShape(BeamSection, SectionShapes.IShape))
+                    if (!MatchesShape(BeamSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case 4:
@@ -251,7 +251,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 41;
-                    if (!MatchesShape(SupportSection, SectionShapes.IShape, SectionShapes.HSS))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Rectangular))
                         return 21;
                     break;
                 case 10:
@@ -441,7 +441,7 @@ namespace GBConnectionDesign.Connections
             {
                 // ColumnEnd only matters when the support is I-shaped.
                 case 11:
-                    return MatchesShape(SupportSection, SectionShapes.IShape);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 // Clearance applies only to double angles, DistTopEdge only when the connection
                 // sits at the top, and horizontal spacing only when there is more than one bolt
                 // column.
@@ -456,28 +456,28 @@ namespace GBConnectionDesign.Connections
                         // Slot direction is active for slotted or oversized holes and inactive for
                         // standard ones. Cases 30, 40 and 42 apply the same rule to the other hole
                         // groups.
-                        if (BeamPlateBoltsBoltHT != HoleTypes.slotted)
-                            return BeamPlateBoltsBoltHT == HoleTypes.oversized;
+                        if (BeamPlateBoltsBoltHT != HoleTypes.ShortSlot)
+                            return BeamPlateBoltsBoltHT == HoleTypes.Oversize;
                         return true;
                     }
                 case 30:
                     {
-                        if (BeamSidePlateBoltHT != HoleTypes.slotted)
-                            return BeamSidePlateBoltHT == HoleTypes.oversized;
+                        if (BeamSidePlateBoltHT != HoleTypes.ShortSlot)
+                            return BeamSidePlateBoltHT == HoleTypes.Oversize;
                         return true;
                     }
                 case 35:
                     return SupportPlateBoltsNcol > 1;
                 case 40:
                     {
-                        if (SupportPlateBoltsBoltHT != HoleTypes.slotted)
-                            return SupportPlateBoltsBoltHT == HoleTypes.oversized;
+                        if (SupportPlateBoltsBoltHT != HoleTypes.ShortSlot)
+                            return SupportPlateBoltsBoltHT == HoleTypes.Oversize;
                         return true;
                     }
                 case 42:
                     {
-                        if (SupSidePlateBoltHT != HoleTypes.slotted)
-                            return SupSidePlateBoltHT == HoleTypes.oversized;
+                        if (SupSidePlateBoltHT != HoleTypes.ShortSlot)
+                            return SupSidePlateBoltHT == HoleTypes.Oversize;
                         return true;
                     }
                 default:
@@ -1003,12 +1003,12 @@ namespace GBConnectionDesign.Connections
         {
             // The column-web bolt view is for an I-shaped support, and the HSS view below is for a
             // tube. Only one of them matches a given support shape.
-            return MatchesShape(SupportSection, SectionShapes.IShape);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
         /// <inheritdoc />
         public bool CnxClipAngleColFlangeBoltHSS_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HSS);
+            return MatchesShape(SupportSection, SectionShapes.Rectangular);
         }
         /// <inheritdoc />
         public bool CnxClipAngleSupBoltDoub_Visible()

@@ -155,7 +155,7 @@ namespace GBConnectionDesign.Connections
             return 40;
           else if (mDatabase.Sections[BeamSection] == null)
             return 41;
-          else if (!MatchesShape(BeamSection, SectionShapes.I))
+          else if (!MatchesShape(BeamSection, SectionShapes.IBeam))
             return 22;
           break;
         case 4:
@@ -189,7 +189,7 @@ namespace GBConnectionDesign.Connections
             return 40;
           else if (mDatabase.Sections[SupportSection] == null)
             return 41;
-          else if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Channel))
+          else if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Channel))
             return 21;
           break;
         case 10:
@@ -820,7 +820,7 @@ namespace GBConnectionDesign.Connections
     /// </summary>
     public bool CnxClipAngleGirderBolt_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.I);
+      return MatchesShape(SupportSection, SectionShapes.IBeam);
     }
     
     /// <summary>

@@ -425,7 +425,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 41;
-                    if (!MatchesShape(BeamSection, SectionShapes.IWide))
+                    if (!MatchesShape(BeamSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case (6):
@@ -440,9 +440,9 @@ namespace GBConnectionDesign.Connections
                     // The skew passes the shape gate on an I-wide support, or on a hollow square
                     // support when HasOnlyOneOrNoneAngle holds for the skew and slope pair. Any
                     // other case returns 2 before the 60 degree limit is looked at.
-                    if (!MatchesShape(SupportSection, SectionShapes.HollowSquare)
+                    if (!MatchesShape(SupportSection, SectionShapes.Rectangular)
                         || !HasOnlyOneOrNoneAngle(SkewAngle, SlopeAngle))
-                        if (!MatchesShape(SupportSection, SectionShapes.IWide))
+                        if (!MatchesShape(SupportSection, SectionShapes.IBeam))
                             return 2;
                     if (!IsAngleLessThan(SkewAngle, 60.0))
                         return 19;
@@ -450,9 +450,9 @@ namespace GBConnectionDesign.Connections
                 case (8):
                     // This is the same gate as for the skew, with the pair given slope first, and
                     // the slope limit here is 45 rather than 60.
-                    if (!MatchesShape(SupportSection, SectionShapes.HollowSquare)
+                    if (!MatchesShape(SupportSection, SectionShapes.Rectangular)
                         || !HasOnlyOneOrNoneAngle(SlopeAngle, SkewAngle))
-                        if (!MatchesShape(SupportSection, SectionShapes.IWide))
+                        if (!MatchesShape(SupportSection, SectionShapes.IBeam))
                             return 2;
                     if (!IsAngleLessThan(SlopeAngle, 45.0))
                         return 19;
@@ -492,7 +492,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[LeftBeamSection] == null)
                         return 41;
-                    if (!MatchesShape(LeftBeamSection, SectionShapes.IWide))
+                    if (!MatchesShape(LeftBeamSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case (17):
@@ -559,11 +559,11 @@ namespace GBConnectionDesign.Connections
                     // The support must be I-wide or hollow square, or 21 is returned. Past that
                     // point a support that is not I-wide is hollow square, and it returns 15 when
                     // seismic provisions are on.
-                    if (!MatchesShape(SupportSection, SectionShapes.IWide, SectionShapes.HollowSquare))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Rectangular))
                         return 21;
-                    if (!MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam))
                         if 
-                            (!MatchesShape(SupportSection, SectionShapes.HollowSquare) 
+                            (!MatchesShape(SupportSection, SectionShapes.Rectangular) 
                             || SeismicProvisions)
                                 return 15;
                     break;
@@ -801,56 +801,56 @@ namespace GBConnectionDesign.Connections
                     // I-wide support. On a hollow square support they stay inactive even when
                     // HasOppositeConnection is true.
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide);
+                        return MatchesShape(SupportSection, SectionShapes.IBeam);
                     return false;
                 case (17):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide);
+                        return MatchesShape(SupportSection, SectionShapes.IBeam);
                     return false;
                 case (18):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide);
+                        return MatchesShape(SupportSection, SectionShapes.IBeam);
                     return false;
                 case (19):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide);
+                        return MatchesShape(SupportSection, SectionShapes.IBeam);
                     return false;
                 case (20):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide);
+                        return MatchesShape(SupportSection, SectionShapes.IBeam);
                     return false;
                 case (21):
                     // A connector thickness applies only when the opposite beam's connector is
                     // something other than Unstiffened.
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && !(LeftBeamConnectorType == MomentConnectorTypes.Unstiffened);
                     return false;
                 case (22):
                     // The opposite beam's RBS flag applies only under seismic provisions with an
                     // unstiffened connector.
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions
                             && LeftBeamConnectorType == MomentConnectorTypes.Unstiffened;
                     return false;
                 case (23):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions
                             && LeftBeamConnectorType == MomentConnectorTypes.Unstiffened
                             && LeftIsRBS;
                     return false;
                 case (24):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions
                             && LeftBeamConnectorType == MomentConnectorTypes.Unstiffened
                             && LeftIsRBS;
                     return false;
                 case (25):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions
                             && LeftBeamConnectorType == MomentConnectorTypes.Unstiffened
                             && LeftIsRBS;
@@ -861,7 +861,7 @@ namespace GBConnectionDesign.Connections
                     // condition reduces to "not unstiffened, or not LeftIsRBS". For example,
                     // unstiffened with LeftIsRBS true turns on 23 to 25 and turns off 26.
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions
                             && (
                                 !(LeftBeamConnectorType == MomentConnectorTypes.Unstiffened)
@@ -872,21 +872,21 @@ namespace GBConnectionDesign.Connections
                     return false;
                 case (27):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions;
                     return false;
                 case (28):
                     if (HasOppositeConnection)
-                        return MatchesShape(SupportSection, SectionShapes.IWide)
+                        return MatchesShape(SupportSection, SectionShapes.IBeam)
                             && SeismicProvisions;
                     return false;
 
                 case (31):
-                    return MatchesShape(SupportSection, SectionShapes.IWide);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case (32):
-                    return MatchesShape(SupportSection, SectionShapes.IWide);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case (33):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
@@ -894,7 +894,7 @@ namespace GBConnectionDesign.Connections
                     // IsSloped needs an I-wide support, transverse stiffeners, an opposite
                     // connection and full-depth stiffeners all together. For example, full depth
                     // without an opposite beam leaves it inactive.
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                             if (HasOppositeConnection)
                                 return IsFullDepth;
@@ -906,7 +906,7 @@ namespace GBConnectionDesign.Connections
                         return false;
                 case (35):
                     // The stiffener length applies only when the stiffeners are not full depth.
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                             return !IsFullDepth;
                         else
@@ -914,39 +914,39 @@ namespace GBConnectionDesign.Connections
                     else
                         return false;
                 case (36):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
                 case (37):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
                 case (38):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
                 case (39):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
                 case (40):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
                 case (41):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                     else
                         return false;
                 case (42):
                     // The weld name and size apply only to fillet stiffener welds. With any other
                     // weld type they are neither compared nor read back.
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                             return StiffenerWeldType == WeldTypeDraw.Fillet;
                         else
@@ -954,7 +954,7 @@ namespace GBConnectionDesign.Connections
                     else
                         return false;
                 case (43):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         if (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                             return StiffenerWeldType == WeldTypeDraw.Fillet;
                         else
@@ -963,59 +963,59 @@ namespace GBConnectionDesign.Connections
                         return false;
                 case (44):
                     // The panel-zone stiffener type itself applies whenever the support is I-wide.
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return true;
                     else
                         return false;
                 case (45):
                     // Inputs 45 to 47 need doublers, 49 and 50 need diagonal stiffeners, and 48
                     // and 51 to 54 apply to any panel-zone stiffener type other than None.
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                     else
                         return false;
                 case (46):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                     else
                         return false;
                 case (47):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                     else
                         return false;
                 case (48):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType != WebStiffenerType.None;
                     else
                         return false;
                 case (49):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                     else
                         return false;
                 case (50):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                     else
                         return false;
                 case (51):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType != WebStiffenerType.None;
                     else
                         return false;
                 case (52):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType != WebStiffenerType.None;
                     else
                         return false;
                 case (53):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType != WebStiffenerType.None;
                     else
                         return false;
                 case (54):
-                    if (MatchesShape(SupportSection, SectionShapes.IWide))
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam))
                         return WebPanelZoneStiffenersType != WebStiffenerType.None;
                     else
                         return false;
@@ -1881,12 +1881,12 @@ namespace GBConnectionDesign.Connections
 
         public bool cnxDWeldedFlangesFlangeHss_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HollowSquare);
+            return MatchesShape(SupportSection, SectionShapes.Rectangular);
         }
 
         public bool cnxDWeldedFlangesFlange_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IWide);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
 
         /// <summary>
@@ -1899,7 +1899,7 @@ namespace GBConnectionDesign.Connections
 
         public bool TransStiffenerDescription_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes.IWide)
+            return (MatchesShape(SupportSection, SectionShapes.IBeam)
                     && (TransverseStiffenersLocation != TransverseStiffenerLocation.None));
         }
 
@@ -1909,7 +1909,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool TransStiffenerLength_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes.IWide)
+            return (MatchesShape(SupportSection, SectionShapes.IBeam)
                     && (TransverseStiffenersLocation != TransverseStiffenerLocation.None)
                     && !(WebPanelZoneStiffenersType == WebStiffenerType.Doubler));
         }
@@ -1926,13 +1926,13 @@ namespace GBConnectionDesign.Connections
 
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes.IWide)
+            return (MatchesShape(SupportSection, SectionShapes.IBeam)
                     && (WebPanelZoneStiffenersType == WebStiffenerType.Doubler));
         }
 
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
-            return (MatchesShape(SupportSection, SectionShapes.IWide)
+            return (MatchesShape(SupportSection, SectionShapes.IBeam)
                     && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal);
         }
 

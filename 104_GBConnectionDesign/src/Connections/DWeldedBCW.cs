@@ -139,7 +139,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 41;
-                    if (!MatchesShape(BeamSection, SectionShapes.I))
+                    if (!MatchesShape(BeamSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case 4:
@@ -151,16 +151,16 @@ namespace GBConnectionDesign.Connections
                         return 32;
                     break;
                 case 5:
-                    if (!(MatchesShape(SupportSection, SectionShapes.SHS) && HasOnlyOneOrNoneAngle(SkewAngle, SlopeAngle)) &&
-                           !MatchesShape(SupportSection, SectionShapes.I))
+                    if (!(MatchesShape(SupportSection, SectionShapes.Rectangular) && HasOnlyOneOrNoneAngle(SkewAngle, SlopeAngle)) &&
+                           !MatchesShape(SupportSection, SectionShapes.IBeam))
                         return 2;
                     if (!IsAngleLessThan(SkewAngle, 60))
                         return 19;
                     break;
                 case 6:
                     // Same rule as skew with the arguments swapped, and 45 as the slope limit.
-                    if (!(MatchesShape(SupportSection, SectionShapes.SHS) && HasOnlyOneOrNoneAngle(SlopeAngle, SkewAngle)) &&
-                           !MatchesShape(SupportSection, SectionShapes.I))
+                    if (!(MatchesShape(SupportSection, SectionShapes.Rectangular) && HasOnlyOneOrNoneAngle(SlopeAngle, SkewAngle)) &&
+                           !MatchesShape(SupportSection, SectionShapes.IBeam))
                         return 2;
                     if (!IsAngleLessThan(SlopeAngle, 45))
                         return 19;
@@ -176,9 +176,9 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 41;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.SHS))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Rectangular))
                         return 21;
-                    if (!MatchesShape(SupportSection, SectionShapes.I) && (!MatchesShape(SupportSection, SectionShapes.SHS) || SeismicProvisions))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam) && (!MatchesShape(SupportSection, SectionShapes.Rectangular) || SeismicProvisions))
                         return 15;
                     break;
                 case 9:
@@ -314,23 +314,23 @@ namespace GBConnectionDesign.Connections
                 case 6:
                     return !SeismicProvisions;
                 case 10:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 11:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 12:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 13:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 14:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 15:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 16:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 17:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 18:
-                    return MatchesShape(SupportSection, SectionShapes.I);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
             }
             return base.IsActive(ID);
         }
@@ -607,18 +607,18 @@ namespace GBConnectionDesign.Connections
         public bool cnxDWeldedFlangesFlangeHss_Visible()
         {
             // The flange-to-HSS options are shown only for an SHS column.
-            return MatchesShape(SupportSection, SectionShapes.SHS);
+            return MatchesShape(SupportSection, SectionShapes.Rectangular);
         }
 
         public bool cnxDWeldedFlangesWeb_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
 
 
         public bool Description_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
 
 

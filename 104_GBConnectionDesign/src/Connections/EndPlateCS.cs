@@ -116,7 +116,7 @@ namespace GBConnectionDesign.Connections
             this.Lev = Quantity.ParsePersistenceString("40 mm");
             this.Leh = Quantity.ParsePersistenceString("40 mm");
             this.DistanceToColumn = Quantity.ParsePersistenceString("40 mm");
-            this.EndPlateBoltHT = HoleTypes.NoSlottedHole;
+            this.EndPlateBoltHT = HoleTypes.Standard;
             this.EndPlateBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -173,7 +173,7 @@ namespace GBConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.ColumnSection] == null)
                         return 41;
 
-                    if (!this.MatchesShape(this.ColumnSection, SectionShapes.Circular))
+                    if (!this.MatchesShape(this.ColumnSection, SectionShapes.Pipe))
                         return 20;
                     break;
                 case 4:
@@ -333,12 +333,12 @@ namespace GBConnectionDesign.Connections
             // the slot direction inactive.
             switch (ID)
             {
-                case 10: return MatchesShape(ColumnSection, SectionShapes.IShape);
-                case 11: return MatchesShape(ColumnSection, SectionShapes.Circular);
-                case 12: return MatchesShape(ColumnSection, SectionShapes.IShape);
-                case 13: return MatchesShape(ColumnSection, SectionShapes.IShape);
+                case 10: return MatchesShape(ColumnSection, SectionShapes.IBeam);
+                case 11: return MatchesShape(ColumnSection, SectionShapes.Pipe);
+                case 12: return MatchesShape(ColumnSection, SectionShapes.IBeam);
+                case 13: return MatchesShape(ColumnSection, SectionShapes.IBeam);
                 case 17:
-                    return (EndPlateBoltHT == HoleTypes.LongSlottedHole || EndPlateBoltHT == HoleTypes.ObroundSlottedHole);
+                    return (EndPlateBoltHT == HoleTypes.LongSlot || EndPlateBoltHT == HoleTypes.ShortSlot);
                 default:
                     return base.IsActive(ID);
             }
@@ -619,7 +619,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public Boolean GBEndPlateColumnSplice_Visible()
         {
-            return MatchesShape(this.ColumnSection, SectionShapes.IShape);
+            return MatchesShape(this.ColumnSection, SectionShapes.IBeam);
         }
 
         /// <summary>
@@ -627,7 +627,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public Boolean GBEndPlateColumnSpliceCirc_Visible()
         {
-            return MatchesShape(this.ColumnSection, SectionShapes.Circular);
+            return MatchesShape(this.ColumnSection, SectionShapes.Pipe);
         }
 
         /// <summary>

@@ -102,12 +102,12 @@ namespace GBConnectionDesign.Connections
       this.FPlateBottomFPlateLev = Quantity.ParsePersistenceString("35 mm");
       this.FPlateBottomFPlateLeh = Quantity.ParsePersistenceString("35 mm");
       this.FPlateBotef = Quantity.ParsePersistenceString("70 mm");
-      this.FPBeamPlateBoltsBoltHT = HoleTypes.HoleTypeNominal;
-      this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.SlotVertical;
-      this.TopFPlateBoltsBoltHT = HoleTypes.HoleTypeNominal;
-      this.TopFPlateBoltsBoltVertSlot = SlotDirection.SlotVertical;
-      this.BottomFPlateBoltsBoltHT = HoleTypes.HoleTypeNominal;
-      this.BottomFPlateBoltsBoltVertSlot = SlotDirection.SlotVertical;
+      this.FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
+      this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+      this.TopFPlateBoltsBoltHT = HoleTypes.Standard;
+      this.TopFPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+      this.BottomFPlateBoltsBoltHT = HoleTypes.Standard;
+      this.BottomFPlateBoltsBoltVertSlot = SlotDirection.Vertical;
       this.FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
       this.FPlateArrangeF = FilletArrangeType.FILLETARRANGETYPE_ALLAROUND;
       this.TopFPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
@@ -257,7 +257,7 @@ namespace GBConnectionDesign.Connections
           return 40; // "No value",
         else if (mDatabase.Sections[this.BeamSection] == null)
           return 41; // "Not available value"
-        else if (!MatchesShape(this.BeamSection, SectionShapes.RolledI))
+        else if (!MatchesShape(this.BeamSection, SectionShapes.IBeam))
           return 22; // "Incompatible section with selected shapes"
         break;
       // Material names follow three steps: blank gives 40, missing from the catalogue gives 41,
@@ -275,14 +275,14 @@ namespace GBConnectionDesign.Connections
         // for which IsActive offers it.
         if (!IsAngleLessThan(SkewAngle, 60))
           return 19; // "Invalid angle"
-        else if (!MatchesShape(this.SupportSection, SectionShapes.RolledI))
+        else if (!MatchesShape(this.SupportSection, SectionShapes.IBeam))
           return 22; // "Incompatible section with selected shapes"
         break;
       case 8: //Web slope
         // Slope must stay below 45, a tighter limit than the 60 used for the opposite beam.
         if (!IsAngleLessThan(SlopeAngle, 45))
           return 19; // "Invalid angle"
-        else if (!MatchesShape(this.SupportSection, SectionShapes.RolledI))
+        else if (!MatchesShape(this.SupportSection, SectionShapes.IBeam))
           return 22; // "Incompatible section with selected shapes"
         break;
       case 9: // Setback
@@ -296,8 +296,8 @@ namespace GBConnectionDesign.Connections
           return 40; // "No value",
         else if (mDatabase.Sections[this.LeftBeamSection] == null)
           return 41; // "Not available value"
-        else if (!MatchesShape(this.LeftBeamSection, SectionShapes.RolledI))
-          if (!MatchesShape(this.LeftBeamSection, SectionShapes.RolledI))
+        else if (!MatchesShape(this.LeftBeamSection, SectionShapes.IBeam))
+          if (!MatchesShape(this.LeftBeamSection, SectionShapes.IBeam))
             return 22; // "Incompatible section with selected shapes"
         break;
       case 12: //Left beam material
@@ -329,9 +329,9 @@ namespace GBConnectionDesign.Connections
           return 40; // "No value",
         else if (mDatabase.Sections[this.SupportSection] == null)
           return 41; // "Not available value"
-        else if (!MatchesShape(this.SupportSection, SectionShapes.RolledI, SectionShapes.WWShape))
+        else if (!MatchesShape(this.SupportSection, SectionShapes.IBeam, SectionShapes.IBeam))
           return 21; // "Incompatible section with column but web"
-        else if (!MatchesShape(this.SupportSection, SectionShapes.RolledI) && !MatchesShape(this.SupportSection, SectionShapes.WWShape))
+        else if (!MatchesShape(this.SupportSection, SectionShapes.IBeam) && !MatchesShape(this.SupportSection, SectionShapes.IBeam))
           return 16; // "Incompatible section with selected shapes"
         break;
       case 18: //Support plate material
@@ -923,31 +923,31 @@ namespace GBConnectionDesign.Connections
       switch (ID)
       {
       case 3: // Support angle
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 4: // Perpendicular
         return HasOppositeConnection;
       case 7: // Skew
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 8: // Slope
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 10: // connection eccentrycity horizontal
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 11: // Left beam
-        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.RolledI);
+        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 12: // Left beam material
-        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.RolledI);
+        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 13: // Left beam Skew angle
-        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.RolledI);
+        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 14: // Left beam slope angle
-        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.RolledI);
+        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 15: // Connector type
-        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.RolledI);
+        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 16: // Connector thickness
         // Connector thickness applies only with an opposite beam on a RolledI support and a
         // connector type other than none.
-        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.RolledI) && LeftBeamConnectorType != MomentConnectorTypes.ConnectorNone;
+        return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamConnectorType != MomentConnectorTypes.ConnectorNone;
       case 19: // Column position
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 20: // Top fplate length
         // Plate length and width are only entered for a welded beam connection.
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
@@ -958,9 +958,9 @@ namespace GBConnectionDesign.Connections
       case 24: // Bottom fplate width
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
       case 26: // Extra width
-        return MatchesShape(SupportSection, SectionShapes.WWShape);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 27: // Extra length
-        return MatchesShape(SupportSection, SectionShapes.WWShape);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 30: // Beam to plate bolt
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
       case 31: // Number of rows
@@ -987,87 +987,87 @@ namespace GBConnectionDesign.Connections
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
       case 41: // Vertical slot
         // Slot direction is only asked for short or long slotted holes; nominal holes have none.
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (FPBeamPlateBoltsBoltHT == HoleTypes.HoleTypeShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.HoleTypeLongSlot);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
       case 42: // Bolt hole type
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
       case 43: // Vertical slot
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (TopFPlateBoltsBoltHT == HoleTypes.HoleTypeShortSlot || TopFPlateBoltsBoltHT == HoleTypes.HoleTypeLongSlot);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
       case 44: // Bolt hole type
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
       case 45: // Vertical slot
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (BottomFPlateBoltsBoltHT == HoleTypes.HoleTypeShortSlot || BottomFPlateBoltsBoltHT == HoleTypes.HoleTypeLongSlot);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot || BottomFPlateBoltsBoltHT == HoleTypes.LongSlot);
       case 46: // Weld
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
       case 47: // Arrangement
         // Fillet arrangement is only offered for a welded beam connection on a RolledI support.
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded && MatchesShape(SupportSection, SectionShapes.RolledI);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 48: // Beam to top fplate weld size
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
       case 49: // Beam to bottom fplate weld size
         return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
       case 50: // Top fplate to beam weld type
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 51: // Bottom fplate to beam weld type
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 52: // Weld to support
         // The support weld applies when either flange plate weld type is interrupted, or whenever
         // the support is not RolledI, where weld types 50 and 51 are themselves inactive.
-        return TopFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || BottomFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || !MatchesShape(SupportSection, SectionShapes.RolledI);
+        return TopFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || BottomFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || !MatchesShape(SupportSection, SectionShapes.IBeam);
       case 53: // Weld size to support
-        return TopFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || BottomFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || !MatchesShape(SupportSection, SectionShapes.RolledI);
+        return TopFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || BottomFlangePlateWeldType == WeldTypeDraw.WeldInterrupted || !MatchesShape(SupportSection, SectionShapes.IBeam);
       case 54: // Type
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 55: // Length
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 56: // Full depth
         // Full depth is only offered with stiffeners placed, an opposite connection present, and
         // IsFullDepth already true.
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && HasOppositeConnection && IsFullDepth;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && HasOppositeConnection && IsFullDepth;
       case 57: // Width
         // Stiffener width is only entered when the stiffeners are not full depth.
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && !IsFullDepth;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && !IsFullDepth;
       case 58: // Corner cliplength
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 59: // Corner clip width
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 60: // Material 
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 61: // Thickness
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 62: // Material
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 63: // Weld type
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
       case 64: // Weld
         // The stiffener weld and its size apply only to an interrupted stiffener weld type.
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
       case 65: // Weld size
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
       case 66: // Web Stiffening
-        return MatchesShape(SupportSection, SectionShapes.RolledI);
+        return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 67: // Type
         // Doubler type, location and width (67 to 69) apply only to doublers, and corner clips
         // (71, 72) only to diagonal stiffeners. Thickness, material and welds (70, 73 to 76) apply
         // to any type but none.
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
       case 68: // Location
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
       case 69: // Width
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
       case 70: // Thickness
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
       case 71: // Corner cliplength
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
       case 72: // Corner clip width
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
       case 73: // Material
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
       case 74: // Weld type
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
       case 75: // Weld
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
       case 76: // Weld size
-        return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
       default:
         return base.IsActive(ID);
       }
@@ -2044,32 +2044,32 @@ namespace GBConnectionDesign.Connections
     /// </summary>
     public bool CnxFlangeplateBoltHss_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.WWShape) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
     }
 
     public bool CnxFlangeplateWeldHss_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.WWShape) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionBolted;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionBolted;
     }
 
     public bool CnxFlangeplateBCFBolt_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
     }
 
     public bool CnxFlangeplateBCFWeld_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
     }
 
     public bool TopFlangePlateLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionWelded;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionWelded;
     }
 
     public bool BottomFlangePlateLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionWelded;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionWelded;
     }
 
     public bool FlangePlateBeamNcol_Visible()
@@ -2092,12 +2092,12 @@ namespace GBConnectionDesign.Connections
 
     public bool TransStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
     }
 
     public bool TransStiffenerLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerDoubler;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerDoubler;
     }
 
     public bool cnxDiagonalStiffener_Visible()
@@ -2112,12 +2112,12 @@ namespace GBConnectionDesign.Connections
 
     public bool PanelZoneStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
     }
 
     public bool PanelZoneDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.RolledI) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
     }
 
     public bool PanelZoneStiffenerWidth_Visible()

@@ -196,7 +196,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[BeamSection] == null)
                         return 41;
-                    if (!MatchesShape(BeamSection, SectionShapes.I))
+                    if (!MatchesShape(BeamSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case 4:
@@ -210,13 +210,13 @@ namespace GBConnectionDesign.Connections
                 case 5:
                     if (!IsAngleLessThan(SkewAngle, 60d))
                         return 19;
-                    if (!MatchesShape(SupportSection, SectionShapes.I))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case 6:
                     if (!IsAngleLessThan(SlopeAngle, 45d))
                         return 19;
-                    if (!MatchesShape(SupportSection, SectionShapes.I))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case 7:
@@ -230,9 +230,9 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[SupportSection] == null)
                         return 41;
-                    if (!MatchesShape(SupportSection, SectionShapes.I, SectionShapes.Round))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Pipe))
                         return 21;
-                    if (!MatchesShape(SupportSection, SectionShapes.I) && !MatchesShape(SupportSection, SectionShapes.Round))
+                    if (!MatchesShape(SupportSection, SectionShapes.IBeam) && !MatchesShape(SupportSection, SectionShapes.Pipe))
                         return 16;
                     break;
                 case 10:
@@ -459,16 +459,16 @@ namespace GBConnectionDesign.Connections
             // it is bolted.
             switch (ID)
             {
-                case 5: return MatchesShape(SupportSection, SectionShapes.I);
-                case 6: return MatchesShape(SupportSection, SectionShapes.I);
-                case 8: return MatchesShape(SupportSection, SectionShapes.I);
-                case 11: return MatchesShape(SupportSection, SectionShapes.I);
+                case 5: return MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 6: return MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 8: return MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 11: return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 12: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
                 case 13: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
                 case 15: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
                 case 16: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
-                case 18: return MatchesShape(SupportSection, SectionShapes.Round);
-                case 19: return MatchesShape(SupportSection, SectionShapes.Round);
+                case 18: return MatchesShape(SupportSection, SectionShapes.Pipe);
+                case 19: return MatchesShape(SupportSection, SectionShapes.Pipe);
                 case 22: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 23: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 24: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
@@ -484,14 +484,14 @@ namespace GBConnectionDesign.Connections
                 case 32: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
                 // A slot direction only means something for slotted holes; for standard holes it
                 // is inactive and is skipped by EqualData and AcquireData.
-                case 33: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted) && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlotted || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlotted);
+                case 33: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted) && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 34: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
-                case 35: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted) && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlotted || TopFPlateBoltsBoltHT == HoleTypes.LongSlotted);
+                case 35: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted) && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 36: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
-                case 37: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted) && (BottomFPlateBoltsBoltHT == HoleTypes.ShortSlotted || BottomFPlateBoltsBoltHT == HoleTypes.LongSlotted);
+                case 37: return (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted) && (BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot || BottomFPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 38: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 // The fillet arrangement needs both a welded beam side and an I-shaped support.
-                case 39: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.I);
+                case 39: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 40: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 case 41: return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 default: return base.IsActive(ID);
@@ -1238,7 +1238,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool CnxFlangeplateBoltHss_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.Round) && (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
+            return MatchesShape(SupportSection, SectionShapes.Pipe) && (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
 
         }
         /// <summary>
@@ -1247,7 +1247,7 @@ namespace GBConnectionDesign.Connections
         public bool CnxFlangeplateWeldHss_Visible()
         {
             // True for any connection type other than Bolted, not only Welded.
-            return MatchesShape(SupportSection, SectionShapes.Round) && !(FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
+            return MatchesShape(SupportSection, SectionShapes.Pipe) && !(FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
 
         }
         /// <summary>
@@ -1255,7 +1255,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool CnxFlangeplatewebBolt_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && (FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted);
 
         }
         /// <summary>
@@ -1263,7 +1263,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool CnxFlangeplatewebWeld_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && (FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && (FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
 
         }
 
@@ -1272,7 +1272,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool TopFlangePlateLength_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && !(FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && !(FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -1280,7 +1280,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool BottomFlangePlateLength_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I) && !(FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && !(FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded);
 
         }
 

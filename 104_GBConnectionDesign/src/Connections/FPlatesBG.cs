@@ -218,7 +218,7 @@ namespace GBConnectionDesign.Connections
          switch (ID)
          {
             case 6:
-               return this.MatchesShape(this.MemberSection, SectionShapes.I);
+               return this.MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             case 11:
             case 12:
@@ -247,13 +247,13 @@ namespace GBConnectionDesign.Connections
             case 24:
             // Slot direction matters only for long or short slotted holes. With standard holes it
             // is inactive.
-            return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.FPBeamPlateBoltsBoltHT == HoleTypes.LOng || this.FPBeamPlateBoltsBoltHT == HoleTypes.SHort);
+            return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot || this.FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
 
             case 25:
                return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
 
             case 26:
-               return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.TopFPlateBoltsBoltHT == HoleTypes.LOng || this.TopFPlateBoltsBoltHT == HoleTypes.SHort);
+               return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (this.TopFPlateBoltsBoltHT == HoleTypes.LongSlot || this.TopFPlateBoltsBoltHT == HoleTypes.ShortSlot);
 
             case 27:
                return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
@@ -270,13 +270,13 @@ namespace GBConnectionDesign.Connections
                return this.FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && this.FPlateArrangeF == FilletArrangeType.Perimeter;
 
             case 31:
-               return this.MatchesShape(this.MemberSection, SectionShapes.I);
+               return this.MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             case 32:
-               return this.TopFlangePlateWeldType == WeldTypeDraw.Bevel || !MatchesShape(this.MemberSection, SectionShapes.I);
+               return this.TopFlangePlateWeldType == WeldTypeDraw.Bevel || !MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             case 33:
-               return this.TopFlangePlateWeldType == WeldTypeDraw.Bevel || !MatchesShape(this.MemberSection, SectionShapes.I);
+               return this.TopFlangePlateWeldType == WeldTypeDraw.Bevel || !MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             default:
                return base.IsActive(ID);
@@ -347,9 +347,9 @@ namespace GBConnectionDesign.Connections
          FPlateTopFPlateLev = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
          FPlateTopFPlateLeh = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
          FPlateTopef = Bentley.Structural.Units.Quantity.ParsePersistenceString("35 mm");
-         FPBeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standar;
+         FPBeamPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
          FPBeamPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
-         TopFPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standar;
+         TopFPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
          TopFPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
          FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
          FPlateArrangeF = SteelFrameConnectionElements.FilletArrangeType.Contour;
@@ -425,7 +425,7 @@ namespace GBConnectionDesign.Connections
                // exists.
                if (String.IsNullOrWhiteSpace(BeamSection)) return 40; // Not initialized
                if (mDatabase.Sections[BeamSection] == null) return 41; // Not found
-               if (MatchesShape(BeamSection, SectionShapes.I) == false) return 22;    // Type of profile not allowed
+               if (MatchesShape(BeamSection, SectionShapes.IBeam) == false) return 22;    // Type of profile not allowed
                break;
 
             case 5:
@@ -450,7 +450,7 @@ namespace GBConnectionDesign.Connections
             case 9:
                if (String.IsNullOrWhiteSpace(MemberSection)) return 40; // Not initialized
                if (mDatabase.Sections[MemberSection] == null) return 41; // Not found
-               if (MatchesShape(MemberSection, SectionShapes.I) == false) return 22;    // Type of profile not allowed
+               if (MatchesShape(MemberSection, SectionShapes.IBeam) == false) return 22;    // Type of profile not allowed
                break;
 
             case 10:
@@ -954,13 +954,13 @@ namespace GBConnectionDesign.Connections
       public bool CnxFlangePlateGirderBolted_Visible()
       {
          // The bolted girder view needs an I-shaped girder and a bolted beam connection.
-         return MatchesShape(MemberSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
+         return MatchesShape(MemberSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       }
 
       public bool CnxFlangePlateGirderWelded_Visible()
       {
          // The welded girder view needs an I-shaped girder and a welded beam connection.
-         return MatchesShape(MemberSection, SectionShapes.I) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
+         return MatchesShape(MemberSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       }
 
       public bool CnxCopedSup_Visible()

@@ -73,12 +73,12 @@ namespace GBConnectionDesign.Connections
         this.FPlatedBottomFPlateLev = Quantity.ParsePersistenceString("60 mm");
         this.FPlatedBottomFPlateLeh = Quantity.ParsePersistenceString("60 mm");
         this.FPlatedBotef = Quantity.ParsePersistenceString("75 mm");
-        this.FPBeamPlateBoltsBoltHT = HoleTypes.NORMAL;
-        this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.POSITIVE;
-        this.TopFPlateBoltsBoltHT = HoleTypes.NORMAL;
-        this.TopFPlateBoltsBoltVertSlot = SlotDirection.POSITIVE;
-        this.BottomFPlateBoltsBoltHT = HoleTypes.NORMAL;
-        this.BottomFPlateBoltsBoltVertSlot = SlotDirection.POSITIVE;
+        this.FPBeamPlateBoltsBoltHT = HoleTypes.Standard;
+        this.FPBeamPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+        this.TopFPlateBoltsBoltHT = HoleTypes.Standard;
+        this.TopFPlateBoltsBoltVertSlot = SlotDirection.Vertical;
+        this.BottomFPlateBoltsBoltHT = HoleTypes.Standard;
+        this.BottomFPlateBoltsBoltVertSlot = SlotDirection.Vertical;
         this.PlateWeldsWeld = mDatabase.Welds.Default.Name;
         }
 
@@ -146,7 +146,7 @@ namespace GBConnectionDesign.Connections
                 // The database lookup is only reached for non-blank names.
                 if (string.IsNullOrWhiteSpace(Section)) return 40;
                 if (mDatabase.Sections[Section] == null) return 41;
-                if (!MatchesShape(Section, SectionShapes.HOT_ROLLED_I))
+                if (!MatchesShape(Section, SectionShapes.IBeam))
                     return 22;
                 break;
             case 5:
@@ -346,15 +346,15 @@ namespace GBConnectionDesign.Connections
             case 28:
                 // The slot direction matters only for slotted holes. It is active only when the
                 // matching hole type is OVERSIZE_SLOTTED or SHORT_SLOTTED.
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (FPBeamPlateBoltsBoltHT == HoleTypes.OVERSIZE_SLOTTED || FPBeamPlateBoltsBoltHT == HoleTypes.SHORT_SLOTTED);
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot || FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
             case 29:
                 return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
             case 30:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (TopFPlateBoltsBoltHT == HoleTypes.OVERSIZE_SLOTTED || TopFPlateBoltsBoltHT == HoleTypes.SHORT_SLOTTED);
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (TopFPlateBoltsBoltHT == HoleTypes.LongSlot || TopFPlateBoltsBoltHT == HoleTypes.ShortSlot);
             case 31:
                 return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
             case 32:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (BottomFPlateBoltsBoltHT == HoleTypes.OVERSIZE_SLOTTED || BottomFPlateBoltsBoltHT == HoleTypes.SHORT_SLOTTED);
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (BottomFPlateBoltsBoltHT == HoleTypes.LongSlot || BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot);
             case 33:
                 return FPlatedBeamPlateBoltsBolted == ConnectionTypes.WELDED;
                 // IDs not listed here, including thickness, section and materials, take their

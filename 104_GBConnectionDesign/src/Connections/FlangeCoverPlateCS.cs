@@ -67,7 +67,7 @@ namespace GBConnectionDesign.Connections
 			TopFPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
 			Tp = Quantity.ParsePersistenceString("10 mm");
 			TopFPlateBoltsBolt = mDatabase.Bolts.Default.Name;
-			TopColumnPlateBoltsBoltHT = HoleTypes.STD;
+			TopColumnPlateBoltsBoltHT = HoleTypes.Standard;
 			TopColumnPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 			TopFPlateL = Quantity.ParsePersistenceString("225 mm");
 			BotFPlateL = Quantity.ParsePersistenceString("225 mm");
@@ -80,7 +80,7 @@ namespace GBConnectionDesign.Connections
 			TopFPlateLev = Quantity.ParsePersistenceString("60 mm");
 			TopFPlateLeh = Quantity.ParsePersistenceString("60 mm");
 			Topef = Quantity.ParsePersistenceString("75 mm");
-			TopFPlateBoltsBoltHT = HoleTypes.STD;
+			TopFPlateBoltsBoltHT = HoleTypes.Standard;
 			TopFPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 			BotFPlateBoltsBolted = ConnectionTypes.Bolted;
 			BotFPlateBoltsNcol = 2;
@@ -90,7 +90,7 @@ namespace GBConnectionDesign.Connections
 			BotFPlateLev = Quantity.ParsePersistenceString("60 mm");
 			BotFPlateLeh = Quantity.ParsePersistenceString("60 mm");
 			Botef = Quantity.ParsePersistenceString("75 mm");
-			BotColumnPlateBoltsBoltHT = HoleTypes.STD;
+			BotColumnPlateBoltsBoltHT = HoleTypes.Standard;
 			BotColumnPlateBoltsBoltVertSlot = SlotDirection.Vertical;
 		}
 
@@ -309,7 +309,7 @@ namespace GBConnectionDesign.Connections
 			{
 				case 12: return TopFPlateBoltsBolted == ConnectionTypes.Bolted || BotFPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 13: return TopFPlateBoltsBolted == ConnectionTypes.Bolted || BotFPlateBoltsBolted == ConnectionTypes.Bolted;
-				case 14: return (TopFPlateBoltsBolted == ConnectionTypes.Bolted || BotFPlateBoltsBolted == ConnectionTypes.Bolted) && (TopColumnPlateBoltsBoltHT == HoleTypes.OVS_Manual_Installed || TopColumnPlateBoltsBoltHT == HoleTypes.OVS_Parallel_to_Load);
+				case 14: return (TopFPlateBoltsBolted == ConnectionTypes.Bolted || BotFPlateBoltsBolted == ConnectionTypes.Bolted) && (TopColumnPlateBoltsBoltHT == HoleTypes.ShortSlot || TopColumnPlateBoltsBoltHT == HoleTypes.LongSlot);
 				// Plate lengths are inputs only on a welded side. The plate width (17) is an input
 				// only when both sides are welded.
 				case 15: return TopFPlateBoltsBolted == ConnectionTypes.Welded;
@@ -328,7 +328,7 @@ namespace GBConnectionDesign.Connections
 				case 24: return TopFPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 25: return TopFPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 26: return TopFPlateBoltsBolted == ConnectionTypes.Bolted;
-				case 27: return TopFPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.OVS_Manual_Installed || TopFPlateBoltsBoltHT == HoleTypes.OVS_Parallel_to_Load);
+				case 27: return TopFPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
 				// As with ID 18, the bottom connection type is never active.
 				case 28: return false;
 				case 29: return BotFPlateBoltsBolted == ConnectionTypes.Bolted;
@@ -339,7 +339,7 @@ namespace GBConnectionDesign.Connections
 				case 34: return BotFPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 35: return BotFPlateBoltsBolted == ConnectionTypes.Bolted;
 				case 36: return BotFPlateBoltsBolted == ConnectionTypes.Bolted;
-				case 37: return BotFPlateBoltsBolted == ConnectionTypes.Bolted && (BotColumnPlateBoltsBoltHT == HoleTypes.OVS_Manual_Installed || BotColumnPlateBoltsBoltHT == HoleTypes.OVS_Parallel_to_Load);
+				case 37: return BotFPlateBoltsBolted == ConnectionTypes.Bolted && (BotColumnPlateBoltsBoltHT == HoleTypes.ShortSlot || BotColumnPlateBoltsBoltHT == HoleTypes.LongSlot);
 				default: return base.IsActive(ID);
 			}
 		}

@@ -164,7 +164,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_WithPlates = true;
             this.URBrace_DC_Welded = ConnectionTypes.Shop;
             this.URBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.URBrace_DC_Bolts_bolt_HT = HoleTypes.STD;
+            this.URBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.URBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
             // This is 2 × 2 = 4 bolts. At 3 in spacing with 1.5 in edge distances, the group
             // covers 1.5 + 3 + 1.5 = 6 in each way.
@@ -199,7 +199,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_Claw_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.URBrace_Claw_Bolts_spaV = Quantity.ParsePersistenceString("3.0 in");
             this.URBrace_Claw_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.URBrace_Claw_Bolts_bolt_HT = HoleTypes.STD;
+            this.URBrace_Claw_Bolts_bolt_HT = HoleTypes.Standard;
             this.URBrace_Claw_Bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.URBrace_Claw_Leh = Quantity.ParsePersistenceString("1.5 in");
             this.URBrace_Claw_Lev = Quantity.ParsePersistenceString("1.5 in");
@@ -215,7 +215,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_Splice_Lev = Quantity.ParsePersistenceString("1.25 in");
             this.URBrace_Splice_t = Quantity.ParsePersistenceString("0.375 in");
             this.URBrace_Splice_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.URBrace_Splice_Bolts_bolt_HT = HoleTypes.STD;
+            this.URBrace_Splice_Bolts_bolt_HT = HoleTypes.Standard;
             this.URBrace_Splice_Bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.URBrace_Splice_Double = true;
             this.URBrace_Splice_Ecc = Quantity.ParsePersistenceString("0.0 in");
@@ -235,7 +235,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_SP_BP_Leh = Quantity.ParsePersistenceString("2.0 in");
             this.URColCnx_SP_a = Quantity.ParsePersistenceString("3.0 in");
             this.URColCnx_SP_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.URColCnx_SP_BP_bolts_bolt_HT = HoleTypes.STD;
+            this.URColCnx_SP_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.URColCnx_SP_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.URColCnx_SP_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.URColCnx_SP_SP_welds_Weld_D = 5;
@@ -260,7 +260,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_CA_SP_Leh = Quantity.ParsePersistenceString("1.5 in");
             this.URColCnx_CA_SP_Lev = Quantity.ParsePersistenceString("1.5 in");
             this.URColCnx_CA_SP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.URColCnx_CA_SP_bolts_bolt_HT = HoleTypes.STD;
+            this.URColCnx_CA_SP_bolts_bolt_HT = HoleTypes.Standard;
             this.URColCnx_CA_SP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.URColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.URColCnx_CA_SP_welds_Weld_D = 5;
@@ -273,7 +273,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_CA_BP_Leh = Quantity.ParsePersistenceString("1.25 in");
             this.URColCnx_CA_BP_Lev = Quantity.ParsePersistenceString("1.25 in");
             this.URColCnx_CA_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.URColCnx_CA_BP_bolts_bolt_HT = HoleTypes.STD;
+            this.URColCnx_CA_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.URColCnx_CA_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.URColCnx_CA_BP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.URColCnx_CA_BP_welds_Weld_D = 5;
@@ -299,7 +299,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_WithPlates = true;
             this.ULBrace_DC_Welded = ConnectionTypes.Shop;
             this.ULBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.ULBrace_DC_Bolts_bolt_HT = HoleTypes.STD;
+            this.ULBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.ULBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULBrace_DC_Bolts_ncol = 2;
             this.ULBrace_DC_Bolts_nrow = 2;
@@ -329,7 +329,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_Claw_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.ULBrace_Claw_Bolts_spaV = Quantity.ParsePersistenceString("3.0 in");
             this.ULBrace_Claw_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.ULBrace_Claw_Bolts_bolt_HT = HoleTypes.STD;
+            this.ULBrace_Claw_Bolts_bolt_HT = HoleTypes.Standard;
             this.ULBrace_Claw_Bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULBrace_Claw_Leh = Quantity.ParsePersistenceString("1.5 in");
             this.ULBrace_Claw_Lev = Quantity.ParsePersistenceString("1.5 in");
@@ -343,7 +343,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_Splice_Lev = Quantity.ParsePersistenceString("1.25 in");
             this.ULBrace_Splice_t = Quantity.ParsePersistenceString("0.375 in");
             this.ULBrace_Splice_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.ULBrace_Splice_Bolts_bolt_HT = HoleTypes.STD;
+            this.ULBrace_Splice_Bolts_bolt_HT = HoleTypes.Standard;
             this.ULBrace_Splice_Bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULBrace_Splice_Double = true;
             this.ULBrace_Splice_Ecc = Quantity.ParsePersistenceString("0.0 in");
@@ -359,7 +359,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_SP_BP_Leh = Quantity.ParsePersistenceString("2.0 in");
             this.ULColCnx_SP_a = Quantity.ParsePersistenceString("3.0 in");
             this.ULColCnx_SP_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.ULColCnx_SP_BP_bolts_bolt_HT = HoleTypes.STD;
+            this.ULColCnx_SP_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.ULColCnx_SP_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULColCnx_SP_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.ULColCnx_SP_SP_welds_Weld_D = 5;
@@ -380,7 +380,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_CA_SP_Leh = Quantity.ParsePersistenceString("1.5 in");
             this.ULColCnx_CA_SP_Lev = Quantity.ParsePersistenceString("1.5 in");
             this.ULColCnx_CA_SP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.ULColCnx_CA_SP_bolts_bolt_HT = HoleTypes.STD;
+            this.ULColCnx_CA_SP_bolts_bolt_HT = HoleTypes.Standard;
             this.ULColCnx_CA_SP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.ULColCnx_CA_SP_welds_Weld_D = 5;
@@ -392,7 +392,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_CA_BP_Leh = Quantity.ParsePersistenceString("1.25 in");
             this.ULColCnx_CA_BP_Lev = Quantity.ParsePersistenceString("1.25 in");
             this.ULColCnx_CA_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
-            this.ULColCnx_CA_BP_bolts_bolt_HT = HoleTypes.STD;
+            this.ULColCnx_CA_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.ULColCnx_CA_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULColCnx_CA_BP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.ULColCnx_CA_BP_welds_Weld_D = 5;

@@ -88,8 +88,8 @@ namespace GBConnectionDesign.Connections
             BEPlateType = ExtendedPlateConfiguration.ExtendedUnstiffenedConfiguration;
             Tp = Quantity.ParsePersistenceString("10 mm");
             EndplateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            EndPlateBoltsBoltHT = HoleTypes.StandardHole;
-            EndPlateBoltsBoltVertSlot = SlotDirection.BoltVerticalSlotDirection;
+            EndPlateBoltsBoltHT = HoleTypes.Standard;
+            EndPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             FlushExtensionDistance = Quantity.ParsePersistenceString("25 mm");
             BeamTopFlangeWeldType = WeldTypeDraw.FilletWeld;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
@@ -105,8 +105,8 @@ namespace GBConnectionDesign.Connections
             HaunchToBeamWeld = mDatabase.Welds.Default.Name;
             HaunchToBeamWeldSize = Quantity.ParsePersistenceString("4 mm");
             Bolt = mDatabase.Bolts.Default.Name;
-            ColumnPlateBoltsBoltHT = HoleTypes.StandardHole;
-            ColumnPlateBoltsBoltVertSlot = SlotDirection.BoltVerticalSlotDirection;
+            ColumnPlateBoltsBoltHT = HoleTypes.Standard;
+            ColumnPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             SpaH = Quantity.ParsePersistenceString("75 mm");
             SpaV = Quantity.ParsePersistenceString("75 mm");
             Lev = Quantity.ParsePersistenceString("45 mm");
@@ -302,7 +302,7 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(BeamSectionTapered, SectionShapes.SHPW))
+                        if (!this.MatchesShape(BeamSectionTapered, SectionShapes.IBeam))
                         {
                             return 22; //Tapered Beam Shape Inches
                         }
@@ -319,7 +319,7 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(BeamSection, SectionShapes.SHPW) && !this.MatchesShape(BeamSection, SectionShapes.SHPW))
+                        if (!this.MatchesShape(BeamSection, SectionShapes.IBeam) && !this.MatchesShape(BeamSection, SectionShapes.IBeam))
                         {
                             return 22; //Beam Shape Inches
                         }
@@ -402,8 +402,8 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(HaunchSection, SectionShapes.SHPW) && !this.MatchesShape(HaunchSection, SectionShapes.SHPHSQ)
-                            && !this.MatchesShape(HaunchSection, SectionShapes.SHPW) && !this.MatchesShape(HaunchSection, SectionShapes.SHPHSQ))
+                        if (!this.MatchesShape(HaunchSection, SectionShapes.IBeam) && !this.MatchesShape(HaunchSection, SectionShapes.Rectangular)
+                            && !this.MatchesShape(HaunchSection, SectionShapes.IBeam) && !this.MatchesShape(HaunchSection, SectionShapes.Rectangular))
                         {
                             return 16; //Invalid haunch shape
                         }
@@ -447,7 +447,7 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(LeftBeamSection, SectionShapes.SHPW) && !this.MatchesShape(LeftBeamSection, SectionShapes.SHPW))
+                        if (!this.MatchesShape(LeftBeamSection, SectionShapes.IBeam) && !this.MatchesShape(LeftBeamSection, SectionShapes.IBeam))
                         {
                             return 22; //Left Beam Shape Inches
                         }
@@ -464,7 +464,7 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(LeftBeamSectionTapered, SectionShapes.SHPW))
+                        if (!this.MatchesShape(LeftBeamSectionTapered, SectionShapes.IBeam))
                         {
                             return 22; //Left Beam Shape Inches
                         }
@@ -517,7 +517,7 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(LeftHaunchSection, SectionShapes.SHPW) && !this.MatchesShape(LeftHaunchSection, SectionShapes.SHPHSQ))
+                        if (!this.MatchesShape(LeftHaunchSection, SectionShapes.IBeam) && !this.MatchesShape(LeftHaunchSection, SectionShapes.Rectangular))
                         {
                             return 16; //Invalid haunch shape
                         }
@@ -558,7 +558,7 @@ namespace GBConnectionDesign.Connections
                             return 41; //Non-existing table entry 
                         }
 
-                        if (!this.MatchesShape(SupportSection, SectionShapes.SHPW))
+                        if (!this.MatchesShape(SupportSection, SectionShapes.IBeam))
                         {
                             return 21; //Column Beam Shape AISC
                         }
@@ -1109,7 +1109,7 @@ namespace GBConnectionDesign.Connections
             switch (ID)
             {
                 // Seismic provisions are offered only when the support section matches SHPW.
-                case 2: return MatchesShape(SupportSection, SectionShapes.SHPW);
+                case 2: return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 5: return HasOppositeConnection;
                 case 7: return BeamType == MemberSectionType.TaperedSection;
                 case 13: return IncludeStiffener;
@@ -1124,22 +1124,22 @@ namespace GBConnectionDesign.Connections
                 // Every left-beam input needs both an opposite connection and an SHPW support. IDs
                 // 19 and 20 are complements on whether the left beam is tapered, so exactly one
                 // left section name is active at a time.
-                case 18: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW);
-                case 19: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW) && LeftBeamType != MemberSectionType.TaperedSection;
-                case 20: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW) && LeftBeamType == MemberSectionType.TaperedSection;
-                case 21: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW);
+                case 18: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 19: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamType != MemberSectionType.TaperedSection;
+                case 20: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamType == MemberSectionType.TaperedSection;
+                case 21: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
                 // The left skew angle is active only for a uniform left beam, while the left slope
                 // angle (ID 23) is active for every left beam type.
-                case 22: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW) && LeftBeamType == MemberSectionType.UniformSection;
-                case 23: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW);
-                case 24: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW) && LeftBeamType == MemberSectionType.HaunchedSection;
-                case 25: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW) && LeftBeamType == MemberSectionType.HaunchedSection;
+                case 22: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamType == MemberSectionType.UniformSection;
+                case 23: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 24: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamType == MemberSectionType.HaunchedSection;
+                case 25: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamType == MemberSectionType.HaunchedSection;
                 case 26: return false;
-                case 27: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.SHPW) && LeftBeamType == MemberSectionType.HaunchedSection;
-                case 30: return MatchesShape(SupportSection, SectionShapes.SHPW);
+                case 27: return HasOppositeConnection && MatchesShape(SupportSection, SectionShapes.IBeam) && LeftBeamType == MemberSectionType.HaunchedSection;
+                case 30: return MatchesShape(SupportSection, SectionShapes.IBeam);
                 // The slot direction matters only for slotted holes, short or long. The same rule
                 // applies to the column-side slot in ID 52.
-                case 35: return EndPlateBoltsBoltHT == HoleTypes.SlottedShortHole || EndPlateBoltsBoltHT == HoleTypes.SlottedLongHole;
+                case 35: return EndPlateBoltsBoltHT == HoleTypes.ShortSlot || EndPlateBoltsBoltHT == HoleTypes.LongSlot;
                 // The flush extension distance is active for every plate type except
                 // ExtendedUnstiffenedConfiguration. Since that is the default, the input is hidden
                 // at first.
@@ -1153,11 +1153,11 @@ namespace GBConnectionDesign.Connections
                 case 47: return BeamType == MemberSectionType.HaunchedSection && HaunchFlangeWeldType == WeldTypeDraw.FilletWeld;
                 case 48: return BeamType == MemberSectionType.HaunchedSection;
                 case 49: return BeamType == MemberSectionType.HaunchedSection;
-                case 52: return ColumnPlateBoltsBoltHT == HoleTypes.SlottedShortHole || ColumnPlateBoltsBoltHT == HoleTypes.SlottedLongHole;
+                case 52: return ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot || ColumnPlateBoltsBoltHT == HoleTypes.LongSlot;
                 // The column connection plate thickness and its weld are active only for an SHPS
                 // support. They never appear together with the SHPW-only stiffener inputs.
-                case 57: return MatchesShape(SupportSection, SectionShapes.SHPS);
-                case 58: return MatchesShape(SupportSection, SectionShapes.SHPS);
+                case 57: return MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 58: return MatchesShape(SupportSection, SectionShapes.IBeam);
                 // The top outer bolt distance drops out for FlushedSingleCurvature and
                 // UnextendedStiffenedConfiguration and is active for the other plate types.
                 case 59: return BEPlateType != ExtendedPlateConfiguration.FlushedSingleCurvature && BEPlateType != ExtendedPlateConfiguration.UnextendedStiffenedConfiguration;
@@ -1194,35 +1194,35 @@ namespace GBConnectionDesign.Connections
                 case 70: return BeamType == MemberSectionType.HaunchedSection;
                 case 71: return BeamType == MemberSectionType.HaunchedSection && InnerHaunchBoltRow > 1;
                 case 72: return BEPlateType != ExtendedPlateConfiguration.FlushedSingleCurvature && BEPlateType != ExtendedPlateConfiguration.ExtendedOneWayConfiguration && BeamType == MemberSectionType.HaunchedSection;
-                case 73: return MatchesShape(SupportSection, SectionShapes.SHPW);
-                case 74: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 73: return MatchesShape(SupportSection, SectionShapes.IBeam);
+                case 74: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 // IsSloped is active only when there are full-depth transverse stiffeners and an
                 // opposite connection. Ls (ID 76) is active only when the stiffeners are not full
                 // depth, so the two are never active together.
-                case 75: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
-                case 76: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
-                case 77: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 78: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 79: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 80: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 81: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 82: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 83: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
-                case 84: return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
-                case 85: return MatchesShape(SupportSection, SectionShapes.SHPW);
+                case 75: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
+                case 76: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
+                case 77: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 78: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 79: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 80: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 81: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 82: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+                case 83: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+                case 84: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+                case 85: return MatchesShape(SupportSection, SectionShapes.IBeam);
                 // Doubler location, flush and width apply only to doublers, and the clip sizes
                 // (IDs 90 and 91) only to diagonal stiffeners. Thickness, material, weld type,
                 // weld and weld size apply to any panel-zone stiffener other than None.
-                case 86: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
-                case 87: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
-                case 88: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
-                case 89: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType != WebStiffenerType.None;
-                case 90: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
-                case 91: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
-                case 92: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType != WebStiffenerType.None;
-                case 93: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType != WebStiffenerType.None;
-                case 94: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType != WebStiffenerType.None;
-                case 95: return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 86: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+                case 87: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+                case 88: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+                case 89: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 90: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                case 91: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+                case 92: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 93: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 94: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
+                case 95: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 // IDs not listed here, including 1, 3, 4, 6, 8 to 12, 28, 29, 31 to 34, 37, 40,
                 // 43, 44, 50, 51 and 53 to 56, take their activity from the base.
                 default: return base.IsActive(ID);
@@ -2849,7 +2849,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool cnxExtEPlateHSSDP_Visible()
         {
-            return BeamType == MemberSectionType.UniformSection && MatchesShape(SupportSection, SectionShapes.SHPS);
+            return BeamType == MemberSectionType.UniformSection && MatchesShape(SupportSection, SectionShapes.IBeam);
         }
         public bool cnxMEPTaperedAISCFlush_Visible()
         {
@@ -2905,13 +2905,13 @@ namespace GBConnectionDesign.Connections
         }
         public bool TransStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
         }
         public bool TransStiffenerLength_Visible()
         {
             // The transverse stiffener length drawing is hidden whenever doublers are chosen, even
             // if transverse stiffeners are set.
-            return MatchesShape(SupportSection, SectionShapes.SHPW) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.DOUBLER;
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.DOUBLER;
         }
         public bool cnxDiagonalStiffener_Visible()
         {
@@ -2927,11 +2927,11 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
         }
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.SHPW) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
         }
         public bool PanelZoneStiffenerWidth_Visible()
         {

@@ -94,9 +94,9 @@ namespace GBConnectionDesign.Connections
             DistXCgP = Quantity.ParsePersistenceString("0 mm");
             // With Standard holes, both slot directions are inactive.
             PlateBoltsHT = HoleTypes.Standard;
-            PlateBoltsVertSlot = SlotDirection.Short;
+            PlateBoltsVertSlot = SlotDirection.Horizontal;
             BeamPlateBoltsHT = HoleTypes.Standard;
-            BeamPlateBoltsVertSlot = SlotDirection.Short;
+            BeamPlateBoltsVertSlot = SlotDirection.Horizontal;
             #endregion
             #region Welds
             Weld = mDatabase.Welds.Default.Name;
@@ -211,7 +211,7 @@ namespace GBConnectionDesign.Connections
 
                     // The beam must be a W shape. The column check below also accepts rectangular
                     // and round tubes.
-                    if (MatchesShape(BeamSection, SectionShapes.WShape) == false) {
+                    if (MatchesShape(BeamSection, SectionShapes.IBeam) == false) {
                         return LanguageStrings.ConnectionErrors.MustBeISection;
                     }
 
@@ -263,7 +263,7 @@ namespace GBConnectionDesign.Connections
                         return LanguageStrings.ConnectionErrors.ObjectDoesNotExist;
                     }
 
-                    if (MatchesShape(SupportSection, SectionShapes.WShape, SectionShapes.TubeRect, SectionShapes.TubeRound) == false) {
+                    if (MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Rectangular, SectionShapes.Pipe) == false) {
                         return LanguageStrings.ConnectionErrors.MustBeValid_I_RECT_CIRC;
                     }
 
@@ -471,7 +471,7 @@ namespace GBConnectionDesign.Connections
                 case 13:
                     // Column End is offered only for W-shape supports. Tube columns leave it to
                     // the base rule.
-                    return MatchesShape(SupportSection, SectionShapes.WShape);
+                    return MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 17:
                     // The distance from the top edge of the plate (variable 17) only applies to
                     // the MajorLeftFlange position. With the default PosC of UnSet it is inactive,
@@ -485,9 +485,9 @@ namespace GBConnectionDesign.Connections
                 case 28:
                     // A slot direction only matters for oversized or slotted holes. With the
                     // default Standard holes, variables 28 and 30 are inactive.
-                    return PlateBoltsHT == HoleTypes.OversizedSinge || PlateBoltsHT == HoleTypes.Slotted;
+                    return PlateBoltsHT == HoleTypes.ShortSlot || PlateBoltsHT == HoleTypes.LongSlot;
                 case 30:
-                    return BeamPlateBoltsHT == HoleTypes.OversizedSinge || BeamPlateBoltsHT == HoleTypes.Slotted;
+                    return BeamPlateBoltsHT == HoleTypes.ShortSlot || BeamPlateBoltsHT == HoleTypes.LongSlot;
 
             }
             return base.IsActive(ID);
@@ -950,21 +950,21 @@ namespace GBConnectionDesign.Connections
         public bool CnxSinglePlateColFlange_Visible() {
             // These three checks mirror the support shapes accepted in HasError case 11: W shape,
             // rectangular tube and round tube.
-            return MatchesShape(SupportSection, SectionShapes.WShape);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
         /// <summary>
         /// Verifies if fins configuration in HSS rect column flange is possible
         /// </summary>
         /// <returns><c>false</c> if fins configuration is not possible (ignored)</returns>
         public bool CnxSinglePlateColFlangeHSSRect_Visible() {
-            return MatchesShape(SupportSection, SectionShapes.TubeRect);
+            return MatchesShape(SupportSection, SectionShapes.Rectangular);
         }
         /// <summary>
         /// Verifies if fins configuration in HSS circular column flange is possible
         /// </summary>
         /// <returns><c>false</c> if fins configuration is not possible (ignored)</returns>
         public bool CnxSinglePlateColFlangeHSSCirc_Visible() {
-            return MatchesShape(SupportSection, SectionShapes.TubeRound);
+            return MatchesShape(SupportSection, SectionShapes.Pipe);
         }
 
         #endregion

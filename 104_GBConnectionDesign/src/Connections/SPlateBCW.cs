@@ -180,7 +180,7 @@ namespace GBConnectionDesign.Connections
 #line default
 #line hidden
 #line 95 "SPlateBCW.feature"
-            PlateBoltsVertSlot = SteelFrameConnectionElements.SlotDirection.AttachmentElement;
+            PlateBoltsVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
 #line default
 #line hidden
 #line 96 "SPlateBCW.feature"
@@ -188,7 +188,7 @@ namespace GBConnectionDesign.Connections
 #line default
 #line hidden
 #line 97 "SPlateBCW.feature"
-            BeamPlateBoltsVertSlot = SteelFrameConnectionElements.SlotDirection.AttachmentElement;
+            BeamPlateBoltsVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
 #line default
 #line hidden
 #line 98 "SPlateBCW.feature"
@@ -415,7 +415,7 @@ namespace GBConnectionDesign.Connections
 #line default
 #line hidden
 #line 256 "SPlateBCW.feature"
-                    if (!(MatchesShape(BeamSection, SectionShapes.I)))
+                    if (!(MatchesShape(BeamSection, SectionShapes.IBeam)))
                     {
                         return 22;
                     }
@@ -488,7 +488,7 @@ namespace GBConnectionDesign.Connections
 #line default
 #line hidden
 #line 301 "SPlateBCW.feature"
-                    if (!(MatchesShape(SupportSection, SectionShapes.I, SectionShapes.HollowRect, SectionShapes.HollowCirc)))
+                    if (!(MatchesShape(SupportSection, SectionShapes.IBeam, SectionShapes.Rectangular, SectionShapes.Pipe)))
                     {
                         return 29;
                     }
@@ -876,7 +876,7 @@ AssignDefaultVariablesValue();
                     }
                 case 13:
 #line 272 "SPlateBCW.feature"
-                    if ((MatchesShape(SupportSection, SectionShapes.I)))
+                    if ((MatchesShape(SupportSection, SectionShapes.IBeam)))
 #line default
 #line hidden
                     {
@@ -888,7 +888,7 @@ AssignDefaultVariablesValue();
                     }
                 case 14:
 #line 280 "SPlateBCW.feature"
-                    if ((Math.Abs(SlopeAngle) < 1) && (MatchesShape(SupportSection, SectionShapes.I)))
+                    if ((Math.Abs(SlopeAngle) < 1) && (MatchesShape(SupportSection, SectionShapes.IBeam)))
 #line default
 #line hidden
                     {
@@ -2287,17 +2287,17 @@ if ( IsActive (33))
         #region Graphically active
         public bool CnxSinglePlateColWeb_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.I);
+            return MatchesShape(SupportSection, SectionShapes.IBeam);
         }
 
         public bool CnxSinglePlateColFlangeHSSRect_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HollowRect);
+            return MatchesShape(SupportSection, SectionShapes.Rectangular);
         }
 
         public bool CnxSinglePlateColFlangeHSSCirc_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.HollowCirc);
+            return MatchesShape(SupportSection, SectionShapes.Pipe);
         }
 
         #endregion

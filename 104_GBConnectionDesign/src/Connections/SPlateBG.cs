@@ -193,10 +193,10 @@ namespace GBConnectionDesign.Connections
             Leh = Quantity.ParsePersistenceString("30 mm");
             A = Quantity.ParsePersistenceString("75 mm");
             DistXCgP = Quantity.ParsePersistenceString("0 mm");
-            PlateBoltsHT = HoleTypes.StandardHole;
-            PlateBoltsVertSlot = SlotDirection.Longitudinal;
-            BeamPlateBoltsHT = HoleTypes.StandardHole;
-            BeamPlateBoltsVertSlot = SlotDirection.Longitudinal;
+            PlateBoltsHT = HoleTypes.Standard;
+            PlateBoltsVertSlot = SlotDirection.Horizontal;
+            BeamPlateBoltsHT = HoleTypes.Standard;
+            BeamPlateBoltsVertSlot = SlotDirection.Horizontal;
             Weld = mDatabase.Welds.Default.Name;
             WeldSize = Quantity.ParsePersistenceString("4 mm");
         }
@@ -305,7 +305,7 @@ namespace GBConnectionDesign.Connections
                         return 40; //Null value
                     if (mDatabase.Sections[BeamSection] == null)
                         return 41; //Database object not found
-                    if (!base.MatchesShape(BeamSection, SectionShapes.I))
+                    if (!base.MatchesShape(BeamSection, SectionShapes.IBeam))
                         return 22; //Invalid section
                     break;
                 case 6:
@@ -339,7 +339,7 @@ namespace GBConnectionDesign.Connections
                         return 40; //Null value
                     if (mDatabase.Sections[SupportSection] == null)
                         return 41; //Database object not found
-                    if (!base.MatchesShape(SupportSection, SectionShapes.I))
+                    if (!base.MatchesShape(SupportSection, SectionShapes.IBeam))
                         return 22; //Invalid section
                     break;
                 case 14:
@@ -500,7 +500,7 @@ namespace GBConnectionDesign.Connections
                     // The plate type is offered only for a nearly level beam with an absolute
                     // slope below 1 on an I-shaped support. The same shape test drives
                     // CnxSinglePlateGirder_Visible.
-                    return Math.Abs(SlopeAngle) < 1 && base.MatchesShape(SupportSection, SectionShapes.I);
+                    return Math.Abs(SlopeAngle) < 1 && base.MatchesShape(SupportSection, SectionShapes.IBeam);
                 case 19:
                     // The distance from the top edge applies only when the connection is
                     // positioned on top of the beam.
@@ -513,9 +513,9 @@ namespace GBConnectionDesign.Connections
                 case 30:
                     // The non-short-circuit "|" gives the same result as "||" here. The slot
                     // direction is relevant only for slotted or alternating holes.
-                    return (PlateBoltsHT == HoleTypes.SlottedHole | PlateBoltsHT == HoleTypes.AlternatingHoles);
+                    return (PlateBoltsHT == HoleTypes.ShortSlot | PlateBoltsHT == HoleTypes.LongSlot);
                 case 32:
-                    return (BeamPlateBoltsHT == HoleTypes.SlottedHole | BeamPlateBoltsHT == HoleTypes.AlternatingHoles);
+                    return (BeamPlateBoltsHT == HoleTypes.ShortSlot | BeamPlateBoltsHT == HoleTypes.LongSlot);
                 default:
                     return base.IsActive(ID);
             }
@@ -1008,7 +1008,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool CnxSinglePlateGirder_Visible()
         {
-            return base.MatchesShape(SupportSection, SectionShapes.I);
+            return base.MatchesShape(SupportSection, SectionShapes.IBeam);
         }
 
         #endregion CnxSinglePlateGirder visibility function

@@ -165,7 +165,7 @@ namespace GBConnectionDesign.Connections
                 case 6:
                     if (string.IsNullOrWhiteSpace(LMemberSection)) return 40;
                     if (mDatabase.Sections[LMemberSection] == null) return 41;
-                    if (!MatchesShape(LMemberSection, SectionShapes.H)) return 22;
+                    if (!MatchesShape(LMemberSection, SectionShapes.IBeam)) return 22;
                     break;
                 case 7:
                     if (string.IsNullOrWhiteSpace(LMemberPlateMaterial)) return 40;
@@ -175,7 +175,7 @@ namespace GBConnectionDesign.Connections
                 case 8:
                     if (string.IsNullOrWhiteSpace(RMemberSection)) return 40;
                     if (mDatabase.Sections[RMemberSection] == null) return 41;
-                    if (!MatchesShape(RMemberSection, SectionShapes.H)) return 22;
+                    if (!MatchesShape(RMemberSection, SectionShapes.IBeam)) return 22;
                     break;
                 case 9:
                     if (string.IsNullOrWhiteSpace(RMemberPlateMaterial)) return 40;

@@ -229,10 +229,10 @@ namespace GBConnectionDesign.Connections
             LPlateLeh                                 = Quantity.ParsePersistenceString("1.25 in");;
             efL                                       = Quantity.ParsePersistenceString("1.75 in");;
 
-            LPlateBoltsBoltHT                         = HoleTypes.StandardHole;
-            LPlateBoltsBoltVertSlot                   = SlotDirection.Lobed;
-            LMemberPlateBoltsBoltHT                   = HoleTypes.StandardHole;
-            LmemberPlateBoltsBoltVertSlot             = SlotDirection.Lobed;
+            LPlateBoltsBoltHT                         = HoleTypes.Standard;
+            LPlateBoltsBoltVertSlot                   = SlotDirection.Vertical;
+            LMemberPlateBoltsBoltHT                   = HoleTypes.Standard;
+            LmemberPlateBoltsBoltVertSlot             = SlotDirection.Vertical;
 
             LMemberPlateWeldsArrangef                 = FilletArrangeType.Two;
             LMemberPlateWeldsWeld         = ((Weld)mDatabase.Welds.Default).Name;
@@ -250,10 +250,10 @@ namespace GBConnectionDesign.Connections
             RPlateLeh                                 = Quantity.ParsePersistenceString("1.25 in");;
             efR                                       = Quantity.ParsePersistenceString("1.75 in");;
 
-            RPlateBoltsBoltHT                         = HoleTypes.StandardHole;
-            RPlateBoltsBoltVertSlot                   = SlotDirection.Lobed;
-            RMemberPlateBoltsBoltHT                   = HoleTypes.StandardHole;
-            RmemberPlateBoltsBoltVertSlot             = SlotDirection.Lobed;
+            RPlateBoltsBoltHT                         = HoleTypes.Standard;
+            RPlateBoltsBoltVertSlot                   = SlotDirection.Vertical;
+            RMemberPlateBoltsBoltHT                   = HoleTypes.Standard;
+            RmemberPlateBoltsBoltVertSlot             = SlotDirection.Vertical;
 
             RMemberPlateWeldsArrangef                 = FilletArrangeType.Two;
             RMemberPlatePlateWeldsWeld = ((Weld)mDatabase.Welds.Default).Name;
@@ -348,7 +348,7 @@ namespace GBConnectionDesign.Connections
                         return 41;
                     // Both column sections must be W shapes; any other shape gives 22 even when
                     // the section exists.
-                    if(!MatchesShape(TopColumnSection, SectionShapes.W))
+                    if(!MatchesShape(TopColumnSection, SectionShapes.IBeam))
                         return 22;
 
                     break;
@@ -369,7 +369,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[BotColumnSection] == null)
                         return 41;
-                    if (!MatchesShape(BotColumnSection, SectionShapes.W))
+                    if (!MatchesShape(BotColumnSection, SectionShapes.IBeam))
                         return 22;
 
                     break;
@@ -632,12 +632,12 @@ namespace GBConnectionDesign.Connections
                     // The slot direction applies only to oversized or slotted holes; a standard
                     // hole leaves it inactive, and the same holds in 27, 41 and 43.
                     return ((LMemberPlateBoltsBolted == ConnectionTypes.Bolted) || (SymmetricalConnection)) &&
-                           ((LPlateBoltsBoltHT == HoleTypes.OversizedHole) || (LPlateBoltsBoltHT == HoleTypes.SlottedHole));
+                           ((LPlateBoltsBoltHT == HoleTypes.Oversize) || (LPlateBoltsBoltHT == HoleTypes.ShortSlot));
                 case 26:
                     return (LMemberPlateBoltsBolted == ConnectionTypes.Bolted) || (SymmetricalConnection);
                 case 27:
                     return ((LMemberPlateBoltsBolted == ConnectionTypes.Bolted) || (SymmetricalConnection)) &&
-                           ((LMemberPlateBoltsBoltHT == HoleTypes.OversizedHole) || (LMemberPlateBoltsBoltHT == HoleTypes.SlottedHole));
+                           ((LMemberPlateBoltsBoltHT == HoleTypes.Oversize) || (LMemberPlateBoltsBoltHT == HoleTypes.ShortSlot));
                 // The left weld inputs apply only to a welded left side of an unsymmetrical
                 // splice; a symmetrical splice always takes the bolted left inputs instead.
                 case 28:
@@ -671,12 +671,12 @@ namespace GBConnectionDesign.Connections
                     return (SymmetricalConnection == false) && (RMemberPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 41:
                     return (SymmetricalConnection == false) && (RMemberPlateBoltsBolted == ConnectionTypes.Bolted &&
-                                                                 (RPlateBoltsBoltHT == HoleTypes.OversizedHole || RPlateBoltsBoltHT == HoleTypes.SlottedHole));
+                                                                 (RPlateBoltsBoltHT == HoleTypes.Oversize || RPlateBoltsBoltHT == HoleTypes.ShortSlot));
                 case 42:
                     return (SymmetricalConnection == false) && (RMemberPlateBoltsBolted == ConnectionTypes.Bolted);
                 case 43:
                     return (SymmetricalConnection == false) && (RMemberPlateBoltsBolted == ConnectionTypes.Bolted &&
-                                                                 (RMemberPlateBoltsBoltHT == HoleTypes.OversizedHole || RMemberPlateBoltsBoltHT == HoleTypes.SlottedHole));
+                                                                 (RMemberPlateBoltsBoltHT == HoleTypes.Oversize || RMemberPlateBoltsBoltHT == HoleTypes.ShortSlot));
                 // The right weld inputs follow the same rule as the left ones in 28 to 30.
                 case 44:
                     return (SymmetricalConnection == false) && (RMemberPlateBoltsBolted == ConnectionTypes.Welded);

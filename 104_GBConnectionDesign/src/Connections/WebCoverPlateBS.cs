@@ -151,9 +151,9 @@ namespace GBConnectionDesign.Connections
       LPlateLev = Quantity.ParsePersistenceString("40 mm");
       LPlateLeh = Quantity.ParsePersistenceString("50 mm");
       LMemberPlateBoltsBoltHT = HoleTypes.Standard;
-      LMemberPlateBoltsBoltVertSlot = SlotDirection.Short;
+      LMemberPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
       LPlateBoltsBoltHT = HoleTypes.Standard;
-      LPlateBoltsBoltVertSlot = SlotDirection.Short;
+      LPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
       efL = Quantity.ParsePersistenceString("50 mm");
       RMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
       RMemberPlateBoltsNcol = 1;
@@ -163,9 +163,9 @@ namespace GBConnectionDesign.Connections
       RPlateLev = Quantity.ParsePersistenceString("40 mm");
       RPlateLeh = Quantity.ParsePersistenceString("50 mm");
       RMemberPlateBoltsBoltHT = HoleTypes.Standard;
-      RMemberPlateBoltsBoltVertSlot = SlotDirection.Short;
+      RMemberPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
       RPlateBoltsBoltHT = HoleTypes.Standard;
-      RPlateBoltsBoltVertSlot = SlotDirection.Short;
+      RPlateBoltsBoltVertSlot = SlotDirection.Horizontal;
       efR = Quantity.ParsePersistenceString("50 mm");
     }
 
@@ -250,7 +250,7 @@ namespace GBConnectionDesign.Connections
         case 6:
           if (string.IsNullOrWhiteSpace(LMemberSection)) return 40;
           if (mDatabase.Sections[LMemberSection] == null) return 41;
-          if (!MatchesShape(LMemberSection, SectionShapes.I)) return 22;
+          if (!MatchesShape(LMemberSection, SectionShapes.IBeam)) return 22;
           break;
         case 7:
           if (string.IsNullOrWhiteSpace(LMemberPlateMaterial)) return 40;
@@ -258,12 +258,12 @@ namespace GBConnectionDesign.Connections
           if (!ValidMaterial(LMemberPlateMaterial)) return 32;
           break;
         case 8:
-          if (!MatchesShape(LMemberSection, SectionShapes.I)) return 16;
+          if (!MatchesShape(LMemberSection, SectionShapes.IBeam)) return 16;
           break;
         case 9:
           if (string.IsNullOrWhiteSpace(RMemberSection)) return 40;
           if (mDatabase.Sections[RMemberSection] == null) return 41;
-          if (!MatchesShape(RMemberSection, SectionShapes.I)) return 22;
+          if (!MatchesShape(RMemberSection, SectionShapes.IBeam)) return 22;
           break;
         case 10:
           if (string.IsNullOrWhiteSpace(RMemberPlateMaterial)) return 40;
@@ -271,7 +271,7 @@ namespace GBConnectionDesign.Connections
           if (!ValidMaterial(RMemberPlateMaterial)) return 32;
           break;
         case 11:
-          if (!MatchesShape(RMemberSection, SectionShapes.I)) return 16;
+          if (!MatchesShape(RMemberSection, SectionShapes.IBeam)) return 16;
           break;
         case 12:
           if (PlateTp.ToDouble() <= 0.0) return 27;
@@ -424,8 +424,8 @@ namespace GBConnectionDesign.Connections
         case 21: return LMemberPlateBoltsNcol > 1;
         // Slot direction is active only for Short or Long hole types. A Standard hole leaves it
         // out of comparison, read-back and editing.
-        case 26: return LMemberPlateBoltsBoltHT == HoleTypes.Short || LMemberPlateBoltsBoltHT == HoleTypes.Long;
-        case 28: return LPlateBoltsBoltHT == HoleTypes.Short || LPlateBoltsBoltHT == HoleTypes.Long;
+        case 26: return LMemberPlateBoltsBoltHT == HoleTypes.ShortSlot || LMemberPlateBoltsBoltHT == HoleTypes.LongSlot;
+        case 28: return LPlateBoltsBoltHT == HoleTypes.ShortSlot || LPlateBoltsBoltHT == HoleTypes.LongSlot;
         // With SymmetricalConnection set, every right-side input (IDs 30 to 41) is inactive, so it
         // is left out of EqualData, AcquireData and editing. The stored right-side values stay as
         // they were, and Save and AssingData still use them.
@@ -437,9 +437,9 @@ namespace GBConnectionDesign.Connections
         case 35: return !SymmetricalConnection;
         case 36: return !SymmetricalConnection;
         case 37: return !SymmetricalConnection;
-        case 38: return !SymmetricalConnection && (RMemberPlateBoltsBoltHT == HoleTypes.Short || RMemberPlateBoltsBoltHT == HoleTypes.Long);
+        case 38: return !SymmetricalConnection && (RMemberPlateBoltsBoltHT == HoleTypes.ShortSlot || RMemberPlateBoltsBoltHT == HoleTypes.LongSlot);
         case 39: return !SymmetricalConnection;
-        case 40: return !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.Short || RPlateBoltsBoltHT == HoleTypes.Long);
+        case 40: return !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.ShortSlot || RPlateBoltsBoltHT == HoleTypes.LongSlot);
         case 41: return !SymmetricalConnection;
       }
 

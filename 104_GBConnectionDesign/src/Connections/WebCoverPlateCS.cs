@@ -89,9 +89,9 @@ namespace GBConnectionDesign.Connections
             efL = Quantity.ParsePersistenceString("40 mm");
             // Standard holes by default leave every slot direction inactive until a misplaced hole
             // type is chosen.
-            LPlateBoltsBoltHT = HoleTypes.StandardHoleType;
+            LPlateBoltsBoltHT = HoleTypes.Standard;
             LPlateBoltsBoltVertSlot = SlotDirection.Vertical;
-            LmemberPlateBoltsBoltHT = HoleTypes.StandardHoleType;
+            LmemberPlateBoltsBoltHT = HoleTypes.Standard;
             LmemberPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             RMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             RMemberPlateBoltsNcol = 2;
@@ -101,9 +101,9 @@ namespace GBConnectionDesign.Connections
             RPlateLev = Quantity.ParsePersistenceString("40 mm");
             RPlateLeh = Quantity.ParsePersistenceString("40 mm");
             efR = Quantity.ParsePersistenceString("40 mm");
-            RPlateBoltsBoltHT = HoleTypes.StandardHoleType;
+            RPlateBoltsBoltHT = HoleTypes.Standard;
             RPlateBoltsBoltVertSlot = SlotDirection.Vertical;
-            RmemberPlateBoltsBoltHT = HoleTypes.StandardHoleType;
+            RmemberPlateBoltsBoltHT = HoleTypes.Standard;
             RmemberPlateBoltsBoltVertSlot = SlotDirection.Vertical;
         }
 
@@ -240,7 +240,7 @@ namespace GBConnectionDesign.Connections
                     // check never sees an unknown section.
                     if (mDatabase.Sections[TopColumnSection] == null)
                         return 41;
-                    if (!MatchesShape(TopColumnSection, SectionShapes.IShape))
+                    if (!MatchesShape(TopColumnSection, SectionShapes.IBeam))
                         return 22;
                     break;
                 case 6:
@@ -254,7 +254,7 @@ namespace GBConnectionDesign.Connections
                 case 7:
                     // Variables 7 and 10 repeat their section's I-shape check but report a
                     // different code, attaching the failure to the flange position as well.
-                    if (!MatchesShape(TopColumnSection, SectionShapes.IShape))
+                    if (!MatchesShape(TopColumnSection, SectionShapes.IBeam))
                         return 16;
                     break;
                 case 8:
@@ -262,7 +262,7 @@ namespace GBConnectionDesign.Connections
                         return 40;
                     if (mDatabase.Sections[BotColumnSection] == null)
                         return 41;
-                    if (!MatchesShape(BotColumnSection, SectionShapes.IShape))
+                    if (!MatchesShape(BotColumnSection, SectionShapes.IBeam))
                         return 22;
                     // This check is reached only after the bottom section exists and is an
                     // I-shape. It still depends on TopColumnSection, so editing the top section
@@ -279,7 +279,7 @@ namespace GBConnectionDesign.Connections
                         return 32;
                     break;
                 case 10:
-                    if (!MatchesShape(BotColumnSection, SectionShapes.IShape))
+                    if (!MatchesShape(BotColumnSection, SectionShapes.IBeam))
                         return 16;
                     break;
                 case 12:
@@ -468,7 +468,7 @@ namespace GBConnectionDesign.Connections
                 case 7: // Top Column flange position
                     // The flange position applies only when the top section is an I-shape and
                     // IsBuiltUpSectionSymmetric reports it as not symmetric.
-                    return MatchesShape(TopColumnSection, SectionShapes.IShape) && !IsBuiltUpSectionSymmetric(TopColumnSection);
+                    return MatchesShape(TopColumnSection, SectionShapes.IBeam) && !IsBuiltUpSectionSymmetric(TopColumnSection);
                 case 10: // Bottom Column flange position
                     // The bottom flange position is never active. It is therefore never compared
                     // in EqualData, never read back in AcquireData and never offered for editing.
@@ -482,9 +482,9 @@ namespace GBConnectionDesign.Connections
                 case 24: // Left member plate vertical slot direction
                     // Slot direction matters only for the two misplaced hole types. With the
                     // default standard holes it is inactive.
-                    return LPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInBothParts || LPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInOnePart;
+                    return LPlateBoltsBoltHT == HoleTypes.ShortSlot || LPlateBoltsBoltHT == HoleTypes.LongSlot;
                 case 26: // Left member vertical slot direction
-                    return LmemberPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInBothParts || LmemberPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInOnePart;
+                    return LmemberPlateBoltsBoltHT == HoleTypes.ShortSlot || LmemberPlateBoltsBoltHT == HoleTypes.LongSlot;
                 case 27: // Right member plate bolt type
                     // With a symmetrical connection every right-side setting is inactive. Those
                     // settings are then skipped in EqualData and AcquireData, but AssingData still
@@ -509,11 +509,11 @@ namespace GBConnectionDesign.Connections
                 case 35: // Right member plate - bolt holes types
                     return !SymmetricalConnection;
                 case 36: // Right member plate vertical slot direction
-                    return !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInBothParts || RPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInOnePart);
+                    return !SymmetricalConnection && (RPlateBoltsBoltHT == HoleTypes.ShortSlot || RPlateBoltsBoltHT == HoleTypes.LongSlot);
                 case 37: // Right member - bolt holes types
                     return !SymmetricalConnection;
                 case 38: // Right member vertical slot direction
-                    return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInBothParts || RmemberPlateBoltsBoltHT == HoleTypes.MisplacedHoleTypeInOnePart);
+                    return !SymmetricalConnection && (RmemberPlateBoltsBoltHT == HoleTypes.ShortSlot || RmemberPlateBoltsBoltHT == HoleTypes.LongSlot);
             }
 
             return base.IsActive(ID);

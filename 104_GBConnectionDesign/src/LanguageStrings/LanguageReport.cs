@@ -215,13 +215,13 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case HoleTypes.StandardHole:
+                case HoleTypes.Standard:
                     return GBStrings.DROPDOWN_RCL_00000018;
-                case HoleTypes.OversizeHole:
+                case HoleTypes.Oversize:
                     return GBStrings.DROPDOWN_RCL_00000019;
-                case HoleTypes.ShortSlottedHole:
+                case HoleTypes.ShortSlot:
                     return GBStrings.DROPDOWN_RCL_0000001A;
-                case HoleTypes.LongSlottedHole:
+                case HoleTypes.LongSlot:
                     return GBStrings.DROPDOWN_RCL_0000001B;
                 case HoleTypes.StandardHoleinCombinationWithSlotHoles:
                     return GBStrings.DROPDOWN_RCL_0000003D;
@@ -539,9 +539,9 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.SlotDirection.SlottedAlongShape:
+                case SteelFrameConnectionElements.SlotDirection.ParallelToForce:
                     return GBStrings.DROPDOWN_RCL_0000001C;
-                case SteelFrameConnectionElements.SlotDirection.SlottedBackFromBeam:
+                case SteelFrameConnectionElements.SlotDirection.Horizontal:
                     return GBStrings.DROPDOWN_RCL_0000001D;
                 default:
                     return string.Empty;

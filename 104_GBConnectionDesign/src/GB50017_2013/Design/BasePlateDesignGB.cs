@@ -407,7 +407,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             bool Rigid = true;
             // Every shape other than WWSectionWithBottomCover counts as fixed without looking at
             // the anchors.
-            if (m_column.Shape != SectionShapes.WWSectionWithBottomCover)
+            if (m_column.Shape != SectionShapes.IBeam)
             {
                 return Rigid;
             }
@@ -466,11 +466,11 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // the bottom flange. Unknown shapes give 0.
             switch (m_column.Shape)
             {
-                case SectionShapes.WWSectionWithBottomCover:
+                case SectionShapes.IBeam:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
-                case SectionShapes.WSection:
+                case SectionShapes.IBeam:
                     return Math.Min(m_column.TopFlangeThickness, m_column.WebThickness);
-                case SectionShapes.Rectangle_Hollow: case SectionShapes.Round_Hollow:
+                case SectionShapes.Rectangular: case SectionShapes.Pipe:
                     return m_column.HollowSectionThickness;
                 default:
                     return 0;
@@ -563,8 +563,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.WWSectionWithBottomCover:
-                case SectionShapes.WSection:
+                case SectionShapes.IBeam:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.WeakAxis:
@@ -574,9 +573,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
                         default:
                             return 0;
                     }
-                case SectionShapes.Rectangle_Hollow:
+                case SectionShapes.Rectangular:
                     return 0.95;
-                case SectionShapes.Round_Hollow:
+                case SectionShapes.Pipe:
                     return 0.8;
                 default:
                     return 0;
@@ -591,8 +590,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (m_column.Shape)
             {
-                case SectionShapes.WWSectionWithBottomCover:
-                case SectionShapes.WSection:
+                case SectionShapes.IBeam:
                     switch (GetDesignAxis())
                     {
                         case BasePlateAxis.WeakAxis:
@@ -602,9 +600,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
                         default:
                             return 0;
                     }
-                case SectionShapes.Rectangle_Hollow:
+                case SectionShapes.Rectangular:
                     return 0.95;
-                case SectionShapes.Round_Hollow:
+                case SectionShapes.Pipe:
                     return 0.8;
                 default:
                     return 0;
@@ -929,14 +927,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
             {
                 switch(m_column.Shape)
                 {
-                    case SectionShapes.WWSectionWithBottomCover:
-                    case SectionShapes.WSection:
+                    case SectionShapes.IBeam:
                         CreateEffectiveBendLinesGeneratorAddBendingLinesForIColumn(Generator, ForColumn);
                         break;
-                    case SectionShapes.Rectangle_Hollow:
+                    case SectionShapes.Rectangular:
                         CreateEffectiveBendLinesGeneratorAddBendingLineForHSSRectColumn(Generator, ForColumn);
                         break;
-                    case SectionShapes.Round_Hollow:
+                    case SectionShapes.Pipe:
                         CreateEffectiveBendLinesGeneratorAddBendingLineForHSSRoundColumn(Generator, ForColumn);
                         break;
                 }

@@ -147,7 +147,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             HorizontalEdgeDistance = 0;
             VerticalEdgeDistance = 0;
             HoleType = HoleTypes.Standard;
-            SlotDirection = SlotDirection.Parallel;
+            SlotDirection = SlotDirection.ParallelToForce;
             GirderAlignment = girderAlignment;
             DistanceTopGirder = distanceTopGirder;
             Setback = 0;

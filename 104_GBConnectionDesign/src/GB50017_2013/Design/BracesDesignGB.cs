@@ -137,7 +137,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             switch (m_brace.ConnectorToColumn.SupportPlate.Section.Shape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.IBeam:
                     // transverse bracing to supporting member modify when tp effect
                     if (m_brace.ConnectorToColumn.SupportPositionType == JointType.TShape)
                     {
@@ -145,8 +145,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     }
                     else { return 0.0; }
 
-                case SectionShapes.HSSCirc:
-                case SectionShapes.HSSRect:
+                case SectionShapes.Pipe:
+                case SectionShapes.Rectangular:
                     return 2.0 * m_brace.ConnectorToColumn.SupportPlate.Section.T;
                 default:
                     return 0.0;
@@ -248,10 +248,10 @@ namespace GBConnectionDesign.GB50017_2013.Design
             SpliceToGussetNetLength = m_designCode.BlockShearGussetNetSpliceLength(SpliceToGussetConnectedLength, cDiscInit, splicePlate.ncol);
             switch (m_brace.SectionShape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.IBeam:
                     GussetTensionNetLength = m_designCode.BlockShearGussetNetTensionLengthIBrace(m_brace.SectionDepth, GetClawAngleLongSideOverGusset(), clawPlate.LeV, gDiscInit, cDiscUninit, splicePlate.nrow);
                     break;
-                case SectionShapes.TShape:
+                case SectionShapes.Tee:
                     GussetTensionNetLength = m_designCode.BlockShearGussetNetTensionLengthTBrace(m_brace.SectionDepth, splicePlate.SpaV, GetClawAngleLongSideOverGusset(), clawPlate.LeV, gDiscInit, cDiscUninit, splicePlate.nrow);
                     break;
                 default:
@@ -278,11 +278,11 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double cDiscInit = m_designCode.BoltHoleDimension(splicePlate.Bolt.Diameter, splicePlate.HoleType, false, splicePlate.VertSlot, true); //claw angle hole dimension perpendicular to the force direction
             switch (m_brace.SectionShape)
             {
-                case SectionShapes.IShape:
+                case SectionShapes.IBeam:
                     double ANvc = m_designCode.BlockShearGussetNetDistanceBetweenClaw(m_brace.SectionDepth, clawPlate.L - clawPlate.LeH, gDiscInit, splicePlate.ncol, cDiscInit);
                     Ubs = m_designCode.BlockShearGussetEffectiveBreathBolted(clawPlate.ncol, ANvc, ClawToGussetConnectedLength);
                     break;
-                case SectionShapes.TShape:
+                case SectionShapes.Tee:
                     // For a T section, the net breadth is depth less one hole per splice column.
                     // For example, depth 200 with 2 columns of 22 holes gives 156.
                     Ubs = m_designCode.BlockShearGussetEffectiveBreathBolted(splicePlate.ncol, m_brace.SectionDepth - splicePlate.ncol * cDiscInit, SpliceToGussetConnectedLength);
@@ -394,24 +394,24 @@ namespace GBConnectionDesign.GB50017_2013.Design
                             m_brace.SectionDimentions, 
                             suppPlate != null,
                             beamPlate != null,
-                            suppPlate != null? suppPlate.Section.Shape :SectionShapes.IShape, 
-                            beamPlate != null?beamPlate.Section.Shape : SectionShapes.IShape,
+                            suppPlate != null? suppPlate.Section.Shape :SectionShapes.IBeam, 
+                            beamPlate != null?beamPlate.Section.Shape : SectionShapes.IBeam,
                             suppPlate != null? suppPlate.PlateType: ConnectionTypes.WeldedConnection, 
                             beamPlate != null? beamPlate.PlateType: ConnectionTypes.WeldedConnection, 
                             suppPlate != null? suppPlate.PlateType : ConnectionTypes.WeldedConnection, 
                             beamPlate != null? beamPlate.HoleType: HoleTypes.Standard, 
                             suppPlate != null? suppPlate.HoleType: HoleTypes.Standard, 
-                            beamPlate != null? beamPlate.VertSlot : SlotDirection.Longitudinal, 
-                            suppPlate != null? suppPlate.VertSlot : SlotDirection.Longitudinal, 
+                            beamPlate != null? beamPlate.VertSlot : SlotDirection.Horizontal, 
+                            suppPlate != null? suppPlate.VertSlot : SlotDirection.Horizontal, 
                             m_brace.Material,
                             m_brace.SectionDepth,
-                            m_brace.SectionShape == SectionShapes.IShape? m_brace.Section.bfTop:0.0,
-                            m_brace.SectionShape == SectionShapes.IShape? m_brace.Section.bfBot: 0.0,
-                            m_brace.SectionShape == SectionShapes.IShape? m_brace.Section.tw: 0.0,
+                            m_brace.SectionShape == SectionShapes.IBeam? m_brace.Section.bfTop:0.0,
+                            m_brace.SectionShape == SectionShapes.IBeam? m_brace.Section.bfBot: 0.0,
+                            m_brace.SectionShape == SectionShapes.IBeam? m_brace.Section.tw: 0.0,
                             0.0,
                             0.0,
-                            m_brace.SectionShape == SectionShapes.HSSRect? 0.0 : m_brace.Section.b,
-                            m_brace.SectionShape == SectionShapes.HSSRect? 0.0 : m_brace.Section.a,
+                            m_brace.SectionShape == SectionShapes.Rectangular? 0.0 : m_brace.Section.b,
+                            m_brace.SectionShape == SectionShapes.Rectangular? 0.0 : m_brace.Section.a,
                             0.0,               
                             beamPlate != null? beamPlate.Bolt.Diameter: 0.0,
                             suppPlate != null? suppPlate.Bolt.Diameter: 0.0,
@@ -547,7 +547,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     double discash = m_designCode.BoltHoleDimension(GetReinforcedPlate(beamPlate, suppPlate).Bolt.Diameter, GetReinforcedPlate(beamPlate, suppPlate).HoleType, false, GetReinforcedPlate(beamPlate, suppPlate).VertSlot, true) * m_brace.ReinforcementThickness * GetReinforcedPlate(beamPlate, suppPlate).ncol;
                     switch (this.m_brace.SectionShape)
                     {
-                        case SectionShapes.IShape:
+                        case SectionShapes.IBeam:
                             if (((TClawedSplicedBrace)m_brace).WithClawAngles)
                             {
                                 discash *= 2.0;
@@ -563,9 +563,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
                             break;
                         // A direct T brace and a T brace with splice plates only deduct nothing.
                         // Only U-shaped claw angles on a T section double the deduction.
-                        case SectionShapes.TShape:
+                        case SectionShapes.Tee:
                             if (m_brace is TDirectBraceT) discash = 0;
-                            else if (((TClawedSplicedBrace)m_brace).WithClawAngles && ((TClawedSplicedBrace)m_brace).ClawAngles.Section.Shape == SectionShapes.UShape)
+                            else if (((TClawedSplicedBrace)m_brace).WithClawAngles && ((TClawedSplicedBrace)m_brace).ClawAngles.Section.Shape == SectionShapes.Channel)
                             {
                                 discash *= 2.0;
                             }
@@ -575,8 +575,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
                             }
 
                             break;
-                        case SectionShapes.LShape:
-                        case SectionShapes.UShape:
+                        case SectionShapes.Angle:
+                        case SectionShapes.Channel:
                             discash *= 2.0;
                             break;
                         default:
@@ -652,7 +652,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Only the splice plate bolt's slip class selects the formula. Class A uses plain
             // net-section rupture, and any other class uses the friction-connection form, which
             // takes the bolt counts.
-            if (supportPlate.Bolt.SlipClass == BoltSlipClass.ClassA)
+            if (supportPlate.Bolt.SlipClass == BoltSlipClass.Class_A)
                 return  m_designCode.TensileRupture(m_brace.Material.Fu, Ae);
             else 
                 return m_designCode.TensileRuptureFrictionConnection(m_brace.Material.Fu, Ae, nCol, nBoltTot);

@@ -117,8 +117,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // checks return null for it.
             return new ArrayList((ICollection) new SectionShapes[2]
             {
-                SectionShapes.HSS_Circular,
-                SectionShapes.HSS_Rectangular
+                SectionShapes.Pipe,
+                SectionShapes.Rectangular
             }).Contains((object) this.m_braceGeometricInfo.Shape);
         }
 
@@ -158,9 +158,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (this.m_braceGeometricInfo.Shape)
             {
-                case SectionShapes.HSS_Rectangular:
+                case SectionShapes.Rectangular:
                     return this.m_designCode.EndPlateCSRHSWeldLength(true, this.m_braceGeometricInfo.SectionDepth, this.m_braceGeometricInfo.SectionWidth);
-                case SectionShapes.HSS_Circular:
+                case SectionShapes.Pipe:
                     return this.m_designCode.EndPlateCSCHSWeldLength(this.m_braceGeometricInfo.SectionDepth);
                 default:
                     throw new ArgumentException("Brace must be hollow section");
@@ -314,9 +314,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             int num = 1;
             switch (this.m_braceGeometricInfo.Shape)
             {
-                case SectionShapes.HSS_Circular:
-                case SectionShapes.HSS_Elliptical:
-                case SectionShapes.HSS_Rectangular:
+                case SectionShapes.Pipe:
+                case SectionShapes.Rectangular:
                     num = 1;
                     break;
                 default:
@@ -333,8 +332,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // shapes are always checked.
             if (new ArrayList((ICollection)new object[2]
             {
-            (object) SectionShapes.T,
-            (object) SectionShapes.AngleDouble
+            (object) SectionShapes.Tee,
+            (object) SectionShapes.Angle
             }).Contains((object)this.GetBraceShape()))
                 flag = ((TConnector)this.m_connector).BeamPlate.nrow > 1;
             return flag;

@@ -276,7 +276,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             return new SmallDimensionCheckConstrains(
                 m_connector.BeamPlate.SpaH,
                 m_designCode.GetRecommendedSpacing(m_connector.BeamPlate.Bolt),
-                m_designCode.GetMaximumBoltSpacing(HoleTypes.STD, m_connector.BeamPlate.Bolt.Diameter, tpmin));
+                m_designCode.GetMaximumBoltSpacing(HoleTypes.Standard, m_connector.BeamPlate.Bolt.Diameter, tpmin));
         }
 
         private SmallDimensionCheckConstrains CheckBeamSpaV()
@@ -294,7 +294,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             return new SmallDimensionCheckConstrains(
                 m_connector.BeamPlate.SpaV,
                 m_designCode.GetRecommendedSpacing(m_connector.BeamPlate.Bolt),
-                m_designCode.GetMaximumBoltSpacing(HoleTypes.STD, m_connector.BeamPlate.Bolt.Diameter, tpmin));
+                m_designCode.GetMaximumBoltSpacing(HoleTypes.Standard, m_connector.BeamPlate.Bolt.Diameter, tpmin));
         }
 
         private SmallDimensionCheckConstrains CheckTopFlangePlateBeamLeH()
@@ -392,7 +392,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         private bool IsValidFlangePlateSupportSectionHSS()
         {
             // A null support section counts as not STUBE.
-            return m_connector.SupportPlate.Section != null &&m_connector.SupportPlate.Section.Shape == SectionShapes.STUBE;
+            return m_connector.SupportPlate.Section != null &&m_connector.SupportPlate.Section.Shape == SectionShapes.Rectangular;
         }
 
         /// <summary>
@@ -879,7 +879,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // mColumnPanelZoneDesigner must be assigned through ColumnPanelZoneDesigner before
             // this runs for a WF support in a G2 joint.
-            if (m_connector.SupportPlate.Section.Shape == SectionShapes.WF && m_connector.SupportPositionType == JointType.G2)
+            if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam && m_connector.SupportPositionType == JointType.G2)
             {
                 mColumnPanelZoneDesigner.ReportColumnPanelZoneCapacities();
             }
@@ -1249,7 +1249,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // case returns false, so the fillet weld capacity is reported instead.
             if (m_connector.SupportPositionType == JointType.G2)
             {
-                if (m_connector.SupportPlate.Section.Shape == SectionShapes.WF)
+                if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
                 {
                     return m_connector.IsBottomFlangePlateFullPenetrationWeld;
                 }
@@ -1264,7 +1264,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // penetration.
             if (m_connector.SupportPositionType == JointType.G2)
             {
-                if (m_connector.SupportPlate.Section.Shape == SectionShapes.WF)
+                if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
                 {
                     return m_connector.IsTopFlangePlateFullPenetrationWeld;
                 }

@@ -66,15 +66,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
             {
                 switch (connector.BeamPlate.Section.Shape)
                 {
-                    case SectionShapes.AngleRolled:
-                    case SectionShapes.L:
-                    case SectionShapes.C:
-                    case SectionShapes.LippedC:
+                    case SectionShapes.Angle:
+                    case SectionShapes.Channel:
                         return connector.BeamSectionT;
-                    case SectionShapes.I_Symmetric:
+                    case SectionShapes.IBeam:
                         return connector.BeamPlate.Section.tf;
-                    case SectionShapes.HollowRec:
-                    case SectionShapes.HollowCircular:
+                    case SectionShapes.Rectangular:
+                    case SectionShapes.Pipe:
                         return connector.BeamSectionTw;
                     default:
                         throw new ArgumentException("Brace section shape not allowed");
@@ -184,28 +182,27 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.C:
-                case SectionShapes.LippedC:
+                case SectionShapes.Channel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.a;
                     else
                         return connector.BeamPlate.Section.b;
-                case SectionShapes.L:
+                case SectionShapes.Angle:
                     if (connector is BoltedRoundPlateConnector)
                         return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
                     else
                         return connector.BeamPlate.Section.d;
-                case SectionShapes.AngleRolled:
+                case SectionShapes.Angle:
                     if (connector is BoltedRoundPlateConnector)
                         return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.a;
                     else
                         return connector.BeamPlate.Section.b;
-                case SectionShapes.HollowRec:
-                case SectionShapes.HollowCircular:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Pipe:
                     return connector.BeamSectionD;
-                case SectionShapes.I_Symmetric:
+                case SectionShapes.IBeam:
                     return connector.BeamPlate.Section.bf;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");
@@ -318,19 +315,18 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.AngleRolled:
-                case SectionShapes.C:
-                case SectionShapes.LippedC:
+                case SectionShapes.Angle:
+                case SectionShapes.Channel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.a;
                     else
                         return connector.BeamPlate.Section.b;
-                case SectionShapes.L:
+                case SectionShapes.Angle:
                     return connector.BeamPlate.Section.d;
-                case SectionShapes.HollowRec:
-                case SectionShapes.HollowCircular:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Pipe:
                     return connector.BeamSectionD;
-                case SectionShapes.I_Symmetric:
+                case SectionShapes.IBeam:
                     return connector.BeamPlate.Section.bf;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");
@@ -345,22 +341,21 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.AngleRolled:
-                case SectionShapes.C:
-                case SectionShapes.LippedC:
+                case SectionShapes.Angle:
+                case SectionShapes.Channel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.b;
                     else
                         return connector.BeamPlate.Section.a;
-                case SectionShapes.L:
+                case SectionShapes.Angle:
                     return connector.BeamPlate.Section.d;
-                case SectionShapes.HollowRec:
+                case SectionShapes.Rectangular:
                     return connector.BeamPlate.Section.bf;
-                case SectionShapes.HollowCircular:
+                case SectionShapes.Pipe:
                     // Circular hollow width is 2·bf plus the gusset thickness; bf = 100 and tp =
                     // 10 give 210.
                     return 2.0 * connector.BeamPlate.Section.bf + connector.SupportPlate.tp;
-                case SectionShapes.I_Symmetric:
+                case SectionShapes.IBeam:
                     return connector.BeamSectionD;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");
@@ -375,17 +370,16 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.C:
+                case SectionShapes.Channel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamSectionArea;
                     else
                         return (2 * connector.BeamPlate.Section.b - connector.BeamSectionT) * connector.BeamSectionT;
-                case SectionShapes.AngleRolled:
-                case SectionShapes.L:
-                case SectionShapes.HollowRec:
-                case SectionShapes.HollowCircular:
-                case SectionShapes.I_Symmetric:
-                case SectionShapes.LippedC:
+                case SectionShapes.Angle:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Pipe:
+                case SectionShapes.IBeam:
+                case SectionShapes.Channel:
                     return connector.BeamSectionArea;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");
@@ -396,15 +390,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.HollowRec:
-                case SectionShapes.HollowCircular:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Pipe:
                     return connector.BeamPlate.Section.tw;
-                case SectionShapes.AngleRolled:
-                case SectionShapes.L:
-                case SectionShapes.C:
-                case SectionShapes.LippedC:
+                case SectionShapes.Angle:
+                case SectionShapes.Channel:
                     return connector.BeamPlate.Section.T;
-                case SectionShapes.I_Symmetric:
+                case SectionShapes.IBeam:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.tf;
                     else
@@ -423,22 +415,20 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (connector.BeamPlate.Section.Shape)
             {
-                case SectionShapes.C:
-                case SectionShapes.LippedC:
+                case SectionShapes.Channel:
                     if (IsLongSideOfBraceOverGusset(braceRotation))
                         return connector.BeamPlate.Section.a - connector.BeamSectionT;
                     else
                         return connector.BeamPlate.Section.b - connector.BeamSectionT;
-                case SectionShapes.L:
-                case SectionShapes.AngleRolled:
+                case SectionShapes.Angle:
                     if (connector is BoltedRoundPlateConnector)
                         return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
                     else
                         return null;
-                case SectionShapes.HollowRec:
-                case SectionShapes.HollowCircular:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Pipe:
                     return connector.BeamSectionD - 1.5 * connector.BeamPlate.Section.tf;
-                case SectionShapes.I_Symmetric:
+                case SectionShapes.IBeam:
                     return connector.BeamPlate.Section.bf;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");

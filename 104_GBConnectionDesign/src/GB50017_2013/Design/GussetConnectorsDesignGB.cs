@@ -237,7 +237,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 SectionIInfo e = new SectionIInfo(connector.BeamPlate.Section, SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom);
                 geometryInfo = new SectionDimensionsInfo(e.d, e.bfTop, e.bfBot, e.tfTop, e.tfBot, e.kTop, e.kBot, e.k1, e.tw, e.T);
                 // The shape is always ROLLED_I, whatever section BeamPlate holds.
-                propertiesInfo = new SectionPropertiesInfo(SectionShapes.ROLLED_I, e.Area, e.Ixx, e.SxxTop, e.SxxBot, e.SyyTop, e.SyyBot, e.Zxx, e.Zyy);
+                propertiesInfo = new SectionPropertiesInfo(SectionShapes.IBeam, e.Area, e.Ixx, e.SxxTop, e.SxxBot, e.SyyTop, e.SyyBot, e.Zxx, e.Zyy);
             }
 
             // LeH is passed before LeV, and the eccentricity comes from BeamPlate. The single
@@ -377,7 +377,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             {
                 SectionIInfo e = new SectionIInfo(connector.BeamPlate.Section, SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom);
                 geometryInfo = new SectionDimensionsInfo(e.d, e.bfTop, e.bfBot, e.tfTop, e.tfBot, e.kTop, e.kBot, e.k1, e.tw, e.T);
-                propertiesInfo = new SectionPropertiesInfo(SectionShapes.ROLLED_I, e.Area, e.Ixx, e.SxxTop, e.SxxBot, e.SyyTop, e.SyyBot, e.Zxx, e.Zyy);
+                propertiesInfo = new SectionPropertiesInfo(SectionShapes.IBeam, e.Area, e.Ixx, e.SxxTop, e.SxxBot, e.SyyTop, e.SyyBot, e.Zxx, e.Zyy);
             }
 
             // For the internal shear positions, length, thickness, Fy and Fu come from

@@ -283,7 +283,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // For open supports, a warning is raised when horizontal spacing is not below the
             // connected width. For rectangular HSS supports the test is reversed: spacing must
             // exceed the connected width. Both cases raise the same warning code.
-            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.RectangularClosedHSS)
+            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.Rectangular)
             {
                 if (m_boltsDesignInfo.HorizontalSpacing < m_supportDesignInfo.BasicInfo.ConnectedWidth)
                 {
@@ -431,7 +431,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // For open sections the spacing warning is raised only at top-and-seat positions.
             // Rectangular HSS supports are always checked.
-            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.RectangularClosedHSS)
+            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.Rectangular)
             {
                 if (m_supportDesignInfo.BasicInfo.PositionType == JointType.TopAndSeatAngles)
                 {
@@ -1003,7 +1003,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return;
             }
 
-            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.RectangularClosedHSS)
+            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.Rectangular)
             {
                 m_designer.ReportBegin(EParagraphType.Detail, GetSupportSideTitle());
                 try
@@ -1074,7 +1074,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Panel zone capacities are reported only for open sections at top-and-seat positions,
             // and need ColumnPanelZoneDesigner to be assigned first.
-            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.RectangularClosedHSS)
+            if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.Rectangular)
             {
                 if (m_supportDesignInfo.BasicInfo.PositionType == JointType.TopAndSeatAngles)
                 {
@@ -1116,7 +1116,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             SupportBeamWarnings warningType = new SupportBeamWarnings(this, m_designer, null, m_loads, m_designCode.GetSlotsAdequateHoleType);
             // Slot hole adequacy is checked for three plates: a generic plate, the support-side
             // bolts and the end plate.
-            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.Full, HoleTypes.Regular, SlotDirection.Perpendicular, false), PositionType.Plate);
+            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.Full, HoleTypes.Standard, SlotDirection.Vertical, false), PositionType.Plate);
             warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_supportDesignInfo.BoltInfo.HoleType, m_supportDesignInfo.BoltInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.SupportSide);
             warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_momentEndPlate.BoltHoleInfo.HoleType, m_momentEndPlate.BoltHoleInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.SupportSide);
 

@@ -124,7 +124,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		/// </summary>
 		private bool IsBraceBlockShearApplicable()
 		{
-			var b1 = ((TConnector)this.m_connector).BeamPlate.Section.Shape != SectionShapes.PlateRound;
+			var b1 = ((TConnector)this.m_connector).BeamPlate.Section.Shape != SectionShapes.Pipe;
 			var b2 = ((TConnector)this.m_connector).BeamPlate.nrow > 1;
 			return b1 || b2;
 		}

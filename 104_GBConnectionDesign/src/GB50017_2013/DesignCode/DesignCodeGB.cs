@@ -742,29 +742,29 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             return GetNetArea(MemberSection, FlangePlate != null, WebPlate != null,
                        FlangePlate != null ? FlangePlate.PlateType : ConnectionTypes.BlockShear,
                        WebPlate != null ? WebPlate.PlateType : ConnectionTypes.BlockShear,
-                       FlangePlate != null ? FlangePlate.Section.Shape : SectionShapes.WideFlange,
+                       FlangePlate != null ? FlangePlate.Section.Shape : SectionShapes.IBeam,
                        MemberSection.Shape,
                         MemberMaterial,
                        FlangePlate != null && FlangePlate.PlateType == ConnectionTypes.BoltedPlateConnection ? FlangePlate.Bolt.Diameter : 0,
                        WebPlate != null && WebPlate.PlateType == ConnectionTypes.BoltedPlateConnection ? WebPlate.Bolt.Diameter : 0,
-                       FlangePlate != null ? FlangePlate.HoleType : HoleTypes.StandardSize,
-                       WebPlate != null ? WebPlate.HoleType : HoleTypes.StandardSize,
+                       FlangePlate != null ? FlangePlate.HoleType : HoleTypes.Standard,
+                       WebPlate != null ? WebPlate.HoleType : HoleTypes.Standard,
                        FlangePlate != null ? FlangePlate.VertSlot : SlotDirection.Horizontal,
                        WebPlate != null ? WebPlate.VertSlot : SlotDirection.Horizontal,
                        FlangePlate != null ? FlangePlate.ncol : 0,
                        FlangePlate != null ? FlangePlate.nrow : 0,
                        WebPlate != null ? WebPlate.ncol : 0,
                        WebPlate != null ? WebPlate.nrow : 0,
-                       MemberSection.Shape == SectionShapes.WideFlange ||
-                       MemberSection.Shape == SectionShapes.TFlange ||
-                       MemberSection.Shape == SectionShapes.LongFlange ||
-                       MemberSection.Shape == SectionShapes.IOpen ? MemberSection.tf : MemberSection.tfTop,
-                       MemberSection.Shape == SectionShapes.WideFlange ? MemberSection.tfTop : MemberSection.tf,
-                       MemberSection.Shape == SectionShapes.WideFlange ? MemberSection.tfBot : MemberSection.tf,
-                       MemberSection.Shape == SectionShapes.WideFlange ||
-                       MemberSection.Shape == SectionShapes.TFlange ||
-                       MemberSection.Shape == SectionShapes.LongFlange ||
-                       MemberSection.Shape == SectionShapes.IOpen ? MemberSection.tw : MemberSection.t,
+                       MemberSection.Shape == SectionShapes.IBeam ||
+                       MemberSection.Shape == SectionShapes.Tee ||
+                       MemberSection.Shape == SectionShapes.IBeam ||
+                       MemberSection.Shape == SectionShapes.IBeam ? MemberSection.tf : MemberSection.tfTop,
+                       MemberSection.Shape == SectionShapes.IBeam ? MemberSection.tfTop : MemberSection.tf,
+                       MemberSection.Shape == SectionShapes.IBeam ? MemberSection.tfBot : MemberSection.tf,
+                       MemberSection.Shape == SectionShapes.IBeam ||
+                       MemberSection.Shape == SectionShapes.Tee ||
+                       MemberSection.Shape == SectionShapes.IBeam ||
+                       MemberSection.Shape == SectionShapes.IBeam ? MemberSection.tw : MemberSection.t,
                        WebPlate != null ? WebPlate.Width : 0,
                        WebPlate != null ? WebPlate.LeH : 0,
                        FlangePlate != null ? FlangePlate.L : 0,
@@ -795,7 +795,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
 
             // ArrayList.Contains compares with Equals, so the boxed SectionShapes values match the
             // shape being tested.
-            ArrayList SectionShapeList = new ArrayList { SectionShapes.RectTube, SectionShapes.RoundTube };//构件截面类型
+            ArrayList SectionShapeList = new ArrayList { SectionShapes.Rectangular, SectionShapes.Pipe };//构件截面类型
             if (SectionShapeList.Contains(memberSectionShape))
             {
                 //钢管构件直接返回毛面积
@@ -855,7 +855,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
                 // faiF is the failure path length across the section and must be nonzero. A Round
                 // flange plate counts the whole web path length; any other flange plate shape
                 // counts half of it.
-                if (memberSectionShape == SectionShapes.WideFlange)
+                if (memberSectionShape == SectionShapes.IBeam)
                 {
                     //工字钢
                     var f = Depth / 2 - webPlateWidth / 2 + webPlateLeh - memberSectionTfTop;
@@ -869,9 +869,9 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
                     // leg count is 0 for shapes other than WideFlange and TFlange, and then
                     // NetAreaFlange equals tU.
                     NetAreaFlange = tU - ((GetNroOfLegs(memberSectionShape, flangeSectionShape) * Math.Pow(staggeredDistance, 2) / 2 / (faiF)) *
-                        (memberSectionTfTop * LocalFlangeStaggering + memberSectionTw * f / (flangeSectionShape == SectionShapes.Round ? 1 : 2)) / faiF +
+                        (memberSectionTfTop * LocalFlangeStaggering + memberSectionTw * f / (flangeSectionShape == SectionShapes.Pipe ? 1 : 2)) / faiF +
                         (GetNroOfLegs(memberSectionShape, flangeSectionShape) * Math.Pow(staggeredDistance, 2) / 2 / (faiF)) *
-                        (memberSectionTfBot * LocalFlangeStaggering + memberSectionTw * l1 / (flangeSectionShape == SectionShapes.Round ? 1 : 2)) / faiF);
+                        (memberSectionTfBot * LocalFlangeStaggering + memberSectionTw * l1 / (flangeSectionShape == SectionShapes.Pipe ? 1 : 2)) / faiF);
 
                 }
                 else
@@ -883,7 +883,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
                     var LocalFlangeStaggering = (CutLength + 2 * flangePlateLength - 2 * flangePlateLeh) / 2;
                     var faiF = lw + LocalFlangeStaggering;
                     NetAreaFlange = tU - (GetNroOfLegs(memberSectionShape, flangeSectionShape) * Math.Pow(staggeredDistance, 2) / 4 / faiF) *
-                    (memberSectionTf * LocalFlangeStaggering + memberSectionTw * lw / (flangeSectionShape == SectionShapes.Round ? 1 : 2)) / faiF;
+                    (memberSectionTf * LocalFlangeStaggering + memberSectionTw * lw / (flangeSectionShape == SectionShapes.Pipe ? 1 : 2)) / faiF;
                 }
 
                 // When the stagger is zero or positive, the flange plate's rows beyond the web
@@ -1222,14 +1222,14 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             }
             switch (HoleType)
             {
-                case HoleTypes.StandardSize:
+                case HoleTypes.Standard:
                     Result = true;
                     break;
-                case HoleTypes.OverSize:
+                case HoleTypes.Oversize:
                     Result = PrestressedBolts;
                     break;
                 case HoleTypes.ShortSlot:
-                case HoleTypes.FullLengthSlot:
+                case HoleTypes.LongSlot:
                     if (PrestressedBolts == true)
                     {
                         Result = true;
@@ -1305,7 +1305,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
 
         public double GetRecommendedSpacing(Bolt Bolt)
         {
-            return GetRecommendedSpacing(HoleTypes.StandardSize, Bolt.Diameter);
+            return GetRecommendedSpacing(HoleTypes.Standard, Bolt.Diameter);
         }
 
         public double GetRecommendedSpacing(TGenericPlate Plate, Bolt Bolt)
@@ -1334,7 +1334,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         public double GetAnchorMinDistanceToPlate(double Diameter)
         {
-            return EqMinBoltSpacing4SideBoltsPerF.Calc(GetHoleDiaOfHSBolt(HoleTypes.StandardSize, Diameter));
+            return EqMinBoltSpacing4SideBoltsPerF.Calc(GetHoleDiaOfHSBolt(HoleTypes.Standard, Diameter));
         }
 
         /// <summary>
@@ -1344,9 +1344,9 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         public double GetHoleFactorK(HoleTypes HoleType, SlotDirection VertSlot)
         {
-            if (HoleType == HoleTypes.StandardSize)
+            if (HoleType == HoleTypes.Standard)
                 return 1.0;
-            if (HoleType == HoleTypes.OverSize)
+            if (HoleType == HoleTypes.Oversize)
                 return 0.85;
             if (VertSlot == SlotDirection.Vertical)
                 return 0.7;
@@ -1512,7 +1512,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         {
             switch (SlipClass)
             {
-                case BoltSlipClass.None:
+                case BoltSlipClass.Bearing:
                     return 0.0;
                 case BoltSlipClass.Class_A:
                     return 0.3;
@@ -1928,12 +1928,12 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         {
             switch (MemberSection.Shape)
             {
-                case SectionShapes.RectTube:
+                case SectionShapes.Rectangular:
                     {
                         return ConnectionLength.IsGreaterOrEqualThan(Math.Max(MemberSection.b, MemberSection.a));
                     }
 
-                case SectionShapes.RoundTube:
+                case SectionShapes.Pipe:
                     {
                         return ConnectionLength.IsGreaterOrEqualThan(MemberSection.d);
                     }
@@ -2043,16 +2043,16 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             }
             switch (HoleType)
             {
-                case HoleTypes.StandardSize:
+                case HoleTypes.Standard:
                     return BoltDiameter + OS;
 
-                case HoleTypes.OverSize:
+                case HoleTypes.Oversize:
                     return BoltDiameter + SS;
 
                 case HoleTypes.ShortSlot:
                     return BoltDiameter + StdW;
 
-                case HoleTypes.FullLengthSlot:
+                case HoleTypes.LongSlot:
                     return BoltDiameter + StdL;
 
                 default:
@@ -2067,8 +2067,8 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         public double BoltHoleDimension(double BoltDiameter, HoleTypes HoleType, bool VerticalStress, SlotDirection VerticalSlot, bool bForNetArea)//notice
         {
-            if ((VerticalStress != SteelFrameConnectionElements.SlotDirectionExtension.IsVertical(VerticalSlot)) && HoleType != HoleTypes.OverSize)
-                HoleType = HoleTypes.StandardSize;
+            if ((VerticalStress != SteelFrameConnectionElements.SlotDirectionExtension.IsVertical(VerticalSlot)) && HoleType != HoleTypes.Oversize)
+                HoleType = HoleTypes.Standard;
 
             if (bForNetArea)
                 return GetBoltHoleDiaForNetSection(GetHoleDiaOfHSBolt(HoleType, BoltDiameter), BoltDiameter);
@@ -3529,9 +3529,9 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         {
             switch (MemberShape)
             {
-                case SectionShapes.WideFlange:
+                case SectionShapes.IBeam:
                     return 2;
-                case SectionShapes.TFlange:
+                case SectionShapes.Tee:
                     return 1;
             }
             return 0;
@@ -3544,7 +3544,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         {
             int Result = GetNroOfFlanges(MemberShape);
 
-            if (FlangePlateShape == SectionShapes.TLine)
+            if (FlangePlateShape == SectionShapes.Tee)
                 Result = 2 * Result;
             return Result;
         }
@@ -3554,17 +3554,15 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
 
             switch (MemberSection.Shape)
             {
-                case SectionShapes.WideFlange:
-                case SectionShapes.IOpen:
+                case SectionShapes.IBeam:
                     return flangePosition == BuiltUpIFlangePosition.Bottom ? MemberSection.tfTop : MemberSection.tfBot;
-                case SectionShapes.LongFlange:
+                case SectionShapes.IBeam:
                     return MemberSection.tf;
-                case SectionShapes.RoundTube:
-                case SectionShapes.RectTube:
-                case SectionShapes.Round:
-                case SectionShapes.TLine:
+                case SectionShapes.Pipe:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Tee:
                     return MemberSection.t;
-                case SectionShapes.TFlange:
+                case SectionShapes.Tee:
                     return MemberSection.tw;
             }
             return 0;
@@ -3577,16 +3575,13 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         {
             switch (MemberSection.Shape)
             {
-                case SectionShapes.WideFlange:
-                case SectionShapes.LongFlange:
-                case SectionShapes.IOpen:
+                case SectionShapes.IBeam:
                     return MemberSection.tw;
-                case SectionShapes.RoundTube:
-                case SectionShapes.RectTube:
-                case SectionShapes.Round:
-                case SectionShapes.TLine:
+                case SectionShapes.Pipe:
+                case SectionShapes.Rectangular:
+                case SectionShapes.Tee:
                     return MemberSection.t;
-                case SectionShapes.TFlange:
+                case SectionShapes.Tee:
                     return MemberSection.tf;
             }
             return 0;
@@ -3595,7 +3590,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         private int GetNumberOfConnectedBraces(SectionShapes MemberShape)
         {
             int Result = 1;
-            if (MemberShape == SectionShapes.IOpen || MemberShape == SectionShapes.TLine)
+            if (MemberShape == SectionShapes.IBeam || MemberShape == SectionShapes.Tee)
                 Result = 2;
 
             return Result;

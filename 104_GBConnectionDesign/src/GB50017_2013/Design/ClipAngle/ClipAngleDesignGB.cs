@@ -122,7 +122,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         private double GetSupportConnectedThickness()
         {
             // Square HSS supports always use the wall thickness T, whatever the joint type.
-            if (m_supportInfo.Shape == SectionShapes.SQR_HSS)
+            if (m_supportInfo.Shape == SectionShapes.Rectangular)
                 return m_supportInfo.T;
             switch (m_jointType)
             {

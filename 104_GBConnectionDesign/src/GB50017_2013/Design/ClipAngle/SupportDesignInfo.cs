@@ -224,7 +224,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             // For an IShaped section the width is the section's own Width. Any other shape uses
             // the bottom flange width bfBot from m_supportI, so a wider top flange is not used.
-            get { return this.m_section.Shape == SectionShapes.IShaped ? this.m_section.Width : this.m_supportI.bfBot; }
+            get { return this.m_section.Shape == SectionShapes.IBeam ? this.m_section.Width : this.m_supportI.bfBot; }
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         /// </summary>
         public double Depth
         {
-            get { return this.m_section.Shape == SectionShapes.IShaped ? this.m_section.Depth : this.m_supportI.D; }
+            get { return this.m_section.Shape == SectionShapes.IBeam ? this.m_section.Depth : this.m_supportI.D; }
         }
     }
 }

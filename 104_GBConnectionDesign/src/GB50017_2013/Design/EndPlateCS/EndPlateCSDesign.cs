@@ -109,14 +109,14 @@ namespace GBConnectionDesign.GB50017_2013.Design.EndPlateCS
             switch (m_endPlate.HoleType)
             {
                 case HoleTypes.Standard:
-                case HoleTypes.Oversized:
+                case HoleTypes.Oversize:
                     {
                         return edgeDistance;
                     }
                 case HoleTypes.ShortSlot:
                 case HoleTypes.LongSlot:
                     {
-                        if (slotDirection == SlotDirection.Perpendicular)
+                        if (slotDirection == SlotDirection.Vertical)
                         { return m_designCode.BoltEdgeDistanceForSlottedHoles(boltsDiameter, holeType, edgeDistance); }
                         else { return edgeDistance; }
                     }
@@ -143,14 +143,14 @@ namespace GBConnectionDesign.GB50017_2013.Design.EndPlateCS
         {
             return new SmallDimensionCheckConstrains(
                 GetEdgeDistance(m_bolts.Diameter, m_endPlate.HorizontalEdgeDistance,
-                m_endPlate.HoleType, SlotDirection.Longitudinal),
+                m_endPlate.HoleType, SlotDirection.Horizontal),
                 m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false),
                 m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, this.EndPlateThickness));
         }
         SmallDimensionCheckConstrains CheckVerticalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(
-                GetEdgeDistance(m_bolts.Diameter, m_endPlate.VerticalEdgeDistance, m_endPlate.HoleType, SlotDirection.Longitudinal),
+                GetEdgeDistance(m_bolts.Diameter, m_endPlate.VerticalEdgeDistance, m_endPlate.HoleType, SlotDirection.Horizontal),
                 m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false),
                 m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, this.EndPlateThickness));
         }

@@ -400,7 +400,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
                 {
                     ReportPlateBeamBoltShearCapacity();
                     // Bearing at the beam is reported only for SC bolts.
-                    if (m_boltInfo.Bolt.SlipClass == BoltSlipClass.SC)
+                    if (m_boltInfo.Bolt.SlipClass == BoltSlipClass.Class_A)
                         ReportPlateBeamBoltBearingCapacity();
                 }
                 finally
