@@ -290,7 +290,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     return null;
                 }
 
-                return (int)eWarningType.WarningBoltSpaHShouldBeLessThanConnectedWidth;
+                return (int)LanguageStrings.ConnectionWarnings.HorizontalBoltsOutOfBeamFlange;
             }
 
             if (m_boltsDesignInfo.HorizontalSpacing > m_supportDesignInfo.BasicInfo.ConnectedWidth)
@@ -298,7 +298,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return null;
             }
 
-            return (int)eWarningType.WarningBoltSpaHShouldBeLessThanConnectedWidth;
+            return (int)LanguageStrings.ConnectionWarnings.HorizontalBoltsOutOfBeamFlange;
         }
 
         private int? CheckBeamInsideExtendedPlate()
@@ -310,7 +310,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return null;
             }
 
-            return (int)eWarningType.WarningBeamOutsideExtendedPlate;
+            return (int)LanguageStrings.ConnectionWarnings.BeamFlangesOutsideOfConnectedPlate;
         }
 
         private double GetBeamFlangeForceLeverArm()

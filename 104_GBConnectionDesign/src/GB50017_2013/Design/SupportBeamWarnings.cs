@@ -27,17 +27,17 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		/// </summary>
 		private int? CheckConnectorFitInBeam()
 		{
-			return (this.mConnector != null && this.mConnector.CheckConnectorFitInBeam()) ? null : (int?)Warning.ConnectorDoesNotFit;
+			return (this.mConnector != null && this.mConnector.CheckConnectorFitInBeam()) ? null : (int?)LanguageStrings.ConnectionWarnings.ActualConnectorDoesntFitInTheSupport;
 		}
 
 		private int? CheckConnectorFitInSupport()
 		{
-			return (this.mConnector != null && this.mConnector.CheckConnectorFitInSupport()) ? null : (int?)Warning.ConnectorDoesNotFit;
+			return (this.mConnector != null && this.mConnector.CheckConnectorFitInSupport()) ? null : (int?)LanguageStrings.ConnectionWarnings.ActualConnectorDoesntFitInTheSupport;
 		}
 
 		private int? CheckMembersCompatibility()
 		{
-			return (this.mConnector != null && this.mConnector.CheckMembersCompatibility()) ? null : (int?)Warning.MembersAreInComptible;
+			return (this.mConnector != null && this.mConnector.CheckMembersCompatibility()) ? null : (int?)LanguageStrings.ConnectionWarnings.MembersAreNotCompatible;
 		}
 
 		/// <summary>
@@ -56,7 +56,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 				return null;
 			}
 
-			return (int?)Warning.TorsionAddedToSupportColumnIsNotCalculated;
+			return (int?)LanguageStrings.ConnectionWarnings.TorsionAddedToSupportIsNotIncluded;
 		}
 
 		public SupportBeamWarnings(object owner, ConnectionDesigner designer, TConnector connector, IDesignLoads loads, DelegateSlotsAdequateHoleType slotsHoleAdecuacy)

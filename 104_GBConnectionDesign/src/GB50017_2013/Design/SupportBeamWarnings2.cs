@@ -31,7 +31,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // A null delegate skips the check and gives no warning.
             if (m_compatibilityMethod != null)
             {
-                if (!m_compatibilityMethod()) return (int)ConnectorDesignWarnings.Incompatible;
+                if (!m_compatibilityMethod()) return (int)LanguageStrings.ConnectionWarnings.MembersAreNotCompatible;
             }
             return null;
         }
@@ -39,14 +39,14 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             if (m_fitInBeamMethod != null)
             {
-                if (!m_fitInBeamMethod()) return (int)ConnectorDesignWarnings.NotFitInBeam;
+                if (!m_fitInBeamMethod()) return (int)LanguageStrings.ConnectionWarnings.TopConnectorWidthOutOfBeam;
             }
             return null;
         }
         private int? CheckConnectorFitInSupport()
         {
             // The support fit check always runs, using the support width given at construction.
-            if (!m_limits.ConnectorFitInSupport(m_supportPositionType, m_width)) return (int)ConnectorDesignWarnings.NotFitInSupport;
+            if (!m_limits.ConnectorFitInSupport(m_supportPositionType, m_width)) return (int)LanguageStrings.ConnectionWarnings.ActualConnectorDoesntFitInTheSupport;
             return null;
         }
 

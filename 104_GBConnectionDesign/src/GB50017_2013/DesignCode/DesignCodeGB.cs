@@ -3609,6 +3609,17 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             return (isFlangePlateConnectionExists == false) && (isWebPlateConnectionExists == true
                                    && webPlateConnectionType == ConnectionTypes.FilletWeldedConnection);
         }
+
+        /// <summary>
+        /// A brace bolted straight to the gusset through one leg or its stem: no flange plate, a
+        /// bolted web plate, and an angle, channel or tee section.
+        /// </summary>
+        private bool IsDirectlyBoltedConnection(bool isFlangePlateConnectionExists, bool isWebPlateConnectionExists, ConnectionTypes webPlateConnectionType, SectionShapes memberSectionShape)
+        {
+            return (isFlangePlateConnectionExists == false) && (isWebPlateConnectionExists == true
+                                   && webPlateConnectionType == ConnectionTypes.BoltedPlateConnection)
+                   && (memberSectionShape == SectionShapes.Angle || memberSectionShape == SectionShapes.Channel || memberSectionShape == SectionShapes.Tee);
+        }
         protected TWeldGroupList GetWeldGroupList()
         {
             return FWeldGroupList;

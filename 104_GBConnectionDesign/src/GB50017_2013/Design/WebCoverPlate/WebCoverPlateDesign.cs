@@ -59,7 +59,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
             // Compares bolt capacity from GetPlateBeamNvbCapacities with the largest bolt force
             // from GetWebPlateBoltShear. The result is also the capacity the bolt optimizations
             // evaluate.
-            return m_designer.ReportCapacity(new CapacityValueDelegate(this.GetPlateBeamNvbCapacities), new SimpleFunctionDelegate(this.GetWebPlateBoltShear), ReportType.BoltShear, m_location);
+            return m_designer.ReportCapacity(new CapacityValueDelegate(this.GetPlateBeamNvbCapacities), new SimpleFunctionDelegate(this.GetWebPlateBoltShear), LanguageStrings.CapacityDescriptors.ConnectorBeamBoltShear, m_location);
         }
 
         /// <summary>
