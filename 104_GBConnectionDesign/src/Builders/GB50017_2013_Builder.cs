@@ -173,7 +173,7 @@ namespace GBConnectionDesign.Builders
 			{
 				return joint.SupportSection.T;
 			}
-			else if (joint.SupportPositionType == JointType.Str_to_Column_Flange || joint.SupportPositionType == JointType.Str_to_Column_Web)
+			else if (joint.SupportPositionType == JointType.BeamToColumnFlange || joint.SupportPositionType == JointType.BeamToColumnWeb)
 			{
 				return joint.SupportSection.tw;
 			}
@@ -351,7 +351,7 @@ namespace GBConnectionDesign.Builders
 		{
 			if (joint.SupportSection.Shape == SectionShapes.IBeam)
 			{
-				if (joint.SupportPositionType == JointType.Str_to_Column_Flange || joint.SupportPositionType == JointType.Str_to_Column_Web)
+				if (joint.SupportPositionType == JointType.BeamToColumnFlange || joint.SupportPositionType == JointType.BeamToColumnWeb)
 				{
 					return joint.SupportSection.tw;
 				}
@@ -479,10 +479,10 @@ namespace GBConnectionDesign.Builders
 		{
 			ConnectorInfoObsolete connectorInfo = new ConnectorInfoObsolete(
 				joint.BeamConnectionType,
-				ConnectionTypes.DirectlyWelded,
+				ConnectionTypes.Welded,
 				CreateSupportPlate(joint), // support plate is used for flange and web thickness
 				CreateBeamPlate(joint), // beam plate is used for weld v, h, material, weldsize and type.
-				ConnectionPosition.Center,
+				ConnectionPosition.CenterLocated,
 				GirderBeamAlignment.Beam_Centerline_with_Column_Centerline,
 				0,
 				joint.Material,
@@ -851,7 +851,7 @@ namespace GBConnectionDesign.Builders
 				joint.SupportConnectionType,
 				CreateSupportPlate(joint), //used for flange thickness (supporting column flange)
 				CreateBeamPlate(joint), //used to calculate bolt gauge (left to edges)
-				ConnectionPosition.Center,
+				ConnectionPosition.CenterLocated,
 				GirderBeamAlignment.Beam_Centerline_with_Column_Centerline,
 				0,
 				joint.BeamMaterial,
@@ -1178,7 +1178,7 @@ namespace GBConnectionDesign.Builders
 		/// </summary>
 		double GetAngleBeamLeH(ClipAngleJoint joint)
 		{
-			if (joint.SupportPositionType == JointType.Str_to_Column_Flange || joint.SupportPositionType == JointType.Str_to_Column_Web)
+			if (joint.SupportPositionType == JointType.BeamToColumnFlange || joint.SupportPositionType == JointType.BeamToColumnWeb)
 			{
 				return joint.AngleBeamLeHFor2LineBolts;
 			}
@@ -1191,7 +1191,7 @@ namespace GBConnectionDesign.Builders
 		/// </summary>
 		double GetSupportPlateTp(ClipAngleJoint joint)
 		{
-			if (joint.SupportPositionType == JointType.Str_to_Column_Flange || joint.SupportPositionType == JointType.Str_to_Column_Web)
+			if (joint.SupportPositionType == JointType.BeamToColumnFlange || joint.SupportPositionType == JointType.BeamToColumnWeb)
 			{
 				return joint.SupportSectionTw;
 			}

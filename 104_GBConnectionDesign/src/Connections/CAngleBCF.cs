@@ -66,7 +66,7 @@ namespace GBConnectionDesign.Connections
 			ShortSideOnBeam = true;
 			Double = true;
 			Clearance = Quantity.ParsePersistenceString("5 mm");
-			PosC = SteelFrameConnectionElements.ConnectionPosition.Middle;
+			PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
 			DistTopEdge = Quantity.ParsePersistenceString("10 mm");
 			BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
 			// The default sits on the upper bound of the 0.15 to 0.45 range that HasError
@@ -492,7 +492,7 @@ namespace GBConnectionDesign.Connections
                 case 18:
                     // DistTopEdge (ID 18) counts only at the upper end. The default position
                     // Middle therefore leaves it inactive.
-                    return PosC == SteelFrameConnectionElements.ConnectionPosition.UperEnd;
+                    return PosC == SteelFrameConnectionElements.ConnectionPosition.Top;
                 case 23:
                     // Horizontal spacing has meaning only with more than one column. The default
                     // Ncol of 1 leaves ID 23 inactive, so the 100 mm default is not used until a
@@ -1187,7 +1187,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool DistTopEdge_Visible()
 		{
-			return PosC != SteelFrameConnectionElements.ConnectionPosition.UperEnd;
+			return PosC != SteelFrameConnectionElements.ConnectionPosition.Top;
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace GBConnectionDesign.Connections
             Clearance = Quantity.ParsePersistenceString("5 mm");
             // With PosC at middle, one bolt column per group and standard holes, DistTopEdge, both
             // horizontal spacings and all four slot directions start out inactive.
-            PosC = ConnectionPosition.middle;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopEdge = Quantity.ParsePersistenceString("10 mm");
             BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
             // 0.45 is the upper end of the sliding-coefficient range HasError accepts.
@@ -448,7 +448,7 @@ namespace GBConnectionDesign.Connections
                 case 16:
                     return Double;
                 case 18:
-                    return PosC == ConnectionPosition.top;
+                    return PosC == ConnectionPosition.Top;
                 case 23:
                     return BeamPlateBoltsNcol > 1;
                 case 28:
@@ -591,10 +591,10 @@ namespace GBConnectionDesign.Connections
             var typedDesignParameters = DesignParameters as DesignParametersGB;
             typedJoint.SupportSection = mDatabase.Sections[SupportSection];
             // Both the beam side and the support side are always bolted for this connection.
-            typedJoint.BeamConnectionType = ConnectionTypes.bolted;
-            typedJoint.SupportConnectionType = ConnectionTypes.bolted;
+            typedJoint.BeamConnectionType = ConnectionTypes.Bolted;
+            typedJoint.SupportConnectionType = ConnectionTypes.Bolted;
             typedJoint.ShortSideOnBeam = ShortSideOnBeam;
-            typedJoint.SupportPositionType = JointType.onColumnFlange;
+            typedJoint.SupportPositionType = JointType.BeamToColumnFlange;
             typedJoint.BeamSection = mDatabase.Sections[BeamSection];
             typedJoint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             typedJoint.SkewAngle = SkewAngle;
@@ -1025,7 +1025,7 @@ namespace GBConnectionDesign.Connections
         /// <inheritdoc />
         public bool DistTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.top;
+            return PosC != ConnectionPosition.Top;
         }
         /// <inheritdoc />
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)

@@ -54,7 +54,7 @@ namespace GBConnectionDesign.Connections
       ShortSideOnBeam = true;
       Double = true;
       Clearance = Quantity.ParsePersistenceString("5 mm");
-      PosC = ConnectionPosition.Middle;
+      PosC = ConnectionPosition.CenterLocated;
       DistTopEdge = Quantity.ParsePersistenceString("10 mm");
       BeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
       BeamPlateBoltSlidingCoe = 0.45;

@@ -90,7 +90,7 @@ namespace GBConnectionDesign.Connections
       this.ws = Quantity.ParsePersistenceString("5 mm");
       this.wh = Quantity.ParsePersistenceString("5 mm");
       this.TopFPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-      this.FPlateBeamPlateBoltsBolted = ConnectionTypes.ConnectionBolted;
+      this.FPlateBeamPlateBoltsBolted = ConnectionTypes.Bolted;
       this.FPlateBeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
       // Two rows at 70 mm spacing. With a single row, IsActive drops the vertical spacing.
       this.FPlateBeamPlateBoltsNrow = 2;
@@ -950,61 +950,61 @@ namespace GBConnectionDesign.Connections
         return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 20: // Top fplate length
         // Plate length and width are only entered for a welded beam connection.
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 21: // Top fplate width
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 23: // Bottom fplate length
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 24: // Bottom fplate width
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 26: // Extra width
         return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 27: // Extra length
         return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 30: // Beam to plate bolt
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 31: // Number of rows
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 32: // Horizontal spacing
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 33: // Vertical spcing
         // Vertical spacing only matters with more than one bolt row; a single row has nothing to
         // space.
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && FPlateBeamPlateBoltsNrow > 1;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && FPlateBeamPlateBoltsNrow > 1;
       case 34: // Vertical Edge distance to fplate
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 35: // Horizontal edge distance to fplate
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 36: // Vertical distance to beam
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 37: // Vertical Edge distance to fplate
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 38: // Horizontal edge distance to fplate
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 39: // Vertical distance to beam
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 40: // Bolt hole type
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 41: // Vertical slot
         // Slot direction is only asked for short or long slotted holes; nominal holes have none.
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot || FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot);
       case 42: // Bolt hole type
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 43: // Vertical slot
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.ShortSlot || TopFPlateBoltsBoltHT == HoleTypes.LongSlot);
       case 44: // Bolt hole type
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
       case 45: // Vertical slot
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted && (BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot || BottomFPlateBoltsBoltHT == HoleTypes.LongSlot);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted && (BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot || BottomFPlateBoltsBoltHT == HoleTypes.LongSlot);
       case 46: // Weld
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 47: // Arrangement
         // Fillet arrangement is only offered for a welded beam connection on a RolledI support.
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded && MatchesShape(SupportSection, SectionShapes.IBeam);
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded && MatchesShape(SupportSection, SectionShapes.IBeam);
       case 48: // Beam to top fplate weld size
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 49: // Beam to bottom fplate weld size
-        return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+        return FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
       case 50: // Top fplate to beam weld type
         return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 51: // Bottom fplate to beam weld type
@@ -1332,7 +1332,7 @@ namespace GBConnectionDesign.Connections
       // This connection always frames a beam into a column and always welds the flange plates to
       // the support. Only the beam side switches between bolted and welded.
       Temp.SupportPositionType = JointType.SupportJointBeamColumn;
-      Temp.SupportConnectionType = ConnectionTypes.ConnectionWelded;
+      Temp.SupportConnectionType = ConnectionTypes.Welded;
       Temp.BeamConnectionType = FPlateBeamPlateBoltsBolted;
       Temp.BeamSection = mDatabase.Sections[BeamSection];
       // Two bolt columns are fixed; only the row count comes from input.
@@ -2044,37 +2044,37 @@ namespace GBConnectionDesign.Connections
     /// </summary>
     public bool CnxFlangeplateBoltHss_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
     }
 
     public bool CnxFlangeplateWeldHss_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionBolted;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.Bolted;
     }
 
     public bool CnxFlangeplateBCFBolt_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
     }
 
     public bool CnxFlangeplateBCFWeld_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionWelded;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted == ConnectionTypes.Welded;
     }
 
     public bool TopFlangePlateLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionWelded;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.Welded;
     }
 
     public bool BottomFlangePlateLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionWelded;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && FPlateBeamPlateBoltsBolted != ConnectionTypes.Welded;
     }
 
     public bool FlangePlateBeamNcol_Visible()
     {
-      return FPlateBeamPlateBoltsBolted == ConnectionTypes.ConnectionBolted;
+      return FPlateBeamPlateBoltsBolted == ConnectionTypes.Bolted;
     }
 
     /// <summary>
@@ -2082,7 +2082,7 @@ namespace GBConnectionDesign.Connections
     /// </summary>
     public bool BottomFlangePlateDistToBeamEdge_Visible()
     {
-      return FPlateBeamPlateBoltsBolted != ConnectionTypes.ConnectionBolted;
+      return FPlateBeamPlateBoltsBolted != ConnectionTypes.Bolted;
     }
 
     public bool cnxTransverseStiffeners_Visible()

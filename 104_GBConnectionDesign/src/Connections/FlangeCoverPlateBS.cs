@@ -59,7 +59,7 @@ namespace GBConnectionDesign.Connections
         // The defaults describe a bolted splice: 2 columns by 4 rows at 75 mm spacing with
         // standard holes. The weld default is still set so that switching to welded has a valid
         // weld.
-        this.FPlatedBeamPlateBoltsBolted = ConnectionTypes.BOLTED;
+        this.FPlatedBeamPlateBoltsBolted = ConnectionTypes.Bolted;
         this.FPlatedBeamPlateBoltsBolt = mDatabase.Bolts.Default.Name;
         // With these defaults, FPlatedBeamPlateBoltsNrow is above 1, so vertical spacing (ID 20)
         // starts out active.
@@ -165,7 +165,7 @@ namespace GBConnectionDesign.Connections
                 // A double plate is accepted only with a bolted connection. With HasDoublePlate
                 // true and any other connection type this reports 14. With HasDoublePlate false it
                 // never reports an error.
-                if (FPlatedBeamPlateBoltsBolted != ConnectionTypes.BOLTED || !HasDoublePlate)
+                if (FPlatedBeamPlateBoltsBolted != ConnectionTypes.Bolted || !HasDoublePlate)
                     if (HasDoublePlate) return 14;
                 break;
             case 8:
@@ -305,58 +305,58 @@ namespace GBConnectionDesign.Connections
                 // Plate length and width (IDs 9, 10, 12, 13) and the weld (33) are active only for
                 // welded plates. The bolt layout, edge distances and hole types (16 to 32) are
                 // active only for bolted ones.
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.WELDED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 10:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.WELDED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 12:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.WELDED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 13:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.WELDED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;
             case 15:
                 // ID 15, the bolted or welded choice, is never active. EqualData therefore never
                 // compares FPlatedBeamPlateBoltsBolted, and AcquireData never reads it back from
                 // the joint. It is set only by defaults, CopyDataTo, Load and direct assignment.
                 return false;
             case 16:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 17:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 18:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 19:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 20:
                 // Vertical spacing applies only between rows. With FPlatedBeamPlateBoltsNrow equal
                 // to 1 it is inactive and is neither compared nor read back.
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && FPlatedBeamPlateBoltsNrow>1;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && FPlatedBeamPlateBoltsNrow>1;
             case 21:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 22:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 23:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 24:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 25:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 26:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 27:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 28:
                 // The slot direction matters only for slotted holes. It is active only when the
                 // matching hole type is OVERSIZE_SLOTTED or SHORT_SLOTTED.
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot || FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (FPBeamPlateBoltsBoltHT == HoleTypes.LongSlot || FPBeamPlateBoltsBoltHT == HoleTypes.ShortSlot);
             case 29:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 30:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (TopFPlateBoltsBoltHT == HoleTypes.LongSlot || TopFPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (TopFPlateBoltsBoltHT == HoleTypes.LongSlot || TopFPlateBoltsBoltHT == HoleTypes.ShortSlot);
             case 31:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted;
             case 32:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.BOLTED && (BottomFPlateBoltsBoltHT == HoleTypes.LongSlot || BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot);
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Bolted && (BottomFPlateBoltsBoltHT == HoleTypes.LongSlot || BottomFPlateBoltsBoltHT == HoleTypes.ShortSlot);
             case 33:
-                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.WELDED;
+                return FPlatedBeamPlateBoltsBolted == ConnectionTypes.Welded;
                 // IDs not listed here, including thickness, section and materials, take their
                 // activity from the base class.
                 default:return base.IsActive(ID);

@@ -1171,7 +1171,7 @@ namespace GBConnectionDesign.Connections
         /// <summary>
         /// Manages the enabling and disabling of the property grid cells.
         /// </summary>
-        public bool UpperRightConnectorColumnClipAnglesSupportLeH_Visible() => HasURBrace && URColCnx_ClipType == GussetConnectorType.ConnectorAngles && URColCnx_CA_WeldedToSupport != ConnectionTypes.NotWelded; 
+        public bool UpperRightConnectorColumnClipAnglesSupportLeH_Visible() => HasURBrace && URColCnx_ClipType == GussetConnectorType.ConnectorAngles && URColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted; 
         
         /// <summary>
         /// Manages the enabling and disabling of the property grid cells.
@@ -1215,7 +1215,7 @@ namespace GBConnectionDesign.Connections
         /// <summary>
         /// Manages the enabling and disabling of the property grid cells.
         /// </summary>
-        public bool UpperLeftConnectorColumnClipAnglesSupportLeH_Visible() => HasULBrace && ULColCnx_ClipType == GussetConnectorType.ConnectorAngles && ULColCnx_CA_WeldedToSupport != ConnectionTypes.NotWelded; 
+        public bool UpperLeftConnectorColumnClipAnglesSupportLeH_Visible() => HasULBrace && ULColCnx_ClipType == GussetConnectorType.ConnectorAngles && ULColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted; 
 		#endregion
 		#region Connection Applicability
 

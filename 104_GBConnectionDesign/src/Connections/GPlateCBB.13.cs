@@ -175,7 +175,7 @@ namespace GBConnectionDesign.Connections
             // condition and the result is that chain and Continuous == false. For example, a right
             // clip angle welded to the beam with Continuous true gives false, and a fin plate
             // gives false whatever Continuous is.
-            return HasRightBeam && RColCnx_ClipType == GussetConnectorType.ClipAngle && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || RColCnx_CA_WeldedToBeam == ConnectionTypes.Weld) ? Continuous == false : false;
+            return HasRightBeam && RColCnx_ClipType == GussetConnectorType.ClipAngle && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || RColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) ? Continuous == false : false;
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace GBConnectionDesign.Connections
         {
             // Continuous true satisfies both inner groups alone, so with a right beam the field
             // shows for any clip type. Otherwise it needs a clip angle welded to the support.
-            return HasRightBeam && ((RColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous == true) && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || Continuous == true));
+            return HasRightBeam && ((RColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous == true) && (RColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || Continuous == true));
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace GBConnectionDesign.Connections
         {
             // As in D4, the ?: takes the whole && chain as its condition, so the result is that
             // chain and Continuous == false.
-            return HasLeftBeam && LColCnx_ClipType == GussetConnectorType.ClipAngle && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || LColCnx_CA_WeldedToBeam == ConnectionTypes.Weld) ? Continuous == false : false;
+            return HasLeftBeam && LColCnx_ClipType == GussetConnectorType.ClipAngle && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) ? Continuous == false : false;
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace GBConnectionDesign.Connections
         {
             // Same as D5 for the left beam. Continuous true alone is enough once a left beam
             // exists.
-            return HasLeftBeam && ((LColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous == true) && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || Continuous == true));
+            return HasLeftBeam && ((LColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous == true) && (LColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || Continuous == true));
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace GBConnectionDesign.Connections
         {
             // The ?: takes the whole && chain as its condition, so the result is that chain and
             // (!Continuous || !HasRightBeam).
-            return HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngle && (URColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || URColCnx_CA_WeldedToBeam == ConnectionTypes.Weld) ? !Continuous || !HasRightBeam : false;
+            return HasURBrace && URColCnx_ClipType == GussetConnectorType.ClipAngle && (URColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || URColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) ? !Continuous || !HasRightBeam : false;
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace GBConnectionDesign.Connections
             // type and support connection. Otherwise it needs a clip angle whose support
             // connection is anything but Bolt, which differs from the == Weld test used on the
             // beam side.
-            return HasURBrace && (URColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasRightBeam) && (URColCnx_CA_WeldedToSupport != ConnectionTypes.Bolt || Continuous && HasRightBeam);
+            return HasURBrace && (URColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasRightBeam) && (URColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted || Continuous && HasRightBeam);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace GBConnectionDesign.Connections
         public bool GussetToBeamUpperRightBracePlateConnectorAngleLength_Visible()//H16
         {
             // A clip angle welded to either the support or the beam qualifies.
-            return HasURBrace && HasRightBeam && URBeamCnx_ClipType == GussetConnectorType.ClipAngle && (URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld || URBeamCnx_CA_WeldedToBeam == ConnectionTypes.Weld);
+            return HasURBrace && HasRightBeam && URBeamCnx_ClipType == GussetConnectorType.ClipAngle && (URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded || URBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace GBConnectionDesign.Connections
         public bool UpperRightConnectorBeamClipAnglesSupportLeH_Visible()//H17
         {
             // Unlike H16, only a weld to the support counts here.
-            return HasURBrace && HasRightBeam && (URBeamCnx_ClipType == GussetConnectorType.ClipAngle && URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld);
+            return HasURBrace && HasRightBeam && (URBeamCnx_ClipType == GussetConnectorType.ClipAngle && URBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace GBConnectionDesign.Connections
         {
             // The ?: takes the whole && chain as its condition, so the result is that chain and
             // (!Continuous || !HasLeftBeam).
-            return HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngle && (ULColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || ULColCnx_CA_WeldedToBeam == ConnectionTypes.Weld) ? !Continuous || !HasLeftBeam : false;
+            return HasULBrace && ULColCnx_ClipType == GussetConnectorType.ClipAngle && (ULColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || ULColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) ? !Continuous || !HasLeftBeam : false;
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace GBConnectionDesign.Connections
         {
             // Same as H13 for the left side. Continuous with a left beam shows it regardless of
             // clip type and support connection.
-            return HasULBrace && (ULColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasLeftBeam) && (ULColCnx_CA_WeldedToSupport != ConnectionTypes.Bolt || Continuous && HasLeftBeam);
+            return HasULBrace && (ULColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasLeftBeam) && (ULColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted || Continuous && HasLeftBeam);
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace GBConnectionDesign.Connections
         /// <returns></returns>
         public bool GussetToBeamUpperLeftBracePlateConnectorAngleLength_Visible()//I16
         {
-            return HasULBrace && HasLeftBeam && ULBeamCnx_ClipType == GussetConnectorType.ClipAngle && (ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld || ULBeamCnx_CA_WeldedToBeam == ConnectionTypes.Weld);
+            return HasULBrace && HasLeftBeam && ULBeamCnx_ClipType == GussetConnectorType.ClipAngle && (ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded || ULBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace GBConnectionDesign.Connections
         public bool UpperLeftConnectorBeamClipAnglesSupportLeH_Visible()//I17
         {
             // Only a weld to the support counts, unlike I16.
-            return HasULBrace && HasLeftBeam && (ULBeamCnx_ClipType == GussetConnectorType.ClipAngle && ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld);
+            return HasULBrace && HasLeftBeam && (ULBeamCnx_ClipType == GussetConnectorType.ClipAngle && ULBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace GBConnectionDesign.Connections
         {
             // Same left-side grouping as J4 and J11, applied to a clip angle welded on either
             // side.
-            return HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngle && (LLColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || LLColCnx_CA_WeldedToBeam == ConnectionTypes.Weld) && (!Continuous || !HasLeftBeam) && (HasLeftBeam || !HasULBrace || !HasLLBrace);
+            return HasLLBrace && LLColCnx_ClipType == GussetConnectorType.ClipAngle && (LLColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LLColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) && (!Continuous || !HasLeftBeam) && (HasLeftBeam || !HasULBrace || !HasLLBrace);
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace GBConnectionDesign.Connections
         {
             // Same last group as J4. && binds tighter than ||, so Continuous with a left beam
             // shows this for any clip type and support connection.
-            return HasLLBrace && (LLColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasLeftBeam) && (LLColCnx_CA_WeldedToSupport != ConnectionTypes.Bolt || Continuous && HasLeftBeam) && (HasLeftBeam || !HasULBrace || !HasLLBrace);
+            return HasLLBrace && (LLColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasLeftBeam) && (LLColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted || Continuous && HasLeftBeam) && (HasLeftBeam || !HasULBrace || !HasLLBrace);
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace GBConnectionDesign.Connections
         /// <returns></returns>
         public bool GussetToBeamLowerLeftBracePlateConnectorAngleLength_Visible()//J16
         {
-            return HasLLBrace && HasLeftBeam && LLBeamCnx_ClipType == GussetConnectorType.ClipAngle && (LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld || LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.Weld);
+            return HasLLBrace && HasLeftBeam && LLBeamCnx_ClipType == GussetConnectorType.ClipAngle && (LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LLBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace GBConnectionDesign.Connections
         public bool LowerLeftConnectorBeamClipAnglesSupportLeH_Visible()//J17
         {
             // Only a weld to the support counts, unlike J16.
-            return HasLLBrace && HasLeftBeam && (LLBeamCnx_ClipType == GussetConnectorType.ClipAngle && LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld);
+            return HasLLBrace && HasLeftBeam && (LLBeamCnx_ClipType == GussetConnectorType.ClipAngle && LLBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -577,7 +577,7 @@ namespace GBConnectionDesign.Connections
         {
             // Same right-side grouping as K4 and K11, applied to a clip angle welded on either
             // side.
-            return HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngle && (LRColCnx_CA_WeldedToSupport == ConnectionTypes.Weld || LRColCnx_CA_WeldedToBeam == ConnectionTypes.Weld) && (!Continuous || !HasRightBeam) && (HasRightBeam || !HasURBrace || !HasLRBrace);
+            return HasLRBrace && LRColCnx_ClipType == GussetConnectorType.ClipAngle && (LRColCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LRColCnx_CA_WeldedToBeam == ConnectionTypes.Welded) && (!Continuous || !HasRightBeam) && (HasRightBeam || !HasURBrace || !HasLRBrace);
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace GBConnectionDesign.Connections
         {
             // Same last group as K4. Continuous with a right beam shows this for any clip type and
             // support connection.
-            return HasLRBrace && (LRColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasRightBeam) && (LRColCnx_CA_WeldedToSupport != ConnectionTypes.Bolt || Continuous && HasRightBeam) && (HasRightBeam || !HasURBrace || !HasLRBrace);
+            return HasLRBrace && (LRColCnx_ClipType == GussetConnectorType.ClipAngle || Continuous && HasRightBeam) && (LRColCnx_CA_WeldedToSupport != ConnectionTypes.Bolted || Continuous && HasRightBeam) && (HasRightBeam || !HasURBrace || !HasLRBrace);
         }
 
         /// <summary>
@@ -606,7 +606,7 @@ namespace GBConnectionDesign.Connections
         /// <returns></returns>
         public bool GussetToBeamLowerRightBracePlateConnectorAngleLength_Visible()//K16
         {
-            return HasLRBrace && HasRightBeam && LRBeamCnx_ClipType == GussetConnectorType.ClipAngle && (LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld || LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.Weld);
+            return HasLRBrace && HasRightBeam && LRBeamCnx_ClipType == GussetConnectorType.ClipAngle && (LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded || LRBeamCnx_CA_WeldedToBeam == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace GBConnectionDesign.Connections
         public bool LowerRightConnectorBeamClipAnglesSupportLeH_Visible()//K17
         {
             // Only a weld to the support counts, unlike K16.
-            return HasLRBrace && HasRightBeam && (LRBeamCnx_ClipType == GussetConnectorType.ClipAngle && LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Weld);
+            return HasLRBrace && HasRightBeam && (LRBeamCnx_ClipType == GussetConnectorType.ClipAngle && LRBeamCnx_CA_WeldedToSupport == ConnectionTypes.Welded);
         }
 
         /// <summary>

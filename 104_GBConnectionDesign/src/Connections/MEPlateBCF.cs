@@ -1653,7 +1653,7 @@ namespace GBConnectionDesign.Connections
             Joint2.BEPlateType = BEPlateType;
             // The support position is always the beam-to-column-flange case that this connection
             // is registered for. It does not come from any input or from the model.
-            Joint2.SupportPositionType = JointType.JointTypeAISCBeamColumnsFlange;
+            Joint2.SupportPositionType = JointType.BeamToColumnFlange;
             // The mini haunch is always off for this connection. No input controls it, and
             // AcquireData does not read it back.
             Joint2.IncludeMiniHaunch = false;

@@ -132,7 +132,7 @@ namespace GBConnectionDesign.Connections
 #line default
 #line hidden
 #line 83 "SPlateBCW.feature"
-            PosC = SteelFrameConnectionElements.ConnectionPosition.Center;
+            PosC = SteelFrameConnectionElements.ConnectionPosition.CenterLocated;
 #line default
 #line hidden
 #line 84 "SPlateBCW.feature"

@@ -182,7 +182,7 @@ namespace GBConnectionDesign.Connections
             SinglePlateType = SinglePlateTypes.Continuous;
             plateTp = Quantity.ParsePersistenceString("5 mm");
             PlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            PosC = ConnectionPosition.Centered;
+            PosC = ConnectionPosition.CenterLocated;
             DistTopPlateEdge = Quantity.ParsePersistenceString("60 mm");
             Bolt = mDatabase.Bolts.Default.Name;
             Nrow = 2;
@@ -504,7 +504,7 @@ namespace GBConnectionDesign.Connections
                 case 19:
                     // The distance from the top edge applies only when the connection is
                     // positioned on top of the beam.
-                    return PosC == ConnectionPosition.OnTopOfBeam;
+                    return PosC == ConnectionPosition.Top;
                 case 22:
                     // Ncol is always inactive. EqualData therefore never compares it, and
                     // AcquireData never takes SinglePlateNcol back from the joint, so it keeps its

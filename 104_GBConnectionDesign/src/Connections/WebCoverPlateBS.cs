@@ -139,7 +139,7 @@ namespace GBConnectionDesign.Connections
       LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
       SymmetricalConnection = true;
       PlateNp = true;
-      PosC = ConnectionPosition.Middle;
+      PosC = ConnectionPosition.CenterLocated;
       DistTopEdge = Quantity.ParsePersistenceString("50 mm");
       LMemberPlateBoltsBolt = mDatabase.Bolts.Default.Name;
       LMemberPlateBoltsNcol = 1;

@@ -172,7 +172,7 @@ namespace GBConnectionDesign.LanguageStrings
             {
                 case SteelFrameConnectionElements.ConnectionTypes.ShearConnection:
                     return GBStrings.DROPDOWN_RCL_00000022;
-                case SteelFrameConnectionElements.ConnectionTypes.HSSDirectWelded:
+                case SteelFrameConnectionElements.ConnectionTypes.Welded:
                     return GBStrings.DROPDOWN_RCL_0000002A;
                 case SteelFrameConnectionElements.ConnectionTypes.MomentConnection:
                     return GBStrings.DROPDOWN_RCL_0000002B;

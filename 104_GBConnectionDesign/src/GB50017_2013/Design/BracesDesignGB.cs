@@ -72,8 +72,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             // Only bolted plates are transposed. Welded plates are left as they are, and Pop skips
             // them by the same test.
-            if ((FlangePlate != null) && (FlangePlate.PlateType == ConnectionTypes.BoltedConnection)) { FlangePlate.Transpose(); }
-            if ((WebPlate != null) && (WebPlate.PlateType == ConnectionTypes.BoltedConnection)) { WebPlate.Transpose(); }
+            if ((FlangePlate != null) && (FlangePlate.PlateType == ConnectionTypes.Bolted)) { FlangePlate.Transpose(); }
+            if ((WebPlate != null) && (WebPlate.PlateType == ConnectionTypes.Bolted)) { WebPlate.Transpose(); }
             m_connectingPlateControl = true;
 
         }
@@ -86,9 +86,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
            
 
             //flange plate is under control
-            if ((FlangePlate != null) && (FlangePlate.PlateType == ConnectionTypes.BoltedConnection)) { FlangePlate.Transpose(); }
+            if ((FlangePlate != null) && (FlangePlate.PlateType == ConnectionTypes.Bolted)) { FlangePlate.Transpose(); }
             //beam web is under control
-            if ((WebPlate != null) && (WebPlate.PlateType == ConnectionTypes.BoltedConnection)) { WebPlate.Transpose(); }
+            if ((WebPlate != null) && (WebPlate.PlateType == ConnectionTypes.Bolted)) { WebPlate.Transpose(); }
             // Clearing the flag marks that no plates are held transposed any longer.
             m_connectingPlateControl = false;
         }      
@@ -382,7 +382,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 }
                 else
                 {
-                    if ((m_brace as TDirectlyConnectedBrace).ConnectorType == ConnectionTypes.BoltedConnection)
+                    if ((m_brace as TDirectlyConnectedBrace).ConnectorType == ConnectionTypes.Bolted)
                     { 
                         if((m_brace.Section is SectionHSSRect) || (m_brace.Section is SectionHSSCirc))
                         {
@@ -396,9 +396,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
                             beamPlate != null,
                             suppPlate != null? suppPlate.Section.Shape :SectionShapes.IBeam, 
                             beamPlate != null?beamPlate.Section.Shape : SectionShapes.IBeam,
-                            suppPlate != null? suppPlate.PlateType: ConnectionTypes.WeldedConnection, 
-                            beamPlate != null? beamPlate.PlateType: ConnectionTypes.WeldedConnection, 
-                            suppPlate != null? suppPlate.PlateType : ConnectionTypes.WeldedConnection, 
+                            suppPlate != null? suppPlate.PlateType: ConnectionTypes.Welded, 
+                            beamPlate != null? beamPlate.PlateType: ConnectionTypes.Welded, 
+                            suppPlate != null? suppPlate.PlateType : ConnectionTypes.Welded, 
                             beamPlate != null? beamPlate.HoleType: HoleTypes.Standard, 
                             suppPlate != null? suppPlate.HoleType: HoleTypes.Standard, 
                             beamPlate != null? beamPlate.VertSlot : SlotDirection.Horizontal, 
@@ -539,7 +539,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             try
             {
-                if (GetReinforcedPlate(beamPlate, suppPlate) != null && GetReinforcedPlate(beamPlate, suppPlate).PlateType == ConnectionTypes.BoltedConnection)
+                if (GetReinforcedPlate(beamPlate, suppPlate) != null && GetReinforcedPlate(beamPlate, suppPlate).PlateType == ConnectionTypes.Bolted)
                 {
                     // The hole deduction is hole width × reinforcement thickness × number of
                     // columns. For example, a 22 hole, thickness 10 and 2 columns give 440. The

@@ -142,7 +142,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Extension plate checks apply only to column-flange supports with an I-shaped
             // section.
-            if (m_connector.SupportPositionType == JointType.ColumnFlange &&
+            if (m_connector.SupportPositionType == JointType.BeamToColumnFlange &&
                 m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
             {
                 m_designer.ReportBegin(EParagraphType.Category, LanguageStrings.LanguageReport.ExtentionPlate);
@@ -222,14 +222,14 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Panel-zone geometry is reported only for I-shaped columns with the beam on the web.
             if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
             {
-                if (m_connector.SupportPositionType == JointType.ColumnWeb)
+                if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
                     m_columnPanelZoneDesigner.ReportGeometryColumnPanelZone();
             }
         }
 
         protected virtual void ReportColumnPanelZoneCapacities()
         {
-            if (m_connector.SupportPositionType == JointType.ColumnWeb && m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb && m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
             {
                 // Both bearing lengths are set to the beam flange thickness before reporting, so
                 // the panel-zone capacities reflect this connector's beam.
@@ -247,7 +247,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Column-web supports and L-shaped sections use the beam plate's full-penetration
             // strength. Other supports use the extension plate weld, thickness, width and yield
             // strength.
-            if (m_connector.SupportPositionType == JointType.ColumnWeb || m_connector.SupportPlate.Section.Shape == SectionShapes.Angle)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb || m_connector.SupportPlate.Section.Shape == SectionShapes.Angle)
                 strengthFactor = m_designCode.FullPenetrationWeldStrength(m_connector.BeamPlate);
             else
                 strengthFactor = m_designCode.FullPenetrationWeldStrength(m_connector.ExtentionPlate.Weld, m_connector.ExtentionPlate.tp, m_connector.ExtentionWidth, m_connector.ExtentionPlate.Material.Fy, m_connector.ExtentionPlate.Weld.Name);

@@ -201,7 +201,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         private void ReportConnectorSupportSideCapacities()
         {
             // The type of the top beam plate decides whether connector capacities are reported.
-            if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Boltstar)
+            if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Bolted)
                 ReportConnectorSupportSideCapacitiesReportBoltedSide();
         }
 
@@ -210,7 +210,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Support-side capacities key off BeamPlate's type, while the support-side geometry
             // keys off the top plate's type.
-            if (mConnector.BeamPlate.PlateType == ConnectionTypes.Boltstar)
+            if (mConnector.BeamPlate.PlateType == ConnectionTypes.Bolted)
                 ReportSupportSideCapacitiesReportBoltedSide();
         }
 
@@ -238,13 +238,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportGeometryConnectorSupportSide()
         {
-            if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Boltstar)
+            if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Bolted)
                 ReportGeometryConnectorSupportSideReportBoltedSide();
         }
 
         private void ReportGeometrySupportSide()
         {
-            if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Boltstar)
+            if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Bolted)
                 ReportGeometrySupportSideReportBoltedSide();
         }
         #endregion
@@ -280,7 +280,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // bf.
             if (mConnector.Location == 3)
             {
-                if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Boltstar)
+                if (mConnector.TopFlangePlateBeam.PlateType == ConnectionTypes.Bolted)
                     mDesigner.AddWarning(this, CheckBoltSpaHOnBeam());
                 else
                     mDesigner.AddWarning(this, CheckTopPlateWidthOnBeam());
@@ -289,7 +289,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             else
             {
-                if (mConnector.BottomFlangePlateBeam.PlateType == ConnectionTypes.Boltstar)
+                if (mConnector.BottomFlangePlateBeam.PlateType == ConnectionTypes.Bolted)
                     mDesigner.AddWarning(this, CheckBoltSpaHOnBeam());
                 else
                     mDesigner.AddWarning(this, CheckBottomPlateWidthOnBeam());

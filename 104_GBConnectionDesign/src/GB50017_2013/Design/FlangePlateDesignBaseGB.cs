@@ -498,7 +498,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // A welded beam connection rates the weld by the plate's own weld. Otherwise the
             // support weld governs.
-            if(m_connector.BeamConnectionType == ConnectionTypes.WELDED)
+            if(m_connector.BeamConnectionType == ConnectionTypes.Welded)
             {
                 return m_designCode.GetWeldFillet_ff(m_connector.TopFlangePlate.Weld.Name);
             }
@@ -515,7 +515,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // A welded beam connection uses the bottom plate's weld. Otherwise it uses the support
             // weld.
-            if (m_connector.BeamConnectionType == ConnectionTypes.WELDED)
+            if (m_connector.BeamConnectionType == ConnectionTypes.Welded)
             {
                 return m_designCode.GetWeldFillet_ff(m_connector.BottomFlangePlate.Weld.Name);
             }
@@ -623,7 +623,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // The beam chapter opens only if it will hold a check: a coped G1 beam or a bolted
             // beam.
-            return (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.G1)|| m_connector.BeamPlate.PlateType == ConnectionTypes.BOLTED;
+            return (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.G1)|| m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted;
         }
 
         private	void ReportGeometryBeamSideReportBoltedSide()
@@ -634,7 +634,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportGeometryConnector()
         {
-            if (m_connector.BeamPlate.PlateType == ConnectionTypes.WELDED)
+            if (m_connector.BeamPlate.PlateType == ConnectionTypes.Welded)
             {
                 m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.FlangePlate);
                 try
@@ -675,12 +675,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportGeometryConnectorBeamSide()
         {
-            if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.BOLTED)
+            if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
             {
                 ReportGeometryConnectorBeamSideReportBoltedSide();
             }
 
-            if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.WELDED)
+            if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Welded)
             {
                 ReportGeometryConnectorBeamSideReportWeldedSide();
             }
@@ -702,7 +702,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeDepth, new DoubleCheckDelegate(CheckTopCopeDepth), DataType.Length);
                 }
 
-                if (m_connector.BeamPlate.PlateType == ConnectionTypes.BOLTED)
+                if (m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted)
                 {
                     ReportGeometryBeamSideReportBoltedSide();
                 }
@@ -772,12 +772,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.TopPlateBeamSide);
             try
             {
-                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.BOLTED)
+                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
                 {
                     ReportTopConnectorBeamSideCapacitiesBolted();
                 }
 
-                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.WELDED)
+                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Welded)
                 {
                     ReportTopConnectorBeamSideCapacitiesWelded();
                 }
@@ -793,12 +793,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.BottomPlateBeamSide);
             try
             {
-                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.BOLTED)
+                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
                 {
                     ReportBottomConnectorBeamSideCapacitiesBolted();
                 }
 
-                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.WELDED)
+                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Welded)
                 {
                     ReportBottomConnectorBeamSideCapacitiesWelded();
                 }
@@ -857,7 +857,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportBeamSideCapacities()
         {
-            if (m_connector.BeamPlate.PlateType == ConnectionTypes.BOLTED)
+            if (m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted)
             {
                 m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.Beam);
                 try
@@ -969,7 +969,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             // A bolted beam connection checks the bolt gauge. Any other type checks the top plate
             // width.
-            if (m_connector.BeamConnectionType == ConnectionTypes.BOLTED)
+            if (m_connector.BeamConnectionType == ConnectionTypes.Bolted)
             {
                 m_designer.AddWarning(this, CheckBoltSpaHOnBeam(), WarningTypes.WARNING);
             }
@@ -979,7 +979,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             }
 
             // Bottom plate warnings apply only to welded connections outside G1.
-            if (m_connector.BeamConnectionType == ConnectionTypes.WELDED && m_connector.SupportPositionType != JointType.G1)
+            if (m_connector.BeamConnectionType == ConnectionTypes.Welded && m_connector.SupportPositionType != JointType.G1)
             {
                 m_designer.AddWarning(this, CheckBottomPlateWidthOnBeam(), WarningTypes.WARNING);
                 m_designer.AddWarning(this, CheckBeamSetback(), WarningTypes.WARNING);
@@ -1062,7 +1062,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             // A welded top plate has no bolt edge distances to satisfy, so its thickness is not
             // searched.
-            if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.WELDED)
+            if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Welded)
             {
                 return;
             }
@@ -1093,7 +1093,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             }
 
             // Only a bolted bottom plate has the edge-distance checks used as constraints.
-            if (m_connector.BottomFlangePlate.PlateType != ConnectionTypes.BOLTED)
+            if (m_connector.BottomFlangePlate.PlateType != ConnectionTypes.Bolted)
             {
                 return;
             }
@@ -1115,7 +1115,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void OptimizeTopPlateBoltNumber()
         {
-            if (m_connector.TopFlangePlate.PlateType != ConnectionTypes.BOLTED)
+            if (m_connector.TopFlangePlate.PlateType != ConnectionTypes.Bolted)
             {
                 return;
             }
@@ -1145,7 +1145,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return;
             }
 
-            if (m_connector.BottomFlangePlate.PlateType != ConnectionTypes.BOLTED)
+            if (m_connector.BottomFlangePlate.PlateType != ConnectionTypes.Bolted)
             {
                 return;
             }
@@ -1170,7 +1170,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void OptimizeTopPlateWeld()
         {
-            if (m_connector.TopFlangePlate.PlateType != ConnectionTypes.WELDED)
+            if (m_connector.TopFlangePlate.PlateType != ConnectionTypes.Welded)
             {
                 return;
             }
@@ -1199,7 +1199,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return;
             }
 
-            if (m_connector.BottomFlangePlate.PlateType != ConnectionTypes.WELDED)
+            if (m_connector.BottomFlangePlate.PlateType != ConnectionTypes.Welded)
             {
                 return;
             }
@@ -1312,7 +1312,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double lcompr;
             // A bolted top plate measures from the bottom plate's edge distance plus the beam
             // setback. Otherwise the larger of the weld setback and the beam setback is used.
-            if(m_connector.TopFlangePlate.PlateType == ConnectionTypes.BOLTED)
+            if(m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
             {
                 lcompr = m_connector.BottomFlangePlateDistToBeamEdge + m_connector.BeamPlate.Setback;
             }
@@ -1362,7 +1362,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             if (m_connector.SupportPositionType == JointType.G3)
             {
-                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.BOLTED)
+                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
                 {
                     double share;
                     double ecc;
@@ -1404,7 +1404,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             if (m_connector.SupportPositionType == JointType.G3)
             {
-                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.BOLTED)
+                if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
                 {
                     double share;
                     double ecc;
@@ -1490,7 +1490,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             CapacityInfo info = new CapacityInfo();
             BoltOptimizationData data = new BoltOptimizationData();
 
-            if (m_connector.BeamConnectionType != ConnectionTypes.BOLTED)
+            if (m_connector.BeamConnectionType != ConnectionTypes.Bolted)
             {
                 return;
             }

@@ -745,8 +745,8 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
                        FlangePlate != null ? FlangePlate.Section.Shape : SectionShapes.IBeam,
                        MemberSection.Shape,
                         MemberMaterial,
-                       FlangePlate != null && FlangePlate.PlateType == ConnectionTypes.BoltedPlateConnection ? FlangePlate.Bolt.Diameter : 0,
-                       WebPlate != null && WebPlate.PlateType == ConnectionTypes.BoltedPlateConnection ? WebPlate.Bolt.Diameter : 0,
+                       FlangePlate != null && FlangePlate.PlateType == ConnectionTypes.Bolted ? FlangePlate.Bolt.Diameter : 0,
+                       WebPlate != null && WebPlate.PlateType == ConnectionTypes.Bolted ? WebPlate.Bolt.Diameter : 0,
                        FlangePlate != null ? FlangePlate.HoleType : HoleTypes.Standard,
                        WebPlate != null ? WebPlate.HoleType : HoleTypes.Standard,
                        FlangePlate != null ? FlangePlate.VertSlot : SlotDirection.Horizontal,
@@ -818,14 +818,14 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
 
             // Hole areas are taken only for bolted plates. A welded or absent plate leaves its
             // hole area at zero in every later sum.
-            if ((isFlangePlateConnectionExists) && (flangePlateConnectionType == ConnectionTypes.BoltedPlateConnection))
+            if ((isFlangePlateConnectionExists) && (flangePlateConnectionType == ConnectionTypes.Bolted))
             {
 
                 FlangeHoleArea = EqBoltHolesAreaOnFlanges.Calc(flangePlateNcol, GetFlangeThickness(MemberSection, flangePosition),
                                GetHoleDiaOfHSBolt(flangePlateHoleType, flangePlateBoltDiameter));//螺栓孔面积
             }
 
-            if ((isWebPlateConnectionExists) && (webPlateConnectionType == ConnectionTypes.BoltedPlateConnection))
+            if ((isWebPlateConnectionExists) && (webPlateConnectionType == ConnectionTypes.Bolted))
             {
                 WebHoleArea = EqBoltHolesAreaOnWeb.Calc(webPlateNcol, GetWebThickness(MemberSection),
                                 GetHoleDiaOfHSBolt(webPlateHoleType, webPlateBoltDiameter));//腹板螺栓孔面积
@@ -844,8 +844,8 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             // The stagger reductions apply only when both plates are bolted. Otherwise
             // NetAreaFlange and NetAreaBrace stay 0, and, given a nonzero Fu, the final Max picks
             // tU, the full hole deduction.
-            if ((isFlangePlateConnectionExists & isWebPlateConnectionExists) && (flangePlateConnectionType == ConnectionTypes.BoltedPlateConnection)
-                 && (webPlateConnectionType == ConnectionTypes.BoltedPlateConnection))
+            if ((isFlangePlateConnectionExists & isWebPlateConnectionExists) && (flangePlateConnectionType == ConnectionTypes.Bolted)
+                 && (webPlateConnectionType == ConnectionTypes.Bolted))
             {
                 // Positive when the flange plate's fastened length exceeds the web plate's. Its
                 // square drives the stagger reduction, so its sign only matters for the row split
@@ -1216,7 +1216,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         public bool GetSlotsAdequateHoleType(ConnectionTypes PlateType, HoleTypes HoleType, bool PrestressedBolts, bool SlottedHolesAdequacy)
         {
             bool Result = true;
-            if (PlateType != ConnectionTypes.BoltedPlateConnection)
+            if (PlateType != ConnectionTypes.Bolted)
             {
                 return Result;
             }
@@ -3601,13 +3601,13 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         private bool IsDirectlyWeldedConnection(TGenericPlate FlangePlate, TGenericPlate WebPlate)
         {
-            return (FlangePlate == null) && (WebPlate != null && WebPlate.PlateType == ConnectionTypes.FilletWeldedConnection);
+            return (FlangePlate == null) && (WebPlate != null && WebPlate.PlateType == ConnectionTypes.Welded);
         }
 
         private bool IsDirectlyWeldedConnection(bool isFlangePlateConnectionExists, bool isWebPlateConnectionExists, ConnectionTypes webPlateConnectionType)
         {
             return (isFlangePlateConnectionExists == false) && (isWebPlateConnectionExists == true
-                                   && webPlateConnectionType == ConnectionTypes.FilletWeldedConnection);
+                                   && webPlateConnectionType == ConnectionTypes.Welded);
         }
 
         /// <summary>
@@ -3617,7 +3617,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         private bool IsDirectlyBoltedConnection(bool isFlangePlateConnectionExists, bool isWebPlateConnectionExists, ConnectionTypes webPlateConnectionType, SectionShapes memberSectionShape)
         {
             return (isFlangePlateConnectionExists == false) && (isWebPlateConnectionExists == true
-                                   && webPlateConnectionType == ConnectionTypes.BoltedPlateConnection)
+                                   && webPlateConnectionType == ConnectionTypes.Bolted)
                    && (memberSectionShape == SectionShapes.Angle || memberSectionShape == SectionShapes.Channel || memberSectionShape == SectionShapes.Tee);
         }
         protected TWeldGroupList GetWeldGroupList()

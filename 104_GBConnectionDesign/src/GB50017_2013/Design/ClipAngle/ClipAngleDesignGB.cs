@@ -53,9 +53,9 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         protected RCapacity ReportAngleBeamBoltShearCapacity()
         {
             RCapacity result = null;
-            // Null is returned when the beam side is not ConnectionTypes.Beam, and callers must
+            // Null is returned when the beam side is not ConnectionTypes.Bolted, and callers must
             // accept a null capacity.
-            if (m_angleInfo.BeamSideConnectionType != ConnectionTypes.Beam) return result;
+            if (m_angleInfo.BeamSideConnectionType != ConnectionTypes.Bolted) return result;
             result = m_designer.ReportCapacity(GetAngleBeamNvbCapacities, (SimpleFunctionDelegate)GetAngleBeamPerBoltMaxShear, LanguageStrings.CapacityDescriptors.ConnectorBeamBoltShear, m_location);
             return result;
         }
@@ -64,8 +64,8 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             RCapacity result = null;
             // Each support-side report returns null unless the support side is
-            // ConnectionTypes.Beam.
-            if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Beam) return result;
+            // ConnectionTypes.Bolted.
+            if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Bolted) return result;
             result = m_designer.ReportCapacity(GetAngleSupportNvbCapacities, GetAngleSupportPerBoltMaxShear, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltShear, m_location);
             return result;
         }
@@ -73,7 +73,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         protected RCapacity ReportAngleSupportBoltTensileCapacity()
         {
             RCapacity result = null;
-            if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Beam) return result;
+            if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Bolted) return result;
             result = m_designer.ReportCapacity(GetAngleSupportNtbCapacities, GetAngleSupportPerBoltMaxTension, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltTensile, m_location);
             return result;
         }
@@ -81,7 +81,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         protected RCapacity ReportAngleSupportBoltTensionShearCapacity()
         {
             RCapacity result = null;
-            if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Beam) return result;
+            if (m_angleInfo.SupportSideConnectionType != ConnectionTypes.Bolted) return result;
             result = m_designer.ReportCapacity(GetAngleSupportNvNtCapacities, GetBoltTensionShearInteraction, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltShearTensile, m_location);
             return result;
         }
@@ -126,10 +126,10 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
                 return m_supportInfo.T;
             switch (m_jointType)
             {
-                case JointType.BeamToColumnFlangeMajor:
+                case JointType.BeamToColumnFlange:
                 case JointType.BeamToColumnFlangeMinor:
                     return m_supportInfo.tw;
-                case JointType.BeamToColumnWebMajor:
+                case JointType.BeamToColumnWeb:
                 case JointType.BeamToBeamMajor:
                     return m_supportInfo.tfBot;
                 default:
@@ -154,13 +154,13 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             double beamLength = 0.0;
             double supportLength = 0.0;
-            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 // Length is the row spread plus an edge distance at each end; 3 rows at 70 with
                 // LeV 35 give 140 + 70 = 210.
                 beamLength = (m_beamBoltsRows - 1) * m_beamBolts.LongitudinalSpacing + (2 * m_angleInfo.BeamSideLeV);
             }
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 supportLength = (m_supportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing + (2 * m_angleInfo.SupportSideLeV);
             }
@@ -177,13 +177,13 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             double beamLength = 0.0;
             double supportLength = 0.0;
-            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 // Same as GetAngleLength but without the end distances, so 3 rows at 70 give 140.
                 // With both sides welded this still returns the full user length.
                 beamLength = (m_beamBoltsRows - 1) * m_beamBolts.LongitudinalSpacing;
             }
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 supportLength = (m_supportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing;
             }
@@ -224,7 +224,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         private double GetSupportBoltEccentricity()
         {
             double boltEccentricity = 0.0;
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 // Adds half the beam web thickness, or half the supporting member thickness on a
                 // gusset plate. The horizontal edge distance comes from GetAngleSupporSideLeH, so
@@ -371,7 +371,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             switch (m_angleInfo.SupportSideConnectionType)
             {
-                case ConnectionTypes.Beam:
+                case ConnectionTypes.Bolted:
                     // A bolted support side bears over the row spread only, without end distances.
                     // A welded side uses the full angle length, and any other type gives zero.
                     return (m_supportBoltsRows - 1) * m_supportBolts.LongitudinalSpacing;
@@ -505,7 +505,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         /// </summary>
         private void ReportConnectorBeamSideCapacities()
         {
-            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 string reportParagraph = string.Format(LanguageReport.AngleBeamSide, LanguageReport.BeamSide(m_location));
                 m_designer.ReportBegin(EParagraphType.Capacity, reportParagraph);
@@ -527,7 +527,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         /// </summary>
         private void ReportConnectorSupportSideCapacities()
         {
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 string reportParagraph = string.Format(LanguageReport.AngleSupportSide, LanguageReport.SupportSide(m_location));
                 m_designer.ReportBegin(EParagraphType.Capacity, reportParagraph);
@@ -584,7 +584,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             // The beam vertical edge distance is reported only for these three joint types. The
             // horizontal check always runs.
-            if (m_jointType == JointType.BeamToColumnFlangeMajor || m_jointType == JointType.BeamToColumnFlangeMinor || m_jointType == JointType.BeamToColumnWebMajor)
+            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.BeamToColumnFlangeMinor || m_jointType == JointType.BeamToColumnWeb)
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckBeamLeV, DataType.PlainText);
             }
@@ -599,7 +599,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
 
         private void ReportGeometryConnectorBeamSide()
         {
-            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.AngleBeamSide);
                 try
@@ -615,7 +615,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
 
         private void ReportGeometryConnectorSupportSide()
         {
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 string reportParagraph = string.Format(LanguageReport.AngleSupportSide, LanguageReport.SupportSide(m_location));
                 m_designer.ReportBegin(EParagraphType.Geometry, reportParagraph);
@@ -632,7 +632,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
 
         private void ReportGeometryBeamSide()
         {
-            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
             {
                 m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.AngleBeamSide);
                 try
@@ -648,7 +648,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
 
         private void ReportGeometrySupportSide()
         {
-            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Beam)
+            if (m_angleInfo.SupportSideConnectionType == ConnectionTypes.Bolted)
             {
                 m_designer.ReportBegin(EParagraphType.Geometry, LanguageReport.SupportSide(m_location));
                 try
