@@ -6,7 +6,8 @@ namespace ConnectionDesignFramework.Design
 {
     /// <summary>
     /// What an EnumDictionary gives for a key it does not hold: CreateNew stores and returns a
-    /// value made with the value type's parameterless constructor (default when it has none).
+    /// value made with the value type's parameterless constructor (default when it has none);
+    /// a dictionary made without an option gives default (null).
     /// </summary>
     public enum MissingValueOption
     {
@@ -19,7 +20,11 @@ namespace ConnectionDesignFramework.Design
     public class EnumDictionary<TKey, TValue> : IEnumerable<KeyValuePair<TKey, TValue>> where TKey : struct
     {
         private readonly Dictionary<TKey, TValue> mValues = new Dictionary<TKey, TValue>();
-        private readonly MissingValueOption mMissingValue;
+        private readonly MissingValueOption? mMissingValue;
+
+        public EnumDictionary()
+        {
+        }
 
         public EnumDictionary(MissingValueOption MissingValue)
         {
@@ -31,7 +36,7 @@ namespace ConnectionDesignFramework.Design
             get
             {
                 TValue value;
-                if (!mValues.TryGetValue(Key, out value))
+                if (!mValues.TryGetValue(Key, out value) && mMissingValue == MissingValueOption.CreateNew)
                 {
                     value = typeof(TValue).GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance<TValue>() : default(TValue);
                     mValues[Key] = value;

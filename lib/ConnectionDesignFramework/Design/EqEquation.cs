@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using MathExtensions;
 
@@ -83,7 +84,7 @@ namespace ConnectionDesignFramework.Design
         /// tokens, which the argument texts may use themselves (a value's unit is wrapped in
         /// "{2}"), so those are filled once more in the formatted text.
         /// </summary>
-        public static void AddEquationToLog(string Template, string[] Arguments, string Clause, EQuationPriority Priority)
+        public static void AddEquationToLog(string Template, string[] Arguments, string Clause, EQuationPriority Priority = EQuationPriority.Normal)
         {
             if (Log == null)
             {
@@ -95,6 +96,29 @@ namespace ConnectionDesignFramework.Design
                 text = text.Replace("{" + i + "}", Arguments[i]);
             }
             Log.Add(new EquationLogEntry(text, Clause, Priority));
+        }
+
+        /// <summary>
+        /// The same with the arguments written out: the template's values, then the clause and,
+        /// last, the priority (Normal when it is left out).
+        /// </summary>
+        public static void AddEquationToLog(string Template, params object[] Values)
+        {
+            int count = Values.Length;
+            EQuationPriority priority = EQuationPriority.Normal;
+            if (count > 0 && Values[count - 1] is EQuationPriority)
+            {
+                priority = (EQuationPriority)Values[count - 1];
+                count--;
+            }
+            string clause = count > 0 ? Values[count - 1] as string ?? string.Empty : string.Empty;
+            count = Math.Max(count - 1, 0);
+            string[] arguments = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                arguments[i] = Values[i] == null ? string.Empty : Values[i].ToString();
+            }
+            AddEquationToLog(Template, arguments, clause, priority);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace SteelFrameConnectionElements.Connector
     /// <summary>
     /// A connection part of a gusset or brace joint, as the joint builds it and its design reads it.
     /// </summary>
-    public partial class TDirectBraceT : TBraceDXF
+    public partial class TDirectBraceT : TDirectlyConnectedBrace
     {
     }
 }
