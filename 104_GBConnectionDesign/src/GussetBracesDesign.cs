@@ -191,9 +191,9 @@ namespace GBConnectionDesign
         {
             // The connector type is taken from the runtime type of the web connector report. An
             // unmatched or null report falls through to SplicePlate.
-            if (GetWebConnectorReport(Index) is GBConnectionDesign.GB50017_2013.Design.SplicePlateDesignGB) { return GussetToBraceConnectors.SplicePlate; }
-            else if (GetWebConnectorReport(Index) is GBConnectionDesign.GB50017_2013.Design.DirectlyBoltedDesignGB) { return GussetToBraceConnectors.Direct; }
-            else if (GetWebConnectorReport(Index) is GBConnectionDesign.GB50017_2013.Design.DWDesignGB) { return GussetToBraceConnectors.DWPlate; }
+            if (GetWebConnectorReport(Index) is global::GBConnectionDesign.GB50017_2013.Design.SplicePlateDesignGB) { return GussetToBraceConnectors.SplicePlate; }
+            else if (GetWebConnectorReport(Index) is global::GBConnectionDesign.GB50017_2013.Design.DirectlyBoltedDesignGB) { return GussetToBraceConnectors.Direct; }
+            else if (GetWebConnectorReport(Index) is global::GBConnectionDesign.GB50017_2013.Design.DWDesignGB) { return GussetToBraceConnectors.DWPlate; }
 
             return GussetToBraceConnectors.SplicePlate;
         }

@@ -466,7 +466,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // the bottom flange. Unknown shapes give 0.
             switch (m_column.Shape)
             {
-                case SectionShapes.IBeam:
+                case SectionShapes.BuiltUpI:
                     return Math.Min(Math.Min(m_column.TopFlangeThickness, m_column.BotFlangeThickness), m_column.WebThickness);
                 case SectionShapes.IBeam:
                     return Math.Min(m_column.TopFlangeThickness, m_column.WebThickness);

@@ -187,7 +187,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                         return connector.BeamPlate.Section.a;
                     else
                         return connector.BeamPlate.Section.b;
-                case SectionShapes.Angle:
+                case SectionShapes.Tee:
                     if (connector is BoltedRoundPlateConnector)
                         return (connector as BoltedRoundPlateConnector).BoltedPlateWidth;
                     else
@@ -321,7 +321,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                         return connector.BeamPlate.Section.a;
                     else
                         return connector.BeamPlate.Section.b;
-                case SectionShapes.Angle:
+                case SectionShapes.Tee:
                     return connector.BeamPlate.Section.d;
                 case SectionShapes.Rectangular:
                 case SectionShapes.Pipe:
@@ -347,7 +347,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                         return connector.BeamPlate.Section.b;
                     else
                         return connector.BeamPlate.Section.a;
-                case SectionShapes.Angle:
+                case SectionShapes.Tee:
                     return connector.BeamPlate.Section.d;
                 case SectionShapes.Rectangular:
                     return connector.BeamPlate.Section.bf;
@@ -379,7 +379,6 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 case SectionShapes.Rectangular:
                 case SectionShapes.Pipe:
                 case SectionShapes.IBeam:
-                case SectionShapes.Channel:
                     return connector.BeamSectionArea;
                 default:
                     throw new System.ArgumentException("Brace section shape not allowed");

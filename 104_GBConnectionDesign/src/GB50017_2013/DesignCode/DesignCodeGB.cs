@@ -3554,13 +3554,12 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
 
             switch (MemberSection.Shape)
             {
-                case SectionShapes.IBeam:
+                case SectionShapes.BuiltUpI:
                     return flangePosition == BuiltUpIFlangePosition.Bottom ? MemberSection.tfTop : MemberSection.tfBot;
                 case SectionShapes.IBeam:
                     return MemberSection.tf;
                 case SectionShapes.Pipe:
                 case SectionShapes.Rectangular:
-                case SectionShapes.Tee:
                     return MemberSection.t;
                 case SectionShapes.Tee:
                     return MemberSection.tw;
@@ -3579,7 +3578,6 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
                     return MemberSection.tw;
                 case SectionShapes.Pipe:
                 case SectionShapes.Rectangular:
-                case SectionShapes.Tee:
                     return MemberSection.t;
                 case SectionShapes.Tee:
                     return MemberSection.tf;
