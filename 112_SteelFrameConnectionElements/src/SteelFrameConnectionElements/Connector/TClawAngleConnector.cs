@@ -12,7 +12,7 @@ namespace SteelFrameConnectionElements.Connector
     /// </summary>
     public partial class TClawAngleConnector : TConnector
     {
-        public Bolt AngleBeam { get; set; }
+        public TGenericPlate AngleBeam { get; set; }
 
         public TGenericPlate AngleSupport { get; set; }
 

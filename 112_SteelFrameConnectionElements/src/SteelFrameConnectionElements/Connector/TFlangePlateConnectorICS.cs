@@ -20,7 +20,7 @@ namespace SteelFrameConnectionElements.Connector
 
         public bool HasDoublePlate { get; set; }
 
-        public Bolt TopFlangePlateBeam { get; set; }
+        public TGenericPlate TopFlangePlateBeam { get; set; }
 
         public double TopFlangePlateLength { get; set; }
 

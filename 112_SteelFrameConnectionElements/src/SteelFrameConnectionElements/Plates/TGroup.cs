@@ -171,5 +171,85 @@ namespace SteelFrameConnectionElements.Plates
         public int ncol { get; set; }
         public HoleTypes HoleType { get; set; }
         public double BoltLength { get; set; }
+        public SlotDirection VertSlot { get; set; }
+        public WeldTypeDraw WeldType { get; set; }
+        public int WeldD { get; set; }
+        public double WeldLength { get; set; }
+        public FilletArrangeType FilletType { get; set; }
+        public double SideFillet { get; set; }
+        public double TopFillet { get; set; }
+        public double BottomFillet { get; set; }
+        public double GravityCenterX { get; set; }
+        public double Eccentricity { get; set; }
+
+        /// <summary>
+        /// The copes of the member the plate is on: top length and depth (ct, dc1), bottom (cb,
+        /// dc2).
+        /// </summary>
+        public double CopedCt { get; set; }
+        public double CopedCb { get; set; }
+        public double CopedDc1 { get; set; }
+        public double CopedDc2 { get; set; }
+
+        public bool HasCoped => (CopedCt > 0 && CopedDc1 > 0) || (CopedCb > 0 && CopedDc2 > 0);
+
+        public TPlateCopes Coped => new TPlateCopes(CopedCt, CopedDc1, CopedCb, CopedDc2);
+
+        public double Length => L;
+
+        public double Width => b;
+
+        public int TotalBoltsNumber => nrow * ncol;
+
+        /// <summary>
+        /// The length over which the plate is fastened along the force: its bolt rows' spread, or
+        /// its weld's length when it is welded.
+        /// </summary>
+        public double FastedLength => PlateType == ConnectionTypes.Welded ? WeldLength : System.Math.Max(nrow - 1, 0) * SpaV;
+
+        private bool mTransposed;
+
+        /// <summary>
+        /// Turns the plate's layout a quarter: rows become columns, the horizontal edge distance
+        /// and spacing the vertical ones, the length the width.
+        /// </summary>
+        public void Transpose()
+        {
+            mTransposed = !mTransposed;
+            int rows = nrow; nrow = ncol; ncol = rows;
+            double le = LeH; LeH = LeV; LeV = le;
+            double spa = SpaH; SpaH = SpaV; SpaV = spa;
+            double length = L; L = b; b = length;
+        }
+
+        /// <summary>
+        /// Sets the layout turned (true) or as given (false).
+        /// </summary>
+        public void Transpose(bool Transposed)
+        {
+            if (mTransposed != Transposed)
+            {
+                Transpose();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A member's copes as a plate on it sees them: top length ct and depth dc1, bottom cb and dc2.
+    /// </summary>
+    public class TPlateCopes
+    {
+        public TPlateCopes(double ct, double dc1, double cb, double dc2)
+        {
+            this.ct = ct;
+            this.dc1 = dc1;
+            this.cb = cb;
+            this.dc2 = dc2;
+        }
+
+        public double ct { get; private set; }
+        public double dc1 { get; private set; }
+        public double cb { get; private set; }
+        public double dc2 { get; private set; }
     }
 }
