@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -18,11 +19,15 @@ namespace ConnectionDesignFramework.Joint
 
         public double DistTopEdge { get; set; }
 
+        public double DistTopEdgeUser { get; set; }
+
         public bool DoublePlate { get; set; }
 
         public bool ExistsBoltInfoDxfVariables { get; set; }
 
         public bool ExistsPlateWidthDxfVariable { get; set; }
+
+        public double HorizontalEccentricity { get; set; }
 
         public Bolt LeftBeamBolts { get; set; }
 
@@ -112,7 +117,17 @@ namespace ConnectionDesignFramework.Joint
 
         public double Setback { get; set; }
 
+        public JointType SupportPositionType { get; set; }
+
         public bool SymmetricalConnection { get; set; }
+
+        public bool UseDistTopEdgeUser { get; set; }
+
+        public bool UseUserLength { get; set; }
+
+        public double UserLength { get; set; }
+
+        public double VerticalEccentricity { get; set; }
 
         public double WeldSetback { get; set; }
     }

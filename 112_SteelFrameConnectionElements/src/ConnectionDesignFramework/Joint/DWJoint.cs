@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -16,7 +17,13 @@ namespace ConnectionDesignFramework.Joint
 
         public ConnectionTypes BeamConnectionType { get; set; }
 
+        public Bolt BeamConnectorBolt { get; set; }
+
         public Weld BeamFlangeWeld { get; set; }
+
+        public double BeamFlangeWeldSize { get; set; }
+
+        public WeldTypeDraw BeamFlangeWeldType { get; set; }
 
         public Material BeamMaterial { get; set; }
 
@@ -24,7 +31,25 @@ namespace ConnectionDesignFramework.Joint
 
         public Section BeamSection { get; set; }
 
+        public Weld BeamWebWeld { get; set; }
+
+        public double BeamWebWeldSize { get; set; }
+
         public WeldTypeDraw BeamWebWeldType { get; set; }
+
+        public double BottomCopeDepth { get; set; }
+
+        public double BottomCopeLength { get; set; }
+
+        public Weld BottomExtentionWeld { get; set; }
+
+        public Weld BottomExtentionWeldColumnWeb { get; set; }
+
+        public double BottomExtentionWeldColumnWebSize { get; set; }
+
+        public int BottomExtentionWeldD { get; set; }
+
+        public double BottomExtentionWeldSize { get; set; }
 
         public bool CenteredBeamMembers { get; set; }
 
@@ -40,6 +65,10 @@ namespace ConnectionDesignFramework.Joint
 
         public bool DoublersFlush { get; set; }
 
+        public double ExtentionLength { get; set; }
+
+        public double ExtentionPlateCornerClip { get; set; }
+
         public double ExtentionPlateThickness { get; set; }
 
         public Weld ExtentionWeld { get; set; }
@@ -48,11 +77,23 @@ namespace ConnectionDesignFramework.Joint
 
         public double ExtentionWeldColumnWebSize { get; set; }
 
+        public int ExtentionWeldD { get; set; }
+
         public double ExtentionWeldSize { get; set; }
+
+        public double ExtentionWidth { get; set; }
+
+        public bool HasDogBone { get; set; }
 
         public bool HasOppositeBeam { get; set; }
 
+        public bool HasVerticalStiffener { get; set; }
+
+        public double HorizontalEccentricity { get; set; }
+
         public bool IsColumnEnd { get; set; }
+
+        public bool IsExtentionPlateWeldedToColumnWeb { get; set; }
 
         public bool IsStiffenersFullDepth { get; set; }
 
@@ -77,6 +118,8 @@ namespace ConnectionDesignFramework.Joint
         public double LeftRBSb { get; set; }
 
         public double LeftRBSc { get; set; }
+
+        public int Location { get; set; }
 
         public Material Material { get; set; }
 
@@ -118,11 +161,19 @@ namespace ConnectionDesignFramework.Joint
 
         public double StiffenersWidth { get; set; }
 
+        public BuiltUpIFlangePosition SupportFlangePosition { get; set; }
+
         public Material SupportMaterial { get; set; }
 
         public RSupportInfo SupportMemberInfo { get; set; }
 
+        public JointType SupportPositionType { get; set; }
+
         public Section SupportSection { get; set; }
+
+        public double TopCopeDepth { get; set; }
+
+        public double TopCopeLength { get; set; }
 
         public TransverseStiffenerLocation TransverseStiffenersLocation { get; set; }
 

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -36,6 +37,8 @@ namespace ConnectionDesignFramework.Joint
 
         public SlotDirection BottomFlangePlateBeamVertSlot { get; set; }
 
+        public double BottomFlangePlateBeamWeldSetback { get; set; }
+
         public double BottomFlangePlateBeamWeldSize { get; set; }
 
         public double BottomFlangePlateDistToBeamEdge { get; set; }
@@ -57,6 +60,8 @@ namespace ConnectionDesignFramework.Joint
         public RColumnPanelZoneInfo ColumnPanelZoneInfo { get; set; }
 
         public double DistanceBetweenFlanges { get; set; }
+
+        public bool DoubleConnector { get; set; }
 
         public WebDoublerLocation DoublerLocation { get; set; }
 
@@ -84,11 +89,15 @@ namespace ConnectionDesignFramework.Joint
 
         public double HorizontalEccentricity { get; set; }
 
+        public bool IsBottomFlangeFullPenetrationWeld { get; set; }
+
         public bool IsColumnEnd { get; set; }
 
         public bool IsStiffenersFullDepth { get; set; }
 
         public bool IsStiffenersSloped { get; set; }
+
+        public bool IsTopFlangeFullPenetrationWeld { get; set; }
 
         public MomentConnectorTypes LeftBeamConnectorType { get; set; }
 
@@ -101,6 +110,8 @@ namespace ConnectionDesignFramework.Joint
         public double LeftBeamSlopeAngle { get; set; }
 
         public double LeftConnectorThickness { get; set; }
+
+        public int Location { get; set; }
 
         public double Setback { get; set; }
 
@@ -131,6 +142,8 @@ namespace ConnectionDesignFramework.Joint
         public Material SupportMaterial { get; set; }
 
         public RSupportInfo SupportMemberInfo { get; set; }
+
+        public JointType SupportPositionType { get; set; }
 
         public Section SupportSection { get; set; }
 

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -175,6 +176,8 @@ namespace ConnectionDesignFramework.Joint
         public HoleTypes SupportHoleType { get; set; }
 
         public Material SupportMaterial { get; set; }
+
+        public JointType SupportPositionType { get; set; }
 
         public Section SupportSection { get; set; }
 

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -48,13 +49,25 @@ namespace ConnectionDesignFramework.Joint
 
         public double BottomCopeLength { get; set; }
 
+        public double BottomFillet { get; set; }
+
         public GirderBeamAlignment CenteredMembers { get; set; }
 
         public double DistTopEdge { get; set; }
 
+        public double DistTopEdgeUser { get; set; }
+
         public double DistTopGirder { get; set; }
 
         public double DistanceBoltLineWeldLine { get; set; }
+
+        public bool DoublePlate { get; set; }
+
+        public int EccentrictyCalcMethod { get; set; }
+
+        public bool HasBottomCoped { get; set; }
+
+        public bool HasTopCoped { get; set; }
 
         public double HorizontalEccentricity { get; set; }
 
@@ -64,13 +77,19 @@ namespace ConnectionDesignFramework.Joint
 
         public bool IsStandardSinglePlate { get; set; }
 
+        public int Location { get; set; }
+
         public Material Material { get; set; }
+
+        public double PlateWidth { get; set; }
 
         public ConnectionPosition PosOfConnection { get; set; }
 
         public double Setback { get; set; }
 
         public double ShearPlateBeamLength { get; set; }
+
+        public double SideFillet { get; set; }
 
         public bool SinglePlateBeveledEdge { get; set; }
 
@@ -104,7 +123,13 @@ namespace ConnectionDesignFramework.Joint
 
         public double SlopeAngle { get; set; }
 
+        public bool StiffenPlate { get; set; }
+
         public ConnectionTypes SupportConnectionType { get; set; }
+
+        public ConnectedElementType SupportElementType { get; set; }
+
+        public BuiltUpIFlangePosition SupportFlangePosition { get; set; }
 
         public Material SupportMaterial { get; set; }
 
@@ -115,5 +140,7 @@ namespace ConnectionDesignFramework.Joint
         public double TopCopeDepth { get; set; }
 
         public double TopCopeLength { get; set; }
+
+        public double TopFillet { get; set; }
     }
 }
