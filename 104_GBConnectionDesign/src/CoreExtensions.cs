@@ -11,5 +11,13 @@ namespace GBConnectionDesign
         {
             return value.ToSmartStringDXF();
         }
+
+        /// <summary>
+        /// A plain number (a factor or a count) as the equation logs print it.
+        /// </summary>
+        public static string ToSmartString(this double value)
+        {
+            return General.Core.DoubleExtension.ToSmartString(value, General.Core.DataType.Double);
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace GBConnectionDesign.Connections
     using ConnectionDesignFramework.Database;
     using SteelFrameConnectionElements;
     using global::GBConnectionDesign.LanguageStrings;
+    using LanguageReport = global::GBConnectionDesign.LanguageStrings.LanguageReport;
 #line 1 "SPlateBCW.tt"
 
 #line default
