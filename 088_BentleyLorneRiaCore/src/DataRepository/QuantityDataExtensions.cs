@@ -33,6 +33,21 @@ namespace General.DataRepository
         }
 
         /// <summary>
+        /// Write&lt;int&gt;, Write&lt;bool&gt;, Write&lt;double&gt;, Write&lt;string&gt; and Write&lt;Quantity&gt; go to the
+        /// typed writes.
+        /// </summary>
+        public static void Write<T>(this IData Data, string Name, T Value)
+        {
+            object value = Value;
+            if (value is int) Data.Write(Name, (int)value);
+            else if (value is bool) Data.Write(Name, (bool)value);
+            else if (value is double) Data.Write(Name, (double)value);
+            else if (value is Quantity) Data.Write(Name, (Quantity)value);
+            else if (typeof(T) == typeof(string)) Data.Write(Name, (string)value);
+            else throw new NotSupportedException(typeof(T).Name);
+        }
+
+        /// <summary>
         /// Read&lt;int&gt;, Read&lt;bool&gt;, Read&lt;double&gt; and Read&lt;string&gt; go to the typed reads; an entry
         /// that is missing or does not parse gives DefaultValue.
         /// </summary>

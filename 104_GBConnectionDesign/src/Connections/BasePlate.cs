@@ -5,6 +5,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using Bentley.Structural.Units;
 using General.Core;
+using General.DataRepository;
 using SteelConnectionElements;
 using SteelFrameConnectionElements;
 using System;

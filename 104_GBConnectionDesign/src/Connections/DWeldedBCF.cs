@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using GBConnectionDesign.LanguageStrings;
 using General.Core;
+using General.DataRepository;
 using MathExtensions;
 using SteelFrameConnectionElements;
 using System;
