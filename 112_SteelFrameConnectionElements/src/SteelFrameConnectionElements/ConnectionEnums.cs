@@ -213,3 +213,53 @@ public enum BasePlateShearLugOrientation
     OrientedLengthwise = 0,
     OrientedCrosswise = 1
 }
+
+/// <summary>
+/// A structure's seismic design category, from the least demanding (A) to the most (F).
+/// </summary>
+public enum SeismicDesignCategory
+{
+    A = 0,
+    B = 1,
+    C = 2,
+    D = 3,
+    E = 4,
+    F = 5
+}
+
+/// <summary>
+/// An anchor rod's diameter among the fractional-inch sizes, smallest first (13/16 in to 3 in).
+/// </summary>
+public enum AnchorDiameterSize
+{
+    SteelFractionalInchPoint8125 = 0,
+    SteelFractionalInchPoint875 = 1,
+    SteelFractionalInchPoint9375 = 2,
+    SteelFractionalInch = 3,
+    SteelFractionalInchOnePoint0625 = 4,
+    SteelFractionalInchOnePoint125 = 5,
+    SteelFractionalInchOnePoint25 = 6,
+    SteelFractionalInchOnePoint375 = 7,
+    SteelFractionalInchOnePoint5 = 8,
+    SteelFractionalInchOnePoint625 = 9,
+    SteelFractionalInchOnePoint75 = 10,
+    SteelFractionalInchOnePoint875 = 11,
+    SteelFractionalInchTwo = 12,
+    SteelFractionalInchTwoPoint0625 = 13,
+    SteelFractionalInchTwoPoint125 = 14,
+    SteelFractionalInchTwoPoint25 = 15,
+    SteelFractionalInchTwoPoint375 = 16,
+    SteelFractionalInchTwoPoint5 = 17,
+    SteelFractionalInchTwoPoint625 = 18,
+    SteelFractionalInchTwoPoint75 = 19,
+    SteelFractionalInchTwoPoint875 = 20,
+    SteelFractionalInchThree = 21
+}
+
+/// <summary>
+/// The view of a joint's drawing whose dimensions a variable stands behind.
+/// </summary>
+public enum VariablesDefinitionLocation
+{
+    MainView = 0
+}

@@ -86,7 +86,7 @@ namespace ConnectionDesignFramework.Design
         /// </summary>
         public static void AddEquationToLog(string Template, string[] Arguments, string Clause, EQuationPriority Priority = EQuationPriority.Normal)
         {
-            if (Log == null)
+            if (Log == null || !ReferencesStorage.Enabled)
             {
                 return;
             }

@@ -9,13 +9,46 @@ using SteelFrameConnectionElements.Plates;
 namespace SteelFrameConnectionElements.Optimization
 {
     /// <summary>
+    /// Searches registered by a design (AddSearch), carried out in order by Run; the searches
+    /// registered since the last run.
+    /// </summary>
+    public class ConnectionOptimizer
+    {
+        private readonly List<Action> mSearches = new List<Action>();
+
+        protected void AddSearch(Action Search)
+        {
+            mSearches.Add(Search);
+        }
+
+        public void Run()
+        {
+            List<Action> searches = new List<Action>(mSearches);
+            mSearches.Clear();
+            foreach (Action search in searches)
+            {
+                search();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The step a plate thickness takes while it is optimized (and the rounding of the lengths
+    /// worked out from it), in millimetres.
+    /// </summary>
+    public static class PlateThickessOptimization
+    {
+        public const double DeltaThickness = 2.0;
+    }
+
+    /// <summary>
     /// Sizes the parts of a frame connection design. Each Optimize call registers a search; Run
     /// carries out the searches registered since the last run, in order. A search sets a value,
     /// lets Update (may be null) recompute what depends on it and keeps the first value with which
     /// every capacity of its CapacityInfo is within the ratio limit and every check holds. When no
     /// value passes, the last one tried stays.
     /// </summary>
-    public class SteelFrameConnectionOptimizer
+    public class SteelFrameConnectionOptimizer : ConnectionOptimizer
     {
         /// <summary>
         /// The most bolt rows (or bolts) a count search adds when its predicate never stops it.
@@ -23,13 +56,11 @@ namespace SteelFrameConnectionElements.Optimization
         private const int MaximumCount = 50;
 
         /// <summary>
-        /// The step of a plate thickness search, in millimetres, and its largest thickness.
+        /// The largest thickness a plate thickness search tries, in millimetres.
         /// </summary>
-        private const double PlateThicknessStep = 2.0;
         private const double MaximumPlateThickness = 100.0;
 
         private readonly double mMaxRatio;
-        private readonly List<Action> mSearches = new List<Action>();
 
         public SteelFrameConnectionOptimizer(double MaxRatio)
         {
@@ -48,7 +79,7 @@ namespace SteelFrameConnectionElements.Optimization
         /// </summary>
         public void OptimizeNRowBolts(UpdateDataDelegate Update, GetIntegerDelegate Get, SetIntegerDelegate Set, GetBooleanDelegate CanContinue, CapacityInfo Info)
         {
-            mSearches.Add(() =>
+            AddSearch(() =>
             {
                 int count = Math.Max(1, Get());
                 for (int added = 0; ; added++)
@@ -68,7 +99,7 @@ namespace SteelFrameConnectionElements.Optimization
         /// </summary>
         public void OptimizeWeldSize(UpdateDataDelegate Update, GetDoubleDelegate Get, SetDoubleDelegate Set, GetBooleanDelegate CanContinue, CapacityInfo Info, IEnumerable<double> AllowedSizes)
         {
-            mSearches.Add(() =>
+            AddSearch(() =>
             {
                 foreach (double size in AllowedSizes.OrderBy(s => s))
                 {
@@ -86,7 +117,7 @@ namespace SteelFrameConnectionElements.Optimization
         /// </summary>
         public void OptimizeDimension(UpdateDataDelegate Update, GetDoubleDelegate Get, SetDoubleDelegate Set, CapacityInfo Info, DimensionInfo Dimension)
         {
-            mSearches.Add(() =>
+            AddSearch(() =>
             {
                 double step = Dimension.Step > 0 ? Dimension.Step : Math.Max(Dimension.Maximum - Dimension.Minimum, 1.0);
                 for (double value = Dimension.Minimum; value <= Dimension.Maximum + MathExtensions.MathEx.ZERO; value += step)
@@ -101,13 +132,13 @@ namespace SteelFrameConnectionElements.Optimization
         }
 
         /// <summary>
-        /// The plate's thickness from its current value upward in 2 mm steps, up to 100 mm.
+        /// The plate's thickness from its current value upward by DeltaThickness, up to 100 mm.
         /// </summary>
         public void OptimizePlateThickness(UpdateDataDelegate Update, TGenericPlate Plate, CapacityInfo Info)
         {
-            mSearches.Add(() =>
+            AddSearch(() =>
             {
-                for (double thickness = Plate.tp; thickness <= MaximumPlateThickness; thickness += PlateThicknessStep)
+                for (double thickness = Plate.tp; thickness <= MaximumPlateThickness; thickness += PlateThickessOptimization.DeltaThickness)
                 {
                     Plate.tp = thickness;
                     if (Passes(Update, Info))
@@ -124,7 +155,7 @@ namespace SteelFrameConnectionElements.Optimization
         /// </summary>
         public void OptimizePlateSection(UpdateDataDelegate Update, Func<Section> Get, Action<Section> Set, CapacityInfo Info)
         {
-            mSearches.Add(() =>
+            AddSearch(() =>
             {
                 Set(Get());
                 Passes(Update, Info);
@@ -133,7 +164,7 @@ namespace SteelFrameConnectionElements.Optimization
 
         public void OptimizeAnchor(UpdateDataDelegate Update, Func<Anchor> Get, Action<Anchor> Set, GetBooleanDelegate IsValid, CapacityInfo Info)
         {
-            mSearches.Add(() =>
+            AddSearch(() =>
             {
                 Anchor anchor = Get();
                 if (IsValid())
@@ -142,16 +173,6 @@ namespace SteelFrameConnectionElements.Optimization
                 }
                 Passes(Update, Info);
             });
-        }
-
-        public void Run()
-        {
-            List<Action> searches = new List<Action>(mSearches);
-            mSearches.Clear();
-            foreach (Action search in searches)
-            {
-                search();
-            }
         }
     }
 }
