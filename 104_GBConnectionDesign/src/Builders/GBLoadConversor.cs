@@ -479,7 +479,7 @@ namespace GBConnectionDesign.Builders
                     sheetLoads.ColM33[loadID].ToDouble(),
                     sheetLoads.Brace1Axial[loadID].ToDouble(),
                     sheetLoads.Brace2Axial[loadID].ToDouble(),
-                    DesignLoadType.ULS
+                    DesignLoadType.Design
                     );
             }
             return designLoads;
@@ -510,7 +510,7 @@ namespace GBConnectionDesign.Builders
                     sheetLoads.Brace2Axial[loadID].ToDouble(),
                     sheetLoads.Brace3Axial[loadID].ToDouble(),
                     sheetLoads.Brace4Axial[loadID].ToDouble(),
-                     DesignLoadType.ULS
+                     DesignLoadType.Design
                     );
             }
         }

@@ -88,7 +88,7 @@ namespace GBConnectionDesign.Builders
             {
                 int selectedID = m_loadsCursor.ID(count);
                 GussetLoads.Assign(count, m_loads.Description[selectedID], 0, 0, 0, 0, 0, 0,
-                                   m_loads.ColAxial[selectedID].ToDouble(), m_loads.ColV2[selectedID].ToDouble(), m_loads.Brace1Axial[selectedID].ToDouble(), m_loads.Brace2Axial[selectedID].ToDouble(), 0, 0);
+                                   m_loads.ColAxial[selectedID].ToDouble(), m_loads.ColV2[selectedID].ToDouble(), m_loads.Brace1Axial[selectedID].ToDouble(), m_loads.Brace2Axial[selectedID].ToDouble(), 0, 0, DesignLoadType.Design);
             }
             #endregion
             return new TGussetUFMLoadsGB(GussetLoads, m_designer, m_designCodeGB, m_joint.GetBraces(), GussetInfo);

@@ -202,7 +202,7 @@ namespace GBConnectionDesign.Builders
                 // A default-constructed WeldDesignInfo is passed as the second weld info.
                 var design = new SinglePlateDesignGB(loads, designObjects.Designer, designObjects.Optimizer, designObjects.DesignCode, m_designParameters,
                                                      m_joint.SupportPositionType, CreateBeamIDesignInfo(), CreateSupportDesignInfo(), CreateSinglePlateDesignInfo(),
-                                                     CreateCopedDesignInfo(), CreateWeldDesignInfo(), new GB50017_2013.Design.SinglePlate.WeldDesignInfo(), CreateBoltGroupDesignInfo(), CreateOptimizableDesignInfo(), m_joint.IsBeamEndInsideSupport);
+                                                     CreateCopedDesignInfo(), CreateWeldDesignInfo(), new GB50017_2013.Design.SinglePlate.WeldDesignInfo(), CreateBoltGroupDesignInfo(), CreateOptimizableDesignInfo(), m_joint.IsBeamEndInsideSupport, m_joint.Location);
                 // The callback writes the optimized plate thickness, support weld size, bolt rows
                 // and columns, and bolt eccentricity back onto the joint. It mutates the shared
                 // joint each time the design invokes it.

@@ -134,7 +134,7 @@ namespace GBConnectionDesign.Loads
 		{
 			// With seismic provisions on, strength combinations drop out of the amplified values.
 			// With them off, every combination passes through.
-			if(mConsiderSeismicProvisions && LoadType == DesignLoadType.Strength)
+			if(mConsiderSeismicProvisions && LoadType == DesignLoadType.Design)
 				return 0;
 			return mLoads[mLoadsCursor.Current].Axial;
 		}

@@ -138,7 +138,7 @@ namespace GBConnectionDesign.Loads
 		/// </summary>
 		private double AmplifiedLoad(double value)
 		{
-			if(mConsiderSeismicProvisions && LoadType == DesignLoadType.Strength)
+			if(mConsiderSeismicProvisions && LoadType == DesignLoadType.Design)
 				return 0;
 			return value;
 		}

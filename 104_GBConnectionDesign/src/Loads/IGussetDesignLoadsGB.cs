@@ -11,7 +11,7 @@ namespace GBConnectionDesign.Loads
     /// This interface does not extend IDesignLoads, so gusset loads carry no compression or tension
     /// maxima.
     /// </summary>
-    public interface IGussetDesignLoadsGB
+    public interface IGussetDesignLoadsGB : IGussetDesignLoads
     {
         #region BraceLoads(2-Side, 4-Side, 6-Side Connections)
         /// <summary>

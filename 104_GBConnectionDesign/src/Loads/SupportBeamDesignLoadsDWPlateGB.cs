@@ -116,12 +116,12 @@ namespace GBConnectionDesign.Loads
 
 		private double NonAmplifiedLoad(double value)
 		{
-			return (LoadType != DesignLoadType.Amplified) ? value : 0;
+			return (LoadType != DesignLoadType.Seismic) ? value : 0;
 		}
 
 		private double AmplifiedLoad(double value)
 		{
-			return (LoadType != DesignLoadType.NonAmplified) ? value : 0;
+			return (LoadType != DesignLoadType.Design) ? value : 0;
 		}
 
 

@@ -126,7 +126,7 @@ namespace GBConnectionDesign.Loads
         /// </summary>
         private double NonAmplifiedLoad(double value)
         {
-            if (this.LoadType != DesignLoadType.OwnLoadSeismicAction)
+            if (this.LoadType != DesignLoadType.Seismic)
             {
                 return value;
             }
@@ -135,7 +135,7 @@ namespace GBConnectionDesign.Loads
 
         private double AmplifiedLoad(double value)
         {
-            if (this.LoadType != DesignLoadType.Combinations)
+            if (this.LoadType != DesignLoadType.Design)
             {
                 return value;
             }

@@ -20,7 +20,7 @@ namespace ConnectionDesignFramework.Model
         /// Only CBB and CM3M2Ax filter on these types. Every other method copies all load cases
         /// whatever their type.
         /// </summary>
-        static DesignLoadType[] AllowableLoadTypes = new DesignLoadType[] { DesignLoadType.None, DesignLoadType.AIS360 };
+        static DesignLoadType[] AllowableLoadTypes = new DesignLoadType[] { DesignLoadType.Design, DesignLoadType.Design };
 
         static bool IsAllowableLoadType(DesignLoadType loadType)
         {

@@ -1804,7 +1804,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         public double BoltGroupMaxShear(double PlateSpaH, double PlateSpaV,
                                         int Platencol, int Platenrow,
-                                        int ConnectorNumber, double ShearValue, double x)
+                                        int ConnectorNumber, double ShearValue, double x = 0)
         {
             //建立螺栓组
             RBolt[] Bolts = CreateBoltsMetrix(PlateSpaH * ((Platencol * ConnectorNumber) - 1), PlateSpaV * (Platenrow - 1), Platencol * ConnectorNumber, Platenrow);

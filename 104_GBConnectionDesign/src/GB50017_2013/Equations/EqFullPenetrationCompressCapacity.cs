@@ -29,7 +29,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                        "11.2.1-1",
-                       priority: EQuationPriority.TooLow);
+                       EQuationPriority.TooLow);
             else
                 AddEquationToLog(@"{6} = {7}*{8}*{9} = {10}*{11}*{12} = {5}{13}{5}",
                     new string[]
@@ -45,7 +45,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Force, "{2}[", "]{2}")
                     },
                        "11.2.1-1",
-                       priority: EQuationPriority.TooLow);
+                       EQuationPriority.TooLow);
         }
 
         public static double Calc(double TimesFactor, double l_w, double h_e, double f_w)

@@ -23,7 +23,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                  "R 8-86",
-                        priority: EQuationPriority.TooLow);
+                        EQuationPriority.TooLow);
             else
                 AddEquationToLog(@"{6} = 20.0 {2}[mm]{2}",
                     new string[]
@@ -32,7 +32,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Nomenclature.DisplayName(Nomenclature.eecBasePlateThickness)
                     },
                                  "R 8-86",
-                        priority: EQuationPriority.TooLow);
+                        EQuationPriority.TooLow);
         }
 
         public static double Calc(double TimesFactor)

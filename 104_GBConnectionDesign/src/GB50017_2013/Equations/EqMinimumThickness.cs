@@ -31,7 +31,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "R 8-35",
-                        priority: EQuationPriority.TooLow);
+                        EQuationPriority.TooLow);
             else
                 AddEquationToLog(@"{6} = {7}*{8}/(2*{9}) + 1.0 {2}[mm]{2} = {10}*{11}/(2*{12}) + 1.0 {2}[mm]{2} = {5}{13}{5}",
                     new string[]
@@ -47,7 +47,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "R 8-35",
-                        priority: EQuationPriority.TooLow);
+                        EQuationPriority.TooLow);
         }
 
         public static double Calc(double TimesFactor, double t_w, double h1, double h2)

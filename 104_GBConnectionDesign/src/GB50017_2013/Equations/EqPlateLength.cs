@@ -29,7 +29,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                        "",
-                       priority: EQuationPriority.Normal);
+                       EQuationPriority.Normal);
             else
                 AddEquationToLog(@"{6} = {7}*2 + ({8} - 1)*{9} = {10}*2 + ({11} - 1)*{12} = {5}{13}{5}",
                     new string[]
@@ -45,7 +45,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                        "",
-                       priority: EQuationPriority.Normal);
+                       EQuationPriority.Normal);
         }
 
         public static double Calc(double TimesFactor, double L_ev, double n, double spa_V)

@@ -28,7 +28,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                                 "R 8-117",
-                priority: EQuationPriority.TooLow);
+                EQuationPriority.TooLow);
             else
                 AddEquationToLog(@"{6} = {7}/({8}*{9}) = {10}/({11}*{12}) = {5}{13}{5}",
                     new string[]
@@ -44,7 +44,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                                 "R 8-117",
-                priority: EQuationPriority.TooLow);
+                EQuationPriority.TooLow);
         }
 
         public static double Calc(double TimesFactor, double BP_N, double BP_L, double BP_B)

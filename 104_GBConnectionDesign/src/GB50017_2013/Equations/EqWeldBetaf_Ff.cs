@@ -26,7 +26,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "11.2.2-1",
-                    priority: EQuationPriority.TooLow);
+                    EQuationPriority.TooLow);
             else
                 AddEquationToLog(@"{6} = {7}*{8} = {9}*{10} = {5}{11}{5}",
                     new string[]
@@ -40,7 +40,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Stress, "{2}[", "]{2}")
                     },
                     "11.2.2-1",
-                    priority: EQuationPriority.TooLow);
+                    EQuationPriority.TooLow);
         }
 
         public static double Calc(double TimesFactor, double Beta_f, double f_w)

@@ -25,7 +25,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "",
-                                priority: EQuationPriority.Low);
+                                EQuationPriority.Low);
             else
                 AddEquationToLog(@"{6} = 0.7*{7} = 0.7*{8} = {5}{9}{5}",
                     new string[]
@@ -37,7 +37,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
                         Result.ToSmartString(DataType.Length, "{2}[", "]{2}")
                     },
                                 "",
-                                priority: EQuationPriority.Low);
+                                EQuationPriority.Low);
         }
 
         public static double Calc(double TimesFactor, double h_f)

@@ -387,7 +387,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
             // bolt's width across corners. Otherwise it returns the equation label.
             if (MathEx.IsGreaterThan((GetAngleWidthOnSupport() - m_angleInfo.SupportSideLeH - m_supportBolts.TransverseSpacing * (m_supportBoltsColumns - 1) - m_angleSection.k), (m_supportBolts.Bolt.WidthAcrossCorners / 2)))
                 return null;
-            return (int)Equations.AngleSupportBoltNorm;
+            return LanguageStrings.ConnectionWarnings.InvalidBoltLocation;
         }
 
         /*
@@ -671,7 +671,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
             // Only an in-plane moment at or above DesignLimits.MinimumMoment, in either sign,
             // produces the moment note.
             if (Math.Abs(m_loads.InPlaneMoment()) >= DesignLimits.MinimumMoment)
-                return (int)Equations.AngleConnectionSupportsTransverseMoment;
+                return LanguageStrings.ConnectionWarnings.ConnectionDoesNotSupportMoments;
             return null;
         }
 

@@ -54,7 +54,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
             // Pairs the capacity delegate with the demand delegate, so both are evaluated by the
             // designer.
             return m_designer.ReportCapacity(GetPlateBeamNvbCapacity,
-                GetSinglePlateBeamBoltShear, DataType.NshearBeamSide, m_location);
+                GetSinglePlateBeamBoltShear, LanguageStrings.CapacityDescriptors.ConnectorBeamBoltShear, m_location);
         }
 
         protected RCapacity ReportPlateBeamBoltBearingCapacity()
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
             if (m_plateInfo.BeamSideConnectionType != SteelFrameConnectionElements.ConnectionTypes.Bolted)
                 return null;
             return m_designer.ReportCapacity(GetBoltBearingAtBeam, m_loads.Rup,
-                DataType.BoltBearingAtBeam, m_location);
+                LanguageStrings.CapacityDescriptors.ConnectorBeamBearing, m_location);
         }
 
         protected RCapacity ReportPlateSupportBoltShearCapacity()
@@ -70,7 +70,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
             if (m_plateInfo.SupportSideConnectionType != SteelFrameConnectionElements.ConnectionTypes.Bolted)
                 return null;
             return m_designer.ReportCapacity(GetPlateSupportNvbCapacity,
-                GetSinglePlateSupportBoltShear, DataType.NshearSupportSide, m_location);
+                GetSinglePlateSupportBoltShear, LanguageStrings.CapacityDescriptors.ConnectorSupportBoltShear, m_location);
         }
 
         protected RCapacity ReportPlateSupportWeldShearCapacity()
@@ -78,7 +78,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
             if (m_plateInfo.SupportSideConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded)
                 return null;
             return m_designer.ReportCapacity(GetPlateSupportWeldShearStrength,
-                GetPlateSupportWeldShearStress, DataType.WeldShearStrength, m_location);
+                GetPlateSupportWeldShearStress, LanguageStrings.CapacityDescriptors.ConnectorSupportWeldShear, m_location);
         }
 
         protected RCapacity ReportPlateSupportWeldShearMomentCapacity()
@@ -86,7 +86,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
             if (m_plateInfo.SupportSideConnectionType != SteelFrameConnectionElements.ConnectionTypes.Welded)
                 return null;
             return m_designer.ReportCapacity(GetPlateSupportWeldShearStrength,
-                GetPlateSupportWeldShearMomentStress, DataType.WeldShearMomentStrength, m_location);
+                GetPlateSupportWeldShearMomentStress, LanguageStrings.CapacityDescriptors.ConnectorSupportWeldShearMoment, m_location);
         }
 
         private bool IsSplice()
@@ -556,7 +556,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
             // Null means nothing is flagged.
             if (Math.Abs(m_loads.InPlaneMoment()) < DesignLimits.MinimumMoment)
                 return null;
-            return DataType.SupportConnectionMomentHighInPlaneMoment;
+            return LanguageStrings.ConnectionWarnings.ConnectionDoesNotSupportMoments;
         }
 
         protected virtual void OptimizeSupportWeld()
