@@ -121,7 +121,7 @@ namespace GBConnectionDesign.Builders
 				joint.DoublePlate,
 				joint.DistTopEdgeUser,
 				joint.UseDistTopEdgeUser,
-				BuiltUpIFlangePosition.Bot,
+				BuiltUpIFlangePosition.Bottom,
 				0, 0,
 				null,
 				FilletArrangeType.Equal,
@@ -369,7 +369,7 @@ namespace GBConnectionDesign.Builders
 				{
 					switch (joint.SupportFlangePosition)
 					{
-						case BuiltUpIFlangePosition.Bot:
+						case BuiltUpIFlangePosition.Bottom:
 						case BuiltUpIFlangePosition.None:
 							return joint.SupportSection.bfBot;
 						case BuiltUpIFlangePosition.Top:
@@ -866,7 +866,7 @@ namespace GBConnectionDesign.Builders
 				joint.DoubleConnector, //double beam plate
 				0,
 				false,
-				BuiltUpIFlangePosition.Bot,
+				BuiltUpIFlangePosition.Bottom,
 				joint.FlangePlateBeamSpaH,
 				0,
 				null,

@@ -142,7 +142,7 @@ namespace GBConnectionDesign.Builders
         /// <returns>WeldDesignInfo.</returns>
         private GB50017_2013.Design.SinglePlate.WeldDesignInfo CreateWeldDesignInfo()
         {
-            return new GB50017_2013.Design.SinglePlate.WeldDesignInfo(m_joint.SinglePlateWeld, SteelFrameConnectionElements.FilletArrangeType.DefaultValue, m_joint.SideFillet, m_joint.TopFillet, m_joint.BottomFillet);
+            return new GB50017_2013.Design.SinglePlate.WeldDesignInfo(m_joint.SinglePlateWeld, SteelFrameConnectionElements.FilletArrangeType.None, m_joint.SideFillet, m_joint.TopFillet, m_joint.BottomFillet);
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace GBConnectionDesign.Connections
             OptimizeAnchorsDiameter = false;
             OptimizationMinAnchorEffectiveLength = Quantity.ParsePersistenceString("50 mm");
             ConserveDuringOptimization = BasePlateAnchorsOptimization.Diameter;
-            ColumnType = MemberSectionType.Prismatic;
+            ColumnType = MemberSectionType.UniformSection;
             // Default names are taken from the database at construction, so the defaults depend on
             // the database passed in.
             ColumnSection = mDatabase.Sections.DefaultI.Name;
@@ -111,7 +111,7 @@ namespace GBConnectionDesign.Connections
             AnchorsLeV = Quantity.ParsePersistenceString("50 mm");
             AnchorsLeH = Quantity.ParsePersistenceString("50 mm");
             AnchorsSpa = Quantity.ParsePersistenceString("75 mm");
-            AnchorType = AnchorTypes.HeadedType;
+            AnchorType = AnchorTypes.Headed;
             AnchorLockNutProvided = true;
             Anchor = mDatabase.Anchors.Default.Name;
             AnchorsLength = Quantity.ParsePersistenceString("200 mm");
@@ -394,19 +394,19 @@ namespace GBConnectionDesign.Connections
                     // whatever the value is, because the input is then unused. Any other column
                     // type gets 26. A tapered column with zero or negative depth also gets 26,
                     // because it falls into the non-prismatic branch.
-                    if (ColumnType == MemberSectionType.Tapered && ColumnInitialDepth.ToDouble() > MathExtensions.MathEx.ZERO) {  }
-                    else if (ColumnType != MemberSectionType.Prismatic) return 26;
+                    if (ColumnType == MemberSectionType.TaperedSection && ColumnInitialDepth.ToDouble() > MathExtensions.MathEx.ZERO) {  }
+                    else if (ColumnType != MemberSectionType.UniformSection) return 26;
                     break;
                 case 21:
                     // This follows the same rule as ID 20, applied to the final depth.
-                    if (ColumnType == MemberSectionType.Tapered && ColumnFinalDepth.ToDouble() > MathExtensions.MathEx.ZERO) { }
-                    else if (ColumnType != MemberSectionType.Prismatic) return 26;
+                    if (ColumnType == MemberSectionType.TaperedSection && ColumnFinalDepth.ToDouble() > MathExtensions.MathEx.ZERO) { }
+                    else if (ColumnType != MemberSectionType.UniformSection) return 26;
                     break;
                 case 22:
                     // This follows the same rule as ID 20, applied to the column length, which is
                     // only active for tapered columns.
-                    if (ColumnType == MemberSectionType.Tapered && ColumnLength.ToDouble() > MathExtensions.MathEx.ZERO) { }
-                    else if (ColumnType != MemberSectionType.Prismatic) return 26;
+                    if (ColumnType == MemberSectionType.TaperedSection && ColumnLength.ToDouble() > MathExtensions.MathEx.ZERO) { }
+                    else if (ColumnType != MemberSectionType.UniformSection) return 26;
                     break;
                 case 23:
                     if (string.IsNullOrWhiteSpace(ColumnMaterial))
@@ -417,7 +417,7 @@ namespace GBConnectionDesign.Connections
                 case 24:
                     // A stiffened plate is accepted only on a prismatic column. This matches
                     // IsActive(24), which hides the plate type for other columns.
-                    if (BasePlateConnectionType != BasePlateType.BasePlateNoStiffener && ColumnType != MemberSectionType.Prismatic)
+                    if (BasePlateConnectionType != BasePlateType.BasePlateNoStiffener && ColumnType != MemberSectionType.UniformSection)
                         return 3;
                     break;
                 case 25:
@@ -688,21 +688,21 @@ namespace GBConnectionDesign.Connections
                     return (OptimizeLongDim || OptimizeTransvDim)  && AnchorGeometry != BasePlateAnchorsGeometry.ToFit;
 
                 case 18:
-                    return ColumnType == MemberSectionType.Prismatic;
+                    return ColumnType == MemberSectionType.UniformSection;
                 case 19:
-                    return ColumnType == MemberSectionType.Tapered;
+                    return ColumnType == MemberSectionType.TaperedSection;
                 case 20:
-                    return ColumnType == MemberSectionType.Tapered;
+                    return ColumnType == MemberSectionType.TaperedSection;
                 case 21:
-                    return ColumnType == MemberSectionType.Tapered;
+                    return ColumnType == MemberSectionType.TaperedSection;
                 case 22:
-                    return ColumnType == MemberSectionType.Tapered;
+                    return ColumnType == MemberSectionType.TaperedSection;
                 case 24:
                     // A stiffener choice is offered only for prismatic, non-circular columns.
                     // HasError on IDs 18 and 24 rejects the other combinations.
-                    return !MatchesShape(ColumnSection, SectionShapes.Pipe) && ColumnType == MemberSectionType.Prismatic;
+                    return !MatchesShape(ColumnSection, SectionShapes.Pipe) && ColumnType == MemberSectionType.UniformSection;
                 case 25:
-                    return !MatchesShape(ColumnSection, SectionShapes.Pipe) && BasePlateConnectionType == BasePlateType.BasePlateHorizontalStiffener && ColumnType == MemberSectionType.Prismatic;
+                    return !MatchesShape(ColumnSection, SectionShapes.Pipe) && BasePlateConnectionType == BasePlateType.BasePlateHorizontalStiffener && ColumnType == MemberSectionType.UniformSection;
                 case 27:
                     // The longitudinal offset is unused for CenterX, CenterY and CenterXandY.
                     return BasePlateLocation != BasePlateLocationOnSupport.CenterX && BasePlateLocation != BasePlateLocationOnSupport.CenterXandY && BasePlateLocation != BasePlateLocationOnSupport.CenterY;

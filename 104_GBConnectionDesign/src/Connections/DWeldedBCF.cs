@@ -1272,7 +1272,7 @@ namespace GBConnectionDesign.Connections
             _Joint.BeamSection = mDatabase.Sections[BeamSection];
             _Joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             // The flange weld is always PJP and the web is never welded, whatever the inputs say.
-            _Joint.BeamFlangeWeldType = WeldTypeDraw.PJP;
+            _Joint.BeamFlangeWeldType = WeldTypeDraw.GroovedPartialPenetration;
             _Joint.BeamWebWeldType = WeldTypeDraw.None;
 
             // The design parameters are optional. Without them, the seismic flag, IsRBS, the hinge

@@ -407,8 +407,8 @@ namespace GBConnectionDesign.Connections
             joint.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             // Flanges are always bevel-welded and the web is never welded, as a directly welded
             // flange connection requires.
-            joint.BeamFlangeWeldType = WeldTypeDraw.Bevel;
-            joint.BeamWebWeldType = WeldTypeDraw.NoWeld;
+            joint.BeamFlangeWeldType = WeldTypeDraw.Flare_Bevel;
+            joint.BeamWebWeldType = WeldTypeDraw.None;
             if(designParameters!=null)
                 designParameters.SeismicProvisions = SeismicProvisions;
             joint.SkewAngle = SkewAngle;

@@ -116,7 +116,7 @@ namespace GBConnectionDesign.Connections
       this.BottomFlangePlateWeldType = WeldTypeDraw.WeldInterrupted;
       this.MemberPlateWeldsWeld = mDatabase.Welds.Default.Name;
       this.MemberPlateWeldsWeldSize = Quantity.ParsePersistenceString("6 mm");
-      this.TransverseStiffenersLocation = TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+      this.TransverseStiffenersLocation = TransverseStiffenerLocation.None;
       this.IsFullDepth = false;
       this.IsSloped = false;
       this.Ls = Quantity.ParsePersistenceString("150 mm");
@@ -1018,31 +1018,31 @@ namespace GBConnectionDesign.Connections
       case 54: // Type
         return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 55: // Length
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 56: // Full depth
         // Full depth is only offered with stiffeners placed, an opposite connection present, and
         // IsFullDepth already true.
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && HasOppositeConnection && IsFullDepth;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && HasOppositeConnection && IsFullDepth;
       case 57: // Width
         // Stiffener width is only entered when the stiffeners are not full depth.
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && !IsFullDepth;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && !IsFullDepth;
       case 58: // Corner cliplength
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 59: // Corner clip width
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 60: // Material 
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 61: // Thickness
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 62: // Material
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 63: // Weld type
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
       case 64: // Weld
         // The stiffener weld and its size apply only to an interrupted stiffener weld type.
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
       case 65: // Weld size
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.WeldInterrupted;
       case 66: // Web Stiffening
         return MatchesShape(SupportSection, SectionShapes.IBeam);
       case 67: // Type
@@ -2087,17 +2087,17 @@ namespace GBConnectionDesign.Connections
 
     public bool cnxTransverseStiffeners_Visible()
     {
-      return TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+      return TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     public bool TransStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
     }
 
     public bool TransStiffenerLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.TransverseStiffenerLocationNone && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerDoubler;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerDoubler;
     }
 
     public bool cnxDiagonalStiffener_Visible()

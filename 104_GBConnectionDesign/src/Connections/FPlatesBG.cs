@@ -274,10 +274,10 @@ namespace GBConnectionDesign.Connections
                return this.MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             case 32:
-               return this.TopFlangePlateWeldType == WeldTypeDraw.Bevel || !MatchesShape(this.MemberSection, SectionShapes.IBeam);
+               return this.TopFlangePlateWeldType == WeldTypeDraw.Flare_Bevel || !MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             case 33:
-               return this.TopFlangePlateWeldType == WeldTypeDraw.Bevel || !MatchesShape(this.MemberSection, SectionShapes.IBeam);
+               return this.TopFlangePlateWeldType == WeldTypeDraw.Flare_Bevel || !MatchesShape(this.MemberSection, SectionShapes.IBeam);
 
             default:
                return base.IsActive(ID);
@@ -353,10 +353,10 @@ namespace GBConnectionDesign.Connections
          TopFPlateBoltsBoltHT = SteelFrameConnectionElements.HoleTypes.Standard;
          TopFPlateBoltsBoltVertSlot = SteelFrameConnectionElements.SlotDirection.Horizontal;
          FPlateBeamPlateWeldsWeld = mDatabase.Welds.Default.Name;
-         FPlateArrangeF = SteelFrameConnectionElements.FilletArrangeType.Contour;
+         FPlateArrangeF = SteelFrameConnectionElements.FilletArrangeType.Perimeter;
          FPlateBeamPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
          TopWeldSetback = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
-         TopFlangePlateWeldType = SteelFrameConnectionElements.WeldTypeDraw.Bevel;
+         TopFlangePlateWeldType = SteelFrameConnectionElements.WeldTypeDraw.Flare_Bevel;
          MemberPlateWeldsWeld = mDatabase.Welds.Default.Name;
          MemberPlateWeldsWeldSize = Bentley.Structural.Units.Quantity.ParsePersistenceString("6 mm");
       }

@@ -628,12 +628,12 @@ if (IsActive(33) && joint.WeldsBeam != null) PlateWeldsWeld = joint.WeldsBeam.Na
                         case 536: if (IsActive(25)) return new EditionVariableData(25, FPlatedBottomFPlateLeh.ToUnitSystem().ToSmartString()); break;
                         case 547: if (IsActive(26)) return new EditionVariableData(26, FPlatedBotef.ToUnitSystem().ToSmartString()); break;
                         // Enum values are shown by their localized description, not their name.
-                        case 509: if (IsActive(27)) return new EditionVariableData(27, GBConnectionDesign.LanguageStrings.LanguageReport.Description(FPBeamPlateBoltsBoltHT)); break;
-                        case 510: if (IsActive(28)) return new EditionVariableData(28, GBConnectionDesign.LanguageStrings.LanguageReport.Description(FPBeamPlateBoltsBoltVertSlot)); break;
-                        case 511: if (IsActive(29)) return new EditionVariableData(29, GBConnectionDesign.LanguageStrings.LanguageReport.Description(TopFPlateBoltsBoltHT)); break;
-                        case 512: if (IsActive(30)) return new EditionVariableData(30, GBConnectionDesign.LanguageStrings.LanguageReport.Description(TopFPlateBoltsBoltVertSlot)); break;
-                        case 540: if (IsActive(31)) return new EditionVariableData(31, GBConnectionDesign.LanguageStrings.LanguageReport.Description(BottomFPlateBoltsBoltHT)); break;
-                        case 541: if (IsActive(32)) return new EditionVariableData(32, GBConnectionDesign.LanguageStrings.LanguageReport.Description(BottomFPlateBoltsBoltVertSlot)); break;
+                        case 509: if (IsActive(27)) return new EditionVariableData(27, global::GBConnectionDesign.LanguageStrings.LanguageReport.Description(FPBeamPlateBoltsBoltHT)); break;
+                        case 510: if (IsActive(28)) return new EditionVariableData(28, global::GBConnectionDesign.LanguageStrings.LanguageReport.Description(FPBeamPlateBoltsBoltVertSlot)); break;
+                        case 511: if (IsActive(29)) return new EditionVariableData(29, global::GBConnectionDesign.LanguageStrings.LanguageReport.Description(TopFPlateBoltsBoltHT)); break;
+                        case 512: if (IsActive(30)) return new EditionVariableData(30, global::GBConnectionDesign.LanguageStrings.LanguageReport.Description(TopFPlateBoltsBoltVertSlot)); break;
+                        case 540: if (IsActive(31)) return new EditionVariableData(31, global::GBConnectionDesign.LanguageStrings.LanguageReport.Description(BottomFPlateBoltsBoltHT)); break;
+                        case 541: if (IsActive(32)) return new EditionVariableData(32, global::GBConnectionDesign.LanguageStrings.LanguageReport.Description(BottomFPlateBoltsBoltVertSlot)); break;
                         default:
                             throw new ArgumentException();
                     } break;

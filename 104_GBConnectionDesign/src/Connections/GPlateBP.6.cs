@@ -449,15 +449,15 @@ namespace GBConnectionDesign.Connections
             // At most one offset is considered. Major turns on the longitudinal offset, Minor the
             // transverse one. Any other orientation value leaves both off, although both offset
             // values were copied earlier.
-            SteelFrameJoint.ConsiderColumnLongitudinalOffset = ColumnOrientation == SupportOrientation.Major;
-            SteelFrameJoint.ConsiderColumnTransversalOffset = ColumnOrientation == SupportOrientation.Minor;
+            SteelFrameJoint.ConsiderColumnLongitudinalOffset = ColumnOrientation == SupportOrientation.WebParallelToFrontAxis;
+            SteelFrameJoint.ConsiderColumnTransversalOffset = ColumnOrientation == SupportOrientation.WebPerpendicularToFrontAxis;
 
             if (DesignParameters_GB != null)
             {
                 // The ternary tests only for Major: Major gives PerpendicularToColumn, and every
                 // other orientation, Minor included, gives ParalellToColumn. Unlike the offset
                 // flags above, this always picks one of the two axes.
-                DesignParameters_GB.BasePlateDesignAxis = ColumnOrientation == SupportOrientation.Major ? BasePlateDesignAxisOption.PerpendicularToColumn : BasePlateDesignAxisOption.ParalellToColumn;
+                DesignParameters_GB.BasePlateDesignAxis = ColumnOrientation == SupportOrientation.WebParallelToFrontAxis ? BasePlateDesignAxisOption.PerpendicularToColumn : BasePlateDesignAxisOption.ParalellToColumn;
             }
 
             // Called once, after every input and every derived flag has been assigned, so it works

@@ -58,7 +58,7 @@ namespace GBConnectionDesign.Connections
             this.HasULBrace = false;
             this.ColumnSection = this.mDatabase.Sections.DefaultI.Name;
             this.ColumnMaterial = this.mDatabase.Materials.DefaultSteel.Name;
-            this.ColumnOrientation = SupportOrientation.ORIENTATION_0;
+            this.ColumnOrientation = SupportOrientation.WebParallelToFrontAxis;
             this.SupportingMemberFlangePosition = BuiltUpIFlangePosition.OutsideFlanges;
             this.ColumnInverted = false;
             this.ColumnLongitudinalOffset = Quantity.ParsePersistenceString("0 cm");
@@ -136,7 +136,7 @@ namespace GBConnectionDesign.Connections
             this.AnchorsLeV = Quantity.ParsePersistenceString("50 mm");
             this.AnchorsLeH = Quantity.ParsePersistenceString("50 mm");
             this.AnchorsSpa = Quantity.ParsePersistenceString("75 mm");
-            this.AnchorType = AnchorTypes.HeadedStud;
+            this.AnchorType = AnchorTypes.Headed;
             this.AnchorLockNutProvided = true;
             this.Anchor = this.mDatabase.Anchors.Default.Name;
             // The 200 mm anchor length is half the 400 mm support thickness.

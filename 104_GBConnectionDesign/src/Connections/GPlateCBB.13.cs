@@ -254,7 +254,7 @@ namespace GBConnectionDesign.Connections
                 // Channels qualify at any rotation, and angles only when rotated Horizontal or
                 // Vertical. Any other shape or rotation returns false whatever URBrace_WithPlates
                 // holds.
-                if (MatchesShape(URBrace_Section, SectionShapes.Channel) || (MatchesShape(URBrace_Section, SectionShapes.Angle) && (URBrace_Rotation == BraceRotationAngle.Horizontal || URBrace_Rotation == BraceRotationAngle.Vertical)))
+                if (MatchesShape(URBrace_Section, SectionShapes.Channel) || (MatchesShape(URBrace_Section, SectionShapes.Angle) && (URBrace_Rotation == BraceRotationAngle.Angle0 || URBrace_Rotation == BraceRotationAngle.Angle90)))
                     return URBrace_WithPlates;
             }
 
@@ -355,7 +355,7 @@ namespace GBConnectionDesign.Connections
             if (HasULBrace)
             {
                 // Same shape and rotation rule as H9 for the upper left brace.
-                if (MatchesShape(ULBrace_Section, SectionShapes.Channel) || (MatchesShape(ULBrace_Section, SectionShapes.Angle) && (ULBrace_Rotation == BraceRotationAngle.Horizontal || ULBrace_Rotation == BraceRotationAngle.Vertical)))
+                if (MatchesShape(ULBrace_Section, SectionShapes.Channel) || (MatchesShape(ULBrace_Section, SectionShapes.Angle) && (ULBrace_Rotation == BraceRotationAngle.Angle0 || ULBrace_Rotation == BraceRotationAngle.Angle90)))
                     return ULBrace_WithPlates;
             }
             return false;
@@ -453,7 +453,7 @@ namespace GBConnectionDesign.Connections
             if (HasLLBrace)
             {
                 // Same shape and rotation rule as H9 for the lower left brace.
-                if (MatchesShape(LLBrace_Section, SectionShapes.Channel) || (MatchesShape(LLBrace_Section, SectionShapes.Angle) && (LLBrace_Rotation == BraceRotationAngle.Horizontal || LLBrace_Rotation == BraceRotationAngle.Vertical)))
+                if (MatchesShape(LLBrace_Section, SectionShapes.Channel) || (MatchesShape(LLBrace_Section, SectionShapes.Angle) && (LLBrace_Rotation == BraceRotationAngle.Angle0 || LLBrace_Rotation == BraceRotationAngle.Angle90)))
                     return LLBrace_WithPlates;
             }
 
@@ -551,7 +551,7 @@ namespace GBConnectionDesign.Connections
             if (HasLRBrace)
             {
                 // Same shape and rotation rule as H9 for the lower right brace.
-                if (MatchesShape(LRBrace_Section, SectionShapes.Channel) || (MatchesShape(LRBrace_Section, SectionShapes.Angle) && (LRBrace_Rotation == BraceRotationAngle.Horizontal || LRBrace_Rotation == BraceRotationAngle.Vertical)))
+                if (MatchesShape(LRBrace_Section, SectionShapes.Channel) || (MatchesShape(LRBrace_Section, SectionShapes.Angle) && (LRBrace_Rotation == BraceRotationAngle.Angle0 || LRBrace_Rotation == BraceRotationAngle.Angle90)))
                     return LRBrace_WithPlates;
             }
 

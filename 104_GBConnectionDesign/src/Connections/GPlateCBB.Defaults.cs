@@ -23,7 +23,7 @@ namespace GBConnectionDesign.Connections
             this.HasULBrace = false;
             this.Column_Section = this.mDatabase.Sections.DefaultI.Name;
             this.Column_Material = this.mDatabase.Materials.DefaultSteel.Name;
-            this.ColumnOrientation = SupportOrientation.ORIENTATION_0;
+            this.ColumnOrientation = SupportOrientation.WebParallelToFrontAxis;
             this.SupportingMemberFlangePosition = BuiltUpIFlangePosition.OutsideFlanges;
             this.RightBeam_Section = this.mDatabase.Sections.DefaultI.Name;
             this.RightBeam_Material = this.mDatabase.Materials.DefaultSteel.Name;

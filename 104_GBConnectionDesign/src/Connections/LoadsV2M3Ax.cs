@@ -234,13 +234,13 @@ namespace GBConnectionDesign.Connections
                 switch (Index)
                 {
                     case 0:
-                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.AsString, Description);
+                        return new DataColumm<IStringColumn>("Description", "", EColumnDataType.String, Description);
                     case 1:
-                        return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.AsQuantity, Axial);
+                        return new DataColumm<IQuantityColumn>("Axial", "Beam", EColumnDataType.Quantity, Axial);
                     case 2:
-                        return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.AsQuantity, V2);
+                        return new DataColumm<IQuantityColumn>("V2", "Beam", EColumnDataType.Quantity, V2);
                     case 3:
-                        return new DataColumm<IQuantityColumn>("M3", "Beam", EColumnDataType.AsQuantity, M33);
+                        return new DataColumm<IQuantityColumn>("M3", "Beam", EColumnDataType.Quantity, M33);
                     default:
                         return null;
                 }

@@ -91,15 +91,15 @@ namespace GBConnectionDesign.Connections
             EndPlateBoltsBoltHT = HoleTypes.Standard;
             EndPlateBoltsBoltVertSlot = SlotDirection.Vertical;
             FlushExtensionDistance = Quantity.ParsePersistenceString("25 mm");
-            BeamTopFlangeWeldType = WeldTypeDraw.FilletWeld;
+            BeamTopFlangeWeldType = WeldTypeDraw.Fillet;
             BeamTopFlangeWeld = mDatabase.Welds.Default.Name;
             BeamTopFlangeWeldSize = Quantity.ParsePersistenceString("4 mm");
-            BeamBottomFlangeWeldType = WeldTypeDraw.FilletWeld;
+            BeamBottomFlangeWeldType = WeldTypeDraw.Fillet;
             BeamBottomFlangeWeld = mDatabase.Welds.Default.Name;
             BeamBottomFlangeWeldSize = Quantity.ParsePersistenceString("4 mm");
             WebShearWeld = mDatabase.Welds.Default.Name;
             WebShearWeldSize = Quantity.ParsePersistenceString("4 mm");
-            HaunchFlangeWeldType = WeldTypeDraw.FilletWeld;
+            HaunchFlangeWeldType = WeldTypeDraw.Fillet;
             HaunchFlangeWeld = mDatabase.Welds.Default.Name;
             HaunchFlangeWeldSize = Quantity.ParsePersistenceString("4 mm");
             HaunchToBeamWeld = mDatabase.Welds.Default.Name;
@@ -138,7 +138,7 @@ namespace GBConnectionDesign.Connections
             CcWidth = Quantity.ParsePersistenceString("25 mm");
             Ts = Quantity.ParsePersistenceString("12 mm");
             StiffenersMaterial = mDatabase.Materials.DefaultSteel.Name;
-            StiffenerWeldType = WeldTypeDraw.FilletWeld;
+            StiffenerWeldType = WeldTypeDraw.Fillet;
             StiffenersWeld = mDatabase.Welds.Default.Name;
             StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
             WebPanelZoneStiffenersType = WebStiffenerType.None;
@@ -149,7 +149,7 @@ namespace GBConnectionDesign.Connections
             WebStiffenerCcLength = Quantity.ParsePersistenceString("25 mm");
             WebStiffenerCcWidth = Quantity.ParsePersistenceString("25 mm");
             WebStiffenerMaterial = mDatabase.Materials.DefaultSteel.Name;
-            WebStiffenerWeldType = WeldTypeDraw.FilletWeld;
+            WebStiffenerWeldType = WeldTypeDraw.Fillet;
             WebStiffenerWeld = mDatabase.Welds.Default.Name;
             WebStiffenerWeldSize = Quantity.ParsePersistenceString("3 mm");
         }
@@ -1144,13 +1144,13 @@ namespace GBConnectionDesign.Connections
                 // ExtendedUnstiffenedConfiguration. Since that is the default, the input is hidden
                 // at first.
                 case 36: return BEPlateType != ExtendedPlateConfiguration.ExtendedUnstiffenedConfiguration;
-                case 38: return BeamTopFlangeWeldType == WeldTypeDraw.FilletWeld;
-                case 39: return BeamTopFlangeWeldType == WeldTypeDraw.FilletWeld;
-                case 41: return BeamBottomFlangeWeldType == WeldTypeDraw.FilletWeld;
-                case 42: return BeamBottomFlangeWeldType == WeldTypeDraw.FilletWeld;
+                case 38: return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
+                case 39: return BeamTopFlangeWeldType == WeldTypeDraw.Fillet;
+                case 41: return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
+                case 42: return BeamBottomFlangeWeldType == WeldTypeDraw.Fillet;
                 case 45: return BeamType == MemberSectionType.HaunchedSection;
-                case 46: return BeamType == MemberSectionType.HaunchedSection && HaunchFlangeWeldType == WeldTypeDraw.FilletWeld;
-                case 47: return BeamType == MemberSectionType.HaunchedSection && HaunchFlangeWeldType == WeldTypeDraw.FilletWeld;
+                case 46: return BeamType == MemberSectionType.HaunchedSection && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
+                case 47: return BeamType == MemberSectionType.HaunchedSection && HaunchFlangeWeldType == WeldTypeDraw.Fillet;
                 case 48: return BeamType == MemberSectionType.HaunchedSection;
                 case 49: return BeamType == MemberSectionType.HaunchedSection;
                 case 52: return ColumnPlateBoltsBoltHT == HoleTypes.ShortSlot || ColumnPlateBoltsBoltHT == HoleTypes.LongSlot;
@@ -1207,8 +1207,8 @@ namespace GBConnectionDesign.Connections
                 case 80: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 81: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
                 case 82: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None;
-                case 83: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
-                case 84: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.FilletWeld;
+                case 83: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
+                case 84: return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && StiffenerWeldType == WeldTypeDraw.Fillet;
                 case 85: return MatchesShape(SupportSection, SectionShapes.IBeam);
                 // Doubler location, flush and width apply only to doublers, and the clip sizes
                 // (IDs 90 and 91) only to diagonal stiffeners. Thickness, material, weld type,
@@ -2889,15 +2889,15 @@ namespace GBConnectionDesign.Connections
         }
         public bool BeamTopFlangeWeldD_Visible()
         {
-            return BeamTopFlangeWeldType != WeldTypeDraw.FilletWeld;
+            return BeamTopFlangeWeldType != WeldTypeDraw.Fillet;
         }
         public bool BeamBottomFlangeWeldD_Visible()
         {
-            return BeamBottomFlangeWeldType != WeldTypeDraw.FilletWeld;
+            return BeamBottomFlangeWeldType != WeldTypeDraw.Fillet;
         }
         public bool HaunchFlangeWeldD_Visible()
         {
-            return BeamType != MemberSectionType.HaunchedSection && HaunchFlangeWeldType != WeldTypeDraw.FilletWeld;
+            return BeamType != MemberSectionType.HaunchedSection && HaunchFlangeWeldType != WeldTypeDraw.Fillet;
         }
         public bool cnxTransverseStiffeners_Visible()
         {

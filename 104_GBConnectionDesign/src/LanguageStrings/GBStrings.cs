@@ -4938,5 +4938,45 @@ namespace GBConnectionDesign.LanguageStrings
         {
             get { return ResourceManager.GetString("REPORT_RCL_000001CC", Culture); }
         }
+
+        public static string LABEL_RCL_00000175
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_00000175", Culture); }
+        }
+
+        public static string LABEL_RCL_00000176
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_00000176", Culture); }
+        }
+
+        public static string LABEL_RCL_00000177
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_00000177", Culture); }
+        }
+
+        public static string LABEL_RCL_00000178
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_00000178", Culture); }
+        }
+
+        public static string LABEL_RCL_00000179
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_00000179", Culture); }
+        }
+
+        public static string LABEL_RCL_0000017A
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_0000017A", Culture); }
+        }
+
+        public static string LABEL_RCL_0000017B
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_0000017B", Culture); }
+        }
+
+        public static string LABEL_RCL_0000017F
+        {
+            get { return ResourceManager.GetString("LABEL_RCL_0000017F", Culture); }
+        }
     }
 }

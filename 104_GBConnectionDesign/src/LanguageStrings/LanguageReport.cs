@@ -139,7 +139,7 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.HollowSectionEndConnectionType.EndPlateConcentricWeld:
+                case SteelFrameConnectionElements.HollowSectionEndConnectionType.PlatedEnd:
                     return GBStrings.DROPDOWN_RCL_00000080;
                 case SteelFrameConnectionElements.HollowSectionEndConnectionType.Unbound:
                     return GBStrings.DROPDOWN_RCL_00000081;
@@ -151,9 +151,9 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.BraceRotationAngle.Rotation0:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle0:
                     return GBStrings.DROPDOWN_RCL_0000007B;
-                case SteelFrameConnectionElements.BraceRotationAngle.Rotation90:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
                     return GBStrings.DROPDOWN_RCL_0000007C;
                 case SteelFrameConnectionElements.BraceRotationAngle.Rotation180:
                     return GBStrings.DROPDOWN_RCL_0000007D;
@@ -249,11 +249,11 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case MemberSectionType.AISCShape:
+                case MemberSectionType.Rolled:
                     return GBStrings.DROPDOWN_RCL_00000003;
                 case MemberSectionType.HSS:
                     return GBStrings.DROPDOWN_RCL_00000004;
-                case MemberSectionType.BuiltUpShape:
+                case MemberSectionType.Built_up:
                     return GBStrings.DROPDOWN_RCL_0000002E;
                 default:
                     return string.Empty;
@@ -289,9 +289,9 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.GirderBeamAlignment.None:
+                case SteelFrameConnectionElements.GirderBeamAlignment.Beam_Centerline_with_Column_Centerline:
                     return GBStrings.DROPDOWN_RCL_00000038;
-                case SteelFrameConnectionElements.GirderBeamAlignment.Top:
+                case SteelFrameConnectionElements.GirderBeamAlignment.UpperAligned:
                     return GBStrings.DROPDOWN_RCL_00000016; ;
                 case SteelFrameConnectionElements.GirderBeamAlignment.Bottom:
                     return GBStrings.DROPDOWN_RCL_00000043;
@@ -443,7 +443,7 @@ namespace GBConnectionDesign.LanguageStrings
             {
                 case SteelFrameConnectionElements.BasePlateAnchorsOptimization.NumberofAnchors:
                     return GBStrings.DROPDOWN_RCL_00000060;
-                case SteelFrameConnectionElements.BasePlateAnchorsOptimization.SizeofAnchor:
+                case SteelFrameConnectionElements.BasePlateAnchorsOptimization.Diameter:
                     return GBStrings.DROPDOWN_RCL_00000061;
                 default:
                     return string.Empty;

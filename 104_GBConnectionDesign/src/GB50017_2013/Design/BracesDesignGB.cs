@@ -754,12 +754,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         protected string GetGeometryBraceSideTitle()
         {
-            return GBConnectionDesign.LanguageStrings.LanguageReport.Brace;
+            return global::GBConnectionDesign.LanguageStrings.LanguageReport.Brace;
         }
 
         protected string GetGeometryGussetSideTitle()
         {
-            return GBConnectionDesign.LanguageStrings.LanguageReport.Gusset;
+            return global::GBConnectionDesign.LanguageStrings.LanguageReport.Gusset;
         }
 
         protected string GetGeometryReinforcementPlateTitle()
@@ -768,7 +768,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         }
         protected virtual void ReportBraceSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Heading3, GBConnectionDesign.LanguageStrings.LanguageReport.Brace);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Heading3, global::GBConnectionDesign.LanguageStrings.LanguageReport.Brace);
 
             try
             {
@@ -783,7 +783,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         protected void ReportGussetSide()
         {
-            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Heading3, GBConnectionDesign.LanguageStrings.LanguageReport.Gusset);
+            m_designer.ReportBegin(ConnectionDesignFramework.Reports.EParagraphType.Heading3, global::GBConnectionDesign.LanguageStrings.LanguageReport.Gusset);
 
             try
             {
@@ -854,7 +854,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             m_designer.ReportBegin(
                 ConnectionDesignFramework.Reports.EParagraphType.Heading2,
-                GBConnectionDesign.LanguageStrings.LanguageReport.Dimensions);
+                global::GBConnectionDesign.LanguageStrings.LanguageReport.Dimensions);
             // ReportEnd in finally closes the dimensions heading even when a geometry report
             // throws.
             try
@@ -873,7 +873,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             m_designer.ReportBegin(
                 ConnectionDesignFramework.Reports.EParagraphType.Heading3,
-                GBConnectionDesign.LanguageStrings.LanguageReport.Capacities);
+                global::GBConnectionDesign.LanguageStrings.LanguageReport.Capacities);
             // The critical capacity is pushed before the capacity checks and popped after the
             // ratio is reported. This way the ratio sees only the checks in this section.
             m_designer.PushCriticalCapacity();

@@ -38,32 +38,32 @@ namespace GBConnectionDesign.GB50017_2013.Design
         #region Capacities
         private ConnectionDesignFramework.Design.RCapacity ReportBoltShearStrength()
         {
-            return m_designer.ReportCapacity(() => GetBoltShearStrength(), () => m_loads.AmplifiedAxial(), LanguageReport.BoltSingleShear, m_connector.Location);
+            return m_designer.ReportCapacity(() => GetBoltShearStrength(), () => m_loads.AmplifiedAxial(), CapacityDescriptors.BraceFlangeConnectorBeamBoltShear, m_connector.Location);
         }
 
         private ConnectionDesignFramework.Design.RCapacity ReportTensionYielding()
         {
-            return m_designer.ReportCapacity(() => GetTensionYielding(), () => m_loads.AmplifiedAxialTension(), LanguageReport.TensileYiling, m_connector.Location);
+            return m_designer.ReportCapacity(() => GetTensionYielding(), () => m_loads.AmplifiedAxialTension(), CapacityDescriptors.BraceFlangeConnectorBeamTensileYielding, m_connector.Location);
         }
 
         private RCapacity ReportTensionRupture()
         {
-            return m_designer.ReportCapacity(() => GetTensionRupture(), () => m_loads.AmplifiedAxialTension(), LanguageReport.TensileRupture, m_connector.Location);
+            return m_designer.ReportCapacity(() => GetTensionRupture(), () => m_loads.AmplifiedAxialTension(), CapacityDescriptors.BraceFlangeConnectorBeamTensileRupture, m_connector.Location);
         }
 
         private RCapacity ReportBoltBearing()
         {
-            return m_designer.ReportCapacity(() => GetBoltBearing(), () => m_loads.AmplifiedAxial(), LanguageReport.BoltBearing, m_connector.Location);
+            return m_designer.ReportCapacity(() => GetBoltBearing(), () => m_loads.AmplifiedAxial(), CapacityDescriptors.BraceFlangeConnectorBeamBearing, m_connector.Location);
         }
 
         private RCapacity ReportBoltBearingAtGusset()
         {
-            return m_designer.ReportCapacity(() => GetBoltBearingAtGusset(), () => m_loads.AmplifiedAxial(), LanguageReport.BoltBearingAtGusset, m_connector.Location);
+            return m_designer.ReportCapacity(() => GetBoltBearingAtGusset(), () => m_loads.AmplifiedAxial(), CapacityDescriptors.BraceFlangeGussetBearing, m_connector.Location);
         }
 
         private RCapacity ReportBoltBearingAtBrace()
         {
-            return m_designer.ReportCapacity(() => GetBoltBearingAtBrace(), () => m_loads.AmplifiedAxial(), LanguageReport.BoltBearingAtBrace, m_connector.Location);
+            return m_designer.ReportCapacity(() => GetBoltBearingAtBrace(), () => m_loads.AmplifiedAxial(), CapacityDescriptors.BraceFlangeBearing, m_connector.Location);
         }
         #endregion Capacities
 

@@ -562,7 +562,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         #region IDesignReport Members - Geometry
         private void ReportGeometryConnectorBeamSideReportBoltedSide()
         {
-            m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.PlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalBoltSpacing, new DoubleCheckDelegate(CheckBeamSpaV), DataType.Length);
@@ -573,7 +573,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 m_designer.ReportEnd();
             }
 
-            m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.TopFlangePlateData);
+            m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.TopFlangePlateData);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, new DoubleCheckDelegate(CheckTopFlangePlateBeamLeV), DataType.Length);
@@ -587,7 +587,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // G1 joints have no bottom flange plate checks.
             if (m_connector.SupportPositionType != JointType.G1)
             {
-                m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.BottomFlangePlateData);
+                m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.BottomFlangePlateData);
                 try
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.VerticalEdgeDistance, new DoubleCheckDelegate(CheckBottomFlangePlateBeamLeV), DataType.Length);
@@ -602,7 +602,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportGeometryConnectorBeamSideReportWeldedSide()
         {
-            m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.PlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.PlateBeamSide);
             try
             {
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideTopFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamTopFlangePlateWeldSize), DataType.Length);
@@ -636,7 +636,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             if (m_connector.BeamPlate.PlateType == ConnectionTypes.Welded)
             {
-                m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.FlangePlate);
+                m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.FlangePlate);
                 try
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, new DoubleCheckDelegate(CheckBeamThickness), DataType.Length);
@@ -650,7 +650,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportGeometryConnectorSupportSide()
         {
-            m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.PlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.PlateSupportSide);
             try
             {
                 // Only normally drawn welds get a size check.
@@ -693,7 +693,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return;
             }
 
-            m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.Beam);
+            m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.Beam);
             try
             {
                 if (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.G1)
@@ -726,7 +726,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // it.
             if ((!GetTopFlangeFullPenetrationWeld() || !GetBottomFlangeFullPenetrationWeld()) && !IsValidFlangePlateSupportSectionHSS())
             {
-                m_designer.ReportBegin(EParagraphType.CHAPTER, LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
+                m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.SupportSide(m_connector.Location));
                 try
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.Thickness, new DoubleCheckDelegate(CheckSupportThickness), DataType.Length);
@@ -769,7 +769,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportBeamSideTopFlange()
         {
-            m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.TopPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.TopPlateBeamSide);
             try
             {
                 if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
@@ -790,7 +790,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportBeamSideBottomFlange()
         {
-            m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.BottomPlateBeamSide);
+            m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.BottomPlateBeamSide);
             try
             {
                 if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
@@ -817,7 +817,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportSupportSideTopFlange()
         {
-            m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.TopPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.TopPlateSupportSide);
             try
             {
                 // A full penetration weld has no fillet weld capacity to report.
@@ -834,7 +834,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void ReportSupportSideBottomFlange()
         {
-            m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.BottomPlateSupportSide);
+            m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.BottomPlateSupportSide);
             try
             {
                 // The fillet capacity is skipped for a full penetration bottom weld.
@@ -859,7 +859,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             if (m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted)
             {
-                m_designer.ReportBegin(EParagraphType.SECTION, LanguageStrings.LanguageReport.Beam);
+                m_designer.ReportBegin(EParagraphType.Section, LanguageStrings.LanguageReport.Beam);
                 try
                 {
                     ReportBeamSideCapacitiesReportBoltedSide();
@@ -971,24 +971,24 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // width.
             if (m_connector.BeamConnectionType == ConnectionTypes.Bolted)
             {
-                m_designer.AddWarning(this, CheckBoltSpaHOnBeam(), WarningTypes.WARNING);
+                m_designer.AddWarning(this, CheckBoltSpaHOnBeam(), WarningTypes.Warning);
             }
             else
             {
-                m_designer.AddWarning(this, CheckTopPlateWidthOnBeam(), WarningTypes.WARNING);
+                m_designer.AddWarning(this, CheckTopPlateWidthOnBeam(), WarningTypes.Warning);
             }
 
             // Bottom plate warnings apply only to welded connections outside G1.
             if (m_connector.BeamConnectionType == ConnectionTypes.Welded && m_connector.SupportPositionType != JointType.G1)
             {
-                m_designer.AddWarning(this, CheckBottomPlateWidthOnBeam(), WarningTypes.WARNING);
-                m_designer.AddWarning(this, CheckBeamSetback(), WarningTypes.WARNING);
+                m_designer.AddWarning(this, CheckBottomPlateWidthOnBeam(), WarningTypes.Warning);
+                m_designer.AddWarning(this, CheckBeamSetback(), WarningTypes.Warning);
             }
 
             if (m_connector.SupportPositionType == JointType.G2)
             {
-                m_designer.AddWarning(this, CheckTopPlateWidthOnSupport(), WarningTypes.WARNING);
-                m_designer.AddWarning(this, CheckBottomPlateWidthOnSupport(), WarningTypes.WARNING);
+                m_designer.AddWarning(this, CheckTopPlateWidthOnSupport(), WarningTypes.Warning);
+                m_designer.AddWarning(this, CheckBottomPlateWidthOnSupport(), WarningTypes.Warning);
             }
         }
 

@@ -98,7 +98,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private bool IsHaunchedBeam()
         {
-            return m_beamDesignInfo.BeamType == MemberSectionType.BeamTypeHaunch;
+            return m_beamDesignInfo.BeamType == MemberSectionType.HaunchedSection;
         }
 
         private bool IsSlipCriticalBoltsUsed()
@@ -321,11 +321,11 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // centroid. Any other type gives 0.
             switch (m_beamDesignInfo.BeamType)
             {
-                case MemberSectionType.BeamTypeSimple:
+                case MemberSectionType.UniformSection:
                     return m_beamDesignInfo.d - m_beamDesignInfo.tftop / 2 - m_beamDesignInfo.tfbot / 2;
-                case MemberSectionType.BeamTypeTapered:
+                case MemberSectionType.TaperedSection:
                     return m_beamDesignInfo.d * m_cosSlopeAngle - m_beamDesignInfo.tftop / 2 - ((m_beamDesignInfo.tfbot * m_cosSlopeAngle) / 2) / MathEx.CosDeg(m_beamDesignInfo.SlopeAngleBottomFlange);
-                case MemberSectionType.BeamTypeHaunch:
+                case MemberSectionType.HaunchedSection:
                     return m_beamDesignInfo.d - m_beamDesignInfo.tftop / 2 + m_haunchInfo.InitialDepth * m_cosSlopeAngle - m_haunchInfo.SectionTf / 2 * m_cosSlopeAngle / MathEx.CosDeg(m_haunchInfo.BottomFlangeAngle);
                 default:
                     return 0;
@@ -424,7 +424,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void CollectWarningsConnectorBeamSide()
         {
-            m_designer.AddWarning(this, CheckBeamInsideExtendedPlate(), WarningTypes.UserDefined);
+            m_designer.AddWarning(this, CheckBeamInsideExtendedPlate(), WarningTypes.User);
         }
 
         private void CollectWarningsConnectorSupportSide()
@@ -435,12 +435,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
             {
                 if (m_supportDesignInfo.BasicInfo.PositionType == JointType.TopAndSeatAngles)
                 {
-                    m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.UserDefined);
+                    m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.User);
                 }
             }
             else
             {
-                m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.UserDefined);
+                m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.User);
             }
         }
         #endregion
@@ -477,13 +477,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (m_beamDesignInfo.BeamType)
             {
-                case MemberSectionType.BeamTypeSimple:
+                case MemberSectionType.UniformSection:
                     // Arm from mid-depth to the bottom flange centroid, used to shift the moment
                     // by the axial load. Example: (200 - 6) / 1 = 194 mm.
                     return (m_beamDesignInfo.d / 2 - m_beamDesignInfo.tfbot / 2) / m_cosSlopeAngle;
-                case MemberSectionType.BeamTypeTapered:
+                case MemberSectionType.TaperedSection:
                     return m_beamDesignInfo.d / 2 - (m_beamDesignInfo.tfbot / 2) / MathEx.CosDeg(m_beamDesignInfo.SlopeAngleBottomFlange);
-                case MemberSectionType.BeamTypeHaunch:
+                case MemberSectionType.HaunchedSection:
                     // For a haunched beam the bottom arm reaches down through the haunch depth to
                     // the haunch flange centroid.
                     return (m_beamDesignInfo.d / 2) / m_cosSlopeAngle + m_haunchInfo.InitialDepth - (m_haunchInfo.SectionTf / 2) / MathEx.CosDeg(m_haunchInfo.BottomFlangeAngle);
@@ -496,12 +496,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             switch (m_beamDesignInfo.BeamType)
             {
-                case MemberSectionType.BeamTypeSimple:
+                case MemberSectionType.UniformSection:
                 // Simple and haunched beams share this arm because the top flange arm does not
                 // include the haunch.
-                case MemberSectionType.BeamTypeHaunch:
+                case MemberSectionType.HaunchedSection:
                     return (m_beamDesignInfo.d / 2 - m_beamDesignInfo.tftop / 2) / m_cosSlopeAngle;
-                case MemberSectionType.BeamTypeTapered:
+                case MemberSectionType.TaperedSection:
                     return m_beamDesignInfo.d / 2 - (m_beamDesignInfo.tftop / 2) / m_cosSlopeAngle;
                 default:
                     return 0;
@@ -1050,11 +1050,11 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 ReportBeamWebWeldCapacityShear();
                 // Flange welds that are complete-joint-penetration grooves get no fillet capacity
                 // report.
-                if (m_weldsDesignInfo.TopFlange.WeldType != WeldTypeDraw.CJPGroove)
+                if (m_weldsDesignInfo.TopFlange.WeldType != WeldTypeDraw.Full_groove)
                 {
                     ReportBeamFlangeWeldCapacityTopFlange();
                 }
-                if (m_weldsDesignInfo.BottomFlange.WeldType != WeldTypeDraw.CJPGroove)
+                if (m_weldsDesignInfo.BottomFlange.WeldType != WeldTypeDraw.Full_groove)
                 {
                     ReportBeamFlangeWeldCapacityBottomFlange();
                 }
@@ -1117,8 +1117,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Slot hole adequacy is checked for three plates: a generic plate, the support-side
             // bolts and the end plate.
             warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.Full, HoleTypes.Standard, SlotDirection.Vertical, false), PositionType.Plate);
-            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_supportDesignInfo.BoltInfo.HoleType, m_supportDesignInfo.BoltInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.SupportSide);
-            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_momentEndPlate.BoltHoleInfo.HoleType, m_momentEndPlate.BoltHoleInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.SupportSide);
+            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_supportDesignInfo.BoltInfo.HoleType, m_supportDesignInfo.BoltInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.Support);
+            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_momentEndPlate.BoltHoleInfo.HoleType, m_momentEndPlate.BoltHoleInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.Support);
 
             CollectWarningsConnectorBeamSide();
             CollectWarningsConnectorSupportSide();

@@ -243,7 +243,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		{
 			// ReportEnd sits in finally so the paragraph opened by ReportBegin is always closed,
 			// even if a check throws.
-			m_designer.ReportBegin(EParagraphType.connector, LanguageReport.SplicePlates);
+			m_designer.ReportBegin(EParagraphType.Connector, LanguageReport.SplicePlates);
 			try
 			{
 				this.m_designer.ReportCheck(LanguageReport.TransversalEdgeDistance, CheckPlateLeV, DataType.Length);
@@ -263,7 +263,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
 		void ReportConnectorBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.capacity, LanguageReport.SplicePlates);
+			m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SplicePlates);
 			try
 			{
 				this.ReportBoltCapacity();
@@ -281,7 +281,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		
 		void ReportBeamSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.capacity, LanguageReport.BeamSide(((TConnector)this.m_connector).Location));
+			m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.BeamSide(((TConnector)this.m_connector).Location));
 			try
 			{
 				if (this.m_connector.Bolt.SlipClass == BoltSlipClass.Bearing)
@@ -298,7 +298,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		/// </summary>
 		void ReportSupportSideCapacities()
 		{
-			m_designer.ReportBegin(EParagraphType.capacity, LanguageReport.SupportSide(((TConnector)this.m_connector).Location));
+			m_designer.ReportBegin(EParagraphType.Capacity, LanguageReport.SupportSide(((TConnector)this.m_connector).Location));
 			try
 			{
 			}

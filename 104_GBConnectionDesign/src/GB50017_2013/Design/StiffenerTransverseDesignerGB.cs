@@ -149,7 +149,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		/// </summary>
 		public virtual void ReportGeometryTransverseStiffener()
 		{
-			this.mDesigner.ReportCheck(LanguageReport.Thickness, new DoubleCheckDelegate(this.CheckTransverseStiffenerThickness), GlobalUnitSystem.Length.Type);
+			this.mDesigner.ReportCheck(LanguageReport.Thickness, new DoubleCheckDelegate(this.CheckTransverseStiffenerThickness), DataType.Length);
 		}
 
 		public double UnreinforcedRightLocalWebYielding

@@ -1,6 +1,7 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
 	using Bentley.Structural.Units;
+	using General.Core;
 	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using ConnectionDesignFramework.Design;
 	using ConnectionDesignFramework.Joint;
@@ -52,7 +53,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
 		public virtual void ReportGeometryDoubler()
 		{
-			this.mDesigner.ReportCheck(LanguageReport.Thickness, new DoubleCheckDelegate(this.CheckDoublerThickness), GlobalUnitSystem.Length.Type);
+			this.mDesigner.ReportCheck(LanguageReport.Thickness, new DoubleCheckDelegate(this.CheckDoublerThickness), DataType.Length);
 		}
 
 		/// <summary>

@@ -91,7 +91,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
 		public void AddTorsionAddedToSupportIsNotIncludedWarnings()
 		{
-			this.mDesigner.AddWarning(this.mOwner, this.CheckTorsionAddedToSupportIsNotIncluded(), WarningTypes.Normal);
+			this.mDesigner.AddWarning(this.mOwner, this.CheckTorsionAddedToSupportIsNotIncluded(), WarningTypes.Warning);
 		}
 	}
 }

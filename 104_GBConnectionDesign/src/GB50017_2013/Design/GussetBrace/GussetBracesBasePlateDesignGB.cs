@@ -100,7 +100,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.GussetBrace
 
             ReportGusset();
 
-            m_designer.ReportTitle(LanguageStrings.LanguageReport.BasePlateGussetInterface, ETitleType.TOP);
+            m_designer.ReportTitle(LanguageStrings.LanguageReport.BasePlateGussetInterface, ETitleType.Top);
             m_reporterBasePlate.Report();
 
             m_designer.ReportRatio(ConnectionDesignFramework.LanguageStrings.LanguageReport.MaxGlobalRatioHeading);
