@@ -25,6 +25,14 @@ namespace SteelConnectionElements
         }
 
         /// <summary>
+        /// The member is neither skewed nor sloped: both angles are zero.
+        /// </summary>
+        protected bool HasNoneAngle(double FirstAngle, double SecondAngle)
+        {
+            return FirstAngle == 0.0 && SecondAngle == 0.0;
+        }
+
+        /// <summary>
         /// The first section is at least as deep as the second; false when either is unknown.
         /// </summary>
         protected bool IsDepthGreaterOrEqual(string Section, string OtherSection)

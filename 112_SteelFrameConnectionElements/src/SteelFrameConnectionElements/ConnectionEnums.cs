@@ -40,7 +40,10 @@ public enum GussetConnectorType
     ConnectorAngles = 4,
     BoltedAngle = 5,
     DWPlate = 6,
-    FlangePlateAndWeb = 7
+    FlangePlateAndWeb = 7,
+    CompleteJointPenetration = 8,
+    DoubleFilletWeld = 9,
+    Welded = 10
 }
 
 /// <summary>
@@ -52,7 +55,9 @@ public enum HollowSectionEndConnectionType
     SlottedAndFilletWelded = 1,
     TeeEnd = 2,
     PlatedEnd = 3,
-    EndChordFitting = 4
+    EndChordFitting = 4,
+    EndPlateConcentricWeld = 5,
+    Unbound = 6
 }
 
 /// <summary>
@@ -85,7 +90,9 @@ public enum FilletArrangeType
     WebAndFlanges = 9,
     KArea = 10,
     Perimeter = 11,
-    FILLETARRANGETYPE_ALLAROUND = 12
+    FILLETARRANGETYPE_ALLAROUND = 12,
+    Contour = 13,
+    DefaultValue = 14
 }
 
 /// <summary>
@@ -98,7 +105,9 @@ public enum BasePlateType
     BasePlateVerticalStiffener = 2,
     Free = 3,
     Welded = 4,
-    Bolted = 5
+    Bolted = 5,
+    WeldedAndStiffeners = 6,
+    WeldedAndHaunches = 7
 }
 
 /// <summary>
@@ -120,7 +129,16 @@ public enum BasePlateLocationOnSupport
     CenterY = 2,
     OutEdgeTowardsYMinus = 3,
     OutEdgeTowardsYPlus = 4,
-    Roof = 5
+    Roof = 5,
+    AllAroundShape = 6,
+    Both = 7,
+    InsideContourOfHSS = 8,
+    OutsideContourOfHSS = 9,
+    TopFlange = 10,
+    TopFlangeAndBackOfWeb = 11,
+    TopFlangeAndBetweenFlanges = 12,
+    TopFlangeAndFrontOfWeb = 13,
+    TopFlangeAndInsideWebs = 14
 }
 
 /// <summary>
@@ -142,7 +160,10 @@ public enum UFMMomentAppliedToInterface
 public enum GirderBeamAlignment
 {
     Beam_Centerline_with_Column_Centerline = 0,
-    UpperAligned = 1
+    UpperAligned = 1,
+    None = 2,
+    Top = 3,
+    Bottom = 4
 }
 
 /// <summary>
@@ -152,7 +173,10 @@ public enum SinglePlateTypes
 {
     Continuous = 0,
     Extended = 1,
-    BeamFlange = 2
+    BeamFlange = 2,
+    Regular = 3,
+    Slotted = 4,
+    Standard = 5
 }
 
 /// <summary>
@@ -162,7 +186,8 @@ public enum BasePlateAnchorsOptimization
 {
     None = 0,
     ParentColumn = 1,
-    Diameter = 2
+    Diameter = 2,
+    NumberofAnchors = 3
 }
 
 /// <summary>
@@ -172,7 +197,11 @@ public enum GussetToBraceConnectors
 {
     Direct = 0,
     SplicePlate = 1,
-    DWPlate = 2
+    DWPlate = 2,
+    None = 3,
+    ClawAnglesBolted = 4,
+    CompleteJointWeld = 5,
+    Welded = 6
 }
 
 /// <summary>

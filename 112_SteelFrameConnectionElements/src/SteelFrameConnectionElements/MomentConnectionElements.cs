@@ -7,7 +7,15 @@ public enum ExtendedPlateConfiguration
 {
     FlushStiffened = 0,
     FlushUnstiffened = 1,
-    Noncontinuous = 2
+    Noncontinuous = 2,
+    FlushedSingleCurvature = 3,
+    ExtendedUnstiffenedConfiguration = 4,
+    ExtendedOneWayConfiguration = 5,
+    UnextendedStiffenedConfiguration = 6,
+    BothFlangeExtended = 7,
+    BottomFlangeExtended = 8,
+    TopFlangeExtended = 9,
+    NoneExtended = 10
 }
 
 /// <summary>
@@ -16,7 +24,21 @@ public enum ExtendedPlateConfiguration
 public enum MomentConnectorTypes
 {
     E = 0,
-    F = 1
+    F = 1,
+    ConnectorNone = 2,
+    Unstiffened = 3,
+    EndPlate = 4,
+    ExtendedEndPlate = 5,
+    ExtendedStiffened = 6,
+    ExtendedUnstiffened = 7,
+    FlushStiffened = 8,
+    FlushUnstiffened = 9,
+    EndPlateMoment = 10,
+    Flange_Cover_Plate = 11,
+    ClawAngles = 12,
+    DWJoint = 13,
+    Bolted = 14,
+    Welded = 15
 }
 
 /// <summary>
@@ -27,7 +49,10 @@ public enum TransverseStiffenerLocation
     None = 0,
     AlignedWithBeamTopFlange = 1,
     AlignedWithBeamBottomFlange = 2,
-    BetweenBeamFlanges = 3
+    BetweenBeamFlanges = 3,
+    BothSides = 4,
+    LeftSide = 5,
+    RightSide = 6
 }
 
 /// <summary>
@@ -36,7 +61,13 @@ public enum TransverseStiffenerLocation
 public enum WebStiffenerType
 {
     WSlabEdge = 0,
-    WCenteredOnWebPlyCenter = 1
+    WCenteredOnWebPlyCenter = 1,
+    None = 2,
+    Doubler = 3,
+    Diagonal = 4,
+    ContinuityPlate = 5,
+    Pair = 6,
+    Single = 7
 }
 
 /// <summary>
@@ -45,5 +76,8 @@ public enum WebStiffenerType
 public enum WebDoublerLocation
 {
     WebPanelZone = 0,
-    SupportFlange = 1
+    SupportFlange = 1,
+    BothSides = 2,
+    Doubler = 3,
+    FullDepth = 4
 }

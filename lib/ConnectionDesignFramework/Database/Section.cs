@@ -9,7 +9,8 @@ namespace ConnectionDesignFramework.Database
         Angle,
         Tee,
         Rectangular,
-        Pipe
+        Pipe,
+        BuiltUpI
     }
 
     /// <summary>

@@ -84,7 +84,7 @@ namespace ConnectionDesignFramework.Design
         /// tokens, which the argument texts may use themselves (a value's unit is wrapped in
         /// "{2}"), so those are filled once more in the formatted text.
         /// </summary>
-        public static void AddEquationToLog(string Template, string[] Arguments, string Clause, EQuationPriority Priority = EQuationPriority.Normal)
+        public static void AddEquationToLog(string Template, string[] Arguments, string Clause, EQuationPriority priority = EQuationPriority.Normal)
         {
             if (Log == null || !ReferencesStorage.Enabled)
             {
@@ -95,7 +95,7 @@ namespace ConnectionDesignFramework.Design
             {
                 text = text.Replace("{" + i + "}", Arguments[i]);
             }
-            Log.Add(new EquationLogEntry(text, Clause, Priority));
+            Log.Add(new EquationLogEntry(text, Clause, priority));
         }
 
         /// <summary>

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using ConnectionDesignFramework.Reports;
+
 namespace ConnectionDesignFramework.Design
 {
     /// <summary>
@@ -16,6 +19,17 @@ namespace ConnectionDesignFramework.Design
         public static bool ReportCheck(this ConnectionDesigner Designer, string Text, IntegerCheckDelegate Check, IntDataType Type)
         {
             return Designer.ReportCheck(Text, Check);
+        }
+
+        /// <summary>
+        /// Each of the tables under the same heading.
+        /// </summary>
+        public static void ReportDataTable(this ConnectionDesigner Designer, string Text, IEnumerable<IDataTable> Tables)
+        {
+            foreach (IDataTable table in Tables)
+            {
+                Designer.ReportDataTable(Text, table);
+            }
         }
     }
 

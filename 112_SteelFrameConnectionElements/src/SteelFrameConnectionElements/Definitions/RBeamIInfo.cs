@@ -3,14 +3,17 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
     /// Design data of a connection part as the design reads it.
     /// </summary>
-    public class RBeamIInfo
+    public partial class RBeamIInfo
     {
+        public MemberSectionType BeamType { get; set; }
+
         public Design.SectionIInfo Section { get; set; }
 
         public double SlopeAngle { get; set; }

@@ -1,9 +1,23 @@
+using System;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
+
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
-    /// The bolt holes of an end plate that its optimization may change.
+    /// Design data of a connection part as the design reads it.
     /// </summary>
-    public class RBoltHolesOptimizableInfo
+    public partial class RBoltHolesOptimizableInfo
     {
+        public HoleTypes HoleType { get; set; }
+
+        public double Leh { get; set; }
+
+        public double Lev { get; set; }
+
+        public SlotDirection VertSlot { get; set; }
     }
 }

@@ -3,13 +3,15 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
     /// Design data of a connection part as the design reads it.
     /// </summary>
-    public class RColumnPanelZoneInfo
+    public partial class RColumnPanelZoneInfo
     {
+        public WebStiffenerType WebStiffenerType { get; set; }
     }
 }

@@ -1,16 +1,37 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Design;
-using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Connector;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
-    /// Design data of a connection part as the design reads it.
+    /// The member a connection is made to, as the design reads it: its section and material and
+    /// where the connection is (at its flange, or at its web); the connected plate's thickness and
+    /// width are the flange's (thickness tf, width bf) or the web's (tw, the depth between the
+    /// fillets).
     /// </summary>
-    public class RSupportInfo
+    public partial class RSupportInfo
     {
+        public RSupportInfo(Section Section, Material Material, JointType PositionType)
+        {
+            this.Section = Section;
+            this.PositionType = PositionType;
+            if (Material != null)
+            {
+                MaterialFy = Material.Fy;
+                MaterialFu = Material.Fu;
+            }
+            if (Section != null)
+            {
+                SectionShape = Section.Shape;
+                SectionTw = Section.tw;
+                bool web = PositionType == JointType.BeamToColumnWeb;
+                ConnectedThickness = web ? Section.tw : Section.tf;
+                ConnectedWidth = web ? Section.d - 2.0 * Section.k : Section.bf;
+            }
+        }
+
+        public double ConnectedThickness { get; set; }
+
         public double ConnectedWidth { get; set; }
 
         public double ConnectionPlateThickness { get; set; }
@@ -19,7 +40,11 @@ namespace SteelFrameConnectionElements.Definitions.Elements
 
         public double MaterialFy { get; set; }
 
+        public JointType PositionType { get; set; }
+
         public Section Section { get; set; }
+
+        public SectionShapes SectionShape { get; set; }
 
         public double SectionTw { get; set; }
     }

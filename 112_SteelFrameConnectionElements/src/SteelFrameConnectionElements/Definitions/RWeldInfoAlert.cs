@@ -3,13 +3,14 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
     /// Design data of a connection part as the design reads it.
     /// </summary>
-    public class RWeldInfoAlert
+    public partial class RWeldInfoAlert
     {
         public double WeldSize { get; set; }
 

@@ -1,5 +1,3 @@
-using System;
-
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
@@ -7,5 +5,10 @@ namespace SteelFrameConnectionElements.Definitions.Elements
     /// </summary>
     public class RWeldsIInfo<TWeld>
     {
+        public TWeld TopFlange { get; set; }
+
+        public TWeld BottomFlange { get; set; }
+
+        public TWeld Web { get; set; }
     }
 }

@@ -6,5 +6,10 @@ namespace SteelFrameConnectionElements.Warnings;
 public enum PositionType
 {
     Beam = 0,
-    Support = 1
+    Support = 1,
+    Top = 2,
+    Bottom = 3,
+    BottomFlange = 4,
+    Web = 5,
+    Plate = 6
 }
