@@ -37,6 +37,8 @@ namespace ConnectionDesignFramework.Joint
 
         public HoleTypes LeftBeamHoleType { get; set; }
 
+        public int LeftBeamLocation { get; set; }
+
         public Material LeftBeamMaterial { get; set; }
 
         public Section LeftBeamSection { get; set; }
@@ -82,6 +84,8 @@ namespace ConnectionDesignFramework.Joint
         public BuiltUpIFlangePosition RightBeamFlangePosition { get; set; }
 
         public HoleTypes RightBeamHoleType { get; set; }
+
+        public int RightBeamLocation { get; set; }
 
         public Material RightBeamMaterial { get; set; }
 

@@ -111,6 +111,8 @@ namespace ConnectionDesignFramework.Joint
 
         public bool IsStiffenersSloped { get; set; }
 
+        public MomentConnectorTypes LeftBeamConnectorType { get; set; }
+
         public Material LeftBeamMaterial { get; set; }
 
         public Section LeftBeamSection { get; set; }

@@ -15,6 +15,8 @@ namespace ConnectionDesignFramework.Joint
     {
         public override string DesignTag => string.Empty;
 
+        public RBeamToColumnConnectorInfo Connector { get; set; }
+
         public bool HasOppositeBeam { get; set; }
 
         public double LeftBeamSlopeAngle { get; set; }

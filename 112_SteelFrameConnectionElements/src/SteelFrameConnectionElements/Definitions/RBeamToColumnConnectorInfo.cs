@@ -16,6 +16,8 @@ namespace SteelFrameConnectionElements.Definitions.Elements
 
         public MomentConnectorTypes ConnectorType { get; set; }
 
+        public double DistanceBetweenFlanges { get; set; }
+
         public double WeldSize { get; set; }
     }
 }

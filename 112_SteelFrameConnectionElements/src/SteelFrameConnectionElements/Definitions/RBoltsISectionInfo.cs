@@ -8,7 +8,7 @@ using SteelFrameConnectionElements.Plates;
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
-    /// Design data of a connection part as the design reads it.
+    /// The bolts of an end plate on an I beam, in groups inside and outside the beam's flanges (and its haunch), as the design reads them.
     /// </summary>
     public partial class RBoltsISectionInfo
     {
@@ -20,19 +20,19 @@ namespace SteelFrameConnectionElements.Definitions.Elements
 
         public RBoltGroupInfoAlert InnerBottomBoltGroupInfo { get; set; }
 
-        public double InnerBottomBoltGroupInfoRowCount { get; set; }
+        public int InnerBottomBoltGroupInfoRowCount { get; set; }
 
         public RBoltGroupInfoAlert InnerHaunchBoltGroupInfo { get; set; }
 
         public RBoltGroupInfoAlert InnerTopBoltGroupInfo { get; set; }
 
-        public double InnerTopBoltGroupInfoRowCount { get; set; }
+        public int InnerTopBoltGroupInfoRowCount { get; set; }
 
         public int NrCols { get; set; }
 
         public RBoltGroupInfoAlert OuterBottomBoltGroupInfo { get; set; }
 
-        public double OuterBottomBoltGroupInfoRowCount { get; set; }
+        public int OuterBottomBoltGroupInfoRowCount { get; set; }
 
         public RBoltGroupInfoAlert OuterBottomDesignBoltGroupInfo { get; set; }
 
@@ -40,6 +40,6 @@ namespace SteelFrameConnectionElements.Definitions.Elements
 
         public RBoltGroupInfoAlert OuterTopBoltGroupInfo { get; set; }
 
-        public double OuterTopBoltGroupInfoRowCount { get; set; }
+        public int OuterTopBoltGroupInfoRowCount { get; set; }
     }
 }
