@@ -1,4 +1,6 @@
+using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Connector;
 
 namespace GBConnectionDesign.GB50017_2013.Design
 {
@@ -19,6 +21,17 @@ namespace GBConnectionDesign.GB50017_2013.Design
             this.m_optimizer.Run();
             if (slotted)
                 this.OptimizeSlottedBraceWeldLength();
+        }
+
+        /// <summary>
+        /// The least edge distance along the brace, from the brace's own plate, or for a hollow
+        /// brace from the gusset's holes, as GetBoltedBraceMinLev takes the one across.
+        /// </summary>
+        private double GetBoltedBraceMinLeH()
+        {
+            if (!(((TConnector)this.m_connector).BeamPlate.Section is SectionHSSRect) && !(((TConnector)this.m_connector).BeamPlate.Section is SectionHSSCirc))
+                return this.m_designCode.GetMinLeH(((TConnector)this.m_connector).BeamPlate, this.m_designParameters.ShearedEdges);
+            return this.m_designCode.GetMinLeH(this.m_boltGroupInfo.Bolt, this.m_gussetGeometricInfo.HoleType, this.m_designParameters.ShearedEdges, this.m_gussetGeometricInfo.SlotDirection.IsVertical());
         }
     }
 }
