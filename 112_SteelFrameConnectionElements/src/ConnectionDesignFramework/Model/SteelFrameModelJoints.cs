@@ -19,6 +19,12 @@ namespace ConnectionDesignFramework.Model
         bool AreMembersPrismatic { get; }
 
         bool AreSymmetricFlangesMembers { get; }
+
+        /// <summary>
+        /// The analytical model holds the members together rigidly at the joint (a moment
+        /// connection is wanted there); the model program sets it.
+        /// </summary>
+        bool IsFixed { get; }
     }
 
     /// <summary>
@@ -56,6 +62,8 @@ namespace ConnectionDesignFramework.Model
         }
 
         public IModelJointDesignLoadsInformation LoadsData => mLoadsData;
+
+        public bool IsFixed { get; set; }
 
         public IConnectionDatabase ConnectionDataBase => mDatabase;
 
@@ -466,6 +474,11 @@ namespace ConnectionDesignFramework.Model
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IModelJointColumnBeamBrace : ISteelFrameModelJoint
     {
+        /// <summary>
+        /// The braces' joint is restrained out of its plane; the model program sets it.
+        /// </summary>
+        bool HasRestraint { get; }
+
         [DispId(1)]
         IModelColumn Column { get; }
 
@@ -508,6 +521,8 @@ namespace ConnectionDesignFramework.Model
 
     public class ModelJointColumnBeamBrace : SteelFrameModelJoint, IModelJointColumnBeamBrace
     {
+        public bool HasRestraint { get; set; }
+
         private readonly ModelMember mColumn;
         private readonly ModelMember mRightBeam;
         private readonly ModelMember mLeftBeam;

@@ -8,10 +8,12 @@ using SteelFrameConnectionElements.Plates;
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
-    /// Design data of a connection part as the design reads it.
+    /// A weld as a design's alerts read it: its weld, size and kind.
     /// </summary>
     public partial class RWeldInfoAlert
     {
+        public Weld Weld { get; set; }
+
         public double WeldSize { get; set; }
 
         public WeldTypeDraw WeldType { get; set; }
