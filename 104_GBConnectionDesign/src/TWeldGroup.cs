@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using ConnectionDesignFramework.Database;
 using MathExtensions.XYZ;
-using SteelFrameConnectionElements.Calculators;
 using SteelFrameConnectionElements.Drawing._2D;
 
 namespace GBConnectionDesign
@@ -51,7 +50,7 @@ namespace GBConnectionDesign
             // The centroid of the lines, where the unit load is put at the eccentricity.
             double cx = fillets.Sum(f => (f.xi + f.xf) / 2 * Math.Sqrt((f.xf - f.xi) * (f.xf - f.xi) + (f.yf - f.yi) * (f.yf - f.yi))) / totalLength;
             double cy = fillets.Sum(f => (f.yi + f.yf) / 2 * Math.Sqrt((f.xf - f.xi) * (f.xf - f.xi) + (f.yf - f.yi) * (f.yf - f.yi))) / totalLength;
-            var engine = new TWeldGroupEngine(starts, ends, SegmentsPerLine, new RForce(cx + FEccentricityX, cy, 1.0, FEccentricityX, FForceAngle * Math.PI / 180.0));
+            var engine = new TWeldGroupEngine(starts, ends, SegmentsPerLine, new SteelFrameConnectionElements.Calculators.RForce(cx + FEccentricityX, cy, 1.0, FEccentricityX, FForceAngle * Math.PI / 180.0));
 
             // The most stressed segment governs: force per unit length under the unit load.
             double segmentLength = 0, maxForcePerLength = 0;

@@ -166,6 +166,26 @@ namespace GBConnectionDesign.Builders
         #endregion
 
         /// <summary>
+        /// The gusset's loads and the uniform force method's interface loads come first; the
+        /// braces, their connectors to the gusset and to the column, and the base plate (loaded
+        /// by the column and gusset interface forces at its location) are each designed by their
+        /// reporter, and the gusset design runs them.
+        /// </summary>
+        public IDesign CreateDesigner()
+        {
+            RGussetInfo gussetInfo = m_joint.GussetInfo;
+            GussetCBBDesignLoadsGB gussetLoads;
+            TGussetUFMLoadsGB ufmLoads = CreateGussetUFMLoads(m_loadsCursor, gussetInfo, out gussetLoads);
+            var braces = m_joint.GetBraces();
+            var connectors = m_joint.GetConnectors();
+            var reporterBraces = new GussetBracesDesignGB(gussetLoads, m_designer, m_optimizer, m_designCodeGB, braces, m_designParameters, m_joint.BracesJointType);
+            var reporterConnectors = new ColumnBeamBracesConnectorsDesignGB(ufmLoads, m_designer, m_optimizer, m_designCodeGB, braces, connectors, gussetInfo, m_designParameters);
+            BasePlateDesignGB reporterBasePlate = CreateBasePlateDesigner(ufmLoads);
+            return new GussetBracesBasePlateDesignGB(gussetLoads, ufmLoads, m_designer, m_optimizer, m_designCodeGB, braces, connectors,
+                                                     reporterBraces, reporterConnectors, reporterBasePlate, gussetInfo.OnUpdateData, m_designParameters);
+        }
+
+        /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="Joint">Gusset with base plate and braces joint.</param>

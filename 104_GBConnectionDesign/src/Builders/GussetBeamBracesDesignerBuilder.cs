@@ -5,7 +5,11 @@ using GBConnectionDesign.Connections;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.GB50017_2013.Design;
 using GBConnectionDesign.Loads;
+using General.Core;
+using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;
+using SteelFrameConnectionElements.Definitions.Elements;
+using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Optimization;
 
 namespace GBConnectionDesign.Builders
@@ -43,6 +47,34 @@ namespace GBConnectionDesign.Builders
         /// Load cursor.
         /// </summary>
         private readonly LoadsCursor m_loadsCursor;
+
+        /// <summary>
+        /// Gusset loads per load case from the loads table (right beam, left beam, column and
+        /// the four braces), the uniform force method's interface loads over them, then the
+        /// braces' and the connectors' reporters; the gusset design runs them.
+        /// </summary>
+        public IDesign CreateDesigner()
+        {
+            RGussetInfo gussetInfo = m_joint.GussetInfo;
+            GussetCBBDesignLoadsGB gussetLoads = new GussetCBBDesignLoadsGB(m_loadsCursor);
+            for (int count = 0; count < m_loadsCursor.Count; count++)
+            {
+                int selectedID = m_loadsCursor.ID(count);
+                gussetLoads.Assign(count, m_loads.Description[selectedID],
+                                   m_loads.Axial[selectedID].ToDouble(), m_loads.V2[selectedID].ToDouble(), m_loads.M33[selectedID].ToDouble(),
+                                   m_loads.LeftBeamAxial[selectedID].ToDouble(), m_loads.LeftBeamV2[selectedID].ToDouble(), m_loads.LeftBeamM3[selectedID].ToDouble(),
+                                   m_loads.ColAxial[selectedID].ToDouble(), m_loads.ColV2[selectedID].ToDouble(),
+                                   m_loads.Brace1Axial[selectedID].ToDouble(), m_loads.Brace2Axial[selectedID].ToDouble(),
+                                   m_loads.Brace3Axial[selectedID].ToDouble(), m_loads.Brace4Axial[selectedID].ToDouble(), DesignLoadType.Design);
+            }
+            var braces = m_joint.GetBraces();
+            var connectors = m_joint.GetConnectors();
+            TGussetUFMLoadsGB ufmLoads = new TGussetUFMLoadsGB(gussetLoads, m_designer, m_designCodeGB, braces, gussetInfo);
+            var reporterBraces = new GussetBracesDesignGB(gussetLoads, m_designer, m_optimizer, m_designCodeGB, braces, m_designParameters, m_joint.BracesJointType);
+            var reporterConnectors = new ColumnBeamBracesConnectorsDesignGB(ufmLoads, m_designer, m_optimizer, m_designCodeGB, braces, connectors, gussetInfo, m_designParameters);
+            return new GussetBeamBracesDesignGB(gussetLoads, ufmLoads, m_designer, m_optimizer, m_designCodeGB, braces, connectors,
+                                                reporterBraces, reporterConnectors, m_designParameters, m_joint.HasRestraint);
+        }
 
         /// <summary>
         /// Constructor.

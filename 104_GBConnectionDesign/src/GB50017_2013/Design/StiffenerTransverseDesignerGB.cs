@@ -1,6 +1,7 @@
 namespace GBConnectionDesign.GB50017_2013.Design
 {
 	using Bentley.Structural.Units;
+	using General.Core;
 	using global::GBConnectionDesign.GB50017_2013.DesignCode;
 	using global::GBConnectionDesign.Loads;
 	using ConnectionDesignFramework.Design;

@@ -2067,7 +2067,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         /// </summary>
         public double BoltHoleDimension(double BoltDiameter, HoleTypes HoleType, bool VerticalStress, SlotDirection VerticalSlot, bool bForNetArea)//notice
         {
-            if ((VerticalStress != SteelFrameConnectionElements.SlotDirectionExtension.IsVertical(VerticalSlot)) && HoleType != HoleTypes.Oversize)
+            if ((VerticalStress != SteelFrameConnectionElements.SlotDirectionExtensions.IsVertical(VerticalSlot)) && HoleType != HoleTypes.Oversize)
                 HoleType = HoleTypes.Standard;
 
             if (bForNetArea)
