@@ -292,3 +292,11 @@ public enum VariablesDefinitionLocation
 {
     MainView = 0
 }
+
+/// <summary>
+/// How the bearing pressure under a base plate is taken to spread.
+/// </summary>
+public enum BasePlatePressureDistributionTypes
+{
+    BrickStress = 0
+}

@@ -1,13 +1,15 @@
 namespace ConnectionDesignFramework.Database
 {
     /// <summary>
-    /// An anchor rod of the catalogue. Base plates name it; its size and layout are the
-    /// connection's own data.
+    /// An anchor rod of the catalogue: base plates name it; its layout is the connection's own
+    /// data. Its diameter is in the global length units.
     /// </summary>
     public class Anchor : Article
     {
         public Anchor(string Name) : base(Name)
         {
         }
+
+        public double Diameter { get; set; }
     }
 }

@@ -27,12 +27,18 @@ namespace SteelFrameConnectionElements.Definitions.Elements
                 bool web = PositionType == JointType.BeamToColumnWeb;
                 ConnectedThickness = web ? Section.tw : Section.tf;
                 ConnectedWidth = web ? Section.d - 2.0 * Section.k : Section.bf;
+                ConnectedDepth = Section.Depth;
             }
         }
 
         public double ConnectedThickness { get; set; }
 
         public double ConnectedWidth { get; set; }
+
+        /// <summary>
+        /// The member's depth.
+        /// </summary>
+        public double ConnectedDepth { get; set; }
 
         public double ConnectionPlateThickness { get; set; }
 
