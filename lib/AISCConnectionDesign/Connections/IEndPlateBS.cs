@@ -1,0 +1,68 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Forces.G;
+using ConnectionDesignFramework.Framework;
+using SteelFrameConnectionElements;
+
+namespace AISCConnectionDesign.Connections
+{
+    /// <summary>
+    /// The bolted end-plate beam splice to AISC 360: its loads and the inputs its editor
+    /// (EndPlateBS_VM) reads and writes.
+    /// </summary>
+    public interface IEndPlateBS : IConnection
+    {
+        ILoadsV2M3Ax Loads { get; }
+
+        AISCDesignCode DesignCode { get; set; }
+
+        bool IsCorrosionExposed { get; set; }
+
+        bool HoleDef { get; set; }
+
+        bool ShearedEdges { get; set; }
+
+        bool ConsiderAsMomentEndPlate { get; set; }
+
+        string BeamSection { get; set; }
+
+        string BeamMaterial { get; set; }
+
+        SectionRotationAngle BeamRotation { get; set; }
+
+        Quantity tp { get; set; }
+
+        string EndPlateMaterial { get; set; }
+
+        EndPlateLimitingCase PlateLimitingCase { get; set; }
+
+        string EndPlateWeldsWeld { get; set; }
+
+        int EndPlateWeldsWeldD { get; set; }
+
+        bool BoltsOnFourSides { get; set; }
+
+        HSSSpliceMomentBoltConfiguration BoltsConfiguration { get; set; }
+
+        string Bolt { get; set; }
+
+        int Ncol { get; set; }
+
+        int Nrow { get; set; }
+
+        int Nbolts { get; set; }
+
+        Quantity SpaH { get; set; }
+
+        Quantity SpaV { get; set; }
+
+        Quantity Lev { get; set; }
+
+        Quantity Leh { get; set; }
+
+        Quantity DistanceToColumn { get; set; }
+
+        HoleTypes EndPlateBoltHT { get; set; }
+
+        SlotDirection EndPlateBoltVertSlot { get; set; }
+    }
+}
