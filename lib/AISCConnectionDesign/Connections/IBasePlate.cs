@@ -80,7 +80,7 @@ namespace AISCConnectionDesign.Connections
 
         Quantity ColumnTransversalOffset { get; set; }
 
-        IBPAnchorGeometry AnchorCoordinates { get; }
+        IheBPAnchorGeometry AnchorCoordinates { get; }
 
         BasePlateShape BasePlateShape { get; set; }
 

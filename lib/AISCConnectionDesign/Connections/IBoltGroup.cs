@@ -25,7 +25,7 @@ namespace AISCConnectionDesign.Connections
 
         bool ShearedEdges { get; set; }
 
-        IBoltsCoordinates BoltsCoordinates { get; }
+        IheBoltsCoordinates BoltsCoordinates { get; }
 
         string Bolt { get; set; }
 

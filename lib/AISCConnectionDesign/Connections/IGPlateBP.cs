@@ -167,7 +167,7 @@ namespace AISCConnectionDesign.Connections
 
         BasePlateShape BasePlateShape { get; set; }
 
-        IBPAnchorGeometry AnchorCoordinates { get; }
+        IheBPAnchorGeometry AnchorCoordinates { get; }
 
         string SupportMaterial { get; set; }
 

@@ -981,6 +981,11 @@ namespace AISCConnectionDesign.LanguageStrings
             get { return ResourceManager.GetString("LABEL_MAR_00000051", Culture); }
         }
 
+        public static string LABEL_MAR_00000055
+        {
+            get { return ResourceManager.GetString("LABEL_MAR_00000055", Culture); }
+        }
+
         public static string LABEL_SCR_00000003
         {
             get { return ResourceManager.GetString("LABEL_SCR_00000003", Culture); }
@@ -1276,6 +1281,11 @@ namespace AISCConnectionDesign.LanguageStrings
             get { return ResourceManager.GetString("LABEL_SCR_00000177", Culture); }
         }
 
+        public static string LABEL_SCR_0000017A
+        {
+            get { return ResourceManager.GetString("LABEL_SCR_0000017A", Culture); }
+        }
+
         public static string LABEL_SCR_0000017C
         {
             get { return ResourceManager.GetString("LABEL_SCR_0000017C", Culture); }
@@ -1414,6 +1424,11 @@ namespace AISCConnectionDesign.LanguageStrings
         public static string LABEL_SCR_000001B4
         {
             get { return ResourceManager.GetString("LABEL_SCR_000001B4", Culture); }
+        }
+
+        public static string LABEL_SCR_000001CE
+        {
+            get { return ResourceManager.GetString("LABEL_SCR_000001CE", Culture); }
         }
 
         public static string LABEL_SCR_0000024D
