@@ -225,7 +225,7 @@ namespace AISCConnectionDesign.Connections
 
         bool AnchorShearReinforcement { get; set; }
 
-        int AnchorShearReinforcementDiameter { get; }
+        ReinforcementBarSize AnchorShearReinforcementDiameter { get; set; }
 
         Quantity AnchorShearReinforcementGrade { get; set; }
 

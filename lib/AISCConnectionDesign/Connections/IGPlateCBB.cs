@@ -841,59 +841,59 @@ namespace AISCConnectionDesign.Connections
 
         string LLColCnx_SP_BP_bolts_bolt { get; set; }
 
-        int LLColCnx_SP_BP_bolts_bolt_HT { get; }
+        HoleTypes LLColCnx_SP_BP_bolts_bolt_HT { get; set; }
 
-        int LLColCnx_SP_BP_bolts_bolt_VertSlot { get; }
+        SlotDirection LLColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
 
-        int LLColCnx_SP_BP_bolts_nrow { get; }
+        int LLColCnx_SP_BP_bolts_nrow { get; set; }
 
-        int LLColCnx_SP_BP_bolts_ncol { get; }
+        int LLColCnx_SP_BP_bolts_ncol { get; set; }
 
-        Quantity LLColCnx_SP_BP_bolts_spaH { get; }
+        Quantity LLColCnx_SP_BP_bolts_spaH { get; set; }
 
-        Quantity LLColCnx_SP_BP_bolts_spaV { get; }
+        Quantity LLColCnx_SP_BP_bolts_spaV { get; set; }
 
-        Quantity LLColCnx_SP_BP_Lev { get; }
+        Quantity LLColCnx_SP_BP_Lev { get; set; }
 
-        Quantity LLColCnx_SP_BP_Leh { get; }
+        Quantity LLColCnx_SP_BP_Leh { get; set; }
 
-        Quantity LLColCnx_SP_a { get; }
+        Quantity LLColCnx_SP_a { get; set; }
 
         string LLColCnx_SP_SP_welds_Weld { get; set; }
 
-        int LLColCnx_SP_SP_welds_Weld_D { get; }
+        int LLColCnx_SP_SP_welds_Weld_D { get; set; }
 
-        Quantity LLColCnx_SP_Eccentricity { get; }
+        Quantity LLColCnx_SP_Eccentricity { get; set; }
 
         string LLColCnx_DW_BP_welds_Weld { get; set; }
 
-        int LLColCnx_DW_BP_welds_Weld_D { get; }
+        int LLColCnx_DW_BP_welds_Weld_D { get; set; }
 
         string LLColCnx_CA_Angle { get; set; }
 
         string LLColCnx_CA_Material { get; set; }
 
-        bool LLColCnx_CA_LongSideOnSupport { get; }
+        bool LLColCnx_CA_LongSideOnSupport { get; set; }
 
-        Quantity LLColCnx_CA_Eccentricity { get; }
+        Quantity LLColCnx_CA_Eccentricity { get; set; }
 
-        int LLColCnx_CA_WeldedToSupport { get; }
+        ConnectionTypes LLColCnx_CA_WeldedToSupport { get; set; }
 
-        Quantity LLColCnx_CA_Gage { get; }
+        Quantity LLColCnx_CA_Gage { get; set; }
 
         string LLColCnx_CA_SP_bolts_bolt { get; set; }
 
-        int LLColCnx_CA_SP_bolts_bolt_HT { get; }
+        HoleTypes LLColCnx_CA_SP_bolts_bolt_HT { get; set; }
 
-        int LLColCnx_CA_SP_bolts_bolt_VertSlot { get; }
+        SlotDirection LLColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
 
-        int LLColCnx_CA_SP_bolts_nrow { get; }
+        int LLColCnx_CA_SP_bolts_nrow { get; set; }
 
-        int LLColCnx_CA_SP_bolts_ncol { get; }
+        int LLColCnx_CA_SP_bolts_ncol { get; set; }
 
-        Quantity LLColCnx_CA_SP_bolts_spaH { get; }
+        Quantity LLColCnx_CA_SP_bolts_spaH { get; set; }
 
-        Quantity LLColCnx_CA_SP_bolts_spaV { get; }
+        Quantity LLColCnx_CA_SP_bolts_spaV { get; set; }
 
         Quantity LLColCnx_CA_SP_Leh { get; set; }
 
@@ -983,7 +983,7 @@ namespace AISCConnectionDesign.Connections
 
         HoleTypes LLBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
 
-        int LLBeamCnx_CA_SP_bolts_bolt_VertSlot { get; }
+        SlotDirection LLBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
 
         int LLBeamCnx_CA_SP_bolts_nrow { get; set; }
 
@@ -1007,7 +1007,7 @@ namespace AISCConnectionDesign.Connections
 
         HoleTypes LLBeamCnx_CA_BP_bolts_bolt_HT { get; set; }
 
-        int LLBeamCnx_CA_BP_bolts_bolt_VertSlot { get; }
+        SlotDirection LLBeamCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
 
         int LLBeamCnx_CA_BP_bolts_nrow { get; set; }
 
@@ -1261,13 +1261,13 @@ namespace AISCConnectionDesign.Connections
 
         int LRColCnx_CA_SP_welds_Weld_D { get; set; }
 
-        int LRColCnx_CA_WeldedToBeam { get; }
+        ConnectionTypes LRColCnx_CA_WeldedToBeam { get; set; }
 
         string LRColCnx_CA_BP_bolts_bolt { get; set; }
 
-        int LRColCnx_CA_BP_bolts_bolt_HT { get; }
+        HoleTypes LRColCnx_CA_BP_bolts_bolt_HT { get; set; }
 
-        int LRColCnx_CA_BP_bolts_bolt_VertSlot { get; }
+        SlotDirection LRColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
 
         int LRColCnx_CA_BP_bolts_nrow { get; set; }
 

@@ -15,9 +15,9 @@ namespace AISCConnectionDesign.Connections
 
         string LLBrace_Splice_Bolts_bolt { get; set; }
 
-        int LLBrace_Splice_Bolts_bolt_HT { get; }
+        HoleTypes LLBrace_Splice_Bolts_bolt_HT { get; set; }
 
-        int LLBrace_Splice_Bolts_bolt_VertSlot { get; }
+        SlotDirection LLBrace_Splice_Bolts_bolt_VertSlot { get; set; }
 
         int LLBrace_Splice_Bolts_ncol { get; set; }
 
@@ -555,7 +555,7 @@ namespace AISCConnectionDesign.Connections
 
         HoleTypes LRBeamCnx_SP_BP_bolts_bolt_HT { get; set; }
 
-        int LRBeamCnx_SP_BP_bolts_bolt_VertSlot { get; }
+        SlotDirection LRBeamCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
 
         int LRBeamCnx_SP_BP_bolts_nrow { get; set; }
 
@@ -589,13 +589,13 @@ namespace AISCConnectionDesign.Connections
 
         Quantity LRBeamCnx_CA_Eccentricity { get; set; }
 
-        int LRBeamCnx_CA_WeldedToSupport { get; }
+        ConnectionTypes LRBeamCnx_CA_WeldedToSupport { get; set; }
 
         string LRBeamCnx_CA_SP_bolts_bolt { get; set; }
 
-        int LRBeamCnx_CA_SP_bolts_bolt_HT { get; }
+        HoleTypes LRBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
 
-        int LRBeamCnx_CA_SP_bolts_bolt_VertSlot { get; }
+        SlotDirection LRBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
 
         Quantity LRBeamCnx_CA_Gage { get; set; }
 

@@ -323,9 +323,9 @@ namespace AISCConnectionDesign.Connections
 
         Quantity ULBranch_DC_s { get; set; }
 
-        int LLBranch_DC_Welded { get; }
+        ConnectionTypes LLBranch_DC_Welded { get; set; }
 
-        int LLBranch_DC_EndConnectionType { get; }
+        HollowSectionEndConnectionType LLBranch_DC_EndConnectionType { get; set; }
 
         Quantity LLBranch_s { get; set; }
 
@@ -333,7 +333,7 @@ namespace AISCConnectionDesign.Connections
 
         bool LLBranch_WithPlates { get; set; }
 
-        int LLBranch_DC_EndTeeConnectorType { get; }
+        EndTeeConnectorType LLBranch_DC_EndTeeConnectorType { get; set; }
 
         string LLBranch_DC_EndTeeConnectorMaterial { get; set; }
 
@@ -357,7 +357,7 @@ namespace AISCConnectionDesign.Connections
 
         int LLBranch_DC_EndWeldD { get; set; }
 
-        int LLBranch_DC_EndWeldType { get; }
+        WeldTypeDraw LLBranch_DC_EndWeldType { get; set; }
 
         int LLBranch_DC_EndTeeStemFlangeWeldD { get; set; }
 

@@ -13,7 +13,7 @@ namespace AISCConnectionDesign.Connections
     {
         ILoadsHCBB Loads { get; }
 
-        int DesignCode { get; }
+        AISCDesignCode DesignCode { get; set; }
 
         bool IsCorrosionExposed { get; set; }
 
