@@ -4,7 +4,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.Connections;
 

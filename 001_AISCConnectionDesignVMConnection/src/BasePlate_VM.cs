@@ -9,9 +9,8 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.DesktopControls.RegionZonesControl;
-using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFrameworkVM.Connections;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFrameworkVM;
 

@@ -5,8 +5,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections
@@ -572,8 +572,8 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Long_SlotStandard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 					};
 				}
 			}
@@ -603,7 +603,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Verical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
 						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000008A),
 					};
 				}
@@ -827,8 +827,8 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Long_SlotStandard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 					};
 				}
 			}
@@ -854,7 +854,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Verical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
 						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000008A),
 					};
 				}
@@ -1096,8 +1096,8 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Long_SlotStandard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 					};
 				}
 			}
@@ -1127,7 +1127,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Verical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
 						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000008A),
 					};
 				}

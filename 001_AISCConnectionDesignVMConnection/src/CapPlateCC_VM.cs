@@ -5,7 +5,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesignVM.Connections
@@ -193,9 +193,9 @@ namespace AISCConnectionDesignVM.Connections
         /// properties below. The property ids are 1 to 5, so OrderIndex is the id minus 1; for
         /// example HoleDef has id 4 and OrderIndex 3.
         /// </summary>
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_0000005C", typeof(AISCStrings), 0, 0)]
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_0000005D", typeof(AISCStrings), 1, 2)]
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000095", typeof(AISCStrings), 3, 4)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_0000005C", typeof(AISCStrings), 0, 0)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_0000005D", typeof(AISCStrings), 1, 2)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000095", typeof(AISCStrings), 3, 4)]
         private class CapPlateCC_VM_Zone0 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
 
@@ -249,8 +249,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Loads tables.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(1, "LABEL_SCR_00000014", typeof(AISCStrings), OrderIndex = 0, IsLeading = false)]
-            [General.DesktopControls.PropertyEditor.PropertyWorksheetAttribute("LABEL_SCR_0000005B", typeof(AISCStrings))]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(1, "LABEL_SCR_00000014", typeof(AISCStrings), OrderIndex = 0, IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyWorksheetAttribute("LABEL_SCR_0000005B", typeof(AISCStrings))]
             public LoadsCM3CAxRecord_VM[] Loads
             {
                 get
@@ -270,7 +270,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the loads table.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(1)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(1)]
             public bool IsVisibleLoads
             {
                 // Visibility is not cached. Each read asks the design rule with the same id as the
@@ -284,7 +284,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Code of practice.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(2, "LABEL_SCR_00000018", typeof(AISCStrings), OrderIndex = 1, IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(2, "LABEL_SCR_00000018", typeof(AISCStrings), OrderIndex = 1, IsLeading = true)]
             public int DesignCode
             {
                 get
@@ -308,7 +308,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of Design code available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(2)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(2)]
             public General.Core.DisplayedKeyValuePair<int>[] DesignCodeList
             {
                 get
@@ -332,7 +332,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the design code dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(2)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(2)]
             public bool IsVisibleDesignCode
             {
                 get
@@ -344,7 +344,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Consider corrosion.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(3, "LABEL_SCR_0000006A", typeof(AISCStrings), OrderIndex = 2, Html = "CorrosiveInfluenceBS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(3, "LABEL_SCR_0000006A", typeof(AISCStrings), OrderIndex = 2, Html = "CorrosiveInfluenceBS", IsLeading = false)]
             public bool IsCorrosionExposed
             {
                 get
@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the IsCorrosionExposed check box
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(3)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(3)]
             public bool IsVisibleIsCorrosionExposed
             {
                 get
@@ -375,7 +375,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Hole/ Clip Volume deformation.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(4, "LABEL_SCR_0000006B", typeof(AISCStrings), OrderIndex = 3, Html = "HoleDef", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(4, "LABEL_SCR_0000006B", typeof(AISCStrings), OrderIndex = 3, Html = "HoleDef", IsLeading = false)]
             public bool HoleDef
             {
                 get
@@ -394,7 +394,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the HoleDef check box
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(4)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(4)]
             public bool IsVisibleHoleDef
             {
                 get
@@ -406,7 +406,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Should the effects of Sheared edges be considered.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(5, "LABEL_SCR_0000006C", typeof(AISCStrings), OrderIndex = 4, Html = "ShearedEdgesAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(5, "LABEL_SCR_0000006C", typeof(AISCStrings), OrderIndex = 4, Html = "ShearedEdgesAllCodes", IsLeading = false)]
             public bool ShearedEdges
             {
                 get
@@ -425,7 +425,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the ShearedEdges check box
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(5)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(5)]
             public bool IsVisibleShearedEdges
             {
                 get
@@ -442,7 +442,7 @@ namespace AISCConnectionDesignVM.Connections
         /// The group range 0-2 covers OrderIndex 0 to 2 of the three properties, whose ids are 6, 7
         /// and 8.
         /// </summary>
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000096", typeof(AISCStrings), 0, 2)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000096", typeof(AISCStrings), 0, 2)]
         private class CapPlateCC_VM_Zone1 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
 
@@ -502,8 +502,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides beam section values for the beam section to bear the loads.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(6, "LABEL_SCR_00000275", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] BeamSectionArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(6, "LABEL_SCR_00000275", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamSectionArticleContent(string[] Criteria)
             {
                 // Null criteria call CreateCollection with no arguments, and a single entry passes
                 // only Criteria[0]. With two or more entries only the first two are used and the
@@ -516,8 +516,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides plate material values for the beam plate.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(7, "LABEL_SCR_00000276", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateMaterialArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(7, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateMaterialArticleContent(string[] Criteria)
             {
                 // Criteria are handled as in BeamSectionArticleContent, including the exception on
                 // an empty array.
@@ -528,7 +528,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Beam section designation to bear the loads.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(6, "LABEL_SCR_0000006D", typeof(AISCStrings), OrderIndex = 0, Html = "ColumnGB", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(6, "LABEL_SCR_0000006D", typeof(AISCStrings), OrderIndex = 0, Html = "ColumnGB", IsLeading = true)]
             public string BeamSection
             {
                 // Id 6 pairs this property with BeamSectionArticleContent. The equality check in
@@ -546,7 +546,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisible(6)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(6)]
             public bool IsVisibleBeamSection
             {
                 get
@@ -555,7 +555,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.Property(7, "LABEL_SCR_0000006E", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(7, "LABEL_SCR_0000006E", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
             public string BeamPlateMaterial
             {
                 get
@@ -571,7 +571,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisible(7)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(7)]
             public bool IsVisibleBeamPlateMaterial
             {
                 get
@@ -583,7 +583,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Is the support beam built up?
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(8, "LABEL_SCR_000000D6", typeof(AISCStrings), OrderIndex = 2, Html = "ColumnGB", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(8, "LABEL_SCR_000000D6", typeof(AISCStrings), OrderIndex = 2, Html = "ColumnGB", IsLeading = false)]
             public bool BuiltUp
             {
                 get
@@ -602,7 +602,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the BuiltUp check box
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(8)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(8)]
             public bool IsVisibleBuiltUp
             {
                 get
@@ -616,7 +616,7 @@ namespace AISCConnectionDesignVM.Connections
         /// Column zone, shown beside CapPlateCC_VM_Zone1 under the same parent. It uses the same
         /// group label and range 0-2; its three properties have ids 9, 10 and 11.
         /// </summary>
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000096", typeof(AISCStrings), 0, 2)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000096", typeof(AISCStrings), 0, 2)]
         private class CapPlateCC_VM_Zone2 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             /// <summary>
@@ -675,8 +675,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides column section values for the column section to bear the loads.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(9, "LABEL_SCR_00000275", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] ColumnSectionArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(9, "LABEL_SCR_00000275", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ColumnSectionArticleContent(string[] Criteria)
             {
                 // Criteria are handled as in the beam zone: null means no criteria, one entry or
                 // an empty array reads Criteria[0], and more than two entries are cut to two.
@@ -687,15 +687,15 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides plate material values for the column plate.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(10, "LABEL_SCR_00000276", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] ColumnPlateMaterialArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(10, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ColumnPlateMaterialArticleContent(string[] Criteria)
             {
                 // Criteria are handled as in ColumnSectionArticleContent.
                 if (Criteria == null) return mArticleFactoryColumnPlateMaterial.CreateCollection();
                 else if (Criteria.Length <= 1) return mArticleFactoryColumnPlateMaterial.CreateCollection(Criteria[0]);
                 else return mArticleFactoryColumnPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [General.DesktopControls.PropertyEditor.Property(9, "LABEL_SCR_00000076", typeof(AISCStrings), OrderIndex = 0, Html = "ColumnGB", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(9, "LABEL_SCR_00000076", typeof(AISCStrings), OrderIndex = 0, Html = "ColumnGB", IsLeading = true)]
             public string ColumnSection
             {
                 // Id 9 pairs this property with ColumnSectionArticleContent.
@@ -715,7 +715,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the column section.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(9)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(9)]
             public bool IsVisibleColumnSection
             {
                 get
@@ -724,7 +724,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.Property(10, "LABEL_SCR_00000077", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(10, "LABEL_SCR_00000077", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
             public string ColumnPlateMaterial
             {
                 get
@@ -740,7 +740,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisible(10)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(10)]
             public bool IsVisibleColumnPlateMaterial
             {
                 get
@@ -752,7 +752,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Beam orientation in relation to the column type local x axis.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(11, "LABEL_SCR_000000D7", typeof(AISCStrings), OrderIndex = 2, IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(11, "LABEL_SCR_000000D7", typeof(AISCStrings), OrderIndex = 2, IsLeading = true)]
             public int SupportOrientation
             {
                 get
@@ -773,7 +773,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of SupportOrientation available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(11)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(11)]
             public General.Core.DisplayedKeyValuePair<int>[] SupportOrientationList
             {
                 get
@@ -789,7 +789,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the SupportOrientation dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(11)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(11)]
             public bool IsVisibleSupportOrientation
             {
                 get
@@ -805,10 +805,10 @@ namespace AISCConnectionDesignVM.Connections
         /// id minus 12; for example Ns has id 26 and OrderIndex 14. A property added here needs its
         /// OrderIndex inside one of these ranges, and its id in IsAnyDataActive.
         /// </summary>
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000066", typeof(AISCStrings), 0, 9)]
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000098", typeof(AISCStrings), 10, 11)]
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_000000E4", typeof(AISCStrings), 12, 13)]
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_000000E5", typeof(AISCStrings), 14, 18)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000066", typeof(AISCStrings), 0, 9)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000098", typeof(AISCStrings), 10, 11)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_000000E4", typeof(AISCStrings), 12, 13)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_000000E5", typeof(AISCStrings), 14, 18)]
         private class CapPlateCC_VM_Zone3 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
 
@@ -872,8 +872,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides plate material values for the cap plates.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(14, "LABEL_SCR_00000276", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] CapPlateMaterialArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(14, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] CapPlateMaterialArticleContent(string[] Criteria)
             {
                 // Criteria are handled as in the other providers: an empty array throws at
                 // Criteria[0], and entries past the second are ignored.
@@ -884,8 +884,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides fastener diameters.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(15, "LABEL_SCR_0000007F", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] BoltArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(15, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BoltArticleContent(string[] Criteria)
             {
                 // Criteria are handled the same way as in CapPlateMaterialArticleContent.
                 if (Criteria == null) return mArticleFactoryBolt.CreateCollection();
@@ -895,8 +895,8 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Provides bevel weld on column side.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(24, "LABEL_SCR_00000277", typeof(AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] ColumnWeldArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(24, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ColumnWeldArticleContent(string[] Criteria)
             {
                 // Criteria are handled the same way as in CapPlateMaterialArticleContent. Id 24
                 // ties this list to the ColumnWeld property.
@@ -907,7 +907,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Thickness of the vertical cap plates.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(12, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 0, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(12, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 0, Html = "Cap_plate", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.75 in")]
             public Bentley.Structural.Units.Quantity Tp
             {
@@ -927,7 +927,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Tp.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(12)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(12)]
             public bool IsVisibleTp
             {
                 get
@@ -939,7 +939,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Minimum thickness of the beam end plate.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(13, "LABEL_SCR_000000D8", typeof(AISCStrings), OrderIndex = 1, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(13, "LABEL_SCR_000000D8", typeof(AISCStrings), OrderIndex = 1, Html = "Cap_plate", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.5 in")]
             public Bentley.Structural.Units.Quantity BeamPlateTp
             {
@@ -959,7 +959,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the BeamPlateTp.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(13)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(13)]
             public bool IsVisibleBeamPlateTp
             {
                 get
@@ -972,7 +972,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Id 14 ties this property to CapPlateMaterialArticleContent, which supplies its
             /// choices.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(14, "LABEL_SCR_000000A6", typeof(AISCStrings), OrderIndex = 2, Html = "Material", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(14, "LABEL_SCR_000000A6", typeof(AISCStrings), OrderIndex = 2, Html = "Material", IsLeading = false)]
             public string CapPlateMaterial
             {
                 get
@@ -991,7 +991,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the CapPlateMaterial.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(14)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(14)]
             public bool IsVisibleCapPlateMaterial
             {
                 get
@@ -1003,7 +1003,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Id 15 ties this property to BoltArticleContent, which supplies its choices.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(15, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 3, Html = "Bolt", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(15, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 3, Html = "Bolt", IsLeading = false)]
             public string Bolt
             {
                 get
@@ -1019,7 +1019,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisible(15)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(15)]
             public bool IsVisibleBolt
             {
                 get
@@ -1031,7 +1031,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Bolt line spacing.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(16, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 4, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(16, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 4, Html = "Cap_plate", IsLeading = false)]
             [General.Core.QuantitySpecifications("1.5 in")]
             public Bentley.Structural.Units.Quantity Lev
             {
@@ -1051,7 +1051,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Lev.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(16)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(16)]
             public bool IsVisibleLev
             {
                 get
@@ -1063,7 +1063,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Shortest end distance.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(17, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 5, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(17, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 5, Html = "Cap_plate", IsLeading = false)]
             [General.Core.QuantitySpecifications("1.5 in")]
             public Bentley.Structural.Units.Quantity Leh
             {
@@ -1083,7 +1083,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Leh.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(17)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(17)]
             public bool IsVisibleLeh
             {
                 get
@@ -1095,7 +1095,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Cap plate projection from end of support beam.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(18, "LABEL_SCR_000000DB", typeof(AISCStrings), OrderIndex = 6, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(18, "LABEL_SCR_000000DB", typeof(AISCStrings), OrderIndex = 6, Html = "Cap_plate", IsLeading = false)]
             [General.Core.QuantitySpecifications("1.625 in")]
             public Bentley.Structural.Units.Quantity Pf
             {
@@ -1115,7 +1115,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Pf.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(18)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(18)]
             public bool IsVisiblePf
             {
                 get
@@ -1127,7 +1127,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Horizontal distance between structure and beam flange.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(19, "LABEL_SCR_000000DC", typeof(AISCStrings), OrderIndex = 7, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(19, "LABEL_SCR_000000DC", typeof(AISCStrings), OrderIndex = 7, Html = "Cap_plate", IsLeading = false)]
             [General.Core.QuantitySpecifications("3 in")]
             public Bentley.Structural.Units.Quantity SpaV
             {
@@ -1147,7 +1147,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the SpaV.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(19)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(19)]
             public bool IsVisibleSpaV
             {
                 get
@@ -1159,7 +1159,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// A hole-type.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(20, "LABEL_SCR_0000008A", typeof(AISCStrings), OrderIndex = 8, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(20, "LABEL_SCR_0000008A", typeof(AISCStrings), OrderIndex = 8, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int CapPlateBoltsBoltHT
             {
                 get
@@ -1179,7 +1179,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of CapPlateBoltsBoltHT available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(20)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(20)]
             public General.Core.DisplayedKeyValuePair<int>[] CapPlateBoltsBoltHTList
             {
                 get
@@ -1197,7 +1197,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the CapPlateBoltsBoltHT dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(20)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(20)]
             public bool IsVisibleCapPlateBoltsBoltHT
             {
                 get
@@ -1209,7 +1209,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Tells if the bolt longer dimension is horizontal or vertical.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(21, "LABEL_SCR_000000D1", typeof(AISCStrings), OrderIndex = 9, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(21, "LABEL_SCR_000000D1", typeof(AISCStrings), OrderIndex = 9, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int CapPlateBoltsBoltVertSlot
             {
                 get
@@ -1229,7 +1229,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of CapPlateBoltsBoltVertSlot available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(21)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(21)]
             public General.Core.DisplayedKeyValuePair<int>[] CapPlateBoltsBoltVertSlotList
             {
                 get
@@ -1245,7 +1245,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the CapPlateBoltsBoltVertSlot dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(21)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(21)]
             public bool IsVisibleCapPlateBoltsBoltVertSlot
             {
                 get
@@ -1257,7 +1257,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// A hole-type.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(22, "LABEL_SCR_00000088", typeof(AISCStrings), OrderIndex = 10, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(22, "LABEL_SCR_00000088", typeof(AISCStrings), OrderIndex = 10, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int BeamPlateBoltsBoltHT
             {
                 get
@@ -1277,7 +1277,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of BeamPlateBoltsBoltHT available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(22)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(22)]
             public General.Core.DisplayedKeyValuePair<int>[] BeamPlateBoltsBoltHTList
             {
                 get
@@ -1295,7 +1295,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the BeamPlateBoltsBoltHT dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(22)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(22)]
             public bool IsVisibleBeamPlateBoltsBoltHT
             {
                 get
@@ -1307,7 +1307,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Tells if the bolt longer dimension is horizontal or vertical.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(23, "LABEL_SCR_00000089", typeof(AISCStrings), OrderIndex = 11, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(23, "LABEL_SCR_00000089", typeof(AISCStrings), OrderIndex = 11, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int BeamPlateBoltsBoltVertSlot
             {
                 get
@@ -1327,7 +1327,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of BeamPlateBoltsBoltVertSlot available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(23)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(23)]
             public General.Core.DisplayedKeyValuePair<int>[] BeamPlateBoltsBoltVertSlotList
             {
                 get
@@ -1343,7 +1343,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the BeamPlateBoltsBoltVertSlot dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(23)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(23)]
             public bool IsVisibleBeamPlateBoltsBoltVertSlot
             {
                 get
@@ -1355,7 +1355,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Id 24 ties this property to ColumnWeldArticleContent, which supplies its choices.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(24, "LABEL_SCR_000000DD", typeof(AISCStrings), OrderIndex = 12, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(24, "LABEL_SCR_000000DD", typeof(AISCStrings), OrderIndex = 12, Html = "Cap_plate", IsLeading = false)]
             public string ColumnWeld
             {
                 get
@@ -1371,7 +1371,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisible(24)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(24)]
             public bool IsVisibleColumnWeld
             {
                 get
@@ -1383,7 +1383,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Weld diameter.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(25, "LABEL_SCR_000000DE", typeof(AISCStrings), OrderIndex = 13, Html = "Cap_plate", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(25, "LABEL_SCR_000000DE", typeof(AISCStrings), OrderIndex = 13, Html = "Cap_plate", IsLeading = false)]
             public int ColumnWeldD
             {
                 get
@@ -1404,7 +1404,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the weld dimension.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(25)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(25)]
             public bool IsVisibleColumnWeldD
             {
                 get
@@ -1416,7 +1416,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             ///  Cap plate stiffeners.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(26, "LABEL_SCR_000000DF", typeof(AISCStrings), OrderIndex = 14, Html = "TStiffeners", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(26, "LABEL_SCR_000000DF", typeof(AISCStrings), OrderIndex = 14, Html = "TStiffeners", IsLeading = false)]
             public int Ns
             {
                 get
@@ -1436,7 +1436,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// List of Ns available.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(26)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(26)]
             public General.Core.DisplayedKeyValuePair<int>[] NsList
             {
                 get
@@ -1453,7 +1453,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Ns dropdown box.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(26)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(26)]
             public bool IsVisibleNs
             {
                 get
@@ -1465,7 +1465,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Cap plate distance between faces of adjacent stiffeners.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(27, "LABEL_SCR_000000E0", typeof(AISCStrings), OrderIndex = 15, Html = "TStiffeners", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(27, "LABEL_SCR_000000E0", typeof(AISCStrings), OrderIndex = 15, Html = "TStiffeners", IsLeading = false)]
             [General.Core.QuantitySpecifications("1 in")]
             public Bentley.Structural.Units.Quantity Cc
             {
@@ -1485,7 +1485,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Cc.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(27)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(27)]
             public bool IsVisibleCc
             {
                 get
@@ -1497,7 +1497,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Stiffener plate thickness.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(28, "LABEL_SCR_000000E1", typeof(AISCStrings), OrderIndex = 16, Html = "TStiffeners", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(28, "LABEL_SCR_000000E1", typeof(AISCStrings), OrderIndex = 16, Html = "TStiffeners", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.5 in")]
             public Bentley.Structural.Units.Quantity Ts
             {
@@ -1517,7 +1517,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Ts.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(28)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(28)]
             public bool IsVisibleTs
             {
                 get
@@ -1529,7 +1529,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Stiffener horizontal length.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(29, "LABEL_SCR_000000E2", typeof(AISCStrings), OrderIndex = 17, Html = "TStiffeners", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(29, "LABEL_SCR_000000E2", typeof(AISCStrings), OrderIndex = 17, Html = "TStiffeners", IsLeading = false)]
             [General.Core.QuantitySpecifications("5 in")]
             public Bentley.Structural.Units.Quantity bs
             {
@@ -1549,7 +1549,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the bs.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(29)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(29)]
             public bool IsVisiblebs
             {
                 get
@@ -1561,7 +1561,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Stiffener weld to pier stress.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(30, "LABEL_SCR_000000E3", typeof(AISCStrings), OrderIndex = 18, Html = "TStiffeners", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(30, "LABEL_SCR_000000E3", typeof(AISCStrings), OrderIndex = 18, Html = "TStiffeners", IsLeading = false)]
             [General.Core.QuantitySpecifications("36 kp in-2")]
             public Bentley.Structural.Units.Quantity Fy
             {
@@ -1581,7 +1581,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Visibility of the Fy.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(30)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(30)]
             public bool IsVisibleFy
             {
                 get

@@ -6,8 +6,8 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
@@ -763,8 +763,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]{
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009E),
                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
@@ -791,8 +791,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]{
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.Short, AISCStrings.DROPDOWN_JOA_00000089),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.Long, AISCStrings.DROPDOWN_JOA_0000008A)};
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.AlongShorterLegs, AISCStrings.DROPDOWN_JOA_00000089),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.AlongLongerLegs, AISCStrings.DROPDOWN_JOA_0000008A)};
                 }
             }
 

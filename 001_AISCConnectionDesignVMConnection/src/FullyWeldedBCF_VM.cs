@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 
 using Bentley.Structural.Units;
 

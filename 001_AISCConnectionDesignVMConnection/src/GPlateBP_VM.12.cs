@@ -2,17 +2,11 @@ using System;
 
 
 using General.Core;
-using General.DesktopControls.DialogCreator;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Utilities;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Font;
-using ConnectionDesignFramework.SteelFrameConnectionCAD;
-using ConnectionDesignFramework.Structural;
-using ConnectionDesignFramework.Utility;
 
 using ConnectionDesignFrameworkVM;
 using AISCConnectionDesign.Connections;

@@ -1,7 +1,7 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;

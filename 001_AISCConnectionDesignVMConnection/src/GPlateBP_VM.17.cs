@@ -1,18 +1,12 @@
 using System;
 using General.Core;
 using SteelFrameConnectionElements;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.MathBase;
 using ConnectionDesignFramework.Framework;
-using CadFrameworkStrings = ConnectionDesignFramework.LanguageStrings.CadFrameworkStrings;
-using FrameStrings = ConnectionDesignFramework.LanguageStrings.FrameworkStrings;
 using AISCConnectionDesign.LanguageStrings;
-using CedReferenceSchema;
-using DatabaseStrings = ConnectionDesignFramework.LanguageStrings.DatabaseStrings;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.MathBase;
 using ConnectionDesignFrameworkVM.Database;
 
 namespace AISCConnectionDesignVM.Connections

@@ -2,10 +2,7 @@ using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Claims;
-using General.DesktopControls.Converters;
-using General.DesktopControls.PropertyEditor;
-using General.ControlsBuilder;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -5,7 +5,7 @@ namespace AISCConnectionDesignVM.Connections
 	using ConnectionDesignFrameworkVM;
 	using ConnectionDesignFrameworkVM.Database;
 	using General.Core;
-	using General.DesktopControls.PropertyEditor;
+	using Bentley.LorneRia.DesktopControls.PropertyEditor;
 	using System;
 	using AISCConnectionDesign.LanguageStrings;
 	using AISCConnectionDesign.Connections;

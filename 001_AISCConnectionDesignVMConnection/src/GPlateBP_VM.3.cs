@@ -2,21 +2,12 @@ using System;
 using Bentley.Structural.Units;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.Core.Services;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.ProvideInformation;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;
-using SteelFrameConnectionElements.Services;
-using AISCConnectionDesignVM.Filters;
-using AISCConnectionDesignVM.Wizards;
-using General.DesktopControls.ControlsBuilder.Providers;
-using General.DesktopControls.ControlsBuilder;
-using General.DesktopControls.ControlsBuilder.Wizards;
-using General.DesktopControls.ControlsBuilder.Framework;
 
 namespace AISCConnectionDesignVM.Connections
 {

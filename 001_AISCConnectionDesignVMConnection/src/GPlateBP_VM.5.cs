@@ -1,23 +1,15 @@
 using General.Core;
-using General.Core.Settings;
-using General.DesktopControls.ModelessController;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Exceptions;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Elements;
-using ConnectionDesignFramework.ErrorLogging;
-using ConnectionDesignFramework.Exceptions;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Explorer;
 using SteelFrameConnectionElements;
 using System;
-using ConnectionDesignFrameworkVM.Connections;
 
 
 namespace AISCConnectionDesignVM.Connections

@@ -5,7 +5,7 @@ using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
@@ -500,9 +500,9 @@ namespace AISCConnectionDesignVM.Connections
                     // stored value that used it without a matching item in the list.
                     return new[] {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-			            new DisplayedKeyValuePair<int>((int)HoleTypes.OVS   , AISCStrings.DROPDOWN_JOA_0000009D),
-			            new DisplayedKeyValuePair<int>((int)HoleTypes.SSL   , AISCStrings.DROPDOWN_JOA_0000009E),
-			            new DisplayedKeyValuePair<int>((int)HoleTypes.LSL   , AISCStrings.DROPDOWN_JOA_0000009F)};
+			            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize   , AISCStrings.DROPDOWN_JOA_0000009D),
+			            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot   , AISCStrings.DROPDOWN_JOA_0000009E),
+			            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot   , AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
 
@@ -538,8 +538,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Only the Parallel and Normal slot directions are offered.
                     return new[] {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel  , AISCStrings.DROPDOWN_JOA_00000083),
-			            new DisplayedKeyValuePair<int>((int)SlotDirection.Normal    , AISCStrings.DROPDOWN_JOA_00000082)};
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToForce  , AISCStrings.DROPDOWN_JOA_00000083),
+			            new DisplayedKeyValuePair<int>((int)SlotDirection.PerpendicularToForce    , AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
 

@@ -1,10 +1,9 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesignVM.Base;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using System;

@@ -1,7 +1,7 @@
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 

@@ -2,8 +2,8 @@ namespace AISCConnectionDesignVM.Connections {
 	using AISCConnectionDesign.Connections;
 	using ConnectionDesignFramework.Database;
 	using ConnectionDesignFrameworkVM;
-	using General.DesktopControls.PropertyEditor;
-	using General.DesktopControls.RegionZonesControl;
+	using Bentley.LorneRia.DesktopControls.PropertyEditor;
+	using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 	using System;
 	using System.Collections.Generic;
 

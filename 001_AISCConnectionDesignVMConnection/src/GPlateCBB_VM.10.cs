@@ -1,5 +1,5 @@
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -170,11 +170,11 @@ namespace AISCConnectionDesignVM.Connections
                     // int, matching the cast in the setter, so the selected entry and the stored
                     // value stay in step.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item0), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000001),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item1), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000002),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item2), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000003),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item3), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000004),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item4), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_SER_0000000B)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_BoltedFillerPlate), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_SinglePlate), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000002),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_WeldedFillerPlate), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000003),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_IWSectionConnector), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000004),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_AngleConnector), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_SER_0000000B)
                     };
                 }
             }
@@ -289,10 +289,10 @@ namespace AISCConnectionDesignVM.Connections
                     // Four hole-type entries, keyed by HoleTypes Item0 to Item3. A value outside
                     // these can still reach the setter through the cast.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item0), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item1), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item2), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item3), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Standard), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Oversize), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.ShortSlot), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.LongSlot), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -323,8 +323,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Item0), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Item1), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Horizontal), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Vertical), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)
                     };
                 }
             }

@@ -7,7 +7,7 @@ using System;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -3,7 +3,7 @@ using Bentley.Structural.Units;
 
 using General.Core;
 
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFramework.Database;
 
@@ -340,10 +340,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.STANDARD, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OVERSIZE, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.SHORTSLOTTED, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LONGSLOTTED, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }
@@ -383,8 +383,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                        new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.BEARING, AISCStrings.DROPDOWN_JOA_00000082),
-                        new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.SLIP_CRITICAL, AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
                     };
                 }
             }

@@ -1,41 +1,13 @@
 using System;
 using System.Windows;
 using General.Core;
-using General.Core.EventAggregator;
-using General.Core.EventAggregator.EventRelated;
-using General.Core.Utilities;
-using General.DesktopControls.PropertyEditor;
-using ExceptionManager;
-using General.Gui.ProgressWindow;
-using General.Gui.Settings;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
-using ConnectionDesignFramework.Access;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.GeneralAuxiliaryClasses;
-using ConnectionDesignFramework.Utilities;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.ViewModels;
-using ConnectionDesignFrameworkVM.ViewModels.RightClickOption;
-using ConnectionDesignFrameworkVM.Utilities;
-using ConnectionDesignFrameworkVM.Services;
-using AISCConnectionDesignVM.Extensions;
-using AISCConnectionDesign.Design;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Design.NodeArrangements;
-using AISCConnectionDesign.Utilities;
 using SteelFrameConnectionElements;
-using AISCConnectionDesign.Design.AuxiliaryClasses;
-using AISCConnectionDesignVM.Engine;
-using Type = ConnectionDesignFramework.Utilities.Type;
-using AISCConnectionDesign.Design.Members;
-using ConnectionDesignFramework.Framework.Connections;
-using AISCConnectionDesignVM.Utilities;
-using AISCConnectionDesign.Checking.Results;
-using AISCConnectionDesignVM.Utilities.Drawing;
-using STAAD.Spaces.BuildingMaterial;
-using AISCConnectionDesign.Checking;
-using AISCConnectionDesignVM.Utilities.Enumerations;
 
 namespace AISCConnectionDesignVM.Connections
 {

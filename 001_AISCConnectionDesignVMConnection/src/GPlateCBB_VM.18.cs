@@ -1,6 +1,6 @@
 using System;
 
-using DesktopControls = General.DesktopControls.PropertyEditor;
+using DesktopControls = Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Core = General.Core;
 using Bentley.Structural.Units;
 

@@ -6,8 +6,8 @@ using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections

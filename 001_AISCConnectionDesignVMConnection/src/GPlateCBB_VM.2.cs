@@ -1,6 +1,5 @@
 using System;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Framework;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
@@ -8,7 +7,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections

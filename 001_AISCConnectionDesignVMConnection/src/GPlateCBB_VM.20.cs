@@ -1,12 +1,7 @@
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Results;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Controls;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Results;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.Controls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
 using ConnectionDesignFramework.Database;
 using Bentley.Structural.Units;
@@ -126,8 +121,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.SD_VERTICAL, AISCStrings.DROPDOWN_JOA_00000083),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.SD_HORIZONTAL_TOP, AISCStrings.DROPDOWN_JOA_00000082)
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000083),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }

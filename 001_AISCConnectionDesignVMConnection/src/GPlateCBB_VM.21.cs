@@ -6,20 +6,16 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework; 
 using ConnectionDesignFrameworkVM; 
 
-using General.DesktopControls; 
-using General.DesktopControls.PropertyEditor; 
+using Bentley.LorneRia.DesktopControls; 
+using Bentley.LorneRia.DesktopControls.PropertyEditor; 
 using General.Core; 
-using General.ControlsBuilder; 
-using General.Command; 
 
 using SteelFrameConnectionElements;
 
 using AISCConnectionDesign.Connections; 
 using AISCConnectionDesign.LanguageStrings;
 
-using Bentley.Structure.Analysis; 
 using Bentley.Structural.Units; 
-using Bentley.Structure.Elements.Metadata; 
 using AISCConnectionDesign;
 
 namespace AISCConnectionDesignVM.Connections

@@ -1,8 +1,7 @@
 using System;
 
 using General.Core;
-using General.ControlsBuilder;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using Bentley.Structural.Units;
 
@@ -186,10 +185,10 @@ namespace AISCConnectionDesignVM.Connections
         { 
           return new[] 
           { 
-            new DisplayedKeyValuePair<int>((int) HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009D),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.OVR, AISCStrings.DROPDOWN_JOA_0000009F)
+            new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009D),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009F)
           
           }; 
         }

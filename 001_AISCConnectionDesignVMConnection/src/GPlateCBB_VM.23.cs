@@ -1,19 +1,11 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Core.CSplus;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.MathModels;
-using ConnectionDesignFramework.Articles;
-using General.DesktopControls.PropertyEditor;
-using General.ControlsBuilder;
-using General.ControlsBuilder.ControlData;
-using General.DesktopControls;
-using General.DesktopControls.Templates;
-using General.DesktopControls.Templates.Models;
-using ConnectionDesignFramework.MathModels.AssociatedData;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections

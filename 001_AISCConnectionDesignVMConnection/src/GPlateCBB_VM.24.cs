@@ -1,7 +1,7 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;

@@ -2,7 +2,7 @@ using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM.Database;
 

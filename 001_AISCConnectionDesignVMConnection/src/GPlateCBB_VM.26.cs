@@ -1,18 +1,13 @@
-using LanguageUtility;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.MemberDefinitions;
-using ConnectionDesignFramework.Reporting;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.Framework;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using System;
 using System.Xml.Serialization;
-using AISCConnectionDesignVM.MemberDefinitions;
 using Bentley.Structural.Units;
 namespace AISCConnectionDesignVM.Connections
 {
@@ -377,10 +372,10 @@ namespace AISCConnectionDesignVM.Connections
                     // slotted and long vertical slotted. Every key is a HoleTypes value.
                     return new []
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeStandard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeShortSlotted, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeLongHorizSlotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeLongVertSlotted, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }
@@ -411,8 +406,8 @@ namespace AISCConnectionDesignVM.Connections
                     // value, so the order of entries does not change what is stored.
                     return new []
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.SlottedHorizontal, AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.SlottedVertical, AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082),
                     };
                 }
             }

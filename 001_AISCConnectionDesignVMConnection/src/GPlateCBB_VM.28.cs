@@ -4,7 +4,7 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;

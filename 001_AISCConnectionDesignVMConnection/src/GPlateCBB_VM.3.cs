@@ -1,7 +1,7 @@
 using System;
 
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFramework.Framework;
 
@@ -9,7 +9,6 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Database;
-using AISCConnectionDesign.CodeComponents.CheckDescritions;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -11,7 +11,7 @@ namespace AISCConnectionDesignVM.Connections
       /// always shows the connection's current value. Ids 910 to 926 and OrderIndex 32 to 48 rise
       /// together, one step per property.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(910, "LABEL_SCR_00000182", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(910, "LABEL_SCR_00000182", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("1.5 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_SP_Leh
       {
@@ -27,38 +27,38 @@ namespace AISCConnectionDesignVM.Connections
       /// mConnection reports 910 active. Each property in this zone pairs with its visibility
       /// member by the same id.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(910)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(910)]
       public bool IsVisibleLRColCnx_CA_SP_Leh { get { return this.mConnection.IsActive(910); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(911, "LABEL_SCR_00000183", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 33, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(911, "LABEL_SCR_00000183", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 33, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("1.5 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_SP_Lev
       {
         get { return this.mConnection.LRColCnx_CA_SP_Lev; }
         set { if (this.mConnection.LRColCnx_CA_SP_Lev == value) return; this.mConnection.LRColCnx_CA_SP_Lev = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(911)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(911)]
       public bool IsVisibleLRColCnx_CA_SP_Lev { get { return this.mConnection.IsActive(911); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(912, "LABEL_SCR_0000017D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(912, "LABEL_SCR_0000017D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 34, Html = "FilletWeld", IsLeading = false)]
       public string LRColCnx_CA_SP_welds_Weld
       {
         get { return this.mConnection.LRColCnx_CA_SP_welds_Weld; }
         set { if (this.mConnection.LRColCnx_CA_SP_welds_Weld == value) return; this.mConnection.LRColCnx_CA_SP_welds_Weld = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(912)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(912)]
       public bool IsVisibleLRColCnx_CA_SP_welds_Weld { get { return this.mConnection.IsActive(912); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(913, "LABEL_SCR_00000172", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 35, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(913, "LABEL_SCR_00000172", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 35, Html = "FilletWeld", IsLeading = false)]
       public int LRColCnx_CA_SP_welds_Weld_D
       {
         get { return this.mConnection.LRColCnx_CA_SP_welds_Weld_D; }
         set { if (this.mConnection.LRColCnx_CA_SP_welds_Weld_D == value) return; this.mConnection.LRColCnx_CA_SP_welds_Weld_D = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(913)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(913)]
       public bool IsVisibleLRColCnx_CA_SP_welds_Weld_D { get { return this.mConnection.IsActive(913); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(914, "LABEL_SCR_00000184", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 36, Html = "boltedWelded", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(914, "LABEL_SCR_00000184", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 36, Html = "boltedWelded", IsLeading = false)]
       public int LRColCnx_CA_WeldedToBeam
       {
         // Boxing to object lets Convert.ToInt32 read the enum through IConvertible and return its
@@ -68,167 +68,167 @@ namespace AISCConnectionDesignVM.Connections
         // the list below have to be numeric values of that enum.
         set { if (((int)this.mConnection.LRColCnx_CA_WeldedToBeam) == value) return; this.mConnection.LRColCnx_CA_WeldedToBeam = ((SteelFrameConnectionElements.ConnectionTypes)value); NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(914)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(914)]
       public General.Core.DisplayedKeyValuePair<int>[] LRColCnx_CA_WeldedToBeamList
       {
         // A fresh array is built on every read. Its keys 1 and 2 are the only values the editor
         // offers for this property.
         get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(1, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E), new General.Core.DisplayedKeyValuePair<int>(2, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F) }; }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(914)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(914)]
       public bool IsVisibleLRColCnx_CA_WeldedToBeam { get { return this.mConnection.IsActive(914); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(915, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(915, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
       public string LRColCnx_CA_BP_bolts_bolt
       {
         get { return this.mConnection.LRColCnx_CA_BP_bolts_bolt; }
         set { if (this.mConnection.LRColCnx_CA_BP_bolts_bolt == value) return; this.mConnection.LRColCnx_CA_BP_bolts_bolt = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(915)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(915)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_bolt { get { return this.mConnection.IsActive(915); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(916, "LABEL_SCR_0000016D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(916, "LABEL_SCR_0000016D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_bolt_HT
       {
         get { return Convert.ToInt32((object)this.mConnection.LRColCnx_CA_BP_bolts_bolt_HT); }
         // Same int-to-enum cast as the connection type above, here into HoleTypes.
         set { if (((int)this.mConnection.LRColCnx_CA_BP_bolts_bolt_HT) == value) return; this.mConnection.LRColCnx_CA_BP_bolts_bolt_HT = ((SteelFrameConnectionElements.HoleTypes)value); NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(916)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(916)]
       public General.Core.DisplayedKeyValuePair<int>[] LRColCnx_CA_BP_bolts_bolt_HTList
       {
         // Keys 0 to 3 reach HoleTypes unchanged through the setter cast.
         get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(0, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C), new General.Core.DisplayedKeyValuePair<int>(1, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D), new General.Core.DisplayedKeyValuePair<int>(2, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E), new General.Core.DisplayedKeyValuePair<int>(3, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F) }; }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(916)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(916)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_bolt_HT { get { return this.mConnection.IsActive(916); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(917, "LABEL_SCR_0000016E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(917, "LABEL_SCR_0000016E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_bolt_VertSlot
       {
         get { return Convert.ToInt32((object)this.mConnection.LRColCnx_CA_BP_bolts_bolt_VertSlot); }
         set { if (((int)this.mConnection.LRColCnx_CA_BP_bolts_bolt_VertSlot) == value) return; this.mConnection.LRColCnx_CA_BP_bolts_bolt_VertSlot = ((SteelFrameConnectionElements.SlotDirection)value); NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(917)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(917)]
       public General.Core.DisplayedKeyValuePair<int>[] LRColCnx_CA_BP_bolts_bolt_VertSlotList
       {
         // Keys 0 and 1 reach SlotDirection unchanged through the setter cast.
         get { return new General.Core.DisplayedKeyValuePair<int>[] { new General.Core.DisplayedKeyValuePair<int>(0, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082), new General.Core.DisplayedKeyValuePair<int>(1, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083) }; }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(917)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(917)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_bolt_VertSlot { get { return this.mConnection.IsActive(917); } }
 
       /// <summary>
       /// No range is applied here. Any int, including 0 or a negative number, is handed to
       /// mConnection unchanged.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(918, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(918, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_nrow
       {
         get { return this.mConnection.LRColCnx_CA_BP_bolts_nrow; }
         set { if (this.mConnection.LRColCnx_CA_BP_bolts_nrow == value) return; this.mConnection.LRColCnx_CA_BP_bolts_nrow = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(918)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(918)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_nrow { get { return this.mConnection.IsActive(918); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(919, "LABEL_SCR_00000080", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 41, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(919, "LABEL_SCR_00000080", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 41, Html = "BoltsGroup", IsLeading = false)]
       public int LRColCnx_CA_BP_bolts_ncol
       {
         get { return this.mConnection.LRColCnx_CA_BP_bolts_ncol; }
         set { if (this.mConnection.LRColCnx_CA_BP_bolts_ncol == value) return; this.mConnection.LRColCnx_CA_BP_bolts_ncol = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(919)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(919)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_ncol { get { return this.mConnection.IsActive(919); } }
 
       /// <summary>
       /// The spacing is passed through as given; this view model does not compare it with the edge
       /// distances.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(920, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 42, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(920, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 42, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("3.0 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_BP_bolts_spaH
       {
         get { return this.mConnection.LRColCnx_CA_BP_bolts_spaH; }
         set { if (this.mConnection.LRColCnx_CA_BP_bolts_spaH == value) return; this.mConnection.LRColCnx_CA_BP_bolts_spaH = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(920)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(920)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_spaH { get { return this.mConnection.IsActive(920); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(921, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 43, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(921, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 43, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("3.0 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_BP_bolts_spaV
       {
         get { return this.mConnection.LRColCnx_CA_BP_bolts_spaV; }
         set { if (this.mConnection.LRColCnx_CA_BP_bolts_spaV == value) return; this.mConnection.LRColCnx_CA_BP_bolts_spaV = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(921)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(921)]
       public bool IsVisibleLRColCnx_CA_BP_bolts_spaV { get { return this.mConnection.IsActive(921); } }
 
       /// <summary>
       /// Uses the same label, LABEL_SCR_00000182, as the property with id 910, so the two rows
       /// differ only by id, OrderIndex and visibility.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(922, "LABEL_SCR_00000182", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 44, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(922, "LABEL_SCR_00000182", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 44, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("1.25 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_BP_Leh
       {
         get { return this.mConnection.LRColCnx_CA_BP_Leh; }
         set { if (this.mConnection.LRColCnx_CA_BP_Leh == value) return; this.mConnection.LRColCnx_CA_BP_Leh = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(922)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(922)]
       public bool IsVisibleLRColCnx_CA_BP_Leh { get { return this.mConnection.IsActive(922); } }
 
       /// <summary>
       /// Shares LABEL_SCR_00000183 with the property with id 911 in the same way.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(923, "LABEL_SCR_00000183", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 45, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(923, "LABEL_SCR_00000183", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 45, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("1.25 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_BP_Lev
       {
         get { return this.mConnection.LRColCnx_CA_BP_Lev; }
         set { if (this.mConnection.LRColCnx_CA_BP_Lev == value) return; this.mConnection.LRColCnx_CA_BP_Lev = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(923)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(923)]
       public bool IsVisibleLRColCnx_CA_BP_Lev { get { return this.mConnection.IsActive(923); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(924, "LABEL_SCR_00000185", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(924, "LABEL_SCR_00000185", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
       public string LRColCnx_CA_BP_welds_Weld
       {
         get { return this.mConnection.LRColCnx_CA_BP_welds_Weld; }
         set { if (this.mConnection.LRColCnx_CA_BP_welds_Weld == value) return; this.mConnection.LRColCnx_CA_BP_welds_Weld = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(924)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(924)]
       public bool IsVisibleLRColCnx_CA_BP_welds_Weld { get { return this.mConnection.IsActive(924); } }
 
       /// <summary>
       /// Shares LABEL_SCR_00000172 with the property with id 913.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(925, "LABEL_SCR_00000172", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(925, "LABEL_SCR_00000172", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
       public int LRColCnx_CA_BP_welds_Weld_D
       {
         get { return this.mConnection.LRColCnx_CA_BP_welds_Weld_D; }
         set { if (this.mConnection.LRColCnx_CA_BP_welds_Weld_D == value) return; this.mConnection.LRColCnx_CA_BP_welds_Weld_D = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(925)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(925)]
       public bool IsVisibleLRColCnx_CA_BP_welds_Weld_D { get { return this.mConnection.IsActive(925); } }
 
-      [General.DesktopControls.PropertyEditor.PropertyAttribute(926, "LABEL_SCR_00000186", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(926, "LABEL_SCR_00000186", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false)]
       [General.Core.QuantitySpecificationsAttribute("10.0 in")]
       public Bentley.Structural.Units.Quantity LRColCnx_CA_SP_L
       {
         get { return this.mConnection.LRColCnx_CA_SP_L; }
         set { if (this.mConnection.LRColCnx_CA_SP_L == value) return; this.mConnection.LRColCnx_CA_SP_L = value; NotifyPropertiesChanged(); }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(926)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(926)]
       public bool IsVisibleLRColCnx_CA_SP_L { get { return this.mConnection.IsActive(926); } }
     }
 
-    [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000096", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 0, 1)]
-    [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_JOA_0000000C", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 2, 16)]
-    [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000190", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 17, 18)]
-    [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000191", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 19, 22)]
-    [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000098", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 23, 35)]
-    [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000192", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 36, 48)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000096", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 0, 1)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_JOA_0000000C", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 2, 16)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000190", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 17, 18)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000191", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 19, 22)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000098", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 23, 35)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SCR_00000192", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), 36, 48)]
     private partial class GPlateCBB_VM_Zone26 : ConnectionDesignFrameworkVM.RegionZoneViewModel
     {
       /// <summary>

@@ -1,17 +1,13 @@
 using Bentley.Structural.Units;
 using System.Xml.XPath;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Utilities;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utilities;
 using SteelFrameConnectionElements;
-using ConnectionDesignFramework.Framework.DefinedMembers.DesignElements.Segments.HollowShapeSegments;
 using System;
-using ConnectionDesignFrameworkVM.Reports;
 
 namespace AISCConnectionDesignVM.Connections
 {

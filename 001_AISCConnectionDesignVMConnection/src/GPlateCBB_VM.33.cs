@@ -1,15 +1,12 @@
 using AISCConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utilities;
 using ConnectionDesignFrameworkVM;
-using General.ControlsBuilder.Utilities;
-using General.ControlsBuilder.Framework;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -1,15 +1,10 @@
-using General.Controls.Attributes;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using Bentley.Structural.BridgeSoftware.Connections.CSharp.Connections.ConnectivityModel.PhysicalConnectivity;
-using Bentley.Structural.BridgeSoftware.Connections.CSharp.Connections.ConnectivityModel.PhysicalConnectivity.Loads;
-using Bentley.Structural.BridgeSoftware.Connections.CSharp.Connections.ConnectivityModel.PhysicalConnectivity.Loads.ConnectionDesignCode;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using General.ControlsBuilder.Localization;
 
 namespace AISCConnectionDesignVM.Connections
 {

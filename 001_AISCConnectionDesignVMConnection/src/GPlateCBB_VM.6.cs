@@ -1,24 +1,13 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.State;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.PropertyEditors;
-using ConnectionDesignFrameworkVM.UnitsServices;
-using General.Core.ExpressionParsers;
-using General.Core.ExpressionParsers.Adapters;
-using General.Core.Persistence;
-using General.DesktopControls.PropertyEditor.Validation;
 using SteelFrameConnectionElements;
-using ExpressionParsers = ConnectionDesignFrameworkVM.ExpressionParsers;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Connections.Database;
-using AISCConnectionDesign.Connections.Languages;
-using AISCConnectionDesign.Services;
 using AISCConnectionDesign.LanguageStrings;
 
 namespace AISCConnectionDesignVM.Connections

@@ -1,7 +1,7 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using General.Core;
 
@@ -52,7 +52,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// what ties this list to that property.
 			/// </summary>
 			[PropertyArticleItemsValues(261, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_GussetPlate_MaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_GussetPlate_MaterialArticleContent(string[] Criteria)
 			{
 				// Null criteria return the whole filtered list.
 				if (Criteria == null)
@@ -69,7 +69,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// criteria rule as the material list.
 			/// </summary>
 			[PropertyArticleItemsValues(268, "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_ReinforcementWeldArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_ReinforcementWeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 						return mArticleFactoryURBrace_ReinforcementWeld.CreateCollection();
@@ -448,7 +448,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// same criteria rule as the lists in the zone above.
 			/// </summary>
 			[PropertyArticleItemsValues(275, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_Bolts_boltArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_Bolts_boltArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 						return mArticleFactoryURBrace_DC_Bolts_bolt.CreateCollection();
@@ -458,7 +458,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues(286, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 						return mArticleFactoryURBrace_DC_TieRod_PlateMaterial.CreateCollection();
@@ -468,7 +468,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues(289, "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_WeldArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 						return mArticleFactoryURBrace_DC_TieRod_Weld.CreateCollection();
@@ -482,7 +482,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// unfiltered.
 			/// </summary>
 			[PropertyArticleItemsValues(295, "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_WeldArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_WeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 						return mArticleFactoryURBrace_DC_Weld.CreateCollection();
@@ -492,7 +492,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues(300, "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 						return mArticleFactoryURBrace_DC_EndTeeConnectorMaterial.CreateCollection();

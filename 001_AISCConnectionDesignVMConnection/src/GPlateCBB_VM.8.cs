@@ -4,19 +4,12 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.AnalysisCheck;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using AISCConnectionDesign.Design.Databases;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.LanguageStrings;
 using System.Resources;
 using SteelFrameConnectionElements;
-using static SteelFrameConnectionElements.CommonUnitsSettings;
-using AISCConnectionDesignVM.Commands;
 using System.Windows.Controls;
-using ConnectionDesignFrameworkVM.DataExchange;
-using SteelFrameConnectionElements.ConnectionParameters;
-using AISCConnectionDesignVM.ComprechkCBB;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -3,12 +3,11 @@ namespace AISCConnectionDesignVM.Connections
     using System;
     using ConnectionDesignFrameworkVM;
     using AISCConnectionDesign.Connections;
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using AISCConnectionDesign.LanguageStrings;
     using SteelFrameConnectionElements;
     using General.Core;
-    using General.DesktopControls;
-    using General.ControlsBuilder;
+    using Bentley.LorneRia.DesktopControls;
     using Bentley.Structural.Units;
 
     public partial class GPlateCBB_VM : IConnectionViewModel

@@ -3,14 +3,11 @@ namespace AISCConnectionDesignVM.Connections
 {
     using ConnectionDesignFramework.Database;
     using ConnectionDesignFramework.Framework;
-    using ConnectionDesignFramework.Planes;
-    using ConnectionDesignFramework.Zones;
     using ConnectionDesignFrameworkVM;
     using ConnectionDesignFrameworkVM.Database;
     using General.Core;
-    using General.DesktopControls;
-    using General.DesktopControls.OrderedProperty;
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using Bentley.Structural.Units;
     using SteelFrameConnectionElements;
 

@@ -3,11 +3,10 @@ using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 using ConnectionDesignFrameworkVM;
-using General.ControlsBuilder;
 using AISCConnectionDesign;
 
 namespace AISCConnectionDesignVM.Connections

@@ -1,35 +1,22 @@
 using System;
 using System.Windows;
 using System.ComponentModel.DataAnnotations;
-using Steel_NoUI_Algorithm_CommandLine;
 
 
 using Bentley.Structural.Units;
 using General.Core;
-using General.Core.Globalization;
-using General.DesktopControls;
-using General.DesktopControls.Globalization;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.EventArgs;
-using General.DesktopControls.Utility;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.Nodes;
-using ConnectionDesignFramework.Framework.Undo;
-using ConnectionDesignFramework.Framework.Undo.Data;
-using ConnectionDesignFramework.Properties;
 
 using AISCConnectionDesign;
-using AISCConnectionDesign.OpenGL.Utilities;
+using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 
 using ConnectionDesignFrameworkVM;
-using AISCConnectionDesignVM.AuxiliaryStructures;
 using AISCConnectionDesignVM.Connections;
-using AISCConnectionDesignVM.Connections.ArticleFactories;
 using SteelFrameConnectionElements;
-using General.Core.Utilities;
-using static General.Core.Utilities.WeldingCalculations;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -542,10 +529,10 @@ namespace AISCConnectionDesignVM.Connections
                     // is independent of the enum's numbering.
                     return new DisplayedKeyValuePair<int>[]
                        {
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                        };
                 }
             }
@@ -582,8 +569,8 @@ namespace AISCConnectionDesignVM.Connections
                     // (SlotDirection) cast in the setter.
                     return new DisplayedKeyValuePair<int>[]
                        {
-                           new DisplayedKeyValuePair<int>((int)SlotDirection.HorizontalSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                           new DisplayedKeyValuePair<int>((int)SlotDirection.VerticalSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                           new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                           new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                        };
                 }
             }
@@ -620,10 +607,10 @@ namespace AISCConnectionDesignVM.Connections
                     // the choice is stored in ULGusset_DC_Bolts_bolt_HT and set separately.
                     return new DisplayedKeyValuePair<int>[]
                        {
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.StandardSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlotSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlotSize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                        };
                 }
             }
@@ -661,8 +648,8 @@ namespace AISCConnectionDesignVM.Connections
                     // directions.
                     return new DisplayedKeyValuePair<int>[]
                        {
-                           new DisplayedKeyValuePair<int>((int)SlotDirection.HorizontalSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                           new DisplayedKeyValuePair<int>((int)SlotDirection.VerticalSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                           new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                           new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                        };
                 }
             }

@@ -1,13 +1,9 @@
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.UnitsMetric;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Blueprint.Connection;
-using ConnectionDesignFramework.Elements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 

@@ -1,9 +1,7 @@
 using System;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.StrongTypes;
-using ConnectionDesignFrameworkVM.Helpers;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 
@@ -42,7 +40,7 @@ namespace AISCConnectionDesignVM.Connections
             /// field. A field inserted here needs an index that keeps that sequence, and the later
             /// fields may need to be shifted.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_DC_EndWeldType, LabelKey = "LABEL_SER_00000039", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 48, IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_DC_EndWeldType, "LABEL_SER_00000039", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 48, IsLeading = false)]
             public int ULBrace_DC_EndWeldType
             {
                 // The editor handles this field as an int. Convert.ToInt32 turns the WeldTypeDraw
@@ -96,7 +94,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Quantity fields that follow, it has no QuantitySpecificationsAttribute, so it
             /// carries no unit.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_DC_EndTeeStemFlangeWeldD, LabelKey = "LABEL_SER_0000003A", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 49, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_DC_EndTeeStemFlangeWeldD, "LABEL_SER_0000003A", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 49, Html = "FilletWeld", IsLeading = false)]
             public int ULBrace_DC_EndTeeStemFlangeWeldD
             {
                 get { return this.mConnection.ULBrace_DC_EndTeeStemFlangeWeldD; }
@@ -122,7 +120,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Every QuantitySpecificationsAttribute string in this region is given in inches,
             /// ranging from 0.0 in on the eccentricity to 8 in on the slotted weld length.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_DC_EndPlateBraceWeldClearance, LabelKey = "LABEL_SER_00000032", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_DC_EndPlateBraceWeldClearance, "LABEL_SER_00000032", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecificationsAttribute("0.3125 in")]
             public Bentley.Structural.Units.Quantity ULBrace_DC_EndPlateBraceWeldClearance
             {
@@ -152,7 +150,7 @@ namespace AISCConnectionDesignVM.Connections
             /// member and the mConnection property use exactly the same spelling, so it has to be
             /// kept as it is in all three places.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBraceDirectlyBoltedEndPlateSlottedWeldLength, LabelKey = "LABEL_JOA_00000021", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 51, IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBraceDirectlyBoltedEndPlateSlottedWeldLength, "LABEL_JOA_00000021", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 51, IsLeading = false)]
             [QuantitySpecificationsAttribute("8 in")]
             public Bentley.Structural.Units.Quantity ULBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
@@ -172,7 +170,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return this.mConnection.IsActive(ConnIndex.ULBraceDirectlyBoltedEndPlateSlottedWeldLength); }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Angle, LabelKey = "LABEL_SCR_000000EA", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 52, Html = "ClawAngles", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Angle, "LABEL_SCR_000000EA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 52, Html = "ClawAngles", IsLeading = false)]
             public string ULBrace_Claw_Angle
             {
                 get { return this.mConnection.ULBrace_Claw_Angle; }
@@ -201,7 +199,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This label key is also used by ULBrace_Splice_Material, so both fields show the same
             /// label text. They differ only in ConnIndex and OrderIndex.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Material, LabelKey = "LABEL_SCR_0000002D", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 53, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Material, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 53, Html = "Material", IsLeading = false)]
             public string ULBrace_Claw_Material
             {
                 get { return this.mConnection.ULBrace_Claw_Material; }
@@ -223,7 +221,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_LSOGus, LabelKey = "LABEL_SCR_00000174", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 54, Html = "ClawAngles", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_LSOGus, "LABEL_SCR_00000174", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 54, Html = "ClawAngles", IsLeading = false)]
             public bool ULBrace_Claw_LSOGus
             {
                 get { return this.mConnection.ULBrace_Claw_LSOGus; }
@@ -249,7 +247,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field shares its label key with ULBrace_Splice_Bolts_bolt. It uses Html
             /// "BoltsGroup", while the splice bolt field uses "Bolt".
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_bolt, LabelKey = "LABEL_SCR_0000007F", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 55, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 55, Html = "BoltsGroup", IsLeading = false)]
             public string ULBrace_Claw_Bolts_bolt
             {
                 get { return this.mConnection.ULBrace_Claw_Bolts_bolt; }
@@ -275,7 +273,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field shares its label key and Html value with ULBrace_Splice_Bolts_bolt_HT.
             /// The ConnIndex is the only thing that ties it to the claw bolts.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_bolt_HT, LabelKey = "LABEL_SCR_0000016D", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 56, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_bolt_HT, "LABEL_SCR_0000016D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 56, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_Claw_Bolts_bolt_HT
             {
                 get { return Convert.ToInt32(this.mConnection.ULBrace_Claw_Bolts_bolt_HT); }
@@ -303,10 +301,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }
@@ -324,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
             /// No bounds are applied here. A zero or negative row count is passed to mConnection
             /// unchanged.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_nrow, LabelKey = "LABEL_SCR_00000081", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 57, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_nrow, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 57, Html = "BoltsGroup", IsLeading = false)]
             public int ULBrace_Claw_Bolts_nrow
             {
                 get { return this.mConnection.ULBrace_Claw_Bolts_nrow; }
@@ -346,7 +344,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Gage, LabelKey = "LABEL_SCR_00000175", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 58, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Gage, "LABEL_SCR_00000175", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 58, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("5.5 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Claw_Gage
             {
@@ -373,7 +371,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field shares its label key with ULBrace_Splice_Bolts_spaV, and both carry the
             /// string 3.0 in.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_spaV, LabelKey = "LABEL_SCR_00000082", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 59, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_spaV, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 59, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("3.0 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Claw_Bolts_spaV
             {
@@ -396,7 +394,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_bolt_VertSlot, LabelKey = "LABEL_SCR_0000016E", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_Claw_Bolts_bolt_VertSlot
             {
                 // This int maps to SlotDirection, not HoleTypes, even though it uses the same Html
@@ -423,8 +421,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizantal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertica, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
                     };
                 }
             }
@@ -442,7 +440,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field shares its label key with ULBrace_Splice_Leh. The claw edge distances are
             /// both 1.5 in, and the splice ones are 1.25 in.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Leh, LabelKey = "LABEL_SCR_000000DA", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 61, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Leh, "LABEL_SCR_000000DA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 61, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("1.5 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Claw_Leh
             {
@@ -465,7 +463,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Lev, LabelKey = "LABEL_SCR_00000176", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Lev, "LABEL_SCR_00000176", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("1.5 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Claw_Lev
             {
@@ -492,7 +490,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Its quantity string is 0.0 in, the only zero among the specifications in this
             /// region.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Ecc, LabelKey = "LABEL_SCR_00000177", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 63, Html = "ConnEccCBB", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Claw_Ecc, "LABEL_SCR_00000177", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 63, Html = "ConnEccCBB", IsLeading = false)]
             [QuantitySpecificationsAttribute("0.0 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Claw_Ecc
             {
@@ -519,7 +517,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field uses the same label key as ULBrace_Claw_Material. The claw material sits
             /// at OrderIndex 53 and this one at 64.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Material, LabelKey = "LABEL_SCR_0000002D", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 64, Html = "Material", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Material, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 64, Html = "Material", IsLeading = false)]
             public string ULBrace_Splice_Material
             {
                 get { return this.mConnection.ULBrace_Splice_Material; }
@@ -541,7 +539,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_bolt, LabelKey = "LABEL_SCR_0000007F", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 65, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 65, Html = "Bolt", IsLeading = false)]
             public string ULBrace_Splice_Bolts_bolt
             {
                 get { return this.mConnection.ULBrace_Splice_Bolts_bolt; }
@@ -563,7 +561,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_bolt_HT, LabelKey = "LABEL_SCR_0000016D", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 66, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_bolt_HT, "LABEL_SCR_0000016D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 66, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_Splice_Bolts_bolt_HT
             {
                 get { return Convert.ToInt32(this.mConnection.ULBrace_Splice_Bolts_bolt_HT); }
@@ -583,10 +581,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }
@@ -604,7 +602,7 @@ namespace AISCConnectionDesignVM.Connections
             /// As with the row counts, no bounds are applied. A zero or negative column count
             /// reaches mConnection as given.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_ncol, LabelKey = "LABEL_SCR_00000178", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 67, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_ncol, "LABEL_SCR_00000178", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 67, Html = "BoltsGroup", IsLeading = false)]
             public int ULBrace_Splice_Bolts_ncol
             {
                 get { return this.mConnection.ULBrace_Splice_Bolts_ncol; }
@@ -626,7 +624,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_nrow, LabelKey = "LABEL_SCR_00000179", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 68, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_nrow, "LABEL_SCR_00000179", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 68, Html = "BoltsGroup", IsLeading = false)]
             public int ULBrace_Splice_Bolts_nrow
             {
                 get { return this.mConnection.ULBrace_Splice_Bolts_nrow; }
@@ -652,7 +650,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The horizontal and vertical spacings both carry 3.0 in but have separate ConnIndex
             /// entries, so each one is shown, hidden and stored on its own.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_spaH, LabelKey = "LABEL_SCR_00000083", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 69, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_spaH, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 69, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("3.0 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Splice_Bolts_spaH
             {
@@ -675,7 +673,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_spaV, LabelKey = "LABEL_SCR_00000082", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 70, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_spaV, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 70, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("3.0 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Splice_Bolts_spaV
             {
@@ -698,7 +696,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Leh, LabelKey = "LABEL_SCR_000000DA", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 71, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Leh, "LABEL_SCR_000000DA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 71, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("1.25 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Splice_Leh
             {
@@ -721,7 +719,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Lev, LabelKey = "LABEL_SCR_000000D9", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 72, Html = "BoltsGroup", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Lev, "LABEL_SCR_000000D9", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 72, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecificationsAttribute("1.25 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Splice_Lev
             {
@@ -748,7 +746,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The thickness and ULBrace_Splice_Double share Html "splatebs" and sit at OrderIndex
             /// 73 and 75, with the slot direction between them at 74.
             /// </summary>
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_t, LabelKey = "LABEL_SCR_0000007B", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 73, Html = "splatebs", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_t, "LABEL_SCR_0000007B", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 73, Html = "splatebs", IsLeading = false)]
             [QuantitySpecificationsAttribute("0.375 in")]
             public Bentley.Structural.Units.Quantity ULBrace_Splice_t
             {
@@ -768,7 +766,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return this.mConnection.IsActive(ConnIndex.ULBrace_Splice_t); }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_bolt_VertSlot, LabelKey = "LABEL_SCR_0000016E", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 74, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 74, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBrace_Splice_Bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(this.mConnection.ULBrace_Splice_Bolts_bolt_VertSlot); }
@@ -790,8 +788,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizantal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertica, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
                     };
                 }
             }
@@ -805,7 +803,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Double, LabelKey = "LABEL_SCR_000000CF", Type = typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 75, Html = "splatebs", IsLeading = false)]
+            [PropertyAttribute((int)ConnIndex.ULBrace_Splice_Double, "LABEL_SCR_000000CF", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 75, Html = "splatebs", IsLeading = false)]
             public bool ULBrace_Splice_Double
             {
                 get { return this.mConnection.ULBrace_Splice_Double; }

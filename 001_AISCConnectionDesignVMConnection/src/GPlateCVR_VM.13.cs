@@ -1,6 +1,6 @@
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.LanguageStrings;

@@ -3,7 +3,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
 using SteelFrameConnectionElements;
@@ -606,10 +606,10 @@ namespace AISCConnectionDesignVM.Connections
                     // Keyed by HoleTypes with the same four labels as the list for id 296. A key
                     // picked here is therefore a valid HoleTypes value for the cast below.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C ),
-                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.SSLOT, AISCStrings.DROPDOWN_JOA_0000009D ),
-                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009E ),
-                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.LSLOT, AISCStrings.DROPDOWN_JOA_0000009F )
+                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C ),
+                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009D ),
+                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009E ),
+                        new DisplayedKeyValuePair<int>( ( int ) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F )
                     };
                 }
             }

@@ -4,7 +4,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.Connections;
 
@@ -204,17 +204,17 @@ namespace AISCConnectionDesignVM.Connections {
       }
 
       /// <summary>
-      /// Long slot is offered as HoleTypes.longSlotVertical. The slot direction is set separately
+      /// Long slot is offered as HoleTypes.LongSlot. The slot direction is set separately
       /// through LRBeamCnx_CA_BP_bolts_bolt_VertSlot.
       /// </summary>
       [PropertyValues(329)]
       public DisplayedKeyValuePair<int>[] LRBeamCnx_CA_BP_bolts_bolt_HTList {
         get {
           return new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)HoleTypes.standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),  // Standard
-            new DisplayedKeyValuePair<int>((int)HoleTypes.oversized, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),  // Oversized
-            new DisplayedKeyValuePair<int>((int)HoleTypes.shortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),  // Short slot
-            new DisplayedKeyValuePair<int>((int)HoleTypes.longSlotVertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)  // Long slot
+            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),  // Standard
+            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),  // Oversized
+            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),  // Short slot
+            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)  // Long slot
             };
         }
       }
@@ -245,8 +245,8 @@ namespace AISCConnectionDesignVM.Connections {
       public DisplayedKeyValuePair<int>[] LRBeamCnx_CA_BP_bolts_bolt_VertSlotList {
         get {
           return new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)SlotDirection.sameAsLoad, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),  // Same as load
-            new DisplayedKeyValuePair<int>((int)SlotDirection.transverseToLoad, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)  // Transverse to load
+            new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToForce, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),  // Same as load
+            new DisplayedKeyValuePair<int>((int)SlotDirection.PerpendicularToForce, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)  // Transverse to load
             };
         }
       }

@@ -2,7 +2,7 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;

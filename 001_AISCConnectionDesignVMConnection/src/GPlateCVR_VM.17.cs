@@ -6,10 +6,10 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls; 
-using PropertyAttribute = General.DesktopControls.PropertyEditor.PropertyAttribute; 
-using PropertyValuesAttribute = General.DesktopControls.PropertyEditor.PropertyValuesAttribute; 
-using PropertyVisibleAttribute = General.DesktopControls.PropertyEditor.PropertyVisibleAttribute; 
+using Bentley.LorneRia.DesktopControls; 
+using PropertyAttribute = Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute; 
+using PropertyValuesAttribute = Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute; 
+using PropertyVisibleAttribute = Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute; 
 
 
 namespace AISCConnectionDesignVM.Connections
@@ -136,9 +136,9 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                        {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlottedLong, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                        };
                 }
             }
@@ -204,9 +204,9 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                        {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlottedLong, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                        };
                 }
             }

@@ -12,7 +12,7 @@ namespace AISCConnectionDesignVM.Connections
       /// Keep these four in step when renumbering, or the list and the visibility flag will point
       /// at another setting. OrderIndex runs in step with the id, here 375 → 35 and 403 → 63.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(375, "LABEL_JOA_0000001F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 35, Html = "TeeSlottedAISC", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(375, "LABEL_JOA_0000001F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 35, Html = "TeeSlottedAISC", IsLeading = false)]
       public int LLBrace_DC_EndTeeConnectorType
       {
         // Convert.ToInt32 on an enum returns its underlying numeric value, which is the same
@@ -34,7 +34,7 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValues(375)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(375)]
       public General.Core.DisplayedKeyValuePair<int>[] LLBrace_DC_EndTeeConnectorTypeList {
         get
         {
@@ -55,10 +55,10 @@ namespace AISCConnectionDesignVM.Connections
       /// Visibility is read live from the connection each time, not cached. A change to any other
       /// setting can show or hide this row as soon as the editor re-reads it after a notification.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyVisible(375)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(375)]
       public bool IsVisibleLLBrace_DC_EndTeeConnectorType { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(375); }
 
-      [General.DesktopControls.PropertyEditor.Property(376, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 36, Html = "Material", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(376, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 36, Html = "Material", IsLeading = false)]
       public string LLBrace_DC_EndTeeConnectorMaterial
       {
         get { return mConnection.LLBrace_DC_EndTeeConnectorMaterial; }
@@ -71,11 +71,11 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(376)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(376)]
       public bool IsVisibleLLBrace_DC_EndTeeConnectorMaterial { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(376); }
 
 
-      [General.DesktopControls.PropertyEditor.Property(377, "LABEL_SCR_00000028", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 37, Html = "SectionT", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(377, "LABEL_SCR_00000028", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 37, Html = "SectionT", IsLeading = false)]
       public string LLBrace_DC_EndTeeSection
       {
         get { return mConnection.LLBrace_DC_EndTeeSection; }
@@ -86,14 +86,14 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(377)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(377)]
       public bool IsVisibleLLBrace_DC_EndTeeSection { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(377); }
 
       /// <summary>
       /// Quantity properties carry a QuantitySpecifications string, here "0.75 in". The value
       /// itself is a Quantity, so the unit travels with the number.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(378, "LABEL_JOA_00000020", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 38, Html = "TeeSlottedAISC", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(378, "LABEL_JOA_00000020", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 38, Html = "TeeSlottedAISC", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.75 in")]
       public Bentley.Structural.Units.Quantity LLBrace_DC_EndTeePlateThickness
       {
@@ -105,10 +105,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(378)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(378)]
       public bool IsVisibleLLBrace_DC_EndTeePlateThickness { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(378); }
 
-      [General.DesktopControls.PropertyEditor.Property(379, "LABEL_SER_00000034", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 39, Html = "TeeSlottedAS", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(379, "LABEL_SER_00000034", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 39, Html = "TeeSlottedAS", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.75 in")]
       public Bentley.Structural.Units.Quantity LLBrace_DC_EndFlangePlateThickness
       {
@@ -120,10 +120,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(379)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(379)]
       public bool IsVisibleLLBrace_DC_EndFlangePlateThickness { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(379); }
 
-      [General.DesktopControls.PropertyEditor.Property(380, "LABEL_SER_00000033", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 40, Html = "FlattenedClearance", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(380, "LABEL_SER_00000033", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 40, Html = "FlattenedClearance", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.75 in")]
       public Bentley.Structural.Units.Quantity LLBrace_FlattenedEndClearance
       {
@@ -135,14 +135,14 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(380)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(380)]
       public bool IsVisibleLLBrace_FlattenedEndClearance { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(380); }
 
       /// <summary>
       /// This property shares the label key LABEL_SCR_0000002D with the tee and claw material
       /// properties, so editing that string changes all three captions.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(381, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 41, Html = "Material", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(381, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 41, Html = "Material", IsLeading = false)]
       public string LLBrace_DC_EndPlateMaterial
       {
         get { return mConnection.LLBrace_DC_EndPlateMaterial; }
@@ -153,14 +153,14 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(381)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(381)]
       public bool IsVisibleLLBrace_DC_EndPlateMaterial { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(381); }
 
       /// <summary>
       /// This label key LABEL_JOA_00000020 is also used by LLBrace_DC_EndTeePlateThickness, so both
       /// rows show the same caption.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(382, "LABEL_JOA_00000020", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 42, Html = "TeeSlottedAISC", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(382, "LABEL_JOA_00000020", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 42, Html = "TeeSlottedAISC", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.75 in")]
       public Bentley.Structural.Units.Quantity LLBrace_DC_EndPlateThickness
       {
@@ -172,10 +172,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(382)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(382)]
       public bool IsVisibleLLBrace_DC_EndPlateThickness { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(382); }
 
-      [General.DesktopControls.PropertyEditor.Property(383, "LABEL_SER_00000035", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 43, Html = "Material", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(383, "LABEL_SER_00000035", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 43, Html = "Material", IsLeading = false)]
       public string LLBrace_DC_CoverPlatesMaterial
       {
         get { return mConnection.LLBrace_DC_CoverPlatesMaterial; }
@@ -186,14 +186,14 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(383)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(383)]
       public bool IsVisibleLLBrace_DC_CoverPlatesMaterial { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(383); }
 
       /// <summary>
       /// This group's QuantitySpecifications use "0.5 in", unlike the "0.75 in" used by the tee and
       /// end plate thicknesses.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(384, "LABEL_SER_00000036", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 44, Html = "BraceCoverPlates", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(384, "LABEL_SER_00000036", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 44, Html = "BraceCoverPlates", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.5 in")]
       public Bentley.Structural.Units.Quantity LLBrace_DC_CoverPlatesSpliceGap
       {
@@ -205,10 +205,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(384)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(384)]
       public bool IsVisibleLLBrace_DC_CoverPlatesSpliceGap { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(384); }
 
-      [General.DesktopControls.PropertyEditor.Property(385, "LABEL_SER_00000037", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 45, Html = "BraceCoverPlates", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(385, "LABEL_SER_00000037", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 45, Html = "BraceCoverPlates", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.5 in")]
       public Bentley.Structural.Units.Quantity LLBrace_DC_CoverPlatesThickness
       {
@@ -220,10 +220,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(385)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(385)]
       public bool IsVisibleLLBrace_DC_CoverPlatesThickness { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(385); }
 
-      [General.DesktopControls.PropertyEditor.Property(386, "LABEL_SCR_00000153", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(386, "LABEL_SCR_00000153", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 46, Html = "FilletWeld", IsLeading = false)]
       public string LLBrace_DC_EndWeld
       {
         get { return mConnection.LLBrace_DC_EndWeld; }
@@ -234,10 +234,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(386)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(386)]
       public bool IsVisibleLLBrace_DC_EndWeld { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(386); }
 
-      [General.DesktopControls.PropertyEditor.Property(387, "LABEL_SCR_00000172", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(387, "LABEL_SCR_00000172", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
       public int LLBrace_DC_EndWeld_D
       {
         get { return mConnection.LLBrace_DC_EndWeld_D; }
@@ -250,13 +250,13 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(387)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(387)]
       public bool IsVisibleLLBrace_DC_EndWeld_D { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(387); }
 
       /// <summary>
       /// Unlike its neighbours, this property has no Html entry.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(388, "LABEL_SER_00000039", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 48, IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(388, "LABEL_SER_00000039", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 48, IsLeading = false)]
       public int LLBrace_DC_EndWeldType
       {
         // The enum is converted to int on the way out to match the keys of
@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValues(388)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(388)]
       public General.Core.DisplayedKeyValuePair<int>[] LLBrace_DC_EndWeldTypeList
       {
         get
@@ -288,10 +288,10 @@ namespace AISCConnectionDesignVM.Connections
           };
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(388)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(388)]
       public bool IsVisibleLLBrace_DC_EndWeldType { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(388); }
 
-      [General.DesktopControls.PropertyEditor.Property(389, "LABEL_SER_0000003A", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 49, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(389, "LABEL_SER_0000003A", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 49, Html = "FilletWeld", IsLeading = false)]
       public int LLBrace_DC_EndTeeStemFlangeWeldD
       {
         get { return mConnection.LLBrace_DC_EndTeeStemFlangeWeldD; }
@@ -304,10 +304,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(389)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(389)]
       public bool IsVisibleLLBrace_DC_EndTeeStemFlangeWeldD { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(389); }
 
-      [General.DesktopControls.PropertyEditor.Property(390, "LABEL_SER_00000032", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(390, "LABEL_SER_00000032", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 50, Html = "FilletWeld", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.3125 in")]
       public Bentley.Structural.Units.Quantity LLBrace_DC_EndPlateBraceWeldClearance
       {
@@ -319,13 +319,13 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(390)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(390)]
       public bool IsVisibleLLBrace_DC_EndPlateBraceWeldClearance { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(390); }
 
       /// <summary>
       /// This property has no Html entry either, unlike the other thickness and weld properties.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(391, "LABEL_JOA_00000021", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 51, IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(391, "LABEL_JOA_00000021", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 51, IsLeading = false)]
       [General.Core.QuantitySpecifications("8 in")]
       public Bentley.Structural.Units.Quantity LLBraceDirectlyBoltedEndPlateSlottedWeldLength
       {
@@ -337,10 +337,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(391)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(391)]
       public bool IsVisibleLLBraceDirectlyBoltedEndPlateSlottedWeldLength { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(391); }
 
-      [General.DesktopControls.PropertyEditor.Property(392, "LABEL_SCR_000000EA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 52, Html = "ClawAngles", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(392, "LABEL_SCR_000000EA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 52, Html = "ClawAngles", IsLeading = false)]
       public string LLBrace_Claw_Angle
       {
         get { return mConnection.LLBrace_Claw_Angle; }
@@ -351,10 +351,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(392)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(392)]
       public bool IsVisibleLLBrace_Claw_Angle { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(392); }
 
-      [General.DesktopControls.PropertyEditor.Property(393, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 53, Html = "Material", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(393, "LABEL_SCR_0000002D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 53, Html = "Material", IsLeading = false)]
       public string LLBrace_Claw_Material
       {
         get { return mConnection.LLBrace_Claw_Material; }
@@ -365,10 +365,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(393)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(393)]
       public bool IsVisibleLLBrace_Claw_Material { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(393); }
 
-      [General.DesktopControls.PropertyEditor.Property(394, "LABEL_SCR_00000174", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 54, Html = "ClawAngles", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(394, "LABEL_SCR_00000174", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 54, Html = "ClawAngles", IsLeading = false)]
       public bool LLBrace_Claw_LSOGus
       {
         get { return mConnection.LLBrace_Claw_LSOGus; }
@@ -380,10 +380,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(394)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(394)]
       public bool IsVisibleLLBrace_Claw_LSOGus { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(394); }
 
-      [General.DesktopControls.PropertyEditor.Property(395, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 55, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(395, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 55, Html = "BoltsGroup", IsLeading = false)]
       public int LLBrace_Claw_Bolts_nrow
       {
         get { return mConnection.LLBrace_Claw_Bolts_nrow; }
@@ -396,10 +396,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(395)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(395)]
       public bool IsVisibleLLBrace_Claw_Bolts_nrow { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(395); }
 
-      [General.DesktopControls.PropertyEditor.Property(396, "LABEL_SCR_00000175", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 56, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(396, "LABEL_SCR_00000175", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 56, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecifications("5.5 in")]
       public Bentley.Structural.Units.Quantity LLBrace_Claw_Gage
       {
@@ -411,10 +411,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(396)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(396)]
       public bool IsVisibleLLBrace_Claw_Gage { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(396); }
 
-      [General.DesktopControls.PropertyEditor.Property(397, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 57, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(397, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 57, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecifications("3.0 in")]
       public Bentley.Structural.Units.Quantity LLBrace_Claw_Bolts_spaV
       {
@@ -426,10 +426,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(397)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(397)]
       public bool IsVisibleLLBrace_Claw_Bolts_spaV { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(397); }
 
-      [General.DesktopControls.PropertyEditor.Property(398, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 58, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(398, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 58, Html = "BoltsGroup", IsLeading = false)]
       public string LLBrace_Claw_Bolts_bolt
       {
         get { return mConnection.LLBrace_Claw_Bolts_bolt; }
@@ -440,10 +440,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(398)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(398)]
       public bool IsVisibleLLBrace_Claw_Bolts_bolt { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(398); }
 
-      [General.DesktopControls.PropertyEditor.Property(399, "LABEL_SCR_0000016D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 59, Html = "HoleSlotAllCodes", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(399, "LABEL_SCR_0000016D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 59, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int LLBrace_Claw_Bolts_bolt_HT
       {
         // The enum is converted to int on the way out, so the editor sees the same keys that
@@ -458,32 +458,30 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValues(399)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(399)]
       public General.Core.DisplayedKeyValuePair<int>[] LLBrace_Claw_Bolts_bolt_HTList {
         get
         {
-          // NULL is the first choice and can be selected like the real hole types, so the stored
-          // LLBrace_Claw_Bolts_bolt_HT may hold NULL.
           return new General.Core.DisplayedKeyValuePair<int>[] {
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.HoleTypes.NULL,
+              (int) SteelFrameConnectionElements.HoleTypes.Standard,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.HoleTypes.STANDARD,
+              (int) SteelFrameConnectionElements.HoleTypes.Oversize,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.HoleTypes.OVERSIZED,
+              (int) SteelFrameConnectionElements.HoleTypes.ShortSlot,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.HoleTypes.SLOTTED,
+              (int) SteelFrameConnectionElements.HoleTypes.LongSlot,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F )
           };
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(399)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(399)]
       public bool IsVisibleLLBrace_Claw_Bolts_bolt_HT { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(399); }
 
-      [General.DesktopControls.PropertyEditor.Property(400, "LABEL_SCR_0000016E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(400, "LABEL_SCR_0000016E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
       public int LLBrace_Claw_Bolts_bolt_VertSlot
       {
         // The enum is converted to int on the way out so it can be matched against the keys of
@@ -498,7 +496,7 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyValues(400)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(400)]
       public General.Core.DisplayedKeyValuePair<int>[] LLBrace_Claw_Bolts_bolt_VertSlotList {
         get
         {
@@ -506,18 +504,18 @@ namespace AISCConnectionDesignVM.Connections
           // these entries changes only the display order, not what is stored.
           return new General.Core.DisplayedKeyValuePair<int>[] {
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.SlotDirection.HORIZONTAL,
+              (int) SteelFrameConnectionElements.SlotDirection.Horizontal,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.SlotDirection.VERTICAL,
+              (int) SteelFrameConnectionElements.SlotDirection.Vertical,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
           };
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(400)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(400)]
       public bool IsVisibleLLBrace_Claw_Bolts_bolt_VertSlot { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(400); }
 
-      [General.DesktopControls.PropertyEditor.Property(401, "LABEL_SCR_000000DA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 61, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(401, "LABEL_SCR_000000DA", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 61, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecifications("1.5 in")]
       public Bentley.Structural.Units.Quantity LLBrace_Claw_Leh
       {
@@ -529,10 +527,10 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(401)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(401)]
       public bool IsVisibleLLBrace_Claw_Leh { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(401); }
 
-      [General.DesktopControls.PropertyEditor.Property(402, "LABEL_SCR_00000176", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(402, "LABEL_SCR_00000176", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 62, Html = "BoltsGroup", IsLeading = false)]
       [General.Core.QuantitySpecifications("1.5 in")]
       public Bentley.Structural.Units.Quantity LLBrace_Claw_Lev
       {
@@ -544,14 +542,14 @@ namespace AISCConnectionDesignVM.Connections
           NotifyPropertiesChanged();
         }
       }
-      [General.DesktopControls.PropertyEditor.PropertyVisible(402)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(402)]
       public bool IsVisibleLLBrace_Claw_Lev { get => ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(402); }
 
       /// <summary>
       /// The specification here is "0.0 in", so a zero eccentricity is an expected value for this
       /// property.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(403, "LABEL_SCR_00000177", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 63, Html = "ConnEccCBB", IsLeading = false)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(403, "LABEL_SCR_00000177", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 63, Html = "ConnEccCBB", IsLeading = false)]
       [General.Core.QuantitySpecifications("0.0 in")]
       public Bentley.Structural.Units.Quantity LLBrace_Claw_Ecc
       {

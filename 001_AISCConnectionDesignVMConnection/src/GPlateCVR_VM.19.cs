@@ -2,8 +2,8 @@ using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -238,7 +238,7 @@ namespace AISCConnectionDesignVM.Connections
         #region LRBrace_WithReinforcementArea
 
         [Property(ConstantForPropertyDefinition_12.LRBrace_WithReinforcementArea,
-          LabelId = StringIdAsString.LABEL_SCR_00000166, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceReinforcement", IsLeading = false, OrderIndex = 0)]
+          StringIdAsString.LABEL_SCR_00000166, typeof(AISCStrings), Html = "BraceReinforcement", IsLeading = false, OrderIndex = 0)]
         public bool LRBrace_WithReinforcementArea
         {
             get
@@ -276,7 +276,7 @@ namespace AISCConnectionDesignVM.Connections
         /// while the switch that governs them uses BraceReinforcement.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementThickness,
-          LabelId = StringIdAsString.LABEL_SCR_00000167, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 1), QuantitySpecifications("0.25 in")]
+          StringIdAsString.LABEL_SCR_00000167, typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 1), QuantitySpecifications("0.25 in")]
         public Bentley.Structural.Units.Quantity LRBrace_ReinforcementThickness
         {
             get
@@ -299,7 +299,7 @@ namespace AISCConnectionDesignVM.Connections
         #endregion
         #region LRBrace_ReinforcementHeight
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementHeight,
-          LabelId = StringIdAsString.LABEL_SCR_00000168, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 2), QuantitySpecifications("3.0 in")]
+          StringIdAsString.LABEL_SCR_00000168, typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 2), QuantitySpecifications("3.0 in")]
         public Bentley.Structural.Units.Quantity LRBrace_ReinforcementHeight
         {
             get
@@ -322,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
         #endregion
         #region LRBrace_ReinforcementLength
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementLength,
-          LabelId = StringIdAsString.LABEL_SCR_00000169, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 3), QuantitySpecifications("10 in")]
+          StringIdAsString.LABEL_SCR_00000169, typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 3), QuantitySpecifications("10 in")]
         public Bentley.Structural.Units.Quantity LRBrace_ReinforcementLength
         {
             get
@@ -345,7 +345,7 @@ namespace AISCConnectionDesignVM.Connections
         #endregion
         #region LRBrace_ReinforcementWeld
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeld,
-          LabelId = StringIdAsString.LABEL_SCR_00000153, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 4)]
+          StringIdAsString.LABEL_SCR_00000153, typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 4)]
         public string LRBrace_ReinforcementWeld
         {
             get
@@ -371,7 +371,7 @@ namespace AISCConnectionDesignVM.Connections
         #endregion
         #region LRBrace_ReinforcementWeldD
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeldD,
-          LabelId = StringIdAsString.LABEL_SCR_00000154, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 5)]
+          StringIdAsString.LABEL_SCR_00000154, typeof(AISCStrings), Html = "BraceReinforcementData", IsLeading = false, OrderIndex = 5)]
         public int LRBrace_ReinforcementWeldD
         {
             get
@@ -399,7 +399,7 @@ namespace AISCConnectionDesignVM.Connections
         /// LRBrace_s is the only property in this zone with IsLeading set to true.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_s,
-          LabelId = StringIdAsString.LABEL_SCR_0000016A, DescriptionLanguageId = typeof(AISCStrings), Html = "Setback", IsLeading = true, OrderIndex = 6), QuantitySpecifications("1.0 in")]
+          StringIdAsString.LABEL_SCR_0000016A, typeof(AISCStrings), Html = "Setback", IsLeading = true, OrderIndex = 6), QuantitySpecifications("1.0 in")]
         public Bentley.Structural.Units.Quantity LRBrace_s
         {
             get
@@ -426,7 +426,7 @@ namespace AISCConnectionDesignVM.Connections
         /// changes the other in this class.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBraceDirectlyBoltedEndPlateBraceSetback,
-          LabelId = StringIdAsString.LABEL_SER_0000002E, DescriptionLanguageId = typeof(AISCStrings), Html = "BraceSetback", IsLeading = false, OrderIndex = 7), QuantitySpecifications("0.75 in")]
+          StringIdAsString.LABEL_SER_0000002E, typeof(AISCStrings), Html = "BraceSetback", IsLeading = false, OrderIndex = 7), QuantitySpecifications("0.75 in")]
         public Bentley.Structural.Units.Quantity LRBraceDirectlyBoltedEndPlateBraceSetback
         {
             get
@@ -454,7 +454,7 @@ namespace AISCConnectionDesignVM.Connections
         /// is.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_WithAngles,
-          LabelId = StringIdAsString.LABEL_SCR_0000016B, DescriptionLanguageId = typeof(AISCStrings), Html = "CnxType", IsLeading = false, OrderIndex = 8)]
+          StringIdAsString.LABEL_SCR_0000016B, typeof(AISCStrings), Html = "CnxType", IsLeading = false, OrderIndex = 8)]
         public bool LRBrace_WithAngles
         {
             get
@@ -481,7 +481,7 @@ namespace AISCConnectionDesignVM.Connections
         /// two has to come from mConnection or its IsActive rules.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_WithPlates,
-          LabelId = StringIdAsString.LABEL_SCR_0000016C, DescriptionLanguageId = typeof(AISCStrings), Html = "CnxType", IsLeading = false, OrderIndex = 9)]
+          StringIdAsString.LABEL_SCR_0000016C, typeof(AISCStrings), Html = "CnxType", IsLeading = false, OrderIndex = 9)]
         public bool LRBrace_WithPlates
         {
             get
@@ -508,7 +508,7 @@ namespace AISCConnectionDesignVM.Connections
         /// LRBrace_DC_WeldedList.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_DC_Welded,
-          LabelId = StringIdAsString.LABEL_SCR_00000030, DescriptionLanguageId = typeof(AISCStrings), Html = "boltedWeldedDC", IsLeading = false, OrderIndex = 10)]
+          StringIdAsString.LABEL_SCR_00000030, typeof(AISCStrings), Html = "boltedWeldedDC", IsLeading = false, OrderIndex = 10)]
 
         public int LRBrace_DC_Welded
         {
@@ -561,7 +561,7 @@ namespace AISCConnectionDesignVM.Connections
         /// no check here that it is one of the listed entries.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt,
-          LabelId = StringIdAsString.LABEL_SCR_0000007F, DescriptionLanguageId = typeof(AISCStrings), Html = "Bolt", IsLeading = false, OrderIndex = 11)]
+          StringIdAsString.LABEL_SCR_0000007F, typeof(AISCStrings), Html = "Bolt", IsLeading = false, OrderIndex = 11)]
 
         public string LRBrace_DC_Bolts_bolt
         {
@@ -589,7 +589,7 @@ namespace AISCConnectionDesignVM.Connections
         /// LRBrace_DC_Bolts_bolt_HTList through the shared constant.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_HT,
-          LabelId = StringIdAsString.LABEL_SCR_0000016D, DescriptionLanguageId = typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 12)]
+          StringIdAsString.LABEL_SCR_0000016D, typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 12)]
 
         public int LRBrace_DC_Bolts_bolt_HT
         {
@@ -620,9 +620,9 @@ namespace AISCConnectionDesignVM.Connections
                 // added to one list is not offered by the other unless it is added there too.
                 return new DisplayedKeyValuePair<int>[]
                 {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.ThroughHole),AISCStrings.DROPDOWN_JOA_0000009C),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.SlottedHole),AISCStrings.DROPDOWN_JOA_0000009D),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.OverSizedHole),AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009C),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009D),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009E),
               new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009F),
                 };
             }
@@ -633,7 +633,7 @@ namespace AISCConnectionDesignVM.Connections
         #endregion
         #region LRBrace_DC_Bolts_bolt_VertSlot
         [Property(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_VertSlot,
-          LabelId = StringIdAsString.LABEL_SCR_0000016E, DescriptionLanguageId = typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 13)]
+          StringIdAsString.LABEL_SCR_0000016E, typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 13)]
 
         public int LRBrace_DC_Bolts_bolt_VertSlot
         {
@@ -679,7 +679,7 @@ namespace AISCConnectionDesignVM.Connections
         /// gusset holes are set independently even though they offer the same choices.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_HT,
-          LabelId = StringIdAsString.LABEL_MAR_0000003C, DescriptionLanguageId = typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 14)]
+          StringIdAsString.LABEL_MAR_0000003C, typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 14)]
 
         public int LRGusset_DC_Bolts_bolt_HT
         {
@@ -707,9 +707,9 @@ namespace AISCConnectionDesignVM.Connections
                 // keys are the HoleTypes values that the setter casts back.
                 return new DisplayedKeyValuePair<int>[]
                 {
-                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.ThroughHole),AISCStrings.DROPDOWN_JOA_0000009C),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.SlottedHole),AISCStrings.DROPDOWN_JOA_0000009D),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.OverSizedHole),AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009C),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009D),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009E),
               new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009F),
                 };
             }
@@ -724,7 +724,7 @@ namespace AISCConnectionDesignVM.Connections
         /// offering the same None and Vertical entries.
         /// </summary>
         [Property(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_VertSlot,
-          LabelId = StringIdAsString.LABEL_MAR_0000003D, DescriptionLanguageId = typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 15)]
+          StringIdAsString.LABEL_MAR_0000003D, typeof(AISCStrings), Html = "HoleSlotAllCodes", IsLeading = false, OrderIndex = 15)]
 
         public int LRGusset_DC_Bolts_bolt_VertSlot
         {

@@ -6,7 +6,7 @@ using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.LanguageStrings;
 using AISCConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 

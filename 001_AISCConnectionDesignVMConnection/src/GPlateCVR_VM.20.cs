@@ -1,18 +1,10 @@
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.Math;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Models;
-using AISCConnectionDesign.Modules.Main;
-using AISCConnectionDesign.StringManager;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Framework.Connections;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Controls;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Connections;
-using AISCConnectionDesign.Connections.ConnectionVM;
 using AISCConnectionDesign.Connections;
 
 namespace AISCConnectionDesignVM.Connections

@@ -3,7 +3,7 @@ using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;

@@ -1,30 +1,15 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesignVM.SteelFrame;
-using AISCConnectionDesignVM.UiUtilities;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.UiUtilities;
 using General.Core;
-using General.Core.DataType;
-using General.Core.Filter.Criteria;
-using General.Core.Filter.Criteria.Numeric;
-using General.Core.Messages;
-using General.DesktopControls.PropertyEditor;
-using ge = General.Core.ExtensionMethods;
-using General.Structural.Units.ExtensionMethods;
-using SharedDefinitions;
-using SnapCatalogFilter;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 using System.Runtime.CompilerServices;
-using us = General.Structural.Units.SpecificationQuantityBuilder;
 using ConnectionDesignFrameworkVM.Database;
-using AISCConnectionDesignVM.UiUtilities.Messages;
-using SnapCatalogInterface;
-using General.DesktopControls.Controls;
 using AISCConnectionDesignVM.Connections;
 
 namespace AISCConnectionDesignVM.Connections
@@ -305,10 +290,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new[]
                     {
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole,         AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.OversizeHole,         AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole,     AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole,      AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,         AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,         AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,     AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,      AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }	

@@ -1,5 +1,5 @@
 using AISCConnectionDesign.Connections;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
@@ -83,7 +83,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets if the reinforcement is in use
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(135,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(135,
                    "LABEL_SCR_00000166", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 0,
                    Html = "BraceReinforcement", IsLeading = false)]
             public bool URBrace_WithReinforcementArea
@@ -130,7 +130,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the brace reinforcement thickness
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(136,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(136,
                    "LABEL_SCR_00000167", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 1,
                    Html = "BraceReinforcementData", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.25 in")]
@@ -170,7 +170,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the brace reinforcement height
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(137,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(137,
                     "LABEL_SCR_00000168", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 2,
                    Html = "BraceReinforcementData", IsLeading = false)]
             [General.Core.QuantitySpecifications("3.0 in")]
@@ -209,7 +209,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the brace reinforcement length
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(138,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(138,
                     "LABEL_SCR_00000169", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 3,
                    Html = "BraceReinforcementData", IsLeading = false)]
             [General.Core.QuantitySpecifications("10 in")]
@@ -246,7 +246,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the brace reinforcement weld
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(139,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(139,
                     "LABEL_SCR_00000153", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 4,
                     Html = "BraceReinforcementData", IsLeading = false)]
             public string URBrace_ReinforcementWeld
@@ -271,9 +271,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available weld names for brace reinforcement weld
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(139,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(139,
                 "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_ReinforcementWeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_ReinforcementWeldArticleContent(string[] Criteria)
             {
                 // Null criteria return the unfiltered collection. A single criterion is passed
                 // alone, and with two or more only the first two are used while the rest are
@@ -302,7 +302,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the url Brace Reinforcment weld strength percentage
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(140,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(140,
                     "LABEL_SCR_00000154", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 5,
                     Html = "BraceReinforcementData", IsLeading = false)]
             public int URBrace_ReinforcementWeldD
@@ -340,7 +340,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the setback distance from the edge of the cut brace
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(141,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(141,
                     "LABEL_SCR_0000016A", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 6,
                     Html = "BraceSetback", IsLeading = true)]
             [General.Core.QuantitySpecifications("1.0 in")]
@@ -379,7 +379,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the brace setback distance
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(142,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(142,
                     "LABEL_SER_0000002E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 7,
                     Html = "BraceSetback", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.75 in")]
@@ -418,7 +418,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets or sets the flag to incorporate angles at the beam brace
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(143,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(143,
                   "LABEL_SCR_0000016B", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 8,
                   Html = "CnxType", IsLeading = false)]
             public bool URBrace_WithAngles
@@ -456,9 +456,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available bolt names for URBrace_Bolts_bolt
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(146,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(146,
                 "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_Bolts_boltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_Bolts_boltArticleContent(string[] Criteria)
             {
                 // The id 146 in the attribute, not the method name, ties this bolt list to its
                 // property. Changing either id breaks the link.
@@ -474,9 +474,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available material names for the URBrace_DC_TieRod_PlateMaterial
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(157,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(157,
                 "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
             {
                 // Only steel materials appear here, because this factory was built with the
                 // steel-type filter.
@@ -492,9 +492,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available weld names for URBrace_DC_TieRod_Weld
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(160,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(160,
                 "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_WeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_TieRod_WeldArticleContent(string[] Criteria)
             {
                 // This weld list has no item filter, so every weld the factory yields is offered.
                 if (Criteria == null) return mArticleFactoryURBrace_DC_TieRod_Weld.CreateCollection();
@@ -509,9 +509,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available weld names for URBrace_DC_Weld
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(166,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(166,
                 "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_WeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null) return mArticleFactoryURBrace_DC_Weld.CreateCollection();
                 else if (Criteria.Length <= 1) return mArticleFactoryURBrace_DC_Weld.CreateCollection(Criteria[0]);
@@ -525,9 +525,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available material names for the URBrace_DC_EndTeeConnectorMaterial
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(171,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(171,
                 "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeConnectorMaterialArticleContent(string[] Criteria)
             {
                 // Steel-only materials are offered for the end tee connector. The filter comes
                 // from this factory's constructor.
@@ -543,9 +543,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available section names for the beam URBrace EndTee section
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(172,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(172,
                 "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
             {
                 // Only WF sections are offered for the end tee.
                 if (Criteria == null) return mArticleFactoryURBrace_DC_EndTeeSection.CreateCollection();
@@ -560,9 +560,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available material names for the URBrace_DC_EndPlateMaterial
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(176,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(176,
                 "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndPlateMaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndPlateMaterialArticleContent(string[] Criteria)
             {
                 // Steel-only materials are offered for the end plate.
                 if (Criteria == null) return mArticleFactoryURBrace_DC_EndPlateMaterial.CreateCollection();
@@ -577,9 +577,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available material names for the URBrace_DC_CoverPlatesMaterial
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(178,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(178,
                 "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
             {
                 // Steel-only materials are offered for the cover plates.
                 if (Criteria == null) return mArticleFactoryURBrace_DC_CoverPlatesMaterial.CreateCollection();
@@ -594,9 +594,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available weld names for URBrace_DC_EndWeld
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(181,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(181,
                 "LABEL_SCR_00000277", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndWeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndWeldArticleContent(string[] Criteria)
             {
                 // The end weld list has no item filter, the same as the other weld lists.
                 if (Criteria == null) return mArticleFactoryURBrace_DC_EndWeld.CreateCollection();
@@ -611,9 +611,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available section names for the beam URBrace Angle section
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(187,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(187,
                 "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Claw_AngleArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Claw_AngleArticleContent(string[] Criteria)
             {
                 // L and OtherShapes sections are offered for the claw angle.
                 if (Criteria == null) return mArticleFactoryURBrace_Claw_Angle.CreateCollection();
@@ -628,9 +628,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available material names for the URBrace_Claw_Material
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(188,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(188,
                 "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Claw_MaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Claw_MaterialArticleContent(string[] Criteria)
             {
                 // Steel-only materials are offered for the claw.
                 if (Criteria == null) return mArticleFactoryURBrace_Claw_Material.CreateCollection();
@@ -645,9 +645,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available bolt names for URBrace_Claw_Bolts_bolt
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(190,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(190,
                 "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
                 // The claw bolt list has its own unfiltered factory, separate from the bolt lists
                 // for ids 146 and 200.
@@ -663,9 +663,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available material names for the URBrace_Splice_Material
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(199,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(199,
                 "LABEL_SCR_00000276", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Splice_MaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Splice_MaterialArticleContent(string[] Criteria)
             {
                 // Steel-only materials are offered for the splice.
                 if (Criteria == null) return mArticleFactoryURBrace_Splice_Material.CreateCollection();
@@ -680,9 +680,9 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Gets the available bolt names for URBrace_Splice_Bolts_bolt
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(200,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(200,
                 "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Splice_Bolts_boltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
                 // The splice bolt list has its own unfiltered factory, tied to id 200 by the
                 // attribute.

@@ -2,9 +2,8 @@ using System;
 
 
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.Core.Helpers;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using Bentley.Structural.Units;
 

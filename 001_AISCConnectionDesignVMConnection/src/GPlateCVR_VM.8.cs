@@ -4,9 +4,8 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 
-using General.ControlsBuilder;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using SteelFrameConnectionElements;
 

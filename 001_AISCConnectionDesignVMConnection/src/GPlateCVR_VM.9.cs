@@ -1,30 +1,16 @@
 using System;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Connections.Results;
-using AISCConnectionDesign.Database;
-using AISCConnectionDesign.DesignDescriptions;
-using AISCConnectionDesign.DesignResults;
-using AISCConnectionDesign.Excel;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFrameworkVM.Builder;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFramework.License;
-using ConnectionDesignFrameworkVM.Help;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Reports.StartUp;
-using ConnectionDesignFrameworkVMResources;
-using ConnectionDesignFramework.Reports.Graphics;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using SteelFrameConnectionData.Tables;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Spreadsheets;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.HelperFunctions;
 
 namespace AISCConnectionDesignVM.Connections
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using ConnectionDesignFrameworkVM;
 
@@ -30,14 +30,14 @@ namespace AISCConnectionDesignVM.Connections
     //
     // region methods
     //
-    private General.DesktopControls.RegionZonesControl.IRegion CreateRegion0()
+    private Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion CreateRegion0()
     {
       // The delegate fills the region's zone list. It adds one data zone and registers it for
       // change forwarding.
-      return new General.DesktopControls.RegionZonesControl.Region(AISCStrings.LABEL_SCR_00000064, true,
-	delegate (General.DesktopControls.RegionZonesControl.ZoneList z0,
-		  General.DesktopControls.RegionZonesControl.IRegion Owner0,
-		  General.DesktopControls.RegionZonesControl.IZone Parent0)
+      return new Bentley.LorneRia.DesktopControls.RegionZonesControl.Region(AISCStrings.LABEL_SCR_00000064, true,
+	delegate (Bentley.LorneRia.DesktopControls.RegionZonesControl.ZoneList z0,
+		  Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion Owner0,
+		  Bentley.LorneRia.DesktopControls.RegionZonesControl.IZone Parent0)
 	{
 	  // zone 0
 	  GPlateCVR_VM_Zone0 d0_0 = new GPlateCVR_VM_Zone0(mConnection, mDatabase);
@@ -50,12 +50,12 @@ namespace AISCConnectionDesignVM.Connections
       );
     }
 
-    private General.DesktopControls.RegionZonesControl.IRegion CreateRegion1()
+    private Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion CreateRegion1()
     {
-      return new General.DesktopControls.RegionZonesControl.Region(AISCStrings.LABEL_SCR_00000065, true,
-	delegate (General.DesktopControls.RegionZonesControl.ZoneList z0,
-		  General.DesktopControls.RegionZonesControl.IRegion Owner0,
-		  General.DesktopControls.RegionZonesControl.IZone Parent0)
+      return new Bentley.LorneRia.DesktopControls.RegionZonesControl.Region(AISCStrings.LABEL_SCR_00000065, true,
+	delegate (Bentley.LorneRia.DesktopControls.RegionZonesControl.ZoneList z0,
+		  Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion Owner0,
+		  Bentley.LorneRia.DesktopControls.RegionZonesControl.IZone Parent0)
 	{
 	  // zone 0
 	  GPlateCVR_VM_Zone1 d0_0 = new GPlateCVR_VM_Zone1(mConnection, mDatabase);
@@ -65,9 +65,9 @@ namespace AISCConnectionDesignVM.Connections
 	  // The five child zones are nested under the zone 1 data added just above. They are labelled
 	  // in the order they are added here.
 	  z0.AddChildren(Owner0, Parent0,
-	    delegate (General.DesktopControls.RegionZonesControl.ZoneList z1,
-		      General.DesktopControls.RegionZonesControl.IRegion Owner1,
-		      General.DesktopControls.RegionZonesControl.IZone Parent1)
+	    delegate (Bentley.LorneRia.DesktopControls.RegionZonesControl.ZoneList z1,
+		      Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion Owner1,
+		      Bentley.LorneRia.DesktopControls.RegionZonesControl.IZone Parent1)
 	  {
 	    // zone 0
 	    GPlateCVR_VM_Zone2 d0_0_0 = new GPlateCVR_VM_Zone2(mConnection, mDatabase);
@@ -100,19 +100,19 @@ namespace AISCConnectionDesignVM.Connections
       );
     }
 
-    private General.DesktopControls.RegionZonesControl.IRegion CreateRegion2()
+    private Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion CreateRegion2()
     {
-      return new General.DesktopControls.RegionZonesControl.Region(AISCStrings.LABEL_SCR_0000024D, true,
-	delegate (General.DesktopControls.RegionZonesControl.ZoneList z0,
-		  General.DesktopControls.RegionZonesControl.IRegion Owner0,
-		  General.DesktopControls.RegionZonesControl.IZone Parent0)
+      return new Bentley.LorneRia.DesktopControls.RegionZonesControl.Region(AISCStrings.LABEL_SCR_0000024D, true,
+	delegate (Bentley.LorneRia.DesktopControls.RegionZonesControl.ZoneList z0,
+		  Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion Owner0,
+		  Bentley.LorneRia.DesktopControls.RegionZonesControl.IZone Parent0)
 	{
 	  // Unlike the other two regions, this region adds no data zone of its own. Its zones exist
 	  // only as children.
 	  z0.AddChildren(Owner0, Parent0,
-	    delegate (General.DesktopControls.RegionZonesControl.ZoneList z1,
-		      General.DesktopControls.RegionZonesControl.IRegion Owner1,
-		      General.DesktopControls.RegionZonesControl.IZone Parent1)
+	    delegate (Bentley.LorneRia.DesktopControls.RegionZonesControl.ZoneList z1,
+		      Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion Owner1,
+		      Bentley.LorneRia.DesktopControls.RegionZonesControl.IZone Parent1)
 	  {
 	    // zone 0
 	    GPlateCVR_VM_Zone7 d1_0_0 = new GPlateCVR_VM_Zone7(mConnection, mDatabase);
@@ -200,11 +200,11 @@ namespace AISCConnectionDesignVM.Connections
     // create the regions
     
     // Assemble
-    public General.DesktopControls.RegionZonesControl.IRegion[] Assemble()
+    public Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[] Assemble()
     {
       // The array length must match the number of CreateRegion calls below. The index sets the
       // order in which the regions are returned.
-      General.DesktopControls.RegionZonesControl.IRegion[] IGPlateCVR_VM_Reg = new General.DesktopControls.RegionZonesControl.IRegion[3];
+      Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[] IGPlateCVR_VM_Reg = new Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[3];
       IGPlateCVR_VM_Reg[0] = CreateRegion0();
       IGPlateCVR_VM_Reg[1] = CreateRegion1();
       IGPlateCVR_VM_Reg[2] = CreateRegion2();

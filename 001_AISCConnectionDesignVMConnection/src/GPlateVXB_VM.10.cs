@@ -5,9 +5,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.Extensibility;
-using General.DesktopControls.PropertyEditor;
-using SteelFrameConnectionElements.Database;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements.Framework;
 using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 

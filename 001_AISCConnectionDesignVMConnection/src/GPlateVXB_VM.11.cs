@@ -11,7 +11,7 @@ using ConnectionDesignFrameworkVM;
 using AISCConnectionDesign.Connections;
 using SteelFrameConnectionElements;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using LanguageStrings = AISCConnectionDesign.LanguageStrings;
 
 #endregion Using directives
@@ -770,10 +770,10 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                                {
-                                       new DisplayedKeyValuePair<int>((int)HoleTypes.STD, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                                       new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                                       new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                                       new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                                       new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                                       new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                                       new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                                       new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                                };
                 }
             }
@@ -815,8 +815,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                                {
-                                       new DisplayedKeyValuePair<int>((int)SlotDirection.Along, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                                       new DisplayedKeyValuePair<int>((int)SlotDirection.Perpendicular, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
+                                       new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToForce, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                                       new DisplayedKeyValuePair<int>((int)SlotDirection.PerpendicularToForce, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)
                                };
                 }
             }

@@ -1,6 +1,6 @@
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System;
 
 namespace AISCConnectionDesignVM.Connections
@@ -148,10 +148,10 @@ namespace AISCConnectionDesignVM.Connections
                 // of the choices.
                 get => new General.Core.DisplayedKeyValuePair<int>[]
                 {
-                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.STANDARD,    AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OVERSIZE,    AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.SHORTSLOT,   AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LONGSLOT,    AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard,    AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize,    AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot,   AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot,    AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
                 };
             }
             [PropertyVisible(326)]
@@ -175,8 +175,8 @@ namespace AISCConnectionDesignVM.Connections
                 // to SlotDirection.
                 get => new General.Core.DisplayedKeyValuePair<int>[]
                 {
-                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.VERT,  AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
-                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.HOR,   AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Vertical,  AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083),
+                    new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SlotDirection.Horizontal,   AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
                 };
             }
             [PropertyVisible(327)]

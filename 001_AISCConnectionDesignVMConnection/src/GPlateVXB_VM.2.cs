@@ -4,26 +4,16 @@ using System;
 using Bentley.Structural.Units;
 
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.ControlsBuilder;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
-using ConnectionDesignFramework.ResultData;
-using ConnectionDesignFramework.ConnectionCheck;
 using ConnectionDesignFramework.Framework;
 
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.Services.ResultData;
 
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Interfaces;
-using SteelFrameConnectionElements.Connection;
-using SteelFrameConnectionElements.SuperstructureMember;
-using SteelFrameConnectionElements.ConnectionMaterials;
-using SteelFrameConnectionElements.Geometry;
 
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Checks;
 using AISCConnectionDesign.LanguageStrings;
 
 #endregion

@@ -1,7 +1,7 @@
 using System;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;

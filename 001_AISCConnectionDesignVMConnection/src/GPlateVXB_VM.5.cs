@@ -1,12 +1,9 @@
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Gateways;
-using ConnectionDesignFramework.Utility;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.MenuAndToolbar;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using System;

@@ -5,7 +5,7 @@ using AISCConnectionDesign.Connections;
 
 namespace AISCConnectionDesignVM.Connections
 {
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using General.Core;
     using ConnectionDesignFrameworkVM;
     using ConnectionDesignFrameworkVM.Database;

@@ -4,7 +4,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -48,7 +48,7 @@ namespace AISCConnectionDesignVM.Connections
             /// returns.
             /// </summary>
             [PropertyValues(203)]
-            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standardholes, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>((int)HoleTypes.Ovalholesshortslots, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>((int)HoleTypes.Ovalholeslongslots, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>((int)HoleTypes.Holeswithnominaldiameters, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
+            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
             /// <summary>
             /// This is shown only while the connection reports item 203 as active. The number
             /// passed must match the Property attribute above.
@@ -79,7 +79,7 @@ namespace AISCConnectionDesignVM.Connections
             /// value, not the list position, decides the direction.
             /// </summary>
             [PropertyValues(204)]
-            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontalslots, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>((int)SlotDirection.Verticalslots, AISCStrings.DROPDOWN_JOA_00000082) }; } }
+            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082) }; } }
             [PropertyVisibleAttribute(204)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot { get { return this.mConnection.IsActive(204); } }
 

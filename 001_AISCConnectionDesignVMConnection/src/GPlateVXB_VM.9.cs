@@ -1,16 +1,11 @@
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesignVM.Configuration;
-using AISCConnectionDesignVM.VisualElements.Segment;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Interfaces;
 using ConnectionDesignFrameworkVM;
-using General.ControlsBuilder;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System;
 using System.Xml.Serialization;
-using static SteelFrameConnectionElements.Connections.BasePlates.GussetPlateVertXBrace.LocationEnums;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -378,10 +373,10 @@ namespace AISCConnectionDesignVM.Connections
                     // The four keys are the int values of the HoleTypes members, matching what the
                     // getter returns. Only these four hole types can be picked for the claw bolts.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.STANDARD),  AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.OVERSIZE),  AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.SHORTSLOT), AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.LONGSLOT),  AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Standard),  AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Oversize),  AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.ShortSlot), AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.LongSlot),  AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -416,8 +411,8 @@ namespace AISCConnectionDesignVM.Connections
                     // Only STANDARD and TRANSVERSE are offered. The keys are the ints the getter
                     // produces, so the selection shows correctly.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.STANDARD),  AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.TRANSVERSE),  AISCStrings.DROPDOWN_JOA_00000082)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.None),  AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.PerpendicularToForce),  AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }
@@ -608,10 +603,10 @@ namespace AISCConnectionDesignVM.Connections
                     // This list repeats the claw bolt hole list entry for entry. The two arrays
                     // are separate, so editing one does not change the other.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.STANDARD),  AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.OVERSIZE),  AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.SHORTSLOT), AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.LONGSLOT),  AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Standard),  AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Oversize),  AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.ShortSlot), AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.LongSlot),  AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -640,8 +635,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Same two directions as the claw bolt slot list, kept as a separate array.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.STANDARD),  AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.TRANSVERSE),  AISCStrings.DROPDOWN_JOA_00000082)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.None),  AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.PerpendicularToForce),  AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }

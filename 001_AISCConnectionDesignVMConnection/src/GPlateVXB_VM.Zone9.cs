@@ -1,16 +1,12 @@
 using Bentley.Structural.Units;
-using AISCConnectionDesign.Connection.Bolts;
-using AISCConnectionDesign.Connection.WeldConnections;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Database;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.Core.MemberCondition;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 using System.Linq;
@@ -265,7 +261,7 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]        //Hole Type
                     {      
 				    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),          //Standard
-				    new DisplayedKeyValuePair<int>((int)HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009D),         //Oversized
+				    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),         //Oversized
                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),         //Short slot
 				    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)           //Long slot
                     };
@@ -346,7 +342,7 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]        //Hole Type
                     {      
 				    new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),          //Standard
-				    new DisplayedKeyValuePair<int>((int)HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009D),         //Oversized
+				    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),         //Oversized
                     new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),         //Short slot
 				    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)           //Long slot
                     };

@@ -1,18 +1,13 @@
 using System;
 using General.Core;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Connections;
 
 using ConnectionDesignFramework.Framework;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.Presentation;
-using General.Core.ObjectInspection;
 using AISCConnectionDesign.Connections;
-using General.Core.Conversions.UI;
 using SteelFrameConnectionElements;
-using General.DesktopControls.Editors;
 
 namespace AISCConnectionDesignVM.Connections
 {

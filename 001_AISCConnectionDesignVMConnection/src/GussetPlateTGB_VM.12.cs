@@ -1,11 +1,9 @@
 using System;
 using ConnectionDesignFramework.Database;
-using ConnectionDesignFramework.Designers;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.ValueCaches;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using ConnectionDesignFrameworkVM;

@@ -1,13 +1,10 @@
 using System.Runtime.CompilerServices;
 using Bentley.Structural.Units;
-using Bentley.SteelFrameConnectionElements;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
-using General.ControlsBuilder.XMLControlBuilder;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.LanguageStrings;
 namespace AISCConnectionDesignVM.Connections
 {

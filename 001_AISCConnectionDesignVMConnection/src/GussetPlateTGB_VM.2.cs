@@ -1,13 +1,11 @@
 using System;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.ObjectEditor;
-using General.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ToolBoxConnection.Utils;
 using General.Core;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;

@@ -6,7 +6,7 @@ using ConnectionDesignFrameworkVM.Database;
 using System;
 using ConNect = AISCConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 
 namespace AISCConnectionDesignVM.Connections
@@ -53,7 +53,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Index 52 ties this picker to LLBranch_Section. It must match the index on that
             /// property and on IsVisibleLLBranch_Section.
             /// </summary>
-            [PropertyArticleItemsValues(index: 52, displayname: "LABEL_SCR_00000275", resource: typeof(AISCStrings))]
+            [PropertyArticleItemsValues(52, "LABEL_SCR_00000275", typeof(AISCStrings))]
 
             public NameImagePair[] LLBranch_SectionArticleContent(string[] Criteria)
             {
@@ -70,7 +70,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Index 53 ties this picker to LLBranch_Material and its visibility flag.
             /// </summary>
-            [PropertyArticleItemsValues(index: 53, displayname: "LABEL_SCR_00000276", resource: typeof(AISCStrings))]
+            [PropertyArticleItemsValues(53, "LABEL_SCR_00000276", typeof(AISCStrings))]
 
             public NameImagePair[] LLBranch_MaterialArticleContent(string[] Criteria)
             {
@@ -85,7 +85,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Braces Section
-            [Property(index: 52, displayname: "LABEL_SCR_00000028", resource: typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [Property(index: 52, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string LLBranch_Section
             {
                 get
@@ -117,7 +117,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Material
-            [Property(index: 53, displayname: "LABEL_SCR_0000002D", resource: typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+            [Property(index: 53, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
             public string LLBranch_Material
             {
                 get
@@ -143,7 +143,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Slope of Braces (°CCW)
-            [Property(index: 54, displayname: "LABEL_SER_0000005E", resource: typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [Property(index: 54, "LABEL_SER_0000005E", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double LLBranch_SlopeAngle
             {
                 get
@@ -171,7 +171,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Member flip
-            [Property(index: 55, displayname: "LABEL_SER_0000005F", resource: typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [Property(index: 55, "LABEL_SER_0000005F", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int LLBranch_Rotation
             {
                 get
@@ -221,7 +221,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Braces rotation
-            [Property(index: 56, displayname: "LABEL_SER_00000060", resource: typeof(AISCStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
+            [Property(index: 56, "LABEL_SER_00000060", typeof(AISCStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
             public bool LLBranch_OSL
             {
                 get
@@ -250,7 +250,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Index 57 sits at OrderIndex 5, between the OSL flag (4) and Invert (6). The
             /// OrderIndex values set the display order within the zone.
             /// </summary>
-            [Property(index: 57, displayname: "LABEL_SER_00000061", resource: typeof(AISCStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+            [Property(index: 57, "LABEL_SER_00000061", typeof(AISCStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
             public bool LLBranch_LSOG
             {
                 get
@@ -276,7 +276,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Invert Top/Bottom
-            [Property(index: 58, displayname: "LABEL_SCR_0000015B", resource: typeof(AISCStrings), OrderIndex = 6, IsLeading = true)]
+            [Property(index: 58, "LABEL_SCR_0000015B", typeof(AISCStrings), OrderIndex = 6, IsLeading = true)]
             public bool LLBranch_Invert
             {
                 get
@@ -302,7 +302,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Offset Work Point to Start of Gusset
-            [Property(index: 59, displayname: "LABEL_SER_00000062", resource: typeof(AISCStrings), OrderIndex = 7, Html = "BraceDisplAS", IsLeading = false)]
+            [Property(index: 59, "LABEL_SER_00000062", typeof(AISCStrings), OrderIndex = 7, Html = "BraceDisplAS", IsLeading = false)]
             [QuantitySpecifications("8 in")]
             public Quantity LLBranch_OffsetWP
             {
@@ -331,7 +331,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Length of Gusset Plate
-            [Property(index: 60, displayname: "LABEL_SER_00000063", resource: typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [Property(index: 60, "LABEL_SER_00000063", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LLBranch_GussetPlate_Le
             {
@@ -358,7 +358,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Length of Sloped (square) End
-            [Property(index: 61, displayname: "LABEL_SER_00000064", resource: typeof(AISCStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
+            [Property(index: 61, "LABEL_SER_00000064", typeof(AISCStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("2 in")]
             public Quantity LLBranch_GussetPlate_LeS
             {
@@ -388,7 +388,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This field uses the same Html key, "TGBGusset", as LLBranch_GussetPlate_LeS (index
             /// 61), so the two fields share it.
             /// </summary>
-            [Property(index: 62, displayname: "LABEL_SER_00000065", resource: typeof(AISCStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
+            [Property(index: 62, "LABEL_SER_00000065", typeof(AISCStrings), OrderIndex = 10, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("2 in")]
             public Quantity LLBranch_GussetPlate_LeI
             {
@@ -465,7 +465,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Index 63 ties this picker to LBranch_Section and its visibility flag.
             /// </summary>
-            [PropertyArticleItemsValues(index: 63, displayname: "LABEL_SCR_00000275", resource: typeof(AISCStrings))]
+            [PropertyArticleItemsValues(63, "LABEL_SCR_00000275", typeof(AISCStrings))]
 
             public NameImagePair[] LBranch_SectionArticleContent(string[] Criteria)
             {
@@ -482,7 +482,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Index 64 ties this picker to LBranch_Material.
             /// </summary>
-            [PropertyArticleItemsValues(index: 64, displayname: "LABEL_SCR_00000276", resource: typeof(AISCStrings))]
+            [PropertyArticleItemsValues(64, "LABEL_SCR_00000276", typeof(AISCStrings))]
 
             public NameImagePair[] LBranch_MaterialArticleContent(string[] Criteria)
             {
@@ -496,7 +496,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Braces Section
-            [Property(index: 63, displayname: "LABEL_SCR_00000028", resource: typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+            [Property(index: 63, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
             public string LBranch_Section
             {
                 get
@@ -523,7 +523,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Material
-            [Property(index: 64, displayname: "LABEL_SCR_0000002D", resource: typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
+            [Property(index: 64, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 1, Html = "Material", IsLeading = true)]
             public string LBranch_Material
             {
                 get
@@ -549,7 +549,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Slope of Braces (°CCW)
-            [Property(index: 65, displayname: "LABEL_SER_0000005E", resource: typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+            [Property(index: 65, "LABEL_SER_0000005E", typeof(AISCStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
             public double LBranch_SlopeAngle
             {
                 get
@@ -576,7 +576,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Member flip
-            [Property(index: 66, displayname: "LABEL_SER_0000005F", resource: typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+            [Property(index: 66, "LABEL_SER_0000005F", typeof(AISCStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
             public int LBranch_Rotation
             {
                 get
@@ -625,7 +625,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Braces rotation
-            [Property(index: 67, displayname: "LABEL_SER_00000060", resource: typeof(AISCStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
+            [Property(index: 67, "LABEL_SER_00000060", typeof(AISCStrings), OrderIndex = 4, Html = "BracesRotation", IsLeading = true)]
             public bool LBranch_OSL
             {
                 get
@@ -653,7 +653,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// Index 68 sits at OrderIndex 5, inside the first property group (0–6).
             /// </summary>
-            [Property(index: 68, displayname: "LABEL_SER_00000061", resource: typeof(AISCStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+            [Property(index: 68, "LABEL_SER_00000061", typeof(AISCStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
             public bool LBranch_LSOG
             {
                 get
@@ -679,7 +679,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Invert Top/Bottom
-            [Property(index: 69, displayname: "LABEL_SCR_0000015B", resource: typeof(AISCStrings), OrderIndex = 6, IsLeading = true)]
+            [Property(index: 69, "LABEL_SCR_0000015B", typeof(AISCStrings), OrderIndex = 6, IsLeading = true)]
             public bool LBranch_Invert
             {
                 get
@@ -705,7 +705,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Offset Work Point to Start of Gusset
-            [Property(index: 70, displayname: "LABEL_SER_00000062", resource: typeof(AISCStrings), OrderIndex = 7, Html = "BraceDisplAS", IsLeading = false)]
+            [Property(index: 70, "LABEL_SER_00000062", typeof(AISCStrings), OrderIndex = 7, Html = "BraceDisplAS", IsLeading = false)]
             [QuantitySpecifications("8 in")]
             public Quantity LBranch_OffsetWP
             {
@@ -734,7 +734,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Length of Gusset Plate
-            [Property(index: 71, displayname: "LABEL_SER_00000063", resource: typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
+            [Property(index: 71, "LABEL_SER_00000063", typeof(AISCStrings), OrderIndex = 8, Html = "GussetL", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LBranch_GussetPlate_Le
             {
@@ -761,7 +761,7 @@ namespace AISCConnectionDesignVM.Connections
             }
 
             //Length of Sloped (square) End
-            [Property(index: 72, displayname: "LABEL_SER_00000064", resource: typeof(AISCStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
+            [Property(index: 72, "LABEL_SER_00000064", typeof(AISCStrings), OrderIndex = 9, Html = "TGBGusset", IsLeading = false)]
             [QuantitySpecifications("2 in")]
             public Quantity LBranch_GussetPlate_LeS
             {

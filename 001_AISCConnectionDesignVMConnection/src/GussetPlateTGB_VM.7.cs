@@ -6,10 +6,9 @@ using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.LanguageStrings;
 using HTML =AISCConnectionDesign.LanguageStrings.AISCStrings;
-using General.ControlsBuilder;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -25,7 +24,7 @@ namespace AISCConnectionDesignVM.Connections
             /// another field. OrderIndex 0 puts it first in the zone, and the fields after it count
             /// up from there.
             /// </summary>
-            [PropertyAttribute(191, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000030, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 0, Html = "BoltedWelded", IsLeading = false)]
+            [PropertyAttribute(191, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000030), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 0, Html = "BoltedWelded", IsLeading = false)]
             public int ULBranch_DC_Welded
             {
                 // The model stores a ConnectionTypes enum while the editor works in plain ints.
@@ -82,7 +81,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// JOA_0000001E	Type of End Tee Connector.
             /// </summary>
-            [PropertyAttribute(192, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_JOA_0000001E, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 1, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(192, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_JOA_0000001E), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 1, Html = "TeeSlottedAISC", IsLeading = false)]
             public int ULBranch_DC_EndConnectionType
             {
                 // Converts the stored HollowSectionEndConnectionType to its underlying int, which
@@ -129,7 +128,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_00000001	The gap between edge of brace and end of gusset and between end of angles and brace (ULBranch_s).
             /// </summary>
-            [PropertyAttribute(193, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000001, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 2, Html = "SetbackCBB", IsLeading = true)]
+            [PropertyAttribute(193, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000001), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 2, Html = "SetbackCBB", IsLeading = true)]
             [QuantitySpecifications("0.75 in")]
             public Quantity ULBranch_s
             {
@@ -160,7 +159,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000016B	The Gusset Angles are welded to the plate, and the attached beam is welded to the angles.
             /// </summary>
-            [PropertyAttribute(194, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016B, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 3, Html = "GussetAngles", IsLeading = false)]
+            [PropertyAttribute(194, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016B), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 3, Html = "GussetAngles", IsLeading = false)]
             public bool ULBranch_WithAngles
             {
                 get { return mConnection.ULBranch_WithAngles; }
@@ -188,7 +187,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000016C	The Gusset plates are released and spliced on the sides with welded plates. This detail is used when additional beam is expected to be added or when early beam erection is necessary due to crane limitations or access considerations.
             /// </summary>
-            [PropertyAttribute(195, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016C, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 4, Html = "GussetSplices", IsLeading = false)]
+            [PropertyAttribute(195, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016C), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 4, Html = "GussetSplices", IsLeading = false)]
             public bool ULBranch_WithPlates
             {
                 get { return mConnection.ULBranch_WithPlates; }
@@ -215,7 +214,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// JOA_0000001F	Type of End Tee Connector.
             /// </summary>
-            [PropertyAttribute(196, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_JOA_0000001F, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 5, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(196, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_JOA_0000001F), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 5, Html = "TeeSlottedAISC", IsLeading = false)]
             public int ULBranch_DC_EndTeeConnectorType
             {
                 // Keys 0 and 1 from the list below are cast to EndTeeConnectorType here.
@@ -255,7 +254,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000002D	Enter material for tee connector.
             /// </summary>
-            [PropertyAttribute(197, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000002D, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 6, Html = "Material", IsLeading = false)]
+            [PropertyAttribute(197, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000002D), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 6, Html = "Material", IsLeading = false)]
             public string ULBranch_DC_EndTeeConnectorMaterial
             {
                 get { return mConnection.ULBranch_DC_EndTeeConnectorMaterial; }
@@ -284,7 +283,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_00000028	Enter manufacturing section.
             /// </summary>
-            [PropertyAttribute(198, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000028, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
+            [PropertyAttribute(198, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000028), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
             public string ULBranch_DC_EndTeeSection
             {
                 get { return mConnection.ULBranch_DC_EndTeeSection; }
@@ -310,7 +309,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_0000006B	Enter thickness of connector web.
             /// </summary>
-            [PropertyAttribute(199, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006B, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 8, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(199, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006B), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 8, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.375 in")]
             public Quantity ULBranch_DC_EndTeePlateThickness
             {
@@ -337,7 +336,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_0000006C	Enter thickness of tee flange.
             /// </summary>
-            [PropertyAttribute(200, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006C, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 9, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(200, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006C), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 9, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.5 in")]
             public Quantity ULBranch_DC_EndFlangePlateThickness
             {
@@ -364,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000002D	Enter material for end gusset plate.
             /// </summary>
-            [PropertyAttribute(201, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000002D, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 10, Html = "Material", IsLeading = false)]
+            [PropertyAttribute(201, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000002D), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 10, Html = "Material", IsLeading = false)]
             public string ULBranch_DC_EndPlateMaterial
             {
                 // Label key SCR_0000002D is shared with ULBranch_DC_EndTeeConnectorMaterial. The
@@ -392,7 +391,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000007B	Enter thickness for the end gusset plate.
             /// </summary>
-            [PropertyAttribute(202, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007B, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 11, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(202, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007B), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 11, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.375 in")]
             public Quantity ULBranch_DC_EndPlateThickness
             {
@@ -420,7 +419,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Material is held as a plain string, so whatever text the editor sends is stored as
             /// given. No lookup against a material list happens in this class.
             /// </summary>
-            [PropertyAttribute(203, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000035, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 12, Html = "Material", IsLeading = false)]
+            [PropertyAttribute(203, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000035), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 12, Html = "Material", IsLeading = false)]
             public string ULBranch_DC_CoverPlatesMaterial
             {
                 get { return mConnection.ULBranch_DC_CoverPlatesMaterial; }
@@ -446,7 +445,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_0000006D	Enter the gap between two connector web.
             /// </summary>
-            [PropertyAttribute(204, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006D, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 13, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(204, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006D), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 13, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.375 in")]
             public Quantity ULBranch_DC_CoverPlatesSpliceGap
             {
@@ -473,7 +472,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_0000006E	Enter thickness of the cover plates.
             /// </summary>
-            [PropertyAttribute(205, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006E, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 14, Html = "TeeSlottedAISC", IsLeading = false)]
+            [PropertyAttribute(205, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006E), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 14, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.375 in")]
             public Quantity ULBranch_DC_CoverPlatesThickness
             {
@@ -500,7 +499,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_00000153	Enter weld material.
             /// </summary>
-            [PropertyAttribute(206, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000153, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 15, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(206, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000153), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 15, Html = "FilletWeld", IsLeading = false)]
             public string ULBranch_DC_EndWeld
             {
                 get { return mConnection.ULBranch_DC_EndWeld; }
@@ -526,7 +525,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_0000006F	Enter fillet weld size of end tee connector.
             /// </summary>
-            [PropertyAttribute(207, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006F, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(207, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_0000006F), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 16, Html = "FilletWeld", IsLeading = false)]
             public int ULBranch_DC_EndWeldD
             {
                 // Weld size is an int here, unlike the Quantity thicknesses, so no unit travels
@@ -554,7 +553,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_00000039	Select type of end weld.
             /// </summary>
-            [PropertyAttribute(208, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000039, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 17, IsLeading = false)]
+            [PropertyAttribute(208, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000039), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 17, IsLeading = false)]
             public int ULBranch_DC_EndWeldType
             {
                 // The stored WeldTypeDraw is read as its underlying int. Keys 0 and 1 in the list
@@ -593,7 +592,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_00000070	Enter single fillet weld size for the fillet welded tees.
             /// </summary>
-            [PropertyAttribute(209, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000070, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(209, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000070), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
             public int ULBranch_DC_EndTeeStemFlangeWeldD
             {
                 get { return mConnection.ULBranch_DC_EndTeeStemFlangeWeldD; }
@@ -620,7 +619,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_00000032	Enter end plate to beam web clearance during welding.
             /// </summary>
-            [PropertyAttribute(210, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000032, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
+            [PropertyAttribute(210, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000032), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecifications("0.25 in")]
             public Quantity ULBranch_DC_EndPlateBraceWeldClearance
             {
@@ -647,7 +646,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_00000071	Check if weld return at the end plate to beam connection is permitted.
             /// </summary>
-            [PropertyAttribute(211, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000071, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 20, Html = "WeldReturn", IsLeading = false)]
+            [PropertyAttribute(211, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000071), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 20, Html = "WeldReturn", IsLeading = false)]
             public bool ULBranchDirectlyWeldReturn
             {
                 get { return mConnection.ULBranchDirectlyWeldReturn; }
@@ -673,7 +672,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SER_00000072	Enter weld length of the slotted end plate.
             /// </summary>
-            [PropertyAttribute(212, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000072, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 21, IsLeading = false)]
+            [PropertyAttribute(212, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SER_00000072), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 21, IsLeading = false)]
             [QuantitySpecifications("4 in")]
             public Quantity ULBranchDirectlyBoltedEndPlateSlottedWeldLength
             {
@@ -700,7 +699,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000007F	The Bolt.
             /// </summary>
-            [PropertyAttribute(213, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 22, Html = "Bolt", IsLeading = false)]
+            [PropertyAttribute(213, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 22, Html = "Bolt", IsLeading = false)]
             public string ULBranch_DC_Bolts_bolt
             {
                 get { return mConnection.ULBranch_DC_Bolts_bolt; }
@@ -726,7 +725,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000016D	Enter type of bolt holes to be supplied when bolting tee connector to the gusset plate.
             /// </summary>
-            [PropertyAttribute(214, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016D, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 23, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [PropertyAttribute(214, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016D), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 23, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int ULBranch_DC_Bolts_bolt_HT
             {
                 // Keys 0 to 3 in the list below map to the HoleTypes values of the same number.
@@ -768,7 +767,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000016E	Enter direction of bolt holes/slots to be supplied when bolting tee connector to the gusset plate.
             /// </summary>
-            [PropertyAttribute(215, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016E, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 24, Html = "HoleSlottAllCodes", IsLeading = false)]
+            [PropertyAttribute(215, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000016E), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 24, Html = "HoleSlottAllCodes", IsLeading = false)]
             public int ULBranch_DC_Bolts_bolt_VertSlot
             {
                 // The stored SlotDirection is read as its underlying int. The setter casts keys 0
@@ -798,7 +797,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_0000007F	The Bolt.
             /// </summary>
-            [PropertyArticleItemsValuesAttribute(213, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+            [PropertyArticleItemsValuesAttribute(213, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_0000007F), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
             public NameImagePair[] ULBranch_DC_Bolts_boltArticleContent(string[] Criteria)
             {
                 // Null asks for the whole collection. One criterion filters by it. With two or
@@ -816,7 +815,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_00000276	Select tie rod plate material.
             /// </summary>
-            [PropertyArticleItemsValuesAttribute(224, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+            [PropertyArticleItemsValuesAttribute(224, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000276), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
             public NameImagePair[] ULBranch_DC_TieRod_PlateMaterialArticleContent(string[] Criteria)
             {
                 // Criteria are handled as in the bolt picker. Null gives the full collection, one
@@ -833,7 +832,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_00000277	Select weld type
             /// </summary>
-            [PropertyArticleItemsValuesAttribute(227, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+            [PropertyArticleItemsValuesAttribute(227, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
             public NameImagePair[] ULBranch_DC_TieRod_WeldArticleContent(string[] Criteria)
             {
                 // Id 227. Criteria are handled as in the pickers above.
@@ -848,7 +847,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// SCR_00000277	Select weld type
             /// </summary>
-            [PropertyArticleItemsValuesAttribute(234, AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277, typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
+            [PropertyArticleItemsValuesAttribute(234, nameof(AISCConnectionDesign.LanguageStrings.AISCStrings.LABEL_SCR_00000277), typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
             public NameImagePair[] ULBranch_DC_WeldArticleContent(string[] Criteria)
             {
                 // This picker shares label SCR_00000277 with

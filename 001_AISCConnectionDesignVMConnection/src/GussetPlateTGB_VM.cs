@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using General.Core;
-using General.DesktopControls.RegionZonesControl;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;

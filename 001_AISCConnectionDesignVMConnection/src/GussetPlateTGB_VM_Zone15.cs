@@ -3,8 +3,8 @@ using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -17,16 +17,8 @@ namespace AISCConnectionDesignVM.Connections
         /// tied together by one numeric id: Property(id), PropertyVisible(id) and, for dropdowns,
         /// PropertyValues(id). Changing an id in one attribute without the others breaks that link.
         /// </summary>
-        [PropertyGroup(nameof(AISCStrings.LABEL_SCR_00000096), typeof(AISCStrings), 0, 45)]
-        class GussetPlateTGB_VM_Zone15 : ConnectionDesignFrameworkVM.RegionZoneViewModel
+        partial class GussetPlateTGB_VM_Zone15 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
-            /// <summary>
-            /// Every getter and setter reads or writes straight through to the connection, so this
-            /// group holds no values of its own. Two view models over the same connection therefore
-            /// always see the same data.
-            /// </summary>
-            private readonly IGussetPlateTGB mConnection;
-
             /// <summary>
             /// OrderIndex runs from 16 up to 44 in the same order as the ids 299 to 327. Inserting
             /// a field means shifting the indexes after it to keep that order.

@@ -5,7 +5,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -604,10 +604,10 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.OVS,AISCStrings.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,AISCStrings.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -649,8 +649,8 @@ namespace AISCConnectionDesignVM.Connections
                     // The keys come from SlotDirection cast to int, and the order sets the display
                     // order: horizontal first, then vertical.
                     return new DisplayedKeyValuePair<int>[] {
-                            new DisplayedKeyValuePair<int>((int)SlotDirection.HORIZONTAL, AISCStrings.DROPDOWN_JOA_00000083),
-                            new DisplayedKeyValuePair<int>((int)SlotDirection.VERTICAL,AISCStrings.DROPDOWN_JOA_00000082)
+                            new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+                            new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,AISCStrings.DROPDOWN_JOA_00000082)
                     };
                 }
             }
@@ -693,10 +693,10 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F)
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }

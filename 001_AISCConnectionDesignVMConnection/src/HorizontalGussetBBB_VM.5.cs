@@ -3,7 +3,7 @@ using System;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using AISCConnectionDesign.Connections;
 using LanguageStrings = AISCConnectionDesign.LanguageStrings;

@@ -5,7 +5,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections
@@ -249,10 +249,10 @@ namespace AISCConnectionDesignVM.Connections
             /// </summary>
             [PropertyValues(63)]
             public DisplayedKeyValuePair<int>[] RightBeamToGussetAngleSupportSideBoltsMemberHoleTypeList => new DisplayedKeyValuePair<int>[]{
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
             };
 
             [PropertyVisible(63)]
@@ -291,10 +291,10 @@ namespace AISCConnectionDesignVM.Connections
 
             [PropertyValues(65)]
             public DisplayedKeyValuePair<int>[] RightBeamToGussetAngleSupportSideBoltsAngleHoleTypeList => new DisplayedKeyValuePair<int>[]{
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
             };
 
             [PropertyVisible(65)]
@@ -383,10 +383,10 @@ namespace AISCConnectionDesignVM.Connections
 
             [PropertyValues(70)]
             public DisplayedKeyValuePair<int>[] RightBeamToGussetGussetHoleTypeList => new DisplayedKeyValuePair<int>[]{
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
             };
 
             [PropertyVisible(70)]
@@ -425,10 +425,10 @@ namespace AISCConnectionDesignVM.Connections
 
             [PropertyValues(72)]
             public DisplayedKeyValuePair<int>[] RightBeamToGussetHoleTypeList => new DisplayedKeyValuePair<int>[]{
-                new DisplayedKeyValuePair<int>((int)HoleTypes.STD, AISCStrings.DROPDOWN_JOA_0000009C),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.OVS, AISCStrings.DROPDOWN_JOA_0000009D),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, AISCStrings.DROPDOWN_JOA_0000009E),
-                new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, AISCStrings.DROPDOWN_JOA_0000009F),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
             };
 
             [PropertyVisible(72)]

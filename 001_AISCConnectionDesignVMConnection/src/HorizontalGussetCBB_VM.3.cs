@@ -4,7 +4,7 @@ using Quint = Bentley.Structural.Units.Quantity;
 
 using IConnection  = ConnectionDesignFramework.Framework.IConnection;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 

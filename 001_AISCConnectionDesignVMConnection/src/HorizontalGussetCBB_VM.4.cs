@@ -11,7 +11,7 @@ namespace AISCConnectionDesignVM.Connections
             /// reports a different field's state. Ids 48 to 71 rise in step with OrderIndex 7 to 30
             /// across both regions, so keep both sequences aligned when inserting a field.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(48, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 7, Html = "Bolt", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(48, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 7, Html = "Bolt", IsLeading = false)]
             public string RightBeamToGussetAngleBeamSideBolts
             {
                 // This reads straight from the connection and keeps no copy, so after any refresh
@@ -33,7 +33,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(48)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(48)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBolts
             {
                 // Visibility is computed afresh on every read from the connection's active state
@@ -42,7 +42,7 @@ namespace AISCConnectionDesignVM.Connections
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(48); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(49, "LABEL_SCR_00000080", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 8, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(49, "LABEL_SCR_00000080", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 8, Html = "BoltsGroup", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideBoltNcols
             {
                 get { return mConnection.RightBeamToGussetAngleBeamSideBoltNcols; }
@@ -57,13 +57,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(49)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(49)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltNcols
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(49); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(50, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 9, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(50, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 9, Html = "BoltsGroup", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideBoltNrows
             {
                 get { return mConnection.RightBeamToGussetAngleBeamSideBoltNrows; }
@@ -78,13 +78,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(50)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(50)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltNrows
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(50); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(51, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 10, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(51, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 10, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("5.5 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleBeamSideBoltsSpaH
             {
@@ -100,13 +100,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(51)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(51)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsSpaH
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(51); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(52, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 11, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(52, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 11, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("3 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleBeamSideBoltsSpaV
             {
@@ -120,7 +120,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(52)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(52)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsSpaV
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(52); }
@@ -130,7 +130,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The LeV and LeH fields take their labels from LABEL_SER keys, unlike the
             /// neighbouring LABEL_SCR fields. The same keys are used again on the support side.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(53, "LABEL_SER_00000008", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 12, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(53, "LABEL_SER_00000008", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 12, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("1.25 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleBeamSideBoltsAngleLeV
             {
@@ -144,13 +144,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(53)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(53)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsAngleLeV
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(53); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(54, "LABEL_SER_00000009", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 13, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(54, "LABEL_SER_00000009", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 13, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("1.25 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleBeamSideBoltsAngleLeH
             {
@@ -164,13 +164,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(54)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(54)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsAngleLeH
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(54); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(55, "LABEL_SCR_00000088", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 14, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(55, "LABEL_SCR_00000088", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 14, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideBoltsMemberHoleType
             {
                 // Convert.ToInt32 on the enum gives its underlying number. That is the same number
@@ -194,7 +194,7 @@ namespace AISCConnectionDesignVM.Connections
             /// PropertyValuesAttribute(55) pairs this list with the field carrying id 55. The list,
             /// the field and its visibility getter must all share that id.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(55)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(55)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleBeamSideBoltsMemberHoleTypeList
             {
                 get
@@ -209,13 +209,13 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(3, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(55)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(55)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsMemberHoleType
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(55); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(56, "LABEL_SCR_00000089", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 15, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(56, "LABEL_SCR_00000089", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 15, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideBoltsMemberSlotDirection
             {
                 get { return System.Convert.ToInt32(mConnection.RightBeamToGussetAngleBeamSideBoltsMemberSlotDirection); }
@@ -236,7 +236,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Paired by id 56 with the member slot direction field. The angle slot direction list
             /// under id 58 has the same reversed key order.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(56)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(56)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleBeamSideBoltsMemberSlotDirectionList
             {
                 get
@@ -250,13 +250,13 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(0, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(56)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(56)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsMemberSlotDirection
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(56); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(57, "LABEL_SCR_000000C6", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 16, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(57, "LABEL_SCR_000000C6", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 16, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideBoltsAngleHoleType
             {
                 // The angle hole type is a separate connection member from the member hole type
@@ -271,7 +271,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(57)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(57)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleBeamSideBoltsAngleHoleTypeList
             {
                 get
@@ -283,13 +283,13 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(3, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(57)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(57)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsAngleHoleType
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(57); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(58, "LABEL_SCR_000000C7", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 17, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(58, "LABEL_SCR_000000C7", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 17, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideBoltsAngleSlotDirection
             {
                 // Converted to its underlying number, the same space as the keys 1 and 0 in the
@@ -304,7 +304,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(58)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(58)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleBeamSideBoltsAngleSlotDirectionList
             {
                 get
@@ -314,13 +314,13 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(0, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(58)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(58)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideBoltsAngleSlotDirection
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(58); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(59, "LABEL_SCR_0000008D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(59, "LABEL_SCR_0000008D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
             public string RightBeamToGussetAngleBeamSideWeld
             {
                 get { return mConnection.RightBeamToGussetAngleBeamSideWeld; }
@@ -335,13 +335,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(59)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(59)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideWeld
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(59); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(60, "LABEL_SCR_0000008E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(60, "LABEL_SCR_0000008E", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 19, Html = "FilletWeld", IsLeading = false)]
             public int RightBeamToGussetAngleBeamSideWeldD
             {
                 // The weld size is a plain int, not a Quantity, so it carries no unit in this view
@@ -356,7 +356,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(60)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(60)]
             public bool IsVisibleRightBeamToGussetAngleBeamSideWeldD
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(60); }
@@ -369,7 +369,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Connection type heads the support-side fields at OrderIndex 20, before the bolt
             /// fields it is listed with. Keep it first when renumbering the support side.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(61, "LABEL_SCR_00000030", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 20, Html = "boltedWelded", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(61, "LABEL_SCR_00000030", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 20, Html = "boltedWelded", IsLeading = false)]
             public int RightBeamToGussetAngleSupportSideConnectionType
             {
                 get { return System.Convert.ToInt32(mConnection.RightBeamToGussetAngleSupportSideConnectionType); }
@@ -384,7 +384,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(61)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(61)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleSupportSideConnectionTypeList
             {
                 get
@@ -397,7 +397,7 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(2, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(61)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(61)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideConnectionType
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(61); }
@@ -408,7 +408,7 @@ namespace AISCConnectionDesignVM.Connections
             /// and on the beam-side Bolts field. Apart from the label, they differ by id,
             /// OrderIndex and the connection member they read and write.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(62, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 21, Html = "Bolt", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(62, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 21, Html = "Bolt", IsLeading = false)]
             public string RightBeamToGussetAngleSupportSideBolts
             {
                 get { return mConnection.RightBeamToGussetAngleSupportSideBolts; }
@@ -421,13 +421,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(62)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(62)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBolts
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(62); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(63, "LABEL_SCR_00000080", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 22, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(63, "LABEL_SCR_00000080", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 22, Html = "BoltsGroup", IsLeading = false)]
             public int RightBeamToGussetAngleSupportSideBoltNcols
             {
                 // This reads the support-side column count, a separate connection member from the
@@ -442,13 +442,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(63)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(63)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltNcols
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(63); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(64, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 23, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(64, "LABEL_SCR_00000081", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 23, Html = "BoltsGroup", IsLeading = false)]
             public int RightBeamToGussetAngleSupportSideBoltNrows
             {
                 get { return mConnection.RightBeamToGussetAngleSupportSideBoltNrows; }
@@ -461,13 +461,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(64)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(64)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltNrows
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(64); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(65, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 24, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(65, "LABEL_SCR_00000082", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 24, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("5.5 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleSupportSideBoltsSpaH
             {
@@ -481,13 +481,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(65)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(65)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltsSpaH
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(65); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(66, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 25, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(66, "LABEL_SCR_00000083", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 25, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("3 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleSupportSideBoltsSpaV
             {
@@ -501,13 +501,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(66)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(66)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltsSpaV
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(66); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(67, "LABEL_SER_00000008", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 26, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(67, "LABEL_SER_00000008", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 26, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("1.25 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleSupportSideBoltsAngleLeV
             {
@@ -521,13 +521,13 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(67)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(67)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltsAngleLeV
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(67); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(68, "LABEL_SER_00000009", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 27, Html = "BoltsGroup", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(68, "LABEL_SER_00000009", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 27, Html = "BoltsGroup", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("1.25 in")]
             public Bentley.Structural.Units.Quantity RightBeamToGussetAngleSupportSideBoltsAngleLeH
             {
@@ -541,7 +541,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(68)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(68)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltsAngleLeH
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(68); }
@@ -551,7 +551,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This label comes from LABEL_MAR_0000003C, whereas the beam-side member hole type
             /// uses LABEL_SCR_00000088. The dropdown entries are the same four.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(69, "LABEL_MAR_0000003C", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(69, "LABEL_MAR_0000003C", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 28, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleSupportSideBoltsMemberHoleType
             {
                 get { return System.Convert.ToInt32(mConnection.RightBeamToGussetAngleSupportSideBoltsMemberHoleType); }
@@ -564,7 +564,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(69)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(69)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleSupportSideBoltsMemberHoleTypeList
             {
                 get
@@ -576,7 +576,7 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(3, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(69)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(69)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltsMemberHoleType
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(69); }
@@ -586,7 +586,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The label key differs from the beam-side counterpart in the same way as the hole
             /// type above. The values list keeps the reversed order, key 1 before key 0.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(70, "LABEL_MAR_0000003D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 29, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(70, "LABEL_MAR_0000003D", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 29, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleSupportSideBoltsMemberSlotDirection
             {
                 get { return System.Convert.ToInt32(mConnection.RightBeamToGussetAngleSupportSideBoltsMemberSlotDirection); }
@@ -599,7 +599,7 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValuesAttribute(70)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(70)]
             public General.Core.DisplayedKeyValuePair<int>[] RightBeamToGussetAngleSupportSideBoltsMemberSlotDirectionList
             {
                 get
@@ -609,7 +609,7 @@ namespace AISCConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(0, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(70)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(70)]
             public bool IsVisibleRightBeamToGussetAngleSupportSideBoltsMemberSlotDirection
             {
                 get { return (mConnection as ConnectionDesignFramework.Framework.IConnection).IsActive(70); }
@@ -619,7 +619,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The last support-side field, at id 71 and OrderIndex 30. A field added after it
             /// continues both sequences from here.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(71, "LABEL_SCR_000000C6", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 30, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(71, "LABEL_SCR_000000C6", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 30, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightBeamToGussetAngleSupportSideBoltsAngleHoleType
             {
                 get { return System.Convert.ToInt32(mConnection.RightBeamToGussetAngleSupportSideBoltsAngleHoleType); }

@@ -1,19 +1,16 @@
 using System;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using GeneralConnectionVM = ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Database;
-using Code = ConnectionDesignFramework.Connections.aCodeItem;
 using General.Core;
-using General.Core.Language;
 using AISCConnectionDesign.Connections;
 using AISCStrings = AISCConnectionDesign.LanguageStrings.AISCStrings;
 using Section = ConnectionDesignFramework.Database.Section;
 using Bentley.Structural.Units;
 using Quantity = Bentley.Structural.Units.Quantity;
-using General.DesktopControls.PropertyEditorControls;
 using SteelFrameConnectionElements;
 using ConnectionDesignFrameworkVM.Database;
 

@@ -9,7 +9,7 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using SteelFrameConnectionElements;
 
@@ -128,7 +128,7 @@ namespace AISCConnectionDesignVM.Connections {
 					// reaches the next.
 					return new[] {
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,            AISCStrings.DROPDOWN_JOA_0000009C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize,            AISCStrings.DROPDOWN_JOA_0000009D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,            AISCStrings.DROPDOWN_JOA_0000009D),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,           AISCStrings.DROPDOWN_JOA_0000009E),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,            AISCStrings.DROPDOWN_JOA_0000009F),
 					};
@@ -190,7 +190,7 @@ namespace AISCConnectionDesignVM.Connections {
 				get {
 					return new[] {
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,            AISCStrings.DROPDOWN_JOA_0000009C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize,            AISCStrings.DROPDOWN_JOA_0000009D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,            AISCStrings.DROPDOWN_JOA_0000009D),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,           AISCStrings.DROPDOWN_JOA_0000009E),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,            AISCStrings.DROPDOWN_JOA_0000009F),
 					};
@@ -316,7 +316,7 @@ namespace AISCConnectionDesignVM.Connections {
 				get {
 					return new[] {
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,            AISCStrings.DROPDOWN_JOA_0000009C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize,            AISCStrings.DROPDOWN_JOA_0000009D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,            AISCStrings.DROPDOWN_JOA_0000009D),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,           AISCStrings.DROPDOWN_JOA_0000009E),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,            AISCStrings.DROPDOWN_JOA_0000009F),
 					};
@@ -378,7 +378,7 @@ namespace AISCConnectionDesignVM.Connections {
 				get {
 					return new[] {
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,            AISCStrings.DROPDOWN_JOA_0000009C),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize,            AISCStrings.DROPDOWN_JOA_0000009D),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,            AISCStrings.DROPDOWN_JOA_0000009D),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,           AISCStrings.DROPDOWN_JOA_0000009E),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,            AISCStrings.DROPDOWN_JOA_0000009F),
 					};

@@ -1,7 +1,7 @@
 using System;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework;

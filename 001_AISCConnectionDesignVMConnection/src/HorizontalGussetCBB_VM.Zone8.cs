@@ -1,16 +1,12 @@
 using System;
 using Bentley.Structural.Units;
 using General.Core;
-using General.Units.Extensions;
-using General.Core.Localization;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Input_Data;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.Database;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections
@@ -304,10 +300,10 @@ namespace AISCConnectionDesignVM.Connections
                     // The beam-side member hole type and the beam-side angle hole type (id 102)
                     // offer the same four choices. A new hole type has to be added to both lists.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eStandard,AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eOversize,AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eShortSlot,AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eLongSlot,AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,AISCStrings.DROPDOWN_JOA_0000009F),
                             };
                 }
             }
@@ -334,8 +330,8 @@ namespace AISCConnectionDesignVM.Connections
                     // Vertical is listed before Horizontal. The keys are SlotDirection values, so
                     // swapping the entries changes only what is shown first.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.eVertical,AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.eHorizontal,AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,AISCStrings.DROPDOWN_JOA_00000082),
                             };
                 }
             }
@@ -358,10 +354,10 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eStandard,AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eOversize,AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eShortSlot,AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)HoleTypes.eLongSlot,AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,AISCStrings.DROPDOWN_JOA_0000009F),
                             };
                 }
             }
@@ -384,8 +380,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.eVertical,AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.eHorizontal,AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,AISCStrings.DROPDOWN_JOA_00000082),
                             };
                 }
             }

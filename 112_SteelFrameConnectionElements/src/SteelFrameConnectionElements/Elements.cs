@@ -10,7 +10,11 @@ public enum SlotDirection
 {
     Horizontal = 0,
     Vertical = 1,
-    ParallelToForce = 2
+    ParallelToForce = 2,
+    PerpendicularToForce = 3,
+    AlongLongerLegs = 4,
+    AlongShorterLegs = 5,
+    None = 6
 }
 
 public enum HoleTypes
