@@ -946,10 +946,10 @@ namespace AISCConnectionDesignVM.Connections
                 // Column sections are limited to shapes W, MC, HSSfromAISC, WTShape and
                 // HSSfromISA. The filter indexes mDatabase.Sections[Item] for each comparison, so
                 // one item may be looked up as many as five times. It stops at the first match.
-                mArticleFactoryColumnSection       = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.MC || mDatabase.Sections[Item].Shape == SectionShapes.HSSfromAISC || mDatabase.Sections[Item].Shape == SectionShapes.WTShape || mDatabase.Sections[Item].Shape == SectionShapes.HSSfromISA; } );
+                mArticleFactoryColumnSection       = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Tee || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular; } );
                 // Tapered column choices are restricted to W shapes only. This is narrower than
                 // the plain column section list.
-                mArticleFactoryColumnTaperedSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.W; } );
+                mArticleFactoryColumnTaperedSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; } );
                 // Only materials whose MaterialType is Steel are offered for the column.
                 mArticleFactoryColumnMaterial       = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; } );
             }
@@ -1257,7 +1257,7 @@ namespace AISCConnectionDesignVM.Connections
                 mConnection                         = Connection;
                 mDatabase                           = Database;
                 // Stiffener channel choices are limited to MC shapes.
-                mArticleFactoryStiffenerChannelSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.MC; } );
+                mArticleFactoryStiffenerChannelSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Channel; } );
                 // Only steel materials are offered for the base plate.
                 mArticleFactoryBasePlateMaterial    = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; } );
                 // This factory is built with a null filter over the whole weld collection.

@@ -187,7 +187,7 @@ namespace AISCConnectionDesignVM.Connections
 				// Only I-shaped sections are offered.
 				mArticleFactoryTopColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(
 					mDatabase.Sections,
-					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IShape; });
+					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				// Only steel materials are offered for the column plate.
 				mArticleFactoryTopColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials,
@@ -310,7 +310,7 @@ namespace AISCConnectionDesignVM.Connections
 				// sections.
 				mArticleFactoryBotColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(
 					mDatabase.Sections,
-					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IShape; });
+					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				mArticleFactoryBotColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials,
 					delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -670,8 +670,8 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBoltedExceptAtDiaphragm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
 					};
 				}
 			}
@@ -944,8 +944,8 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBoltedExceptAtDiaphragm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
 					};
 				}
 			}

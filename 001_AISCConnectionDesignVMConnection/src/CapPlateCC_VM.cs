@@ -480,7 +480,7 @@ namespace AISCConnectionDesignVM.Connections
                 // entries.
                 mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                      Item => mDatabase.Sections[Item].Shape
-                     == ConnectionDesignFramework.Database.SectionShapes.W);
+                     == ConnectionDesignFramework.Database.SectionShapes.IBeam);
                 // Only materials of type Steel are offered for the beam plate.
                 mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                      Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
@@ -652,8 +652,8 @@ namespace AISCConnectionDesignVM.Connections
                 // CapPlateCC_VM_Zone1.
                 mArticleFactoryColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                      Item => mDatabase.Sections[Item].Shape
-                     == ConnectionDesignFramework.Database.SectionShapes.W || mDatabase.Sections[Item].Shape
-                     == ConnectionDesignFramework.Database.SectionShapes.C);
+                     == ConnectionDesignFramework.Database.SectionShapes.IBeam || mDatabase.Sections[Item].Shape
+                     == ConnectionDesignFramework.Database.SectionShapes.Channel);
                 // Only materials of type Steel are offered for the column plate.
                 mArticleFactoryColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                      Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);

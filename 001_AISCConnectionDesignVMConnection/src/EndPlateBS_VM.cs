@@ -332,12 +332,12 @@ namespace AISCConnectionDesignVM.Connections
                 // wide-flange and Cee shapes are offered as beam sections.
                 this.mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.WideFlange || mDatabase.Sections[Item].Shape == SectionShapes.Cee;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Channel;
                 });
                 // Only isotropic materials are offered for the beam.
                 this.mArticleFactoryBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
 
@@ -453,7 +453,7 @@ namespace AISCConnectionDesignVM.Connections
                 // As for the beam, only isotropic materials are offered for the end plate.
                 this.mArticleFactoryEndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 // The weld and bolt factories are given no filter delegate, unlike the material
                 // factory above.

@@ -336,11 +336,11 @@ namespace AISCConnectionDesignVM.Connections
                 // factories. The lambda looks each name up in mDatabase.Sections every time it is
                 // called, not once here.
                 mArticleFactoryBeamSectionTapered = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 
                 // W shapes only, the same test as the tapered beam list.
                 mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 
                 // Only materials whose MaterialType is Steel pass this test.
                 mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
@@ -348,7 +348,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 // The haunch may be a W shape or an HSS_R section. The beam lists accept W only.
                 mArticleFactoryHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.HSS_R; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular; });
             }
 
             public override Boolean IsAnyDataActive()
@@ -471,9 +471,9 @@ namespace AISCConnectionDesignVM.Connections
                     // three entries, so both beams offer identical choices.
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.fabricated, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000023),
-                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.steel, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000024),
-                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.tapered, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000025)
+                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.Built_up, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000023),
+                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.Rolled, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000024),
+                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.TaperedSection, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000025)
                     };
                 }
             }
@@ -728,16 +728,16 @@ namespace AISCConnectionDesignVM.Connections
                 // Same tests as the main beam zone, but with separate factories for the left beam.
                 // Haunch sections again allow W or HSS_R.
                 mArticleFactoryLeftBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 
                 mArticleFactoryLeftBeamSectionTapered = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 
                 mArticleFactoryLeftBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     (String Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 
                 mArticleFactoryLeftHaunchSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.HSS_R; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular; });
             }
 
             public override Boolean IsAnyDataActive()
@@ -849,9 +849,9 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.fabricated, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000023),
-                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.steel, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000024),
-                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.tapered, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000025)
+                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.Built_up, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000023),
+                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.Rolled, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000024),
+                    new DisplayedKeyValuePair<Int32>((Int32)SteelFrameConnectionElements.MemberSectionType.TaperedSection, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000025)
                     };
                 }
             }
@@ -1114,7 +1114,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Column sections are limited to W shapes. Column plate material is limited to
                 // steel by the next factory.
                 mArticleFactorySupportSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.W; });
+                    (String Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 
                 mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     (String Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -1403,8 +1403,8 @@ namespace AISCConnectionDesignVM.Connections
                     // web stiffener weld-type lists repeat exactly this pair.
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_ICode_ShortForm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_WPS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Groove, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
             }
@@ -1459,8 +1459,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_ICode_ShortForm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_WPS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Groove, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
             }
@@ -1542,8 +1542,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_ICode_ShortForm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_WPS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Groove, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
             }
@@ -1893,8 +1893,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_ICode_ShortForm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_WPS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Groove, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
             }
@@ -2105,8 +2105,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<Int32>[]
                     {
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_ICode_ShortForm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.AISC_WPS, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                    new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Groove, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
             }

@@ -666,7 +666,7 @@ public bool IsVisibleHasULBrace
           {
             // Only hollow sections qualify: pipe, rectangular HSS and square HSS. Every other
             // shape is left out of the column section list.
-            return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.HSSRectangular || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare);
+            return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
           }
         );
         mArticleFactoryColumnMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, 

@@ -580,9 +580,9 @@ namespace AISCConnectionDesignVM.Connections
                 mConnection = Connection;
                 mDatabase = Database;
 
-                // Only materials whose MaterialType is Plate are offered for the gusset. The
+                // Only materials whose MaterialType is Steel are offered for the gusset. The
                 // predicate looks each item up in Materials by key every time it runs.
-                mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Plate);
+                mArticleFactoryULBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The reinforcement weld list has no filter predicate, the same as the weld list
                 // in the previous zone.
                 mArticleFactoryULBrace_ReinforcementWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

@@ -298,16 +298,16 @@ namespace AISCConnectionDesignVM.Connections
                 // constructor arguments read mDatabase.Materials, mDatabase.Bolts, mDatabase.Welds
                 // and mDatabase.Sections. Moving this line down would dereference a null field.
                 mDatabase = Database;
-                // Material lists accept only entries whose MaterialType is FE. The predicate looks
+                // Material lists accept only entries whose MaterialType is Steel. The predicate looks
                 // each key up in mDatabase.Materials, so it relies on mDatabase being set.
-                mArticleFactoryULColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.FE));
+                mArticleFactoryULColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
                 // Bolt and weld factories are given null in place of a predicate.
                 mArticleFactoryULColCnx_SP_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryULColCnx_SP_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryULColCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Angle selection admits sections of shape L or TSS only.
-                mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => ((mDatabase.Sections[Item].Shape == SectionShapes.L) || (mDatabase.Sections[Item].Shape == SectionShapes.TSS)));
-                mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.FE));
+                mArticleFactoryULColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => ((mDatabase.Sections[Item].Shape == SectionShapes.Angle) || (mDatabase.Sections[Item].Shape == SectionShapes.Angle)));
+                mArticleFactoryULColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel));
                 mArticleFactoryULColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryULColCnx_CA_SP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryULColCnx_CA_BP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);

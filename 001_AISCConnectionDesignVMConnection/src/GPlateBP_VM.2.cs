@@ -420,15 +420,15 @@ namespace AISCConnectionDesignVM.Connections
 				// it is looked up again for each comparison.
 				mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
 				{
-					return (mDatabase.Sections[Item].Shape == SectionShapes.TubeSquare
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeRectangular
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeRound
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeAISC
-					    || mDatabase.Sections[Item].Shape == SectionShapes.PipeStandard
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeElliptical
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeTappered
-					    || mDatabase.Sections[Item].Shape == SectionShapes.ElementWithSpecifiedArea
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeOval);
+					return (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe);
 				});
 				#endregion
 

@@ -19,8 +19,8 @@ namespace AISCConnectionDesignVM.Connections
 
                 // Each list has its own factory, built once here and reused for every list
                 // request. The predicate looks each key up in mDatabase.Materials and keeps only
-                // entries whose MaterialType is SteelMaterial.
-                mArticleFactoryURColCnx_SP_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.SteelMaterial);
+                // entries whose MaterialType is Steel.
+                mArticleFactoryURColCnx_SP_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
                 // Bolt and weld factories are given a null predicate, unlike the material and
                 // section factories.
                 mArticleFactoryURColCnx_SP_BP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -28,10 +28,10 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 // The clip-angle list admits two shapes, Angle and WTee. Dropping either condition
                 // removes those sections from the list.
-                mArticleFactoryURColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WTee);
+                mArticleFactoryURColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Tee);
                 // This uses the same steel-only predicate as the single-plate material list, but
                 // it is a separate factory so the two lists stay independent.
-                mArticleFactoryURColCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.SteelMaterial);
+                mArticleFactoryURColCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
                 mArticleFactoryURColCnx_CA_SP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryURColCnx_CA_SP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURColCnx_CA_BP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);

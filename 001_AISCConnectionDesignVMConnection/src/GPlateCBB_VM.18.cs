@@ -353,7 +353,7 @@ namespace AISCConnectionDesignVM.Connections
         // mDatabase.Materials when the factory applies the filter, not when the factory is built.
         mArticleFactoryLLBrace_GussetPlate_Material =
         new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,
-                                                         (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.STEEL; });
+                                                         (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel; });
 
         // Unlike the material factory, no filter predicate is passed, so every weld in
         // mDatabase.Welds is offered.

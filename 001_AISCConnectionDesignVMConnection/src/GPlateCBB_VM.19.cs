@@ -33,26 +33,26 @@ namespace AISCConnectionDesignVM.Connections
                 // built, so it sees the database this zone holds at that time.
                 mArticleFactoryLLBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 mArticleFactoryLLBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryLLBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 // Only WTee sections are offered for the end tee.
                 mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.WTee;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.Tee;
                 });
                 mArticleFactoryLLBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 mArticleFactoryLLBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 mArticleFactoryLLBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 // Both angles and channels are accepted here, despite the member name.
@@ -62,12 +62,12 @@ namespace AISCConnectionDesignVM.Connections
                 });
                 mArticleFactoryLLBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 mArticleFactoryLLBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
                 mArticleFactoryLLBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 mArticleFactoryLLBrace_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
             }

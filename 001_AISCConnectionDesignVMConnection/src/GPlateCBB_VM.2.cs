@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLeftBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(
                 mDatabase.Sections, (Item) =>
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.WF;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                 });
                 // Only materials whose type is Steel are offered for the left beam.
                 mArticleFactoryLeftBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
@@ -371,11 +371,11 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
                 mDatabase.Sections, (Item) =>
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.WF || mDatabase.Sections[Item].Shape == SectionShapes.CTS ||
-                           mDatabase.Sections[Item].Shape == SectionShapes.LTS || mDatabase.Sections[Item].Shape == SectionShapes.LS ||
-                           mDatabase.Sections[Item].Shape == SectionShapes.RH || mDatabase.Sections[Item].Shape == SectionShapes.PIP ||
-                           mDatabase.Sections[Item].Shape == SectionShapes.HSSR || mDatabase.Sections[Item].Shape == SectionShapes.L ||
-                           mDatabase.Sections[Item].Shape == SectionShapes.C;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
+                           mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+                           mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+                           mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+                           mDatabase.Sections[Item].Shape == SectionShapes.Channel;
                 });
 
                 // Brace materials use the same steel-only rule as the beam.
@@ -515,10 +515,10 @@ namespace AISCConnectionDesignVM.Connections
                     // BraceRotationAngle value cast to int, and a fresh array is returned on every
                     // read.
                     return new[] {
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.zero, AISCStrings.DROPDOWN_JOA_0000006E),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.ninty, AISCStrings.DROPDOWN_JOA_0000006F),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.oneEighty, AISCStrings.DROPDOWN_JOA_00000070),
-                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.twoSeventy, AISCStrings.DROPDOWN_JOA_00000071),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle0, AISCStrings.DROPDOWN_JOA_0000006E),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle90, AISCStrings.DROPDOWN_JOA_0000006F),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle180, AISCStrings.DROPDOWN_JOA_00000070),
+                    new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Angle270, AISCStrings.DROPDOWN_JOA_00000071),
                     new DisplayedKeyValuePair<int>((int)BraceRotationAngle.Free, AISCStrings.DROPDOWN_JOA_00000072)
                     };
                 }

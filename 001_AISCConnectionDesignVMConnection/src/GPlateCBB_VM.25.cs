@@ -384,11 +384,11 @@ namespace AISCConnectionDesignVM.Connections
       {
         mConnection = Connection;
         mDatabase = Database;
-        // Only materials whose MaterialType is Isotrop are offered for the gusset plate. The
+        // Only materials whose MaterialType is Steel are offered for the gusset plate. The
         // lambda looks up each item in mDatabase.Materials, so its result follows the database
         // contents at the time the collection is created.
         mArticleFactoryLRBrace_GussetPlate_Material =
-          new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotrop);
+          new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
         // Reinforcement welds are taken from the weld database without a filter.
         mArticleFactoryLRBrace_ReinforcementWeld =
           new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);

@@ -27,20 +27,20 @@ namespace AISCConnectionDesignVM.Connections
                 // The filter looks up each candidate key in mDatabase.Materials and keeps only
                 // steel materials. The lambda reads mDatabase when it runs, not when it is
                 // created.
-                mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLRBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-                mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 // Only sections with shape kTW are offered for this list.
-                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.kTW);
-                mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
-                mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.Tee);
+                mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
+                mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Only rectangular or round HSS sections are offered for this list.
-                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.kHSSRect || mDatabase.Sections[item].Shape == SectionShapes.kHSSRound);
-                mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.Rectangular || mDatabase.Sections[item].Shape == SectionShapes.Pipe);
+                mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
-                mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 				mArticleFactoryLRBrace_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
             }
 
@@ -320,8 +320,8 @@ namespace AISCConnectionDesignVM.Connections
                     // from the same enum that the setter casts to.
                     return new []
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.DirectlyWelded, AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.DirectlyBolted, AISCStrings.DROPDOWN_JOA_0000000F),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F),
                     };
                 }
             }

@@ -219,7 +219,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLRColCnx_SP_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                 (
                     this.mDatabase.Materials,
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel
                 );
                 // Unlike the material and angle factories, the bolt and weld factories are given
                 // no filter predicate.
@@ -243,13 +243,13 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>
                 (
                     this.mDatabase.Sections,
-                    (Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.AngleLeg90 ||
-                              this.mDatabase.Sections[Item].Shape == SectionShapes.AngleLeg135 
+                    (Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+                              this.mDatabase.Sections[Item].Shape == SectionShapes.Angle 
                 );
                 mArticleFactoryLRColCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>
                 (
                     this.mDatabase.Materials,
-                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Metal
+                    (Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel
                 );
                 mArticleFactoryLRColCnx_CA_SP_bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>
                 (

@@ -172,7 +172,7 @@ namespace AISCConnectionDesignVM.Connections
                 // again in the section table to read its shape. Zone 7 builds the same filter, so
                 // a change to the allowed shapes has to be made in both places.
                 mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.MC || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.MIS || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.HP || mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.WT || mDatabase.Sections[Item].Shape == SectionShapes.WWF);
+                    mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Tee || mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
 
                 // Only steel materials are offered for the brace. Zone 7 uses the same rule.
                 mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
@@ -334,11 +334,11 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Auto, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000006E ),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.m90Degree, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000006F ),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.p0Degree, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000070 ),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.p90Degree,  AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000071 ),
-            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.p180Degree,  AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000072 ),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle0, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000006E ),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle90, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000006F ),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle180, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000070 ),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Angle270,  AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000071 ),
+            new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BraceRotationAngle.Free,  AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000072 ),
                         };
                 }
             }
@@ -597,7 +597,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Same shape filter as the upper-left brace in zone 6. Keep the two lists
                 // identical so both braces offer the same sections.
                 mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
-                    mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.MC || mDatabase.Sections[Item].Shape == SectionShapes.S || mDatabase.Sections[Item].Shape == SectionShapes.MIS || mDatabase.Sections[Item].Shape == SectionShapes.M || mDatabase.Sections[Item].Shape == SectionShapes.HP || mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.WT || mDatabase.Sections[Item].Shape == SectionShapes.WWF);
+                    mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Tee || mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
 
                 // Same steel-only material filter as zone 6.
                 mArticleFactoryLLBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(

@@ -167,11 +167,11 @@ namespace AISCConnectionDesignVM.Connections
           // it matches what LLBrace_Rotation returns. A new array is built on every read.
           return new[]
                  {
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot90, AISCStrings.DROPDOWN_JOA_0000006E),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot0, AISCStrings.DROPDOWN_JOA_0000006F),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot270, AISCStrings.DROPDOWN_JOA_00000070),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot180, AISCStrings.DROPDOWN_JOA_00000071),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rotInvalid, AISCStrings.DROPDOWN_JOA_00000072)
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle0, AISCStrings.DROPDOWN_JOA_0000006E),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle90, AISCStrings.DROPDOWN_JOA_0000006F),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle180, AISCStrings.DROPDOWN_JOA_00000070),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle270, AISCStrings.DROPDOWN_JOA_00000071),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Free, AISCStrings.DROPDOWN_JOA_00000072)
                  };
         }
       }
@@ -509,13 +509,13 @@ namespace AISCConnectionDesignVM.Connections
         mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                                                                                               Item =>
                                                                                               mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
-                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.Tube ||
-                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.Rod ||
-                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.CustomI ||
+                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.Rectangular ||
                                                                                               mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
-                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.ColdElipHSS ||
-                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.WShape ||
-                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.StrawAngle ||
+                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+                                                                                              mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
                                                                                               mDatabase.Sections[Item].Shape == SectionShapes.Channel);
         // Only materials whose MaterialType is Steel are offered for the LR brace.
         mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
@@ -668,11 +668,11 @@ namespace AISCConnectionDesignVM.Connections
           // so that both braces offer the same rotation choices.
           return new[]
                  {
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot90, AISCStrings.DROPDOWN_JOA_0000006E),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot0, AISCStrings.DROPDOWN_JOA_0000006F),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot270, AISCStrings.DROPDOWN_JOA_00000070),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rot180, AISCStrings.DROPDOWN_JOA_00000071),
-                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.rotInvalid, AISCStrings.DROPDOWN_JOA_00000072)
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle0, AISCStrings.DROPDOWN_JOA_0000006E),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle90, AISCStrings.DROPDOWN_JOA_0000006F),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle180, AISCStrings.DROPDOWN_JOA_00000070),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Angle270, AISCStrings.DROPDOWN_JOA_00000071),
+                   new DisplayedKeyValuePair<int>((int) BraceRotationAngle.Free, AISCStrings.DROPDOWN_JOA_00000072)
                  };
         }
       }

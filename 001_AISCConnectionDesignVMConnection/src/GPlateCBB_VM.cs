@@ -654,7 +654,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The column pick list admits only I, H and Box shapes. The lambda looks the item
                 // up in mDatabase.Sections each time the factory calls it, so it tests the entry
                 // as stored at that moment.
-                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.H || mDatabase.Sections[Item].Shape == SectionShapes.Box);
+                mArticleFactoryColumn_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
                 // Only steel materials are offered for the column. The same test is used for the
                 // beam material in Zone3.
                 mArticleFactoryColumn_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -831,9 +831,9 @@ namespace AISCConnectionDesignVM.Connections
                     // face.
                     return new DisplayedKeyValuePair<int>[]
                                     {
-                                    new DisplayedKeyValuePair<int>((int) SupportOrientation.ColumnWebPerpendicularToFace,
+                                    new DisplayedKeyValuePair<int>((int) SupportOrientation.WebPerpendicularToFrontAxis,
                                             AISCStrings.DROPDOWN_JOA_00000082),
-                                    new DisplayedKeyValuePair<int>((int) SupportOrientation.ColumnFlangePerpendicularToFace,
+                                    new DisplayedKeyValuePair<int>((int) SupportOrientation.WebParallelToFrontAxis,
                                             AISCStrings.DROPDOWN_JOA_00000083)
                                     };
                 }
@@ -888,9 +888,9 @@ namespace AISCConnectionDesignVM.Connections
                     // both lists in step if column and beam are to offer the same choices.
                     return new DisplayedKeyValuePair<int>[]
                                     {
-                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.OnLeft,
+                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.Top,
                                             AISCStrings.DROPDOWN_JOA_00000076),
-                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.OnRight,
+                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.Bottom,
                                             AISCStrings.DROPDOWN_JOA_00000077)
                                     };
                 }
@@ -980,7 +980,7 @@ namespace AISCConnectionDesignVM.Connections
                 mConnection = Connection;
                 mDatabase = Database;
 
-                mArticleFactoryRightBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.I);
+                mArticleFactoryRightBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
                 mArticleFactoryRightBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 
@@ -1150,9 +1150,9 @@ namespace AISCConnectionDesignVM.Connections
                     // strings as SupportingMemberFlangePositionList in Zone2.
                     return new DisplayedKeyValuePair<int>[]
                                     {
-                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.OnLeft,
+                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.Top,
                                             AISCStrings.DROPDOWN_JOA_00000076),
-                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.OnRight,
+                                    new DisplayedKeyValuePair<int>((int) BuiltUpIFlangePosition.Bottom,
                                             AISCStrings.DROPDOWN_JOA_00000077)
                                     };
                 }

@@ -460,8 +460,8 @@ namespace AISCConnectionDesignVM.Connections
           // value, so it matches the cast in the setter above.
           return new DisplayedKeyValuePair<int>[]
                  {
-                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.PlateWeldedToWebOnly, AISCStrings.DROPDOWN_JOA_000000B6),
-                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.PlateWeldedToWebAndFlange, AISCStrings.DROPDOWN_JOA_000000B7),
+                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.StubTeeInFrontAndBehind, AISCStrings.DROPDOWN_JOA_000000B6),
+                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.StubTeeInSlot, AISCStrings.DROPDOWN_JOA_000000B7),
                   };
         }
       }

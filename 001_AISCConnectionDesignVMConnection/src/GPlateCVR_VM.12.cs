@@ -64,7 +64,7 @@ namespace AISCConnectionDesignVM.Connections
 
             /// <summary>
             /// This list shares the ConnIndex of ULBrace_DC_EndWeldType, so its keys must stay the
-            /// int values of WeldTypeDraw. Only square and bevel are offered, and every read builds
+            /// int values of WeldTypeDraw. Only fillet and groove are offered, and every read builds
             /// a new array.
             /// </summary>
             [PropertyValuesAttribute((int)ConnIndex.ULBrace_DC_EndWeldType)]
@@ -74,8 +74,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                     {
-                        new DisplayedKeyValuePair<int>((int)WeldTypeDraw.square, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                        new DisplayedKeyValuePair<int>((int)WeldTypeDraw.bevel, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034),
+                        new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                        new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Groove, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034),
                     };
                 }
             }

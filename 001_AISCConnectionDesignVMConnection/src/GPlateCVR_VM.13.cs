@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
                     Section result = mDatabase.Sections[Item];
-                    if (result.Shape != SectionShapes.LF && result.Shape != SectionShapes.LL)
+                    if (result.Shape != SectionShapes.Angle && result.Shape != SectionShapes.Angle)
                     {
                         return false;
                     }

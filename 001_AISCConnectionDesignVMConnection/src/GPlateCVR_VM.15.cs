@@ -151,8 +151,8 @@ namespace AISCConnectionDesignVM.Connections {
       public DisplayedKeyValuePair<int>[] LRBeamCnx_CA_WeldedToBeamList {
         get {
           return new DisplayedKeyValuePair<int>[] {
-            new DisplayedKeyValuePair<int>((int)ConnectionTypes.bolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),  // Bolted
-            new DisplayedKeyValuePair<int>((int)ConnectionTypes.welded, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F)  // Welded
+            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),  // Bolted
+            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F)  // Welded
             };
         }
       }

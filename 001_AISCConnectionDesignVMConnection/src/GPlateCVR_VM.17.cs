@@ -599,13 +599,13 @@ namespace AISCConnectionDesignVM.Connections
 
                     return new DisplayedKeyValuePair<int>[]
                        {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Standard, AISCStrings.DROPDOWN_JOA_00000080),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.WhiteWithNoSplice, AISCStrings.DROPDOWN_SER_00000003),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.NoneDontInclude, AISCStrings.DROPDOWN_SER_00000004),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThickPlateTB, AISCStrings.DROPDOWN_JOA_000000B5),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThinPlateTB, AISCStrings.DROPDOWN_SER_00000005),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThinPlateGusset, AISCStrings.DROPDOWN_SER_00000006),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThinPlateInterior, AISCStrings.DROPDOWN_SER_00000007),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.EndWelded, AISCStrings.DROPDOWN_JOA_00000080),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted1Side, AISCStrings.DROPDOWN_SER_00000003),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.FlattenedSqueezed1Side, AISCStrings.DROPDOWN_SER_00000004),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted2Sides, AISCStrings.DROPDOWN_JOA_000000B5),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted2SidesflangesPinned, AISCStrings.DROPDOWN_SER_00000005),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.FlattenedSqueezed2Sides, AISCStrings.DROPDOWN_SER_00000006),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.FlattenedSqueezedOnFlange, AISCStrings.DROPDOWN_SER_00000007),
                        };
                 }
             }

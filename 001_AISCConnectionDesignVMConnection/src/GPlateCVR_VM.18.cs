@@ -43,10 +43,10 @@ namespace AISCConnectionDesignVM.Connections
           // LLBrace_DC_EndTeeConnectorType property takes and returns.
           return new General.Core.DisplayedKeyValuePair<int>[] {
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.EndTeeConnectorType.WELDED, 
+              (int) SteelFrameConnectionElements.EndTeeConnectorType.StubTeeInFrontAndBehind, 
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B6),
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.EndTeeConnectorType.BOLTED, 
+              (int) SteelFrameConnectionElements.EndTeeConnectorType.StubTeeInSlot, 
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B7) 
           };
         }
@@ -280,10 +280,10 @@ namespace AISCConnectionDesignVM.Connections
           // casts back, or a selection would store a different weld type.
           return new General.Core.DisplayedKeyValuePair<int>[] {
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.WeldTypeDraw.FILLET,
+              (int) SteelFrameConnectionElements.WeldTypeDraw.Fillet,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
             new General.Core.DisplayedKeyValuePair<int>(
-              (int) SteelFrameConnectionElements.WeldTypeDraw.GROOVE,
+              (int) SteelFrameConnectionElements.WeldTypeDraw.Groove,
               AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
           };
         }

@@ -60,7 +60,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The predicate is handed a key and looks the section up in mDatabase. Only
                 // I-shapes are offered for the beam, so a section of another shape never appears
                 // in its list.
-                mArticleFactoryBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.IShape);
+                mArticleFactoryBeam_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.IBeam);
                 // Only steel materials are listed. The lookup is by key into mDatabase.Materials,
                 // like the section filter above.
                 mArticleFactoryBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
@@ -239,7 +239,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The brace accepts more shapes than the beam: I, channel, angle, double angle,
                 // tee, Tee4, L_Angle, LL_Angle and C_Shape. A shape left out here cannot be picked
                 // for the brace at all.
-                mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.IShape|| mDatabase.Sections[item].Shape == SectionShapes.Channel|| mDatabase.Sections[item].Shape == SectionShapes.Angle || mDatabase.Sections[item].Shape == SectionShapes.DoubleAngle|| mDatabase.Sections[item].Shape == SectionShapes.Tee || mDatabase.Sections[item].Shape == SectionShapes.Tee4 || mDatabase.Sections[item].Shape == SectionShapes.L_Angle|| mDatabase.Sections[item].Shape == SectionShapes.LL_Angle|| mDatabase.Sections[item].Shape == SectionShapes.C_Shape);
+                mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.IBeam|| mDatabase.Sections[item].Shape == SectionShapes.Channel|| mDatabase.Sections[item].Shape == SectionShapes.Angle || mDatabase.Sections[item].Shape == SectionShapes.Angle|| mDatabase.Sections[item].Shape == SectionShapes.Tee || mDatabase.Sections[item].Shape == SectionShapes.Tee || mDatabase.Sections[item].Shape == SectionShapes.Angle|| mDatabase.Sections[item].Shape == SectionShapes.Angle|| mDatabase.Sections[item].Shape == SectionShapes.Channel);
                 mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
             }
 

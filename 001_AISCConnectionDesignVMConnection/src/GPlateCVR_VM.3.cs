@@ -36,15 +36,15 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
 					mDatabase.Sections,
 					(Item) =>
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.RHS) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.GenericHShape) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSSCircular) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSSRectangular) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSSElliptical) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.PFC) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.UCRect) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.UCSquare) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.SignSupport));
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.IBeam) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe));
 
 				// Only materials of type Steel are offered for the brace.
 				mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
@@ -500,15 +500,15 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(
 					mDatabase.Sections,
 					(Item) =>
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.RHS) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.GenericHShape) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSSCircular) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSSRectangular) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.HSSElliptical) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.PFC) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.UCRect) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.UCSquare) ||
-					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.SignSupport));
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.IBeam) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular) ||
+					(mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe));
 
 				mArticleFactoryLLBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials,

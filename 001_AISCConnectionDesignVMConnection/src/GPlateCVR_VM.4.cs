@@ -323,15 +323,15 @@ namespace AISCConnectionDesignVM.Connections
 						// The item is looked up in the database again on each call, so the filter
 						// follows the current contents of mDatabase.Sections.
 						SectionShapes shape = mDatabase.Sections[item].Shape;
-						return shape == SectionShapes.WideFlange
-							|| shape == SectionShapes.RectangularHSS
-							|| shape == SectionShapes.RoundHSS
+						return shape == SectionShapes.IBeam
+							|| shape == SectionShapes.Rectangular
+							|| shape == SectionShapes.Pipe
 							|| shape == SectionShapes.Pipe
 							|| shape == SectionShapes.Tee
-							|| shape == SectionShapes.DoubleAngle
+							|| shape == SectionShapes.Angle
 							|| shape == SectionShapes.Channel
 							|| shape == SectionShapes.Angle
-							|| shape == SectionShapes.SolidBar;
+							|| shape == SectionShapes.Pipe;
 					}));
 
 				// Only materials with MaterialType Steel are offered for this brace.

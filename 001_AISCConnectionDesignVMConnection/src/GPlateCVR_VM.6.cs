@@ -36,13 +36,13 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 // End tee sections are limited to the WF shape, and every other shape is filtered
                 // out of this list.
-                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.WF; }));
+                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; }));
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Claw angles accept both L shapes and OtherShapes. The section is looked up by
                 // name once for each comparison.
-                mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.OtherShapes; }));
+                mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Pipe; }));
                 mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryURBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));

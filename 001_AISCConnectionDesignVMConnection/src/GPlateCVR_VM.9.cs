@@ -362,7 +362,7 @@ namespace AISCConnectionDesignVM.Connections
 				// Only structural tee sections pass for the end tee.
 				mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,delegate(string Item) 
 				{ 
-					return mDatabase.Sections[Item].Shape == SectionShapes.StructuralTee; 
+					return mDatabase.Sections[Item].Shape == SectionShapes.Tee; 
 				} );
 				mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,delegate(string Item) 
 				{ 
@@ -377,7 +377,7 @@ namespace AISCConnectionDesignVM.Connections
 				// looked up once per comparison.
 				mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,delegate(string Item) 
 				{ 
-					return mDatabase.Sections[Item].Shape == SectionShapes.EqualAngle || mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngle; 
+					return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle; 
 				} );
 				mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,delegate(string Item) 
 				{ 

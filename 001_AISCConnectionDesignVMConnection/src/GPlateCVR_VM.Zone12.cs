@@ -355,13 +355,13 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(451)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndConnectionTypeList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ShapedConnection, AISCStrings.DROPDOWN_JOA_00000080),
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ShapedConnectionWithEndPlates, AISCStrings.DROPDOWN_SER_00000003),
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.ShapedConnectionWithInternalPlates, AISCStrings.DROPDOWN_SER_00000004),
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TConnection, AISCStrings.DROPDOWN_JOA_000000B5),
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TConnectionWithWebHavingPlasticHoleCutouts, AISCStrings.DROPDOWN_SER_00000005),
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TConnectionWithWeldsToFlanges, AISCStrings.DROPDOWN_SER_00000006),
-                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FilletWelds, AISCStrings.DROPDOWN_SER_00000007)
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndWelded, AISCStrings.DROPDOWN_JOA_00000080),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted1Side, AISCStrings.DROPDOWN_SER_00000003),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed1Side, AISCStrings.DROPDOWN_SER_00000004),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2Sides, AISCStrings.DROPDOWN_JOA_000000B5),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2SidesflangesPinned, AISCStrings.DROPDOWN_SER_00000005),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed2Sides, AISCStrings.DROPDOWN_SER_00000006),
+                new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezedOnFlange, AISCStrings.DROPDOWN_SER_00000007)
             };
 
             [PropertyVisible(451)]
@@ -388,8 +388,8 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyValues(452)]
             public DisplayedKeyValuePair<int>[] LRBrace_DC_EndTeeConnectorTypeList => new DisplayedKeyValuePair<int>[]
             {
-                new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.SplitTee, AISCStrings.DROPDOWN_JOA_000000B6),
-                new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.Slotted, AISCStrings.DROPDOWN_JOA_000000B7),
+                new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, AISCStrings.DROPDOWN_JOA_000000B6),
+                new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot, AISCStrings.DROPDOWN_JOA_000000B7),
             };
 
             [PropertyVisible(452)]

@@ -198,7 +198,7 @@ namespace AISCConnectionDesignVM.Connections
 				// End tee sections are limited to the WWFShape shape only.
 				mArticleFactoryLRBrace_DC_EndTeeSection =
 					new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-						Item => mDatabase.Sections[Item].Shape == SectionShapes.WWFShape);
+						Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
 				mArticleFactoryLRBrace_DC_EndPlateMaterial =
 					new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 						Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -211,7 +211,7 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryLRBrace_Claw_Angle =
 					new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
 						Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
-								mDatabase.Sections[Item].Shape == SectionShapes.BuiltUpLShape);
+								mDatabase.Sections[Item].Shape == SectionShapes.Angle);
 				mArticleFactoryLRBrace_Claw_Material =
 					new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 						Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -104,13 +104,13 @@ namespace AISCConnectionDesignVM.Connections
                     // the pairing holds whatever order the entries are in.
                     return new DisplayedKeyValuePair<int>[]
                                {
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.AWB, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000080),
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.CDP1, LanguageStrings.AISCStrings.DROPDOWN_SER_00000003),
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.DE, LanguageStrings.AISCStrings.DROPDOWN_SER_00000004),
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.DFP, LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B5),
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.DP, LanguageStrings.AISCStrings.DROPDOWN_SER_00000005),
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.HSP, LanguageStrings.AISCStrings.DROPDOWN_SER_00000006),
-                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.T, LanguageStrings.AISCStrings.DROPDOWN_SER_00000007)
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndWelded, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000080),
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted1Side, LanguageStrings.AISCStrings.DROPDOWN_SER_00000003),
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed1Side, LanguageStrings.AISCStrings.DROPDOWN_SER_00000004),
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2Sides, LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B5),
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2SidesflangesPinned, LanguageStrings.AISCStrings.DROPDOWN_SER_00000005),
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed2Sides, LanguageStrings.AISCStrings.DROPDOWN_SER_00000006),
+                                       new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezedOnFlange, LanguageStrings.AISCStrings.DROPDOWN_SER_00000007)
                                };
                 }
             }
@@ -149,8 +149,8 @@ namespace AISCConnectionDesignVM.Connections
                     // ThirteenthEdition.
                     return new DisplayedKeyValuePair<int>[]
                                {
-                                       new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.EarlyEdition, LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B6),
-                                       new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.ThirteenthEdition, LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B7)
+                                       new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B6),
+                                       new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_000000B7)
                                };
                 }
             }
@@ -542,8 +542,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                                {
-                                       new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Long, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
-                                       new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Transverse, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
+                                       new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000033),
+                                       new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Groove, LanguageStrings.AISCStrings.DROPDOWN_JOA_00000034)
                                };
                 }
             }

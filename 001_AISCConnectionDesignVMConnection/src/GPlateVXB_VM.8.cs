@@ -427,7 +427,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyValues(223)]
-            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndConnectionTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Web, AISCStrings.DROPDOWN_JOA_00000080), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateWeb, AISCStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateWebUniform, AISCStrings.DROPDOWN_SER_00000004), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TWeb, AISCStrings.DROPDOWN_JOA_000000B5), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateT, AISCStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateTUniform, AISCStrings.DROPDOWN_SER_00000006), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedEnd, AISCStrings.DROPDOWN_SER_00000007) }; } }
+            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndConnectionTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndWelded, AISCStrings.DROPDOWN_JOA_00000080), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted1Side, AISCStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed1Side, AISCStrings.DROPDOWN_SER_00000004), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2Sides, AISCStrings.DROPDOWN_JOA_000000B5), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2SidesflangesPinned, AISCStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed2Sides, AISCStrings.DROPDOWN_SER_00000006), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezedOnFlange, AISCStrings.DROPDOWN_SER_00000007) }; } }
             [PropertyVisibleAttribute(223)]
             public bool IsVisibleLLBrace_DC_EndConnectionType { get { return this.mConnection.IsActive(223); } }
 
@@ -451,7 +451,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Two options, one bolt then two bolts. Each key is the enum member cast to int.
             /// </summary>
             [PropertyValues(224)]
-            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndTeeConnectorTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.OneBolt, AISCStrings.DROPDOWN_JOA_000000B6), new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.TwoBolts, AISCStrings.DROPDOWN_JOA_000000B7) }; } }
+            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndTeeConnectorTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, AISCStrings.DROPDOWN_JOA_000000B6), new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot, AISCStrings.DROPDOWN_JOA_000000B7) }; } }
             [PropertyVisibleAttribute(224)]
             public bool IsVisibleLLBrace_DC_EndTeeConnectorType { get { return this.mConnection.IsActive(224); } }
 

@@ -183,8 +183,8 @@ namespace AISCConnectionDesignVM.Connections
                     // getter returns, so the current value lines up with one entry. A new array is
                     // built on every read, and the user can pick only these two members.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.WeldTypeDraw.WeldType2X), AISCStrings.DROPDOWN_JOA_00000033),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.WeldTypeDraw.WeldType4X), AISCStrings.DROPDOWN_JOA_00000034)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.WeldTypeDraw.Fillet), AISCStrings.DROPDOWN_JOA_00000033),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.WeldTypeDraw.Groove), AISCStrings.DROPDOWN_JOA_00000034)
                     };
                 }
             }

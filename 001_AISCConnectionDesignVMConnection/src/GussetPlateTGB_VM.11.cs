@@ -37,7 +37,7 @@ namespace AISCConnectionDesignVM.Connections
                 // field.
                 mArticleFactoryLBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // Only wide flange sections are offered for the end tee section list.
-                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeShape; });
+                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
                 mArticleFactoryLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryLBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // Weld and bolt factories are built without a predicate, so every weld and bolt in

@@ -74,7 +74,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The chord list keeps only W shapes, PIPE and rectangular HSS. The filter looks
                 // the item up in mDatabase.Sections on every test, so the result depends on that
                 // collection at the time of the test.
-                mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.W_Shape || mDatabase.Sections[Item].Shape == SectionShapes.PIPE || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RectShape);
+                mArticleFactoryChord_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
                 // Only steel materials are offered for the chord.
                 mArticleFactoryChord_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
@@ -267,7 +267,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 // Braces may only use tube, pipe and HSS shapes, round or rectangular. The W
                 // shapes allowed for the chord are not offered here.
-                mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.TUBE_HSS_RoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_HSSRect_RectHSS || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_PIPE || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_TS_RoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.PIPE || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RectShape || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RoundShape);
+                mArticleFactoryURBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe);
                 // Only steel materials are offered for this brace.
                 mArticleFactoryURBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 }
@@ -598,7 +598,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 // This uses the same shape set as the URBranch section list in Zone3, so both
                 // braces offer the same sections.
-                mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.TUBE_HSS_RoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_HSSRect_RectHSS || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_PIPE || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_TS_RoundHSS || mDatabase.Sections[Item].Shape == SectionShapes.PIPE || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RectShape || mDatabase.Sections[Item].Shape == SectionShapes.HSS_RoundShape);
+                mArticleFactoryUBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe);
                 // Only steel materials are offered, as for the other members.
                 mArticleFactoryUBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 }

@@ -441,13 +441,13 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Only these seven section shapes are offered as brace sections. Any other
                     // shape in the database is filtered out of the pick list.
-                    return (this.mDatabase.Sections[Item].Shape == SectionShapes.RectangularHSS)
-                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.RoundHSS)
-                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.WSection)
-                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSH)
-                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.AngleL)
-                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.AngleLL)
-                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.ChannelMC);
+                    return (this.mDatabase.Sections[Item].Shape == SectionShapes.Rectangular)
+                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.Pipe)
+                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.IBeam)
+                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.IBeam)
+                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.Angle)
+                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.Angle)
+                    || (this.mDatabase.Sections[Item].Shape == SectionShapes.Channel);
                 });
                 // Only materials of type Steel reach the brace material list.
                 this.mArticleFactoryULBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, delegate(string Item)

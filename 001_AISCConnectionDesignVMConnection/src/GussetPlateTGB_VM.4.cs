@@ -26,7 +26,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Only W, extended W, HSS, round HSS, angle and channel shapes pass. Any other
                 // shape in mDatabase.Sections never reaches the section picker. The predicate
                 // looks each key up in mDatabase.Sections at filter time.
-                mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.AISC_Extended_W || mDatabase.Sections[Item].Shape == SectionShapes.HollowSteelSection || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_Round_HSS || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.AISC_Channel);
+                mArticleFactoryLLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Channel);
                 // Only items whose MaterialType is Steel are listed.
                 mArticleFactoryLLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
@@ -442,7 +442,7 @@ namespace AISCConnectionDesignVM.Connections
                 mDatabase = Database;
                 // This uses the same shape filter as the LL branch zone. Change both together if
                 // the two branches are to offer the same sections.
-                mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.AISC_Extended_W || mDatabase.Sections[Item].Shape == SectionShapes.HollowSteelSection || mDatabase.Sections[Item].Shape == SectionShapes.TUBE_Round_HSS || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.AISC_Channel);
+                mArticleFactoryLBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Channel);
                 // Only steel materials are offered, as for the LL branch.
                 mArticleFactoryLBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }

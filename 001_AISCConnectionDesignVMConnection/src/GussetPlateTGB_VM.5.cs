@@ -92,14 +92,14 @@ namespace AISCConnectionDesignVM.Connections
                 mDatabase = Database;
                 //---------------------------------------------------------------
                 mArticleFactoryLRBranch_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections,
-                    Item => { return (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.TubeSquareRectRound
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.TubeRound
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.TubeSquareRect
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.TubeRound_Sloped
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.CChannel_Sloped
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.IBeam_Sloped
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.TBeamSquarePointUp
-                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.TBeamSquarePointDown); });
+                    Item => { return (((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Rectangular
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Pipe
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Rectangular
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Pipe
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Channel
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.IBeam
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Tee
+                                  || ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Tee); });
                 //-------------------------------------------------------------
                 mArticleFactoryLRBranch_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials,
                     Item => { return (((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel); });

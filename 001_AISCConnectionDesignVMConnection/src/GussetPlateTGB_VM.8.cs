@@ -489,25 +489,25 @@ namespace AISCConnectionDesignVM.Connections
                 // line moved below them, the first .Materials read would throw a
                 // NullReferenceException.
                 this.mDatabase = Database;
-                // Material pick lists keep only entries whose MaterialType is MaterialTypes.None.
+                // Material pick lists keep only entries whose MaterialType is MaterialTypes.Steel.
                 // The predicate re-reads this.mDatabase.Materials and indexes it by the item key
                 // each time it runs, so it sees whatever list the database returns at that moment.
                 // The end plate, cover plate and tie rod plate factories below repeat this exact
                 // rule.
                 this.mArticleFactoryLLBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     (TArticleList<Material, MaterialFilter>)this.mDatabase.Materials,
-                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.None));
-                // The section pick list keeps only entries whose Shape equals SectionShapes.wt,
+                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel));
+                // The section pick list keeps only entries whose Shape equals SectionShapes.Tee,
                 // indexed by item key in the Sections list on each call.
                 this.mArticleFactoryLLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(
                     (TArticleList<Section, SectionFilter>)this.mDatabase.Sections,
-                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Section, SectionFilter>)this.mDatabase.Sections)[Item].Shape == SectionShapes.wt));
+                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Section, SectionFilter>)this.mDatabase.Sections)[Item].Shape == SectionShapes.Tee));
                 this.mArticleFactoryLLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     (TArticleList<Material, MaterialFilter>)this.mDatabase.Materials,
-                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.None));
+                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel));
                 this.mArticleFactoryLLBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     (TArticleList<Material, MaterialFilter>)this.mDatabase.Materials,
-                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.None));
+                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel));
                 // Weld and bolt lists are built with no filter delegate, unlike the material and
                 // section lists above.
                 this.mArticleFactoryLLBranch_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(
@@ -516,7 +516,7 @@ namespace AISCConnectionDesignVM.Connections
                     (TArticleList<Bolt, BoltFilter>)this.mDatabase.Bolts, (IsActiveArticleItemDelegate)null);
                 this.mArticleFactoryLLBranch_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
                     (TArticleList<Material, MaterialFilter>)this.mDatabase.Materials,
-                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.None));
+                    (IsActiveArticleItemDelegate)(Item => ((TArticleList<Material, MaterialFilter>)this.mDatabase.Materials)[Item].MaterialType == MaterialTypes.Steel));
                 this.mArticleFactoryLLBranch_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(
                     (TArticleList<Weld, WeldFilter>)this.mDatabase.Welds, (IsActiveArticleItemDelegate)null);
                 this.mArticleFactoryLLBranch_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(

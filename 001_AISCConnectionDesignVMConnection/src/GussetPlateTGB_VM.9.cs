@@ -250,8 +250,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     var data = new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(ConnectionTypes._Welded), AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int)(ConnectionTypes._Bolted), AISCStrings.DROPDOWN_JOA_0000000F)
+                        new DisplayedKeyValuePair<int>((int)(ConnectionTypes.Bolted), AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int)(ConnectionTypes.Welded), AISCStrings.DROPDOWN_JOA_0000000F)
                     };
                     return data;
                 }
@@ -303,13 +303,13 @@ namespace AISCConnectionDesignVM.Connections
                     // Seven end connection choices, all keys from HollowSectionEndConnectionType.
                     // The array order is the order handed to the editor.
                     var data = new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.EndTee_DoubleSidedSlot_DCconnectionTeeAtEnd), AISCStrings.DROPDOWN_JOA_00000080),
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType._HSS_Tee_Cut), AISCStrings.DROPDOWN_SER_00000003),
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType._EndPlate_SlottedHole), AISCStrings.DROPDOWN_SER_00000004),
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.EndTee_DoubleSidedSlot_DCconnectionPlateAtEnd), AISCStrings.DROPDOWN_JOA_000000B5),
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType._HSS_Plate_Cut), AISCStrings.DROPDOWN_SER_00000005),
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType._EndPlate_Welded), AISCStrings.DROPDOWN_SER_00000006),
-                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType._Welded), AISCStrings.DROPDOWN_SER_00000007)
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.EndWelded), AISCStrings.DROPDOWN_JOA_00000080),
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.Slotted1Side), AISCStrings.DROPDOWN_SER_00000003),
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.FlattenedSqueezed1Side), AISCStrings.DROPDOWN_SER_00000004),
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.Slotted2Sides), AISCStrings.DROPDOWN_JOA_000000B5),
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.Slotted2SidesflangesPinned), AISCStrings.DROPDOWN_SER_00000005),
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.FlattenedSqueezed2Sides), AISCStrings.DROPDOWN_SER_00000006),
+                        new DisplayedKeyValuePair<int>((int)(HollowSectionEndConnectionType.FlattenedSqueezedOnFlange), AISCStrings.DROPDOWN_SER_00000007)
                     };
                     return data;
                 }
@@ -447,8 +447,8 @@ namespace AISCConnectionDesignVM.Connections
                     // are keys of EndTeeConnectorType. A key from one enum is not interchangeable
                     // with a key from the other unless their underlying values match.
                     var data = new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(EndTeeConnectorType.EndTee_DoubleSidedSlot_DCconnectionTeeAtEnd), AISCStrings.DROPDOWN_JOA_000000B6),
-                        new DisplayedKeyValuePair<int>((int)(EndTeeConnectorType.EndTee_SingleSidedSlot_DCconnectionTeeAtEnd), AISCStrings.DROPDOWN_JOA_000000B7)
+                        new DisplayedKeyValuePair<int>((int)(EndTeeConnectorType.StubTeeInFrontAndBehind), AISCStrings.DROPDOWN_JOA_000000B6),
+                        new DisplayedKeyValuePair<int>((int)(EndTeeConnectorType.StubTeeInSlot), AISCStrings.DROPDOWN_JOA_000000B7)
                     };
                     return data;
                 }
@@ -805,8 +805,8 @@ namespace AISCConnectionDesignVM.Connections
                     // NA and J_Weld are the only two choices offered. Keys are again the enum
                     // values cast to int, matching the getter.
                     var data = new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.NA), AISCStrings.DROPDOWN_JOA_00000033),
-                        new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.J_Weld), AISCStrings.DROPDOWN_JOA_00000034)
+                        new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.Fillet), AISCStrings.DROPDOWN_JOA_00000033),
+                        new DisplayedKeyValuePair<int>((int)(WeldTypeDraw.Groove), AISCStrings.DROPDOWN_JOA_00000034)
                     };
                     return data;
                 }

@@ -415,7 +415,7 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     List<DisplayedKeyValuePair<int>> _res = new List<DisplayedKeyValuePair<int>>();
-                    _res.Add(new DisplayedKeyValuePair<int>((int)GussetDimensionCalculationMethod.Normal, AISCStrings.DROPDOWN_JOA_0000001C)); //normal
+                    _res.Add(new DisplayedKeyValuePair<int>((int)GussetDimensionCalculationMethod.Calculated, AISCStrings.DROPDOWN_JOA_0000001C)); //normal
                     _res.Add(new DisplayedKeyValuePair<int>((int)GussetDimensionCalculationMethod.Manual, AISCStrings.DROPDOWN_JOA_0000008E)); //manual
                     return _res.ToArray();
                 }

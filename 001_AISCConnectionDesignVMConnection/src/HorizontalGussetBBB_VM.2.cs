@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Brace sections are limited to Pipe, Tube and W shapes. The lambda looks each
                 // candidate up by key in the database when the filter runs, so it sees the
                 // database as it is then, not as it was at construction.
-                this.mArticleFactoryFrontRightBraceSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Tube || mDatabase.Sections[Item].Shape == SectionShapes.W); });
+                this.mArticleFactoryFrontRightBraceSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.IBeam); });
                 // Only steel materials are offered for the brace.
                 this.mArticleFactoryFrontRightBraceMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => { return (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel); });
             }

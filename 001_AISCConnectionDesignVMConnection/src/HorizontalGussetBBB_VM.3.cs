@@ -376,8 +376,8 @@ namespace AISCConnectionDesignVM.Connections
                     // A new array is built on every read. The order here is the order the choices
                     // appear in the dropdown.
                     return new DisplayedKeyValuePair<int>[] {
-                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolting, AISCStrings.DROPDOWN_JOA_0000000E),
-                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welding, AISCStrings.DROPDOWN_JOA_0000000F)
+                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+                            new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F)
                     };
                 }
             }

@@ -184,8 +184,8 @@ namespace AISCConnectionDesignVM.Connections
                 // The filter gets an item key and looks that key up in the database. Only sections
                 // of shape L are offered as the angle, and only materials of type IS are offered
                 // for it.
-                mArticleFactoryFrontBeamToGussetAngleSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.L);
-                mArticleFactoryFrontBeamToGussetAngleMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.IS);
+                mArticleFactoryFrontBeamToGussetAngleSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == SectionShapes.Angle);
+                mArticleFactoryFrontBeamToGussetAngleMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 // A null filter offers every bolt or weld in the database, with no restriction.
                 mArticleFactoryFrontBeamToGussetAngleBeamSideBolts = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryFrontBeamToGussetAngleBeamSideWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

@@ -512,13 +512,13 @@ namespace AISCConnectionDesignVM.Connections
 				// up in mDatabase.Sections before its shape is tested.
 				mArticleFactoryRightBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(String Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.I_SHAPE;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
 				});
 				// The material picker offers only steel materials, looked up by name in
 				// mDatabase.Materials.
 				mArticleFactoryRightBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				});
 			}
 
@@ -646,11 +646,11 @@ namespace AISCConnectionDesignVM.Connections
 				// steel materials only.
 				mArticleFactoryFrontBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(String Item)
 				{
-					return mDatabase.Sections[Item].Shape == SectionShapes.I_SHAPE;
+					return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
 				});
 				mArticleFactoryFrontBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item)
 				{
-					return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL;
+					return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
 				});
 			}
 

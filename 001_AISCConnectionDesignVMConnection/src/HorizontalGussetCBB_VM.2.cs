@@ -31,7 +31,7 @@ namespace AISCConnectionDesignVM.Connections
                 // are offered only I-shaped sections.
                 mArticleFactoryRightBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(
                         mDatabase.Sections,
-                        delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.I; }
+                        delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; }
                     );
 
                 // Beam material pick list holds steel grades only; other material types in the
@@ -215,7 +215,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The indexer lookup means each name offered must exist in mDatabase.Sections.
                 mArticleFactoryFrontBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(
                         mDatabase.Sections,
-                        delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.I; }
+                        delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; }
                     );
 
                 // Only steel grades are offered for the front beam material.

@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
                                 return ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                 ConnectionDesignFramework.Database.SectionFilter>)Database.Sections)
-                                    [Item].Shape == ConnectionDesignFramework.Database.SectionShapes.STEEL_CHANNEL;
+                                    [Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel;
                             }
                     );
 
@@ -377,12 +377,12 @@ namespace AISCConnectionDesignVM.Connections
                         ConnectionDesignFramework.Database.MaterialFilter>)Database.Materials,
                             (Item) =>
                             {
-                                // Only materials whose MaterialType is STEEL reach the material
+                                // Only materials whose MaterialType is Steel reach the material
                                 // dropdown for id 42.
                                 return ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Material,
                                 ConnectionDesignFramework.Database.MaterialFilter>)Database.Materials)
-                                    [Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.STEEL;
+                                    [Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel;
                             }
                     );
 
@@ -800,10 +800,10 @@ namespace AISCConnectionDesignVM.Connections
                     // the language resources at the time of each call.
                     return new DisplayedKeyValuePair<int>[]
                     {
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.BOLTED,
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Bolted,
                     (string)AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),    //螺栓连接
 
-                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.WELDED,
+                    new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.ConnectionTypes.Welded,
                     (string)AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),    //焊接连接
                     };
                 }

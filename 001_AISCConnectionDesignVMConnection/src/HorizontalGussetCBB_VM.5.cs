@@ -320,9 +320,9 @@ namespace AISCConnectionDesignVM.Connections
         // TArticleList<Section, SectionFilter> throws InvalidCastException while the zone is being
         // built. The cast inside the lambda runs again each time an item is tested, and only
         // sections whose Shape is ANGLE pass.
-        mArticleFactoryFrontBeamToGussetAngleSection = new GeneralConnectionVM.Database.ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, (Item => ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.ANGLE));
-        // Same pattern for materials: only entries whose MaterialType is STEEL pass the predicate.
-        mArticleFactoryFrontBeamToGussetAngleMaterial = new GeneralConnectionVM.Database.ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, (Item => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.STEEL));
+        mArticleFactoryFrontBeamToGussetAngleSection = new GeneralConnectionVM.Database.ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>)mDatabase.Sections, (Item => ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Angle));
+        // Same pattern for materials: only entries whose MaterialType is Steel pass the predicate.
+        mArticleFactoryFrontBeamToGussetAngleMaterial = new GeneralConnectionVM.Database.ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>)mDatabase.Materials, (Item => ((TArticleList<Material, MaterialFilter>)mDatabase.Materials)[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel));
         // Unlike the section and material factories above, the bolt and weld factories are given
         // no predicate.
         mArticleFactoryFrontBeamToGussetAngleBeamSideBolts = new GeneralConnectionVM.Database.ArticleCollectionFactory<Bolt, BoltFilter>((TArticleList<Bolt, BoltFilter>)mDatabase.Bolts, null);

@@ -165,8 +165,8 @@ namespace AISCConnectionDesignVM.Connections
                     // order. The stored value does not depend on it. Welded is listed before
                     // Bolted.
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.eWelded,AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.eBolted,AISCStrings.DROPDOWN_JOA_0000000F),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted,AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded,AISCStrings.DROPDOWN_JOA_0000000F),
                             };
                 }
             }
@@ -440,8 +440,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new[]{
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.eWelded,AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.eBolted,AISCStrings.DROPDOWN_JOA_0000000F),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted,AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded,AISCStrings.DROPDOWN_JOA_0000000F),
                             };
                 }
             }

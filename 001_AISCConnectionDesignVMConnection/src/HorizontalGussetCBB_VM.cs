@@ -486,7 +486,7 @@ namespace AISCConnectionDesignVM.Connections
                             (TArticleList<Section, SectionFilter>)mDatabase.Sections,
                             delegate (string Item)
                {
-                   return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.WideFlange ||
+                   return ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.IBeam ||
                    ((TArticleList<Section, SectionFilter>)mDatabase.Sections)[Item].Shape == SectionShapes.Angle;
                });
                 // Only steel materials pass this predicate.
@@ -600,8 +600,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]
-                  { new DisplayedKeyValuePair<int>((int)SupportOrientation.Vertical, AISCStrings.DROPDOWN_JOA_00000082),
-                    new DisplayedKeyValuePair<int>((int)SupportOrientation.Horizontal, AISCStrings.DROPDOWN_JOA_00000083)
+                  { new DisplayedKeyValuePair<int>((int)SupportOrientation.WebPerpendicularToFrontAxis, AISCStrings.DROPDOWN_JOA_00000082),
+                    new DisplayedKeyValuePair<int>((int)SupportOrientation.WebParallelToFrontAxis, AISCStrings.DROPDOWN_JOA_00000083)
                     };
                 }
 

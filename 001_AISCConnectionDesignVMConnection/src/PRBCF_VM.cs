@@ -685,7 +685,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 //Initialize properties.
                 mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IWideFlange; });
+					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 					(Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
@@ -854,7 +854,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 //Initialize properties.
                 mArticleFactoryLeftBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IWideFlange; });
+					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				mArticleFactoryLeftBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 					(Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
@@ -1304,7 +1304,7 @@ namespace AISCConnectionDesignVM.Connections
 
                 //Initialize properties.
                 mArticleFactorySupportSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IWideFlange; });
+					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 					(Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
@@ -1481,7 +1481,7 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryTopLAngle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
 					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Angle; });
 				mArticleFactoryTee = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.TeeStructural; });
+					(Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Tee; });
 				mArticleFactoryTopLBoltsbeamBolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
 				mArticleFactoryWeldbeam = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
 				mArticleFactoryTopLPlateBoltsBolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);

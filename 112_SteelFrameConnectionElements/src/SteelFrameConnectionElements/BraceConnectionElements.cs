@@ -13,7 +13,15 @@ public enum HollowSectionEndConnectionType
     TeeSlottedToFlange = 5,
     TeeSlottedToEndPlateFlanges = 6,
     TeeWeldedToCoverPlates = 7,
-    TeeWeldedToEndPlateFlanges = 8
+    TeeWeldedToEndPlateFlanges = 8,
+    // The seven end details 001's AISC brace editors list.
+    EndWelded = 9,
+    Slotted1Side = 10,
+    FlattenedSqueezed1Side = 11,
+    Slotted2Sides = 12,
+    Slotted2SidesflangesPinned = 13,
+    FlattenedSqueezed2Sides = 14,
+    FlattenedSqueezedOnFlange = 15
 }
 
 /// <summary>

@@ -103,7 +103,10 @@ public enum SupportOrientation
 public enum BraceRotationAngle
 {
     Angle0 = 0,
-    Angle90 = 1
+    Angle90 = 1,
+    Angle180 = 2,
+    Angle270 = 3,
+    Free = 4
 }
 
 /// <summary>

@@ -16,7 +16,12 @@ public enum ExtendedPlateConfiguration
 public enum MomentConnectorTypes
 {
     E = 0,
-    F = 1
+    F = 1,
+    // The connector pieces 001's fully welded editor lists.
+    WSHAPE = 2,
+    WTEE = 3,
+    CAP_PLATE = 4,
+    FLANGE_PLATE = 5
 }
 
 /// <summary>
@@ -27,7 +32,11 @@ public enum TransverseStiffenerLocation
     None = 0,
     AlignedWithBeamTopFlange = 1,
     AlignedWithBeamBottomFlange = 2,
-    BetweenBeamFlanges = 3
+    BetweenBeamFlanges = 3,
+    // 001's fully welded editor's choices.
+    Interior = 4,
+    One_Sided_INT = 5,
+    one_side = 6
 }
 
 /// <summary>
@@ -36,7 +45,11 @@ public enum TransverseStiffenerLocation
 public enum WebStiffenerType
 {
     WSlabEdge = 0,
-    WCenteredOnWebPlyCenter = 1
+    WCenteredOnWebPlyCenter = 1,
+    // 001's fully welded editor's choices.
+    None = 2,
+    One_Sided = 3,
+    Two_Sided = 4
 }
 
 /// <summary>
@@ -45,5 +58,8 @@ public enum WebStiffenerType
 public enum WebDoublerLocation
 {
     WebPanelZone = 0,
-    SupportFlange = 1
+    SupportFlange = 1,
+    // 001's fully welded editor's choices.
+    Interior = 2,
+    One_Sided_Ext = 3
 }
