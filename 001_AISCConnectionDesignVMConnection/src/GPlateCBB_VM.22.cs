@@ -186,9 +186,9 @@ namespace AISCConnectionDesignVM.Connections
           return new[] 
           { 
             new DisplayedKeyValuePair<int>((int) HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009D),
+            new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
             new DisplayedKeyValuePair<int>((int) HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
-            new DisplayedKeyValuePair<int>((int) HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009F)
+            new DisplayedKeyValuePair<int>((int) HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)
           
           }; 
         }

@@ -373,8 +373,8 @@ namespace AISCConnectionDesignVM.Connections
                     return new []
                     {
                         new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
                         new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }

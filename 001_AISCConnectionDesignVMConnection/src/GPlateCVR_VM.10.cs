@@ -531,8 +531,8 @@ namespace AISCConnectionDesignVM.Connections
                        {
                            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                        };
                 }
             }
@@ -609,8 +609,8 @@ namespace AISCConnectionDesignVM.Connections
                        {
                            new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
                            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                           new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                        };
                 }
             }

@@ -622,8 +622,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009C),
               new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009D),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009E),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009F),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.ShortSlot),AISCStrings.DROPDOWN_JOA_0000009E),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.LongSlot),AISCStrings.DROPDOWN_JOA_0000009F),
                 };
             }
         }
@@ -709,8 +709,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                         new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009C),
               new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009D),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Oversize),AISCStrings.DROPDOWN_JOA_0000009E),
-              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.Standard),AISCStrings.DROPDOWN_JOA_0000009F),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.ShortSlot),AISCStrings.DROPDOWN_JOA_0000009E),
+              new DisplayedKeyValuePair<int>(Convert.ToInt32(HoleTypes.LongSlot),AISCStrings.DROPDOWN_JOA_0000009F),
                 };
             }
         }

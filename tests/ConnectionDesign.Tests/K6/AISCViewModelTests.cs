@@ -1,0 +1,150 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using AISCConnectionDesign.Connections;
+using AISCConnectionDesignVM.Connections;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
+using ConnectionDesignComponents;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFrameworkVM;
+using General.Core;
+using SteelFrameConnectionElements;
+using Xunit;
+
+namespace ConnectionDesign.Tests.K6
+{
+    /// <summary>
+    /// The AISC editors' view models of part 001 over connections from the components' stand-in,
+    /// read as the editor reads them: regions, zones, and the zones' properties by reflection.
+    /// </summary>
+    public class AISCViewModelTests
+    {
+        private static IEnumerable<IZone> AllZones(IEnumerable<IZone> Zones)
+        {
+            return Zones.SelectMany(zone => new[] { zone }.Concat(zone.Children == null ? new IZone[0] : AllZones(zone.Children.Items)));
+        }
+
+        private static object[] DataZones(IRegion[] Regions)
+        {
+            return AllZones(Regions.SelectMany(region => region.Zones)).Where(zone => zone.Data != null).Select(zone => (object)zone.Data).ToArray();
+        }
+
+        [Fact]
+        public void GussetBasePlateAssemblesAndAnEditRefreshesTheOtherZones()
+        {
+            var connection = ConnectionFactory.Create<IGPlateBP>();
+            var vm = new GPlateBP_VM(connection, new TestDatabase());
+            object[] zones = DataZones(vm.Assemble());
+            var refreshed = new HashSet<object>();
+            foreach (object zone in zones)
+            {
+                ((INotifyPropertyChanged)zone).PropertyChanged += (sender, e) => refreshed.Add(sender);
+            }
+            var changed = new List<object>();
+            vm.DataValueChanged += (sender, e) => changed.Add(sender);
+            object options = zones.Single(zone => zone.GetType().Name == "GPlateBP_VM_Zone0");
+
+            options.GetType().GetProperty("HoleDeformation").SetValue(options, true);
+            options.GetType().GetProperty("HoleDeformation").SetValue(options, true);
+
+            Assert.Equal(14, zones.Length);
+            Assert.True(connection.HoleDeformation);
+            Assert.Equal(new[] { options }, changed);
+            Assert.Equal(zones.Length, refreshed.Count);
+        }
+
+        [Fact]
+        public void GussetColumnBeamBraceBuildsEveryZoneInItsOwnRegion()
+        {
+            var vm = new GPlateCBB_VM(ConnectionFactory.Create<IGPlateCBB>(), new TestDatabase());
+
+            IRegion[] regions = vm.Assemble();
+
+            int[] numbers = Enumerable.Range(0, 27).Where(zone => zone != 17).ToArray();
+            Assert.Equal(numbers.Select(zone => "GPlateCBB_VM_Zone" + zone), regions.Select(region => Assert.Single(region.Zones).Data.GetType().Name));
+            Assert.Equal(new[] { "Scr 00000064", "Mar 00000055", "Scr 00000096" }, regions.Take(3).Select(region => region.Title));
+        }
+
+        /// <summary>
+        /// Every list of the four hole-type texts, in every AISC editor, keys each text by the
+        /// declared hole type it names.
+        /// </summary>
+        [Fact]
+        public void HoleTypeListsOfferOnlyDeclaredHoleTypes()
+        {
+            string[] texts = { "Joa 0000009C", "Joa 0000009D", "Joa 0000009E", "Joa 0000009F" };
+            HoleTypes[] named = { HoleTypes.Standard, HoleTypes.Oversize, HoleTypes.ShortSlot, HoleTypes.LongSlot };
+            var lists = new List<IDisplayedKeyValuePair[]>();
+            foreach (object[] vm in ViewModels())
+            {
+                foreach (object zone in DataZones(((IConnectionViewModel)vm[0]).Assemble()))
+                {
+                    lists.AddRange(zone.GetType().GetProperties()
+                        .Where(property => property.GetCustomAttribute<PropertyValuesAttribute>() != null)
+                        .Select(property => ((IEnumerable)property.GetValue(zone)).Cast<IDisplayedKeyValuePair>().ToArray())
+                        .Where(list => list.Length > 0 && list.All(pair => texts.Contains(pair.Value))));
+                }
+            }
+
+            Assert.True(lists.Count > 40);
+            Assert.All(lists.SelectMany(list => list), pair => Assert.Equal((int)named[Array.IndexOf(texts, pair.Value)], (int)pair.Key));
+        }
+
+        public static IEnumerable<object[]> ViewModels()
+        {
+            var database = new TestDatabase();
+            yield return new object[] { new BasePlate_VM(ConnectionFactory.Create<IBasePlate>(), database) };
+            yield return new object[] { new BoltGroup_VM(ConnectionFactory.Create<IBoltGroup>(), database) };
+            yield return new object[] { new CapPlateCC_VM(ConnectionFactory.Create<ICapPlateCC>(), database) };
+            yield return new object[] { new CSFPlatesCS_VM(ConnectionFactory.Create<ICSFPlatesCS>(), database) };
+            yield return new object[] { new EndPlateBS_VM(ConnectionFactory.Create<IEndPlateBS>(), database) };
+            yield return new object[] { new FullyWeldedBCF_VM(ConnectionFactory.Create<IFullyWeldedBCF>(), database) };
+            yield return new object[] { new GPlateBP_VM(ConnectionFactory.Create<IGPlateBP>(), database) };
+            yield return new object[] { new GPlateCBB_VM(ConnectionFactory.Create<IGPlateCBB>(), database) };
+            yield return new object[] { new GPlateCVR_VM(ConnectionFactory.Create<IGPlateCVR>(), database) };
+            yield return new object[] { new GPlateVXB_VM(ConnectionFactory.Create<IGPlateVXB>(), database) };
+            yield return new object[] { new GussetPlateTGB_VM(ConnectionFactory.Create<IGussetPlateTGB>(), database) };
+            yield return new object[] { new HorizontalGussetBBB_VM(ConnectionFactory.Create<IHorizontalGussetBBB>(), database) };
+            yield return new object[] { new HorizontalGussetCBB_VM(ConnectionFactory.Create<IHorizontalGussetCBB>(), database) };
+            yield return new object[] { new PRBCF_VM(ConnectionFactory.Create<IPRBCF>(), database) };
+        }
+
+        /// <summary>
+        /// Every AISC key the editor shows, by a member of AISCStrings or by an attribute's key,
+        /// resolves to the resource's text.
+        /// </summary>
+        [Theory]
+        [MemberData(nameof(ViewModels))]
+        public void EveryAISCKeyResolves(IConnectionViewModel ViewModel)
+        {
+            IRegion[] regions = ViewModel.Assemble();
+            var texts = regions.Select(region => region.Title).ToList();
+            foreach (IZone zone in AllZones(regions.SelectMany(region => region.Zones)))
+            {
+                texts.Add(zone.Title);
+                if (zone.Data == null)
+                {
+                    continue;
+                }
+                Type type = zone.Data.GetType();
+                texts.AddRange(type.GetCustomAttributes<PropertyGroupAttribute>().Select(group => group.Title));
+                foreach (PropertyInfo property in type.GetProperties())
+                {
+                    texts.AddRange(property.GetCustomAttributes<PropertyAttribute>().Select(attribute => attribute.Title));
+                    texts.AddRange(property.GetCustomAttributes<PropertyWorksheetAttribute>().Select(attribute => attribute.Title));
+                    if (property.GetCustomAttribute<PropertyValuesAttribute>() != null)
+                    {
+                        texts.AddRange(((IEnumerable)property.GetValue(zone.Data)).Cast<IDisplayedKeyValuePair>().Select(pair => pair.Value));
+                    }
+                }
+                texts.AddRange(type.GetMethods().SelectMany(method => method.GetCustomAttributes<PropertyArticleItemsValuesAttribute>()).Select(attribute => attribute.Title));
+            }
+
+            Assert.All(texts.Where(text => text != null), text => Assert.Matches("^[A-Z][a-z]+ [0-9A-F]{8}$", text));
+        }
+    }
+}
