@@ -75,6 +75,7 @@ namespace ConnectionDesignHost
                 connection = (IConnection)create.Invoke(null, new object[] { hidden });
             }
             var viewModel = (IConnectionViewModel)Activator.CreateInstance(Type.GetType(value("viewmodel"), true), connection, database);
+            viewModel.Optimize = value("optimize") == "true";
             IRegion[] regions = viewModel.Assemble();
             List<object> zones = regions.SelectMany(r => AllZones(r.Zones)).Where(z => z.Data != null).Select(z => (object)z.Data).ToList();
 
@@ -257,6 +258,7 @@ namespace ConnectionDesignHost
                 design.Optimize();
                 (design as IOptimizationNotification)?.AfterOptimization?.Invoke();
                 Connection.AcquireData(joint, parameters);
+                Console.WriteLine("Optimized; the connection read the joint back.");
             }
             results.Capacities.Clear();
             design.Report();
