@@ -19,6 +19,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 
@@ -41,17 +42,17 @@ namespace ConnectionDesignHost
 
             if (value("units") != null)
             {
-                string[] units = value("units").Split(' ');
-                GlobalUnitSystem.Set(new UnitSystemSpec
+                string[] units = value("units").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                BaseUnitSystem.Set("ConnectionDesignHost", (UnitSystems)Enum.Parse(typeof(UnitSystems), units[0]), new UnitSystemSpec
                 {
-                    Length = (LengthUnit)Enum.Parse(typeof(LengthUnit), units[0]),
-                    Force = (ForceUnit)Enum.Parse(typeof(ForceUnit), units[1]),
+                    Length = (LengthUnit)Enum.Parse(typeof(LengthUnit), units[1]),
+                    Force = (ForceUnit)Enum.Parse(typeof(ForceUnit), units[2]),
                     Angle = AngleUnit.Degrees,
                     Mass = MassUnit.Kilograms,
                     Time = TimeUnit.Seconds,
                     TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius,
                     TemperatureChange = TemperatureChangeUnit.Celsius
-                }, "ConnectionDesignHost");
+                });
             }
             var database = new Catalogue(lines);
             Console.WriteLine("Code: " + value("code"));
@@ -95,7 +96,7 @@ namespace ConnectionDesignHost
                 Console.WriteLine("No design component is present for " + value("code") + ": the connection holds the file's values and nothing designs it.");
                 return 0;
             }
-            return Design(entry, (CDFConnection)connection, (ITextProvider)Activator.CreateInstance(registry.TextProviders.First()));
+            return Design(entry, (CDFConnection)connection, (ITextProvider)Activator.CreateInstance(registry.TextProviders.First()), value("report") == "true");
         }
 
         private static IEnumerable<IZone> AllZones(IEnumerable<IZone> Zones)
@@ -220,7 +221,7 @@ namespace ConnectionDesignHost
         /// connection fills the registered joint and design parameters, the registered builder
         /// makes the design, which is optimized when the connection asks for it and reported.
         /// </summary>
-        private static int Design(Registerer.ConnectionEntry Entry, CDFConnection Connection, ITextProvider Texts)
+        private static int Design(Registerer.ConnectionEntry Entry, CDFConnection Connection, ITextProvider Texts, bool Reported)
         {
             Type type = typeof(CDFConnection);
             BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -246,7 +247,7 @@ namespace ConnectionDesignHost
             Connection.AssingData(joint, parameters);
             object loads = Entry.Connection.GetProperties().First(p => p.PropertyType == Entry.Loads).GetValue(Connection);
             var results = new Results();
-            var configuration = new DesignConfiguration { Optimization = Connection.Optimize, ResultsCollector = results };
+            var configuration = new DesignConfiguration { Optimization = Connection.Optimize, ResultsCollector = results, DesignReporter = Reported ? new Report(Texts) : null };
             var design = (IDesign)Entry.Design.DynamicInvoke(configuration, loads, joint, parameters);
             if (design == null)
             {
@@ -370,6 +371,70 @@ namespace ConnectionDesignHost
         public void RegisterConnectionViewModel<TConnection, TViewModel, TReport>()
         {
             ViewModels.Add(new[] { typeof(TConnection), typeof(TViewModel), typeof(TReport) });
+        }
+    }
+
+    /// <summary>
+    /// The report window's part: the report's text as plain lines, indented by paragraph.
+    /// </summary>
+    internal class Report : IDesignReporterCallback
+    {
+        private readonly ITextProvider mTexts;
+        private string mIndent = "  | ";
+
+        public Report(ITextProvider Texts)
+        {
+            mTexts = Texts;
+        }
+
+        public void BeginParagraph(EParagraphType Type, string Text)
+        {
+            WriteText(Text);
+            mIndent += "  ";
+        }
+
+        public void EndParagraph()
+        {
+            mIndent = mIndent.Substring(0, mIndent.Length - 2);
+        }
+
+        public void WriteTitle(string Text, ETitleType Type)
+        {
+            WriteText(Text.ToUpperInvariant());
+        }
+
+        public void WriteText(string Text)
+        {
+            Console.WriteLine(mIndent + Text);
+        }
+
+        public void WriteCapacity(RCapacity Capacity, EquationLogEntry[] Equations)
+        {
+            WriteText(string.Format(CultureInfo.InvariantCulture, "{0}: {1:0.###} / {2:0.###} = {3:0.000}", mTexts.CapacityName(Capacity.CapacityID), Capacity.Solicitation, Capacity.Capacity, Capacity.Ratio));
+            foreach (EquationLogEntry equation in Equations)
+            {
+                WriteText("    " + equation.Text + "   (" + equation.Clause + ")");
+            }
+        }
+
+        public void WriteCheck(RCheck Check)
+        {
+            WriteText(string.Format(CultureInfo.InvariantCulture, "{0} = {1:0.###} [{2} .. {3}] {4}", Check.Text, Check.Value, Check.MinValue, Check.MaxValue, Check.Passed ? "ok" : "NOT OK"));
+        }
+
+        public void WriteDataTable(string Text, IDataTable Table)
+        {
+            WriteText(Text);
+        }
+
+        public void WriteRatio(string Heading, RCapacity Critical)
+        {
+            WriteText(Heading + ": " + (Critical == null ? "-" : Critical.Ratio.ToString("0.000", CultureInfo.InvariantCulture)));
+        }
+
+        public void WriteWarning(int Warning, WarningTypes Type)
+        {
+            WriteText(Type + ": " + mTexts.WarningMessage(Warning));
         }
     }
 
