@@ -96,7 +96,8 @@ namespace ConnectionDesignHost
                 Console.WriteLine("No design component is present for " + value("code") + ": the connection holds the file's values and nothing designs it.");
                 return 0;
             }
-            return Design(entry, (CDFConnection)connection, (ITextProvider)Activator.CreateInstance(registry.TextProviders.First()), value("report") == "true");
+            return Design(entry, (CDFConnection)connection, (ITextProvider)Activator.CreateInstance(registry.TextProviders.First()), value("report") == "true",
+                rows.Select(row => row.Split(';').Select(cell => cell.Split('=')).Where(cell => cell[0].Trim() == "Description").Select(cell => cell[1].Trim()).FirstOrDefault()).ToArray());
         }
 
         private static IEnumerable<IZone> AllZones(IEnumerable<IZone> Zones)
@@ -217,11 +218,12 @@ namespace ConnectionDesignHost
         }
 
         /// <summary>
-        /// As the program designs a connection: every active input in error stops it; else the
+        /// As the program designs a connection (Cases: the load rows' descriptions, by the row the
+        /// builder numbers its load cases with): every active input in error stops it; else the
         /// connection fills the registered joint and design parameters, the registered builder
         /// makes the design, which is optimized when the connection asks for it and reported.
         /// </summary>
-        private static int Design(Registerer.ConnectionEntry Entry, CDFConnection Connection, ITextProvider Texts, bool Reported)
+        private static int Design(Registerer.ConnectionEntry Entry, CDFConnection Connection, ITextProvider Texts, bool Reported, string[] Cases)
         {
             Type type = typeof(CDFConnection);
             BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -264,12 +266,12 @@ namespace ConnectionDesignHost
             results.Capacities.Clear();
             design.Report();
 
-            Console.WriteLine("Design " + joint.DesignTag);
+            Console.WriteLine(("Design " + joint.DesignTag).TrimEnd());
             foreach (RCapacity capacity in results.Capacities.Values)
             {
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} at {1}: ratio {2:0.000} ({3:0.###} / {4:0.###}, load case {5}) {6}",
                     Texts.CapacityName(capacity.CapacityID), Texts.Location(capacity.Location), capacity.Ratio, capacity.Solicitation, capacity.Capacity,
-                    capacity.LoadID, Texts.CapacityDescription(capacity.CapacityID)));
+                    Cases.ElementAtOrDefault(capacity.LoadID) ?? capacity.LoadID.ToString(CultureInfo.InvariantCulture), Texts.CapacityDescription(capacity.CapacityID)));
             }
             foreach (int warning in results.Warnings.Distinct())
             {
