@@ -1,9 +1,10 @@
 namespace AISCConnectionDesignVM.Connections
 {
     /// <summary>
-    /// The property ids of GPlateCVR_VM's zone 11 fields, named by property. Where the view model gives a
-    /// property's id as a number elsewhere, the constant takes it; the others follow on from the view
-    /// model's highest id, in field order, so that no two fields of the view model share one.
+    /// The property ids of GPlateCVR_VM's zone 11 fields, named by property.
+    /// A field whose id the view model gives as a number elsewhere (its list, article list or twin zone)
+    /// keeps it; else the id follows the zone's numbering (id = OrderIndex + the zone's offset) or its
+    /// active-check list; else it is numbered on, so that no two fields of the view model share one.
     /// </summary>
     internal static class ConnectionIndex
     {
@@ -21,14 +22,14 @@ namespace AISCConnectionDesignVM.Connections
         public const int LLBrace_Claw_Bolts_bolt = 398;
         public const int LLBrace_Splice_Material = 404;
         public const int LLBrace_Splice_Bolts_bolt = 405;
-        public const int LLBrace_WithReinforcementArea = 519;
-        public const int LLBrace_ReinforcementThickness = 520;
-        public const int LLBrace_ReinforcementHeight = 521;
-        public const int LLBrace_ReinforcementLength = 522;
-        public const int LLBrace_ReinforcementWeld = 523;
-        public const int LLBrace_ReinforcementWeldD = 524;
-        public const int LLBrace_s = 525;
-        public const int LLBraceDirectlyBoltedEndPlateBraceSetback = 526;
-        public const int LLBrace_WithAngles = 527;
+        public const int LLBrace_WithReinforcementArea = 340;
+        public const int LLBrace_ReinforcementThickness = 341;
+        public const int LLBrace_ReinforcementHeight = 342;
+        public const int LLBrace_ReinforcementLength = 343;
+        public const int LLBrace_ReinforcementWeld = 344;
+        public const int LLBrace_ReinforcementWeldD = 345;
+        public const int LLBrace_s = 346;
+        public const int LLBraceDirectlyBoltedEndPlateBraceSetback = 347;
+        public const int LLBrace_WithAngles = 348;
     }
 }

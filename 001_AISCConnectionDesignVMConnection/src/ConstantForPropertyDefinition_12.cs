@@ -1,9 +1,10 @@
 namespace AISCConnectionDesignVM.Connections
 {
     /// <summary>
-    /// The property ids of GPlateCVR_VM's zone 12 fields, named by property. Where the view model gives a
-    /// property's id as a number elsewhere, the constant takes it; the others follow on from the view
-    /// model's highest id, in field order, so that no two fields of the view model share one.
+    /// The property ids of GPlateCVR_VM's zone 12 fields, named by property.
+    /// A field whose id the view model gives as a number elsewhere (its list, article list or twin zone)
+    /// keeps it; else the id follows the zone's numbering (id = OrderIndex + the zone's offset) or its
+    /// active-check list; else it is numbered on, so that no two fields of the view model share one.
     /// </summary>
     internal static class ConstantForPropertyDefinition_12
     {
@@ -20,21 +21,21 @@ namespace AISCConnectionDesignVM.Connections
         public const int LRBrace_Claw_Bolts_bolt = 472;
         public const int LRBrace_Splice_Material = 481;
         public const int LRBrace_Splice_Bolts_bolt = 482;
-        public const int LRBrace_ReinforcementWeld = 528;
-        public const int LRBrace_DC_Bolts_bolt = 529;
-        public const int LRBrace_WithReinforcementArea = 530;
-        public const int LRBrace_ReinforcementThickness = 531;
-        public const int LRBrace_ReinforcementHeight = 532;
-        public const int LRBrace_ReinforcementLength = 533;
-        public const int LRBrace_ReinforcementWeldD = 534;
-        public const int LRBrace_s = 535;
-        public const int LRBraceDirectlyBoltedEndPlateBraceSetback = 536;
-        public const int LRBrace_WithAngles = 537;
-        public const int LRBrace_WithPlates = 538;
-        public const int LRBrace_DC_Welded = 539;
-        public const int LRBrace_DC_Bolts_bolt_HT = 540;
-        public const int LRBrace_DC_Bolts_bolt_VertSlot = 541;
-        public const int LRGusset_DC_Bolts_bolt_HT = 542;
-        public const int LRGusset_DC_Bolts_bolt_VertSlot = 543;
+        public const int LRBrace_ReinforcementWeld = 421;
+        public const int LRBrace_DC_Bolts_bolt = 428;
+        public const int LRBrace_WithReinforcementArea = 417;
+        public const int LRBrace_ReinforcementThickness = 418;
+        public const int LRBrace_ReinforcementHeight = 419;
+        public const int LRBrace_ReinforcementLength = 420;
+        public const int LRBrace_ReinforcementWeldD = 422;
+        public const int LRBrace_s = 423;
+        public const int LRBraceDirectlyBoltedEndPlateBraceSetback = 424;
+        public const int LRBrace_WithAngles = 425;
+        public const int LRBrace_WithPlates = 426;
+        public const int LRBrace_DC_Welded = 427;
+        public const int LRBrace_DC_Bolts_bolt_HT = 429;
+        public const int LRBrace_DC_Bolts_bolt_VertSlot = 430;
+        public const int LRGusset_DC_Bolts_bolt_HT = 431;
+        public const int LRGusset_DC_Bolts_bolt_VertSlot = 432;
     }
 }
