@@ -2,8 +2,8 @@ using ConnectionDesignFramework.Framework;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using ConnectionDesignFrameworkVM;
 using General.Core;
 using System;
@@ -369,8 +369,8 @@ namespace CSAConnectionDesignVM.Connections
 					(this.mDatabase.Sections,
 						delegate(String Item)
 						{
-							return this.mDatabase.Sections[Item].Shape == DataBase.SectionShapes.IShape
-								|| this.mDatabase.Sections[Item].Shape == DataBase.SectionShapes.ISplitTee;
+							return this.mDatabase.Sections[Item].Shape == DataBase.SectionShapes.IBeam
+								|| this.mDatabase.Sections[Item].Shape == DataBase.SectionShapes.Tee;
 						}
 					);
 				// Only Structural materials are offered.
@@ -379,7 +379,7 @@ namespace CSAConnectionDesignVM.Connections
 					(this.mDatabase.Materials,
 						delegate(String Item)
 						{
-							return this.mDatabase.Materials[Item].MaterialType == DataBase.MaterialTypes.Structural;
+							return this.mDatabase.Materials[Item].MaterialType == DataBase.MaterialTypes.Steel;
 						}
 					);
 			}
@@ -406,7 +406,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// property whose choices it supplies.
 			/// </summary>
 			[PropertyArticleItemsValuesAttribute(6, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BeamSectionArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamSectionArticleContent(String[] Criteria)
 			{
 				// A null Criteria gives the full list. With two or more entries only the first two
 				// are passed on and the rest are ignored; with one entry, that one is passed. An
@@ -424,7 +424,7 @@ namespace CSAConnectionDesignVM.Connections
 				return this.mArticleFactoryBeamSection.CreateCollection(Criteria[0]);
 			}
 			[PropertyArticleItemsValuesAttribute(7, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateMaterialArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateMaterialArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -709,7 +709,7 @@ namespace CSAConnectionDesignVM.Connections
 					(this.mDatabase.Sections,
 						delegate(String Item)
 						{
-							return this.mDatabase.Sections[Item].Shape == DataBase.SectionShapes.IShape;
+							return this.mDatabase.Sections[Item].Shape == DataBase.SectionShapes.IBeam;
 						}
 					);
 				this.mArticleFactorySupportPlateMaterial
@@ -717,7 +717,7 @@ namespace CSAConnectionDesignVM.Connections
 					(this.mDatabase.Materials,
 						delegate(String Item)
 						{
-							return this.mDatabase.Materials[Item].MaterialType == DataBase.MaterialTypes.Structural;
+							return this.mDatabase.Materials[Item].MaterialType == DataBase.MaterialTypes.Steel;
 						}
 					);
 			}
@@ -743,7 +743,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// ID 18 pairs with SupportSection, and 19 below pairs with SupportPlateMaterial.
 			/// </summary>
 			[PropertyArticleItemsValuesAttribute(18, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] SupportSectionArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportSectionArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -756,7 +756,7 @@ namespace CSAConnectionDesignVM.Connections
 				return this.mArticleFactorySupportSection.CreateCollection(Criteria[0]);
 			}
 			[PropertyArticleItemsValuesAttribute(19, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] SupportPlateMaterialArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportPlateMaterialArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -899,7 +899,7 @@ namespace CSAConnectionDesignVM.Connections
 					(this.mDatabase.Materials,
 						delegate(String Item)
 						{
-							return this.mDatabase.Materials[Item].MaterialType == DataBase.MaterialTypes.Structural;
+							return this.mDatabase.Materials[Item].MaterialType == DataBase.MaterialTypes.Steel;
 						}
 					);
 				// The bolt and weld lists are built without a filter delegate. The beam side and
@@ -937,7 +937,7 @@ namespace CSAConnectionDesignVM.Connections
 				return false;
 			}
 			[PropertyArticleItemsValuesAttribute(22, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] AngleArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] AngleArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -950,7 +950,7 @@ namespace CSAConnectionDesignVM.Connections
 				return this.mArticleFactoryAngle.CreateCollection(Criteria[0]);
 			}
 			[PropertyArticleItemsValuesAttribute(23, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] CangleMaterialArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] CangleMaterialArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -968,7 +968,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// with the PropertyAttribute IDs.
 			/// </summary>
 			[PropertyArticleItemsValuesAttribute(30, "LABEL_DEP_00000030", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateBoltsBoltArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateBoltsBoltArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -981,7 +981,7 @@ namespace CSAConnectionDesignVM.Connections
 				return this.mArticleFactoryBeamPlateBoltsBolt.CreateCollection(Criteria[0]);
 			}
 			[PropertyArticleItemsValuesAttribute(41, "LABEL_DEP_00000051", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateWeldsWeldArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamPlateWeldsWeldArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -994,7 +994,7 @@ namespace CSAConnectionDesignVM.Connections
 				return this.mArticleFactoryBeamPlateWeldsWeld.CreateCollection(Criteria[0]);
 			}
 			[PropertyArticleItemsValuesAttribute(44, "LABEL_DEP_00000030", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] SupportPlateBoltsBoltArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportPlateBoltsBoltArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -1007,7 +1007,7 @@ namespace CSAConnectionDesignVM.Connections
 				return this.mArticleFactorySupportPlateBoltsBolt.CreateCollection(Criteria[0]);
 			}
 			[PropertyArticleItemsValuesAttribute(55, "LABEL_DEP_00000051", typeof(CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] SupportPlateWeldsWeldArticleContent(String[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportPlateWeldsWeldArticleContent(String[] Criteria)
 			{
 				if (Criteria == null)
 				{

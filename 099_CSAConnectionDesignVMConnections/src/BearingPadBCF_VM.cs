@@ -5,9 +5,9 @@ using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.RegionZonesControl;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
 
 
@@ -321,7 +321,7 @@ namespace CSAConnectionDesignVM.Connections
         mDatabase = Database;
         // The beam section dropdown keeps only sections whose shape is W. The predicate looks each
         // key up in mDatabase.Sections every time it is evaluated.
-        mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item=>{ return mDatabase.Sections[Item].Shape == SectionShapes.W; });
+        mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item=>{ return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
         // The plate material dropdown is limited to entries whose MaterialType is Steel.
         mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item=>{ return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
       }
@@ -478,7 +478,7 @@ namespace CSAConnectionDesignVM.Connections
         // The support accepts either W or HSS sections, so the choice here is wider than for the
         // beam.
         mArticleFactorySupportSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, 
-          Item=>{ return mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.HSS; });
+          Item=>{ return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular; });
         mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item=>{ return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
       }
       /// <summary>

@@ -3,16 +3,16 @@ using CSAConnectionDesign.Parameters;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
+using RegionZonesControl = Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using Bentley.Structural.Units;
 using System;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.ControlsBuilder;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -188,13 +188,13 @@ namespace CSAConnectionDesignVM.Connections
                     // Only sections whose shape is W or M are offered for the beam. Each call
                     // looks up the item in mDatabase.Sections, so the key must exist in that
                     // collection.
-                    return mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.M;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                 });
                 // Create ArticleCollection for BeamMaterial
                 mArticleFactoryBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => 
                 {
                     // Only materials of type STEEL are offered for the beam.
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL; 
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; 
                 });
             }
             public override bool IsAnyDataActive()
@@ -318,7 +318,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // The end plate material list is limited to STEEL materials, the same filter
                     // used for the beam material.
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL; 
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; 
                 });
                 // Create ArticleCollection for EndPlateWeldsWeld
                 mArticleFactoryEndPlateWeldsWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);

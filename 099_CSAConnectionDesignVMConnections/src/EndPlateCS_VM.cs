@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Bentley.Structural.Units;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using General.Core;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
@@ -383,7 +383,7 @@ namespace CSAConnectionDesignVM.Connections
                                                                               // Only W shapes pass; sections of any other shape
                                                                               // are left out of the column list. Item is looked up
                                                                               // by name in Sections, so it must be a key there.
-                                                                              return (mDatabase.Sections[Item].Shape == SectionShapes.WShape || mDatabase.Sections[Item].Shape == SectionShapes.WShapes);
+                                                                              return (mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
                                                                           }
                                                                          );
                 this.mArticleFactoryColumnMaterial =
@@ -1041,10 +1041,10 @@ namespace CSAConnectionDesignVM.Connections
                     // the setter. Keys must stay enum values, not positions in this array. A new
                     // array is built on every read.
                     DisplayedKeyValuePair<int>[] values = {
-                                             new DisplayedKeyValuePair<int>((int)HoleTypes.StandardHole,CSAStrings.DROPDOWN_DEP_0000000C),
-                                             new DisplayedKeyValuePair<int>((int)HoleTypes.OversizedHoleDin19,CSAStrings.DROPDOWN_DEP_0000000D),
-                                             new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlottedHole,CSAStrings.DROPDOWN_DEP_0000000E),
-                                             new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlottedHole,CSAStrings.DROPDOWN_DEP_0000000F) 
+                                             new DisplayedKeyValuePair<int>((int)HoleTypes.Standard,CSAStrings.DROPDOWN_DEP_0000000C),
+                                             new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize,CSAStrings.DROPDOWN_DEP_0000000D),
+                                             new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot,CSAStrings.DROPDOWN_DEP_0000000E),
+                                             new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot,CSAStrings.DROPDOWN_DEP_0000000F) 
                                             };
                     return values;
                 }
@@ -1090,8 +1090,8 @@ namespace CSAConnectionDesignVM.Connections
                     // The keys are SlotDirection values converted to int, matching the cast in the
                     // setter above.
                     DisplayedKeyValuePair<int>[] values = {
-                                              new DisplayedKeyValuePair<int>((int)SlotDirection.VertSlot,CSAStrings.DROPDOWN_DEP_00000010), 
-                                              new DisplayedKeyValuePair<int>((int)SlotDirection.HorzSlot,CSAStrings.DROPDOWN_DEP_00000011) 
+                                              new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical,CSAStrings.DROPDOWN_DEP_00000010), 
+                                              new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal,CSAStrings.DROPDOWN_DEP_00000011) 
                                              };
                     return values;
                 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Bentley.Structural.Units;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using General.Core;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
@@ -404,8 +404,8 @@ namespace CSAConnectionDesignVM.Connections
                 // Only sections whose Shape is SectionSHS are offered for the beam, and only
                 // ConnMaterial materials for the plate. Each predicate looks the item up again in
                 // the database by its key every time it runs.
-                mArticleFactoryBeamSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.SectionSHS) );
-                mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.ConnMaterial) );
+                mArticleFactoryBeamSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular) );
+                mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel) );
             }
 
 
@@ -594,8 +594,8 @@ namespace CSAConnectionDesignVM.Connections
                  mDatabase = Database;
                 // The support member uses the same SHS-only section filter and ConnMaterial
                 // material filter as the beam in Zone2.
-                mArticleFactorySupportSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.SectionSHS) );
-                mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.ConnMaterial) );
+                mArticleFactorySupportSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular) );
+                mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel) );
             }
 
 
@@ -781,7 +781,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                  mConnection = Connection;
                  mDatabase = Database;
-                mArticleFactoryFlangePlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.ConnMaterial) );
+                mArticleFactoryFlangePlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel) );
                 // The bolt and weld factories get a null filter instead of a predicate. The top
                 // and bottom welds use two separate factory instances over the same Welds table,
                 // so each list is produced independently.

@@ -10,8 +10,8 @@ using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 
 
 namespace CSAConnectionDesignVM.Connections
@@ -283,8 +283,8 @@ namespace CSAConnectionDesignVM.Connections
                     this.mDatabase.Sections,
                    ( string Item ) =>
                        {
-                       return this.mDatabase.Sections [ Item ].Shape == SectionShapes.IShape ||
-                              this.mDatabase.Sections [ Item ].Shape == SectionShapes.IShapeTapered;
+                       return this.mDatabase.Sections [ Item ].Shape == SectionShapes.IBeam ||
+                              this.mDatabase.Sections [ Item ].Shape == SectionShapes.IBeam;
                        } );
 
 				// Only materials whose MaterialType is Steel are offered for the beam.

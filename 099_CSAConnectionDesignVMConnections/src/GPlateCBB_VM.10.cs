@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using CSAConnectionDesign.Connections;
-using General.DesktopControls.PropertyEditor;
-using General.Core.UnitSystem;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
-using CSAConnectionDesign.DocumentMananger;
-using CSAConnectionDesign.HtmlLoader;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework.Framework;

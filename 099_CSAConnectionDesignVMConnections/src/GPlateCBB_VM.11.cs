@@ -1,10 +1,9 @@
 using System;
-using ConnectionDesignFramework;
 using ConnectionDesignFrameworkVM;
 using CSAConnectionDesign;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Connections;

@@ -1,6 +1,6 @@
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System;
 using SteelFrameConnectionElements;
 namespace CSAConnectionDesignVM.Connections
@@ -314,7 +314,7 @@ namespace CSAConnectionDesignVM.Connections
                     Item =>
                     {
                         // Only sections whose Shape is TeeWT are offered for the end tee.
-                        return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.TeeWT;
+                        return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Tee;
                     });
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials,
                     Item =>

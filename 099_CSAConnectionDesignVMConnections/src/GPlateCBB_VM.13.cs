@@ -3,15 +3,11 @@ using System.Runtime.CompilerServices;
 using General.Core;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Connections;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System.ComponentModel.DataAnnotations;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
-using CSAConnectionDesign.Helpers;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework;
-using ConnectionDesignFramework.Helpers;
-using ConnectionDesignFramework.Framework.ViewModels;
 using ConnectionDesignFramework.Framework;
 
 namespace CSAConnectionDesignVM.Connections
@@ -816,15 +812,6 @@ namespace CSAConnectionDesignVM.Connections
                     if ((int)mConnection.URGusset_DC_Bolts_bolt_VertSlot == value) return;
                     mConnection.URGusset_DC_Bolts_bolt_VertSlot = (SlotDirection)value;
                     NotifyPropertiesChanged();
-                }
-            }
-
-            [PropertyVisible(270)]
-            public bool IsVisibleURGusset_DC_Bolts_bolt_VertSlot
-            {
-                get
-                {
-                    return mConnection.IsActive(270);
                 }
             }
         }

@@ -7,7 +7,7 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using Bentley.Structural.Units;
 
@@ -100,7 +100,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         // Only the HSS and HSS_Pipe shapes pass. Sections of any other shape never
                         // appear in this list.
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.HSS || mDatabase.Sections[Item].Shape == SectionShapes.HSS_Pipe);
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe);
                     }
                 );
 

@@ -5,7 +5,7 @@ using CSAConnectionDesign.Connections;
 using CSAConnectionDesign;
 using CSAConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
 using SteelFrameConnectionElements;
 

@@ -4,8 +4,8 @@ using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Aec = SteelFrameConnectionElements;
 
 namespace CSAConnectionDesignVM.Connections

@@ -5,7 +5,7 @@ using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -19,9 +19,31 @@ namespace CSAConnectionDesignVM.Connections
         /// </summary>
         private partial class GPlateCBB_VM_Zone17 : RegionZoneViewModel
         {
+            private readonly IGPlateCBB mConnection;
+            private readonly IConnectionDatabase mDatabase;
+
+            public GPlateCBB_VM_Zone17(IGPlateCBB Connection, IConnectionDatabase Database)
+            {
+                mConnection = Connection;
+                mDatabase = Database;
+            }
+
+            /// <summary>
+            /// True at the first active id of this zone's properties, 479 through 488.
+            /// </summary>
+            public override bool IsAnyDataActive()
+            {
+                foreach (int i in new int[] { 479, 480, 481, 482, 483, 484, 485, 486, 487, 488 })
+                {
+                    if (mConnection.IsActive(i))
+                        return true;
+                }
+                return false;
+            }
+
             /// The bolt hole type.
             [PropertyValues(478)]
-            public DisplayedKeyValuePair<int>[] ULColCnx_CA_BP_bolts_bolt_HTList { get => new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.STD, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<int>((int)HoleTypes.OVR, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<int>((int)HoleTypes.SSL, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<int>((int)HoleTypes.LSL, CSAStrings.DROPDOWN_DEP_0000000F) }; }
+            public DisplayedKeyValuePair<int>[] ULColCnx_CA_BP_bolts_bolt_HTList { get => new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F) }; }
 
             /// <summary>
             /// The visibility ID must match the ID in PropertyValues(478), so the list and its
@@ -269,7 +291,7 @@ namespace CSAConnectionDesignVM.Connections
                 // but not out of these.
                 mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 //Section collection
-                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => { return (mDatabase.Sections[Item].Shape == SectionShapes.HSS_Round) || (mDatabase.Sections[Item].Shape == SectionShapes.Pipe); });
+                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => { return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe) || (mDatabase.Sections[Item].Shape == SectionShapes.Pipe); });
                 //Material collection
 
                 mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });

@@ -1,6 +1,6 @@
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using General.Core;
 using Bentley.Structural.Units;
 using System;

@@ -2,7 +2,7 @@ namespace CSAConnectionDesignVM.Connections
 {
     using System;
     using General.Core;
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using ConnectionDesignFworkVM = ConnectionDesignFrameworkVM;
     using ConnectionDesignFwork = ConnectionDesignFramework;
     using ConnectionDesignFramework.Database;
@@ -218,9 +218,9 @@ namespace CSAConnectionDesignVM.Connections
                     mDatabase.Sections, 
                     delegate(string Item) 
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.I_AISC||
-                               mDatabase.Sections[Item].Shape == SectionShapes.I_CISC ||
-                               mDatabase.Sections[Item].Shape == SectionShapes.I_EN;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam||
+                               mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+                               mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 mArticleFactoryColumn_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,
@@ -446,7 +446,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         // Beam sections are limited to I_AISC, which is narrower than the column
                         // list.
-                        return mDatabase.Sections[Item].Shape == SectionShapes.I_AISC;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 mArticleFactoryRightBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,
@@ -600,7 +600,7 @@ namespace CSAConnectionDesignVM.Connections
                     mDatabase.Sections,
                     delegate(string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.I_AISC;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 mArticleFactoryLeftBeam_Material = new ArticleCollectionFactory<Material, MaterialFilter>(
                     mDatabase.Materials,

@@ -2,7 +2,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 using CSAConnectionDesign.Connections;
@@ -223,8 +223,8 @@ namespace CSAConnectionDesignVM.Connections
                     // The two weld types are listed in this order, so AllAround appears first in
                     // the dropdown.
                     return new DisplayedKeyValuePair<int>[]{
-                     new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.WeldTypeDraw.AllAround, CSAStrings.DROPDOWN_DEP_00000030),
-                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.WeldTypeDraw.StemOnly, CSAStrings.DROPDOWN_DEP_00000031)
+                     new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.WeldTypeDraw.Fillet, CSAStrings.DROPDOWN_DEP_00000030),
+                                new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.WeldTypeDraw.GroovedPartialPenetration, CSAStrings.DROPDOWN_DEP_00000031)
                     };}
             }
             [PropertyVisible((int)SteelFrameConnectionElements.BMPEnum.Design_C_EndWeldType)]

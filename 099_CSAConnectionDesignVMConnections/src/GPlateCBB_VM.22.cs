@@ -6,7 +6,7 @@ namespace CSAConnectionDesignVM.Connections
 {
     public partial class GPlateCBB_VM : ConnectionDesignFrameworkVM.IConnectionViewModel
     {
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_DEP_0000004A", typeof(LanguageStrings), 0, 47)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_DEP_0000004A", typeof(LanguageStrings), 0, 47)]
         private partial class GPlateCBB_VM_Zone20 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             /// <summary>
@@ -14,7 +14,7 @@ namespace CSAConnectionDesignVM.Connections
             /// IsActive call, must use this same number. OrderIndex values 36 to 47 follow on in
             /// sequence through this zone.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(578,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(578,
                 "LABEL_DEP_00000150", typeof(LanguageStrings), OrderIndex = 36, Html = "TieRodBrace", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("10 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_TieRod_PlateThickness
@@ -34,7 +34,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(578)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(578)]
             public bool IsVisibleLLBrace_DC_TieRod_PlateThickness
             {
                 // Visibility follows the connection's IsActive result for index 578. If the
@@ -46,7 +46,7 @@ namespace CSAConnectionDesignVM.Connections
             /// This is the same pattern as the plate thickness: index 579 links this property to
             /// its visibility check.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(579,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(579,
                 "LABEL_DEP_0000001E", typeof(LanguageStrings), OrderIndex = 37, Html = "TieRodBrace", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("20 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_TieRod_Setback
@@ -62,13 +62,13 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(579)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(579)]
             public bool IsVisibleLLBrace_DC_TieRod_Setback
             {
                 get { return mConnection.IsActive(579); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(580,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(580,
                 "LABEL_DEP_00000089", typeof(LanguageStrings), OrderIndex = 38, Html = "TieRodBrace", IsLeading = false)]
             public string LLBrace_DC_TieRod_Weld
             {
@@ -85,13 +85,13 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(580)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(580)]
             public bool IsVisibleLLBrace_DC_TieRod_Weld
             {
                 get { return mConnection.IsActive(580); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(581,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(581,
                 "LABEL_DEP_000000C9", typeof(LanguageStrings), OrderIndex = 39, Html = "TieRodBrace", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("6 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_TieRod_WeldSize
@@ -107,13 +107,13 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(581)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(581)]
             public bool IsVisibleLLBrace_DC_TieRod_WeldSize
             {
                 get { return mConnection.IsActive(581); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(582,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(582,
                 "LABEL_SER_00000082", typeof(LanguageStrings), OrderIndex = 40, Html = "TieRodBrace", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("200 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_TieRod_WeldLength
@@ -129,13 +129,13 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(582)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(582)]
             public bool IsVisibleLLBrace_DC_TieRod_WeldLength
             {
                 get { return mConnection.IsActive(582); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(583,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(583,
                 "LABEL_SER_00000053", typeof(LanguageStrings), OrderIndex = 41, Html = "TieRodBrace", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("5 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_TieRod_WeldClearance
@@ -151,7 +151,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(583)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(583)]
             public bool IsVisibleLLBrace_DC_TieRod_WeldClearance
             {
                 get { return mConnection.IsActive(583); }
@@ -161,7 +161,7 @@ namespace CSAConnectionDesignVM.Connections
             /// This property uses a different Html topic from the tie-rod entries around it, but it
             /// stays in the same OrderIndex sequence at 42.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(584,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(584,
                 "LABEL_SER_00000083", typeof(LanguageStrings), OrderIndex = 42, Html = "FlattenedClearance", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("20 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_FlattenedEndClearance
@@ -177,7 +177,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(584)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(584)]
             public bool IsVisibleLLBrace_FlattenedEndClearance
             {
                 get { return mConnection.IsActive(584); }
@@ -187,7 +187,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Toe and heel lengths, at indices 585 and 586, are stored as two separate values on
             /// the connection.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(585,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(585,
                 "LABEL_SER_0000005C", typeof(LanguageStrings), OrderIndex = 43, Html = "FilletWeldsCSA", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("200 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_Toe_L
@@ -203,13 +203,13 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(585)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(585)]
             public bool IsVisibleLLBrace_DC_Toe_L
             {
                 get { return mConnection.IsActive(585); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(586,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(586,
                 "LABEL_SER_0000005D", typeof(LanguageStrings), OrderIndex = 44, Html = "FilletWeldsCSA", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("200 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_Heel_L
@@ -225,13 +225,13 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(586)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(586)]
             public bool IsVisibleLLBrace_DC_Heel_L
             {
                 get { return mConnection.IsActive(586); }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(587,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(587,
                 "LABEL_SER_0000005E", typeof(LanguageStrings), OrderIndex = 45, Html = "FilletWeldsCSA", IsLeading = false)]
             public string LLBrace_DC_Weld
             {
@@ -248,7 +248,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(587)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(587)]
             public bool IsVisibleLLBrace_DC_Weld
             {
                 get { return mConnection.IsActive(587); }
@@ -258,7 +258,7 @@ namespace CSAConnectionDesignVM.Connections
             /// This uses the same label as the tie-rod weld size, but it stores a separate value,
             /// LLBrace_DC_Weld_Size, under index 588.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(588,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(588,
                 "LABEL_DEP_000000C9", typeof(LanguageStrings), OrderIndex = 46, Html = "FilletWeldsCSA", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("6 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_Weld_Size
@@ -274,7 +274,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(588)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(588)]
             public bool IsVisibleLLBrace_DC_Weld_Size
             {
                 get { return mConnection.IsActive(588); }
@@ -283,7 +283,7 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// This is the last OrderIndex, 47, in this zone.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(589,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(589,
                 "LABEL_SER_0000005F", typeof(LanguageStrings), OrderIndex = 47, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false)]
             [General.Core.QuantitySpecificationsAttribute("25 mm")]
             public Bentley.Structural.Units.Quantity LLBrace_DC_s
@@ -299,19 +299,19 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(589)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(589)]
             public bool IsVisibleLLBrace_DC_s
             {
                 get { return mConnection.IsActive(589); }
             }
         }
 
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_DEP_0000004A", typeof(LanguageStrings), 0, 1)]
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_MAR_00000001", typeof(LanguageStrings), 2, 16)]
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_0000006F", typeof(LanguageStrings), 17, 18)]
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_00000070", typeof(LanguageStrings), 19, 22)]
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_00000069", typeof(LanguageStrings), 23, 35)]
-        [General.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_00000071", typeof(LanguageStrings), 36, 48)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_DEP_0000004A", typeof(LanguageStrings), 0, 1)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_MAR_00000001", typeof(LanguageStrings), 2, 16)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_0000006F", typeof(LanguageStrings), 17, 18)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_00000070", typeof(LanguageStrings), 19, 22)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_00000069", typeof(LanguageStrings), 23, 35)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroupAttribute("LABEL_SER_00000071", typeof(LanguageStrings), 36, 48)]
         private partial class GPlateCBB_VM_Zone21 : ConnectionDesignFrameworkVM.RegionZoneViewModel
         {
             /// <summary>
@@ -346,7 +346,7 @@ namespace CSAConnectionDesignVM.Connections
                 // This predicate keeps only materials whose MaterialType is SteelDesign. The
                 // lambda reads mDatabase each time it runs, so it looks each name up in the
                 // database's current Materials.
-                mArticleFactoryLLColCnx_SP_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.SteelDesign; });
+                mArticleFactoryLLColCnx_SP_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel; });
                 // The bolt and weld factories get null instead of a predicate. Unlike the material
                 // and angle factories, they are built without a shape or type test.
                 mArticleFactoryLLColCnx_SP_BP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -354,10 +354,10 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryLLColCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 // Angle lists keep both single and double angle shapes. Sections of any other
                 // shape are left out of this list.
-                mArticleFactoryLLColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (string Item) => { return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.DoubleAngle; });
+                mArticleFactoryLLColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (string Item) => { return mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle; });
                 // This is the same SteelDesign test as the plate material, applied to the clip
                 // angle material list.
-                mArticleFactoryLLColCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.SteelDesign; });
+                mArticleFactoryLLColCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel; });
                 mArticleFactoryLLColCnx_CA_SP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryLLColCnx_CA_SP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLLColCnx_CA_BP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -385,7 +385,7 @@ namespace CSAConnectionDesignVM.Connections
                 return false;
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(590,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(590,
                 "LABEL_MAR_00000024", typeof(LanguageStrings), OrderIndex = 0, Html = "BeamToColumnInterfaceConnector", IsLeading = false)]
             public int LLColCnx_ClipType
             {
@@ -410,9 +410,9 @@ namespace CSAConnectionDesignVM.Connections
             /// The index 593 in this attribute is one of the zone's data indices, so this list is
             /// covered by the IsAnyDataActive check.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(593,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(593,
                 "LABEL_DEP_0000004D", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_SP_MaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_SP_MaterialArticleContent(string[] Criteria)
             {
                 // A null Criteria returns the unfiltered call. With two or more entries, only the
                 // first two are passed and any extra entries are dropped. With exactly one entry,
@@ -430,9 +430,9 @@ namespace CSAConnectionDesignVM.Connections
             /// This uses the same null, one and two-entry handling as the material list above, for
             /// bolts under index 594.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(594,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(594,
                 "LABEL_DEP_00000030", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_SP_BP_bolts_bolt.CreateCollection();
@@ -446,9 +446,9 @@ namespace CSAConnectionDesignVM.Connections
             /// Weld lists 604, 607, 624 and 636 share one label. Each one is still bound to its own
             /// factory.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(604,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(604,
                 "LABEL_DEP_00000051", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_SP_SP_welds_Weld.CreateCollection();
@@ -461,9 +461,9 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Index 607 keeps its own weld factory, separate from the one used for 604.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(607,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(607,
                 "LABEL_DEP_00000051", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_DW_BP_welds_Weld.CreateCollection();
@@ -477,9 +477,9 @@ namespace CSAConnectionDesignVM.Connections
             /// The criteria handling is unchanged here. The angle-only filtering is done by the
             /// factory's predicate.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(609,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(609,
                 "LABEL_DEP_0000004C", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_AngleArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_CA_Angle.CreateCollection();
@@ -492,9 +492,9 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Index 610 uses the steel-only material factory built for the clip angle.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(610,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(610,
                 "LABEL_DEP_0000004D", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_MaterialArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_CA_Material.CreateCollection();
@@ -508,9 +508,9 @@ namespace CSAConnectionDesignVM.Connections
             /// This list for clip angle bolts (615) is separate from list 627, although both are
             /// built the same way.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(615,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(615,
                 "LABEL_DEP_00000030", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_SP_bolts_boltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_SP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_CA_SP_bolts_bolt.CreateCollection();
@@ -523,9 +523,9 @@ namespace CSAConnectionDesignVM.Connections
             /// <summary>
             /// Index 624 is one of the four weld lists that share a label.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(624,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(624,
                 "LABEL_DEP_00000051", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_SP_welds_WeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_CA_SP_welds_Weld.CreateCollection();
@@ -539,9 +539,9 @@ namespace CSAConnectionDesignVM.Connections
             /// List 627 has its own factory instance, even though it is built the same way as list
             /// 615.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(627,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(627,
                 "LABEL_DEP_00000030", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_BP_bolts_boltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_CA_BP_bolts_bolt.CreateCollection();
@@ -555,9 +555,9 @@ namespace CSAConnectionDesignVM.Connections
             /// This is the last article list, index 636. It sits inside the 590 to 638 range
             /// checked by IsAnyDataActive.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(636,
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(636,
                 "LABEL_DEP_00000051", typeof(LanguageStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LLColCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                     return mArticleFactoryLLColCnx_CA_BP_welds_Weld.CreateCollection();

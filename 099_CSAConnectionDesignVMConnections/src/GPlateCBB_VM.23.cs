@@ -1,6 +1,6 @@
 using System;
 using ConnectionDesignFrameworkVM;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;

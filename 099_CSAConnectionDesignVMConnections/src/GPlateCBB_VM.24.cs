@@ -1,12 +1,11 @@
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using System;
 using CSAConnectionDesign.Connections;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 using DisplayedKeyValuePairQuantity = General.Core.DisplayedKeyValuePair<Bentley.Structural.Units.Quantity>;
@@ -274,9 +273,9 @@ namespace CSAConnectionDesignVM.Connections
                     // receives.
                     return new DisplayedKeyValuePairInt[] {
                          new DisplayedKeyValuePairInt((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                         new DisplayedKeyValuePairInt((Int32)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000D),
-                         new DisplayedKeyValuePairInt((Int32)HoleTypes.ShortSlotted, CSAStrings.DROPDOWN_DEP_0000000E),
-                         new DisplayedKeyValuePairInt((Int32)HoleTypes.LongSlotted, CSAStrings.DROPDOWN_DEP_0000000F),
+                         new DisplayedKeyValuePairInt((Int32)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
+                         new DisplayedKeyValuePairInt((Int32)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
+                         new DisplayedKeyValuePairInt((Int32)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F),
                     };
                 }
             }

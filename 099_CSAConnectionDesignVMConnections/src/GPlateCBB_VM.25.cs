@@ -1,7 +1,7 @@
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -36,7 +36,7 @@ namespace CSAConnectionDesignVM.Connections
                 // Single and double angles are both accepted; every other section shape is left
                 // out of this list.
                 mArticleFactoryLLBeamCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, (string Item) => { return (mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle ||
-                                                                                                                                                                                                                                  mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.DoubleAngle); });
+                                                                                                                                                                                                                                  mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle); });
                 // Same steel-only rule as the shear-plate material, in a factory of its own for
                 // the clip-angle material list.
                 mArticleFactoryLLBeamCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel; });

@@ -1,6 +1,6 @@
 using System;
 using SteelFrameConnectionElements;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;

@@ -1,13 +1,11 @@
 using System;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework.Analysis;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using SteelFrameConnectionElements;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.Connections;
@@ -318,7 +316,7 @@ namespace CSAConnectionDesignVM.Connections
 				mDatabase = Database;
 				// Only isotropic materials from the database are offered as choices for the gusset
 				// plate material.
-				mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic; });
+				mArticleFactoryLRBrace_GussetPlate_Material = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
             public override bool IsAnyDataActive()
             {
@@ -464,17 +462,17 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				mConnection = Connection;
 				mDatabase = Database;
-				mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic; });
+				mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				// End tee sections are limited to WT shapes. The material factories around it keep
 				// only isotropic materials.
-				mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, (string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.WT; });
-				mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic; });
-				mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic; });
+				mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, (string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Tee; });
+				mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
+				mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				// The weld and bolt factories are built with no filter, so every entry in the
 				// database is offered.
 				mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds);
 				mArticleFactoryLRBrace_DC_Bolts_bolt = new ArticleCollectionFactory<Bolt,BoltFilter>(mDatabase.Bolts);
-				mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic; });
+				mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, (string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				mArticleFactoryLRBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds);
 				mArticleFactoryLRBrace_DC_Weld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds);
 			}

@@ -5,9 +5,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.TableModel;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
 using System;
@@ -387,7 +386,7 @@ namespace CSAConnectionDesignVM.Connections
             /// paired with the members whatever their numbers.
             /// </summary>
             [PropertyValues(707)]
-            public DisplayedKeyValuePair<Int32>[] LRBraceDirectlyBoltedCoverPlatesHoleTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OversizeShortSlot, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.OversizeLongSlot, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Special, CSAStrings.DROPDOWN_DEP_0000000F) };
+            public DisplayedKeyValuePair<Int32>[] LRBraceDirectlyBoltedCoverPlatesHoleTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F) };
 
             [PropertyVisible(707)]
             public Boolean IsVisibleLRBraceDirectlyBoltedCoverPlatesHoleType => ((IConnection)mConnection).IsActive(707);
@@ -411,7 +410,7 @@ namespace CSAConnectionDesignVM.Connections
             /// SlotDirection member.
             /// </summary>
             [PropertyValues(708)]
-            public DisplayedKeyValuePair<Int32>[] LRDirectlyBoltedCoverPlatesSlotDirectionList => new[] { new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Perpendicular, CSAStrings.DROPDOWN_DEP_00000068), new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Parallel, CSAStrings.DROPDOWN_DEP_00000067) };
+            public DisplayedKeyValuePair<Int32>[] LRDirectlyBoltedCoverPlatesSlotDirectionList => new[] { new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000068), new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000067) };
 
             [PropertyVisible(708)]
             public Boolean IsVisibleLRDirectlyBoltedCoverPlatesSlotDirection => ((IConnection)mConnection).IsActive(708);
@@ -470,7 +469,7 @@ namespace CSAConnectionDesignVM.Connections
             /// WeldTypeDraw members.
             /// </summary>
             [PropertyValues(711)]
-            public DisplayedKeyValuePair<Int32>[] LRBrace_DC_EndWeldTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.fillet, CSAStrings.DROPDOWN_DEP_00000030), new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.partialPenetration, CSAStrings.DROPDOWN_DEP_00000031) };
+            public DisplayedKeyValuePair<Int32>[] LRBrace_DC_EndWeldTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, CSAStrings.DROPDOWN_DEP_00000030), new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.GroovedPartialPenetration, CSAStrings.DROPDOWN_DEP_00000031) };
 
             [PropertyVisible(711)]
             public Boolean IsVisibleLRBrace_DC_EndWeldType => ((IConnection)mConnection).IsActive(711);

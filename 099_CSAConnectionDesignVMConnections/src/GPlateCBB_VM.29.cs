@@ -3,16 +3,12 @@ using System;
 using Bentley.Structural.Units;
 
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Graphics;
-using ConnectionDesignFramework.HtmlDocumentation;
 using ConnectionDesignFrameworkVM;
 
 using CSAConnectionDesign.Connections;
 
 using General.Core;
-using General.Core.Adaptivity;
-using General.Core.Undo;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 using CSAStrings = CSAConnectionDesign.LanguageStrings.CSAStrings;
 

@@ -7,7 +7,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 
 namespace CSAConnectionDesignVM.Connections
@@ -169,17 +169,17 @@ namespace CSAConnectionDesignVM.Connections
 				// item up in mDatabase by key. The LLBrace_Section setter itself writes any string
 				// it is given, so this filter limits the picker only.
 				mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-						Item => mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSection ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSectionWithHydropanel ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSectionWithSlab ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSectionASTMAndCSA ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.TruncatedCone ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.HollowSectionAngle ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.HollowSectionChannel
+						Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.Channel
 				);
 
 				// The material picker lists mild steel only.
-				mArticleFactoryLLBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.MildSteel);
+				mArticleFactoryLLBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 			}
 
 			/// <summary>
@@ -527,16 +527,16 @@ namespace CSAConnectionDesignVM.Connections
 				mDatabase   = Database;
 
 				mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-						Item => mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSection ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSectionWithHydropanel ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSectionWithSlab ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.WideFlangeSectionASTMAndCSA ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.TruncatedCone ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.HollowSectionAngle ||
-						        mDatabase.Sections[Item].Shape == SectionShapes.HollowSectionChannel
+						Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.Pipe ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.Angle ||
+						        mDatabase.Sections[Item].Shape == SectionShapes.Channel
 				);
 
-				mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.MildSteel);
+				mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
 			}
 
 			public override bool IsAnyDataActive() 

@@ -2,7 +2,7 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Connections;
@@ -65,7 +65,7 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryLRColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                        delegate (string Item)
                        {
-                           return mDatabase.Sections[Item].Shape == SectionShapes.LeftLeaningAngle || mDatabase.Sections[Item].Shape == SectionShapes.RightLeaningAngle;
+                           return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle;
                        }
                  );
                 // This filter matches the shear plate material filter, but it is a separate

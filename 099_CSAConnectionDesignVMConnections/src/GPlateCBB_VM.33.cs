@@ -1,13 +1,9 @@
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Utilities;
 using General.Core;
-using General.Core.Utilities;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.DrawingPresenter;
 using SteelFrameConnectionElements;
 using System;
 

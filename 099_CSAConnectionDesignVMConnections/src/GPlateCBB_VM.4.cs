@@ -1,15 +1,13 @@
 using System;
 using System.Linq;
 using CSAConnectionDesign.LanguageStrings;
-using ConnectionDesignFramework;
 using General.Core;
 using ConnectionDesignFramework.Database;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFrameworkVM.Database;
 using SteelFrameConnectionElements;
-using ConnectionDesignFrameworkVM.Validation;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -286,7 +284,7 @@ namespace CSAConnectionDesignVM.Connections
 				// each key in mDatabase.Sections again when the filter runs.
 				mArticleFactoryRColCnx_CA_Angle = (new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item =>
 					{
-						return mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.LL;
+						return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle;
 					}));
 				// Only materials whose type is Steel reach this list. The same steel filter is
 				// repeated for the splice plate and end plate materials.

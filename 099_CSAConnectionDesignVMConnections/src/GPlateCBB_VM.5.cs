@@ -12,8 +12,8 @@ namespace CSAConnectionDesignVM.Connections
             /// renamed together, because the attribute sits on the method and the method reads only
             /// that one factory.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(113, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_MaterialArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(113, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_MaterialArticleContent(string[] Criteria)
             {
                 // A null Criteria returns the whole catalogue unfiltered. A single entry filters
                 // by that entry alone. Two or more entries pass only the first two, and any
@@ -38,8 +38,8 @@ namespace CSAConnectionDesignVM.Connections
             /// The bolt catalogue lookup reuses label LABEL_DEP_00000030, the same key shown for
             /// the bolt settings at ids 88 and 100.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(114, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(114, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -58,8 +58,8 @@ namespace CSAConnectionDesignVM.Connections
             /// This weld lookup and the three right-column weld lookups below all use label
             /// LABEL_DEP_00000051. Each one reads its own factory.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(124, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(124, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -78,8 +78,8 @@ namespace CSAConnectionDesignVM.Connections
             /// The endplate material lookup shares label LABEL_DEP_0000004D with the material
             /// lookup at 113, but it draws from a different factory.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(128, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RightColumnEndplateMaterialArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(128, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnEndplateMaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -94,8 +94,8 @@ namespace CSAConnectionDesignVM.Connections
                     return mArticleFactoryRightColumnEndplateMaterial.CreateCollection(Criteria[0], Criteria[1]);
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(132, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBeamTopFlangeWeldArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(132, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBeamTopFlangeWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -110,8 +110,8 @@ namespace CSAConnectionDesignVM.Connections
                     return mArticleFactoryRightColumnBeamTopFlangeWeld.CreateCollection(Criteria[0], Criteria[1]);
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(135, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBeamBottomFlangeWeldArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(135, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBeamBottomFlangeWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -126,8 +126,8 @@ namespace CSAConnectionDesignVM.Connections
                     return mArticleFactoryRightColumnBeamBottomFlangeWeld.CreateCollection(Criteria[0], Criteria[1]);
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(137, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RightColumnWebShearWeldArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(137, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnWebShearWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -142,8 +142,8 @@ namespace CSAConnectionDesignVM.Connections
                     return mArticleFactoryRightColumnWebShearWeld.CreateCollection(Criteria[0], Criteria[1]);
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(139, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBoltArticleContent(string[] Criteria)
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(139, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBoltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -166,7 +166,7 @@ namespace CSAConnectionDesignVM.Connections
             /// 92 has OrderIndex 12. Each setting's Property, PropertyValues and PropertyVisible
             /// attributes and its IsActive call must carry the same id.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(80, @"LABEL_MAR_00000024", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(80, @"LABEL_MAR_00000024", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
             public int RColCnx_ClipType
             {
                 // Convert.ToInt32 gives the enum's underlying value, which is the same key
@@ -194,7 +194,7 @@ namespace CSAConnectionDesignVM.Connections
             /// IsVisibleRColCnx_ClipType. Renumbering one without the others leaves it unattached.
             /// A new array is built on every read, in the order the choices are listed.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(80)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(80)]
             public General.Core.DisplayedKeyValuePair<int>[] RColCnx_ClipTypeList
             {
                 get
@@ -207,7 +207,7 @@ namespace CSAConnectionDesignVM.Connections
                     };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(80)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(80)]
             public bool IsVisibleRColCnx_ClipType
             {
                 // Visibility is asked of the connection on every read, with the same id as the
@@ -222,7 +222,7 @@ namespace CSAConnectionDesignVM.Connections
             /// string differs from the "0.0 mm" style used by the eccentricity and spacing
             /// settings.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(81, @"LABEL_DEP_0000015F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "EndProjectionCSA", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(81, @"LABEL_DEP_0000015F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 1, Html = "EndProjectionCSA", IsLeading = true)]
             [General.Core.QuantitySpecifications("10 mm")]
             public Bentley.Structural.Units.Quantity RightBeam_s
             {
@@ -239,12 +239,12 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(81)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(81)]
             public bool IsVisibleRightBeam_s
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(81); }
             }
-            [General.DesktopControls.PropertyEditor.Property(82, @"LABEL_DEP_00000028", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "AnglesGussetAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(82, @"LABEL_DEP_00000028", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "AnglesGussetAS", IsLeading = false)]
             public string RColCnx_CA_Angle
             {
                 // The string is returned as the connection holds it. Null or empty values pass
@@ -262,12 +262,12 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(82)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(82)]
             public bool IsVisibleRColCnx_CA_Angle
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(82); }
             }
-            [General.DesktopControls.PropertyEditor.Property(83, @"LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 3, Html = "MaterialCSA", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(83, @"LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 3, Html = "MaterialCSA", IsLeading = false)]
             public string RColCnx_CA_Material
             {
                 get { return mConnection.RColCnx_CA_Material; }
@@ -281,12 +281,12 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(83)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(83)]
             public bool IsVisibleRColCnx_CA_Material
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(83); }
             }
-            [General.DesktopControls.PropertyEditor.Property(84, @"LABEL_SER_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 4, Html = "AnglesGussetAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(84, @"LABEL_SER_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 4, Html = "AnglesGussetAS", IsLeading = false)]
             public bool RColCnx_CA_LongSideOnSupport
             {
                 get { return mConnection.RColCnx_CA_LongSideOnSupport; }
@@ -300,24 +300,24 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(84)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(84)]
             public bool IsVisibleRColCnx_CA_LongSideOnSupport
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(84); }
             }
-            [General.DesktopControls.PropertyEditor.Property(85, @"LABEL_SER_00000020", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 5, Html = "ConnEccCBB", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(85, @"LABEL_SER_00000020", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 5, Html = "ConnEccCBB", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_Eccentricity
             {
                 get { return mConnection.RColCnx_CA_Eccentricity; }
                 set { if (mConnection.RColCnx_CA_Eccentricity == value) { return; } mConnection.RColCnx_CA_Eccentricity = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(85)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(85)]
             public bool IsVisibleRColCnx_CA_Eccentricity
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(85); }
             }
-            [General.DesktopControls.PropertyEditor.Property(86, @"LABEL_SER_00000021", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 6, Html = "boltedWelded", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(86, @"LABEL_SER_00000021", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 6, Html = "boltedWelded", IsLeading = false)]
             public int RColCnx_CA_WeldedToSupport
             {
                 // The stored ConnectionTypes value is exposed as its underlying int so it matches
@@ -339,7 +339,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Only two ConnectionTypes members are offered. An enum value outside this list can
             /// still be stored through the setter and read back as its int.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(86)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(86)]
             public General.Core.DisplayedKeyValuePair<int>[] RColCnx_CA_WeldedToSupportList
             {
                 get
@@ -351,24 +351,24 @@ namespace CSAConnectionDesignVM.Connections
                     };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(86)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(86)]
             public bool IsVisibleRColCnx_CA_WeldedToSupport
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(86); }
             }
-            [General.DesktopControls.PropertyEditor.Property(87, @"LABEL_SER_00000022", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 7, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(87, @"LABEL_SER_00000022", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 7, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("125 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_Gage
             {
                 get { return mConnection.RColCnx_CA_Gage; }
                 set { if (mConnection.RColCnx_CA_Gage == value) { return; } mConnection.RColCnx_CA_Gage = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(87)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(87)]
             public bool IsVisibleRColCnx_CA_Gage
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(87); }
             }
-            [General.DesktopControls.PropertyEditor.Property(88, @"LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 8, Html = "BoltsCSA", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(88, @"LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 8, Html = "BoltsCSA", IsLeading = false)]
             public string RColCnx_CA_SP_bolts_bolt
             {
                 get { return mConnection.RColCnx_CA_SP_bolts_bolt; }
@@ -384,12 +384,12 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(88)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(88)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(88); }
             }
-            [General.DesktopControls.PropertyEditor.Property(89, @"LABEL_SER_00000023", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 9, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(89, @"LABEL_SER_00000023", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 9, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_bolt_HT
             {
                 get { return Convert.ToInt32(mConnection.RColCnx_CA_SP_bolts_bolt_HT); }
@@ -411,26 +411,26 @@ namespace CSAConnectionDesignVM.Connections
             /// enum's underlying values, not positions, so reordering does not change what is
             /// stored.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(89)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(89)]
             public General.Core.DisplayedKeyValuePair<int>[] RColCnx_CA_SP_bolts_bolt_HTList
             {
                 get
                 {
                     return new General.Core.DisplayedKeyValuePair<int>[]
                     {
-                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Retrofit,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000C),
-                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Standard,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000D),
-                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Oversize,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000E),
-                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Short,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000F)
+                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Standard,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000C),
+                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Oversize,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000D),
+                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.ShortSlot,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000E),
+                        new General.Core.DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot,  CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000F)
                     };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(89)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(89)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt_HT
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(89); }
             }
-            [General.DesktopControls.PropertyEditor.Property(90, @"LABEL_SER_00000024", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 10, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(90, @"LABEL_SER_00000024", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 10, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.RColCnx_CA_SP_bolts_bolt_VertSlot); }
@@ -446,7 +446,7 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValues(90)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(90)]
             public General.Core.DisplayedKeyValuePair<int>[] RColCnx_CA_SP_bolts_bolt_VertSlotList
             {
                 get
@@ -458,12 +458,12 @@ namespace CSAConnectionDesignVM.Connections
                     };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(90)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(90)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt_VertSlot
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(90); }
             }
-            [General.DesktopControls.PropertyEditor.Property(91, @"LABEL_SER_00000025", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 11, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(91, @"LABEL_SER_00000025", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 11, Html = "BoltsGroupAS", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_nrow
             {
                 // No bounds are checked here. Zero, negative or very large row counts pass
@@ -471,19 +471,19 @@ namespace CSAConnectionDesignVM.Connections
                 get { return mConnection.RColCnx_CA_SP_bolts_nrow; }
                 set { if (mConnection.RColCnx_CA_SP_bolts_nrow == value) { return; } mConnection.RColCnx_CA_SP_bolts_nrow = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(91)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(91)]
             public bool IsVisibleRColCnx_CA_SP_bolts_nrow
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(91); }
             }
-            [General.DesktopControls.PropertyEditor.Property(92, @"LABEL_DEP_00000113", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 12, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(92, @"LABEL_DEP_00000113", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 12, Html = "BoltsGroupAS", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_ncol
             {
                 get { return mConnection.RColCnx_CA_SP_bolts_ncol; }
                 // Like the row count, the column count is written without any bound or sign check.
                 set { if (mConnection.RColCnx_CA_SP_bolts_ncol == value) { return; } mConnection.RColCnx_CA_SP_bolts_ncol = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(92)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(92)]
             public bool IsVisibleRColCnx_CA_SP_bolts_ncol
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(92); }
@@ -492,26 +492,26 @@ namespace CSAConnectionDesignVM.Connections
             /// Horizontal and vertical spacing are separate Quantity values with the same "70.0 mm"
             /// specification. A change to one does not affect the other.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(93, @"LABEL_SER_00000026", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 13, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(93, @"LABEL_SER_00000026", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 13, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_bolts_spaH
             {
                 get { return mConnection.RColCnx_CA_SP_bolts_spaH; }
                 set { if (mConnection.RColCnx_CA_SP_bolts_spaH == value) { return; } mConnection.RColCnx_CA_SP_bolts_spaH = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(93)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(93)]
             public bool IsVisibleRColCnx_CA_SP_bolts_spaH
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(93); }
             }
-            [General.DesktopControls.PropertyEditor.Property(94, @"LABEL_SER_00000027", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 14, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(94, @"LABEL_SER_00000027", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 14, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("70.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_bolts_spaV
             {
                 get { return mConnection.RColCnx_CA_SP_bolts_spaV; }
                 set { if (mConnection.RColCnx_CA_SP_bolts_spaV == value) { return; } mConnection.RColCnx_CA_SP_bolts_spaV = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(94)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(94)]
             public bool IsVisibleRColCnx_CA_SP_bolts_spaV
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(94); }
@@ -520,31 +520,31 @@ namespace CSAConnectionDesignVM.Connections
             /// The edge distances Leh and Lev share the "35.0 mm" specification and are written
             /// without checks against the spacing values.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(95, @"LABEL_SER_00000028", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 15, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(95, @"LABEL_SER_00000028", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 15, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_Leh
             {
                 get { return mConnection.RColCnx_CA_SP_Leh; }
                 set { if (mConnection.RColCnx_CA_SP_Leh == value) { return; } mConnection.RColCnx_CA_SP_Leh = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(95)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(95)]
             public bool IsVisibleRColCnx_CA_SP_Leh
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(95); }
             }
-            [General.DesktopControls.PropertyEditor.Property(96, @"LABEL_SER_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 16, Html = "BoltsGroupAS", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(96, @"LABEL_SER_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 16, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("35.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_Lev
             {
                 get { return mConnection.RColCnx_CA_SP_Lev; }
                 set { if (mConnection.RColCnx_CA_SP_Lev == value) { return; } mConnection.RColCnx_CA_SP_Lev = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(96)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(96)]
             public bool IsVisibleRColCnx_CA_SP_Lev
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(96); }
             }
-            [General.DesktopControls.PropertyEditor.Property(97, @"LABEL_SER_0000002A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(97, @"LABEL_SER_0000002A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]
             public string RColCnx_CA_SP_welds_Weld
             {
                 // The weld is held as a string picked from a catalogue. Its size is kept
@@ -560,7 +560,7 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(97)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(97)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(97); }
@@ -569,14 +569,14 @@ namespace CSAConnectionDesignVM.Connections
             /// The weld size carries a finer "3.0 mm" specification than the other lengths. It is
             /// stored apart from the weld article chosen at id 97.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(98, @"LABEL_DEP_000000C9", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(98, @"LABEL_DEP_000000C9", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
             [General.Core.QuantitySpecifications("3.0 mm")]
             public Bentley.Structural.Units.Quantity RColCnx_CA_SP_welds_Weld_Size
             {
                 get { return mConnection.RColCnx_CA_SP_welds_Weld_Size; }
                 set { if (mConnection.RColCnx_CA_SP_welds_Weld_Size == value) { return; } mConnection.RColCnx_CA_SP_welds_Weld_Size = value; base.NotifyPropertiesChanged(); }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(98)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(98)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld_Size
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(98); }
@@ -585,7 +585,7 @@ namespace CSAConnectionDesignVM.Connections
             /// This setting uses the same ConnectionTypes enum and the same two dropdown labels as
             /// RColCnx_CA_WeldedToSupport, but it is a separate connection field under id 99.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(99, @"LABEL_SER_0000002B", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 19, Html = "boltedWelded", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(99, @"LABEL_SER_0000002B", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 19, Html = "boltedWelded", IsLeading = false)]
             public int RColCnx_CA_WeldedToBeam
             {
                 get { return Convert.ToInt32(mConnection.RColCnx_CA_WeldedToBeam); }
@@ -603,7 +603,7 @@ namespace CSAConnectionDesignVM.Connections
             /// This is a separate array from RColCnx_CA_WeldedToSupportList. Adding a choice to one
             /// list does not add it to the other.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyValues(99)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(99)]
             public General.Core.DisplayedKeyValuePair<int>[] RColCnx_CA_WeldedToBeamList
             {
                 get
@@ -615,12 +615,12 @@ namespace CSAConnectionDesignVM.Connections
                     };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(99)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(99)]
             public bool IsVisibleRColCnx_CA_WeldedToBeam
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(99); }
             }
-            [General.DesktopControls.PropertyEditor.Property(100, @"LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 20, Html = "BoltsCSA", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(100, @"LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 20, Html = "BoltsCSA", IsLeading = false)]
             public string RColCnx_CA_BP_bolts_bolt
             {
                 get { return mConnection.RColCnx_CA_BP_bolts_bolt; }
@@ -634,7 +634,7 @@ namespace CSAConnectionDesignVM.Connections
                     base.NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(100)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(100)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt
             {
                 get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(100); }

@@ -1,5 +1,5 @@
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using CSAConnectionDesign.Connections;
 

@@ -2,7 +2,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 

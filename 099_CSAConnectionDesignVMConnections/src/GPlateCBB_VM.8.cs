@@ -6,8 +6,7 @@ using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 namespace CSAConnectionDesignVM.Connections
 {

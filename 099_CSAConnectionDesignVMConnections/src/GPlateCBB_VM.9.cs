@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
@@ -28,7 +28,7 @@ namespace CSAConnectionDesignVM.Connections
             /// Criteria[0] and Criteria[1] are passed on and any later entries are ignored.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(214, "LABEL_DEP_00000051", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LeftColumnBeamBottomFlangeWeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LeftColumnBeamBottomFlangeWeldArticleContent(string[] Criteria)
             {
                 // Null means no filtering was asked for, and this is kept apart from an array of
                 // criteria.
@@ -48,7 +48,7 @@ namespace CSAConnectionDesignVM.Connections
             /// though they share one label key.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(216, "LABEL_DEP_00000051", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LeftColumnWebShearWeldArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LeftColumnWebShearWeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {
@@ -64,7 +64,7 @@ namespace CSAConnectionDesignVM.Connections
             /// LColCnx_CA_SP_bolts_bolt and LColCnx_CA_BP_bolts_bolt.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(218, "LABEL_DEP_00000030", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] LeftColumnBoltArticleContent(string[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LeftColumnBoltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
                 {

@@ -6,7 +6,7 @@ using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System.Diagnostics.CodeAnalysis;
 
@@ -33,7 +33,7 @@ namespace CSAConnectionDesignVM.Connections
                 mDatabase = Database;
                 // Keeps only materials whose type is StructuralSteel. The predicate looks each
                 // item up in the database again every time it runs.
-                mArticleFactoryLLBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.StructuralSteel; });
+                mArticleFactoryLLBrace_GussetPlate_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
             }
 
             /// <summary>

@@ -5,7 +5,7 @@ using ConnectionDesignFrameworkVM;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -31,7 +31,7 @@ namespace CSAConnectionDesignVM.Connections
                return new DisplayedKeyValuePair<int>[]
                {
                   new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                  new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize, CSAStrings.DROPDOWN_DEP_0000000D),
+                  new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
                   new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
                   new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                };
@@ -401,7 +401,7 @@ namespace CSAConnectionDesignVM.Connections
                return new DisplayedKeyValuePair<int>[]
                {
                   new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C),
-                  new DisplayedKeyValuePair<int>((int)HoleTypes.OverSize, CSAStrings.DROPDOWN_DEP_0000000D),
+                  new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D),
                   new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E),
                   new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F)
                };

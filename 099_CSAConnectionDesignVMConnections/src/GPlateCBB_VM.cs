@@ -4,11 +4,11 @@ using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using CSAConnectionDesign;
 using CSAConnectionDesign.Connections;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 namespace CSAConnectionDesignVM.Connections
 {

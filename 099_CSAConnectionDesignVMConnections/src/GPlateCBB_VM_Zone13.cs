@@ -4,7 +4,7 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using CSAConnectionDesign.LanguageStrings;
 
 using Bentley.Structural.Units;

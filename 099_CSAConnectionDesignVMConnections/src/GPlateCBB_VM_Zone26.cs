@@ -3,17 +3,9 @@ using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.Controls;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.Theming;
-using CSAConnectionDesign.Helpers;
-using General.ControlsBuilder;
-using ConnectionDesignFrameworkVM.ConnectionReports.DrawingGenerators;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFrameworkVM.ConnectionReports.DrawingGenerators.Generic;
-using General.Controls.Themes.Default;
-using General.Core.Containers;
 
 namespace CSAConnectionDesignVM.Connections
 {

@@ -5,7 +5,7 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using CSAConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
@@ -20,8 +20,8 @@ namespace CSAConnectionDesignVM.Connections
     /// 0–7, and the work-point offsets and gusset edge distances sit at 8–12. Changing an
     /// OrderIndex can move a row into the other group.
     /// </summary>
-    [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_DEP_0000004A", typeof (CSAStrings), 0, 7)]
-    [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SER_00000067", typeof (CSAStrings), 8, 12)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_DEP_0000004A", typeof (CSAStrings), 0, 7)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SER_00000067", typeof (CSAStrings), 8, 12)]
     private class GPlateCBB_VM_Zone5 : RegionZoneViewModel
     {
       /// <summary>
@@ -48,7 +48,7 @@ namespace CSAConnectionDesignVM.Connections
 
         // Only W, M, S, HP, L, 2L and HSS steel shapes pass, and every other shape is left out of
         // the brace section list. Item is a key into the same list the factory wraps.
-        this.mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, Item => (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_W || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_M || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_S || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_HP || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_L || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_2L || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_HSS);
+        this.mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, Item => (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Angle || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Angle || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Rectangular);
         // Only entries whose MaterialType is Steel are offered for the brace material.
         this.mArticleFactoryURBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials, Item => (((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials)[Item].MaterialType) == MaterialTypes.Steel);
       }
@@ -87,7 +87,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Supplies the section pick-list for property 28. Null criteria give the whole
 			/// filtered list, and one criterion narrows it by that value.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(28, "LABEL_DEP_0000004C", typeof(CSAStrings))]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(28, "LABEL_DEP_0000004C", typeof(CSAStrings))]
 			public NameImagePair[] URBrace_SectionArticleContent(string[] Criteria)
 			{
 				if ((Criteria == null))
@@ -108,7 +108,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Follows the same criteria rules as the section list, applied to material property
 			/// 29.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(29, "LABEL_DEP_0000004D", typeof(CSAStrings))]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(29, "LABEL_DEP_0000004D", typeof(CSAStrings))]
 			public NameImagePair[] URBrace_MaterialArticleContent(string[] Criteria)
 			{
 				if ((Criteria == null))
@@ -126,7 +126,7 @@ namespace CSAConnectionDesignVM.Connections
       /// Id 28 links this row to its visibility getter, its pick-list and its entry in
       /// IsAnyDataActive, so all four must stay the same.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(28, "LABEL_DEP_0000006E", typeof(CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(28, "LABEL_DEP_0000006E", typeof(CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
       public string URBrace_Section
       {
         get
@@ -145,7 +145,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
 
-      [General.DesktopControls.PropertyEditor.PropertyVisible(28)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(28)]
       public bool IsVisibleURBrace_Section
       {
         get
@@ -154,7 +154,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
 
-      [General.DesktopControls.PropertyEditor.Property(29, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(29, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
       public string URBrace_Material
       {
         get
@@ -170,7 +170,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(29)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(29)]
 			public bool IsVisibleURBrace_Material
 			{
 				get
@@ -179,7 +179,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(30, "LABEL_SER_00000015", typeof(CSAStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(30, "LABEL_SER_00000015", typeof(CSAStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
 			public System.Double URBrace_SlopeAngle
 			{
 				get
@@ -199,7 +199,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(30)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(30)]
 			public bool IsVisibleURBrace_SlopeAngle
 			{
 				get
@@ -212,7 +212,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Exposed as an int so the grid can bind it to the keyed list below, while the model
 			/// stores it as BraceRotationAngle.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.Property(31, "LABEL_SER_00000079", typeof(CSAStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(31, "LABEL_SER_00000079", typeof(CSAStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
 			public System.Int32 URBrace_Rotation
 			{
 				get
@@ -236,7 +236,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Keys 0–4 are cast straight to BraceRotationAngle, so each must equal that enum's
 			/// underlying value. A new array is built on every read.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyValues(31)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(31)]
 			public DisplayedKeyValuePair<System.Int32>[] URBrace_RotationList
 			{
 				get
@@ -252,7 +252,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(31)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(31)]
 			public bool IsVisibleURBrace_Rotation
 			{
 				get
@@ -261,7 +261,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(32, "LABEL_SER_00000016", typeof(CSAStrings), OrderIndex = 4, Html = "BraceOrientEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(32, "LABEL_SER_00000016", typeof(CSAStrings), OrderIndex = 4, Html = "BraceOrientEN", IsLeading = true)]
 			public System.Boolean URBrace_OSL
 			{
 				get
@@ -279,7 +279,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(32)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(32)]
 			public bool IsVisibleURBrace_OSL
 			{
 				get
@@ -288,7 +288,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(33, "LABEL_SER_00000017", typeof(CSAStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(33, "LABEL_SER_00000017", typeof(CSAStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
 			public System.Boolean URBrace_LSOG
 			{
 				get
@@ -306,7 +306,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(33)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(33)]
 			public bool IsVisibleURBrace_LSOG
 			{
 				get
@@ -315,7 +315,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(34, "LABEL_SER_00000018", typeof(CSAStrings), OrderIndex = 6, IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(34, "LABEL_SER_00000018", typeof(CSAStrings), OrderIndex = 6, IsLeading = true)]
 			public System.Boolean URBrace_Invert
 			{
 				get
@@ -333,7 +333,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(34)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(34)]
 			public bool IsVisibleURBrace_Invert
 			{
 				get
@@ -345,7 +345,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// <summary>
 			/// IsLeading switches to false from this row on, while the rows above use true.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.Property(35, "LABEL_SER_00000019", typeof(CSAStrings), OrderIndex = 7, Html = "VerForceEN", IsLeading = false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(35, "LABEL_SER_00000019", typeof(CSAStrings), OrderIndex = 7, Html = "VerForceEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("0 kn")]
 			public Quantity URBrace_dV
 			{
@@ -364,7 +364,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(35)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(35)]
 			public bool IsVisibleURBrace_dV
 			{
 				get
@@ -373,7 +373,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(36, "LABEL_SER_0000001A", typeof(CSAStrings), OrderIndex = 8, Html = "BraceDisplAS", IsLeading = false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(36, "LABEL_SER_0000001A", typeof(CSAStrings), OrderIndex = 8, Html = "BraceDisplAS", IsLeading = false)]
 			[General.Core.QuantitySpecifications("0 mm")]
 			public Quantity URBrace_WP_x
 			{
@@ -392,7 +392,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(36)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(36)]
 			public bool IsVisibleURBrace_WP_x
 			{
 				get
@@ -401,7 +401,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(37, "LABEL_SER_0000001B", typeof(CSAStrings), OrderIndex = 9, Html = "BraceDisplAS", IsLeading = false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(37, "LABEL_SER_0000001B", typeof(CSAStrings), OrderIndex = 9, Html = "BraceDisplAS", IsLeading = false)]
 			[General.Core.QuantitySpecifications("0 mm")]
 			public Quantity URBrace_WP_y
 			{
@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(37)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(37)]
 			public bool IsVisibleURBrace_WP_y
 			{
 				get
@@ -429,7 +429,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(38, "LABEL_SER_0000001C", typeof(CSAStrings), OrderIndex = 10, Html = "GussetLAS", IsLeading = false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(38, "LABEL_SER_0000001C", typeof(CSAStrings), OrderIndex = 10, Html = "GussetLAS", IsLeading = false)]
 			[General.Core.QuantitySpecifications("25 mm")]
 			public Quantity URBrace_GussetPlate_Le
 			{
@@ -448,7 +448,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(38)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(38)]
 			public bool IsVisibleURBrace_GussetPlate_Le
 			{
 				get
@@ -457,7 +457,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(39, "LABEL_SER_0000001D", typeof(CSAStrings), OrderIndex = 11, Html = "GussetLAS", IsLeading = false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(39, "LABEL_SER_0000001D", typeof(CSAStrings), OrderIndex = 11, Html = "GussetLAS", IsLeading = false)]
 			[General.Core.QuantitySpecifications("50 mm")]
 			public Quantity URBrace_GussetPlate_LeS
 			{
@@ -476,7 +476,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(39)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(39)]
 			public bool IsVisibleURBrace_GussetPlate_LeS
 			{
 				get
@@ -485,7 +485,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(40, "LABEL_SER_0000001E", typeof(CSAStrings), OrderIndex = 12, Html = "GussetLAS", IsLeading = false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(40, "LABEL_SER_0000001E", typeof(CSAStrings), OrderIndex = 12, Html = "GussetLAS", IsLeading = false)]
 			[General.Core.QuantitySpecifications("50 mm")]
 			public Quantity URBrace_GussetPlate_LeI
 			{
@@ -504,7 +504,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(40)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(40)]
 			public bool IsVisibleURBrace_GussetPlate_LeI
 			{
 				get

@@ -5,7 +5,7 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using CSAConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using CSAConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using SteelFrameConnectionElements;
@@ -15,8 +15,8 @@ namespace CSAConnectionDesignVM.Connections
 {
   public partial class GPlateCBB_VM : IConnectionViewModel
   {
-    [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_DEP_0000004A", typeof (CSAStrings), 0, 7)]
-    [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SER_00000067", typeof (CSAStrings), 8, 12)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_DEP_0000004A", typeof (CSAStrings), 0, 7)]
+    [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SER_00000067", typeof (CSAStrings), 8, 12)]
     private partial class GPlateCBB_VM_Zone6 : RegionZoneViewModel
     {
       /// <summary>
@@ -40,7 +40,7 @@ namespace CSAConnectionDesignVM.Connections
         
         // Uses the same shape filter as the UR brace list, allowing only W, M, S, HP, L, 2L and
         // HSS steel.
-        this.mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, Item => (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_W || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_M || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_S || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_HP || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_L || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_2L || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Steel_HSS);
+        this.mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>((TArticleList<Section, SectionFilter>) this.mDatabase.Sections, Item => (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.IBeam || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Angle || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Angle || (((TArticleList<Section, SectionFilter>) this.mDatabase.Sections)[Item].Shape) == SectionShapes.Rectangular);
         // Only Steel material entries are offered.
         this.mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials, Item => (((TArticleList<Material, MaterialFilter>) this.mDatabase.Materials)[Item].MaterialType) == MaterialTypes.Steel);
       }
@@ -79,7 +79,7 @@ namespace CSAConnectionDesignVM.Connections
       /// Criteria handling matches Zone5: null gives the full list, one criterion narrows by it,
       /// and anything past the second is ignored.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(41, "LABEL_DEP_0000004C", typeof(CSAStrings))]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(41, "LABEL_DEP_0000004C", typeof(CSAStrings))]
       public NameImagePair[] ULBrace_SectionArticleContent(string[] Criteria)
       {
         if ((Criteria == null))
@@ -95,7 +95,7 @@ namespace CSAConnectionDesignVM.Connections
       }
       #endregion
       #region Material
-      [General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(42, "LABEL_DEP_0000004D", typeof(CSAStrings))]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(42, "LABEL_DEP_0000004D", typeof(CSAStrings))]
 			public NameImagePair[] ULBrace_MaterialArticleContent(string[] Criteria)
 			{
 				if ((Criteria == null))
@@ -114,7 +114,7 @@ namespace CSAConnectionDesignVM.Connections
       /// Id 41 must stay the same across this attribute, the visibility getter, the pick-list and
       /// IsAnyDataActive.
       /// </summary>
-      [General.DesktopControls.PropertyEditor.Property(41, "LABEL_DEP_0000006E", typeof(CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
+      [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(41, "LABEL_DEP_0000006E", typeof(CSAStrings), OrderIndex = 0, Html = "BracesSection", IsLeading = true)]
       public string ULBrace_Section
       {
         get
@@ -131,7 +131,7 @@ namespace CSAConnectionDesignVM.Connections
         }
       }
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(41)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(41)]
 			public bool IsVisibleULBrace_Section
 			{
 				get
@@ -140,7 +140,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(42, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(42, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = true)]
 			public string ULBrace_Material
 			{
 				get
@@ -156,7 +156,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(42)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(42)]
 			public bool IsVisibleULBrace_Material
 			{
 				get
@@ -165,7 +165,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(43, "LABEL_SER_00000015", typeof(CSAStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(43, "LABEL_SER_00000015", typeof(CSAStrings), OrderIndex = 2, Html = "SlopeAngleBraces", IsLeading = true)]
 			public System.Double ULBrace_SlopeAngle
 			{
 				get
@@ -184,7 +184,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(43)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(43)]
 			public bool IsVisibleULBrace_SlopeAngle
 			{
 				get
@@ -193,7 +193,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(44, "LABEL_SER_00000079", typeof(CSAStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(44, "LABEL_SER_00000079", typeof(CSAStrings), OrderIndex = 3, Html = "MemberFlip", IsLeading = true)]
 			public System.Int32 ULBrace_Rotation
 			{
 				get
@@ -217,7 +217,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Keys must equal BraceRotationAngle's underlying values and stay in step with the UR
 			/// brace list in Zone5.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyValues(44)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(44)]
 			public DisplayedKeyValuePair<System.Int32>[] ULBrace_RotationList
 			{
 				get
@@ -233,7 +233,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(44)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(44)]
 			public bool IsVisibleULBrace_Rotation
 			{
 				get
@@ -242,7 +242,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(45, "LABEL_SER_00000016", typeof(CSAStrings), OrderIndex = 4, Html = "BraceOrientEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(45, "LABEL_SER_00000016", typeof(CSAStrings), OrderIndex = 4, Html = "BraceOrientEN", IsLeading = true)]
 			public System.Boolean ULBrace_OSL
 			{
 				get
@@ -260,7 +260,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(45)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(45)]
 			public bool IsVisibleULBrace_OSL
 			{
 				get
@@ -269,7 +269,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(46, "LABEL_SER_00000017", typeof(CSAStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(46, "LABEL_SER_00000017", typeof(CSAStrings), OrderIndex = 5, Html = "BraceLSOGEN", IsLeading = true)]
 			public System.Boolean ULBrace_LSOG
 			{
 				get
@@ -287,7 +287,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(46)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(46)]
 			public bool IsVisibleULBrace_LSOG
 			{
 				get
@@ -296,7 +296,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.Property(47, "LABEL_SER_00000018", typeof(CSAStrings), OrderIndex = 6, IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.Property(47, "LABEL_SER_00000018", typeof(CSAStrings), OrderIndex = 6, IsLeading = true)]
 			public System.Boolean ULBrace_Invert
 			{
 				get
@@ -314,7 +314,7 @@ namespace CSAConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(47)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(47)]
 			public bool IsVisibleULBrace_Invert
 			{
 				get

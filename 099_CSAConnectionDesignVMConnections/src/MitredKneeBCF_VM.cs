@@ -1,4 +1,5 @@
 using Bentley.Structural.Units;
+using CSAConnectionDesign;
 using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
@@ -6,8 +7,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
@@ -433,12 +434,12 @@ namespace CSAConnectionDesignVM.Connections
                 mDatabase = Database;
 
                 // Only sections whose shape is HSS_TUBULAR are offered for the beam.
-                mArticleFactoryBeamSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_TUBULAR);
+                mArticleFactoryBeamSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
                 // Only materials whose type is STEEL are offered for the beam plate.
-                mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The haunch allows one more shape than the beam: HSS_TUBULAR or
                 // BUILD_UP_WELDED_I.
-                mArticleFactoryHaunchSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_TUBULAR || mDatabase.Sections[Item].Shape == SectionShapes.BUILD_UP_WELDED_I);
+                mArticleFactoryHaunchSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
             }
             
             /// <summary>
@@ -686,9 +687,9 @@ namespace CSAConnectionDesignVM.Connections
                 mDatabase = Database;
 
                 // Column sections are limited to HSS_TUBULAR, the same as the beam section.
-                mArticleFactoryColumnSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.HSS_TUBULAR);
+                mArticleFactoryColumnSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
                 // Column materials are limited to STEEL.
-                mArticleFactoryColumnMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryColumnMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
             
             /// <summary>
@@ -883,14 +884,14 @@ namespace CSAConnectionDesignVM.Connections
 
                 // No filter is given, so every bolt in the database is offered.
                 mArticleFactoryBolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts);
-                mArticleFactoryEndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryEndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The flange, web and stiffener weld factories are separate instances over the
                 // same Welds list, each unfiltered.
                 mArticleFactoryFlangeWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryWebWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 mArticleFactoryStiffenerWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds);
                 // Stiffener material is limited to STEEL, the same as the end plate.
-                mArticleFactoryBeamStiffenerMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.STEEL);
+                mArticleFactoryBeamStiffenerMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
             
             public override bool IsAnyDataActive()

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
@@ -270,7 +270,7 @@ namespace CSAConnectionDesignVM.Connections
                     ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
                     delegate (String Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.Rolled;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 // Only materials whose type is Elastic are offered. All material lists in this
                 // file use this same filter.
@@ -278,7 +278,7 @@ namespace CSAConnectionDesignVM.Connections
                     ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     delegate (String Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Elastic;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
             }
 
@@ -304,7 +304,7 @@ namespace CSAConnectionDesignVM.Connections
             /// property that has its id.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(4, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] BeamSectionArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamSectionArticleContent(String[] Criteria)
             {
                 // A null Criteria returns the unfiltered collection. One element filters by
                 // Criteria[0]. Two or more use only the first two elements, and any further
@@ -318,7 +318,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(5, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] BeamMaterialArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamMaterialArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryBeamMaterial.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryBeamMaterial.CreateCollection(Criteria[0]); }
@@ -364,7 +364,7 @@ namespace CSAConnectionDesignVM.Connections
             /// is the same form the setter compares against and casts back.
             /// </summary>
             [PropertyValues(8)]
-            public DisplayedKeyValuePair<Int32>[] BeamFlangePositionList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Inside, CSAStrings.DROPDOWN_DEP_00000007), new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Outside, CSAStrings.DROPDOWN_DEP_00000008) };
+            public DisplayedKeyValuePair<Int32>[] BeamFlangePositionList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Bottom, CSAStrings.DROPDOWN_DEP_00000007), new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Top, CSAStrings.DROPDOWN_DEP_00000008) };
             [PropertyVisibleAttribute(8)]
             public Boolean IsVisibleBeamFlangePosition { get { return mConnection.IsActive(8); } }
         }
@@ -396,14 +396,14 @@ namespace CSAConnectionDesignVM.Connections
                     delegate (String Item)
                     {
                         return
-                            mDatabase.Sections[Item].Shape == SectionShapes.Rolled ||
-                            mDatabase.Sections[Item].Shape == SectionShapes.Built_Up;
+                            mDatabase.Sections[Item].Shape == SectionShapes.IBeam ||
+                            mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 mArticleFactorySupportMaterial = new
                     ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     delegate (String Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Elastic;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
             }
 
@@ -422,7 +422,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(9, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SupportSectionArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportSectionArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySupportSection.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySupportSection.CreateCollection(Criteria[0]); }
@@ -430,7 +430,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(10, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SupportMaterialArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportMaterialArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySupportMaterial.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySupportMaterial.CreateCollection(Criteria[0]); }
@@ -450,7 +450,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyAttribute(11, "LABEL_DEP_00000027", typeof(CSAStrings), OrderIndex = 2, Html = "FlangePosition", IsLeading = true)]
             public Int32 SupportFlangePosition { get { return Convert.ToInt32(mConnection.SupportFlangePosition); } set { if ((Int32)mConnection.SupportFlangePosition == value) { return; } mConnection.SupportFlangePosition = (BuiltUpIFlangePosition)value; NotifyPropertiesChanged(); } }
             [PropertyValues(11)]
-            public DisplayedKeyValuePair<Int32>[] SupportFlangePositionList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Inside, CSAStrings.DROPDOWN_DEP_00000007), new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Outside, CSAStrings.DROPDOWN_DEP_00000008) };
+            public DisplayedKeyValuePair<Int32>[] SupportFlangePositionList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Bottom, CSAStrings.DROPDOWN_DEP_00000007), new DisplayedKeyValuePair<Int32>((Int32)BuiltUpIFlangePosition.Top, CSAStrings.DROPDOWN_DEP_00000008) };
             [PropertyVisibleAttribute(11)]
             public Boolean IsVisibleSupportFlangePosition { get { return mConnection.IsActive(11); } }
 
@@ -512,7 +512,7 @@ namespace CSAConnectionDesignVM.Connections
                     ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     delegate (String Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Elastic;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 // The stiffener material gets its own factory even though its filter matches the
                 // seat angle material filter, because each ArticleContent method is backed by a
@@ -521,7 +521,7 @@ namespace CSAConnectionDesignVM.Connections
                     ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     delegate (String Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Elastic;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 // The bolt and weld factories take no predicate, so every bolt or weld in the
                 // database is offered.
@@ -551,7 +551,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(14, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SeatAngleSectionArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SeatAngleSectionArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySeatAngleSection.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySeatAngleSection.CreateCollection(Criteria[0]); }
@@ -559,7 +559,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(15, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SeatAngleMaterialArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SeatAngleMaterialArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySeatAngleMaterial.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySeatAngleMaterial.CreateCollection(Criteria[0]); }
@@ -567,7 +567,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(20, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SeatStiffenerMaterialArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SeatStiffenerMaterialArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySeatStiffenerMaterial.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySeatStiffenerMaterial.CreateCollection(Criteria[0]); }
@@ -575,7 +575,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(21, "LABEL_DEP_00000051", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SeatStiffenerWeldToPlateArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SeatStiffenerWeldToPlateArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySeatStiffenerWeldToPlate.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySeatStiffenerWeldToPlate.CreateCollection(Criteria[0]); }
@@ -583,7 +583,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(29, "LABEL_DEP_00000030", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SupportBoltsArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportBoltsArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySupportBolts.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySupportBolts.CreateCollection(Criteria[0]); }
@@ -591,7 +591,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(40, "LABEL_DEP_00000051", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] SupportWeldArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportWeldArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactorySupportWeld.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactorySupportWeld.CreateCollection(Criteria[0]); }
@@ -599,7 +599,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(42, "LABEL_DEP_00000030", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] BeamBoltsArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BeamBoltsArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryBeamBolts.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryBeamBolts.CreateCollection(Criteria[0]); }
@@ -762,7 +762,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyAttribute(36, "LABEL_DEP_00000039", typeof(CSAStrings), OrderIndex = 23, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 AngleSupportBoltsHoleType { get { return Convert.ToInt32(mConnection.AngleSupportBoltsHoleType); } set { if ((Int32)mConnection.AngleSupportBoltsHoleType == value) { return; } mConnection.AngleSupportBoltsHoleType = (HoleTypes)value; NotifyPropertiesChanged(); } }
             [PropertyValues(36)]
-            public DisplayedKeyValuePair<Int32>[] AngleSupportBoltsHoleTypeList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Short_Slotted, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Long_Slotted, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000F) };
+            public DisplayedKeyValuePair<Int32>[] AngleSupportBoltsHoleTypeList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000F) };
             [PropertyVisibleAttribute(36)]
             public Boolean IsVisibleAngleSupportBoltsHoleType { get { return mConnection.IsActive(36); } }
 
@@ -780,7 +780,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyAttribute(38, "LABEL_DEP_00000043", typeof(CSAStrings), OrderIndex = 25, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 SupportBoltsHoleType { get { return Convert.ToInt32(mConnection.SupportBoltsHoleType); } set { if ((Int32)mConnection.SupportBoltsHoleType == value) { return; } mConnection.SupportBoltsHoleType = (HoleTypes)value; NotifyPropertiesChanged(); } }
             [PropertyValues(38)]
-            public DisplayedKeyValuePair<Int32>[] SupportBoltsHoleTypeList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Short_Slotted, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Long_Slotted, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversized, CSAStrings.DROPDOWN_DEP_0000000F) };
+            public DisplayedKeyValuePair<Int32>[] SupportBoltsHoleTypeList => new DisplayedKeyValuePair<Int32>[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000F) };
             [PropertyVisibleAttribute(38)]
             public Boolean IsVisibleSupportBoltsHoleType { get { return mConnection.IsActive(38); } }
 
@@ -862,7 +862,7 @@ namespace CSAConnectionDesignVM.Connections
                     ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
                     delegate (String Item)
                     {
-                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Elastic;
+                        return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                     });
                 // As in Zone3, the bolt and weld lists have no filter and offer the whole database
                 // list.
@@ -892,7 +892,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(45, "LABEL_DEP_0000004C", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] TopAngleSectionArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopAngleSectionArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryTopAngleSection.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryTopAngleSection.CreateCollection(Criteria[0]); }
@@ -900,7 +900,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(46, "LABEL_DEP_0000004D", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] TopAngleMaterialArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopAngleMaterialArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryTopAngleMaterial.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryTopAngleMaterial.CreateCollection(Criteria[0]); }
@@ -908,7 +908,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(50, "LABEL_DEP_00000030", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] TopAngleBeamBoltsArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopAngleBeamBoltsArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryTopAngleBeamBolts.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryTopAngleBeamBolts.CreateCollection(Criteria[0]); }
@@ -916,7 +916,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(55, "LABEL_DEP_00000051", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] TopAngleBeamWeldArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopAngleBeamWeldArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryTopAngleBeamWeld.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryTopAngleBeamWeld.CreateCollection(Criteria[0]); }
@@ -924,7 +924,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(58, "LABEL_DEP_00000030", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] TopAngleSupportBoltsArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopAngleSupportBoltsArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryTopAngleSupportBolts.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryTopAngleSupportBolts.CreateCollection(Criteria[0]); }
@@ -932,7 +932,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyArticleItemsValuesAttribute(63, "LABEL_DEP_00000051", typeof(CSAStrings))]
-            public General.DesktopControls.PropertyEditor.NameImagePair[] TopAngleSupportWeldArticleContent(String[] Criteria)
+            public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopAngleSupportWeldArticleContent(String[] Criteria)
             {
                 if (Criteria == null) { return mArticleFactoryTopAngleSupportWeld.CreateCollection(); }
                 if (Criteria.Length <= 1) { return mArticleFactoryTopAngleSupportWeld.CreateCollection(Criteria[0]); }

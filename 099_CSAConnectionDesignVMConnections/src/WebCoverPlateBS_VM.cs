@@ -6,13 +6,12 @@ using ConnectionDesignFramework.Framework;
 
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Utility;
 using CSAConnectionDesign;
 using CSAConnectionDesign.LanguageStrings;
 using CSAConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 
 namespace CSAConnectionDesignVM.Connections
 {
@@ -381,7 +380,7 @@ namespace CSAConnectionDesignVM.Connections
         // mDatabase.Sections on every call, so it always reads the database's current contents.
         mArticleFactoryLMemberSection=new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(
           mDatabase.Sections,
-          delegate(string Item) {return (mDatabase.Sections[Item].Shape==SectionShapes.W||mDatabase.Sections[Item].Shape==SectionShapes.WT);});
+          delegate(string Item) {return (mDatabase.Sections[Item].Shape==SectionShapes.IBeam||mDatabase.Sections[Item].Shape==SectionShapes.Tee);});
         // Only materials of type Steel are offered for the member plate.
         mArticleFactoryLMemberPlateMaterial=new ArticleCollectionFactory<Material, MaterialFilter>(
           mDatabase.Materials,
@@ -528,7 +527,7 @@ namespace CSAConnectionDesignVM.Connections
         mDatabase = Database;
         mArticleFactoryRMemberSection=new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, SectionFilter>(
           mDatabase.Sections,
-          delegate(string Item) {return (mDatabase.Sections[Item].Shape==SectionShapes.W||mDatabase.Sections[Item].Shape==SectionShapes.WT);});
+          delegate(string Item) {return (mDatabase.Sections[Item].Shape==SectionShapes.IBeam||mDatabase.Sections[Item].Shape==SectionShapes.Tee);});
         mArticleFactoryRMemberPlateMaterial=new ArticleCollectionFactory<Material, MaterialFilter>(
           mDatabase.Materials,
           delegate(string Item) {return (mDatabase.Materials[Item].MaterialType==MaterialTypes.Steel);});

@@ -8,7 +8,8 @@ namespace CSAConnectionDesignVM.Connections
 	// into regional categories suitable for wizard guided design development
 	using CSAConnectionDesign.Connections;
 	using ConnectionDesignFramework.Database;
-	using General.DesktopControls.PropertyEditor;
+	using ConnectionDesignFrameworkVM;
+	using Bentley.LorneRia.DesktopControls.PropertyEditor;
 	/// <summary>
 	/// This is the view model for the web cover plate column splice input. It exposes five zones in
 	/// three regions over one connection object. A value changed in any zone is forwarded through
@@ -74,8 +75,8 @@ namespace CSAConnectionDesignVM.Connections
 				return false;
 			}
 			// __Auto_Generated_Start__
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(1, "LABEL_DEP_00000014", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="LoadsCS", IsLeading=false)]
-			[General.DesktopControls.PropertyEditor.PropertyWorksheetAttribute("LABEL_DEP_00000049", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(1, "LABEL_DEP_00000014", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="LoadsCS", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyWorksheetAttribute("LABEL_DEP_00000049", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
 			public LoadsCV2Record_VM[] Loads
 			{
 				get
@@ -95,7 +96,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Visibility follows IsActive with the same id as the field. A field is shown only
 			/// while the connection reports that id active.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(1)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(1)]
 			public bool IsVisibleLoads
 			{
 				get
@@ -103,7 +104,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(1);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(2, "LABEL_DEP_00000015", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="ShearedEdgesAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(2, "LABEL_DEP_00000015", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="ShearedEdgesAllCodes", IsLeading=false)]
 			public bool ShearedEdges
 			{
 				get
@@ -121,7 +122,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(2)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(2)]
 			public bool IsVisibleShearedEdges
 			{
 				get
@@ -129,7 +130,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(2);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(3, "LABEL_DEP_00000016", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="ThreadConditionEN", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(3, "LABEL_DEP_00000016", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="ThreadConditionEN", IsLeading=false)]
 			public bool ThreadsIncludedInShearPlane
 			{
 				get
@@ -144,7 +145,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(3)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(3)]
 			public bool IsVisibleThreadsIncludedInShearPlane
 			{
 				get
@@ -152,7 +153,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(3);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(4, "LABEL_DEP_00000017", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=3, Html="SlipResistanceAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(4, "LABEL_DEP_00000017", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=3, Html="SlipResistanceAllCodes", IsLeading=false)]
 			public bool ConsiderSlipResistanceAtBeam
 			{
 				get
@@ -167,7 +168,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(4)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(4)]
 			public bool IsVisibleConsiderSlipResistanceAtBeam
 			{
 				get
@@ -175,7 +176,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(4);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(5, "LABEL_DEP_00000018", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=4, Html="SlipResistanceAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(5, "LABEL_DEP_00000018", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=4, Html="SlipResistanceAllCodes", IsLeading=false)]
 			public int ContactSurfaceClass
 			{
 				get
@@ -195,7 +196,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(5)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(5)]
 			public General.Core.DisplayedKeyValuePair<int>[] ContactSurfaceClassList
 			{
 				get
@@ -209,7 +210,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(2, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000006)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(5)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(5)]
 			public bool IsVisibleContactSurfaceClass
 			{
 				get
@@ -252,7 +253,7 @@ namespace CSAConnectionDesignVM.Connections
 				return false;
 			}
 			// __Auto_Generated_Start__
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(6, "LABEL_DEP_0000015F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="EndProjectionCSA", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(6, "LABEL_DEP_0000015F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="EndProjectionCSA", IsLeading=true)]
 			[General.Core.QuantitySpecificationsAttribute("10 mm")]
 			public Bentley.Structural.Units.Quantity Setback
 			{
@@ -268,7 +269,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(6)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(6)]
 			public bool IsVisibleSetback
 			{
 				get
@@ -301,7 +302,7 @@ namespace CSAConnectionDesignVM.Connections
 				// this and look each item up in the database again on every call.
 				this.mDatabase=Database;
 				// Initialize internal objects:
-				this.mArticleFactoryTopColumnSection=new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape==ConnectionDesignFramework.Database.SectionShapes.ShapeISection);
+				this.mArticleFactoryTopColumnSection=new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape==ConnectionDesignFramework.Database.SectionShapes.IBeam);
 				// Only materials whose MaterialType is Steel are offered for the plate material.
 				this.mArticleFactoryTopColumnPlateMaterial=new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType==ConnectionDesignFramework.Database.MaterialTypes.Steel);
 			}
@@ -325,8 +326,8 @@ namespace CSAConnectionDesignVM.Connections
 			/// The id 7 ties this item source to the TopColumnSection property with the same id.
 			/// The two must stay in step if either is renumbered.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(7, "LABEL_DEP_0000004C", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] TopColumnSectionArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(7, "LABEL_DEP_0000004C", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopColumnSectionArticleContent(string[] Criteria)
 			{
 				// With null criteria the unfiltered collection is returned. With one criterion
 				// only Criteria[0] is passed. With more than two, anything after Criteria[1] is
@@ -342,7 +343,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// The first attribute argument is the field id. The same number has to appear on the
 			/// matching PropertyVisibleAttribute, the item source attribute and the IsActive call.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(7, "LABEL_DEP_0000006E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="SectionCSA", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(7, "LABEL_DEP_0000006E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="SectionCSA", IsLeading=true)]
 			public string TopColumnSection
 			{
 				get
@@ -357,7 +358,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(7)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(7)]
 			public bool IsVisibleTopColumnSection
 			{
 				get
@@ -367,8 +368,8 @@ namespace CSAConnectionDesignVM.Connections
 			}
 			// Declare Objects:
 			private ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter> mArticleFactoryTopColumnPlateMaterial;
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(8, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] TopColumnPlateMaterialArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(8, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] TopColumnPlateMaterialArticleContent(string[] Criteria)
 			{
 				if(Criteria==null)
 					return this.mArticleFactoryTopColumnPlateMaterial.CreateCollection();
@@ -377,7 +378,7 @@ namespace CSAConnectionDesignVM.Connections
 				else
 					return this.mArticleFactoryTopColumnPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(8, "LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="MaterialCSA", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(8, "LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="MaterialCSA", IsLeading=true)]
 			public string TopColumnPlateMaterial
 			{
 				get
@@ -392,7 +393,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(8)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(8)]
 			public bool IsVisibleTopColumnPlateMaterial
 			{
 				get
@@ -400,7 +401,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(8);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(9, "LABEL_DEP_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="FlangePosition", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(9, "LABEL_DEP_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="FlangePosition", IsLeading=true)]
 			public int TopColumnFlangePosition
 			{
 				get
@@ -417,7 +418,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(9)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(9)]
 			public General.Core.DisplayedKeyValuePair<int>[] TopColumnFlangePositionList
 			{
 				get
@@ -429,7 +430,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(2, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000008)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(9)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(9)]
 			public bool IsVisibleTopColumnFlangePosition
 			{
 				get
@@ -460,7 +461,7 @@ namespace CSAConnectionDesignVM.Connections
 				// before the factories read from it.
 				this.mDatabase=Database;
 				// Initialize internal objects:
-				this.mArticleFactoryBotColumnSection=new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape==ConnectionDesignFramework.Database.SectionShapes.ShapeISection);
+				this.mArticleFactoryBotColumnSection=new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape==ConnectionDesignFramework.Database.SectionShapes.IBeam);
 				this.mArticleFactoryBotColumnPlateMaterial=new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType==ConnectionDesignFramework.Database.MaterialTypes.Steel);
 			}
 			// __Auto_Generated_End__
@@ -480,8 +481,8 @@ namespace CSAConnectionDesignVM.Connections
 			// __Auto_Generated_Start__
 			// Declare Objects:
 			private ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter> mArticleFactoryBotColumnSection;
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(10, "LABEL_DEP_0000004C", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BotColumnSectionArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(10, "LABEL_DEP_0000004C", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BotColumnSectionArticleContent(string[] Criteria)
 			{
 				if(Criteria==null)
 					return this.mArticleFactoryBotColumnSection.CreateCollection();
@@ -490,7 +491,7 @@ namespace CSAConnectionDesignVM.Connections
 				else
 					return this.mArticleFactoryBotColumnSection.CreateCollection(Criteria[0], Criteria[1]);
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(10, "LABEL_DEP_0000006E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="SectionCSA", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(10, "LABEL_DEP_0000006E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="SectionCSA", IsLeading=true)]
 			public string BotColumnSection
 			{
 				get
@@ -505,7 +506,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(10)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(10)]
 			public bool IsVisibleBotColumnSection
 			{
 				get
@@ -515,8 +516,8 @@ namespace CSAConnectionDesignVM.Connections
 			}
 			// Declare Objects:
 			private ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter> mArticleFactoryBotColumnPlateMaterial;
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(11, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BotColumnPlateMaterialArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(11, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BotColumnPlateMaterialArticleContent(string[] Criteria)
 			{
 				if(Criteria==null)
 					return this.mArticleFactoryBotColumnPlateMaterial.CreateCollection();
@@ -525,7 +526,7 @@ namespace CSAConnectionDesignVM.Connections
 				else
 					return this.mArticleFactoryBotColumnPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(11, "LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="MaterialCSA", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(11, "LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="MaterialCSA", IsLeading=true)]
 			public string BotColumnPlateMaterial
 			{
 				get
@@ -540,7 +541,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(11)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(11)]
 			public bool IsVisibleBotColumnPlateMaterial
 			{
 				get
@@ -548,7 +549,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(11);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(12, "LABEL_DEP_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="FlangePosition", IsLeading=true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(12, "LABEL_DEP_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="FlangePosition", IsLeading=true)]
 			public int BottomColumnFlangePosition
 			{
 				get
@@ -563,7 +564,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(12)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(12)]
 			public General.Core.DisplayedKeyValuePair<int>[] BottomColumnFlangePositionList
 			{
 				get
@@ -575,7 +576,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(2, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000008)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(12)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(12)]
 			public bool IsVisibleBottomColumnFlangePosition
 			{
 				get
@@ -632,7 +633,7 @@ namespace CSAConnectionDesignVM.Connections
 				return false;
 			}
 			// __Auto_Generated_Start__
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(13, "LABEL_DEP_0000013D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(13, "LABEL_DEP_0000013D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=0, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("8 mm")]
 			public Bentley.Structural.Units.Quantity LPlateTp
 			{
@@ -648,7 +649,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(13)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(13)]
 			public bool IsVisibleLPlateTp
 			{
 				get
@@ -658,8 +659,8 @@ namespace CSAConnectionDesignVM.Connections
 			}
 			// Declare Objects:
 			private ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter> mArticleFactoryLPlateMaterial;
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(14, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] LPlateMaterialArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(14, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LPlateMaterialArticleContent(string[] Criteria)
 			{
 				if(Criteria==null)
 					return this.mArticleFactoryLPlateMaterial.CreateCollection();
@@ -668,7 +669,7 @@ namespace CSAConnectionDesignVM.Connections
 				else
 					return this.mArticleFactoryLPlateMaterial.CreateCollection(Criteria[0], Criteria[1]);
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(14, "LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="MaterialCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(14, "LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=1, Html="MaterialCSA", IsLeading=false)]
 			public string LPlateMaterial
 			{
 				get
@@ -683,7 +684,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(14)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(14)]
 			public bool IsVisibleLPlateMaterial
 			{
 				get
@@ -691,7 +692,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(14);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(15, "LABEL_DEP_00000160", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="SymConnecAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(15, "LABEL_DEP_00000160", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=2, Html="SymConnecAllCodes", IsLeading=false)]
 			public bool SymmetricalConnection
 			{
 				get
@@ -706,7 +707,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(15)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(15)]
 			public bool IsVisibleSymmetricalConnection
 			{
 				get
@@ -714,7 +715,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(15);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(16, "LABEL_DEP_00000161", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=3, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(16, "LABEL_DEP_00000161", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=3, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			public bool PlateNp
 			{
 				get
@@ -729,7 +730,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(16)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(16)]
 			public bool IsVisiblePlateNp
 			{
 				get
@@ -739,8 +740,8 @@ namespace CSAConnectionDesignVM.Connections
 			}
 			// Declare Objects:
 			private ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter> mArticleFactoryLMemberPlateBoltsBolt;
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(17, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] LMemberPlateBoltsBoltArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(17, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LMemberPlateBoltsBoltArticleContent(string[] Criteria)
 			{
 				if(Criteria==null)
 					return this.mArticleFactoryLMemberPlateBoltsBolt.CreateCollection();
@@ -749,7 +750,7 @@ namespace CSAConnectionDesignVM.Connections
 				else
 					return this.mArticleFactoryLMemberPlateBoltsBolt.CreateCollection(Criteria[0], Criteria[1]);
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(17, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=4, Html="BoltsCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(17, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=4, Html="BoltsCSA", IsLeading=false)]
 			public string LMemberPlateBoltsBolt
 			{
 				get
@@ -764,7 +765,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(17)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(17)]
 			public bool IsVisibleLMemberPlateBoltsBolt
 			{
 				get
@@ -772,7 +773,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(17);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(18, "LABEL_DEP_0000017A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=5, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(18, "LABEL_DEP_0000017A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=5, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			public int LMemberPlateBoltsNcol
 			{
 				get
@@ -787,7 +788,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(18)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(18)]
 			public bool IsVisibleLMemberPlateBoltsNcol
 			{
 				get
@@ -795,7 +796,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(18);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(19, "LABEL_DEP_0000017B", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=6, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(19, "LABEL_DEP_0000017B", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=6, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			public int LMemberPlateBoltsNrow
 			{
 				get
@@ -810,7 +811,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(19)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(19)]
 			public bool IsVisibleLMemberPlateBoltsNrow
 			{
 				get
@@ -818,7 +819,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(19);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(20, "LABEL_DEP_0000017C", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=7, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(20, "LABEL_DEP_0000017C", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=7, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("80 mm")]
 			public Bentley.Structural.Units.Quantity LMemberPlateBoltsSpaH
 			{
@@ -834,7 +835,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(20)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(20)]
 			public bool IsVisibleLMemberPlateBoltsSpaH
 			{
 				get
@@ -842,7 +843,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(20);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(21, "LABEL_DEP_0000017D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=8, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(21, "LABEL_DEP_0000017D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=8, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("80 mm")]
 			public Bentley.Structural.Units.Quantity LMemberPlateBoltsSpaV
 			{
@@ -858,7 +859,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(21)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(21)]
 			public bool IsVisibleLMemberPlateBoltsSpaV
 			{
 				get
@@ -866,7 +867,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(21);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(22, "LABEL_DEP_0000017E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=9, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(22, "LABEL_DEP_0000017E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=9, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("40 mm")]
 			public Bentley.Structural.Units.Quantity LPlateLev
 			{
@@ -882,7 +883,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(22)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(22)]
 			public bool IsVisibleLPlateLev
 			{
 				get
@@ -890,7 +891,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(22);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(23, "LABEL_DEP_0000017F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=10, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(23, "LABEL_DEP_0000017F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=10, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("40 mm")]
 			public Bentley.Structural.Units.Quantity LPlateLeh
 			{
@@ -906,7 +907,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(23)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(23)]
 			public bool IsVisibleLPlateLeh
 			{
 				get
@@ -914,7 +915,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(23);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(24, "LABEL_DEP_00000180", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=11, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(24, "LABEL_DEP_00000180", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=11, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("40 mm")]
 			public Bentley.Structural.Units.Quantity efL
 			{
@@ -930,7 +931,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(24)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(24)]
 			public bool IsVisibleefL
 			{
 				get
@@ -938,7 +939,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(24);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(25, "LABEL_DEP_0000010E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=12, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(25, "LABEL_DEP_0000010E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=12, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int LPlateBoltsBoltHT
 			{
 				get
@@ -953,7 +954,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(25)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(25)]
 			public General.Core.DisplayedKeyValuePair<int>[] LPlateBoltsBoltHTList
 			{
 				get
@@ -968,7 +969,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(3, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000F)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(25)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(25)]
 			public bool IsVisibleLPlateBoltsBoltHT
 			{
 				get
@@ -976,7 +977,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(25);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(26, "LABEL_DEP_0000010F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=13, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(26, "LABEL_DEP_0000010F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=13, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int LPlateBoltsBoltVertSlot
 			{
 				get
@@ -991,7 +992,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(26)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(26)]
 			public General.Core.DisplayedKeyValuePair<int>[] LPlateBoltsBoltVertSlotList
 			{
 				get
@@ -1004,7 +1005,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(1, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000010)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(26)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(26)]
 			public bool IsVisibleLPlateBoltsBoltVertSlot
 			{
 				get
@@ -1016,7 +1017,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// Id 27 is a separate setting from id 25, with its own label, though it offers the
 			/// same hole types.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(27, "LABEL_DEP_00000181", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=14, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(27, "LABEL_DEP_00000181", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=14, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int LmemberPlateBoltsBoltHT
 			{
 				get
@@ -1031,7 +1032,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(27)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(27)]
 			public General.Core.DisplayedKeyValuePair<int>[] LmemberPlateBoltsBoltHTList
 			{
 				get
@@ -1043,7 +1044,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(3, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000F)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(27)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(27)]
 			public bool IsVisibleLmemberPlateBoltsBoltHT
 			{
 				get
@@ -1054,7 +1055,7 @@ namespace CSAConnectionDesignVM.Connections
 			/// <summary>
 			/// Id 28 is likewise separate from the slot direction at id 26.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(28, "LABEL_DEP_00000182", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=15, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(28, "LABEL_DEP_00000182", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=15, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int LmemberPlateBoltsBoltVertSlot
 			{
 				get
@@ -1069,7 +1070,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(28)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(28)]
 			public General.Core.DisplayedKeyValuePair<int>[] LmemberPlateBoltsBoltVertSlotList
 			{
 				get
@@ -1079,7 +1080,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(1, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000010)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(28)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(28)]
 			public bool IsVisibleLmemberPlateBoltsBoltVertSlot
 			{
 				get
@@ -1094,8 +1095,8 @@ namespace CSAConnectionDesignVM.Connections
 			/// higher. OrderIndex 16 to 27 follows 4 to 15 the same way, so a field added on one
 			/// side needs its counterpart on the other.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(29, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] RMemberPlateBoltsBoltArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValuesAttribute(29, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RMemberPlateBoltsBoltArticleContent(string[] Criteria)
 			{
 				if(Criteria==null)
 					return this.mArticleFactoryRMemberPlateBoltsBolt.CreateCollection();
@@ -1104,7 +1105,7 @@ namespace CSAConnectionDesignVM.Connections
 				else
 					return this.mArticleFactoryRMemberPlateBoltsBolt.CreateCollection(Criteria[0], Criteria[1]);
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(29, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=16, Html="BoltsCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(29, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=16, Html="BoltsCSA", IsLeading=false)]
 			public string RMemberPlateBoltsBolt
 			{
 				get
@@ -1119,7 +1120,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(29)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(29)]
 			public bool IsVisibleRMemberPlateBoltsBolt
 			{
 				get
@@ -1127,7 +1128,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(29);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(30, "LABEL_DEP_00000031", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=17, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(30, "LABEL_DEP_00000031", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=17, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			public int RMemberPlateBoltsNcol
 			{
 				get
@@ -1142,7 +1143,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(30)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(30)]
 			public bool IsVisibleRMemberPlateBoltsNcol
 			{
 				get
@@ -1150,7 +1151,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(30);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(31, "LABEL_DEP_00000032", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=18, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(31, "LABEL_DEP_00000032", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=18, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			public int RMemberPlateBoltsNrow
 			{
 				get
@@ -1165,7 +1166,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(31)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(31)]
 			public bool IsVisibleRMemberPlateBoltsNrow
 			{
 				get
@@ -1173,7 +1174,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(31);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(32, "LABEL_DEP_00000183", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=19, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(32, "LABEL_DEP_00000183", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=19, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("80 mm")]
 			public Bentley.Structural.Units.Quantity RMemberPlateBoltsSpaH
 			{
@@ -1189,7 +1190,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(32)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(32)]
 			public bool IsVisibleRMemberPlateBoltsSpaH
 			{
 				get
@@ -1197,7 +1198,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(32);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(33, "LABEL_DEP_00000184", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=20, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(33, "LABEL_DEP_00000184", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=20, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("80 mm")]
 			public Bentley.Structural.Units.Quantity RMemberPlateBoltsSpaV
 			{
@@ -1213,7 +1214,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(33)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(33)]
 			public bool IsVisibleRMemberPlateBoltsSpaV
 			{
 				get
@@ -1221,7 +1222,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(33);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(34, "LABEL_DEP_00000185", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=21, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(34, "LABEL_DEP_00000185", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=21, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("40 mm")]
 			public Bentley.Structural.Units.Quantity RPlateLev
 			{
@@ -1237,7 +1238,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(34)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(34)]
 			public bool IsVisibleRPlateLev
 			{
 				get
@@ -1245,7 +1246,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(34);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(35, "LABEL_DEP_00000186", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=22, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(35, "LABEL_DEP_00000186", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=22, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("40 mm")]
 			public Bentley.Structural.Units.Quantity RPlateLeh
 			{
@@ -1261,7 +1262,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(35)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(35)]
 			public bool IsVisibleRPlateLeh
 			{
 				get
@@ -1269,7 +1270,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(35);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(36, "LABEL_DEP_00000187", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=23, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(36, "LABEL_DEP_00000187", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=23, Html="WebCoverPlateSplicesCSA", IsLeading=false)]
 			[General.Core.QuantitySpecificationsAttribute("40 mm")]
 			public Bentley.Structural.Units.Quantity efR
 			{
@@ -1285,7 +1286,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(36)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(36)]
 			public bool IsVisibleefR
 			{
 				get
@@ -1293,7 +1294,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(36);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(37, "LABEL_DEP_0000010E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=24, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(37, "LABEL_DEP_0000010E", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=24, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int RPlateBoltsBoltHT
 			{
 				get
@@ -1308,7 +1309,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(37)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(37)]
 			public General.Core.DisplayedKeyValuePair<int>[] RPlateBoltsBoltHTList
 			{
 				get
@@ -1320,7 +1321,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(3, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000F)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(37)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(37)]
 			public bool IsVisibleRPlateBoltsBoltHT
 			{
 				get
@@ -1328,7 +1329,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(37);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(38, "LABEL_DEP_0000010F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=25, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(38, "LABEL_DEP_0000010F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=25, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int RPlateBoltsBoltVertSlot
 			{
 				get
@@ -1343,7 +1344,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(38)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(38)]
 			public General.Core.DisplayedKeyValuePair<int>[] RPlateBoltsBoltVertSlotList
 			{
 				get
@@ -1353,7 +1354,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(1, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000010)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(38)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(38)]
 			public bool IsVisibleRPlateBoltsBoltVertSlot
 			{
 				get
@@ -1361,7 +1362,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(38);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(39, "LABEL_DEP_00000181", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=26, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(39, "LABEL_DEP_00000181", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=26, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int RmemberPlateBoltsBoltHT
 			{
 				get
@@ -1376,7 +1377,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(39)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(39)]
 			public General.Core.DisplayedKeyValuePair<int>[] RmemberPlateBoltsBoltHTList
 			{
 				get
@@ -1388,7 +1389,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(3, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_0000000F)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(39)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(39)]
 			public bool IsVisibleRmemberPlateBoltsBoltHT
 			{
 				get
@@ -1396,7 +1397,7 @@ namespace CSAConnectionDesignVM.Connections
 					return this.mConnection.IsActive(39);
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(40, "LABEL_DEP_00000182", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=27, Html="HoleSlotAllCodes", IsLeading=false)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(40, "LABEL_DEP_00000182", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex=27, Html="HoleSlotAllCodes", IsLeading=false)]
 			public int RmemberPlateBoltsBoltVertSlot
 			{
 				get
@@ -1411,7 +1412,7 @@ namespace CSAConnectionDesignVM.Connections
 					this.NotifyPropertiesChanged();
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyValuesAttribute(40)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute(40)]
 			public General.Core.DisplayedKeyValuePair<int>[] RmemberPlateBoltsBoltVertSlotList
 			{
 				get
@@ -1421,7 +1422,7 @@ namespace CSAConnectionDesignVM.Connections
 					new General.Core.DisplayedKeyValuePair<int>(1, CSAConnectionDesign.LanguageStrings.CSAStrings.DROPDOWN_DEP_00000010)};
 				}
 			}
-			[General.DesktopControls.PropertyEditor.PropertyVisibleAttribute(40)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute(40)]
 			public bool IsVisibleRmemberPlateBoltsBoltVertSlot
 			{
 				get
@@ -1434,11 +1435,11 @@ namespace CSAConnectionDesignVM.Connections
 		#region View Regions
 		// __Auto_Generated_Start__
 		// Create Region Method 0 : For Region Index 0
-		private General.DesktopControls.RegionZonesControl.IRegion CreateRegion0()
+		private Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion CreateRegion0()
 		{
 			// The zone is created inside the callback, so it exists only once the Region invokes
 			// it. Each invocation builds a new zone and adds it to mZones.
-			return new General.DesktopControls.RegionZonesControl.Region(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000052, true, (z0, Owner0, Parent0) => {
+			return new Bentley.LorneRia.DesktopControls.RegionZonesControl.Region(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000052, true, (z0, Owner0, Parent0) => {
 				// Create Zone 0
 				var Zone0 = new WebCoverPlateCS_VM_Zone0(this.mConnection, this.mDatabase);
 				// Every zone is wired to PonDataValueChanged before it is handed to the control.
@@ -1449,9 +1450,9 @@ namespace CSAConnectionDesignVM.Connections
 			});
 		}
 		// Create Region Method 1 : For Region Index 1
-		private General.DesktopControls.RegionZonesControl.IRegion CreateRegion1()
+		private Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion CreateRegion1()
 		{
-			return new General.DesktopControls.RegionZonesControl.Region(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000053, true, (z0, Owner0, Parent0) => {
+			return new Bentley.LorneRia.DesktopControls.RegionZonesControl.Region(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000053, true, (z0, Owner0, Parent0) => {
 				// Create Zone 0
 				var Zone0 = new WebCoverPlateCS_VM_Zone1(this.mConnection, this.mDatabase);
 				Zone0.DataValueChanged += PonDataValueChanged;
@@ -1476,9 +1477,9 @@ namespace CSAConnectionDesignVM.Connections
 			});
 		}
 		// Create Region Method 2 : For Region Index 2
-		private General.DesktopControls.RegionZonesControl.IRegion CreateRegion2()
+		private Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion CreateRegion2()
 		{
-			return new General.DesktopControls.RegionZonesControl.Region(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000177, true, (z0, Owner0, Parent0) => {
+			return new Bentley.LorneRia.DesktopControls.RegionZonesControl.Region(CSAConnectionDesign.LanguageStrings.CSAStrings.LABEL_DEP_00000177, true, (z0, Owner0, Parent0) => {
 				// Create Zone 0
 				var Zone0 = new WebCoverPlateCS_VM_Zone4(this.mConnection, this.mDatabase);
 				Zone0.DataValueChanged += PonDataValueChanged;
@@ -1535,11 +1536,11 @@ namespace CSAConnectionDesignVM.Connections
 			}
 		}
 		// Assemble
-		public General.DesktopControls.RegionZonesControl.IRegion[] Assemble()
+		public Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[] Assemble()
 		{
 			// The array order is the order of the guide regions. Loads and options come first,
 			// then setback and both columns, then the splice plates and bolts.
-			var guides=new General.DesktopControls.RegionZonesControl.IRegion[]{
+			var guides=new Bentley.LorneRia.DesktopControls.RegionZonesControl.IRegion[]{
 			this.CreateRegion0(),
 			this.CreateRegion1(),
 			this.CreateRegion2()};

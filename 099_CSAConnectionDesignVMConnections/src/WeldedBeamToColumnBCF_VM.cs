@@ -7,8 +7,8 @@ using CSAConnectionDesign.Connections;
 using CSAConnectionDesign.LanguageStrings;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using Bentley.Structural.Units;
 using General.Core;
 using SteelFrameConnectionElements;
@@ -605,7 +605,7 @@ namespace CSAConnectionDesignVM.Connections
                     (mDatabase.Sections,
                     delegate (string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.W;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 // Only materials whose type is Steel are offered.
                 mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
@@ -1129,7 +1129,7 @@ namespace CSAConnectionDesignVM.Connections
                     (mDatabase.Sections,
                     delegate (string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.W;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 mArticleFactoryLeftBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
                     (mDatabase.Materials,
@@ -1667,7 +1667,7 @@ namespace CSAConnectionDesignVM.Connections
                     (mDatabase.Sections,
                     delegate (string Item)
                     {
-                        return mDatabase.Sections[Item].Shape == SectionShapes.W;
+                        return mDatabase.Sections[Item].Shape == SectionShapes.IBeam;
                     });
                 mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>
                     (mDatabase.Materials,

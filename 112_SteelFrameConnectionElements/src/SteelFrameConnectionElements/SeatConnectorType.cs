@@ -1,0 +1,10 @@
+namespace SteelFrameConnectionElements;
+
+/// <summary>
+/// The seat of a seated connection.
+/// </summary>
+public enum SeatConnectorType
+{
+    Angle = 0,
+    Tee = 1
+}

@@ -1,0 +1,1492 @@
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Forces.G;
+using ConnectionDesignFramework.Framework;
+using SteelFrameConnectionElements;
+
+namespace CSAConnectionDesign.Connections
+{
+    /// <summary>
+    /// The gusset-plate column-beam-braces connection to CSA S16: its loads, the column, the beams, up
+    /// to four braces with their gussets and connectors (bolted or welded), and the beam-to-column and
+    /// gusset-to-member interfaces.
+    /// </summary>
+    public interface IGPlateCBB : IConnection
+    {
+        int LColCnx_CA_BP_bolts_nrow { get; set; }
+
+        int LColCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity LColCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity LColCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity LColCnx_CA_BP_Leh { get; set; }
+
+        Quantity LColCnx_CA_BP_Lev { get; set; }
+
+        string LColCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity LColCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity LColCnx_CA_SP_L { get; set; }
+
+        Quantity LColCnx_SP_tp { get; set; }
+
+        string LColCnx_SP_Material { get; set; }
+
+        string LColCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes LColCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LColCnx_SP_BP_bolts_nrow { get; set; }
+
+        int LColCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity LColCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity LColCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity LColCnx_SP_BP_Lev { get; set; }
+
+        Quantity LColCnx_SP_BP_Leh { get; set; }
+
+        Quantity LColCnx_SP_a { get; set; }
+
+        string LColCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity LColCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity LColCnx_SP_Eccentricity { get; set; }
+
+        ExtendedPlateConfiguration LeftColumnBEPlateType { get; set; }
+
+        string LeftColumnEndplateMaterial { get; set; }
+
+        Quantity LeftColumnTp { get; set; }
+
+        Quantity LeftColumnFlushExtensionDistance { get; set; }
+
+        WeldTypeDraw LeftColumnBeamTopFlangeWeldType { get; set; }
+
+        string LeftColumnBeamTopFlangeWeld { get; set; }
+
+        Quantity LeftColumnBeamTopFlangeWeldSize { get; set; }
+
+        WeldTypeDraw LeftColumnBeamBottomFlangeWeldType { get; set; }
+
+        string LeftColumnBeamBottomFlangeWeld { get; set; }
+
+        Quantity LeftColumnBeamBottomFlangeWeldSize { get; set; }
+
+        string LeftColumnWebShearWeld { get; set; }
+
+        Quantity LeftColumnWebShearWeldSize { get; set; }
+
+        string LeftColumnBolt { get; set; }
+
+        HoleTypes LeftColumnColumnPlateBoltsBoltHT { get; set; }
+
+        SlotDirection LeftColumnColumnPlateBoltsBoltVertSlot { get; set; }
+
+        HoleTypes LeftColumnEndPlateBoltsBoltHT { get; set; }
+
+        SlotDirection LeftColumnEndPlateBoltsBoltVertSlot { get; set; }
+
+        Quantity LeftColumnSpaH { get; set; }
+
+        Quantity LeftColumnLev { get; set; }
+
+        Quantity LeftColumnLeh { get; set; }
+
+        int LeftColumnOuterTopBoltRow { get; set; }
+
+        Quantity LeftColumnOuterTopBoltSpaV { get; set; }
+
+        Quantity LeftColumnOuterTopBoltBeamFlangeDistance { get; set; }
+
+        int LeftColumnInnerTopBoltRow { get; set; }
+
+        Quantity LeftColumnInnerTopBoltBeamFlangeDistance { get; set; }
+
+        Quantity LeftColumnInnerTopBoltSpaV { get; set; }
+
+        int LeftColumnInnerBottomBoltRow { get; set; }
+
+        Quantity LeftColumnInnerBottomBoltBeamFlangeDistance { get; set; }
+
+        Quantity LeftColumnInnerBottomBoltSpaV { get; set; }
+
+        int LeftColumnOuterBottomBoltRow { get; set; }
+
+        Quantity LeftColumnOuterBottomBoltSpaV { get; set; }
+
+        Quantity LeftColumnOuterBottomBeamFlangeDistance { get; set; }
+
+        Quantity URBrace_GussetPlate_t { get; set; }
+
+        string URBrace_GussetPlate_Material { get; set; }
+
+        Quantity URBrace_GussetPlate_VerLength { get; set; }
+
+        Quantity URBrace_GussetPlate_HorLength { get; set; }
+
+        Quantity UpperRightBraceDirectlyBoltedEndPlateBraceSetback { get; set; }
+
+        bool URBrace_WithAngles { get; set; }
+
+        bool URBrace_WithPlates { get; set; }
+
+        ConnectionTypes URBrace_DC_Welded { get; set; }
+
+        HollowSectionEndConnectionType URBrace_DC_EndConnectionType { get; set; }
+
+        int Anything { get; }
+
+        EndTeeConnectorType URBrace_DC_EndTeeConnectorType { get; set; }
+
+        string URBrace_DC_EndTeeConnectorMaterial { get; set; }
+
+        string URBrace_DC_EndTeeSection { get; set; }
+
+        Quantity URBrace_DC_EndTeePlateThickness { get; set; }
+
+        Quantity URBrace_DC_EndFlangePlateThickness { get; set; }
+
+        string URBrace_DC_EndPlateMaterial { get; set; }
+
+        Quantity URBrace_DC_EndPlateThickness { get; set; }
+
+        string URBrace_DC_CoverPlatesMaterial { get; set; }
+
+        Quantity URBrace_DC_CoverPlatesSpliceGap { get; set; }
+
+        Quantity URBrace_DC_CoverPlatesThickness { get; set; }
+
+        HoleTypes URBraceDirectlyBoltedCoverPlatesHoleType { get; set; }
+
+        SlotDirection URDirectlyBoltedCoverPlatesSlotDirection { get; set; }
+
+        string URBrace_DC_EndWeld { get; set; }
+
+        Quantity URBrace_DC_EndWeldSize { get; set; }
+
+        WeldTypeDraw URBrace_DC_EndWeldType { get; set; }
+
+        Quantity URBrace_DC_EndTeeStemFlangeWeldSize { get; set; }
+
+        Quantity URBrace_DC_EndPlateBraceWeldClearance { get; set; }
+
+        bool URWeldReturn { get; set; }
+
+        Quantity URBraceDirectlyBoltedEndPlateSlottedWeldLength { get; set; }
+
+        string URBrace_DC_Bolts_bolt { get; set; }
+
+        HoleTypes URBrace_DC_Bolts_bolt_HT { get; set; }
+
+        SlotDirection URBrace_DC_Bolts_bolt_VertSlot { get; set; }
+
+        HoleTypes URGusset_DC_Bolts_bolt_HT { get; set; }
+
+        SlotDirection URGusset_DC_Bolts_bolt_VertSlot { get; set; }
+
+        int URBrace_DC_Bolts_ncol { get; set; }
+
+        int URBrace_DC_Bolts_nrow { get; set; }
+
+        Quantity URBrace_DC_Bolts_spaH { get; set; }
+
+        Quantity URBrace_DC_Bolts_spaV { get; set; }
+
+        Quantity URBrace_DC_Leh { get; set; }
+
+        Quantity URBrace_DC_Lev { get; set; }
+
+        string URBrace_DC_TieRod_PlateMaterial { get; set; }
+
+        Quantity URBrace_DC_TieRod_PlateThickness { get; set; }
+
+        Quantity URBrace_DC_TieRod_Setback { get; set; }
+
+        string URBrace_DC_TieRod_Weld { get; set; }
+
+        Quantity URBrace_DC_TieRod_WeldSize { get; set; }
+
+        Quantity URBrace_DC_TieRod_WeldLength { get; set; }
+
+        Quantity URBrace_DC_TieRod_WeldClearance { get; set; }
+
+        Quantity URBrace_FlattenedEndClearance { get; set; }
+
+        Quantity URBrace_DC_Toe_L { get; set; }
+
+        Quantity URBrace_DC_Heel_L { get; set; }
+
+        string URBrace_DC_Weld { get; set; }
+
+        Quantity URBrace_DC_Weld_Size { get; set; }
+
+        Quantity URBrace_DC_s { get; set; }
+
+        ConnectionTypes URColCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity URColCnx_CA_Gage { get; set; }
+
+        string URColCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes URColCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection URColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int URColCnx_CA_SP_bolts_nrow { get; set; }
+
+        int URColCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity URColCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity URColCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity URColCnx_CA_SP_Leh { get; set; }
+
+        Quantity URColCnx_CA_SP_Lev { get; set; }
+
+        string URColCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity URColCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes URColCnx_CA_WeldedToBeam { get; set; }
+
+        string URColCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes URColCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection URColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int URColCnx_CA_BP_bolts_nrow { get; set; }
+
+        int URColCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity URColCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity URColCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity URColCnx_CA_BP_Leh { get; set; }
+
+        Quantity URColCnx_CA_BP_Lev { get; set; }
+
+        string URColCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity URColCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity URColCnx_CA_SP_L { get; set; }
+
+        Quantity This { get; }
+
+        GussetConnectorType URBeamCnx_ClipType { get; set; }
+
+        Quantity URBrace_GussetPlate_sB { get; set; }
+
+        Quantity URBeamCnx_SP_tp { get; set; }
+
+        string URBeamCnx_SP_Material { get; set; }
+
+        string URBeamCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes URBeamCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection URBeamCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int URBeamCnx_SP_BP_bolts_nrow { get; set; }
+
+        int URBeamCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity URBeamCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity URBeamCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity URBeamCnx_SP_BP_Lev { get; set; }
+
+        Quantity URBeamCnx_SP_BP_Leh { get; set; }
+
+        Quantity URBeamCnx_SP_a { get; set; }
+
+        string URBeamCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity URBeamCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity URBeamCnx_SP_Eccentricity { get; set; }
+
+        string URBeamCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity URBeamCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string URBeamCnx_CA_Angle { get; set; }
+
+        string URBeamCnx_CA_Material { get; set; }
+
+        bool URBeamCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity URBeamCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes URBeamCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity URBeamCnx_CA_Gage { get; set; }
+
+        string URBeamCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes URBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection URBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int URBeamCnx_CA_SP_bolts_nrow { get; set; }
+
+        int URBeamCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity URBeamCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity URBeamCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity URBeamCnx_CA_SP_Leh { get; set; }
+
+        Quantity URBeamCnx_CA_SP_Lev { get; set; }
+
+        string URBeamCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity URBeamCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes URBeamCnx_CA_WeldedToBeam { get; set; }
+
+        string URBeamCnx_CA_BP_bolts_bolt { get; set; }
+
+        SlotDirection ULColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int ULColCnx_CA_BP_bolts_nrow { get; set; }
+
+        int ULColCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity ULColCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity ULColCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity ULColCnx_CA_BP_Leh { get; set; }
+
+        Quantity ULColCnx_CA_BP_Lev { get; set; }
+
+        string ULColCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity ULColCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity ULColCnx_CA_SP_L { get; set; }
+
+        GussetConnectorType ULBeamCnx_ClipType { get; set; }
+
+        Quantity ULBrace_GussetPlate_sB { get; set; }
+
+        Quantity ULBeamCnx_SP_tp { get; set; }
+
+        string ULBeamCnx_SP_Material { get; set; }
+
+        string ULBeamCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes ULBeamCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection ULBeamCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int ULBeamCnx_SP_BP_bolts_nrow { get; set; }
+
+        int ULBeamCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity ULBeamCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity ULBeamCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity ULBeamCnx_SP_BP_Lev { get; set; }
+
+        Quantity ULBeamCnx_SP_BP_Leh { get; set; }
+
+        Quantity ULBeamCnx_SP_a { get; set; }
+
+        string ULBeamCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity ULBeamCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity ULBeamCnx_SP_Eccentricity { get; set; }
+
+        string ULBeamCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity ULBeamCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string ULBeamCnx_CA_Angle { get; set; }
+
+        string ULBeamCnx_CA_Material { get; set; }
+
+        bool ULBeamCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity ULBeamCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes ULBeamCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity ULBeamCnx_CA_Gage { get; set; }
+
+        string ULBeamCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes ULBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        bool HasRightBeam { get; set; }
+
+        bool HasLeftBeam { get; set; }
+
+        bool HasURBrace { get; set; }
+
+        bool HasULBrace { get; set; }
+
+        bool HasLLBrace { get; set; }
+
+        bool HasLRBrace { get; set; }
+
+        bool AlignBeams { get; set; }
+
+        bool GussetCleatAssembly { get; set; }
+
+        string Column_Section { get; set; }
+
+        string Column_Material { get; set; }
+
+        SupportOrientation ColumnOrientation { get; set; }
+
+        bool IsColumnEnd { get; set; }
+
+        BuiltUpIFlangePosition SupportingMemberFlangePosition { get; set; }
+
+        string RightBeam_Section { get; set; }
+
+        string RightBeam_Material { get; set; }
+
+        BuiltUpIFlangePosition RightBeamFlangePosition { get; set; }
+
+        string LeftBeam_Section { get; set; }
+
+        string LeftBeam_Material { get; set; }
+
+        BuiltUpIFlangePosition LeftBeamFlangePosition { get; set; }
+
+        string LLBrace_GussetPlate_Material { get; set; }
+
+        Quantity LLBrace_GussetPlate_VerLength { get; set; }
+
+        Quantity LLBrace_GussetPlate_HorLength { get; set; }
+
+        Quantity LowerLeftBraceDirectlyBoltedEndPlateBraceSetback { get; set; }
+
+        bool LLBrace_WithAngles { get; set; }
+
+        bool LLBrace_WithPlates { get; set; }
+
+        ConnectionTypes LLBrace_DC_Welded { get; set; }
+
+        HollowSectionEndConnectionType LLBrace_DC_EndConnectionType { get; set; }
+
+        EndTeeConnectorType LLBrace_DC_EndTeeConnectorType { get; set; }
+
+        string LLBrace_DC_EndTeeConnectorMaterial { get; set; }
+
+        string LLBrace_DC_EndTeeSection { get; set; }
+
+        Quantity LLBrace_DC_EndTeePlateThickness { get; set; }
+
+        Quantity LLBrace_DC_EndFlangePlateThickness { get; set; }
+
+        string LLBrace_DC_EndPlateMaterial { get; set; }
+
+        Quantity LLBrace_DC_EndPlateThickness { get; set; }
+
+        string LLBrace_DC_CoverPlatesMaterial { get; set; }
+
+        Quantity LLBrace_DC_CoverPlatesSpliceGap { get; set; }
+
+        Quantity LLBrace_DC_CoverPlatesThickness { get; set; }
+
+        HoleTypes LLBraceDirectlyBoltedCoverPlatesHoleType { get; set; }
+
+        SlotDirection LLDirectlyBoltedCoverPlatesSlotDirection { get; set; }
+
+        string LLBrace_DC_EndWeld { get; set; }
+
+        Quantity LLBrace_DC_EndWeldSize { get; set; }
+
+        WeldTypeDraw LLBrace_DC_EndWeldType { get; set; }
+
+        Quantity LLBrace_DC_EndTeeStemFlangeWeldSize { get; set; }
+
+        Quantity LLBrace_DC_EndPlateBraceWeldClearance { get; set; }
+
+        bool LLWeldReturn { get; set; }
+
+        Quantity LLBraceDirectlyBoltedEndPlateSlottedWeldLength { get; set; }
+
+        string LLBrace_DC_Bolts_bolt { get; set; }
+
+        HoleTypes LLBrace_DC_Bolts_bolt_HT { get; set; }
+
+        SlotDirection LLBrace_DC_Bolts_bolt_VertSlot { get; set; }
+
+        HoleTypes LLGusset_DC_Bolts_bolt_HT { get; set; }
+
+        SlotDirection LLGusset_DC_Bolts_bolt_VertSlot { get; set; }
+
+        int LLBrace_DC_Bolts_ncol { get; set; }
+
+        int LLBrace_DC_Bolts_nrow { get; set; }
+
+        Quantity LLBrace_DC_Bolts_spaH { get; set; }
+
+        Quantity LLBrace_DC_Bolts_spaV { get; set; }
+
+        Quantity LLBrace_DC_Leh { get; set; }
+
+        Quantity LLBrace_DC_Lev { get; set; }
+
+        string LLBrace_DC_TieRod_PlateMaterial { get; set; }
+
+        Quantity LLBrace_DC_TieRod_PlateThickness { get; set; }
+
+        Quantity LLBrace_DC_TieRod_Setback { get; set; }
+
+        string LLBrace_DC_TieRod_Weld { get; set; }
+
+        Quantity LLBrace_DC_TieRod_WeldSize { get; set; }
+
+        Quantity LLBrace_DC_TieRod_WeldLength { get; set; }
+
+        Quantity LLBrace_DC_TieRod_WeldClearance { get; set; }
+
+        Quantity LLBrace_FlattenedEndClearance { get; set; }
+
+        Quantity LLBrace_DC_Toe_L { get; set; }
+
+        Quantity LLBrace_DC_Heel_L { get; set; }
+
+        string LLBrace_DC_Weld { get; set; }
+
+        Quantity LLBrace_DC_Weld_Size { get; set; }
+
+        Quantity LLBrace_DC_s { get; set; }
+
+        GussetConnectorType LLColCnx_ClipType { get; set; }
+
+        Quantity LLBrace_GussetPlate_sC { get; set; }
+
+        Quantity LLColCnx_SP_tp { get; set; }
+
+        string LLColCnx_SP_Material { get; set; }
+
+        string LLColCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes LLColCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LLColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LLColCnx_SP_BP_bolts_nrow { get; set; }
+
+        int LLColCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity LLColCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity LLColCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity LLColCnx_SP_BP_Lev { get; set; }
+
+        Quantity LLColCnx_SP_BP_Leh { get; set; }
+
+        Quantity LLColCnx_SP_a { get; set; }
+
+        string LLColCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity LLColCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity LLColCnx_SP_Eccentricity { get; set; }
+
+        string LLColCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity LLColCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string LLColCnx_CA_Angle { get; set; }
+
+        string LLColCnx_CA_Material { get; set; }
+
+        bool LLColCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity LLColCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes LLColCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity LLColCnx_CA_Gage { get; set; }
+
+        string LLColCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes LLColCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LLColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int LLColCnx_CA_SP_bolts_nrow { get; set; }
+
+        int LLColCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity LLColCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity LLColCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity LLColCnx_CA_SP_Leh { get; set; }
+
+        Quantity LLColCnx_CA_SP_Lev { get; set; }
+
+        string LLColCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity LLColCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes LLColCnx_CA_WeldedToBeam { get; set; }
+
+        string LLColCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes LLColCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LLColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LLColCnx_CA_BP_bolts_nrow { get; set; }
+
+        int LLColCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity LLColCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity LLColCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity LLColCnx_CA_BP_Leh { get; set; }
+
+        Quantity LLColCnx_CA_BP_Lev { get; set; }
+
+        string LLColCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity LLColCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity LLColCnx_CA_SP_L { get; set; }
+
+        GussetConnectorType LLBeamCnx_ClipType { get; set; }
+
+        Quantity LLBrace_GussetPlate_sB { get; set; }
+
+        Quantity LLBeamCnx_SP_tp { get; set; }
+
+        string LLBeamCnx_SP_Material { get; set; }
+
+        string LLBeamCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes LLBeamCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LLBeamCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LLBeamCnx_SP_BP_bolts_nrow { get; set; }
+
+        int LLBeamCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity LLBeamCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity LLBeamCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity LLBeamCnx_SP_BP_Lev { get; set; }
+
+        Quantity LLBeamCnx_SP_BP_Leh { get; set; }
+
+        Quantity LLBeamCnx_SP_a { get; set; }
+
+        string LLBeamCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity LLBeamCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity LLBeamCnx_SP_Eccentricity { get; set; }
+
+        string LLBeamCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity LLBeamCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string LLBeamCnx_CA_Angle { get; set; }
+
+        string LLBeamCnx_CA_Material { get; set; }
+
+        bool LLBeamCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity LLBeamCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes LLBeamCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity LLBeamCnx_CA_Gage { get; set; }
+
+        string LLBeamCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes LLBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LLBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int LLBeamCnx_CA_SP_bolts_nrow { get; set; }
+
+        int LLBeamCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity LLBeamCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity LLBeamCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity LLBeamCnx_CA_SP_Leh { get; set; }
+
+        Quantity LLBeamCnx_CA_SP_Lev { get; set; }
+
+        string LLBeamCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity LLBeamCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes LLBeamCnx_CA_WeldedToBeam { get; set; }
+
+        string LLBeamCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes LLBeamCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LLBeamCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LLBeamCnx_CA_BP_bolts_nrow { get; set; }
+
+        int LLBeamCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity LLBeamCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity LLBeamCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity LLBeamCnx_CA_BP_Leh { get; set; }
+
+        Quantity LLBeamCnx_CA_BP_Lev { get; set; }
+
+        string LLBeamCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity LLBeamCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity LLBeamCnx_CA_SP_L { get; set; }
+
+        Quantity LRBrace_GussetPlate_t { get; set; }
+
+        string LRBrace_GussetPlate_Material { get; set; }
+
+        Quantity LRBrace_GussetPlate_VerLength { get; set; }
+
+        Quantity LRBrace_GussetPlate_HorLength { get; set; }
+
+        Quantity LowerRightBraceDirectlyBoltedEndPlateBraceSetback { get; set; }
+
+        bool LRBrace_WithAngles { get; set; }
+
+        bool LRBrace_WithPlates { get; set; }
+
+        ConnectionTypes LRBrace_DC_Welded { get; set; }
+
+        HollowSectionEndConnectionType LRBrace_DC_EndConnectionType { get; set; }
+
+        EndTeeConnectorType LRBrace_DC_EndTeeConnectorType { get; set; }
+
+        string LRBrace_DC_EndTeeConnectorMaterial { get; set; }
+
+        string LRBrace_DC_EndTeeSection { get; set; }
+
+        Quantity LRBrace_DC_EndTeePlateThickness { get; set; }
+
+        Quantity LRBrace_DC_EndFlangePlateThickness { get; set; }
+
+        string LRBrace_DC_EndPlateMaterial { get; set; }
+
+        Quantity LRBrace_DC_EndPlateThickness { get; set; }
+
+        string LRBrace_DC_CoverPlatesMaterial { get; set; }
+
+        Quantity LRBrace_DC_CoverPlatesSpliceGap { get; set; }
+
+        Quantity LRBrace_DC_CoverPlatesThickness { get; set; }
+
+        HoleTypes LRBraceDirectlyBoltedCoverPlatesHoleType { get; set; }
+
+        SlotDirection LRDirectlyBoltedCoverPlatesSlotDirection { get; set; }
+
+        string LRBrace_DC_EndWeld { get; set; }
+
+        Quantity LRBrace_DC_EndWeldSize { get; set; }
+
+        WeldTypeDraw LRBrace_DC_EndWeldType { get; set; }
+
+        Quantity LRBrace_DC_EndTeeStemFlangeWeldSize { get; set; }
+
+        Quantity LRBrace_DC_EndPlateBraceWeldClearance { get; set; }
+
+        bool LRWeldReturn { get; set; }
+
+        Quantity LRBraceDirectlyBoltedEndPlateSlottedWeldLength { get; set; }
+
+        Quantity That { get; }
+
+        string LRBrace_DC_Bolts_bolt { get; set; }
+
+        HoleTypes LRBrace_DC_Bolts_bolt_HT { get; set; }
+
+        SlotDirection LRBrace_DC_Bolts_bolt_VertSlot { get; set; }
+
+        HoleTypes LRGusset_DC_Bolts_bolt_HT { get; set; }
+
+        SlotDirection LRGusset_DC_Bolts_bolt_VertSlot { get; set; }
+
+        int LRBrace_DC_Bolts_ncol { get; set; }
+
+        int LRBrace_DC_Bolts_nrow { get; set; }
+
+        Quantity LRBrace_DC_Bolts_spaH { get; set; }
+
+        Quantity LRBrace_DC_Bolts_spaV { get; set; }
+
+        Quantity LRBrace_DC_Leh { get; set; }
+
+        Quantity LRBrace_DC_Lev { get; set; }
+
+        string LRBrace_DC_TieRod_PlateMaterial { get; set; }
+
+        Quantity LRBrace_DC_TieRod_PlateThickness { get; set; }
+
+        Quantity LRBrace_DC_TieRod_Setback { get; set; }
+
+        string LRBrace_DC_TieRod_Weld { get; set; }
+
+        Quantity LRBrace_DC_TieRod_WeldSize { get; set; }
+
+        Quantity LRBrace_DC_TieRod_WeldLength { get; set; }
+
+        Quantity LRBrace_DC_TieRod_WeldClearance { get; set; }
+
+        Quantity LRBrace_FlattenedEndClearance { get; set; }
+
+        Quantity LRBrace_DC_Toe_L { get; set; }
+
+        Quantity LRBrace_DC_Heel_L { get; set; }
+
+        string LRBrace_DC_Weld { get; set; }
+
+        Quantity LRBrace_DC_Weld_Size { get; set; }
+
+        Quantity LRBrace_DC_s { get; set; }
+
+        Quantity ULBrace_dV { get; set; }
+
+        Quantity ULBrace_WP_x { get; set; }
+
+        Quantity ULBrace_WP_y { get; set; }
+
+        Quantity ULBrace_GussetPlate_Le { get; set; }
+
+        Quantity ULBrace_GussetPlate_LeS { get; set; }
+
+        Quantity ULBrace_GussetPlate_LeI { get; set; }
+
+        string LLBrace_Section { get; set; }
+
+        string LLBrace_Material { get; set; }
+
+        double LLBrace_SlopeAngle { get; set; }
+
+        BraceRotationAngle LLBrace_Rotation { get; set; }
+
+        bool LLBrace_OSL { get; set; }
+
+        bool LLBrace_LSOG { get; set; }
+
+        bool LLBrace_Invert { get; set; }
+
+        Quantity LLBrace_dV { get; set; }
+
+        Quantity LLBrace_WP_x { get; set; }
+
+        Quantity LLBrace_WP_y { get; set; }
+
+        Quantity LLBrace_GussetPlate_Le { get; set; }
+
+        Quantity LLBrace_GussetPlate_LeS { get; set; }
+
+        Quantity LLBrace_GussetPlate_LeI { get; set; }
+
+        string LRBrace_Section { get; set; }
+
+        GussetConnectorType LRColCnx_ClipType { get; set; }
+
+        Quantity LRBrace_GussetPlate_sC { get; set; }
+
+        Quantity LRColCnx_SP_tp { get; set; }
+
+        string LRColCnx_SP_Material { get; set; }
+
+        string LRColCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes LRColCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LRColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LRColCnx_SP_BP_bolts_nrow { get; set; }
+
+        int LRColCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity LRColCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity LRColCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity LRColCnx_SP_BP_Lev { get; set; }
+
+        Quantity LRColCnx_SP_BP_Leh { get; set; }
+
+        Quantity LRColCnx_SP_a { get; set; }
+
+        string LRColCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity LRColCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity LRColCnx_SP_Eccentricity { get; set; }
+
+        string LRColCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity LRColCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string LRColCnx_CA_Angle { get; set; }
+
+        string LRColCnx_CA_Material { get; set; }
+
+        bool LRColCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity LRColCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes LRColCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity LRColCnx_CA_Gage { get; set; }
+
+        string LRColCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes LRColCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LRColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int LRColCnx_CA_SP_bolts_nrow { get; set; }
+
+        int LRColCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity LRColCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity LRColCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity LRColCnx_CA_SP_Leh { get; set; }
+
+        Quantity LRColCnx_CA_SP_Lev { get; set; }
+
+        string LRColCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity LRColCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes LRColCnx_CA_WeldedToBeam { get; set; }
+
+        string LRColCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes LRColCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LRColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LRColCnx_CA_BP_bolts_nrow { get; set; }
+
+        int LRColCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity LRColCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity LRColCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity LRColCnx_CA_BP_Leh { get; set; }
+
+        Quantity LRColCnx_CA_BP_Lev { get; set; }
+
+        string LRColCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity LRColCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity LRColCnx_CA_SP_L { get; set; }
+
+        GussetConnectorType LRBeamCnx_ClipType { get; set; }
+
+        Quantity LRBrace_GussetPlate_sB { get; set; }
+
+        Quantity LRBeamCnx_SP_tp { get; set; }
+
+        string LRBeamCnx_SP_Material { get; set; }
+
+        string LRBeamCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes LRBeamCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LRBeamCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LRBeamCnx_SP_BP_bolts_nrow { get; set; }
+
+        int LRBeamCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity LRBeamCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity LRBeamCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity LRBeamCnx_SP_BP_Lev { get; set; }
+
+        Quantity LRBeamCnx_SP_BP_Leh { get; set; }
+
+        Quantity LRBeamCnx_SP_a { get; set; }
+
+        string LRBeamCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity LRBeamCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity LRBeamCnx_SP_Eccentricity { get; set; }
+
+        string LRBeamCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity LRBeamCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string LRBeamCnx_CA_Angle { get; set; }
+
+        string LRBeamCnx_CA_Material { get; set; }
+
+        bool LRBeamCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity LRBeamCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes LRBeamCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity LRBeamCnx_CA_Gage { get; set; }
+
+        string LRBeamCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes LRBeamCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        string LRBrace_Material { get; set; }
+
+        double LRBrace_SlopeAngle { get; set; }
+
+        BraceRotationAngle LRBrace_Rotation { get; set; }
+
+        bool LRBrace_OSL { get; set; }
+
+        bool LRBrace_LSOG { get; set; }
+
+        bool LRBrace_Invert { get; set; }
+
+        Quantity LRBrace_dV { get; set; }
+
+        Quantity LRBrace_WP_x { get; set; }
+
+        Quantity LRBrace_WP_y { get; set; }
+
+        Quantity LRBrace_GussetPlate_Le { get; set; }
+
+        Quantity LRBrace_GussetPlate_LeS { get; set; }
+
+        Quantity LRBrace_GussetPlate_LeI { get; set; }
+
+        GussetConnectorType RColCnx_ClipType { get; set; }
+
+        Quantity RightBeam_s { get; set; }
+
+        string RColCnx_CA_Angle { get; set; }
+
+        string RColCnx_CA_Material { get; set; }
+
+        bool RColCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity RColCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes RColCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity RColCnx_CA_Gage { get; set; }
+
+        string RColCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes RColCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection RColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int RColCnx_CA_SP_bolts_nrow { get; set; }
+
+        int RColCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity RColCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity RColCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity RColCnx_CA_SP_Leh { get; set; }
+
+        Quantity RColCnx_CA_SP_Lev { get; set; }
+
+        string RColCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity RColCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes RColCnx_CA_WeldedToBeam { get; set; }
+
+        string RColCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes RColCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection RColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int RColCnx_CA_BP_bolts_nrow { get; set; }
+
+        int RColCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity RColCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity RColCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity RColCnx_CA_BP_Leh { get; set; }
+
+        Quantity RColCnx_CA_BP_Lev { get; set; }
+
+        string RColCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity RColCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity RColCnx_CA_SP_L { get; set; }
+
+        Quantity RColCnx_SP_tp { get; set; }
+
+        string RColCnx_SP_Material { get; set; }
+
+        string RColCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes RColCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection RColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int RColCnx_SP_BP_bolts_nrow { get; set; }
+
+        int RColCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity RColCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity RColCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity RColCnx_SP_BP_Lev { get; set; }
+
+        Quantity RColCnx_SP_BP_Leh { get; set; }
+
+        Quantity RColCnx_SP_a { get; set; }
+
+        string RColCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity RColCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity RColCnx_SP_Eccentricity { get; set; }
+
+        ExtendedPlateConfiguration RightColumnBEPlateType { get; set; }
+
+        string RightColumnEndplateMaterial { get; set; }
+
+        Quantity RightColumnTp { get; set; }
+
+        Quantity RightColumnFlushExtensionDistance { get; set; }
+
+        WeldTypeDraw RightColumnBeamTopFlangeWeldType { get; set; }
+
+        string RightColumnBeamTopFlangeWeld { get; set; }
+
+        Quantity RightColumnBeamTopFlangeWeldSize { get; set; }
+
+        WeldTypeDraw RightColumnBeamBottomFlangeWeldType { get; set; }
+
+        string RightColumnBeamBottomFlangeWeld { get; set; }
+
+        Quantity RightColumnBeamBottomFlangeWeldSize { get; set; }
+
+        string RightColumnWebShearWeld { get; set; }
+
+        Quantity RightColumnWebShearWeldSize { get; set; }
+
+        string RightColumnBolt { get; set; }
+
+        HoleTypes RightColumnColumnPlateBoltsBoltHT { get; set; }
+
+        SlotDirection RightColumnColumnPlateBoltsBoltVertSlot { get; set; }
+
+        HoleTypes RightColumnEndPlateBoltsBoltHT { get; set; }
+
+        SlotDirection RightColumnEndPlateBoltsBoltVertSlot { get; set; }
+
+        Quantity RightColumnSpaH { get; set; }
+
+        Quantity RightColumnLev { get; set; }
+
+        Quantity RightColumnLeh { get; set; }
+
+        int RightColumnOuterTopBoltRow { get; set; }
+
+        Quantity RightColumnOuterTopBoltSpaV { get; set; }
+
+        Quantity RightColumnOuterTopBoltBeamFlangeDistance { get; set; }
+
+        int RightColumnInnerTopBoltRow { get; set; }
+
+        Quantity RightColumnInnerTopBoltBeamFlangeDistance { get; set; }
+
+        Quantity RightColumnInnerTopBoltSpaV { get; set; }
+
+        int RightColumnInnerBottomBoltRow { get; set; }
+
+        Quantity RightColumnInnerBottomBoltBeamFlangeDistance { get; set; }
+
+        Quantity RightColumnInnerBottomBoltSpaV { get; set; }
+
+        int RightColumnOuterBottomBoltRow { get; set; }
+
+        Quantity RightColumnOuterBottomBoltSpaV { get; set; }
+
+        Quantity RightColumnOuterBottomBeamFlangeDistance { get; set; }
+
+        GussetConnectorType LColCnx_ClipType { get; set; }
+
+        Quantity LeftBeam_s { get; set; }
+
+        string LColCnx_CA_Angle { get; set; }
+
+        string LColCnx_CA_Material { get; set; }
+
+        bool LColCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity LColCnx_CA_Eccentricity { get; set; }
+
+        ConnectionTypes LColCnx_CA_WeldedToSupport { get; set; }
+
+        Quantity LColCnx_CA_Gage { get; set; }
+
+        string LColCnx_CA_SP_bolts_bolt { get; set; }
+
+        HoleTypes LColCnx_CA_SP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LColCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int LColCnx_CA_SP_bolts_nrow { get; set; }
+
+        int LColCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity LColCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity LColCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity LColCnx_CA_SP_Leh { get; set; }
+
+        Quantity LColCnx_CA_SP_Lev { get; set; }
+
+        string LColCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity LColCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes LColCnx_CA_WeldedToBeam { get; set; }
+
+        string LColCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes LColCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LColCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        Quantity LLBrace_GussetPlate_t { get; set; }
+
+        SlotDirection ULBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int ULBeamCnx_CA_SP_bolts_nrow { get; set; }
+
+        int ULBeamCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity ULBeamCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity ULBeamCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity ULBeamCnx_CA_SP_Leh { get; set; }
+
+        Quantity ULBeamCnx_CA_SP_Lev { get; set; }
+
+        string ULBeamCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity ULBeamCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes ULBeamCnx_CA_WeldedToBeam { get; set; }
+
+        string ULBeamCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes ULBeamCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection ULBeamCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int ULBeamCnx_CA_BP_bolts_nrow { get; set; }
+
+        int ULBeamCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity ULBeamCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity ULBeamCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity ULBeamCnx_CA_BP_Leh { get; set; }
+
+        Quantity ULBeamCnx_CA_BP_Lev { get; set; }
+
+        string ULBeamCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity ULBeamCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity ULBeamCnx_CA_SP_L { get; set; }
+
+        ILoadsCBB Loads { get; }
+
+        GussetDimensionCalculationMethod Manual { get; set; }
+
+        UFMMomentAppliedToInterface MomentProvidedBy { get; set; }
+
+        bool ShearPlanePassesThroughBoltThreads { get; set; }
+
+        bool ShearedEdges { get; set; }
+
+        bool Continuous { get; set; }
+
+        bool HasFullEndPlateAtRightSide { get; set; }
+
+        bool HasFullEndPlateAtLeftSide { get; set; }
+
+        GussetConnectorType URColCnx_ClipType { get; set; }
+
+        Quantity URBrace_GussetPlate_sC { get; set; }
+
+        Quantity URColCnx_SP_tp { get; set; }
+
+        string URColCnx_SP_Material { get; set; }
+
+        string URColCnx_SP_BP_bolts_bolt { get; set; }
+
+        HoleTypes URColCnx_SP_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection URColCnx_SP_BP_bolts_bolt_VertSlot { get; set; }
+
+        int URColCnx_SP_BP_bolts_nrow { get; set; }
+
+        int URColCnx_SP_BP_bolts_ncol { get; set; }
+
+        Quantity URColCnx_SP_BP_bolts_spaH { get; set; }
+
+        Quantity URColCnx_SP_BP_bolts_spaV { get; set; }
+
+        Quantity URColCnx_SP_BP_Lev { get; set; }
+
+        Quantity URColCnx_SP_BP_Leh { get; set; }
+
+        Quantity URColCnx_SP_a { get; set; }
+
+        string URColCnx_SP_SP_welds_Weld { get; set; }
+
+        Quantity URColCnx_SP_SP_welds_Weld_Size { get; set; }
+
+        Quantity URColCnx_SP_Eccentricity { get; set; }
+
+        string URColCnx_DW_BP_welds_Weld { get; set; }
+
+        Quantity URColCnx_DW_BP_welds_Weld_Size { get; set; }
+
+        string URColCnx_CA_Angle { get; set; }
+
+        string URColCnx_CA_Material { get; set; }
+
+        bool URColCnx_CA_LongSideOnSupport { get; set; }
+
+        Quantity URColCnx_CA_Eccentricity { get; set; }
+
+        SlotDirection LRBeamCnx_CA_SP_bolts_bolt_VertSlot { get; set; }
+
+        int LRBeamCnx_CA_SP_bolts_nrow { get; set; }
+
+        int LRBeamCnx_CA_SP_bolts_ncol { get; set; }
+
+        Quantity LRBeamCnx_CA_SP_bolts_spaH { get; set; }
+
+        Quantity LRBeamCnx_CA_SP_bolts_spaV { get; set; }
+
+        Quantity LRBeamCnx_CA_SP_Leh { get; set; }
+
+        Quantity LRBeamCnx_CA_SP_Lev { get; set; }
+
+        string LRBeamCnx_CA_SP_welds_Weld { get; set; }
+
+        Quantity LRBeamCnx_CA_SP_welds_Weld_Size { get; set; }
+
+        ConnectionTypes LRBeamCnx_CA_WeldedToBeam { get; set; }
+
+        string LRBeamCnx_CA_BP_bolts_bolt { get; set; }
+
+        HoleTypes LRBeamCnx_CA_BP_bolts_bolt_HT { get; set; }
+
+        SlotDirection LRBeamCnx_CA_BP_bolts_bolt_VertSlot { get; set; }
+
+        int LRBeamCnx_CA_BP_bolts_nrow { get; set; }
+
+        int LRBeamCnx_CA_BP_bolts_ncol { get; set; }
+
+        Quantity LRBeamCnx_CA_BP_bolts_spaH { get; set; }
+
+        Quantity LRBeamCnx_CA_BP_bolts_spaV { get; set; }
+
+        Quantity LRBeamCnx_CA_BP_Leh { get; set; }
+
+        Quantity LRBeamCnx_CA_BP_Lev { get; set; }
+
+        string LRBeamCnx_CA_BP_welds_Weld { get; set; }
+
+        Quantity LRBeamCnx_CA_BP_welds_Weld_Size { get; set; }
+
+        Quantity LRBeamCnx_CA_SP_L { get; set; }
+
+        string URBrace_Section { get; set; }
+
+        string URBrace_Material { get; set; }
+
+        double URBrace_SlopeAngle { get; set; }
+
+        BraceRotationAngle URBrace_Rotation { get; set; }
+
+        bool URBrace_OSL { get; set; }
+
+        bool URBrace_LSOG { get; set; }
+
+        bool URBrace_Invert { get; set; }
+
+        Quantity URBrace_dV { get; set; }
+
+        Quantity URBrace_WP_x { get; set; }
+
+        Quantity URBrace_WP_y { get; set; }
+
+        Quantity URBrace_GussetPlate_Le { get; set; }
+
+        Quantity URBrace_GussetPlate_LeS { get; set; }
+
+        Quantity URBrace_GussetPlate_LeI { get; set; }
+
+        string ULBrace_Section { get; set; }
+
+        string ULBrace_Material { get; set; }
+
+        double ULBrace_SlopeAngle { get; set; }
+
+        BraceRotationAngle ULBrace_Rotation { get; set; }
+
+        bool ULBrace_OSL { get; set; }
+
+        bool ULBrace_LSOG { get; set; }
+
+        bool ULBrace_Invert { get; set; }
+    }
+}

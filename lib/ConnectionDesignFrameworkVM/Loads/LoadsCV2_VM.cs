@@ -1,0 +1,53 @@
+using System;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.Structural.Units;
+using ConnectionDesignFramework.Forces.G;
+using General.Core;
+
+namespace ConnectionDesignFrameworkVM
+{
+    /// <summary>
+    /// The worksheet of a CV2 load table: shear V2 per load case.
+    /// </summary>
+    public class LoadsCV2_VM : LoadsSheet_VM<LoadsCV2Record_VM>
+    {
+        private readonly ILoadsCV2 mLoads;
+
+        public LoadsCV2_VM(ILoadsCV2 Loads)
+            : base(Loads)
+        {
+            mLoads = Loads;
+        }
+
+        protected override void Read(int Row, LoadsCV2Record_VM Record)
+        {
+            Record.Description = mLoads.Description[Row];
+            Record.V2 = mLoads.V2[Row];
+        }
+
+        protected override void Write(int Row, LoadsCV2Record_VM Record)
+        {
+            mLoads.Description[Row] = Record.Description;
+            mLoads.V2[Row] = Record.V2;
+        }
+    }
+
+    /// <summary>
+    /// One load case of the worksheet; a new one holds zero force.
+    /// </summary>
+    [Serializable]
+    public class LoadsCV2Record_VM
+    {
+        public LoadsCV2Record_VM()
+        {
+            V2 = 0d.FromDataType(DataType.Force);
+        }
+
+        [Property(0, "Description")]
+        public string Description { get; set; }
+
+        [Property(1, "V2")]
+        [QuantitySpecifications(DataType.Force)]
+        public Quantity V2 { get; set; }
+    }
+}
