@@ -143,8 +143,6 @@ namespace CSAConnectionDesign.Connections
 
         HollowSectionEndConnectionType URBrace_DC_EndConnectionType { get; set; }
 
-        int Anything { get; }
-
         EndTeeConnectorType URBrace_DC_EndTeeConnectorType { get; set; }
 
         string URBrace_DC_EndTeeConnectorMaterial { get; set; }
@@ -282,8 +280,6 @@ namespace CSAConnectionDesign.Connections
         Quantity URColCnx_CA_BP_welds_Weld_Size { get; set; }
 
         Quantity URColCnx_CA_SP_L { get; set; }
-
-        Quantity This { get; }
 
         GussetConnectorType URBeamCnx_ClipType { get; set; }
 
@@ -826,8 +822,6 @@ namespace CSAConnectionDesign.Connections
         bool LRWeldReturn { get; set; }
 
         Quantity LRBraceDirectlyBoltedEndPlateSlottedWeldLength { get; set; }
-
-        Quantity That { get; }
 
         string LRBrace_DC_Bolts_bolt { get; set; }
 
