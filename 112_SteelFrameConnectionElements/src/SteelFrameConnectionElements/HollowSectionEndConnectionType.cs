@@ -6,10 +6,10 @@ namespace SteelFrameConnectionElements;
 public enum HollowSectionEndConnectionType
 {
     None = 0,
+    FlangePlate = 1,
     Joiner = 2,
+    TeeWeldedToEndPlateFlanges = 3,
     TeeSlottedToFlange = 4,
-    FlangePlate = 5,
-    TeeWeldedToEndPlateFlanges = 6,
-    TeeSlottedToEndPlateFlanges = 7,
-    TeeWeldedToCoverPlates = 8
+    TeeSlottedToEndPlateFlanges = 5,
+    TeeWeldedToCoverPlates = 6
 }

@@ -3,7 +3,7 @@ using General.Core;
 namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
-    /// A load table of a column splice: shear V2 per load case.
+    /// A load table of a column splice: the column's shear V2 per load case.
     /// </summary>
     public interface ILoadsCV2 : ISpreadSheetData
     {

@@ -3,7 +3,7 @@ using General.Core;
 namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
-    /// A load table of a mitred knee: the beam's axial force, shear V2 and moment M33 per load case.
+    /// A load table of a mitred knee: axial force, shear V2 and moment M33 per load case.
     /// </summary>
     public interface ILoadsMitredKnee : ISpreadSheetData
     {

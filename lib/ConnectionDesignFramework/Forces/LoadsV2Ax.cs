@@ -3,14 +3,14 @@ using General.Core;
 namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
-    /// A load table of a shear connection: axial force and shear V2 per load case.
+    /// A load table of a shear connection: shear V2 and axial force per load case.
     /// </summary>
     public interface ILoadsV2Ax : ISpreadSheetData
     {
         IStringColumn Description { get; }
 
-        IQuantityColumn Axial { get; }
-
         IQuantityColumn V2 { get; }
+
+        IQuantityColumn Axial { get; }
     }
 }

@@ -7,7 +7,7 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a CAx load table: axial force per load case.
+    /// The worksheet of the ILoadsCAx table. A load table of a column end: the column's axial force per load case.
     /// </summary>
     public class LoadsCAx_VM : LoadsSheet_VM<LoadsCAxRecord_VM>
     {
@@ -22,32 +22,32 @@ namespace ConnectionDesignFrameworkVM
         protected override void Read(int Row, LoadsCAxRecord_VM Record)
         {
             Record.Description = mLoads.Description[Row];
-            Record.Axial = mLoads.Axial[Row];
+            Record.ColAxial = mLoads.ColAxial[Row];
         }
 
         protected override void Write(int Row, LoadsCAxRecord_VM Record)
         {
             mLoads.Description[Row] = Record.Description;
-            mLoads.Axial[Row] = Record.Axial;
+            mLoads.ColAxial[Row] = Record.ColAxial;
         }
     }
 
     /// <summary>
-    /// One load case of the worksheet; a new one holds zero force.
+    /// One load case of the worksheet; a new one holds zero forces and moments.
     /// </summary>
     [Serializable]
     public class LoadsCAxRecord_VM
     {
         public LoadsCAxRecord_VM()
         {
-            Axial = 0d.FromDataType(DataType.Force);
+            ColAxial = 0d.FromDataType(DataType.Force);
         }
 
         [Property(0, "Description")]
         public string Description { get; set; }
 
-        [Property(1, "Axial")]
+        [Property(1, "ColAxial")]
         [QuantitySpecifications(DataType.Force)]
-        public Quantity Axial { get; set; }
+        public Quantity ColAxial { get; set; }
     }
 }

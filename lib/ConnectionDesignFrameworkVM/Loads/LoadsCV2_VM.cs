@@ -7,7 +7,7 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a CV2 load table: shear V2 per load case.
+    /// The worksheet of the ILoadsCV2 table. A load table of a column splice: the column's shear V2 per load case.
     /// </summary>
     public class LoadsCV2_VM : LoadsSheet_VM<LoadsCV2Record_VM>
     {
@@ -33,7 +33,7 @@ namespace ConnectionDesignFrameworkVM
     }
 
     /// <summary>
-    /// One load case of the worksheet; a new one holds zero force.
+    /// One load case of the worksheet; a new one holds zero forces and moments.
     /// </summary>
     [Serializable]
     public class LoadsCV2Record_VM

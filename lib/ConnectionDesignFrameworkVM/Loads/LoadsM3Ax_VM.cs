@@ -7,7 +7,7 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a M3Ax load table: axial force and moment M33 per load case.
+    /// The worksheet of the ILoadsM3Ax table. A load table of a beam end: moment M33 and axial force per load case.
     /// </summary>
     public class LoadsM3Ax_VM : LoadsSheet_VM<LoadsM3AxRecord_VM>
     {
@@ -22,15 +22,15 @@ namespace ConnectionDesignFrameworkVM
         protected override void Read(int Row, LoadsM3AxRecord_VM Record)
         {
             Record.Description = mLoads.Description[Row];
-            Record.Axial = mLoads.Axial[Row];
             Record.M33 = mLoads.M33[Row];
+            Record.Axial = mLoads.Axial[Row];
         }
 
         protected override void Write(int Row, LoadsM3AxRecord_VM Record)
         {
             mLoads.Description[Row] = Record.Description;
-            mLoads.Axial[Row] = Record.Axial;
             mLoads.M33[Row] = Record.M33;
+            mLoads.Axial[Row] = Record.Axial;
         }
     }
 
@@ -42,19 +42,19 @@ namespace ConnectionDesignFrameworkVM
     {
         public LoadsM3AxRecord_VM()
         {
-            Axial = 0d.FromDataType(DataType.Force);
             M33 = 0d.FromDataType(DataType.Moment);
+            Axial = 0d.FromDataType(DataType.Force);
         }
 
         [Property(0, "Description")]
         public string Description { get; set; }
 
-        [Property(1, "Axial")]
-        [QuantitySpecifications(DataType.Force)]
-        public Quantity Axial { get; set; }
-
-        [Property(2, "M33")]
+        [Property(1, "M33")]
         [QuantitySpecifications(DataType.Moment)]
         public Quantity M33 { get; set; }
+
+        [Property(2, "Axial")]
+        [QuantitySpecifications(DataType.Force)]
+        public Quantity Axial { get; set; }
     }
 }

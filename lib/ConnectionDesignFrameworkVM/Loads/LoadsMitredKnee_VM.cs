@@ -7,7 +7,8 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a MitredKnee load table: axial force, shear V2 and moment M33 per load case.
+    /// The worksheet of the ILoadsMitredKnee table. A load table of a mitred knee: axial force, shear V2 and moment M33
+    /// per load case.
     /// </summary>
     public class LoadsMitredKnee_VM : LoadsSheet_VM<LoadsMitredKneeRecord_VM>
     {

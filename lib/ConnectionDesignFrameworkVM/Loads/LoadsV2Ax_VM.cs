@@ -7,7 +7,8 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a V2Ax load table: axial force and shear V2 per load case.
+    /// The worksheet of the ILoadsV2Ax table. A load table of a shear connection: shear V2 and axial force per load
+    /// case.
     /// </summary>
     public class LoadsV2Ax_VM : LoadsSheet_VM<LoadsV2AxRecord_VM>
     {
@@ -22,39 +23,39 @@ namespace ConnectionDesignFrameworkVM
         protected override void Read(int Row, LoadsV2AxRecord_VM Record)
         {
             Record.Description = mLoads.Description[Row];
-            Record.Axial = mLoads.Axial[Row];
             Record.V2 = mLoads.V2[Row];
+            Record.Axial = mLoads.Axial[Row];
         }
 
         protected override void Write(int Row, LoadsV2AxRecord_VM Record)
         {
             mLoads.Description[Row] = Record.Description;
-            mLoads.Axial[Row] = Record.Axial;
             mLoads.V2[Row] = Record.V2;
+            mLoads.Axial[Row] = Record.Axial;
         }
     }
 
     /// <summary>
-    /// One load case of the worksheet; a new one holds zero force.
+    /// One load case of the worksheet; a new one holds zero forces and moments.
     /// </summary>
     [Serializable]
     public class LoadsV2AxRecord_VM
     {
         public LoadsV2AxRecord_VM()
         {
-            Axial = 0d.FromDataType(DataType.Force);
             V2 = 0d.FromDataType(DataType.Force);
+            Axial = 0d.FromDataType(DataType.Force);
         }
 
         [Property(0, "Description")]
         public string Description { get; set; }
 
-        [Property(1, "Axial")]
-        [QuantitySpecifications(DataType.Force)]
-        public Quantity Axial { get; set; }
-
-        [Property(2, "V2")]
+        [Property(1, "V2")]
         [QuantitySpecifications(DataType.Force)]
         public Quantity V2 { get; set; }
+
+        [Property(2, "Axial")]
+        [QuantitySpecifications(DataType.Force)]
+        public Quantity Axial { get; set; }
     }
 }

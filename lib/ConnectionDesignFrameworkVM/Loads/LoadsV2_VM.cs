@@ -7,7 +7,7 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a V2 load table: shear V2 per load case.
+    /// The worksheet of the ILoadsV2 table. A load table of a shear connection: shear V2 per load case.
     /// </summary>
     public class LoadsV2_VM : LoadsSheet_VM<LoadsV2Record_VM>
     {
@@ -33,7 +33,7 @@ namespace ConnectionDesignFrameworkVM
     }
 
     /// <summary>
-    /// One load case of the worksheet; a new one holds zero force.
+    /// One load case of the worksheet; a new one holds zero forces and moments.
     /// </summary>
     [Serializable]
     public class LoadsV2Record_VM
