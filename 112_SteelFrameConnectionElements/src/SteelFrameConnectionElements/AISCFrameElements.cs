@@ -5,14 +5,20 @@ namespace SteelFrameConnectionElements
 /// </summary>
 public enum GussetConnectorType
 {
-    GC_BoltedFillerPlate,
-    GC_SinglePlate,
-    GC_WeldedFillerPlate,
-    GC_IWSectionConnector,
-    GC_AngleConnector,
-    TWO_PLATES,
-    SINGLE_PLATE,
-    CLIP_ANGLE
+    // 0 to 4: the keys 099's CSA gusset editors store.
+    DirectlyWelded = 0,
+    None = 1,
+    Angles = 2,
+    SinglePlate = 3,
+    Plate = 4,
+    GC_BoltedFillerPlate = 5,
+    GC_SinglePlate = 6,
+    GC_WeldedFillerPlate = 7,
+    GC_IWSectionConnector = 8,
+    GC_AngleConnector = 9,
+    TWO_PLATES = 10,
+    SINGLE_PLATE = 11,
+    CLIP_ANGLE = 12
 }
 
 /// <summary>
@@ -20,8 +26,9 @@ public enum GussetConnectorType
 /// </summary>
 public enum FilletArrangeType
 {
-    AtEndsOfPlate,
-    AroundPlate
+    // The keys 099's flange plate splice editor stores.
+    AtEndsOfPlate = 1,
+    AroundPlate = 3
 }
 
 /// <summary>
@@ -32,20 +39,15 @@ public enum SeismicDesignCategory
 }
 
 /// <summary>
-/// Rotation of a member's section about its own axis.
-/// </summary>
-public enum SectionRotationAngle
-{
-    None,
-    ClockwiseRotationAbout90DegreeZAxis
-}
-
-/// <summary>
 /// The moment frame system of the structure.
 /// </summary>
 public enum MomentFrameType
 {
-    None
+    // The keys the editors offer (0 to 3).
+    None = 0,
+    LimitedDuctility = 1,
+    ModeratelyDuctile = 2,
+    Ductile = 3
 }
 
 /// <summary>

@@ -5,15 +5,16 @@ namespace SteelFrameConnectionElements;
 /// </summary>
 public enum HollowSectionEndConnectionType
 {
-    FlatPlateInFrontAndBehind = 0,
-    FlatPlateInSlot = 1,
-    None = 2,
-    FlangePlate = 3,
-    Joiner = 4,
-    TeeSlottedToFlange = 5,
-    TeeSlottedToEndPlateFlanges = 6,
-    TeeWeldedToCoverPlates = 7,
-    TeeWeldedToEndPlateFlanges = 8,
+    // 0 to 6: the keys 099's CSA brace editors store.
+    None = 0,
+    FlangePlate = 1,
+    Joiner = 2,
+    TeeWeldedToEndPlateFlanges = 3,
+    TeeSlottedToFlange = 4,
+    TeeSlottedToEndPlateFlanges = 5,
+    TeeWeldedToCoverPlates = 6,
+    FlatPlateInFrontAndBehind = 7,
+    FlatPlateInSlot = 8,
     // The seven end details 001's AISC brace editors list.
     EndWelded = 9,
     Slotted1Side = 10,
@@ -29,10 +30,11 @@ public enum HollowSectionEndConnectionType
 /// </summary>
 public enum EndTeeConnectorType
 {
-    StubTeeInFrontAndBehind = 0,
-    StubTeeInSlot = 1,
-    SeatedTee = 2,
-    BoltedToSeatedTee = 3
+    // 0 and 1: the keys 099's CSA brace editors store.
+    BoltedToSeatedTee = 0,
+    SeatedTee = 1,
+    StubTeeInFrontAndBehind = 2,
+    StubTeeInSlot = 3
 }
 
 /// <summary>

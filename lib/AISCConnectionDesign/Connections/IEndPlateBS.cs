@@ -1,4 +1,5 @@
 using Bentley.Structural.Units;
+using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Forces.G;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
