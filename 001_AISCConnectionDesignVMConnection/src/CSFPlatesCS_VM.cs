@@ -5,8 +5,8 @@ using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using SteelFrameConnectionElements;
 
 namespace AISCConnectionDesignVM.Connections
@@ -187,7 +187,7 @@ namespace AISCConnectionDesignVM.Connections
 				// Only I-shaped sections are offered.
 				mArticleFactoryTopColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(
 					mDatabase.Sections,
-					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IShape; });
+					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				// Only steel materials are offered for the column plate.
 				mArticleFactoryTopColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials,
@@ -310,7 +310,7 @@ namespace AISCConnectionDesignVM.Connections
 				// sections.
 				mArticleFactoryBotColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(
 					mDatabase.Sections,
-					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IShape; });
+					delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				mArticleFactoryBotColumnPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(
 					mDatabase.Materials,
 					delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -572,8 +572,8 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Long_SlotStandard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 					};
 				}
 			}
@@ -603,7 +603,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Verical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
 						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000008A),
 					};
 				}
@@ -670,8 +670,8 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBoltedExceptAtDiaphragm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
 					};
 				}
 			}
@@ -827,8 +827,8 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Long_SlotStandard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 					};
 				}
 			}
@@ -854,7 +854,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Verical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
 						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000008A),
 					};
 				}
@@ -944,8 +944,8 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
-						new DisplayedKeyValuePair<int>((int)ConnectionTypes.FullyBoltedExceptAtDiaphragm, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Bolted, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000E),
+						new DisplayedKeyValuePair<int>((int)ConnectionTypes.Welded, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000000F),
 					};
 				}
 			}
@@ -1096,8 +1096,8 @@ namespace AISCConnectionDesignVM.Connections
 					{
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
 						new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Short_Slot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-						new DisplayedKeyValuePair<int>((int)HoleTypes.Long_SlotStandard, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+						new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F),
 					};
 				}
 			}
@@ -1127,7 +1127,7 @@ namespace AISCConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SlotDirection.Verical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
+						new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000089),
 						new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000008A),
 					};
 				}

@@ -2,21 +2,12 @@ using System;
 using Bentley.Structural.Units;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.Core.Services;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.ProvideInformation;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.Connections;
-using SteelFrameConnectionElements.Services;
-using AISCConnectionDesignVM.Filters;
-using AISCConnectionDesignVM.Wizards;
-using General.DesktopControls.ControlsBuilder.Providers;
-using General.DesktopControls.ControlsBuilder;
-using General.DesktopControls.ControlsBuilder.Wizards;
-using General.DesktopControls.ControlsBuilder.Framework;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -42,7 +33,7 @@ namespace AISCConnectionDesignVM.Connections
         // The predicate looks each item up in mDatabase.Sections on every call, so it reads the
         // collection as it stands then, not a copy taken here. Only the nine shapes listed are
         // offered as brace sections.
-        mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.HSS_round || mDatabase.Sections[Item].Shape == SectionShapes.HSS_square || mDatabase.Sections[Item].Shape == SectionShapes.HSS_rectangular || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.WT || mDatabase.Sections[Item].Shape == SectionShapes.W || mDatabase.Sections[Item].Shape == SectionShapes.L || mDatabase.Sections[Item].Shape == SectionShapes.CTube);
+        mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Tee || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
 
         // Brace materials are limited to steel.
         mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

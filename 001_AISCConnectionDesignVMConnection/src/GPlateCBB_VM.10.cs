@@ -1,5 +1,5 @@
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -19,8 +19,8 @@ namespace AISCConnectionDesignVM.Connections
 
                 // Each list has its own factory, built once here and reused for every list
                 // request. The predicate looks each key up in mDatabase.Materials and keeps only
-                // entries whose MaterialType is SteelMaterial.
-                mArticleFactoryURColCnx_SP_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.SteelMaterial);
+                // entries whose MaterialType is Steel.
+                mArticleFactoryURColCnx_SP_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
                 // Bolt and weld factories are given a null predicate, unlike the material and
                 // section factories.
                 mArticleFactoryURColCnx_SP_BP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -28,10 +28,10 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_DW_BP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 // The clip-angle list admits two shapes, Angle and WTee. Dropping either condition
                 // removes those sections from the list.
-                mArticleFactoryURColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.WTee);
+                mArticleFactoryURColCnx_CA_Angle = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Tee);
                 // This uses the same steel-only predicate as the single-plate material list, but
                 // it is a separate factory so the two lists stay independent.
-                mArticleFactoryURColCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.SteelMaterial);
+                mArticleFactoryURColCnx_CA_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
                 mArticleFactoryURColCnx_CA_SP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
                 mArticleFactoryURColCnx_CA_SP_welds_Weld = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Weld, ConnectionDesignFramework.Database.WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURColCnx_CA_BP_bolts_bolt = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Bolt, ConnectionDesignFramework.Database.BoltFilter>(mDatabase.Bolts, null);
@@ -170,11 +170,11 @@ namespace AISCConnectionDesignVM.Connections
                     // int, matching the cast in the setter, so the selected entry and the stored
                     // value stay in step.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item0), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000001),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item1), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000002),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item2), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000003),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item3), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000004),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.Item4), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_SER_0000000B)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_BoltedFillerPlate), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000001),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_SinglePlate), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000002),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_WeldedFillerPlate), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000003),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_IWSectionConnector), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000004),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.GussetConnectorType.GC_AngleConnector), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_SER_0000000B)
                     };
                 }
             }
@@ -289,10 +289,10 @@ namespace AISCConnectionDesignVM.Connections
                     // Four hole-type entries, keyed by HoleTypes Item0 to Item3. A value outside
                     // these can still reach the setter through the cast.
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item0), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item1), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item2), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Item3), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Standard), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.Oversize), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.ShortSlot), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.HoleTypes.LongSlot), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_0000009F)
                     };
                 }
             }
@@ -323,8 +323,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Item0), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
-                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Item1), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Horizontal), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int)(SteelFrameConnectionElements.SlotDirection.Vertical), AISCConnectionDesign.LanguageStrings.AISCStrings.DROPDOWN_JOA_00000083)
                     };
                 }
             }

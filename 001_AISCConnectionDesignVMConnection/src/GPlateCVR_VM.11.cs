@@ -1,13 +1,9 @@
 using AISCConnectionDesign.LanguageStrings;
-using AISCConnectionDesign.UnitsMetric;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Drawing;
-using ConnectionDesignFramework.Drawing.Blueprint.Connection;
-using ConnectionDesignFramework.Elements;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -464,8 +460,8 @@ namespace AISCConnectionDesignVM.Connections
           // value, so it matches the cast in the setter above.
           return new DisplayedKeyValuePair<int>[]
                  {
-                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.PlateWeldedToWebOnly, AISCStrings.DROPDOWN_JOA_000000B6),
-                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.PlateWeldedToWebAndFlange, AISCStrings.DROPDOWN_JOA_000000B7),
+                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.StubTeeInFrontAndBehind, AISCStrings.DROPDOWN_JOA_000000B6),
+                     new DisplayedKeyValuePair<int>((int) EndTeeConnectorType.StubTeeInSlot, AISCStrings.DROPDOWN_JOA_000000B7),
                   };
         }
       }

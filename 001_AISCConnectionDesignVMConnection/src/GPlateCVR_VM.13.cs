@@ -1,6 +1,6 @@
 using Bentley.Structural.Units;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using AISCConnectionDesign.LanguageStrings;
@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryLRBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
                 {
                     Section result = mDatabase.Sections[Item];
-                    if (result.Shape != SectionShapes.LF && result.Shape != SectionShapes.LL)
+                    if (result.Shape != SectionShapes.Angle && result.Shape != SectionShapes.Angle)
                     {
                         return false;
                     }

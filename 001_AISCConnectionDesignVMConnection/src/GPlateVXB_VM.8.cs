@@ -4,7 +4,7 @@ using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using System;
 
@@ -48,7 +48,7 @@ namespace AISCConnectionDesignVM.Connections
             /// returns.
             /// </summary>
             [PropertyValues(203)]
-            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standardholes, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>((int)HoleTypes.Ovalholesshortslots, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>((int)HoleTypes.Ovalholeslongslots, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>((int)HoleTypes.Holeswithnominaldiameters, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
+            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
             /// <summary>
             /// This is shown only while the connection reports item 203 as active. The number
             /// passed must match the Property attribute above.
@@ -79,7 +79,7 @@ namespace AISCConnectionDesignVM.Connections
             /// value, not the list position, decides the direction.
             /// </summary>
             [PropertyValues(204)]
-            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontalslots, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>((int)SlotDirection.Verticalslots, AISCStrings.DROPDOWN_JOA_00000082) }; } }
+            public DisplayedKeyValuePair<int>[] LLGusset_DC_Bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083), new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082) }; } }
             [PropertyVisibleAttribute(204)]
             public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot { get { return this.mConnection.IsActive(204); } }
 
@@ -427,7 +427,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyValues(223)]
-            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndConnectionTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Web, AISCStrings.DROPDOWN_JOA_00000080), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateWeb, AISCStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateWebUniform, AISCStrings.DROPDOWN_SER_00000004), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.TWeb, AISCStrings.DROPDOWN_JOA_000000B5), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateT, AISCStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FillerPlateTUniform, AISCStrings.DROPDOWN_SER_00000006), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedEnd, AISCStrings.DROPDOWN_SER_00000007) }; } }
+            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndConnectionTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.EndWelded, AISCStrings.DROPDOWN_JOA_00000080), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted1Side, AISCStrings.DROPDOWN_SER_00000003), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed1Side, AISCStrings.DROPDOWN_SER_00000004), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2Sides, AISCStrings.DROPDOWN_JOA_000000B5), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.Slotted2SidesflangesPinned, AISCStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezed2Sides, AISCStrings.DROPDOWN_SER_00000006), new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlattenedSqueezedOnFlange, AISCStrings.DROPDOWN_SER_00000007) }; } }
             [PropertyVisibleAttribute(223)]
             public bool IsVisibleLLBrace_DC_EndConnectionType { get { return this.mConnection.IsActive(223); } }
 
@@ -451,7 +451,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Two options, one bolt then two bolts. Each key is the enum member cast to int.
             /// </summary>
             [PropertyValues(224)]
-            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndTeeConnectorTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.OneBolt, AISCStrings.DROPDOWN_JOA_000000B6), new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.TwoBolts, AISCStrings.DROPDOWN_JOA_000000B7) }; } }
+            public DisplayedKeyValuePair<int>[] LLBrace_DC_EndTeeConnectorTypeList { get { return new DisplayedKeyValuePair<int>[] { new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, AISCStrings.DROPDOWN_JOA_000000B6), new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot, AISCStrings.DROPDOWN_JOA_000000B7) }; } }
             [PropertyVisibleAttribute(224)]
             public bool IsVisibleLLBrace_DC_EndTeeConnectorType { get { return this.mConnection.IsActive(224); } }
 

@@ -130,7 +130,7 @@ namespace GBConnectionDesign.Builders
         {
             return new RSupportInfo(mJoint.ColumnSection,
                               mJoint.ColumnMaterial,
-                              SteelFrameConnectionElements.JointType.HalfBeamToColumn
+                              SteelFrameConnectionElements.JointType.ColumnSplice
                 );
         }
 

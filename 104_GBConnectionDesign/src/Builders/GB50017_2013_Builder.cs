@@ -365,7 +365,7 @@ namespace GBConnectionDesign.Builders
 			switch (joint.SupportSection.Shape)
 			{
 				case SectionShapes.IBeam:
-				if (joint.SupportPositionType == JointType.Str_to_Beam_Web)
+				if (joint.SupportPositionType == JointType.BeamToGirder)
 				{
 					switch (joint.SupportFlangePosition)
 					{
@@ -383,7 +383,7 @@ namespace GBConnectionDesign.Builders
 					return joint.SupportSection.d;
 				}
 				case SectionShapes.Rectangular:
-				if (joint.SupportPositionType == JointType.Str_to_Beam_Web)
+				if (joint.SupportPositionType == JointType.BeamToGirder)
 				{
 					return joint.SupportSection.b;
 				}

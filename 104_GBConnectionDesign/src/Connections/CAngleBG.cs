@@ -452,7 +452,7 @@ namespace GBConnectionDesign.Connections
       j.BeamConnectionType = ConnectionTypes.Rigid;
       j.SupportConnectionType = ConnectionTypes.Rigid;
       j.ShortSideOnBeam = ShortSideOnBeam;
-      j.SupportPositionType = JointType.Middle;
+      j.SupportPositionType = JointType.BeamToGirder;
       j.BeamSection = mDatabase.Sections[BeamSection];
       j.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
       j.SkewAngle = SkewAngle;

@@ -1264,7 +1264,7 @@ namespace GBConnectionDesign.Connections
             ConnectionDesignFramework.Joint.DesignParametersGB _DesignParameters = DesignParameters as ConnectionDesignFramework.Joint.DesignParametersGB;
 
             // The support position is always a side support for this connection.
-            _Joint.SupportPositionType = JointType.SideSupport;
+            _Joint.SupportPositionType = JointType.BeamToColumnWeb;
             // Names are looked up in the database. An unknown name gives null here, which HasError
             // reports as 41.
             _Joint.SupportSection = mDatabase.Sections[SupportSection];

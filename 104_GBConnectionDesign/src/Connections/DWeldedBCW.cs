@@ -400,7 +400,7 @@ namespace GBConnectionDesign.Connections
             var joint = Joint as DWJoint;
             var designParameters = DesignParameters as DesignParametersGB;
             
-            joint.SupportPositionType = JointType.Natural;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
             joint.SupportSection = mDatabase.Sections[SupportSection];
             joint.SupportMaterial = mDatabase.Materials[SupportPlateMaterial];
             joint.BeamSection = mDatabase.Sections[BeamSection];

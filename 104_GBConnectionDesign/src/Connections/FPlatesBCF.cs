@@ -1331,7 +1331,7 @@ namespace GBConnectionDesign.Connections
       Temp.SupportSection = mDatabase.Sections[SupportSection];
       // This connection always frames a beam into a column and always welds the flange plates to
       // the support. Only the beam side switches between bolted and welded.
-      Temp.SupportPositionType = JointType.SupportJointBeamColumn;
+      Temp.SupportPositionType = JointType.BeamToColumnWeb;
       Temp.SupportConnectionType = ConnectionTypes.Welded;
       Temp.BeamConnectionType = FPlateBeamPlateBoltsBolted;
       Temp.BeamSection = mDatabase.Sections[BeamSection];

@@ -669,7 +669,7 @@ namespace GBConnectionDesign.Connections
             LJoint.SupportSection = mDatabase.Sections[SupportSection];
             // Fixed for this connection: the support is a column and the plate-to-support side is
             // always welded. Only the beam side follows FPlateBeamPlateBoltsBolted.
-            LJoint.SupportPositionType = JointType.Column;
+            LJoint.SupportPositionType = JointType.BeamToColumnFlange;
             LJoint.SupportConnectionType = ConnectionTypes.Welded;
             LJoint.BeamConnectionType = FPlateBeamPlateBoltsBolted;
             LJoint.BeamSection = mDatabase.Sections[BeamSection];

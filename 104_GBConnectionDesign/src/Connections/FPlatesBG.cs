@@ -551,7 +551,7 @@ namespace GBConnectionDesign.Connections
 
          /* Connection point features */
          joint.SupportSection = mDatabase.Sections[MemberSection];
-         joint.SupportPositionType = SteelFrameConnectionElements.JointType.Intermediate;
+         joint.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToGirder;
          joint.SupportConnectionType = SteelFrameConnectionElements.ConnectionTypes.Welded;
 
          /* Member features */

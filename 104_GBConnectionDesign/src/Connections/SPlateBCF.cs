@@ -595,7 +595,7 @@ namespace GBConnectionDesign.Connections
             // library items to the joint.
             mJoint.SupportSection = mDatabase.Sections[this.SupportSection];
             mJoint.BeamSection = mDatabase.Sections[this.BeamSection];
-            mJoint.SupportPositionType = JointType.Column;
+            mJoint.SupportPositionType = JointType.BeamToColumnWeb;
             mJoint.BeamMaterial = mDatabase.Materials[this.BeamPlateMaterial];
             mJoint.SkewAngle = this.SkewAngle;
             mJoint.SlopeAngle = this.SlopeAngle;

@@ -1453,7 +1453,7 @@ AssignDefaultVariablesValue();
 #line default
 #line hidden
             #line 588 "SPlateBCW.feature"
-            joint.SupportPositionType = JointType.Flange;
+            joint.SupportPositionType = JointType.BeamToColumnFlange;
 #line default
 #line hidden
 

@@ -652,7 +652,7 @@ namespace GBConnectionDesign.Connections
             cnx.SupportSection = mDatabase.Sections[SupportSection];
             cnx.BeamSection = mDatabase.Sections[BeamSection];
             cnx.SinglePlateType = SinglePlateType;
-            cnx.SupportPositionType = JointType.NotDefined;
+            cnx.SupportPositionType = JointType.BeamToGirder;
             cnx.BeamMaterial = mDatabase.Materials[BeamPlateMaterial];
             cnx.SkewAngle = SkewAngle;
             cnx.SlopeAngle = SlopeAngle;

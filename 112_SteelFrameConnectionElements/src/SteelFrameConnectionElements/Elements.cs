@@ -10,7 +10,11 @@ public enum SlotDirection
 {
     Horizontal = 0,
     Vertical = 1,
-    ParallelToForce = 2
+    ParallelToForce = 2,
+    PerpendicularToForce = 3,
+    AlongLongerLegs = 4,
+    AlongShorterLegs = 5,
+    None = 6
 }
 
 public enum HoleTypes
@@ -99,7 +103,10 @@ public enum SupportOrientation
 public enum BraceRotationAngle
 {
     Angle0 = 0,
-    Angle90 = 1
+    Angle90 = 1,
+    Angle180 = 2,
+    Angle270 = 3,
+    Free = 4
 }
 
 /// <summary>
@@ -108,7 +115,16 @@ public enum BraceRotationAngle
 public enum JointType
 {
     BeamToColumnFlange = 0,
-    BeamToColumnWeb = 1
+    BeamToColumnWeb = 1,
+    // K3 (104): the other supports and splices, and the bracing configurations of a gusset.
+    BeamToGirder = 2,
+    BeamSplice = 3,
+    ColumnSplice = 4,
+    Moment = 5,
+    XJoint = 6,
+    VJoint = 7,
+    KJoint = 8,
+    HJoint = 9
 }
 
 /// <summary>

@@ -25,20 +25,26 @@ public enum MomentConnectorTypes
 {
     E = 0,
     F = 1,
-    ConnectorNone = 2,
-    Unstiffened = 3,
-    EndPlate = 4,
-    ExtendedEndPlate = 5,
-    ExtendedStiffened = 6,
-    ExtendedUnstiffened = 7,
-    FlushStiffened = 8,
-    FlushUnstiffened = 9,
-    EndPlateMoment = 10,
-    Flange_Cover_Plate = 11,
-    ClawAngles = 12,
-    DWJoint = 13,
-    Bolted = 14,
-    Welded = 15
+    // The connector pieces 001's fully welded editor lists.
+    WSHAPE = 2,
+    WTEE = 3,
+    CAP_PLATE = 4,
+    FLANGE_PLATE = 5,
+    // 104's (GB) choices.
+    ConnectorNone = 6,
+    Unstiffened = 7,
+    EndPlate = 8,
+    ExtendedEndPlate = 9,
+    ExtendedStiffened = 10,
+    ExtendedUnstiffened = 11,
+    FlushStiffened = 12,
+    FlushUnstiffened = 13,
+    EndPlateMoment = 14,
+    Flange_Cover_Plate = 15,
+    ClawAngles = 16,
+    DWJoint = 17,
+    Bolted = 18,
+    Welded = 19
 }
 
 /// <summary>
@@ -50,9 +56,14 @@ public enum TransverseStiffenerLocation
     AlignedWithBeamTopFlange = 1,
     AlignedWithBeamBottomFlange = 2,
     BetweenBeamFlanges = 3,
-    BothSides = 4,
-    LeftSide = 5,
-    RightSide = 6
+    // 001's fully welded editor's choices.
+    Interior = 4,
+    One_Sided_INT = 5,
+    one_side = 6,
+    // 104's (GB) choices.
+    BothSides = 7,
+    LeftSide = 8,
+    RightSide = 9
 }
 
 /// <summary>
@@ -62,12 +73,16 @@ public enum WebStiffenerType
 {
     WSlabEdge = 0,
     WCenteredOnWebPlyCenter = 1,
+    // 001's fully welded editor's choices.
     None = 2,
-    Doubler = 3,
-    Diagonal = 4,
-    ContinuityPlate = 5,
-    Pair = 6,
-    Single = 7
+    One_Sided = 3,
+    Two_Sided = 4,
+    // 104's (GB) choices.
+    Doubler = 5,
+    Diagonal = 6,
+    ContinuityPlate = 7,
+    Pair = 8,
+    Single = 9
 }
 
 /// <summary>
@@ -77,7 +92,11 @@ public enum WebDoublerLocation
 {
     WebPanelZone = 0,
     SupportFlange = 1,
-    BothSides = 2,
-    Doubler = 3,
-    FullDepth = 4
+    // 001's fully welded editor's choices.
+    Interior = 2,
+    One_Sided_Ext = 3,
+    // 104's (GB) choices.
+    BothSides = 4,
+    Doubler = 5,
+    FullDepth = 6
 }

@@ -139,7 +139,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             {
                 case SectionShapes.IBeam:
                     // transverse bracing to supporting member modify when tp effect
-                    if (m_brace.ConnectorToColumn.SupportPositionType == JointType.TShape)
+                    if (m_brace.ConnectorToColumn.SupportPositionType == JointType.BeamToColumnFlange)
                     {
                         return m_brace.ConnectorToColumn.SupportPlate.Section.tw;
                     }

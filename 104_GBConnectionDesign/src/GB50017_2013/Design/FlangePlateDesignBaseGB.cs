@@ -269,7 +269,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 Math.Min(m_connector.TopFlangePlate.tp, m_connector.BottomFlangePlate.tp));
             // G1 joints never check a bottom plate anywhere in this class, so its thickness is
             // dropped from the minimum.
-            if (m_connector.SupportPositionType == JointType.G1)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 tpmin = Math.Min(m_connector.BeamPlate.tp, m_connector.TopFlangePlate.tp);
             }
@@ -286,7 +286,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double tpmin = Math.Min(m_connector.BeamPlate.tp,
                 Math.Min(m_connector.TopFlangePlate.tp, m_connector.BottomFlangePlate.tp));
 
-            if (m_connector.SupportPositionType == JointType.G1)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 tpmin = Math.Min(m_connector.BeamPlate.tp, m_connector.TopFlangePlate.tp);
             }
@@ -405,12 +405,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Only G1, G2 and G3 have a support weld length. Other joint types return 0.
             switch (m_connector.SupportPositionType)
             {
-                case JointType.G1:
-                case JointType.G2:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
                     n = m_designCode.PlateWeldLengthToSupportBCF_BG(FlangePlateWidth);
                     break;
 
-                case JointType.G3:
+                case JointType.BeamToColumnFlange:
                     // G3 takes its length from the support section's bf and k1, not from the plate
                     // width.
                     n = m_designCode.PlateWeldLengthToSupportBCW(m_connector.SupportPlate.Section.bf, m_connector.SupportPlate.Section.k1);
@@ -585,7 +585,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             }
 
             // G1 joints have no bottom flange plate checks.
-            if (m_connector.SupportPositionType != JointType.G1)
+            if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
             {
                 m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.BottomFlangePlateData);
                 try
@@ -608,7 +608,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideTopFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamTopFlangePlateWeldSize), DataType.Length);
                 // The bottom plate weld is checked only when a bottom plate exists, which excludes
                 // G1.
-                if (m_connector.SupportPositionType != JointType.G1)
+                if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideBottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamBottomFlangePlateWeldSize), DataType.Length);
                 }
@@ -623,7 +623,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // The beam chapter opens only if it will hold a check: a coped G1 beam or a bolted
             // beam.
-            return (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.G1)|| m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted;
+            return (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.BeamToColumnWeb)|| m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted;
         }
 
         private	void ReportGeometryBeamSideReportBoltedSide()
@@ -659,7 +659,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportTopFlangePlateWeldSize), DataType.Length);
                 }
 
-                if (m_connector.SupportPositionType != JointType.G1)
+                if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
                 {
                     if (m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Normal)
                     {
@@ -696,7 +696,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.Beam);
             try
             {
-                if (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.G1)
+                if (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.BeamToColumnWeb)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeLength, new DoubleCheckDelegate(CheckTopCopeLength), DataType.Length);
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeDepth, new DoubleCheckDelegate(CheckTopCopeDepth), DataType.Length);
@@ -716,7 +716,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         private void ReportGeometrySupportSide()
         {
             // G1 has no support-side geometry to check.
-            if (m_connector.SupportPositionType == JointType.G1)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 return;
             }
@@ -749,7 +749,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         private void ReportBottomConnectorBeamSideCapacitiesBolted()
         {
             // G1 joints have no bottom plate bolts to report.
-            if (m_connector.SupportPositionType != JointType.G1)
+            if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
             {
                 ReportBottomFlangePlateBeamBoltCapacity();
             }
@@ -879,7 +879,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // mColumnPanelZoneDesigner must be assigned through ColumnPanelZoneDesigner before
             // this runs for a WF support in a G2 joint.
-            if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam && m_connector.SupportPositionType == JointType.G2)
+            if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam && m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 mColumnPanelZoneDesigner.ReportColumnPanelZoneCapacities();
             }
@@ -894,9 +894,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Joint types not listed here produce no geometry checks.
             switch (m_connector.SupportPositionType)
             {
-                case JointType.G1:
-                case JointType.G2:
-                case JointType.G3:
+                case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnFlange:
                     ReportGeometryConnector();
                     ReportGeometryConnectorBeamSide();
                     ReportGeometryConnectorSupportSide();
@@ -906,13 +906,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
                 // G5 skips the connector and its beam side. Only support-side welds and the beam
                 // are checked.
-                case JointType.G5:
+                case JointType.ColumnSplice:
                     ReportGeometryConnectorSupportSide();
                     ReportGeometryBeamSide();
                     break;
 
                 // G4 has no support side, so those checks are omitted.
-                case JointType.G4:
+                case JointType.BeamSplice:
                     ReportGeometryConnector();
                     ReportGeometryConnectorBeamSide();
                     ReportGeometryBeamSide();
@@ -926,15 +926,15 @@ namespace GBConnectionDesign.GB50017_2013.Design
             switch (m_connector.SupportPositionType)
             {
                 // G1 has no support-side flange welds, so the connector support side is skipped.
-                case JointType.G1:
+                case JointType.BeamToColumnWeb:
                     ReportConnectorBeamSideCapacities();
                     ReportBeamSideCapacities();
                     ReportSupportSideCapacities();
                     ReportColumnPanelZoneCapacities();
                     break;
 
-                case JointType.G2:
-                case JointType.G3:
+                case JointType.BeamToGirder:
+                case JointType.BeamToColumnFlange:
                     ReportConnectorBeamSideCapacities();
                     ReportConnectorSupportSideCapacities();
                     ReportBeamSideCapacities();
@@ -942,12 +942,12 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     ReportColumnPanelZoneCapacities();
                     break;
 
-                case JointType.G5:
+                case JointType.ColumnSplice:
                     ReportConnectorSupportSideCapacities();
                     ReportSupportSideCapacities();
                     break;
 
-                case JointType.G4:
+                case JointType.BeamSplice:
                     ReportConnectorBeamSideCapacities();
                     ReportBeamSideCapacities();
                     break;
@@ -979,13 +979,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
             }
 
             // Bottom plate warnings apply only to welded connections outside G1.
-            if (m_connector.BeamConnectionType == ConnectionTypes.Welded && m_connector.SupportPositionType != JointType.G1)
+            if (m_connector.BeamConnectionType == ConnectionTypes.Welded && m_connector.SupportPositionType != JointType.BeamToColumnWeb)
             {
                 m_designer.AddWarning(this, CheckBottomPlateWidthOnBeam(), WarningTypes.Warning);
                 m_designer.AddWarning(this, CheckBeamSetback(), WarningTypes.Warning);
             }
 
-            if (m_connector.SupportPositionType == JointType.G2)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 m_designer.AddWarning(this, CheckTopPlateWidthOnSupport(), WarningTypes.Warning);
                 m_designer.AddWarning(this, CheckBottomPlateWidthOnSupport(), WarningTypes.Warning);
@@ -1087,7 +1087,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // G1 joints carry no bottom flange plate in these checks, so there is nothing to
             // optimize.
-            if (m_connector.SupportPositionType == JointType.G1)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 return;
             }
@@ -1140,7 +1140,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void OptimizeBottomPlateBoltNumber()
         {
-            if (m_connector.SupportPositionType == JointType.G1)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 return;
             }
@@ -1194,7 +1194,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void OptimizeBottomPlateWeld()
         {
-            if (m_connector.SupportPositionType == JointType.G1)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 return;
             }
@@ -1247,7 +1247,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Full penetration is recognised only for G2 joints with a WF support. Every other
             // case returns false, so the fillet weld capacity is reported instead.
-            if (m_connector.SupportPositionType == JointType.G2)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
                 {
@@ -1262,7 +1262,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Same rule as the bottom flange: only G2 with a WF support can report full
             // penetration.
-            if (m_connector.SupportPositionType == JointType.G2)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
                 {
@@ -1287,7 +1287,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // G4 takes the plate edge distance alone. Other joints take the smaller of LeV and the
             // beam-edge distance plus setback. Example: LeV 40, dist 25, setback 12 gives 37.
-            return m_connector.SupportPositionType == JointType.G4 ? m_connector.TopFlangePlate.LeV :
+            return m_connector.SupportPositionType == JointType.BeamSplice ? m_connector.TopFlangePlate.LeV :
                 Math.Min(m_connector.TopFlangePlate.LeV, m_connector.TopFlangePlateDistToBeamEdge + m_connector.BeamPlate.Setback); 
         }
 
@@ -1295,7 +1295,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // G4 takes LeV alone. Otherwise the nearer edge governs: min(LeV, beam-edge distance +
             // setback).
-            return m_connector.SupportPositionType == JointType.G4 ? m_connector.BottomFlangePlate.LeV :
+            return m_connector.SupportPositionType == JointType.BeamSplice ? m_connector.BottomFlangePlate.LeV :
                 Math.Min(m_connector.BottomFlangePlate.LeV, m_connector.BottomFlangePlateDistToBeamEdge + m_connector.BeamPlate.Setback);
         }
 
@@ -1323,18 +1323,18 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             switch(m_connector.SupportPositionType)
             {
-                case JointType.G1:
+                case JointType.BeamToColumnWeb:
                     return lcompr;
 
-                case JointType.G2:
+                case JointType.BeamToGirder:
                     return lcompr;
 
-                case JointType.G3:
+                case JointType.BeamToColumnFlange:
                     // G3 scales the compression length by 1.2 / 0.65, about 1.846. Example: 50
                     // becomes about 92.3.
                     return lcompr * 1.2 / 0.65;
 
-                case JointType.G4:
+                case JointType.BeamSplice:
                     // G4 doubles the base length. Example: 50 becomes 100.
                     return 2.0*lcompr;
 
@@ -1350,7 +1350,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             //If G4 != from continuos or null return end plate with
             b1 = m_connector.BottomFlangePlate.b;
-            if (m_connector.SupportPositionType == JointType.G4)
+            if (m_connector.SupportPositionType == JointType.BeamSplice)
             {
                 return b1;
             }
@@ -1360,7 +1360,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double hf      = m_connector.SupportPlate.Section.d;
             double tfbeamf = m_connector.SupportPlate.Section.tf;
 
-            if (m_connector.SupportPositionType == JointType.G3)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
                 {
@@ -1392,7 +1392,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             //If G4 != from continuos or null return end plate with
             b0 = m_connector.TopFlangePlate.b;
-            if (m_connector.SupportPositionType == JointType.G4)
+            if (m_connector.SupportPositionType == JointType.BeamSplice)
             {
                 return b0;
             }
@@ -1402,7 +1402,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double hf      = m_connector.SupportPlate.Section.d;
             double tfbeamf = m_connector.SupportPlate.Section.tf;
 
-            if (m_connector.SupportPositionType == JointType.G3)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnFlange)
             {
                 if (m_connector.TopFlangePlate.PlateType == ConnectionTypes.Bolted)
                 {

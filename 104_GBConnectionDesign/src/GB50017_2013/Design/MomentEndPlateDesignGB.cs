@@ -433,7 +433,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Rectangular HSS supports are always checked.
             if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.Rectangular)
             {
-                if (m_supportDesignInfo.BasicInfo.PositionType == JointType.TopAndSeatAngles)
+                if (m_supportDesignInfo.BasicInfo.PositionType == JointType.Moment)
                 {
                     m_designer.AddWarning(this, CheckBoltSpaHOnSupport(), WarningTypes.User);
                 }
@@ -1076,7 +1076,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // and need ColumnPanelZoneDesigner to be assigned first.
             if (m_supportDesignInfo.BasicInfo.SectionShape != SectionShapes.Rectangular)
             {
-                if (m_supportDesignInfo.BasicInfo.PositionType == JointType.TopAndSeatAngles)
+                if (m_supportDesignInfo.BasicInfo.PositionType == JointType.Moment)
                 {
                     m_columnPanelZoneDesigner.BearingLengthTop = m_beamDesignInfo.tftop;
                     m_columnPanelZoneDesigner.BearingLengthBottom = m_beamDesignInfo.tfbot;
@@ -1116,9 +1116,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
             SupportBeamWarnings warningType = new SupportBeamWarnings(this, m_designer, null, m_loads, m_designCode.GetSlotsAdequateHoleType);
             // Slot hole adequacy is checked for three plates: a generic plate, the support-side
             // bolts and the end plate.
-            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.Full, HoleTypes.Standard, SlotDirection.Vertical, false), PositionType.Plate);
-            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_supportDesignInfo.BoltInfo.HoleType, m_supportDesignInfo.BoltInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.Support);
-            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.TopAndSeatAngles, ConnectionTypes.EndPlate, m_momentEndPlate.BoltHoleInfo.HoleType, m_momentEndPlate.BoltHoleInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.Support);
+            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.Moment, ConnectionTypes.Full, HoleTypes.Standard, SlotDirection.Vertical, false), PositionType.Plate);
+            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.Moment, ConnectionTypes.EndPlate, m_supportDesignInfo.BoltInfo.HoleType, m_supportDesignInfo.BoltInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.Support);
+            warningType.AddPlateForSlotsHoleAdequacy(new RPlateSlotsAdequacyInfo(JointType.Moment, ConnectionTypes.EndPlate, m_momentEndPlate.BoltHoleInfo.HoleType, m_momentEndPlate.BoltHoleInfo.VertSlot, m_boltsDesignInfo.Bolt.IsPreStressed), PositionType.Support);
 
             CollectWarningsConnectorBeamSide();
             CollectWarningsConnectorSupportSide();

@@ -66,7 +66,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 			this.mLoads = loads;
 			this.mDesigner = designer;
 			// With no connector, the slot adequacy calculator falls back to the girder joint type.
-			mSlotsHoleAdequacy = new SlotsAdequacyCalculator(mConnector == null ? JointType.Girder : mConnector.SupportPositionType, slotsHoleAdecuacy);
+			mSlotsHoleAdequacy = new SlotsAdequacyCalculator(mConnector == null ? JointType.BeamToGirder : mConnector.SupportPositionType, slotsHoleAdecuacy);
 		}
 
 		public void AddPlateForSlotsHoleAdequacy(TGenericPlate plate, PositionType position)

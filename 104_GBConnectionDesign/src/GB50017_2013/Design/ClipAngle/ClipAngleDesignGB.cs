@@ -127,10 +127,9 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
             switch (m_jointType)
             {
                 case JointType.BeamToColumnFlange:
-                case JointType.BeamToColumnFlangeMinor:
                     return m_supportInfo.tw;
                 case JointType.BeamToColumnWeb:
-                case JointType.BeamToBeamMajor:
+                case JointType.BeamToGirder:
                     return m_supportInfo.tfBot;
                 default:
                     // Any joint type not listed throws, including BeamToColumnWebMinor on a
@@ -143,7 +142,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             // BeamToColumnWebMinor uses the angle thickness alone. This also keeps it away from
             // the throwing branch of GetSupportConnectedThickness.
-            if (m_jointType == JointType.BeamToColumnWebMinor)
+            if (m_jointType == JointType.BeamToGirder)
             {
                 return GetAngleThickness();
             }
@@ -584,7 +583,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             // The beam vertical edge distance is reported only for these three joint types. The
             // horizontal check always runs.
-            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.BeamToColumnFlangeMinor || m_jointType == JointType.BeamToColumnWeb)
+            if (m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.BeamToColumnFlange || m_jointType == JointType.BeamToColumnWeb)
             {
                 m_designer.ReportCheck(LanguageReport.VerticalEdgeDistance, CheckBeamLeV, DataType.PlainText);
             }

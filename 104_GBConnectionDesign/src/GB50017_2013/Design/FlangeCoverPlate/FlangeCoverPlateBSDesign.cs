@@ -117,7 +117,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
             m_jointAdditional = jointAdditional;
             m_symmetricDesign = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode,
                 boltGroup, flangePlate, member, weakerMember, jointAdditional,
-                EquationDesignParameterIndex.TOPLEFT, JointType.BSJOINT);
+                EquationDesignParameterIndex.TOPLEFT, JointType.BeamSplice);
             // m_symmetricDesign must exist and BoltsRows must be set before the lengths below,
             // because the length getters read BoltsRows from it. Only LeftBoltsRows is used for
             // this symmetric joint.
@@ -257,7 +257,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
             m_bottomMember = bottomMember;
             m_jointAdditional = jointAdditional;
             m_topDesign = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode, topBoltGroup, topFlangePlate,
-                topMember, weakerMember, jointAdditional, EquationDesignParameterIndex.TOPRIGHT, JointType.CSJOINT);
+                topMember, weakerMember, jointAdditional, EquationDesignParameterIndex.TOPRIGHT, JointType.ColumnSplice);
             m_topDesign.BoltsRows = optimizableParameters.RightBoltsRows;
             m_topDesign.TopPlateThickness = optimizableParameters.TopPlateThickness;
             m_topDesign.BottomPlateThickness = optimizableParameters.BottomPlateThickness;
@@ -266,7 +266,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
             m_topDesign.TopFlangePlateTotalLength = GetTopFlangePlateLength();
             m_topDesign.BottomFlangePlateTotalLength = m_topDesign.TopFlangePlateTotalLength;
             m_bottomDesign = new FlangeCoverPlateDesign(loads, designer, optimizer, designCode, bottomBoltGroup, bottomFlangePlate,
-                                bottomMember, weakerMember, jointAdditional, EquationDesignParameterIndex.BOTTOMLEFT, JointType.CSJOINT);
+                                bottomMember, weakerMember, jointAdditional, EquationDesignParameterIndex.BOTTOMLEFT, JointType.ColumnSplice);
             m_bottomDesign.BoltsRows = optimizableParameters.LeftBoltsRows;
             m_bottomDesign.TopPlateThickness = optimizableParameters.TopPlateThickness;
             m_bottomDesign.BottomPlateThickness = optimizableParameters.BottomPlateThickness;

@@ -151,7 +151,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
     /// </summary>
     private bool IsVerticallyLoaded()
     {
-      return (m_jointType == JointType.BeamToColumnWebWeak);
+      return (m_jointType == JointType.ColumnSplice);
     }
 
     private bool EqualInteriorFlangePlatesWidth()
@@ -643,9 +643,9 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
     {
       switch (m_jointType)
       {
-        case JointType.BeamToColumnWebWeak:
+        case JointType.ColumnSplice:
           return m_designCode.ColumnTopFlangeResultantForce(m_loads.Axial(), m_loads.InPlaneMoment(), m_weakerMember.Depth, m_weakerMember.TfTop * m_weakerMember.BfTop, m_weakerMember.Area);
-        case JointType.BeamToColumnFlangeWeak:
+        case JointType.BeamSplice:
           return m_designCode.BeamTopFlangeResultantForce(m_loads.InPlaneMoment(), m_loads.Axial(), m_member.Area, m_member.Ixx, m_weakerMember.Depth, m_member.TfTop, m_member.TfBottom, m_member.Tw);
         default:
           throw new System.ArgumentException("Unknown joint type");
@@ -656,9 +656,9 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
     {
       switch (m_jointType)
       {
-        case JointType.BeamToColumnWebWeak:
+        case JointType.ColumnSplice:
           return m_designCode.ColumnBottomFlangeResultantForce(m_loads.Axial(), m_loads.InPlaneMoment(), m_weakerMember.Depth, m_weakerMember.TfBottom * m_weakerMember.BfBottom, m_weakerMember.Area);
-        case JointType.BeamToColumnFlangeWeak:
+        case JointType.BeamSplice:
           return m_designCode.BeamBottomFlangeResultantForce(m_loads.InPlaneMoment(), m_loads.Axial(), m_member.Area, m_member.Ixx, m_weakerMember.Depth, m_member.TfTop, m_member.TfBottom, m_member.Tw);
         default:
           throw new System.ArgumentException("Unknown joint type");
@@ -896,9 +896,9 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
     {
       switch (m_jointType)
       {
-        case JointType.BeamToColumnWebWeak:
+        case JointType.ColumnSplice:
           return LanguageReport.Column;
-        case JointType.BeamToColumnFlangeWeak:
+        case JointType.BeamSplice:
           return LanguageReport.Beam;
         default:
           throw new System.ArgumentException("Unknown joint type");

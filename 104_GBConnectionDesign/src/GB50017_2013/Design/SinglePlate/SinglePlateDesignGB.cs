@@ -91,8 +91,8 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
 
         private bool IsSplice()
         {
-            return m_jointType == SteelFrameConnectionElements.JointType.Splice ||
-                m_jointType == SteelFrameConnectionElements.JointType.SpliceBeam;
+            return m_jointType == SteelFrameConnectionElements.JointType.BeamSplice ||
+                m_jointType == SteelFrameConnectionElements.JointType.BeamSplice;
         }
 
         private double GetTensionPerBolt()

@@ -97,14 +97,14 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
 			m_designCode = designCodeGB;
 
 			this.m_leftDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCodeGB,
-				boltsLeft, webPlateLeft, memberLeft, 1, SteelFrameConnectionElements.JointType.ShearEndPlate);
+				boltsLeft, webPlateLeft, memberLeft, 1, SteelFrameConnectionElements.JointType.BeamSplice);
 			// Both sides start from the same optimizable thickness.
 			this.m_leftDesign.PlateThickness = optimizableParameters.PlateThickness;
 			this.m_leftDesign.BoltsColumns = optimizableParameters.LeftBoltsColumns;
 			this.m_leftDesign.BoltsRows = optimizableParameters.LeftBoltsRows;
 
 			this.m_rightDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCodeGB,
-				boltsRight, webPlateRight, memberRight, 2, SteelFrameConnectionElements.JointType.ShearEndPlate);
+				boltsRight, webPlateRight, memberRight, 2, SteelFrameConnectionElements.JointType.BeamSplice);
 			this.m_rightDesign.PlateThickness = optimizableParameters.PlateThickness;
 			this.m_rightDesign.BoltsColumns = optimizableParameters.RightBoltsColumns;
 			this.m_rightDesign.BoltsRows = optimizableParameters.RightBoltsRows;

@@ -99,8 +99,8 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
             m_designCode = designCode;
             // Location values 3 and 4 tell the two halves apart in the report; both are treated as
             // column joints.
-            this.m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, 3, JointType.Column);
-            this.m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, 4, JointType.Column);
+            this.m_topDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsTop, webPlateTop, memberTop, 3, JointType.ColumnSplice);
+            this.m_bottomDesign = new WebCoverPlateDesign(loads, designer, optimizer, designCode, boltsBottom, webPlateBottom, memberBottom, 4, JointType.ColumnSplice);
             m_topDesign.AssignPackingThickness(GetTopTotalPackingThickness(memberTop.Tw, memberBottom.Tw));
             m_topDesign.PlateThickness = optimizableParameters.PlateThickness;
             m_topDesign.BoltsColumns = optimizableParameters.LeftBoltsColumns;

@@ -79,11 +79,11 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
         {
             switch (m_jointType)
             {
-                case JointType.Column:
+                case JointType.ColumnSplice:
                     {
                         return (BoltsColumns - 1) * m_bolts.TransverseSpacing;
                     }
-                case JointType.Beam:
+                case JointType.BeamSplice:
                     {
                         return (BoltsRows - 1) * m_bolts.LongitudinalSpacing;
                     }
@@ -286,11 +286,11 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
         {
             switch (m_jointType)
             {
-                case JointType.Beam:
+                case JointType.BeamSplice:
                     {
                         return LanguageReport.Beam;
                     }
-                case JointType.Column:
+                case JointType.ColumnSplice:
                     {
                         return LanguageReport.Column;
                     }
