@@ -33,7 +33,7 @@ namespace GBConnectionDesign.Builders
         }
         private SectionIInfo GetBottomColumnSectionInfo()
         {
-            return new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.Centre);
+            return new SectionIInfo(m_joint.BottomColumnSection, BuiltUpIFlangePosition.None);
         }
         /// <summary>
         /// Only the shallower column gets packing, half the depth difference per flange. Example:

@@ -103,7 +103,7 @@ namespace GBConnectionDesign.Builders
 		{
 			ConnectorInfoObsolete connectorInfo = new ConnectorInfoObsolete(
 				rightBeam ? joint.RightBeamConnectionType : joint.LeftBeamConnectionType, // Actually each beam has its end plate
-				ConnectionTypes.Plates, // Actually nothing is welded to the left support
+				ConnectionTypes.Bolted, // Actually nothing is welded to the left support
 				CreateLeftBeamPlate(joint), // The support plate is the beam on the left
 				rightBeam ? CreateRightBeamPlate(joint) : CreateLeftBeamPlate(joint),
 				joint.PosOfConnection,

@@ -65,7 +65,7 @@ namespace GBConnectionDesign.Builders
             TLocationLoadsBracesColumnFiller locationLoads = new TLocationLoadsBracesColumnFiller(
                    m_designer, GBLoadConversor.ConvertLoadsCAxCV2CV3CM2CM3BrAx1BrAx2(m_loadsCursor, m_loads),
                    InterfacesLoads, m_joint.GetBraces(), m_joint.ColumnTransversalOffset, m_joint.ColumnLongitudinalOffset,
-                   m_joint.ColumnOrientation == SupportOrientation.Horizontal);
+                   m_joint.ColumnOrientation == SupportOrientation.WebPerpendicularToFrontAxis);
             // Loads are calculated here so the returned object is already populated; base plate
             // loads read axial, shear and moment from it.
             locationLoads.CalculateLoads();

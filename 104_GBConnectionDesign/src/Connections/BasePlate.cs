@@ -685,7 +685,7 @@ namespace GBConnectionDesign.Connections
                 case 16:
                     // The conserve option applies only when a plate dimension is optimised and the
                     // anchors are not laid out ToFit.
-                    return (OptimizeLongDim || OptimizeTransvDim)  && AnchorGeometry != BasePlateAnchorsGeometry.ToFit;
+                    return (OptimizeLongDim || OptimizeTransvDim)  && AnchorGeometry != BasePlateAnchorsGeometry.TwoRowsAlongShapeOutside;
 
                 case 18:
                     return ColumnType == MemberSectionType.UniformSection;
@@ -1229,7 +1229,7 @@ namespace GBConnectionDesign.Connections
             List<int> listErrors = new List<int>();
 
             if (!model.AreMembersPrismatic) listErrors.Add(11);
-            if (model.Column.ColumnOrientation != SupportOrientation.Normal) listErrors.Add(10);
+            if (model.Column.ColumnOrientation != SupportOrientation.WebParallelToFrontAxis) listErrors.Add(10);
             if (model.HasBrace1 || model.HasBrace2) listErrors.Add(7);
             if (!model.AreSymmetricFlangesMembers) listErrors.Add(13);
 

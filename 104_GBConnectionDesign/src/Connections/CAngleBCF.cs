@@ -718,8 +718,8 @@ namespace GBConnectionDesign.Connections
 			// same case HasError reports as 41.
 			TJ.SupportSection = mDatabase.Sections[SupportSection];
 			// Both sides are fixed as SemiRigid whatever the inputs.
-			TJ.BeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.SemiRigid;
-			TJ.SupportConnectionType = SteelFrameConnectionElements.ConnectionTypes.SemiRigid;
+			TJ.BeamConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
+			TJ.SupportConnectionType = SteelFrameConnectionElements.ConnectionTypes.Bolted;
 			TJ.ShortSideOnBeam = ShortSideOnBeam;
 			TJ.SupportPositionType = SteelFrameConnectionElements.JointType.BeamToColumnWeb;
 			TJ.BeamSection = mDatabase.Sections[BeamSection];

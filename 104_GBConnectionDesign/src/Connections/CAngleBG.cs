@@ -449,8 +449,8 @@ namespace GBConnectionDesign.Connections
       var j = Joint as ClipAngleJoint;
       var d = DesignParameters as DesignParametersGB;
       j.SupportSection = mDatabase.Sections[SupportSection];
-      j.BeamConnectionType = ConnectionTypes.Rigid;
-      j.SupportConnectionType = ConnectionTypes.Rigid;
+      j.BeamConnectionType = ConnectionTypes.Bolted;
+      j.SupportConnectionType = ConnectionTypes.Bolted;
       j.ShortSideOnBeam = ShortSideOnBeam;
       j.SupportPositionType = JointType.BeamToGirder;
       j.BeamSection = mDatabase.Sections[BeamSection];

@@ -128,8 +128,8 @@ namespace GBConnectionDesign.Connections
       this.StiffenerWeldType = WeldTypeDraw.WeldInterrupted;
       this.StiffenersWeld = mDatabase.Welds.Default.Name;
       this.StiffenersWeldSize = Quantity.ParsePersistenceString("3 mm");
-      this.WebPanelZoneStiffenersType = WebStiffenerType.WebStiffenerNone;
-      this.DoublerLocation = WebDoublerLocation.WebDoublerLocationBoth;
+      this.WebPanelZoneStiffenersType = WebStiffenerType.None;
+      this.DoublerLocation = WebDoublerLocation.BothSides;
       this.DoublersFlush = false;
       this.WebStiffenerWidth = Quantity.ParsePersistenceString("120 mm");
       this.WebStiffenerTp = Quantity.ParsePersistenceString("12 mm");
@@ -1049,25 +1049,25 @@ namespace GBConnectionDesign.Connections
         // Doubler type, location and width (67 to 69) apply only to doublers, and corner clips
         // (71, 72) only to diagonal stiffeners. Thickness, material and welds (70, 73 to 76) apply
         // to any type but none.
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
       case 68: // Location
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
       case 69: // Width
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
       case 70: // Thickness
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
       case 71: // Corner cliplength
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
       case 72: // Corner clip width
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
       case 73: // Material
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
       case 74: // Weld type
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
       case 75: // Weld
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
       case 76: // Weld size
-        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerNone;
+        return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
       default:
         return base.IsActive(ID);
       }
@@ -2097,37 +2097,37 @@ namespace GBConnectionDesign.Connections
 
     public bool TransStiffenerLength_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.WebStiffenerDoubler;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.Doubler;
     }
 
     public bool cnxDiagonalStiffener_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     public bool cnxDoubler_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
     }
 
     public bool PanelZoneStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
     }
 
     public bool PanelZoneDiagonalStiffenerDescription_Visible()
     {
-      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDiagonal;
+      return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
     }
 
     public bool PanelZoneStiffenerWidth_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
     }
 
     public bool PanelZoneStiffenerLength_Visible()
     {
-      return WebPanelZoneStiffenersType == WebStiffenerType.WebStiffenerDoubler;
+      return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
     }
     #endregion
 

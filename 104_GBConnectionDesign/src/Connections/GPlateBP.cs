@@ -59,7 +59,7 @@ namespace GBConnectionDesign.Connections
             this.ColumnSection = this.mDatabase.Sections.DefaultI.Name;
             this.ColumnMaterial = this.mDatabase.Materials.DefaultSteel.Name;
             this.ColumnOrientation = SupportOrientation.WebParallelToFrontAxis;
-            this.SupportingMemberFlangePosition = BuiltUpIFlangePosition.OutsideFlanges;
+            this.SupportingMemberFlangePosition = BuiltUpIFlangePosition.None;
             this.ColumnInverted = false;
             this.ColumnLongitudinalOffset = Quantity.ParsePersistenceString("0 cm");
             this.ColumnTransversalOffset = Quantity.ParsePersistenceString("0 cm");
@@ -73,7 +73,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_Section = this.mDatabase.Sections.DefaultI.Name;
             this.URBrace_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.URBrace_SlopeAngle = 40.0;
-            this.URBrace_Rotation = BraceRotationAngle.RIGHT_HAND;
+            this.URBrace_Rotation = BraceRotationAngle.Angle0;
             this.URBrace_DoubleSection = false;
             this.URBrace_OSL = false;
             this.URBrace_LSOG = true;
@@ -88,7 +88,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_Section = this.mDatabase.Sections.DefaultI.Name;
             this.ULBrace_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.ULBrace_SlopeAngle = 40.0;
-            this.ULBrace_Rotation = BraceRotationAngle.RIGHT_HAND;
+            this.ULBrace_Rotation = BraceRotationAngle.Angle0;
             this.ULBrace_DoubleSection = false;
             this.ULBrace_OSL = false;
             this.ULBrace_LSOG = true;
@@ -128,7 +128,7 @@ namespace GBConnectionDesign.Connections
             this.SupportMaterial = this.mDatabase.Materials.DefaultConcrete.Name;
             this.SupportConsiderGrout = true;
             this.SupportGroutThickness = Quantity.ParsePersistenceString("50 mm");
-            this.AnchorGeometry = BasePlateAnchorsGeometry.Rectangular;
+            this.AnchorGeometry = BasePlateAnchorsGeometry.Full2DMatrixOutsideShape;
             // This gives 1 row of 2 anchors, 2 in all. Edge distance, spacing and edge distance
             // add up to 50 + 75 + 50 = 175 mm.
             this.AnchorsNrRows = 1;
@@ -162,7 +162,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_s = Quantity.ParsePersistenceString("1.0 in");
             this.URBrace_WithAngles = true;
             this.URBrace_WithPlates = true;
-            this.URBrace_DC_Welded = ConnectionTypes.Shop;
+            this.URBrace_DC_Welded = ConnectionTypes.Welded;
             this.URBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.URBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.URBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -249,7 +249,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_CA_Eccentricity = Quantity.ParsePersistenceString("0.0 in");
             // Shop welded on the support side here and field welded on the beam side below. The UL
             // clip repeats the same split.
-            this.URColCnx_CA_WeldedToSupport = ConnectionTypes.Shop;
+            this.URColCnx_CA_WeldedToSupport = ConnectionTypes.Welded;
             this.URColCnx_CA_Gage = Quantity.ParsePersistenceString("5.5 in");
             // The 4 rows at 3 in spacing give 9 in between the outer bolts. With the 1.5 in edge
             // distances this becomes 12 in.
@@ -264,7 +264,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_CA_SP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.URColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.URColCnx_CA_SP_welds_Weld_D = 5;
-            this.URColCnx_CA_WeldedToBeam = ConnectionTypes.Field;
+            this.URColCnx_CA_WeldedToBeam = ConnectionTypes.Bolted;
             // The 4 rows at 3 in spacing with 1.25 in edge distances give 9 + 2 × 1.25 = 11.5 in.
             this.URColCnx_CA_BP_bolts_nrow = 4;
             this.URColCnx_CA_BP_bolts_ncol = 1;
@@ -297,7 +297,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_s = Quantity.ParsePersistenceString("1.0 in");
             this.ULBrace_WithAngles = true;
             this.ULBrace_WithPlates = true;
-            this.ULBrace_DC_Welded = ConnectionTypes.Shop;
+            this.ULBrace_DC_Welded = ConnectionTypes.Welded;
             this.ULBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.ULBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.ULBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -371,7 +371,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_CA_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.ULColCnx_CA_LongSideOnSupport = true;
             this.ULColCnx_CA_Eccentricity = Quantity.ParsePersistenceString("0.0 in");
-            this.ULColCnx_CA_WeldedToSupport = ConnectionTypes.Shop;
+            this.ULColCnx_CA_WeldedToSupport = ConnectionTypes.Welded;
             this.ULColCnx_CA_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.ULColCnx_CA_SP_bolts_nrow = 4;
             this.ULColCnx_CA_SP_bolts_ncol = 1;
@@ -384,7 +384,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_CA_SP_bolts_bolt_VertSlot = SlotDirection.Vertical;
             this.ULColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.ULColCnx_CA_SP_welds_Weld_D = 5;
-            this.ULColCnx_CA_WeldedToBeam = ConnectionTypes.Field;
+            this.ULColCnx_CA_WeldedToBeam = ConnectionTypes.Bolted;
             this.ULColCnx_CA_BP_bolts_nrow = 4;
             this.ULColCnx_CA_BP_bolts_ncol = 1;
             this.ULColCnx_CA_BP_bolts_spaH = Quantity.ParsePersistenceString("3.0 in");

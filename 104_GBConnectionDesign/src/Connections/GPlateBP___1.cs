@@ -1151,7 +1151,7 @@ namespace GBConnectionDesign.Connections
 				// If HSS shape
 				if (MatchesShape(URBrace_Section, SectionShapes.Rectangular)) return URBrace_WithPlates;
 				// If cold-formed diagonal rotated 90 or 270 degrees
-				if (MatchesShape(URBrace_Section, SectionShapes.Channel) && (URBrace_Rotation == BraceRotationAngle.Angle90 || URBrace_Rotation == BraceRotationAngle.īº270)) return URBrace_WithPlates;
+				if (MatchesShape(URBrace_Section, SectionShapes.Channel) && (URBrace_Rotation == BraceRotationAngle.Angle90 || URBrace_Rotation == BraceRotationAngle.Angle270)) return URBrace_WithPlates;
 			}
 			// Any shape other than HSS or C, or a C section at another rotation, hides the splice
 			// plate description.
@@ -1195,7 +1195,7 @@ namespace GBConnectionDesign.Connections
 				// If HSS shape
 				if (MatchesShape(ULBrace_Section, SectionShapes.Rectangular)) return ULBrace_WithPlates;
 				// If cold-formed diagonal rotated 90 or 270 degrees
-				if (MatchesShape(ULBrace_Section, SectionShapes.Channel) && (ULBrace_Rotation == BraceRotationAngle.Angle90 || ULBrace_Rotation == BraceRotationAngle.īº270)) return ULBrace_WithPlates;
+				if (MatchesShape(ULBrace_Section, SectionShapes.Channel) && (ULBrace_Rotation == BraceRotationAngle.Angle90 || ULBrace_Rotation == BraceRotationAngle.Angle270)) return ULBrace_WithPlates;
 			}
 			// Any shape other than HSS or C, or a C section at another rotation, hides the splice
 			// plate description.

@@ -24,7 +24,7 @@ namespace GBConnectionDesign.Connections
             this.Column_Section = this.mDatabase.Sections.DefaultI.Name;
             this.Column_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.ColumnOrientation = SupportOrientation.WebParallelToFrontAxis;
-            this.SupportingMemberFlangePosition = BuiltUpIFlangePosition.OutsideFlanges;
+            this.SupportingMemberFlangePosition = BuiltUpIFlangePosition.None;
             this.RightBeam_Section = this.mDatabase.Sections.DefaultI.Name;
             this.RightBeam_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.LeftBeam_Section = this.mDatabase.Sections.DefaultI.Name;
@@ -32,7 +32,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_Section = this.mDatabase.Sections.DefaultI.Name;
             this.URBrace_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.URBrace_SlopeAngle = 40.0;
-            this.URBrace_Rotation = BraceRotationAngle.RIGHT_HAND;
+            this.URBrace_Rotation = BraceRotationAngle.Angle0;
             this.URBrace_DoubleSection = false;
             this.URBrace_OSL = false;
             this.URBrace_LSOG = true;
@@ -47,7 +47,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_Section = this.mDatabase.Sections.DefaultI.Name;
             this.ULBrace_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.ULBrace_SlopeAngle = 40.0;
-            this.ULBrace_Rotation = BraceRotationAngle.RIGHT_HAND;
+            this.ULBrace_Rotation = BraceRotationAngle.Angle0;
             this.ULBrace_DoubleSection = false;
             this.ULBrace_OSL = false;
             this.ULBrace_LSOG = true;
@@ -62,7 +62,7 @@ namespace GBConnectionDesign.Connections
             this.LLBrace_Section = this.mDatabase.Sections.DefaultI.Name;
             this.LLBrace_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.LLBrace_SlopeAngle = 40.0;
-            this.LLBrace_Rotation = BraceRotationAngle.RIGHT_HAND;
+            this.LLBrace_Rotation = BraceRotationAngle.Angle0;
             this.LLBrace_DoubleSection = false;
             this.LLBrace_OSL = false;
             this.LLBrace_LSOG = true;
@@ -77,7 +77,7 @@ namespace GBConnectionDesign.Connections
             this.LRBrace_Section = this.mDatabase.Sections.DefaultI.Name;
             this.LRBrace_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.LRBrace_SlopeAngle = 40.0;
-            this.LRBrace_Rotation = BraceRotationAngle.RIGHT_HAND;
+            this.LRBrace_Rotation = BraceRotationAngle.Angle0;
             this.LRBrace_DoubleSection = false;
             this.LRBrace_OSL = false;
             this.LRBrace_LSOG = true;
@@ -138,7 +138,7 @@ namespace GBConnectionDesign.Connections
             this.URBrace_s = Quantity.ParsePersistenceString("1.0 in");
             this.URBrace_WithAngles = true;
             this.URBrace_WithPlates = true;
-            this.URBrace_DC_Welded = ConnectionTypes.Shop;
+            this.URBrace_DC_Welded = ConnectionTypes.Welded;
             this.URBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.URBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.URBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -211,7 +211,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_CA_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.URColCnx_CA_LongSideOnSupport = true;
             this.URColCnx_CA_Eccentricity = Quantity.ParsePersistenceString("0.0 in");
-            this.URColCnx_CA_WeldedToSupport = ConnectionTypes.Shop;
+            this.URColCnx_CA_WeldedToSupport = ConnectionTypes.Welded;
             this.URColCnx_CA_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.URColCnx_CA_SP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.URColCnx_CA_SP_bolts_bolt_HT = HoleTypes.Standard;
@@ -224,7 +224,7 @@ namespace GBConnectionDesign.Connections
             this.URColCnx_CA_SP_Lev = Quantity.ParsePersistenceString("1.5 in");
             this.URColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.URColCnx_CA_SP_welds_Weld_D = 5;
-            this.URColCnx_CA_WeldedToBeam = ConnectionTypes.Field;
+            this.URColCnx_CA_WeldedToBeam = ConnectionTypes.Bolted;
             this.URColCnx_CA_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.URColCnx_CA_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.URColCnx_CA_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -270,7 +270,7 @@ namespace GBConnectionDesign.Connections
             this.ULBrace_s = Quantity.ParsePersistenceString("1.0 in");
             this.ULBrace_WithAngles = true;
             this.ULBrace_WithPlates = true;
-            this.ULBrace_DC_Welded = ConnectionTypes.Shop;
+            this.ULBrace_DC_Welded = ConnectionTypes.Welded;
             this.ULBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.ULBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.ULBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -343,7 +343,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_CA_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.ULColCnx_CA_LongSideOnSupport = true;
             this.ULColCnx_CA_Eccentricity = Quantity.ParsePersistenceString("0.0 in");
-            this.ULColCnx_CA_WeldedToSupport = ConnectionTypes.Shop;
+            this.ULColCnx_CA_WeldedToSupport = ConnectionTypes.Welded;
             this.ULColCnx_CA_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.ULColCnx_CA_SP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.ULColCnx_CA_SP_bolts_bolt_HT = HoleTypes.Standard;
@@ -356,7 +356,7 @@ namespace GBConnectionDesign.Connections
             this.ULColCnx_CA_SP_Lev = Quantity.ParsePersistenceString("1.5 in");
             this.ULColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.ULColCnx_CA_SP_welds_Weld_D = 5;
-            this.ULColCnx_CA_WeldedToBeam = ConnectionTypes.Field;
+            this.ULColCnx_CA_WeldedToBeam = ConnectionTypes.Bolted;
             this.ULColCnx_CA_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.ULColCnx_CA_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.ULColCnx_CA_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -402,7 +402,7 @@ namespace GBConnectionDesign.Connections
             this.LLBrace_s = Quantity.ParsePersistenceString("1.0 in");
             this.LLBrace_WithAngles = true;
             this.LLBrace_WithPlates = true;
-            this.LLBrace_DC_Welded = ConnectionTypes.Shop;
+            this.LLBrace_DC_Welded = ConnectionTypes.Welded;
             this.LLBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.LLBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.LLBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -475,7 +475,7 @@ namespace GBConnectionDesign.Connections
             this.LLColCnx_CA_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.LLColCnx_CA_LongSideOnSupport = true;
             this.LLColCnx_CA_Eccentricity = Quantity.ParsePersistenceString("0.0 in");
-            this.LLColCnx_CA_WeldedToSupport = ConnectionTypes.Shop;
+            this.LLColCnx_CA_WeldedToSupport = ConnectionTypes.Welded;
             this.LLColCnx_CA_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.LLColCnx_CA_SP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.LLColCnx_CA_SP_bolts_bolt_HT = HoleTypes.Standard;
@@ -488,7 +488,7 @@ namespace GBConnectionDesign.Connections
             this.LLColCnx_CA_SP_Lev = Quantity.ParsePersistenceString("1.5 in");
             this.LLColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.LLColCnx_CA_SP_welds_Weld_D = 5;
-            this.LLColCnx_CA_WeldedToBeam = ConnectionTypes.Field;
+            this.LLColCnx_CA_WeldedToBeam = ConnectionTypes.Bolted;
             this.LLColCnx_CA_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.LLColCnx_CA_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.LLColCnx_CA_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -534,7 +534,7 @@ namespace GBConnectionDesign.Connections
             this.LRBrace_s = Quantity.ParsePersistenceString("1.0 in");
             this.LRBrace_WithAngles = true;
             this.LRBrace_WithPlates = true;
-            this.LRBrace_DC_Welded = ConnectionTypes.Shop;
+            this.LRBrace_DC_Welded = ConnectionTypes.Welded;
             this.LRBrace_DC_Bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.LRBrace_DC_Bolts_bolt_HT = HoleTypes.Standard;
             this.LRBrace_DC_Bolts_bolt_VertSlot = SlotDirection.Vertical;
@@ -607,7 +607,7 @@ namespace GBConnectionDesign.Connections
             this.LRColCnx_CA_Material = this.mDatabase.Materials.DefaultSteel.Name;
             this.LRColCnx_CA_LongSideOnSupport = true;
             this.LRColCnx_CA_Eccentricity = Quantity.ParsePersistenceString("0.0 in");
-            this.LRColCnx_CA_WeldedToSupport = ConnectionTypes.Shop;
+            this.LRColCnx_CA_WeldedToSupport = ConnectionTypes.Welded;
             this.LRColCnx_CA_Gage = Quantity.ParsePersistenceString("5.5 in");
             this.LRColCnx_CA_SP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.LRColCnx_CA_SP_bolts_bolt_HT = HoleTypes.Standard;
@@ -620,7 +620,7 @@ namespace GBConnectionDesign.Connections
             this.LRColCnx_CA_SP_Lev = Quantity.ParsePersistenceString("1.5 in");
             this.LRColCnx_CA_SP_welds_Weld = this.mDatabase.Welds.Default.Name;
             this.LRColCnx_CA_SP_welds_Weld_D = 5;
-            this.LRColCnx_CA_WeldedToBeam = ConnectionTypes.Field;
+            this.LRColCnx_CA_WeldedToBeam = ConnectionTypes.Bolted;
             this.LRColCnx_CA_BP_bolts_bolt = this.mDatabase.Bolts.Default.Name;
             this.LRColCnx_CA_BP_bolts_bolt_HT = HoleTypes.Standard;
             this.LRColCnx_CA_BP_bolts_bolt_VertSlot = SlotDirection.Vertical;

@@ -1213,9 +1213,9 @@ namespace GBConnectionDesign.Connections
                 // Doubler location, flush and width apply only to doublers, and the clip sizes
                 // (IDs 90 and 91) only to diagonal stiffeners. Thickness, material, weld type,
                 // weld and weld size apply to any panel-zone stiffener other than None.
-                case 86: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
-                case 87: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
-                case 88: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+                case 86: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+                case 87: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
+                case 88: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
                 case 89: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType != WebStiffenerType.None;
                 case 90: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
                 case 91: return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Diagonal;
@@ -2911,7 +2911,7 @@ namespace GBConnectionDesign.Connections
         {
             // The transverse stiffener length drawing is hidden whenever doublers are chosen, even
             // if transverse stiffeners are set.
-            return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.DOUBLER;
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && TransverseStiffenersLocation != TransverseStiffenerLocation.None && WebPanelZoneStiffenersType != WebStiffenerType.Doubler;
         }
         public bool cnxDiagonalStiffener_Visible()
         {
@@ -2919,7 +2919,7 @@ namespace GBConnectionDesign.Connections
         }
         public bool cnxDoubler_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         /// <summary>
         /// The panel-zone description follows the doubler choice on an SHPW support, while
@@ -2927,7 +2927,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool PanelZoneStiffenerDescription_Visible()
         {
-            return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+            return MatchesShape(SupportSection, SectionShapes.IBeam) && WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         public bool PanelZoneDiagonalStiffenerDescription_Visible()
         {
@@ -2935,11 +2935,11 @@ namespace GBConnectionDesign.Connections
         }
         public bool PanelZoneStiffenerWidth_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         public bool PanelZoneStiffenerLength_Visible()
         {
-            return WebPanelZoneStiffenersType == WebStiffenerType.DOUBLER;
+            return WebPanelZoneStiffenersType == WebStiffenerType.Doubler;
         }
         /// <summary>
         /// Both checks always run and add their codes to the list, so the caller receives every

@@ -518,8 +518,8 @@ namespace GBConnectionDesign.Connections
       jnt.SymmetricalConnection = SymmetricalConnection;
       jnt.LeftBeamSection = mDatabase.Sections[LMemberSection];
       jnt.RightBeamSection = mDatabase.Sections[RMemberSection];
-      jnt.LeftBeamConnectionType = ConnectionTypes.Beamweb;
-      jnt.RightBeamConnectionType = ConnectionTypes.Beamweb;
+      jnt.LeftBeamConnectionType = ConnectionTypes.Bolted;
+      jnt.RightBeamConnectionType = ConnectionTypes.Bolted;
       if (designP != null) designP.HasOppositeConnection = true;
       jnt.DoublePlate = PlateNp;
       jnt.LeftBeamMaterial = mDatabase.Materials[LMemberPlateMaterial];

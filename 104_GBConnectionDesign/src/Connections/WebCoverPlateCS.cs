@@ -69,10 +69,10 @@ namespace GBConnectionDesign.Connections
             // is first called.
             TopColumnSection = mDatabase.Sections.DefaultI.Name;
             TopColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            TopColumnFlangePosition = BuiltUpIFlangePosition.Outside;
+            TopColumnFlangePosition = BuiltUpIFlangePosition.None;
             BotColumnSection = mDatabase.Sections.DefaultI.Name;
             BotColumnPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
-            BottomColumnFlangePosition = BuiltUpIFlangePosition.Outside;
+            BottomColumnFlangePosition = BuiltUpIFlangePosition.None;
             LPlateTp = Quantity.ParsePersistenceString("8 mm");
             LPlateMaterial = mDatabase.Materials.DefaultSteel.Name;
             SymmetricalConnection = true;
@@ -673,8 +673,8 @@ namespace GBConnectionDesign.Connections
             joint.BottomColumnSection = mDatabase.Sections[BotColumnSection];
             // Both columns are always passed as flange-connected and centered. These are fixed
             // here, not user settings.
-            joint.TopColumnConnectionType = ConnectionTypes.Flange;
-            joint.BottomColumnConnectionType = ConnectionTypes.Flange;
+            joint.TopColumnConnectionType = ConnectionTypes.Bolted;
+            joint.BottomColumnConnectionType = ConnectionTypes.Bolted;
             joint.CenteredMembers = true;
             joint.DoublePlate = PlateNp;
             joint.TopColumnMaterial =  mDatabase.Materials[TopColumnPlateMaterial];

@@ -125,9 +125,9 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.SupportOrientation.Horizontal:
+                case SteelFrameConnectionElements.SupportOrientation.WebPerpendicularToFrontAxis:
                     return GBStrings.DROPDOWN_RCL_00000011;
-                case SteelFrameConnectionElements.SupportOrientation.Vertical:
+                case SteelFrameConnectionElements.SupportOrientation.WebParallelToFrontAxis:
                     return GBStrings.DROPDOWN_RCL_00000012;
                 default:
                     return string.Empty;
@@ -155,11 +155,11 @@ namespace GBConnectionDesign.LanguageStrings
                     return GBStrings.DROPDOWN_RCL_0000007B;
                 case SteelFrameConnectionElements.BraceRotationAngle.Angle90:
                     return GBStrings.DROPDOWN_RCL_0000007C;
-                case SteelFrameConnectionElements.BraceRotationAngle.Rotation180:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle180:
                     return GBStrings.DROPDOWN_RCL_0000007D;
-                case SteelFrameConnectionElements.BraceRotationAngle.Rotation270:
+                case SteelFrameConnectionElements.BraceRotationAngle.Angle270:
                     return GBStrings.DROPDOWN_RCL_0000007E;
-                case SteelFrameConnectionElements.BraceRotationAngle.NoPlate:
+                case SteelFrameConnectionElements.BraceRotationAngle.Free:
                     return GBStrings.DROPDOWN_RCL_0000007F;
                 default:
                     return string.Empty;
@@ -170,7 +170,7 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case SteelFrameConnectionElements.ConnectionTypes.ShearConnection:
+                case SteelFrameConnectionElements.ConnectionTypes.Bolted:
                     return GBStrings.DROPDOWN_RCL_00000022;
                 case SteelFrameConnectionElements.ConnectionTypes.Welded:
                     return GBStrings.DROPDOWN_RCL_0000002A;
@@ -186,7 +186,7 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case DesignMethodTypes.YieldingAndYielding:
+                case DesignMethodTypes.MostlyUsed:
                     return GBStrings.DROPDOWN_RCL_0000008F;
                 case DesignMethodTypes.EqualStrength:
                     return GBStrings.DROPDOWN_RCL_0000008E;
@@ -304,7 +304,7 @@ namespace GBConnectionDesign.LanguageStrings
         {
             switch (p)
             {
-                case MomentConnectorTypes.None:
+                case MomentConnectorTypes.ConnectorNone:
                     return GBStrings.DROPDOWN_RCL_00000044;
                 case MomentConnectorTypes.Bolted:
                     return GBStrings.DROPDOWN_RCL_0000001E;

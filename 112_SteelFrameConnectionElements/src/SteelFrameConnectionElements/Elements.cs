@@ -22,7 +22,9 @@ public enum HoleTypes
     Standard = 0,
     Oversize = 1,
     ShortSlot = 2,
-    LongSlot = 3
+    LongSlot = 3,
+    // K3: 104's hole type list.
+    StandardHoleinCombinationWithSlotHoles = 4
 }
 
 /// <summary>
@@ -31,7 +33,14 @@ public enum HoleTypes
 public enum ConnectionTypes
 {
     Bolted = 0,
-    Welded = 1
+    Welded = 1,
+    // K3: the plate types a connector plate carries and the moment connection (104).
+    ShearTab = 2,
+    WebClip = 3,
+    BlockShear = 4,
+    EndPlate = 5,
+    Full = 6,
+    MomentConnection = 7
 }
 
 /// <summary>
@@ -54,7 +63,10 @@ public enum WeldTypeDraw
     Groove = 2,
     Flare_Bevel = 3,
     Full_groove = 4,
-    GroovedPartialPenetration = 5
+    GroovedPartialPenetration = 5,
+    // K3: 104's flange plate welds.
+    WeldInterrupted = 6,
+    TopGrooveBottomFillet = 7
 }
 
 public enum AnchorTypes
@@ -265,7 +277,9 @@ public enum MemberSectionType
     Built_up = 3,
     Rolled = 4,
     DoubleChannels = 5,
-    IWelded = 6
+    IWelded = 6,
+    // K3: 104's member section list.
+    HSS = 7
 }
 
 /// <summary>
@@ -275,5 +289,16 @@ public enum ConnectionPosition
 {
     Top = 0,
     CenterLocated = 1,
-    Bottom = 2
+    Bottom = 2,
+    // K3: the positions 104's connectors and plates name.
+    Both = 3,
+    Left = 4,
+    Right = 5,
+    UnSet = 6,
+    Within = 7,
+    MajorLeftFlange = 8,
+    FirstPartInBeam = 9,
+    FirstPartInSupport = 10,
+    SecondPartInBeam = 11,
+    SupportedBeam = 12
 }

@@ -1,5 +1,6 @@
 using SteelFrameConnectionElements;
 using GBConnectionDesign;
+using MomentFrameType = GBConnectionDesign.MomentFrameType;
 
 namespace ConnectionDesignFramework.Joint
 {

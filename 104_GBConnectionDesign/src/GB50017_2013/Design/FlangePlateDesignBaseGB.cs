@@ -654,14 +654,14 @@ namespace GBConnectionDesign.GB50017_2013.Design
             try
             {
                 // Only normally drawn welds get a size check.
-                if (m_connector.TopFlangePlate.WeldType == WeldTypeDraw.Normal)
+                if (m_connector.TopFlangePlate.WeldType == WeldTypeDraw.Fillet)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportTopFlangePlateWeldSize), DataType.Length);
                 }
 
                 if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
                 {
-                    if (m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Normal)
+                    if (m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Fillet)
                     {
                         m_designer.ReportCheck(LanguageStrings.LanguageReport.BottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportBottomFlangePlateWeldSize), DataType.Length);
                     }
@@ -1455,7 +1455,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             CapacityInfo info = new CapacityInfo();
 
-            if(m_connector.TopFlangePlate.WeldType == WeldTypeDraw.Normal)
+            if(m_connector.TopFlangePlate.WeldType == WeldTypeDraw.Fillet)
             {
                 info.Reset();
             }
@@ -1465,7 +1465,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             CapacityInfo info = new CapacityInfo();
 
-            if(m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Normal)
+            if(m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Fillet)
             {
                 info.Reset();
             }

@@ -86,7 +86,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         /// </summary>
         private int GetBoltedPlateMaxBoltRows(TDirectlyBoltedConnector connector)
         {
-            if (connector is BoltedRoundPlateConnector && (connector as BoltedRoundPlateConnector).BeamConnectionType == ConnectionTypes.Slotted)
+            if (connector is BoltedRoundPlateConnector && (connector as BoltedRoundPlateConnector).BeamConnectionType == ConnectionTypes.Welded)
                 return connector.GetMaxRows();
             else
                 return 1;
