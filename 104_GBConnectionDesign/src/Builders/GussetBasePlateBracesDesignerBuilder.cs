@@ -6,6 +6,7 @@ using General.Core;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.GB50017_2013.Design;
+using GBConnectionDesign.GB50017_2013.Design.GussetBrace;
 using GBConnectionDesign.Loads;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Joint;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.GB50017_2013.Design;
+using GBConnectionDesign.GB50017_2013.Design.GussetBrace;
 using GBConnectionDesign.Loads;
 using General.Core;
 using SteelFrameConnectionElements;
