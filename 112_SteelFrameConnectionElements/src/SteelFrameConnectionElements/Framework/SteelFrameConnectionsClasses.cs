@@ -24,6 +24,14 @@ namespace SteelFrameConnectionElements
         public string JointType { get; private set; }
 
         public string Description { get; private set; }
+
+        /// <summary>
+        /// The design standard of the code that registers the class, and the code editions it
+        /// designs to (none named unless the code says).
+        /// </summary>
+        public virtual string DesignStandard => string.Empty;
+
+        public virtual string AvailableDesignCodes => string.Empty;
     }
 
     /// <summary>
