@@ -78,16 +78,6 @@ public enum BasePlateAxis
 }
 
 /// <summary>
-/// A stiffener's kind.
-/// </summary>
-public enum TStiffenerType
-{
-    Plate = 0,
-    RibPlates = 1,
-    Welded = 2
-}
-
-/// <summary>
 /// An anchor rod's diameter among the fractional-inch sizes, smallest first (13/16 in to 3 in).
 /// </summary>
 public enum AnchorDiameterSize

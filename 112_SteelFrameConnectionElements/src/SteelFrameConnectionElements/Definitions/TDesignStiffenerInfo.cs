@@ -1,3 +1,5 @@
+using SteelFrameConnectionElements.Definitions.Connectors;
+
 namespace SteelFrameConnectionElements.Definitions.Elements
 {
     /// <summary>
