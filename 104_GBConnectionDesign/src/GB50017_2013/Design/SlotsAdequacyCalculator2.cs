@@ -13,7 +13,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
     /// <summary>
     ///     Class to get each plate in beam
     /// </summary>
-    public class SlotsAdequacyCalculator2
+    public partial class SlotsAdequacyCalculator2
     {
         #region Fields
 

@@ -19,7 +19,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 		private readonly TConnector mConnector;
 		private readonly IDesignLoads mLoads;
 		private readonly ConnectionDesigner mDesigner;
-		private readonly SlotsAdequacyCalculator mSlotsHoleAdequacy;
+		private readonly SlotsAdequacyCalculator2 mSlotsHoleAdequacy;
 
 		/// <summary>
 		/// A null connector counts as a failed check, so each of these raises its warning when
@@ -66,7 +66,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 			this.mLoads = loads;
 			this.mDesigner = designer;
 			// With no connector, the slot adequacy calculator falls back to the girder joint type.
-			mSlotsHoleAdequacy = new SlotsAdequacyCalculator(mConnector == null ? JointType.BeamToGirder : mConnector.SupportPositionType, slotsHoleAdecuacy);
+			mSlotsHoleAdequacy = new SlotsAdequacyCalculator2(mConnector == null ? JointType.BeamToGirder : mConnector.SupportPositionType, slotsHoleAdecuacy);
 		}
 
 		public void AddPlateForSlotsHoleAdequacy(TGenericPlate plate, PositionType position)
