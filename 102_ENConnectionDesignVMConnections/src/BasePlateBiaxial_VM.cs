@@ -5,8 +5,8 @@ using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using LanguageStrings = ENConnectionDesign.LanguageStrings;
 using SteelFrameConnectionElements;
 using ENConnectionDesign.Connections.BasePlate;
@@ -1622,7 +1622,7 @@ namespace ENConnectionDesignVM.Connections
 				// mDatabase.Sections is read here in the constructor, so mDatabase must be
 				// assigned first. The filter delegate reads mDatabase again each time it is
 				// called. Only sections of shape I, C, HssRound, HssRect or HssSquare pass.
-				mArticleFactoryColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.I || mDatabase.Sections[Item].Shape == SectionShapes.C || mDatabase.Sections[Item].Shape == SectionShapes.HssRound || mDatabase.Sections[Item].Shape == SectionShapes.HssRect || mDatabase.Sections[Item].Shape == SectionShapes.HssSquare; });
+				mArticleFactoryColumnSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular; });
 				// Only materials of type Steel pass.
 				mArticleFactoryColumnMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}
@@ -1647,7 +1647,7 @@ namespace ENConnectionDesignVM.Connections
 			/// Linked to the ColumnSection field by UINames.columnSection.
 			/// </summary>
 			[PropertyArticleItemsValues((int)UINames.columnSection, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008A), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] ColumnSectionArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ColumnSectionArticleContent(string[] Criteria)
 			{
 				// With null Criteria, CreateCollection is called with no argument. One entry is
 				// passed on by itself. With two or more entries, the first two are used and the
@@ -1663,7 +1663,7 @@ namespace ENConnectionDesignVM.Connections
 			/// ColumnSectionArticleContent.
 			/// </summary>
 			[PropertyArticleItemsValues((int)UINames.columnMaterial, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008B), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] ColumnMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ColumnMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryColumnMaterial.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryColumnMaterial.CreateCollection(Criteria[0]);
@@ -1788,14 +1788,14 @@ namespace ENConnectionDesignVM.Connections
 				mConnection = Connection;
 				mDatabase = Database;
 				// The stiffener picker offers C sections only.
-				mArticleFactoryStiffenerChannelSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.C; });
+				mArticleFactoryStiffenerChannelSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Channel; });
 				mArticleFactoryBasePlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				// The three weld factories get null in place of a filter delegate. Each weld
 				// picker has its own factory over mDatabase.Welds.
 				mArticleFactoryBasePlateWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				mArticleFactoryShearLugMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				mArticleFactoryShearLugWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-				mArticleFactoryStubSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.I; });
+				mArticleFactoryStubSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
 				mArticleFactoryStubMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(string Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 				mArticleFactoryShearStubWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
 				// The support picker offers Concrete materials; every other material picker here
@@ -1841,7 +1841,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.stiffenerChannelSection, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008A), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] StiffenerChannelSectionArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] StiffenerChannelSectionArticleContent(string[] Criteria)
 			{
 				// Criteria are handled as in the column zone: null calls CreateCollection with no
 				// argument, and an empty array throws at Criteria[0]. The other ArticleContent
@@ -1852,7 +1852,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.basePlateMaterial, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008B), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BasePlateMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BasePlateMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryBasePlateMaterial.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryBasePlateMaterial.CreateCollection(Criteria[0]);
@@ -1860,7 +1860,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.basePlateWeld, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000091), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] BasePlateWeldArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] BasePlateWeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryBasePlateWeld.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryBasePlateWeld.CreateCollection(Criteria[0]);
@@ -1868,7 +1868,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.shearLugMaterial, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008B), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] ShearLugMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ShearLugMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryShearLugMaterial.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryShearLugMaterial.CreateCollection(Criteria[0]);
@@ -1876,7 +1876,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.shearLugWeld, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000091), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] ShearLugWeldArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ShearLugWeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryShearLugWeld.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryShearLugWeld.CreateCollection(Criteria[0]);
@@ -1884,7 +1884,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.stubSection, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008A), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] StubSectionArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] StubSectionArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryStubSection.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryStubSection.CreateCollection(Criteria[0]);
@@ -1892,7 +1892,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.stubMaterial, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008B), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] StubMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] StubMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryStubMaterial.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryStubMaterial.CreateCollection(Criteria[0]);
@@ -1900,7 +1900,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.shearStubWeld, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000091), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] ShearStubWeldArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] ShearStubWeldArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryShearStubWeld.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryShearStubWeld.CreateCollection(Criteria[0]);
@@ -1908,7 +1908,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.supportMaterial, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008B), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] SupportMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] SupportMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactorySupportMaterial.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactorySupportMaterial.CreateCollection(Criteria[0]);
@@ -1916,7 +1916,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.anchor, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000092), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] AnchorArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] AnchorArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryAnchor.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryAnchor.CreateCollection(Criteria[0]);
@@ -1924,7 +1924,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 			[PropertyArticleItemsValues((int)UINames.anchorMaterial, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000008B), typeof(LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] AnchorMaterialArticleContent(string[] Criteria)
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] AnchorMaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null) return mArticleFactoryAnchorMaterial.CreateCollection();
 				else if (Criteria.Length <= 1) return mArticleFactoryAnchorMaterial.CreateCollection(Criteria[0]);

@@ -1,6 +1,6 @@
 using System;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ENConnectionDesign.Connections;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;

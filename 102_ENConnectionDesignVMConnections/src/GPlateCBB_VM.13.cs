@@ -1,11 +1,9 @@
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.UI;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM;
-using General.Core.Preferences;
 using ConnectionDesignFramework;
 using ENConnectionDesign.Connections;
 using Bentley.Structural.Units;
@@ -443,10 +441,10 @@ namespace ENConnectionDesignVM.Connections
 					// more members.
 					return new DisplayedKeyValuePair<int>[]
 					{
-						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Bearing, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
+						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
 						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
 						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
-						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotTransverse, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000043),
+						new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000043),
 					}; 
 				}
 			}
@@ -841,7 +839,7 @@ namespace ENConnectionDesignVM.Connections
 				// STI_MATERIAL_TYPE_STEEL.
 				IsActiveArticleItemDelegate mActiveArticleFilter = delegate(string Item)
 					{ 
-						return mDatabase.Materials[Item].MaterialType == MaterialTypes.STI_MATERIAL_TYPE_STEEL
+						return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel
 					;};
 				#endregion
 				

@@ -6,7 +6,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFrameworkVM.Database;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFramework;
@@ -238,10 +238,10 @@ namespace ENConnectionDesignVM.Connections
                 // The predicate receives a key and looks the entry up in mDatabase.Materials on
                 // each call, keeping only ISteel materials. The end plate material factory below
                 // uses the same rule.
-                mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(item) => mDatabase.Materials[item].MaterialType == MaterialTypes.ISteel);
+                mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 // Section choices are limited to the HR_Rectangle shape.
-                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(item) => mDatabase.Sections[item].Shape == SectionShapes.HR_Rectangle);
-                mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(item) => mDatabase.Materials[item].MaterialType == MaterialTypes.ISteel);
+                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(item) => mDatabase.Sections[item].Shape == SectionShapes.Tee);
+                mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 // The weld and bolt factories get null in place of a predicate, unlike the
                 // material and section factories.
                 mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld,WeldFilter>(mDatabase.Welds,null);
@@ -485,8 +485,8 @@ namespace ENConnectionDesignVM.Connections
 					// Int32 to match the getter above.
 					return new DisplayedKeyValuePair<Int32>[]
 					{
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Rectangular, ENStrings.DROPDOWN_SCR_0000006D),
-						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Tapered, ENStrings.DROPDOWN_SCR_0000006E)
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.FlatPlateInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006D),
+						new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.FlatPlateInSlot, ENStrings.DROPDOWN_SCR_0000006E)
 					};
 				}
 			}
@@ -515,8 +515,8 @@ namespace ENConnectionDesignVM.Connections
 				{
 					return new DisplayedKeyValuePair<Int32>[]
 					{
-						new DisplayedKeyValuePair<Int32>((Int32)EndTeeConnectorType.BoltedTeeConnectors, ENStrings.DROPDOWN_SCR_0000006F),
-						new DisplayedKeyValuePair<Int32>((Int32)EndTeeConnectorType.Tee_T, ENStrings.DROPDOWN_SCR_00000070)
+						new DisplayedKeyValuePair<Int32>((Int32)EndTeeConnectorType.StubTeeInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006F),
+						new DisplayedKeyValuePair<Int32>((Int32)EndTeeConnectorType.StubTeeInSlot, ENStrings.DROPDOWN_SCR_00000070)
 					};
 				}
 			}

@@ -9,7 +9,7 @@ namespace ENConnectionDesignVM.Connections
         {
             #region Weld Connecting End Plate To Brace	
 
-            [General.DesktopControls.PropertyEditor.PropertyVisible(296)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(296)]
             public bool IsVisibleLRBrace_DC_EndPlateMaterial { get { return mConnection.IsActive(296); } }
 
             /// <summary>
@@ -19,7 +19,7 @@ namespace ENConnectionDesignVM.Connections
             /// from 10 to 28 through this zone. The quantity spec string gives the default with its
             /// unit, here 20 mm.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(297, "LABEL_SER_00000007", typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "TeeSlottedEN",IsLeading=false,OrderIndex = 10)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(297, "LABEL_SER_00000007", typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "TeeSlottedEN",IsLeading=false,OrderIndex = 10)]
             [General.Core.QuantitySpecifications("20 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_EndFlangePlateThickness
             {
@@ -40,10 +40,10 @@ namespace ENConnectionDesignVM.Connections
             /// therefore follows the current design whenever the editor re-reads it after a change
             /// notice.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyVisible(297)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(297)]
             public bool IsVisibleLRBrace_DC_EndFlangePlateThickness { get { return mConnection.IsActive(297); } }
 
-            [General.DesktopControls.PropertyEditor.Property(298, "LABEL_SCR_000001B5", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "TeeSlottedEN", IsLeading = false, OrderIndex = 11)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(298, "LABEL_SCR_000001B5", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "TeeSlottedEN", IsLeading = false, OrderIndex = 11)]
             [General.Core.QuantitySpecifications("20 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_EndPlateThickness
             {
@@ -55,14 +55,14 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(298)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(298)]
             public bool IsVisibleLRBrace_DC_EndPlateThickness { get { return mConnection.IsActive(298); } }
 
             /// <summary>
             /// String weld choices compare by value, and a null on both sides counts as unchanged,
             /// so no notice is raised.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(299, "LABEL_SCR_0000005D", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 12)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(299, "LABEL_SCR_0000005D", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 12)]
             public string LRBrace_DC_EndWeld
             {
                 get { return mConnection.LRBrace_DC_EndWeld; }
@@ -73,10 +73,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(299)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(299)]
             public bool IsVisibleLRBrace_DC_EndWeld { get { return mConnection.IsActive(299); } }
 
-            [General.DesktopControls.PropertyEditor.Property(300, "LABEL_SCR_0000005E", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 13)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(300, "LABEL_SCR_0000005E", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 13)]
             [General.Core.QuantitySpecifications("6 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_EndWeldSize
             {
@@ -88,10 +88,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(300)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(300)]
             public bool IsVisibleLRBrace_DC_EndWeldSize { get { return mConnection.IsActive(300); } }
 
-            [General.DesktopControls.PropertyEditor.Property(301, "LABEL_SCR_000001B6", typeof(ENConnectionDesign.LanguageStrings.ENStrings), IsLeading = false, OrderIndex = 14)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(301, "LABEL_SCR_000001B6", typeof(ENConnectionDesign.LanguageStrings.ENStrings), IsLeading = false, OrderIndex = 14)]
             [General.Core.QuantitySpecifications("100 mm")]
             public Bentley.Structural.Units.Quantity LRBraceDirectlyBoltedEndPlateSlottedWeldLength
             {
@@ -103,7 +103,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(301)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(301)]
             public bool IsVisibleLRBraceDirectlyBoltedEndPlateSlottedWeldLength { get { return mConnection.IsActive(301); } }
 
 
@@ -115,7 +115,7 @@ namespace ENConnectionDesignVM.Connections
             /// The bolt is held as a string, and the same value-equality guard applies before the
             /// write.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(302, "LABEL_SCR_000000BA", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltEN", IsLeading = false, OrderIndex = 15)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(302, "LABEL_SCR_000000BA", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltEN", IsLeading = false, OrderIndex = 15)]
             public string LRBrace_DC_Bolts_bolt
             {
                 get { return mConnection.LRBrace_DC_Bolts_bolt; }
@@ -126,10 +126,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(302)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(302)]
             public bool IsVisibleLRBrace_DC_Bolts_bolt { get { return mConnection.IsActive(302); } }
 
-            [General.DesktopControls.PropertyEditor.Property(303, "LABEL_SCR_0000012A", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "HoleSlotEN", IsLeading = false, OrderIndex = 16)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(303, "LABEL_SCR_0000012A", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "HoleSlotEN", IsLeading = false, OrderIndex = 16)]
             public int LRBrace_DC_Bolts_bolt_HT
             {
                 // Convert.ToInt32 reads the enum's underlying value, so the getter and the setter
@@ -148,7 +148,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValues(303)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(303)]
             public General.Core.DisplayedKeyValuePair<int>[] LRBrace_DC_Bolts_bolt_HTList
             {
                 get
@@ -163,10 +163,10 @@ namespace ENConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(3, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000043) };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(303)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(303)]
             public bool IsVisibleLRBrace_DC_Bolts_bolt_HT { get { return mConnection.IsActive(303); } } 
 
-            [General.DesktopControls.PropertyEditor.Property(304, "LABEL_SCR_0000012B", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "HoleSlotEN", IsLeading = false, OrderIndex = 17)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(304, "LABEL_SCR_0000012B", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "HoleSlotEN", IsLeading = false, OrderIndex = 17)]
             public int LRBrace_DC_Bolts_bolt_VertSlot
             {
                 get { return Convert.ToInt32(mConnection.LRBrace_DC_Bolts_bolt_VertSlot); }
@@ -179,7 +179,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyValues(304)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(304)]
             public General.Core.DisplayedKeyValuePair<int>[] LRBrace_DC_Bolts_bolt_VertSlotList
             {
                 get
@@ -192,14 +192,14 @@ namespace ENConnectionDesignVM.Connections
                         new General.Core.DisplayedKeyValuePair<int>(1, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000067) };
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(304)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(304)]
             public bool IsVisibleLRBrace_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(304); } }
             
             /// <summary>
             /// The column and row counts go to the connection as given. This view model does not
             /// stop zero or negative counts.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(305, "LABEL_SCR_00000113",typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "BoltGroupEN",IsLeading=false, OrderIndex = 18)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(305, "LABEL_SCR_00000113",typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "BoltGroupEN",IsLeading=false, OrderIndex = 18)]
             public int LRBrace_DC_Bolts_ncol
             {
                 get { return mConnection.LRBrace_DC_Bolts_ncol; }
@@ -210,13 +210,13 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(305)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(305)]
             public bool IsVisibleLRBrace_DC_Bolts_ncol { get { return mConnection.IsActive(305); } }
 
             /// <summary>
             /// Like the column count, the row count is passed through without bounds.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(306, "LABEL_SCR_000001B7", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 19)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(306, "LABEL_SCR_000001B7", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 19)]
             public int LRBrace_DC_Bolts_nrow
             {
                 get { return mConnection.LRBrace_DC_Bolts_nrow; }
@@ -227,14 +227,14 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(306)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(306)]
             public bool IsVisibleLRBrace_DC_Bolts_nrow { get { return mConnection.IsActive(306); } }
 
             /// <summary>
             /// Spacings default to 70 mm and edge distances to 40 mm. The view model forwards each
             /// one on its own and never checks any against the others.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(307, "LABEL_SCR_00000116",typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "BoltGroupEN",IsLeading=false, OrderIndex = 20)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(307, "LABEL_SCR_00000116",typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "BoltGroupEN",IsLeading=false, OrderIndex = 20)]
             [General.Core.QuantitySpecifications("70 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Bolts_spaH
             {
@@ -246,10 +246,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(307)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(307)]
             public bool IsVisibleLRBrace_DC_Bolts_spaH { get { return mConnection.IsActive(307); } }
 
-            [General.DesktopControls.PropertyEditor.Property(308, "LABEL_SCR_000001B8",typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "BoltGroupEN",IsLeading=false, OrderIndex = 21)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(308, "LABEL_SCR_000001B8",typeof(ENConnectionDesign.LanguageStrings.ENStrings)	, Html = "BoltGroupEN",IsLeading=false, OrderIndex = 21)]
             [General.Core.QuantitySpecifications("70 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Bolts_spaV
             {
@@ -261,10 +261,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(308)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(308)]
             public bool IsVisibleLRBrace_DC_Bolts_spaV { get { return mConnection.IsActive(308); } }
 
-            [General.DesktopControls.PropertyEditor.Property(309, "LABEL_SCR_000001B9", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 22)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(309, "LABEL_SCR_000001B9", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 22)]
             [General.Core.QuantitySpecifications("40 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Leh
             {
@@ -276,10 +276,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(309)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(309)]
             public bool IsVisibleLRBrace_DC_Leh { get { return mConnection.IsActive(309); } }
 
-            [General.DesktopControls.PropertyEditor.Property(310, "LABEL_SCR_000001BA", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 23)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(310, "LABEL_SCR_000001BA", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "BoltGroupEN", IsLeading = false, OrderIndex = 23)]
             [General.Core.QuantitySpecifications("40 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Lev
             {
@@ -291,7 +291,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(310)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(310)]
             public bool IsVisibleLRBrace_DC_Lev { get { return mConnection.IsActive(310); } }
 
 
@@ -303,7 +303,7 @@ namespace ENConnectionDesignVM.Connections
             /// Toe and heel lengths each default to 200 mm and are set independently. Changing one
             /// never adjusts the other here.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(311, "LABEL_SCR_000001BB", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 24)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(311, "LABEL_SCR_000001BB", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 24)]
             [General.Core.QuantitySpecifications("200 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Toe_L
             {
@@ -315,10 +315,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(311)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(311)]
             public bool IsVisibleLRBrace_DC_Toe_L { get { return mConnection.IsActive(311); } }
 
-            [General.DesktopControls.PropertyEditor.Property(312, "LABEL_SCR_000001BC", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 25)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(312, "LABEL_SCR_000001BC", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 25)]
             [General.Core.QuantitySpecifications("200 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Heel_L
             {
@@ -330,10 +330,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(312)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(312)]
             public bool IsVisibleLRBrace_DC_Heel_L { get { return mConnection.IsActive(312); } }
 
-            [General.DesktopControls.PropertyEditor.Property(313, "LABEL_SCR_000001BD", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 26)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(313, "LABEL_SCR_000001BD", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 26)]
             public string LRBrace_DC_Weld
             {
                 get { return mConnection.LRBrace_DC_Weld; }
@@ -344,14 +344,14 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(313)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(313)]
             public bool IsVisibleLRBrace_DC_Weld { get { return mConnection.IsActive(313); } }
 
             /// <summary>
             /// This field shares its label key with the end weld size above, so both rows show the
             /// same caption and only their sections tell them apart.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.Property(314, "LABEL_SCR_0000005E", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 27)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(314, "LABEL_SCR_0000005E", typeof(ENConnectionDesign.LanguageStrings.ENStrings), Html = "FilletWeldEN", IsLeading = false, OrderIndex = 27)]
             [General.Core.QuantitySpecifications("6 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_Weld_Size
             {
@@ -363,10 +363,10 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(314)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(314)]
             public bool IsVisibleLRBrace_DC_Weld_Size { get { return mConnection.IsActive(314); } }
 
-            [General.DesktopControls.PropertyEditor.Property(315, "LABEL_SCR_000001BE", typeof(ENConnectionDesign.LanguageStrings.ENStrings),Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false, OrderIndex = 28)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(315, "LABEL_SCR_000001BE", typeof(ENConnectionDesign.LanguageStrings.ENStrings),Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false, OrderIndex = 28)]
             [General.Core.QuantitySpecifications("25 mm")]
             public Bentley.Structural.Units.Quantity LRBrace_DC_s
             {
@@ -378,7 +378,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(315)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(315)]
             public bool IsVisibleLRBrace_DC_s { get { return mConnection.IsActive(315); } }
             #endregion
 

@@ -11,7 +11,7 @@ namespace ENConnectionDesignVM.Connections
             /// Id 42 links this property to the IsVisibleHasLLBrace row. The value is read from and
             /// written straight to mConnection, and the view model keeps no copy.
             /// </summary>
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(42, "LABEL_SCR_00000196", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 4, Html = "MembersEN", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(42, "LABEL_SCR_00000196", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 4, Html = "MembersEN", IsLeading = true)]
             public bool HasLLBrace
             {
                 get
@@ -33,7 +33,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(42)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(42)]
             public bool IsVisibleHasLLBrace
             {
                 get
@@ -43,7 +43,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(43, "LABEL_SCR_00000197", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 5, Html = "MembersEN", IsLeading = true)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(43, "LABEL_SCR_00000197", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 5, Html = "MembersEN", IsLeading = true)]
             public bool HasLRBrace
             {
                 get
@@ -61,7 +61,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(43)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(43)]
             public bool IsVisibleHasLRBrace
             {
                 get
@@ -70,7 +70,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             }
 
-            [General.DesktopControls.PropertyEditor.PropertyAttribute(44, "LABEL_SCR_00000198", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 6, Html = "AlignBeamsEN", IsLeading = false)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(44, "LABEL_SCR_00000198", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 6, Html = "AlignBeamsEN", IsLeading = false)]
             public bool AlignBeams
             {
                 get
@@ -89,7 +89,7 @@ namespace ENConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [General.DesktopControls.PropertyEditor.PropertyVisible(44)]
+            [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(44)]
             public bool IsVisibleAlignBeams
             {
                 get
@@ -105,7 +105,7 @@ namespace ENConnectionDesignVM.Connections
         // Zone3 Column
 
 
-        [General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 4)]
+        [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 4)]
 		private class GPlateCBB_VM_Zone3 : ConnectionDesignFrameworkVM.RegionZoneViewModel
 		{
 			/// <summary>
@@ -126,7 +126,7 @@ namespace ENConnectionDesignVM.Connections
                 // The column pick list offers only I-shaped sections. The predicate looks the
                 // section up by key in mDatabase each time it runs; it does not hold a section
                 // object.
-                mArticleFactoryColumn_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.I);
+                mArticleFactoryColumn_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.IBeam);
                 // Only steel materials are offered. Every zone in this file uses the same material
                 // filter.
                 mArticleFactoryColumn_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
@@ -152,8 +152,8 @@ namespace ENConnectionDesignVM.Connections
 			/// Id 45 matches Column_Section's attribute, which ties this pick list to that
 			/// property. Label 8A is shared by the section lists of all zones.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(45, "LABEL_SCR_0000008A", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] Column_SectionArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(45, "LABEL_SCR_0000008A", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] Column_SectionArticleContent(string[] Criteria)
 			{
 				// A null Criteria gives the unfiltered list. Two or more entries pass only the
 				// first two, and the rest are ignored. Exactly one entry passes that single
@@ -178,8 +178,8 @@ namespace ENConnectionDesignVM.Connections
 			/// Id 46 ties this list to Column_Material. Label 8B is shared by the material lists of
 			/// all zones.
 			/// </summary>
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(46, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] Column_MaterialArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(46, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] Column_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -195,7 +195,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(45, "LABEL_SCR_00000199", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 0, Html = "SectionEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(45, "LABEL_SCR_00000199", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 0, Html = "SectionEN", IsLeading = true)]
 			public string Column_Section
 			{
 				get
@@ -215,7 +215,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(45)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(45)]
 			public bool IsVisibleColumn_Section
 			{
 				get
@@ -225,7 +225,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(46, "LABEL_SCR_0000019A", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "MaterialEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(46, "LABEL_SCR_0000019A", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "MaterialEN", IsLeading = true)]
 			public string Column_Material
 			{
 				get
@@ -243,7 +243,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(46)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(46)]
 			public bool IsVisibleColumn_Material
 			{
 				get
@@ -253,7 +253,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(47, "LABEL_SCR_0000019B", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 2, Html = "WebPosEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(47, "LABEL_SCR_0000019B", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 2, Html = "WebPosEN", IsLeading = true)]
 			public int ColumnOrientation
 			{
 				get
@@ -279,7 +279,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyValues(47)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(47)]
 			public General.Core.DisplayedKeyValuePair<int>[] ColumnOrientationList
 			{
 				get
@@ -287,13 +287,13 @@ namespace ENConnectionDesignVM.Connections
 					// The keys are the enum's underlying values. Only the members listed here can
 					// be chosen in the editor.
 					return new[] {
-						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SupportOrientation.WebPerp, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000067)
-						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SupportOrientation.WebParal, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000068)
+						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SupportOrientation.WebPerpendicularToFrontAxis, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000067)
+						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.SupportOrientation.WebParallelToFrontAxis, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000068)
 					};
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(47)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(47)]
 			public bool IsVisibleColumnOrientation
 			{
 				get
@@ -303,7 +303,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(48, "LABEL_SCR_0000010F", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 3, Html = "columnEnd", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(48, "LABEL_SCR_0000010F", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 3, Html = "columnEnd", IsLeading = true)]
 			public bool IsColumnEnd
 			{
 				get
@@ -323,7 +323,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(48)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(48)]
 			public bool IsVisibleIsColumnEnd
 			{
 				get
@@ -332,7 +332,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(49, "LABEL_SCR_000001EF", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 4, Html = "FlangePosition", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(49, "LABEL_SCR_000001EF", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 4, Html = "FlangePosition", IsLeading = true)]
 			public int SupportingMemberFlangePosition
 			{
 				get
@@ -352,7 +352,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyValues(49)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(49)]
 			public General.Core.DisplayedKeyValuePair<int>[] SupportingMemberFlangePositionList
 			{
 				get
@@ -360,13 +360,13 @@ namespace ENConnectionDesignVM.Connections
 					// The Left/Right entries and their display strings are the same in the beam
 					// zones' flange lists.
 					return new[] {
-						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Left, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000004F)
-						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Right, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000050)
+						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Top, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000004F)
+						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000050)
 					};
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(49)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(49)]
 			public bool IsVisibleSupportingMemberFlangePosition
 			{
 				get
@@ -379,7 +379,7 @@ namespace ENConnectionDesignVM.Connections
 		}
 
 
-		[General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 2)]
+		[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 2)]
 		private class GPlateCBB_VM_Zone4 : ConnectionDesignFrameworkVM.RegionZoneViewModel
 		{
 			/// <summary>
@@ -396,7 +396,7 @@ namespace ENConnectionDesignVM.Connections
 				mDatabase = Database;
                 // These are the same I-section and steel filters as the column zone, but each zone
                 // builds and keeps its own factories.
-                mArticleFactoryRightBeam_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.I);
+                mArticleFactoryRightBeam_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.IBeam);
                 mArticleFactoryRightBeam_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
             }
 
@@ -412,8 +412,8 @@ namespace ENConnectionDesignVM.Connections
 					   );
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(50, "LABEL_SCR_0000008A", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] RightBeam_SectionArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(50, "LABEL_SCR_0000008A", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightBeam_SectionArticleContent(string[] Criteria)
 			{
 				// Null, one-entry and multi-entry Criteria are handled as in the column zone, and
 				// an empty array fails at Criteria[0] in the same way.
@@ -431,8 +431,8 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(51, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] RightBeam_MaterialArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(51, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightBeam_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -448,7 +448,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(50, "LABEL_SCR_00000048", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 0, Html = "SectionEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(50, "LABEL_SCR_00000048", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 0, Html = "SectionEN", IsLeading = true)]
 			public string RightBeam_Section
 			{
 				get
@@ -466,7 +466,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(50)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(50)]
 			public bool IsVisibleRightBeam_Section
 			{
 				get
@@ -476,7 +476,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(51, "LABEL_SCR_00000049", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "MaterialEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(51, "LABEL_SCR_00000049", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "MaterialEN", IsLeading = true)]
 			public string RightBeam_Material
 			{
 				get
@@ -494,7 +494,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(51)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(51)]
 			public bool IsVisibleRightBeam_Material
 			{
 				get
@@ -504,7 +504,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(52, "LABEL_SCR_000001EB", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 2, IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(52, "LABEL_SCR_000001EB", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 2, IsLeading = true)]
 			public int RightBeamFlangePosition
 			{
 				get
@@ -524,19 +524,19 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyValues(52)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(52)]
 			public General.Core.DisplayedKeyValuePair<int>[] RightBeamFlangePositionList
 			{
 				get
 				{
 					return new[] {
-						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Left, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000004F)
-						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Right, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000050)
+						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Top, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000004F)
+						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000050)
 					};
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(52)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(52)]
 			public bool IsVisibleRightBeamFlangePosition
 			{
 				get
@@ -549,7 +549,7 @@ namespace ENConnectionDesignVM.Connections
 		}
 
 
-		[General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 2)]
+		[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 2)]
 		private class GPlateCBB_VM_Zone5 : ConnectionDesignFrameworkVM.RegionZoneViewModel
 		{
 			/// <summary>
@@ -564,7 +564,7 @@ namespace ENConnectionDesignVM.Connections
 			{
 				mConnection = Connection;
 				mDatabase = Database;
-                mArticleFactoryLeftBeam_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.I);
+                mArticleFactoryLeftBeam_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.IBeam);
                 mArticleFactoryLeftBeam_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
             }
 
@@ -580,8 +580,8 @@ namespace ENConnectionDesignVM.Connections
 					   );
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(53, "LABEL_SCR_0000008A", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] LeftBeam_SectionArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(53, "LABEL_SCR_0000008A", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LeftBeam_SectionArticleContent(string[] Criteria)
 			{
 				// Criteria handling is the same as in the other zones: null gives the full list,
 				// and an empty array fails at Criteria[0].
@@ -599,8 +599,8 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyArticleItemsValues(54, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
-			public General.DesktopControls.PropertyEditor.NameImagePair[] LeftBeam_MaterialArticleContent(string[] Criteria)
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(54, "LABEL_SCR_0000008B", typeof(ENConnectionDesign.LanguageStrings.ENStrings))]
+			public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] LeftBeam_MaterialArticleContent(string[] Criteria)
 			{
 				if (Criteria == null)
 				{
@@ -616,7 +616,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(53, "LABEL_SCR_00000048", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 0, Html = "SectionEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(53, "LABEL_SCR_00000048", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 0, Html = "SectionEN", IsLeading = true)]
 			public string LeftBeam_Section
 			{
 				get
@@ -634,7 +634,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(53)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(53)]
 			public bool IsVisibleLeftBeam_Section
 			{
 				get
@@ -644,7 +644,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(54, "LABEL_SCR_00000049", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "MaterialEN", IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(54, "LABEL_SCR_00000049", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 1, Html = "MaterialEN", IsLeading = true)]
 			public string LeftBeam_Material
 			{
 				get
@@ -662,7 +662,7 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(54)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(54)]
 			public bool IsVisibleLeftBeam_Material
 			{
 				get
@@ -672,7 +672,7 @@ namespace ENConnectionDesignVM.Connections
 			}
 
 
-			[General.DesktopControls.PropertyEditor.PropertyAttribute(55, "LABEL_SCR_000001EB", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 2, IsLeading = true)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute(55, "LABEL_SCR_000001EB", typeof(ENConnectionDesign.LanguageStrings.ENStrings), OrderIndex = 2, IsLeading = true)]
 			public int LeftBeamFlangePosition
 			{
 				get
@@ -692,19 +692,19 @@ namespace ENConnectionDesignVM.Connections
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyValues(55)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValues(55)]
 			public General.Core.DisplayedKeyValuePair<int>[] LeftBeamFlangePositionList
 			{
 				get
 				{
 					return new[] {
-						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Left, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000004F)
-						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Right, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000050)
+						new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Top, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_0000004F)
+						, new General.Core.DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.BuiltUpIFlangePosition.Bottom, ENConnectionDesign.LanguageStrings.ENStrings.DROPDOWN_SCR_00000050)
 					};
 				}
 			}
 
-			[General.DesktopControls.PropertyEditor.PropertyVisible(55)]
+			[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(55)]
 			public bool IsVisibleLeftBeamFlangePosition
 			{
 				get
@@ -717,8 +717,8 @@ namespace ENConnectionDesignVM.Connections
 		}
 
 
-		[General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 6)]
-		[General.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_000001C0", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 7, 11)]
+		[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_00000087", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 0, 6)]
+		[Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyGroup("LABEL_SCR_000001C0", typeof(ENConnectionDesign.LanguageStrings.ENStrings), 7, 11)]
 		private partial class GPlateCBB_VM_Zone6 : ConnectionDesignFrameworkVM.RegionZoneViewModel
 		{
 			/// <summary>
@@ -734,7 +734,7 @@ namespace ENConnectionDesignVM.Connections
 			{
 				mConnection = Connection;
 				mDatabase = Database;
-                mArticleFactoryURBrace_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.SHS || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.RHS || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.UA || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.CHS || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.C || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.UB);
+                mArticleFactoryURBrace_Section = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, item => mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.Rectangular || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.Pipe || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel || mDatabase.Sections[item].Shape == ConnectionDesignFramework.Database.SectionShapes.IBeam);
                 // Only steel materials are offered, the same as for the column and beams.
                 mArticleFactoryURBrace_Material = new ConnectionDesignFrameworkVM.Database.ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, item => mDatabase.Materials[item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
 			}

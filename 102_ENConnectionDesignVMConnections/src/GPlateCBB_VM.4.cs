@@ -4,7 +4,7 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework;
 using ENConnectionDesign.Connections;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
 using ENConnectionDesign.LanguageStrings;
 
@@ -301,7 +301,7 @@ namespace ENConnectionDesignVM.Connections
 				// Only sections whose shape is IPER, IPE, HEA, HEB, HEM or RU reach the upper-left
 				// section picker; every other shape in mDatabase.Sections is filtered out. The
 				// lambda gets a key and looks the section up again for each shape it compares.
-				mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return mDatabase.Sections[Item].Shape == SectionShapes.IPER || mDatabase.Sections[Item].Shape == SectionShapes.IPE || mDatabase.Sections[Item].Shape == SectionShapes.HEA || mDatabase.Sections[Item].Shape == SectionShapes.HEB || mDatabase.Sections[Item].Shape == SectionShapes.HEM || mDatabase.Sections[Item].Shape == SectionShapes.RU; });
+				mArticleFactoryULBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Channel; });
  				// Only materials whose type is Steel appear in the upper-left material picker.
  				mArticleFactoryULBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
 			}

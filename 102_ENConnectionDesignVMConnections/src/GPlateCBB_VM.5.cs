@@ -1,19 +1,14 @@
-using ConnectionDesignFramework.Framework.ConnectionGeometry;
-using ConnectionDesignFramework.Model.Connections;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Model.Connections;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using System;
-using ConnectionDesignFramework.Framework.ConnectionGeometry.DynamicGraphicsInfo.View;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
 using Bentley.Structural.Units;
-using ConnectionDesignFrameworkVM.Framework.ConnectionGeometry;
 
 namespace ENConnectionDesignVM.Connections
 {
@@ -36,7 +31,7 @@ namespace ENConnectionDesignVM.Connections
                 // channel, equivalent, RHS, I-section and HEA shapes reach the section list.
                 // Adding a shape here widens the left brace only, because Zone9 keeps its own copy
                 // of the same test.
-                this.mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Equivalent || mDatabase.Sections[Item].Shape == SectionShapes.RHS || mDatabase.Sections[Item].Shape == SectionShapes.ISection || mDatabase.Sections[Item].Shape == SectionShapes.HEA);
+                this.mArticleFactoryLLBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
                 // Only steel materials are offered. This list does not depend on the chosen
                 // section.
                 this.mArticleFactoryLLBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -444,7 +439,7 @@ namespace ENConnectionDesignVM.Connections
 
                 // Same shape set as the left brace. Editing one filter leaves the other side's
                 // list unchanged.
-                this.mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Equivalent || mDatabase.Sections[Item].Shape == SectionShapes.RHS || mDatabase.Sections[Item].Shape == SectionShapes.ISection || mDatabase.Sections[Item].Shape == SectionShapes.HEA);
+                this.mArticleFactoryLRBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Channel || mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
                 this.mArticleFactoryLRBrace_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
             }
 

@@ -4,11 +4,11 @@ using System;
 using Bentley.Structural;
 using General;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using General.DesktopControls;
+using LanguageStrings = ENConnectionDesign.LanguageStrings;
 using ENConnectionDesign;
 using ENConnectionDesign.Connections;
 using SteelFrameConnectionElements;
@@ -59,7 +59,7 @@ namespace ENConnectionDesignVM.Connections
                     // Only materials whose MaterialType is Common are offered for the end plate.
                     // Each candidate name is looked up again in mDatabase.Materials, so the filter
                     // relies on every name the factory passes being a key of that collection.
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Common;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 // The weld and bolt factories get no filter delegate. Their lists are narrowed
                 // only by the criteria passed when a list is requested.
@@ -216,10 +216,10 @@ namespace ENConnectionDesignVM.Connections
                     DisplayedKeyValuePair<int>[] values =
                         new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.None, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003C),
-new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.BothSides, LanguageStrings.ENStrings.DROPDOWN_SCR_0000006B),
-new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.TopOnly, LanguageStrings.ENStrings.DROPDOWN_SCR_0000006C),
-new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.BottomOnly, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003E)
+                            new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.NoneExtended, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003C),
+new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.BothFlangeExtended, LanguageStrings.ENStrings.DROPDOWN_SCR_0000006B),
+new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.TopFlangeExtended, LanguageStrings.ENStrings.DROPDOWN_SCR_0000006C),
+new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.BottomFlangeExtended, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003E)
                         };
                     return values;
                 }
@@ -324,8 +324,8 @@ new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.BottomOnly, Langu
                         new DisplayedKeyValuePair<int>[]
                         {
                             new DisplayedKeyValuePair<int>((int)WeldTypeDraw.None, LanguageStrings.ENStrings.DROPDOWN_SCR_00000021),
-new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Simple, LanguageStrings.ENStrings.DROPDOWN_SCR_00000022),
-new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003F)
+new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, LanguageStrings.ENStrings.DROPDOWN_SCR_00000022),
+new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full_groove, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003F)
                         };
                     return values;
                 }
@@ -395,8 +395,8 @@ new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full, LanguageStrings.ENStrings
                         new DisplayedKeyValuePair<int>[]
                         {
                             new DisplayedKeyValuePair<int>((int)WeldTypeDraw.None, LanguageStrings.ENStrings.DROPDOWN_SCR_00000021),
-new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Simple, LanguageStrings.ENStrings.DROPDOWN_SCR_00000022),
-new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003F)
+new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Fillet, LanguageStrings.ENStrings.DROPDOWN_SCR_00000022),
+new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full_groove, LanguageStrings.ENStrings.DROPDOWN_SCR_0000003F)
                         };
                     return values;
                 }
@@ -530,10 +530,10 @@ new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full, LanguageStrings.ENStrings
                     DisplayedKeyValuePair<int>[] values =
                         new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.HoleHt005, LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
-          new DisplayedKeyValuePair<int>((int)HoleTypes.HoleHt010, LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
-          new DisplayedKeyValuePair<int>((int)HoleTypes.HoleHt015, LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
-          new DisplayedKeyValuePair<int>((int)HoleTypes.Nondefined, LanguageStrings.ENStrings.DROPDOWN_SCR_00000043)
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
+          new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
+          new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
+          new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.ENStrings.DROPDOWN_SCR_00000043)
                         };
                     return values;
                 }
@@ -568,7 +568,7 @@ new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full, LanguageStrings.ENStrings
                     DisplayedKeyValuePair<int>[] values =
                         new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)SlotDirection.Circular, LanguageStrings.ENStrings.DROPDOWN_SCR_00000044),
+                            new DisplayedKeyValuePair<int>((int)SlotDirection.Horizontal, LanguageStrings.ENStrings.DROPDOWN_SCR_00000044),
 new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.ENStrings.DROPDOWN_SCR_00000045)
                         };
                     return values;
@@ -603,10 +603,10 @@ new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.ENSt
                     DisplayedKeyValuePair<int>[] values =
                         new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>((int)HoleTypes.HoleHt005, LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
-          new DisplayedKeyValuePair<int>((int)HoleTypes.HoleHt010, LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
-          new DisplayedKeyValuePair<int>((int)HoleTypes.HoleHt015, LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
-          new DisplayedKeyValuePair<int>((int)HoleTypes.Nondefined, LanguageStrings.ENStrings.DROPDOWN_SCR_00000043)
+                            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, LanguageStrings.ENStrings.DROPDOWN_SCR_00000040),
+          new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, LanguageStrings.ENStrings.DROPDOWN_SCR_00000041),
+          new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, LanguageStrings.ENStrings.DROPDOWN_SCR_00000042),
+          new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, LanguageStrings.ENStrings.DROPDOWN_SCR_00000043)
                         };
                     return values;
                 }

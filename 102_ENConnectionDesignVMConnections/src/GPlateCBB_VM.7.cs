@@ -5,7 +5,7 @@ using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using System;
 
 namespace ENConnectionDesignVM.Connections
@@ -398,7 +398,7 @@ namespace ENConnectionDesignVM.Connections
                 // it must be a key there.
                 mArticleFactoryLeftColumnEndplateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) =>
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.SteelPlate;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 // The weld and bolt factories get no filter, so every weld in the database is
                 // offered at each position. The three weld factories are separate instances, one

@@ -8,7 +8,7 @@ namespace ENConnectionDesignVM.Connections
     using ConnectionDesignFramework;
     using ConnectionDesignFrameworkVM;
     using General.Core;
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using ConnectionDesignFrameworkVM.Database;
     using LanguageStrings = ENConnectionDesign.LanguageStrings;
     using Bentley.Structural.Units;

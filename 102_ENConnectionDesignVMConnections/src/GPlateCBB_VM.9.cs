@@ -4,7 +4,7 @@ using ConnectionDesignFrameworkVM.Database;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 
 #nullable disable
 namespace ENConnectionDesignVM.Connections;

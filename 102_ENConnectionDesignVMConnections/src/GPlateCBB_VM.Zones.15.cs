@@ -4,7 +4,7 @@ namespace ENConnectionDesignVM.Connections
     using ENConnectionDesign.LanguageStrings;
     using ENConnectionDesign.Connections;
     using General.Core;
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using Bentley.Structural.Units;
     using SteelFrameConnectionElements;
     using ConnectionDesignFrameworkVM;

@@ -9,14 +9,11 @@ using ConnectionDesignFrameworkVM ;
 
 using ENConnectionDesign ;
 using ENConnectionDesign.Connections ;
-using ENConnectionDesign.Database ;
 using ENConnectionDesign.LanguageStrings ;
-using ENConnectionDesign.Loads ;
 
 using General.Core ;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor ;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor ;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 
 using SteelFrameConnectionElements;
 

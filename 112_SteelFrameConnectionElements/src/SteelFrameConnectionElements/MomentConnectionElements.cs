@@ -7,7 +7,12 @@ public enum ExtendedPlateConfiguration
 {
     FlushStiffened = 0,
     FlushUnstiffened = 1,
-    Noncontinuous = 2
+    Noncontinuous = 2,
+    // Which flanges a beam's end plate extends past (102's and 104's names).
+    NoneExtended = 3,
+    BothFlangeExtended = 4,
+    TopFlangeExtended = 5,
+    BottomFlangeExtended = 6
 }
 
 /// <summary>
