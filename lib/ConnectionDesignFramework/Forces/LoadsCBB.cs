@@ -3,23 +3,22 @@ using General.Core;
 namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
-    /// A load table of a column-beam-braces gusset per load case: the beam's axial force, shear V2
-    /// and moment M33, the left beam's axial force, shear and moment, the column's axial force and
-    /// shear, and the axial force of each of the four braces.
+    /// A load table of a column-beam-brace gusset: the right beam's shear, axial force and moment, the left beam's, the
+    /// column's axial force and shear, and the four braces' axial forces per load case.
     /// </summary>
     public interface ILoadsCBB : ISpreadSheetData
     {
         IStringColumn Description { get; }
 
-        IQuantityColumn Axial { get; }
-
         IQuantityColumn V2 { get; }
+
+        IQuantityColumn Axial { get; }
 
         IQuantityColumn M33 { get; }
 
-        IQuantityColumn LeftBeamAxial { get; }
-
         IQuantityColumn LeftBeamV2 { get; }
+
+        IQuantityColumn LeftBeamAxial { get; }
 
         IQuantityColumn LeftBeamM3 { get; }
 

@@ -7,8 +7,8 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of an AxV2V3M2M3 load table: the column's axial force, shears and moments per
-    /// load case.
+    /// The worksheet of the ILoadsAxV2V3M2M3 table. A load table of a column base: the column's axial force, shears V2
+    /// and V3 and moments M22 and M33 per load case.
     /// </summary>
     public class LoadsAxV2V3M2M3_VM : LoadsSheet_VM<LoadsAxV2V3M2M3Record_VM>
     {

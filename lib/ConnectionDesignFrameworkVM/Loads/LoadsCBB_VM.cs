@@ -7,8 +7,9 @@ using General.Core;
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a CBB load table: beam, left beam, column and four brace forces per load
-    /// case.
+    /// The worksheet of the ILoadsCBB table. A load table of a column-beam-brace gusset: the right beam's shear, axial
+    /// force and moment, the left beam's, the column's axial force and shear, and the four braces' axial forces per
+    /// load case.
     /// </summary>
     public class LoadsCBB_VM : LoadsSheet_VM<LoadsCBBRecord_VM>
     {
@@ -23,11 +24,11 @@ namespace ConnectionDesignFrameworkVM
         protected override void Read(int Row, LoadsCBBRecord_VM Record)
         {
             Record.Description = mLoads.Description[Row];
-            Record.Axial = mLoads.Axial[Row];
             Record.V2 = mLoads.V2[Row];
+            Record.Axial = mLoads.Axial[Row];
             Record.M33 = mLoads.M33[Row];
-            Record.LeftBeamAxial = mLoads.LeftBeamAxial[Row];
             Record.LeftBeamV2 = mLoads.LeftBeamV2[Row];
+            Record.LeftBeamAxial = mLoads.LeftBeamAxial[Row];
             Record.LeftBeamM3 = mLoads.LeftBeamM3[Row];
             Record.ColAxial = mLoads.ColAxial[Row];
             Record.ColV2 = mLoads.ColV2[Row];
@@ -40,11 +41,11 @@ namespace ConnectionDesignFrameworkVM
         protected override void Write(int Row, LoadsCBBRecord_VM Record)
         {
             mLoads.Description[Row] = Record.Description;
-            mLoads.Axial[Row] = Record.Axial;
             mLoads.V2[Row] = Record.V2;
+            mLoads.Axial[Row] = Record.Axial;
             mLoads.M33[Row] = Record.M33;
-            mLoads.LeftBeamAxial[Row] = Record.LeftBeamAxial;
             mLoads.LeftBeamV2[Row] = Record.LeftBeamV2;
+            mLoads.LeftBeamAxial[Row] = Record.LeftBeamAxial;
             mLoads.LeftBeamM3[Row] = Record.LeftBeamM3;
             mLoads.ColAxial[Row] = Record.ColAxial;
             mLoads.ColV2[Row] = Record.ColV2;
@@ -63,11 +64,11 @@ namespace ConnectionDesignFrameworkVM
     {
         public LoadsCBBRecord_VM()
         {
-            Axial = 0d.FromDataType(DataType.Force);
             V2 = 0d.FromDataType(DataType.Force);
+            Axial = 0d.FromDataType(DataType.Force);
             M33 = 0d.FromDataType(DataType.Moment);
-            LeftBeamAxial = 0d.FromDataType(DataType.Force);
             LeftBeamV2 = 0d.FromDataType(DataType.Force);
+            LeftBeamAxial = 0d.FromDataType(DataType.Force);
             LeftBeamM3 = 0d.FromDataType(DataType.Moment);
             ColAxial = 0d.FromDataType(DataType.Force);
             ColV2 = 0d.FromDataType(DataType.Force);
@@ -80,25 +81,25 @@ namespace ConnectionDesignFrameworkVM
         [Property(0, "Description")]
         public string Description { get; set; }
 
-        [Property(1, "Axial")]
-        [QuantitySpecifications(DataType.Force)]
-        public Quantity Axial { get; set; }
-
-        [Property(2, "V2")]
+        [Property(1, "V2")]
         [QuantitySpecifications(DataType.Force)]
         public Quantity V2 { get; set; }
+
+        [Property(2, "Axial")]
+        [QuantitySpecifications(DataType.Force)]
+        public Quantity Axial { get; set; }
 
         [Property(3, "M33")]
         [QuantitySpecifications(DataType.Moment)]
         public Quantity M33 { get; set; }
 
-        [Property(4, "LeftBeamAxial")]
-        [QuantitySpecifications(DataType.Force)]
-        public Quantity LeftBeamAxial { get; set; }
-
-        [Property(5, "LeftBeamV2")]
+        [Property(4, "LeftBeamV2")]
         [QuantitySpecifications(DataType.Force)]
         public Quantity LeftBeamV2 { get; set; }
+
+        [Property(5, "LeftBeamAxial")]
+        [QuantitySpecifications(DataType.Force)]
+        public Quantity LeftBeamAxial { get; set; }
 
         [Property(6, "LeftBeamM3")]
         [QuantitySpecifications(DataType.Moment)]

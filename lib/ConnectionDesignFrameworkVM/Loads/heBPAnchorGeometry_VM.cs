@@ -1,39 +1,40 @@
 using System;
 using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
-using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Forces.G;
 using General.Core;
 
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of a base plate's anchor coordinates: one row per anchor.
+    /// The worksheet of the IheBPAnchorGeometry table. The anchors of a base plate: each row one anchor's X and Y from
+    /// the plate centre.
     /// </summary>
     public class heBPAnchorGeometry_VM : LoadsSheet_VM<heBPAnchorGeometryRecord_VM>
     {
-        private readonly IBPAnchorGeometry mAnchors;
+        private readonly IheBPAnchorGeometry mLoads;
 
-        public heBPAnchorGeometry_VM(IBPAnchorGeometry Anchors)
-            : base(Anchors)
+        public heBPAnchorGeometry_VM(IheBPAnchorGeometry Loads)
+            : base(Loads)
         {
-            mAnchors = Anchors;
+            mLoads = Loads;
         }
 
         protected override void Read(int Row, heBPAnchorGeometryRecord_VM Record)
         {
-            Record.X = mAnchors.X[Row];
-            Record.Y = mAnchors.Y[Row];
+            Record.X = mLoads.X[Row];
+            Record.Y = mLoads.Y[Row];
         }
 
         protected override void Write(int Row, heBPAnchorGeometryRecord_VM Record)
         {
-            mAnchors.X[Row] = Record.X;
-            mAnchors.Y[Row] = Record.Y;
+            mLoads.X[Row] = Record.X;
+            mLoads.Y[Row] = Record.Y;
         }
     }
 
     /// <summary>
-    /// One anchor of the worksheet; a new one stands at the origin.
+    /// One row of the worksheet; a new one holds zero coordinates.
     /// </summary>
     [Serializable]
     public class heBPAnchorGeometryRecord_VM

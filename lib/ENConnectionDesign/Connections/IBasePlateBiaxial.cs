@@ -124,7 +124,7 @@ namespace ENConnectionDesign.Connections
 
         Quantity ColumnTransversalOffset { get; set; }
 
-        IBPAnchorGeometry AnchorCoordinates { get; }
+        IheBPAnchorGeometry AnchorCoordinates { get; }
 
         BasePlateType BasePlateConnectionType { get; set; }
 
