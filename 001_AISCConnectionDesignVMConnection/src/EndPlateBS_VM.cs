@@ -6,8 +6,8 @@ using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.RegionZonesControl;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.RegionZonesControl;
 using SteelFrameConnectionElements;
 using System;
 using System.Collections.Generic;
@@ -332,12 +332,12 @@ namespace AISCConnectionDesignVM.Connections
                 // wide-flange and Cee shapes are offered as beam sections.
                 this.mArticleFactoryBeamSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item)
                 {
-                    return mDatabase.Sections[Item].Shape == SectionShapes.WideFlange || mDatabase.Sections[Item].Shape == SectionShapes.Cee;
+                    return mDatabase.Sections[Item].Shape == SectionShapes.IBeam || mDatabase.Sections[Item].Shape == SectionShapes.Channel;
                 });
                 // Only isotropic materials are offered for the beam.
                 this.mArticleFactoryBeamMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
             }
 
@@ -453,7 +453,7 @@ namespace AISCConnectionDesignVM.Connections
                 // As for the beam, only isotropic materials are offered for the end plate.
                 this.mArticleFactoryEndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item)
                 {
-                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Isotropic;
+                    return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel;
                 });
                 // The weld and bolt factories are given no filter delegate, unlike the material
                 // factory above.
@@ -763,9 +763,9 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]{
                     new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Slotted, AISCStrings.DROPDOWN_JOA_0000009D),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversized, AISCStrings.DROPDOWN_JOA_0000009E),
-                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009F)};
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                    new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
 
@@ -791,8 +791,8 @@ namespace AISCConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[]{
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.Short, AISCStrings.DROPDOWN_JOA_00000089),
-                    new DisplayedKeyValuePair<int>((int)SlotDirection.Long, AISCStrings.DROPDOWN_JOA_0000008A)};
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.AlongShorterLegs, AISCStrings.DROPDOWN_JOA_00000089),
+                    new DisplayedKeyValuePair<int>((int)SlotDirection.AlongLongerLegs, AISCStrings.DROPDOWN_JOA_0000008A)};
                 }
             }
 

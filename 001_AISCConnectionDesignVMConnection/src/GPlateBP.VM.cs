@@ -1,27 +1,14 @@
 using System;
 using System.Xml.Serialization;
-using ConnectionDesignFramework.Framework.Messaging;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Framework.UI;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Framework;
-using ConnectionDesignFrameworkVM.Framework.Messaging;
-using ConnectionDesignFrameworkVM.Model;
-using ConnectionDesignFrameworkVM.Model.Messaging;
-using ConnectionDesignFrameworkVM.Model.UI;
-using ConnectionDesignFrameworkVM.ProductUpgradeHelper;
-using ConnectionDesignFrameworkVM.TemplateChooser;
-using ConnectionDesignFrameworkVM.TemplateChooser.Messaging;
 using General.Core;
-using General.DesktopControls;
-using General.Core.ProductUpgradeHelper;
-using General.DesktopControls.PropertyEditor;
-using General.DesktopControls.PropertyEditor.Messaging;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.CommonAttributes;
 using AISCConnectionDesign.LanguageStrings;
 using Bentley.Structural.Units;
 using System.Runtime.CompilerServices;
@@ -679,7 +666,7 @@ public bool IsVisibleHasULBrace
           {
             // Only hollow sections qualify: pipe, rectangular HSS and square HSS. Every other
             // shape is left out of the column section list.
-            return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.HSSRectangular || mDatabase.Sections[Item].Shape == SectionShapes.HSSSquare);
+            return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular);
           }
         );
         mArticleFactoryColumnMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, 

@@ -5,7 +5,7 @@ namespace AISCConnectionDesignVM.Connections
 	using ConnectionDesignFrameworkVM;
 	using ConnectionDesignFrameworkVM.Database;
 	using General.Core;
-	using General.DesktopControls.PropertyEditor;
+	using Bentley.LorneRia.DesktopControls.PropertyEditor;
 	using System;
 	using AISCConnectionDesign.LanguageStrings;
 	using AISCConnectionDesign.Connections;
@@ -420,15 +420,15 @@ namespace AISCConnectionDesignVM.Connections
 				// it is looked up again for each comparison.
 				mArticleFactoryURBrace_Section = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(string Item)
 				{
-					return (mDatabase.Sections[Item].Shape == SectionShapes.TubeSquare
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeRectangular
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeRound
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeAISC
-					    || mDatabase.Sections[Item].Shape == SectionShapes.PipeStandard
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeElliptical
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeTappered
-					    || mDatabase.Sections[Item].Shape == SectionShapes.ElementWithSpecifiedArea
-					    || mDatabase.Sections[Item].Shape == SectionShapes.TubeOval);
+					return (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Rectangular
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe
+					    || mDatabase.Sections[Item].Shape == SectionShapes.Pipe);
 				});
 				#endregion
 

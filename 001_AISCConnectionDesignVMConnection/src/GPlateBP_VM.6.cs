@@ -5,7 +5,7 @@ using AISCConnectionDesign;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
@@ -44,13 +44,13 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // End tee sections are taken only from wide flange shapes.
-                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.WideFlange);
+                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryURBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Claw angles accept both equal-leg angles and AngleLLBB sections. Any other
                 // section shape is left out of this list.
-                mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.EqualAngles || mDatabase.Sections[Item].Shape == SectionShapes.AngleLLBB);
+                mArticleFactoryURBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle);
                 mArticleFactoryURBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // A null filter means every bolt in the database is offered. The two other bolt
                 // lists and all three weld lists behave the same way.
@@ -500,9 +500,9 @@ namespace AISCConnectionDesignVM.Connections
                     // stored value that used it without a matching item in the list.
                     return new[] {
                         new DisplayedKeyValuePair<int>((int)HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-			            new DisplayedKeyValuePair<int>((int)HoleTypes.OVS   , AISCStrings.DROPDOWN_JOA_0000009D),
-			            new DisplayedKeyValuePair<int>((int)HoleTypes.SSL   , AISCStrings.DROPDOWN_JOA_0000009E),
-			            new DisplayedKeyValuePair<int>((int)HoleTypes.LSL   , AISCStrings.DROPDOWN_JOA_0000009F)};
+			            new DisplayedKeyValuePair<int>((int)HoleTypes.Oversize   , AISCStrings.DROPDOWN_JOA_0000009D),
+			            new DisplayedKeyValuePair<int>((int)HoleTypes.ShortSlot   , AISCStrings.DROPDOWN_JOA_0000009E),
+			            new DisplayedKeyValuePair<int>((int)HoleTypes.LongSlot   , AISCStrings.DROPDOWN_JOA_0000009F)};
                 }
             }
 
@@ -538,8 +538,8 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Only the Parallel and Normal slot directions are offered.
                     return new[] {
-                        new DisplayedKeyValuePair<int>((int)SlotDirection.Parallel  , AISCStrings.DROPDOWN_JOA_00000083),
-			            new DisplayedKeyValuePair<int>((int)SlotDirection.Normal    , AISCStrings.DROPDOWN_JOA_00000082)};
+                        new DisplayedKeyValuePair<int>((int)SlotDirection.ParallelToForce  , AISCStrings.DROPDOWN_JOA_00000083),
+			            new DisplayedKeyValuePair<int>((int)SlotDirection.PerpendicularToForce    , AISCStrings.DROPDOWN_JOA_00000082)};
                 }
             }
 

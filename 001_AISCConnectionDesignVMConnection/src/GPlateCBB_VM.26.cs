@@ -1,18 +1,13 @@
-using LanguageUtility;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.MemberDefinitions;
-using ConnectionDesignFramework.Reporting;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
-using General.Framework;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using AISCConnectionDesign.Connections;
 using AISCConnectionDesign.LanguageStrings;
 using System;
 using System.Xml.Serialization;
-using AISCConnectionDesignVM.MemberDefinitions;
 using Bentley.Structural.Units;
 namespace AISCConnectionDesignVM.Connections
 {
@@ -32,20 +27,20 @@ namespace AISCConnectionDesignVM.Connections
                 // The filter looks up each candidate key in mDatabase.Materials and keeps only
                 // steel materials. The lambda reads mDatabase when it runs, not when it is
                 // created.
-                mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_DC_TieRod_PlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryLRBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
-                mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 // Only sections with shape kTW are offered for this list.
-                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.kTW);
-                mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
-                mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.Tee);
+                mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
+                mArticleFactoryLRBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 // Only rectangular or round HSS sections are offered for this list.
-                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.kHSSRect || mDatabase.Sections[item].Shape == SectionShapes.kHSSRound);
-                mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (item) => mDatabase.Sections[item].Shape == SectionShapes.Rectangular || mDatabase.Sections[item].Shape == SectionShapes.Pipe);
+                mArticleFactoryLRBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 mArticleFactoryLRBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
-                mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.kMaterialSteel);
+                mArticleFactoryLRBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
 				mArticleFactoryLRBrace_Splice_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(mDatabase.Bolts, null);
             }
 
@@ -325,8 +320,8 @@ namespace AISCConnectionDesignVM.Connections
                     // from the same enum that the setter casts to.
                     return new []
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.DirectlyWelded, AISCStrings.DROPDOWN_JOA_0000000E),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.DirectlyBolted, AISCStrings.DROPDOWN_JOA_0000000F),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.Bolted, AISCStrings.DROPDOWN_JOA_0000000E),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.ConnectionTypes.Welded, AISCStrings.DROPDOWN_JOA_0000000F),
                     };
                 }
             }
@@ -377,10 +372,10 @@ namespace AISCConnectionDesignVM.Connections
                     // slotted and long vertical slotted. Every key is a HoleTypes value.
                     return new []
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeStandard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeShortSlotted, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeLongHorizSlotted, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.HoleTypeLongVertSlotted, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                     };
                 }
             }
@@ -411,8 +406,8 @@ namespace AISCConnectionDesignVM.Connections
                     // value, so the order of entries does not change what is stored.
                     return new []
                     {
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.SlottedHorizontal, AISCStrings.DROPDOWN_JOA_00000083),
-                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.SlottedVertical, AISCStrings.DROPDOWN_JOA_00000082),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Horizontal, AISCStrings.DROPDOWN_JOA_00000083),
+                        new DisplayedKeyValuePair<int>((int) SteelFrameConnectionElements.SlotDirection.Vertical, AISCStrings.DROPDOWN_JOA_00000082),
                     };
                 }
             }

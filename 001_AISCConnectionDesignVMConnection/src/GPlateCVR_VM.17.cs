@@ -6,10 +6,10 @@ using ConnectionDesignFramework;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFrameworkVM;
 using General.Core;
-using General.DesktopControls; 
-using PropertyAttribute = General.DesktopControls.PropertyEditor.PropertyAttribute; 
-using PropertyValuesAttribute = General.DesktopControls.PropertyEditor.PropertyValuesAttribute; 
-using PropertyVisibleAttribute = General.DesktopControls.PropertyEditor.PropertyVisibleAttribute; 
+using Bentley.LorneRia.DesktopControls; 
+using PropertyAttribute = Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyAttribute; 
+using PropertyValuesAttribute = Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyValuesAttribute; 
+using PropertyVisibleAttribute = Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisibleAttribute; 
 
 
 namespace AISCConnectionDesignVM.Connections
@@ -136,9 +136,9 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                        {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlottedLong, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                        };
                 }
             }
@@ -204,9 +204,9 @@ namespace AISCConnectionDesignVM.Connections
                     return new DisplayedKeyValuePair<int>[]
                        {
                         new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Standard, AISCStrings.DROPDOWN_JOA_0000009C),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.OverSized, AISCStrings.DROPDOWN_JOA_0000009D),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlottedLong, AISCStrings.DROPDOWN_JOA_0000009E),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlotted, AISCStrings.DROPDOWN_JOA_0000009F),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.Oversize, AISCStrings.DROPDOWN_JOA_0000009D),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.ShortSlot, AISCStrings.DROPDOWN_JOA_0000009E),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HoleTypes.LongSlot, AISCStrings.DROPDOWN_JOA_0000009F),
                        };
                 }
             }
@@ -599,13 +599,13 @@ namespace AISCConnectionDesignVM.Connections
 
                     return new DisplayedKeyValuePair<int>[]
                        {
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Standard, AISCStrings.DROPDOWN_JOA_00000080),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.WhiteWithNoSplice, AISCStrings.DROPDOWN_SER_00000003),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.NoneDontInclude, AISCStrings.DROPDOWN_SER_00000004),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThickPlateTB, AISCStrings.DROPDOWN_JOA_000000B5),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThinPlateTB, AISCStrings.DROPDOWN_SER_00000005),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThinPlateGusset, AISCStrings.DROPDOWN_SER_00000006),
-                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.ThinPlateInterior, AISCStrings.DROPDOWN_SER_00000007),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.EndWelded, AISCStrings.DROPDOWN_JOA_00000080),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted1Side, AISCStrings.DROPDOWN_SER_00000003),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.FlattenedSqueezed1Side, AISCStrings.DROPDOWN_SER_00000004),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted2Sides, AISCStrings.DROPDOWN_JOA_000000B5),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.Slotted2SidesflangesPinned, AISCStrings.DROPDOWN_SER_00000005),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.FlattenedSqueezed2Sides, AISCStrings.DROPDOWN_SER_00000006),
+                        new DisplayedKeyValuePair<int>((int)SteelFrameConnectionElements.HollowSectionEndConnectionType.FlattenedSqueezedOnFlange, AISCStrings.DROPDOWN_SER_00000007),
                        };
                 }
             }

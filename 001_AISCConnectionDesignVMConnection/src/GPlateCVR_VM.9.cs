@@ -1,30 +1,16 @@
 using System;
 using AISCConnectionDesign.Connections;
-using AISCConnectionDesign.Connections.Results;
-using AISCConnectionDesign.Database;
-using AISCConnectionDesign.DesignDescriptions;
-using AISCConnectionDesign.DesignResults;
-using AISCConnectionDesign.Excel;
 using AISCConnectionDesign.LanguageStrings;
 using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFrameworkVM.Builder;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFramework.License;
-using ConnectionDesignFrameworkVM.Help;
 using ConnectionDesignFramework.Reports;
-using ConnectionDesignFramework.Reports.StartUp;
-using ConnectionDesignFrameworkVMResources;
-using ConnectionDesignFramework.Reports.Graphics;
 using General.Core;
-using General.DesktopControls;
-using General.DesktopControls.PropertyEditor;
-using SteelFrameConnectionData.Tables;
+using Bentley.LorneRia.DesktopControls;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.Spreadsheets;
 using Bentley.Structural.Units;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.HelperFunctions;
 
 namespace AISCConnectionDesignVM.Connections
 {
@@ -376,7 +362,7 @@ namespace AISCConnectionDesignVM.Connections
 				// Only structural tee sections pass for the end tee.
 				mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,delegate(string Item) 
 				{ 
-					return mDatabase.Sections[Item].Shape == SectionShapes.StructuralTee; 
+					return mDatabase.Sections[Item].Shape == SectionShapes.Tee; 
 				} );
 				mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,delegate(string Item) 
 				{ 
@@ -391,7 +377,7 @@ namespace AISCConnectionDesignVM.Connections
 				// looked up once per comparison.
 				mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,delegate(string Item) 
 				{ 
-					return mDatabase.Sections[Item].Shape == SectionShapes.EqualAngle || mDatabase.Sections[Item].Shape == SectionShapes.UnequalAngle; 
+					return mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle; 
 				} );
 				mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,delegate(string Item) 
 				{ 

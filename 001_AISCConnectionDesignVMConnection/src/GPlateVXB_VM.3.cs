@@ -1,53 +1,15 @@
 using General.Core;
-using General.Structural.AnalysisModelServices;
-using General.Structural.AnalysisResultServices;
-using General.Structural.Database.AmericanTableNamespace;
-using General.Structural.Units;
-using General.Structural.Database;
-using General.Structural.Database.CompoundNameNamespace;
-using General.Structural.Database.QueryNamespace;
-using General.DesktopControls.PropertyEditor;
-using ConnectionDesignFramework.CostEstimation;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using ConnectionDesignFramework.Framework;
-using ConnectionDesignFramework.Fabrication;
-using ConnectionDesignFramework.WeldTask;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using SteelFrameConnectionElements.GussetPlates;
 using AISCConnectionDesign.Connections;
 using ConnectionDesignFrameworkVM.Database;
-using AISCConnectionDesign.Database.Sections.CompoundSections;
-using SteelFrameConnectionElements.References;
-using AISCConnectionDesign.Database.Sections.ClosedSections;
-using AISCConnectionDesign.Database.Sections;
-using AISCConnectionDesign.Database.OpenSections;
-using SteelFrameConnectionElements.Angles;
-using SteelFrameConnectionElements.Bolts;
 using Bentley.Structural.Units;
-using SteelFrameConnectionElements.Unity_Checks;
-using SteelFrameConnectionElements.Connections;
-using AISCConnectionDesign.Settings;
-using ConnectionDesignFramework.Input;
 using System.Runtime.CompilerServices;
-using ConnectionDesignFramework.Loads;
-using SteelFrameConnectionElements.ConnectionLoads;
-using ConnectionDesignFramework.Definitions;
-using SteelFrameConnectionElements.Unity_Checks.Slip;
-using General.Structural.Database.BoltNamespace;
-using AISCConnectionDesign.Database.Bolts;
-using AISCConnectionDesign.Database.Materials;
 using ConnectionDesignFrameworkVM;
-using ConnectionDesignFramework.UI;
 using AISCConnectionDesign.LanguageStrings;
-using ConnectionDesignFrameworkVM.LanguageStrings;
-using General.Structural;
-using General.Math;
-using General.DesktopControls;
-using ConnectionDesignFrameworkVM.Classification;
-using ConnectionDesignFrameworkVM.Claws.Database;
-using ConnectionDesignFramework.Claws.Database;
-using SteelFrameConnectionElements.References.ClawSpecifications;
-using SteelFrameConnectionElements.Connections.UCBrace;
+using Bentley.LorneRia.DesktopControls;
 namespace AISCConnectionDesignVM.Connections
 {
     public partial class GPlateVXB_VM : IConnectionViewModel
@@ -316,12 +278,12 @@ namespace AISCConnectionDesignVM.Connections
                 this.mArticleFactoryULBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // Only sections whose shape is WTS pass, so the end tee picker cannot offer
                 // another shape.
-                this.mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.WTS);
+                this.mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.Tee);
                 this.mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 this.mArticleFactoryULBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 this.mArticleFactoryULBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(this.mDatabase.Welds, null);
                 // Both angle shapes, LL and LS, are accepted; any other section shape is left out.
-                this.mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.LL || this.mDatabase.Sections[Item].Shape == SectionShapes.LS);
+                this.mArticleFactoryULBrace_Claw_Angle = new ArticleCollectionFactory<Section, SectionFilter>(this.mDatabase.Sections, (string Item) => this.mDatabase.Sections[Item].Shape == SectionShapes.Angle || this.mDatabase.Sections[Item].Shape == SectionShapes.Angle);
                 this.mArticleFactoryULBrace_Claw_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 this.mArticleFactoryULBrace_Claw_Bolts_bolt = new ArticleCollectionFactory<Bolt, BoltFilter>(this.mDatabase.Bolts, null);
                 this.mArticleFactoryULBrace_Splice_Material = new ArticleCollectionFactory<Material, MaterialFilter>(this.mDatabase.Materials, (string Item) => this.mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);

@@ -324,8 +324,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The keys 0 and 1 are cast directly to HollowSectionEndConnectionType by the setter
-            /// above.
+            /// The keys are cast directly to HollowSectionEndConnectionType by the setter above.
             /// </summary>
             [PropertyValues(180)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_EndConnectionTypeList
@@ -333,8 +332,8 @@ namespace ENConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                   new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000006D),
-                   new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_0000006E),
+                   new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlatPlateInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006D),
+                   new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlatPlateInSlot, ENStrings.DROPDOWN_SCR_0000006E),
                   };
                 }
             }
@@ -371,8 +370,8 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The keys 0 and 1 must match EndTeeConnectorType values, because the setter casts the
-            /// key directly.
+            /// The keys must be EndTeeConnectorType values, because the setter casts the key
+            /// directly.
             /// </summary>
             [PropertyValues(181)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_EndTeeConnectorTypeList
@@ -380,8 +379,8 @@ namespace ENConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                   new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000006F),
-                   new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_00000070),
+                   new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006F),
+                   new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot, ENStrings.DROPDOWN_SCR_00000070),
                   };
                 }
             }
