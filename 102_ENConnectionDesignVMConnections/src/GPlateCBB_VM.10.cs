@@ -1,17 +1,14 @@
 using System;
 using General.Core;
-using General.DesktopControls.PropertyEditor;
+using Bentley.LorneRia.DesktopControls.PropertyEditor;
 using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Database;
 using SteelFrameConnectionElements;
-using ConnectionDesignFrameworkVM.CodedUI;
 using ConnectionDesignFrameworkVM;
 using ConnectionDesignFrameworkVM.Database;
-using ConnectionDesignFrameworkVM.Settings;
 using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesign.Connections;
-using General.ControlsBuilder;
 
 namespace ENConnectionDesignVM.Connections
 {
@@ -33,10 +30,10 @@ namespace ENConnectionDesignVM.Connections
                 this.mDatabase = Database;
                 // Only structural materials are offered. The filter looks each item up by name in
                 // mDatabase.Materials each time it runs, not once here.
-                mArticleFactoryURBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.eStructural);
+                mArticleFactoryURBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The tee section list offers only sections whose Shape is eHollow.
-                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.eHollow);
-                mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.eStructural);
+                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.Tee);
+                mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The weld and bolt factories get no filter predicate, unlike the material and
                 // section factories above.
                 mArticleFactoryURBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
@@ -327,8 +324,7 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The keys 0 and 1 are cast directly to HollowSectionEndConnectionType by the setter
-            /// above.
+            /// The keys are cast directly to HollowSectionEndConnectionType by the setter above.
             /// </summary>
             [PropertyValues(180)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_EndConnectionTypeList
@@ -336,8 +332,8 @@ namespace ENConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                   new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000006D),
-                   new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_0000006E),
+                   new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlatPlateInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006D),
+                   new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlatPlateInSlot, ENStrings.DROPDOWN_SCR_0000006E),
                   };
                 }
             }
@@ -374,8 +370,8 @@ namespace ENConnectionDesignVM.Connections
             }
 
             /// <summary>
-            /// The keys 0 and 1 must match EndTeeConnectorType values, because the setter casts the
-            /// key directly.
+            /// The keys must be EndTeeConnectorType values, because the setter casts the key
+            /// directly.
             /// </summary>
             [PropertyValues(181)]
             public DisplayedKeyValuePair<int>[] URBrace_DC_EndTeeConnectorTypeList
@@ -383,8 +379,8 @@ namespace ENConnectionDesignVM.Connections
                 get
                 {
                     return new DisplayedKeyValuePair<int>[] {
-                   new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000006F),
-                   new DisplayedKeyValuePair<int>(1, ENStrings.DROPDOWN_SCR_00000070),
+                   new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006F),
+                   new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot, ENStrings.DROPDOWN_SCR_00000070),
                   };
                 }
             }

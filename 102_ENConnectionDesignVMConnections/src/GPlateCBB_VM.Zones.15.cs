@@ -4,7 +4,7 @@ namespace ENConnectionDesignVM.Connections
     using ENConnectionDesign.LanguageStrings;
     using ENConnectionDesign.Connections;
     using General.Core;
-    using General.DesktopControls.PropertyEditor;
+    using Bentley.LorneRia.DesktopControls.PropertyEditor;
     using Bentley.Structural.Units;
     using SteelFrameConnectionElements;
     using ConnectionDesignFrameworkVM;
@@ -230,8 +230,8 @@ namespace ENConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000006D),
-                            new DisplayedKeyValuePair<int>(1,  ENStrings.DROPDOWN_SCR_0000006E) ,
+                            new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlatPlateInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006D),
+                            new DisplayedKeyValuePair<int>((int)HollowSectionEndConnectionType.FlatPlateInSlot,  ENStrings.DROPDOWN_SCR_0000006E) ,
                         };
                 }
             }
@@ -251,8 +251,8 @@ namespace ENConnectionDesignVM.Connections
                 set
                 {
                     if ((int)mConnection.ULBrace_DC_EndTeeConnectorType == value) return;
-                    // Keys 0 and 1 in the list below go unchecked into EndTeeConnectorType, so
-                    // each must be an underlying value of that enum.
+                    // The keys in the list below go unchecked into EndTeeConnectorType, so each
+                    // must be an underlying value of that enum.
                     mConnection.ULBrace_DC_EndTeeConnectorType = (SteelFrameConnectionElements.EndTeeConnectorType)value;
                     NotifyPropertiesChanged();
                 }                
@@ -265,8 +265,8 @@ namespace ENConnectionDesignVM.Connections
                 {
                     return new DisplayedKeyValuePair<int>[]
                         {
-                            new DisplayedKeyValuePair<int>(0, ENStrings.DROPDOWN_SCR_0000006F),
-                            new DisplayedKeyValuePair<int>(1,  ENStrings.DROPDOWN_SCR_00000070) ,
+                            new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInFrontAndBehind, ENStrings.DROPDOWN_SCR_0000006F),
+                            new DisplayedKeyValuePair<int>((int)EndTeeConnectorType.StubTeeInSlot,  ENStrings.DROPDOWN_SCR_00000070) ,
                         };
                 }
             }

@@ -8,14 +8,16 @@ public enum ExtendedPlateConfiguration
     FlushStiffened = 0,
     FlushUnstiffened = 1,
     Noncontinuous = 2,
-    FlushedSingleCurvature = 3,
-    ExtendedUnstiffenedConfiguration = 4,
-    ExtendedOneWayConfiguration = 5,
-    UnextendedStiffenedConfiguration = 6,
-    BothFlangeExtended = 7,
-    BottomFlangeExtended = 8,
-    TopFlangeExtended = 9,
-    NoneExtended = 10
+    // Which flanges a beam's end plate extends past (102's and 104's names).
+    NoneExtended = 3,
+    BothFlangeExtended = 4,
+    TopFlangeExtended = 5,
+    BottomFlangeExtended = 6,
+    // 104's (GB) end plate layouts.
+    FlushedSingleCurvature = 7,
+    ExtendedUnstiffenedConfiguration = 8,
+    ExtendedOneWayConfiguration = 9,
+    UnextendedStiffenedConfiguration = 10
 }
 
 /// <summary>
