@@ -424,6 +424,20 @@ namespace GBConnectionDesign.GB50017_2013.Design
         #region GussetObjects Members
 
         /// <summary>
+        /// A clip angle between the gusset (or, at the internal positions, the beam) and its
+        /// support, designed as a clip angle connection from the connector's own parts, with the
+        /// connector's limits, compatibility and fit.
+        /// </summary>
+        protected override object CreateClipAngleReport(ConnectorPosition Index, TClipAngleConnector Connector)
+        {
+            return new ClipAngleDesignGB(GetConnectorLoad(Index) as SupportBeamDesignLoadsShearConnectionsGB, m_designer, m_optimizer, m_designCode,
+                CreateClipAngleBeamDesignInfo(Index, Connector), CreateClipAngleSupportDesignInfo(Index, Connector), CreateClipAngleDesignInfo(Index, Connector),
+                CreateBeamWeldDesignInfo(Connector), CreateBeamBoltDesignInfo(Connector), CreateSupportWeldDesignInfo(Connector), CreateSupportBoltDesignInfo(Connector),
+                CreateOptimizableParametersDesignInfo(Connector), Connector.SupportPositionType, m_designParameters, GetClipAngleConnectorLimits(Connector),
+                Connector.CheckMembersCompatibility, Connector.CheckConnectorFitInBeam, IsContinuous(Index), Connector.Location);
+        }
+
+        /// <summary>
         /// Design not implemented.
         /// </summary>
         /// <param name="Index">The connector position for the SinglePlate report.</param>
