@@ -150,5 +150,56 @@ namespace ConnectionDesignFramework.Joint
             double width = SupportPositionType == JointType.BeamToColumnFlange ? SupportSection.bf : SupportSection.d - 2.0 * SupportSection.k;
             return Math.Max(right, constructionRight) - Math.Min(left, constructionLeft) <= width + MathExtensions.MathEx.ZERO;
         }
+        /// <summary>
+        /// The beam's edge distances at its bolts: along it, from the bolt line nearest its end to
+        /// the end (the beam leg's gage from the heel less the set-back); down, from the top bolt
+        /// to the top of the web (below the cope where there is one).
+        /// </summary>
+        public double BeamLeH
+        {
+            get
+            {
+                double leg = Section == null ? 0.0 : Section.a;
+                return leg - AngleBeamLeH - Math.Max(AngleBeamNcol - 1, 0) * AngleBeamSpaH - Setback;
+            }
+        }
+
+        public double BeamLeV => GetDistTopEdge() + AngleBeamLeV - (HasTopCoped ? TopCopeDepth : 0.0);
+
+        /// <summary>
+        /// The support's edge distances: across a column's flange, from the bolt lines (the
+        /// angles' support legs' gages either side of the beam web) to the flange's tips; along
+        /// the column, from the top bolt to the column's end where the joint is at its end. A
+        /// continuous member, or a web, has no edge there (infinite).
+        /// </summary>
+        public double SupportLeH
+        {
+            get
+            {
+                if (SupportSection == null || SupportPositionType != JointType.BeamToColumnFlange)
+                {
+                    return MathExtensions.MathEx.INFINITE;
+                }
+                double leg = Section == null ? 0.0 : Section.b;
+                double web = BeamSection == null ? 0.0 : BeamSection.tw;
+                double gage = web + 2.0 * (leg - AngleSupportLeH);
+                return (SupportSection.bf - gage) / 2.0;
+            }
+        }
+
+        public double SupportLeV => IsColumnEnd ? GetDistTopEdge() + AngleSupportLeV : MathExtensions.MathEx.INFINITE;
+
+        /// <summary>
+        /// From the angles' mid-length to the column's end where the joint is at its end.
+        /// </summary>
+        public double ConcentratedForceToMemberEndDistance => IsColumnEnd ? GetDistTopEdge() + ConnectorAngleLength / 2.0 : MathExtensions.MathEx.INFINITE;
+
+        /// <summary>
+        /// The bolts' grips: the beam web and its angle legs; an angle leg and the support's flange
+        /// (or web).
+        /// </summary>
+        public double BoltLengthBeam => (BeamSection == null ? 0.0 : BeamSection.tw) + (DoubleAngle ? 2.0 : 1.0) * AngleThickness;
+
+        public double BoltLengthSupport => AngleThickness + (SupportSection == null ? 0.0 : (SupportPositionType == JointType.BeamToColumnFlange ? SupportSection.tf : SupportSection.tw));
     }
 }

@@ -4,6 +4,7 @@ using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Elements;
 using SteelFrameConnectionElements.Connector;
+using SteelFrameConnectionElements.Plates;
 
 namespace ConnectionDesignFramework.Joint
 {
@@ -56,10 +57,6 @@ namespace ConnectionDesignFramework.Joint
 
         public HoleTypes BeamHoleType { get; set; }
 
-        public double BeamLeH { get; set; }
-
-        public double BeamLeV { get; set; }
-
         public Material BeamMaterial { get; set; }
 
         public Section BeamSection { get; set; }
@@ -67,10 +64,6 @@ namespace ConnectionDesignFramework.Joint
         public SlotDirection BeamVertSlot { get; set; }
 
         public int BeamWeldD { get; set; }
-
-        public double BoltLengthBeam { get; set; }
-
-        public double BoltLengthSupport { get; set; }
 
         public Bolt BoltsBeam { get; set; }
 
@@ -87,8 +80,6 @@ namespace ConnectionDesignFramework.Joint
         public GirderBeamAlignment CenteredMembers { get; set; }
 
         public double Clearance { get; set; }
-
-        public double ConcentratedForceToMemberEndDistance { get; set; }
 
         public double DistTopEdge { get; set; }
 
@@ -127,10 +118,6 @@ namespace ConnectionDesignFramework.Joint
         public BuiltUpIFlangePosition SupportFlangePosition { get; set; }
 
         public HoleTypes SupportHoleType { get; set; }
-
-        public double SupportLeH { get; set; }
-
-        public double SupportLeV { get; set; }
 
         public Material SupportMaterial { get; set; }
 
