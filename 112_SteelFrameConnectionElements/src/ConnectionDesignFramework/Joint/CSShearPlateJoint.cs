@@ -59,8 +59,6 @@ namespace ConnectionDesignFramework.Joint
 
         public bool DoublePlate { get; set; }
 
-        public double PlateLongitudinalDimension { get; set; }
-
         public Material PlateMaterial { get; set; }
 
         public double PlateThickness { get; set; }

@@ -33,8 +33,6 @@ namespace ConnectionDesignFramework.Joint
 
         public double EndPlateLeV { get; set; }
 
-        public double EndPlateLength { get; set; }
-
         public Material EndPlateMaterial { get; set; }
 
         public int EndPlateNbolts { get; set; }

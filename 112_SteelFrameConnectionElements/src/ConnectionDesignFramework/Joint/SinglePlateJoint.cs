@@ -21,21 +21,9 @@ namespace ConnectionDesignFramework.Joint
 
         public HoleTypes BeamHoleType { get; set; }
 
-        public double BeamLeH { get; set; }
-
-        public double BeamLeV { get; set; }
-
         public Material BeamMaterial { get; set; }
 
-        public int BeamNcol { get; set; }
-
-        public int BeamNrow { get; set; }
-
         public Section BeamSection { get; set; }
-
-        public double BeamSpaH { get; set; }
-
-        public double BeamSpaV { get; set; }
 
         public SlotDirection BeamVertSlot { get; set; }
 
@@ -65,10 +53,6 @@ namespace ConnectionDesignFramework.Joint
 
         public int EccentrictyCalcMethod { get; set; }
 
-        public bool HasBottomCoped { get; set; }
-
-        public bool HasTopCoped { get; set; }
-
         public double HorizontalEccentricity { get; set; }
 
         public bool IsBeamEndInsideSupport { get; set; }
@@ -81,13 +65,9 @@ namespace ConnectionDesignFramework.Joint
 
         public Material Material { get; set; }
 
-        public double PlateWidth { get; set; }
-
         public ConnectionPosition PosOfConnection { get; set; }
 
         public double Setback { get; set; }
-
-        public double ShearPlateBeamLength { get; set; }
 
         public double SideFillet { get; set; }
 
@@ -98,8 +78,6 @@ namespace ConnectionDesignFramework.Joint
         public double SinglePlateLeH { get; set; }
 
         public double SinglePlateLeV { get; set; }
-
-        public double SinglePlateLength { get; set; }
 
         public int SinglePlateNcol { get; set; }
 
