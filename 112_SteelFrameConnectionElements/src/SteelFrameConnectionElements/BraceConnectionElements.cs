@@ -74,7 +74,5 @@ public enum UFMMomentAppliedToInterface
 public enum GussetDimensionCalculationMethod
 {
     Calculated = 0,
-    Manual = 1,
-    // 104's (GB) choices.
-    Single = 2
+    Manual = 1
 }
