@@ -236,6 +236,8 @@ namespace ConnectionDesignFramework.Joint
 
     public partial class GussetBeamBracesJoint
     {
+        private EnumDictionary<BracePosition, TBraceDXF> mBraces;
+
         /// <summary>
         /// The braces above the beam at the upper pair (Top on the right, Beam on the left), those
         /// below at Right and Left.
@@ -245,7 +247,7 @@ namespace ConnectionDesignFramework.Joint
             GussetJointBraces builder = new GussetJointBraces(this);
             bool web = ColumnOrientation == SupportOrientation.WebPerpendicularToFrontAxis;
             Section beam = RightBeamSection ?? LeftBeamSection;
-            EnumDictionary<BracePosition, TBraceDXF> braces = new EnumDictionary<BracePosition, TBraceDXF>();
+            EnumDictionary<BracePosition, TBraceDXF> braces = mBraces = new EnumDictionary<BracePosition, TBraceDXF>();
             braces[BracePosition.Top] = builder.Brace("UpperRight", beam, ColumnSection, web, 1);
             braces[BracePosition.Beam] = builder.Brace("UpperLeft", beam, ColumnSection, web, 2);
             braces[BracePosition.Right] = builder.Brace("LowerRight", beam, ColumnSection, web, 3);
@@ -253,13 +255,19 @@ namespace ConnectionDesignFramework.Joint
             return braces;
         }
 
-        public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors() => GussetJointBraces.Connectors(GetBraces());
+        /// <summary>
+        /// The connectors of the braces GetBraces made last (so a design sees the same objects
+        /// through both), else of new ones.
+        /// </summary>
+        public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors() => GussetJointBraces.Connectors(mBraces ?? GetBraces());
 
-        public JointType BracesJointType => GussetJointBraces.BracesJointType(GetBraces());
+        public JointType BracesJointType => GussetJointBraces.BracesJointType(mBraces ?? GetBraces());
     }
 
     public partial class GussetBasePlateBracesJoint
     {
+        private EnumDictionary<BracePosition, TBraceDXF> mBraces;
+
         /// <summary>
         /// The braces on either side of the column, above the base plate: Right and Left.
         /// </summary>
@@ -267,15 +275,19 @@ namespace ConnectionDesignFramework.Joint
         {
             GussetJointBraces builder = new GussetJointBraces(this);
             bool web = ColumnOrientation == SupportOrientation.WebPerpendicularToFrontAxis;
-            EnumDictionary<BracePosition, TBraceDXF> braces = new EnumDictionary<BracePosition, TBraceDXF>();
+            EnumDictionary<BracePosition, TBraceDXF> braces = mBraces = new EnumDictionary<BracePosition, TBraceDXF>();
             braces[BracePosition.Right] = builder.Brace("UpperRight", null, ColumnSection, web, 1);
             braces[BracePosition.Left] = builder.Brace("UpperLeft", null, ColumnSection, web, 2);
             return braces;
         }
 
-        public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors() => GussetJointBraces.Connectors(GetBraces());
+        /// <summary>
+        /// The connectors of the braces GetBraces made last (so a design sees the same objects
+        /// through both), else of new ones.
+        /// </summary>
+        public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors() => GussetJointBraces.Connectors(mBraces ?? GetBraces());
 
-        public JointType BracesJointType => GussetJointBraces.BracesJointType(GetBraces());
+        public JointType BracesJointType => GussetJointBraces.BracesJointType(mBraces ?? GetBraces());
 
         /// <summary>
         /// The base plate takes the uniform force method's beam interface.
