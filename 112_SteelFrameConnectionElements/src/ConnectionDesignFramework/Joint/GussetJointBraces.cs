@@ -49,7 +49,7 @@ namespace ConnectionDesignFramework.Joint
         /// <summary>
         /// The gusset's connector to a member ("Beam" or "Column"), none where the joint gives none.
         /// </summary>
-        private TConnectorDXF Connector(string Prefix, string Member, Section MemberSection, JointType Position)
+        private TConnectorDXF Connector(string Prefix, string Member, Section MemberSection, JointType Position, Section ConnectedSection = null)
         {
             string p = Prefix + "Connector" + Member;
             GussetConnectorType type = Get<GussetConnectorType>(p + "Type");
@@ -93,6 +93,10 @@ namespace ConnectionDesignFramework.Joint
                 return null;
             }
             connector.SupportPlate = new TGenericPlate { Section = MemberSection, Material = Get<Material>(Member == "Beam" ? "RightBeamMaterial" : "ColumnMaterial"), L = MathExtensions.MathEx.INFINITE };
+            if (ConnectedSection != null)
+            {
+                connector.BeamPlate = new TGenericPlate { Section = ConnectedSection, Material = Get<Material>(Prefix + "BeamMaterial"), tp = ConnectedSection.tw, L = ConnectedSection.d };
+            }
             connector.SupportPositionType = Position;
             return connector;
         }
@@ -193,6 +197,15 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
+        /// A beam's own connector to the column beside the gussets ({side}Connector…: clip angles
+        /// or a single plate), its beam plate the beam's section.
+        /// </summary>
+        public TConnectorDXF BeamToColumn(string Side, Section Beam, Section Column, bool ColumnWeb)
+        {
+            return Beam == null ? null : Connector(Side, string.Empty, Column, ColumnWeb ? JointType.BeamToColumnWeb : JointType.BeamToColumnFlange, Beam);
+        }
+
+        /// <summary>
         /// X with braces at three or four positions; K with two above and below the beam on one
         /// side; H with two on either side of the column at one level; V otherwise.
         /// </summary>
@@ -257,9 +270,23 @@ namespace ConnectionDesignFramework.Joint
 
         /// <summary>
         /// The connectors of the braces GetBraces made last (so a design sees the same objects
-        /// through both), else of new ones.
+        /// through both), else of new ones, and the beams' own clips to the column.
         /// </summary>
-        public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors() => GussetJointBraces.Connectors(mBraces ?? GetBraces());
+        public EnumDictionary<ConnectorPosition, TConnectorDXF> GetConnectors()
+        {
+            EnumDictionary<ConnectorPosition, TConnectorDXF> connectors = GussetJointBraces.Connectors(mBraces ?? GetBraces());
+            GussetJointBraces builder = new GussetJointBraces(this);
+            bool web = ColumnOrientation == SupportOrientation.WebPerpendicularToFrontAxis;
+            if (HasRightBeam)
+            {
+                connectors[ConnectorPosition.InternalRightClipShear] = builder.BeamToColumn("Right", RightBeamSection, ColumnSection, web);
+            }
+            if (HasLeftBeam)
+            {
+                connectors[ConnectorPosition.InternalLeftClipShear] = builder.BeamToColumn("Left", LeftBeamSection, ColumnSection, web);
+            }
+            return connectors;
+        }
 
         public JointType BracesJointType => GussetJointBraces.BracesJointType(mBraces ?? GetBraces());
     }
