@@ -28,7 +28,7 @@ namespace GBConnectionDesign.Connections
             // Runs first so that any member it also sets ends with the value assigned below.
             // Calling it after these lines would let it overwrite them.
             base.ResetToDefaults();
-            this.Manual = GussetDimensionCalculationMethod.Single;
+            this.Manual = GussetDimensionCalculationMethod.Calculated;
             this.MomentProvidedBy = UFMMomentAppliedToInterface.Brace_Chord;
             this.IncludeFrictionBetweenBasePlateAndConcrete = false;
             this.OptimizePlateThickness = true;

@@ -17,7 +17,7 @@ namespace GBConnectionDesign.Connections
         private void AssignDefaultVariablesValue()
         {
             base.ResetToDefaults();
-            this.Manual = GussetDimensionCalculationMethod.Single;
+            this.Manual = GussetDimensionCalculationMethod.Calculated;
             this.MomentProvidedBy = UFMMomentAppliedToInterface.Brace_Chord;
             this.HasURBrace = true;
             this.HasULBrace = false;
