@@ -25,6 +25,15 @@ namespace ConnectionDesignFramework.Reports
             this.DataType = DataType;
         }
 
+        /// <summary>
+        /// K3 (104): a title read from the resources and the kind of the column's values.
+        /// </summary>
+        public DataTableColumnAttribute(int Order, string TitleKey, Type ResourceType, DataType DataType)
+            : this(Order, TitleKey, ResourceType)
+        {
+            this.DataType = DataType;
+        }
+
         public int Order { get; private set; }
 
         public string Title { get; private set; }
@@ -41,6 +50,14 @@ namespace ConnectionDesignFramework.Reports
         public DataTableColumnTopHeadingAttribute(string TitleKey, Type ResourceType)
         {
             Title = ResourceType.ResourceString(TitleKey);
+        }
+
+        /// <summary>
+        /// K3 (104): a heading given as its text (a symbol such as "Pu").
+        /// </summary>
+        public DataTableColumnTopHeadingAttribute(string Title)
+        {
+            this.Title = Title;
         }
 
         public string Title { get; private set; }
