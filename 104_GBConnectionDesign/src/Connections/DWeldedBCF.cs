@@ -1792,7 +1792,7 @@ namespace GBConnectionDesign.Connections
             // These two flags are read without a member check, so they always take the model's
             // values.
             SeismicProvisions = _DesignParameters.ConsiderSeismicProvisions;
-            HasOppositeConnection = _Joint.HasOppositeConnection;
+            HasOppositeConnection = _Joint.HasOppositeBeam;
 
             if (_Joint.Beam != null)
                 BeamSection = _Joint.Beam.Section;

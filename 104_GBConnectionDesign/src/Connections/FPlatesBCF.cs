@@ -2007,7 +2007,7 @@ namespace GBConnectionDesign.Connections
     public override void AssignModelData(Object ModelJoint, Object ModelDesignParameters, IModelTableConversors Conversors)
     {
       IModelJointBeamColumnFlange Temp = ModelJoint as IModelJointBeamColumnFlange;
-      HasOppositeConnection = Temp.HasOppositeConnection;
+      HasOppositeConnection = Temp.HasOppositeBeam;
       if (Temp.Beam != null)
         BeamSection = Temp.Beam.Section;
       if (Temp.Beam != null)

@@ -2786,7 +2786,7 @@ namespace GBConnectionDesign.Connections
             IModelJointBeamColumnFlange Model = ModelJoint as IModelJointBeamColumnFlange;
             IModelJointDesignSupportBeamMomentGB DesignParameters = ModelDesignParameters as IModelJointDesignSupportBeamMomentGB;
             SeismicProvisions = DesignParameters.ConsiderSeismicProvisions;
-            HasOppositeConnection = Model.HasOppositeConnection;
+            HasOppositeConnection = Model.HasOppositeBeam;
             // Beam, OppositeBeam and Column may each be null. The inputs they would feed then keep
             // their current values rather than being reset.
             if (Model.Beam != null) { BeamType = Model.Beam.MemberType; };

@@ -185,7 +185,7 @@ namespace ConnectionDesignFramework.Model
                 sheetLoads.M33[item] = Quantity.FromF_L(modelJoint.Beam.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
                 // Without an opposite connection, the LeftBeam cells keep the values Append gave
                 // them.
-                if (modelJoint.HasOppositeConnection)
+                if (modelJoint.HasOppositeBeam)
                 {
                     sheetLoads.LeftBeamAxial[item] = Quantity.FromF(modelJoint.OppositeBeam.Forces.Ps[i], GlobalUnitSystem.Force.Unit);
                     sheetLoads.LeftBeamM3[item] = Quantity.FromF_L(modelJoint.OppositeBeam.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
@@ -207,7 +207,7 @@ namespace ConnectionDesignFramework.Model
                 sheetLoads.Description[item] = modelJoint.LoadsData.Description(i);
                 sheetLoads.Axial[item] = Quantity.FromF(modelJoint.Beam.Forces.Ps[i], GlobalUnitSystem.Force.Unit);
                 sheetLoads.M33[item] = Quantity.FromF_L(modelJoint.Beam.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
-                if (modelJoint.HasOppositeConnection)
+                if (modelJoint.HasOppositeBeam)
                 {
                     sheetLoads.LeftBeamAxial[item] = Quantity.FromF(modelJoint.OppositeBeam.Forces.Ps[i], GlobalUnitSystem.Force.Unit);
                     sheetLoads.LeftBeamM3[item] = Quantity.FromF_L(modelJoint.OppositeBeam.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit); ;
@@ -269,7 +269,7 @@ namespace ConnectionDesignFramework.Model
                 sheetLoads.Description[item] = modelJoint.LoadsData.Description(i);
                 sheetLoads.Axial[item] = Quantity.FromF(modelJoint.Beam.Forces.Ps[i], GlobalUnitSystem.Force.Unit);
                 sheetLoads.M33[item] = Quantity.FromF_L(modelJoint.Beam.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
-                if (modelJoint.HasOppositeConnection)
+                if (modelJoint.HasOppositeBeam)
                 {
                     sheetLoads.LeftBeamAxial[item] = Quantity.FromF(modelJoint.OppositeBeam.Forces.Ps[i], GlobalUnitSystem.Force.Unit);
                     sheetLoads.LeftBeamM3[item] = Quantity.FromF_L(modelJoint.OppositeBeam.Forces.Mr[i], GlobalUnitSystem.Force.Unit, GlobalUnitSystem.Length.Unit);
