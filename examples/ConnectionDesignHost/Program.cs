@@ -75,21 +75,28 @@ namespace ConnectionDesignHost
                 MethodInfo create = typeof(ConnectionFactory).GetMethod("Create").MakeGenericMethod(Type.GetType(value("interface"), true));
                 connection = (IConnection)create.Invoke(null, new object[] { hidden });
             }
-            var viewModel = (IConnectionViewModel)Activator.CreateInstance(Type.GetType(value("viewmodel"), true), connection, database);
-            viewModel.Optimize = value("optimize") == "true";
-            IRegion[] regions = viewModel.Assemble();
-            List<object> zones = regions.SelectMany(r => AllZones(r.Zones)).Where(z => z.Data != null).Select(z => (object)z.Data).ToList();
-
-            foreach (KeyValuePair<string, string> line in lines.Where(l => l.Key.StartsWith("input.")))
-            {
-                SetInput(zones, line.Key.Substring(6), line.Value);
-            }
             var rows = lines.Where(l => l.Key == "load").Select(l => l.Value).ToList();
-            if (rows.Count > 0)
+            if (value("viewmodel") == null)
             {
-                SetLoads(zones, rows);
+                SetConnection((CDFConnection)connection, lines, rows);
             }
-            PrintEditor(regions);
+            else
+            {
+                var viewModel = (IConnectionViewModel)Activator.CreateInstance(Type.GetType(value("viewmodel"), true), connection, database);
+                viewModel.Optimize = value("optimize") == "true";
+                IRegion[] regions = viewModel.Assemble();
+                List<object> zones = regions.SelectMany(r => AllZones(r.Zones)).Where(z => z.Data != null).Select(z => (object)z.Data).ToList();
+
+                foreach (KeyValuePair<string, string> line in lines.Where(l => l.Key.StartsWith("input.")))
+                {
+                    SetInput(zones, line.Key.Substring(6), line.Value);
+                }
+                if (rows.Count > 0)
+                {
+                    SetLoads(zones, rows);
+                }
+                PrintEditor(regions);
+            }
 
             if (entry == null)
             {
@@ -173,6 +180,31 @@ namespace ConnectionDesignHost
                 }
                 row.Item1.SetValue(zone, records);
                 return;
+            }
+        }
+
+        /// <summary>
+        /// A code whose editor was not shipped (GB): the inputs go to the connection's properties by name, each load row
+        /// ("Column=value; ...") to a new row of its Loads table.
+        /// </summary>
+        private static void SetConnection(CDFConnection Connection, List<KeyValuePair<string, string>> Lines, List<string> Rows)
+        {
+            Connection.Optimize = Lines.Any(l => l.Key == "optimize" && l.Value == "true");
+            foreach (KeyValuePair<string, string> line in Lines.Where(l => l.Key.StartsWith("input.")))
+            {
+                PropertyInfo input = Connection.GetType().GetProperty(line.Key.Substring(6));
+                input.SetValue(Connection, Convert(line.Value, input.PropertyType, Connection, input.Name));
+            }
+            object table = Connection.GetType().GetProperty("Loads").GetValue(Connection);
+            foreach (string row in Rows)
+            {
+                int index = (int)table.GetType().GetMethod("Append").Invoke(table, null);
+                foreach (string[] cell in row.Split(';').Select(c => c.Split(new[] { '=' }, 2)).Where(c => c.Length == 2))
+                {
+                    object column = table.GetType().GetProperty(cell[0].Trim()).GetValue(table);
+                    if (column is IStringColumn text) text[index] = cell[1].Trim();
+                    else ((IQuantityColumn)column)[index] = (Quantity)Convert(cell[1].Trim(), typeof(Quantity), null, null);
+                }
             }
         }
 
