@@ -269,7 +269,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 Math.Min(m_connector.TopFlangePlate.tp, m_connector.BottomFlangePlate.tp));
             // G1 joints never check a bottom plate anywhere in this class, so its thickness is
             // dropped from the minimum.
-            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 tpmin = Math.Min(m_connector.BeamPlate.tp, m_connector.TopFlangePlate.tp);
             }
@@ -286,7 +286,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double tpmin = Math.Min(m_connector.BeamPlate.tp,
                 Math.Min(m_connector.TopFlangePlate.tp, m_connector.BottomFlangePlate.tp));
 
-            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 tpmin = Math.Min(m_connector.BeamPlate.tp, m_connector.TopFlangePlate.tp);
             }
@@ -405,8 +405,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Only G1, G2 and G3 have a support weld length. Other joint types return 0.
             switch (m_connector.SupportPositionType)
             {
-                case JointType.BeamToColumnWeb:
                 case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     n = m_designCode.PlateWeldLengthToSupportBCF_BG(FlangePlateWidth);
                     break;
 
@@ -585,7 +585,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             }
 
             // G1 joints have no bottom flange plate checks.
-            if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType != JointType.BeamToGirder)
             {
                 m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.BottomFlangePlateData);
                 try
@@ -608,7 +608,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideTopFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamTopFlangePlateWeldSize), DataType.Length);
                 // The bottom plate weld is checked only when a bottom plate exists, which excludes
                 // G1.
-                if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
+                if (m_connector.SupportPositionType != JointType.BeamToGirder)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.BeamSideBottomFlangePlateWeldSize, new DoubleCheckDelegate(CheckBeamBottomFlangePlateWeldSize), DataType.Length);
                 }
@@ -623,7 +623,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // The beam chapter opens only if it will hold a check: a coped G1 beam or a bolted
             // beam.
-            return (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.BeamToColumnWeb)|| m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted;
+            return (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.BeamToGirder)|| m_connector.BeamPlate.PlateType == ConnectionTypes.Bolted;
         }
 
         private	void ReportGeometryBeamSideReportBoltedSide()
@@ -659,7 +659,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopFlangePlateWeldSize, new DoubleCheckDelegate(CheckSupportTopFlangePlateWeldSize), DataType.Length);
                 }
 
-                if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
+                if (m_connector.SupportPositionType != JointType.BeamToGirder)
                 {
                     if (m_connector.BottomFlangePlate.WeldType == WeldTypeDraw.Fillet)
                     {
@@ -696,7 +696,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_designer.ReportBegin(EParagraphType.Chapter, LanguageStrings.LanguageReport.Beam);
             try
             {
-                if (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+                if (m_connector.BeamPlate.HasCoped && m_connector.SupportPositionType == JointType.BeamToGirder)
                 {
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeLength, new DoubleCheckDelegate(CheckTopCopeLength), DataType.Length);
                     m_designer.ReportCheck(LanguageStrings.LanguageReport.TopCopeDepth, new DoubleCheckDelegate(CheckTopCopeDepth), DataType.Length);
@@ -716,7 +716,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         private void ReportGeometrySupportSide()
         {
             // G1 has no support-side geometry to check.
-            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 return;
             }
@@ -749,7 +749,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         private void ReportBottomConnectorBeamSideCapacitiesBolted()
         {
             // G1 joints have no bottom plate bolts to report.
-            if (m_connector.SupportPositionType != JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType != JointType.BeamToGirder)
             {
                 ReportBottomFlangePlateBeamBoltCapacity();
             }
@@ -879,7 +879,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // mColumnPanelZoneDesigner must be assigned through ColumnPanelZoneDesigner before
             // this runs for a WF support in a G2 joint.
-            if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam && m_connector.SupportPositionType == JointType.BeamToGirder)
+            if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam && m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 mColumnPanelZoneDesigner.ReportColumnPanelZoneCapacities();
             }
@@ -894,8 +894,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
             // Joint types not listed here produce no geometry checks.
             switch (m_connector.SupportPositionType)
             {
-                case JointType.BeamToColumnWeb:
                 case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                 case JointType.BeamToColumnFlange:
                     ReportGeometryConnector();
                     ReportGeometryConnectorBeamSide();
@@ -926,14 +926,14 @@ namespace GBConnectionDesign.GB50017_2013.Design
             switch (m_connector.SupportPositionType)
             {
                 // G1 has no support-side flange welds, so the connector support side is skipped.
-                case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
                     ReportConnectorBeamSideCapacities();
                     ReportBeamSideCapacities();
                     ReportSupportSideCapacities();
                     ReportColumnPanelZoneCapacities();
                     break;
 
-                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                 case JointType.BeamToColumnFlange:
                     ReportConnectorBeamSideCapacities();
                     ReportConnectorSupportSideCapacities();
@@ -979,13 +979,13 @@ namespace GBConnectionDesign.GB50017_2013.Design
             }
 
             // Bottom plate warnings apply only to welded connections outside G1.
-            if (m_connector.BeamConnectionType == ConnectionTypes.Welded && m_connector.SupportPositionType != JointType.BeamToColumnWeb)
+            if (m_connector.BeamConnectionType == ConnectionTypes.Welded && m_connector.SupportPositionType != JointType.BeamToGirder)
             {
                 m_designer.AddWarning(this, CheckBottomPlateWidthOnBeam(), WarningTypes.Warning);
                 m_designer.AddWarning(this, CheckBeamSetback(), WarningTypes.Warning);
             }
 
-            if (m_connector.SupportPositionType == JointType.BeamToGirder)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 m_designer.AddWarning(this, CheckTopPlateWidthOnSupport(), WarningTypes.Warning);
                 m_designer.AddWarning(this, CheckBottomPlateWidthOnSupport(), WarningTypes.Warning);
@@ -1087,7 +1087,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // G1 joints carry no bottom flange plate in these checks, so there is nothing to
             // optimize.
-            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 return;
             }
@@ -1140,7 +1140,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void OptimizeBottomPlateBoltNumber()
         {
-            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 return;
             }
@@ -1194,7 +1194,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private void OptimizeBottomPlateWeld()
         {
-            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
+            if (m_connector.SupportPositionType == JointType.BeamToGirder)
             {
                 return;
             }
@@ -1247,7 +1247,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Full penetration is recognised only for G2 joints with a WF support. Every other
             // case returns false, so the fillet weld capacity is reported instead.
-            if (m_connector.SupportPositionType == JointType.BeamToGirder)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
                 {
@@ -1262,7 +1262,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Same rule as the bottom flange: only G2 with a WF support can report full
             // penetration.
-            if (m_connector.SupportPositionType == JointType.BeamToGirder)
+            if (m_connector.SupportPositionType == JointType.BeamToColumnWeb)
             {
                 if (m_connector.SupportPlate.Section.Shape == SectionShapes.IBeam)
                 {
@@ -1323,10 +1323,10 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
             switch(m_connector.SupportPositionType)
             {
-                case JointType.BeamToColumnWeb:
+                case JointType.BeamToGirder:
                     return lcompr;
 
-                case JointType.BeamToGirder:
+                case JointType.BeamToColumnWeb:
                     return lcompr;
 
                 case JointType.BeamToColumnFlange:
