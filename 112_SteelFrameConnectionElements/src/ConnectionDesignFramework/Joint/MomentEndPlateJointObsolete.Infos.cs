@@ -120,9 +120,9 @@ namespace ConnectionDesignFramework.Joint
         {
             return new RWeldsIInfo<RWeldInfoAlert>
             {
-                TopFlange = new RWeldInfoAlert { WeldSize = BeamTopFlangeWeldSize, WeldType = BeamTopFlangeWeldType },
-                BottomFlange = new RWeldInfoAlert { WeldSize = BeamBottomFlangeWeldSize, WeldType = BeamBottomFlangeWeldType },
-                Web = new RWeldInfoAlert { WeldSize = BeamWebWeldSize, WeldType = WeldTypeDraw.Fillet }
+                TopFlange = new RWeldInfoAlert { Weld = BeamTopFlangeWeld, WeldSize = BeamTopFlangeWeldSize, WeldType = BeamTopFlangeWeldType },
+                BottomFlange = new RWeldInfoAlert { Weld = BeamBottomFlangeWeld, WeldSize = BeamBottomFlangeWeldSize, WeldType = BeamBottomFlangeWeldType },
+                Web = new RWeldInfoAlert { Weld = BeamWebWeld, WeldSize = BeamWebWeldSize, WeldType = WeldTypeDraw.Fillet }
             };
         }
     }

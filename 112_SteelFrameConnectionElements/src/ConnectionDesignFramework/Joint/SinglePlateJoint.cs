@@ -59,7 +59,10 @@ namespace ConnectionDesignFramework.Joint
 
         public bool IsColumnEnd { get; set; }
 
-        public bool IsStandardSinglePlate { get; set; }
+        /// <summary>
+        /// Every plate type but the extended one (whose beam end may stand inside the support).
+        /// </summary>
+        public bool IsStandardSinglePlate => SinglePlateType != SinglePlateTypes.Extended;
 
         public int Location { get; set; }
 
