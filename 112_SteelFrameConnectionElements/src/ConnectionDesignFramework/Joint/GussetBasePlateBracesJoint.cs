@@ -55,7 +55,11 @@ namespace ConnectionDesignFramework.Joint
 
         public int BasePlateWeldD { get; set; }
 
-        public RDesignColumnInfo ColumnInfo { get; set; }
+        /// <summary>
+        /// The column on its plate, at the offset its orientation makes the joint consider.
+        /// </summary>
+        public RDesignColumnInfo ColumnInfo => RDesignColumnInfo.FromSection(ColumnSection,
+            ConsiderColumnLongitudinalOffset ? ColumnLongitudinalOffset : 0.0, ConsiderColumnTransversalOffset ? ColumnTransversalOffset : 0.0);
 
         public bool ColumnInverted { get; set; }
 

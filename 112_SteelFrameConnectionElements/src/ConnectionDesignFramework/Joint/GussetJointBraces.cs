@@ -116,6 +116,7 @@ namespace ConnectionDesignFramework.Joint
             {
                 TGenericPlate claw = Plate(Get<Material>(b + "ClawAnglesMaterial"), Get<Bolt>(b + "ClawAnglesBolt"), Get<HoleTypes>(b + "ClawAnglesHT"), Get<SlotDirection>(b + "ClawAnglesVertSlot"),
                     Get<int>(b + "ClawAnglesNrow"), 1, 0.0, Get<double>(b + "ClawAnglesSpaH"), Get<double>(b + "ClawAnglesLeV"), Get<double>(b + "ClawAnglesLeH"), Get<Section>(b + "ClawAnglesSection")?.T ?? 0.0);
+                claw.Section = Get<Section>(b + "ClawAnglesSection");
                 TGenericPlate splice = Plate(Get<Material>(b + "SplicePlatesMaterial"), Get<Bolt>(b + "SplicePlatesBolt"), Get<HoleTypes>(b + "SplicePlatesHT"), Get<SlotDirection>(b + "SplicePlatesVertSlot"),
                     Get<int>(b + "SplicePlatesNrow"), Get<int>(b + "SplicePlatesNcol"), Get<double>(b + "SplicePlatesSpaV"), Get<double>(b + "SplicePlatesSpaH"), Get<double>(b + "SplicePlatesLeV"), Get<double>(b + "SplicePlatesLeH"), Get<double>(b + "SplicePlatesT"));
                 brace = new TClawedSplicedBrace
@@ -183,12 +184,28 @@ namespace ConnectionDesignFramework.Joint
             brace.ReinforcementThickness = Get<double>(b + "ReinforcementThickness");
             brace.ReinforcementArea = brace.ReinforcementThickness * Get<double>(b + "ReinforcementHeight");
             brace.GussetPlate = new TGenericPlate { tp = Get<double>(b + "GussetPlatet"), Material = Get<Material>(b + "GussetPlateMaterial"), L = horizontal, h = vertical, b = horizontal };
+            if (brace is TClawedSplicedBrace claws)
+            {
+                // The claw angles hold the brace's flange (their beam side) to the gusset (their support side).
+                claws.ClawAngles.BeamPlate = new TGenericPlate { Section = section, Material = brace.Material, tp = section?.tf ?? 0.0, b = section?.bf ?? 0.0, Setback = Get<double>(b + "SetBack") };
+                claws.ClawAngles.SupportPlate = brace.GussetPlate;
+                claws.ClawAngles.BeamSectionArea = brace.SectionArea;
+                claws.ClawAngles.SupportMaterialFu = brace.GussetPlate.Material?.Fu ?? 0.0;
+            }
             if (brace is TClawedSplicedBrace clawed && clawed.SplicePlates != null)
             {
                 brace.GussetPlate.nrow = clawed.SplicePlates.SplicePlate.nrow;
                 brace.GussetPlate.ncol = clawed.SplicePlates.SplicePlate.ncol;
                 brace.GussetPlate.SpaV = clawed.SplicePlates.SplicePlate.SpaV;
                 brace.GussetPlate.SpaH = clawed.SplicePlates.SplicePlate.SpaH;
+                // The splice plates' bolts bear on the gusset (their support side) and on the brace's web (their beam side).
+                TGenericPlate splice = clawed.SplicePlates.SplicePlate;
+                brace.GussetPlate.Bolt = splice.Bolt;
+                brace.GussetPlate.HoleType = splice.HoleType;
+                brace.GussetPlate.PlateType = splice.PlateType;
+                clawed.SplicePlates.SupportPlate = brace.GussetPlate;
+                clawed.SplicePlates.BeamPlate = Plate(brace.Material, splice.Bolt, splice.HoleType, splice.VertSlot, splice.nrow, splice.ncol, splice.SpaV, splice.SpaH, splice.LeV, splice.LeH, section?.tw ?? 0.0);
+                clawed.SplicePlates.BeamPlate.Section = section;
             }
             JointType columnPosition = ColumnWeb ? JointType.BeamToColumnWeb : JointType.BeamToColumnFlange;
             brace.ConnectorToBeam = Connector(Prefix, "Beam", Beam, JointType.BeamToGirder);
