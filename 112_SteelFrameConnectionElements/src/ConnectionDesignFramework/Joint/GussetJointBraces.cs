@@ -114,8 +114,10 @@ namespace ConnectionDesignFramework.Joint
             TBraceDXF brace;
             if (Get<bool>(b + "WithAngles") || Get<bool>(b + "WithPlates"))
             {
+                // A claw angle's bolts stand in one line along the brace ({b}ClawAnglesNrow of them at
+                // {b}ClawAnglesSpaH): its designs read them as the plate's columns.
                 TGenericPlate claw = Plate(Get<Material>(b + "ClawAnglesMaterial"), Get<Bolt>(b + "ClawAnglesBolt"), Get<HoleTypes>(b + "ClawAnglesHT"), Get<SlotDirection>(b + "ClawAnglesVertSlot"),
-                    Get<int>(b + "ClawAnglesNrow"), 1, 0.0, Get<double>(b + "ClawAnglesSpaH"), Get<double>(b + "ClawAnglesLeV"), Get<double>(b + "ClawAnglesLeH"), Get<Section>(b + "ClawAnglesSection")?.T ?? 0.0);
+                    1, Get<int>(b + "ClawAnglesNrow"), 0.0, Get<double>(b + "ClawAnglesSpaH"), Get<double>(b + "ClawAnglesLeV"), Get<double>(b + "ClawAnglesLeH"), Get<Section>(b + "ClawAnglesSection")?.T ?? 0.0);
                 claw.Section = Get<Section>(b + "ClawAnglesSection");
                 TGenericPlate splice = Plate(Get<Material>(b + "SplicePlatesMaterial"), Get<Bolt>(b + "SplicePlatesBolt"), Get<HoleTypes>(b + "SplicePlatesHT"), Get<SlotDirection>(b + "SplicePlatesVertSlot"),
                     Get<int>(b + "SplicePlatesNrow"), Get<int>(b + "SplicePlatesNcol"), Get<double>(b + "SplicePlatesSpaV"), Get<double>(b + "SplicePlatesSpaH"), Get<double>(b + "SplicePlatesLeV"), Get<double>(b + "SplicePlatesLeH"), Get<double>(b + "SplicePlatesT"));
