@@ -131,6 +131,40 @@ namespace ConnectionDesign.Tests.K3
         }
 
         [Fact]
+        public void SinglePlateDesignsUnlessExtended()
+        {
+            var registry = new Registry();
+            ((IConnectionDesignComponent)new GBConnectionDesign.GBConnectionDesign()).RegisterTypes(registry);
+            var design = (Func<DesignConfiguration, LoadsV2Ax, SinglePlateJoint, DesignParametersGB, IDesign>)registry.Designs[typeof(SPlateBG)];
+            Func<SinglePlateTypes, Results> run = type =>
+            {
+                var connection = new SPlateBG(Guid.NewGuid(), Catalogue())
+                {
+                    BeamSection = "HN400X200X8X13", BeamPlateMaterial = "Q235", SupportSection = "HN400X200X8X13", SupportPlateMaterial = "Q235",
+                    PlateMaterial = "Q235", Bolt = "M20", Weld = "E43", SinglePlateType = type
+                };
+                int row = connection.Loads.Append();
+                connection.Loads.Description[row] = "LC1";
+                connection.Loads.V2[row] = Quantity.Parse("60000 N");
+                var joint = new SinglePlateJoint();
+                var parameters = new DesignParametersGB();
+                connection.AssingData(joint, parameters);
+                var results = new Results();
+                IDesign designed = design(new DesignConfiguration { ResultsCollector = results }, connection.Loads, joint, parameters);
+                if (designed == null) return null;
+                designed.Report();
+                return results;
+            };
+
+            // The plate the girder connection starts with is designed: its two beam bolts share the
+            // shear, each against N_v^b = π d²/4 f_v^b (GB 50017-2013 11.4.1-1).
+            RCapacity boltShear = run(SinglePlateTypes.Continuous).Capacities[GBConnectionDesign.LanguageStrings.CapacityDescriptors.ConnectorBeamBoltShear];
+            Assert.Equal(60000.0 / 2 / (Math.PI * 20 * 20 / 4 * 140), boltShear.Ratio, 3);
+            // GB 50017-2013 designs no extended single plate: the builder gives no design.
+            Assert.Null(run(SinglePlateTypes.Extended));
+        }
+
+        [Fact]
         public void ConversorFillsTheLoadsFromTheModelJoint()
         {
             var component = new GBConnectionDesign.GBConnectionDesign();
