@@ -11,7 +11,18 @@ namespace ConnectionDesignFrameworkVM
     /// force and moment, the left beam's, the column's axial force and shear, and the four braces' axial forces per
     /// load case.
     /// </summary>
-    public class LoadsCBB_VM : LoadsSheet_VM<LoadsCBBRecord_VM>
+    public class LoadsCBB_VM : LoadsCBB_VM<LoadsCBBRecord_VM>
+    {
+        public LoadsCBB_VM(ILoadsCBB Loads)
+            : base(Loads)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The worksheet of an ILoadsCBB table for the record type an editor names.
+    /// </summary>
+    public class LoadsCBB_VM<TRecord> : LoadsSheet_VM<TRecord> where TRecord : LoadsCBBRecord_VM, new()
     {
         private readonly ILoadsCBB mLoads;
 
@@ -21,7 +32,7 @@ namespace ConnectionDesignFrameworkVM
             mLoads = Loads;
         }
 
-        protected override void Read(int Row, LoadsCBBRecord_VM Record)
+        protected override void Read(int Row, TRecord Record)
         {
             Record.Description = mLoads.Description[Row];
             Record.V2 = mLoads.V2[Row];
@@ -38,7 +49,7 @@ namespace ConnectionDesignFrameworkVM
             Record.Brace4Axial = mLoads.Brace4Axial[Row];
         }
 
-        protected override void Write(int Row, LoadsCBBRecord_VM Record)
+        protected override void Write(int Row, TRecord Record)
         {
             mLoads.Description[Row] = Record.Description;
             mLoads.V2[Row] = Record.V2;
