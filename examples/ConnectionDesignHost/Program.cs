@@ -167,7 +167,7 @@ namespace ConnectionDesignHost
                 for (int i = 0; i < Rows.Count; i++)
                 {
                     object record = Activator.CreateInstance(recordType);
-                    foreach (string[] cell in Rows[i].Split(';').Select(c => c.Split(new[] { '=' }, 2)).Where(c => c.Length == 2))
+                    foreach (string[] cell in Cells(Rows[i]))
                     {
                         PropertyInfo column = recordType.GetProperty(cell[0].Trim());
                         if (column == null)
@@ -181,6 +181,14 @@ namespace ConnectionDesignHost
                 row.Item1.SetValue(zone, records);
                 return;
             }
+        }
+
+        /// <summary>
+        /// A load row's "Column=value" cells.
+        /// </summary>
+        private static IEnumerable<string[]> Cells(string Row)
+        {
+            return Row.Split(';').Select(c => c.Split(new[] { '=' }, 2)).Where(c => c.Length == 2);
         }
 
         /// <summary>
@@ -199,7 +207,7 @@ namespace ConnectionDesignHost
             foreach (string row in Rows)
             {
                 int index = (int)table.GetType().GetMethod("Append").Invoke(table, null);
-                foreach (string[] cell in row.Split(';').Select(c => c.Split(new[] { '=' }, 2)).Where(c => c.Length == 2))
+                foreach (string[] cell in Cells(row))
                 {
                     object column = table.GetType().GetProperty(cell[0].Trim()).GetValue(table);
                     if (column is IStringColumn text) text[index] = cell[1].Trim();
