@@ -5,8 +5,8 @@ namespace General.DataRepository
 {
     /// <summary>
     /// Quantities and values of any of the simple kinds through IData's string entries, as the
-    /// connections' Save and Load call them (K3): a quantity is stored as its persistence string,
-    /// the form ConnectionDesignFramework's QuantityRepositoryTools writes.
+    /// connections' Save and Load call them (K3): a quantity is stored as its persistence string
+    /// (ConnectionDesignFramework's QuantityRepositoryTools stores through these).
     /// </summary>
     public static class QuantityDataExtensions
     {

@@ -1,4 +1,3 @@
-using System;
 using Bentley.Structural.Units;
 using General.DataRepository;
 
@@ -6,13 +5,13 @@ namespace ConnectionDesignFramework.Serialization
 {
     /// <summary>
     /// A connection's quantities in the document: stored as their persistence text, so they read
-    /// back in the units they were written in.
+    /// back in the units they were written in (IData's Quantity Write/Read).
     /// </summary>
     public static class QuantityRepositoryTools
     {
         public static void Write(IData Data, string Name, Quantity Value)
         {
-            Data.Write(Name, Value.ToPersistenceString());
+            Data.Write(Name, Value);
         }
 
         /// <summary>
@@ -20,19 +19,7 @@ namespace ConnectionDesignFramework.Serialization
         /// </summary>
         public static Quantity Read(IData Data, string Name, Quantity Default)
         {
-            string text = Data.Read(Name, null);
-            if (string.IsNullOrWhiteSpace(text))
-            {
-                return Default;
-            }
-            try
-            {
-                return Quantity.ParsePersistenceString(text);
-            }
-            catch (FormatException)
-            {
-                return Default;
-            }
+            return Data.Read(Name, Default);
         }
     }
 }
