@@ -106,7 +106,10 @@ namespace ConnectionDesignFramework.Design
             return AddCheck(new RCheck(Text, check.Value, check.MinValue, check.MaxValue, check.IsValid, DataType));
         }
 
-        public bool ReportCheck(string Text, IntegerCheckDelegate Check)
+        /// <summary>
+        /// Type is how the values are written (Compact: the designer's plain integers).
+        /// </summary>
+        public bool ReportCheck(string Text, IntegerCheckDelegate Check, IntDataType Type = IntDataType.Compact)
         {
             IntegerCheckConstrains check = Check();
             return AddCheck(new RCheck(Text, check.Value, check.MinValue, check.MaxValue, check.IsValid, DataType.Integer));
@@ -270,6 +273,17 @@ namespace ConnectionDesignFramework.Design
         public void ReportDataTable(string Text, IDataTable Table)
         {
             OnDataTable(Text, Table);
+        }
+
+        /// <summary>
+        /// Each of the tables under the same heading.
+        /// </summary>
+        public void ReportDataTable(string Text, IEnumerable<IDataTable> Tables)
+        {
+            foreach (IDataTable table in Tables)
+            {
+                OnDataTable(Text, table);
+            }
         }
 
         /// <summary>

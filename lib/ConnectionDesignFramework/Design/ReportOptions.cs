@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using ConnectionDesignFramework.Reports;
-
 namespace ConnectionDesignFramework.Design
 {
     /// <summary>
@@ -9,28 +6,6 @@ namespace ConnectionDesignFramework.Design
     public enum IntDataType
     {
         Compact = 0
-    }
-
-    public static class ConnectionDesignerChecks
-    {
-        /// <summary>
-        /// An integer check written in the given form (Compact: the designer's plain integers).
-        /// </summary>
-        public static bool ReportCheck(this ConnectionDesigner Designer, string Text, IntegerCheckDelegate Check, IntDataType Type)
-        {
-            return Designer.ReportCheck(Text, Check);
-        }
-
-        /// <summary>
-        /// Each of the tables under the same heading.
-        /// </summary>
-        public static void ReportDataTable(this ConnectionDesigner Designer, string Text, IEnumerable<IDataTable> Tables)
-        {
-            foreach (IDataTable table in Tables)
-            {
-                Designer.ReportDataTable(Text, table);
-            }
-        }
     }
 
     /// <summary>
