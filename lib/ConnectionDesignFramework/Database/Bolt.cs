@@ -10,9 +10,6 @@ namespace ConnectionDesignFramework.Database
     }
 
     /// <summary>
-    /// Bearing is the default; every other class is slip critical.
-    /// </summary>
-    /// <summary>
     /// Whether a bolt's threads are in its shear planes.
     /// </summary>
     public enum BoltThreads
@@ -21,6 +18,9 @@ namespace ConnectionDesignFramework.Database
         Excluded
     }
 
+    /// <summary>
+    /// Bearing is the default; every other class is slip critical.
+    /// </summary>
     public enum BoltSlipClass
     {
         Bearing,
