@@ -1,18 +1,9 @@
-using General.Core;
-
 namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
-    /// A load table of a mitred knee: axial force, shear V2 and moment M33 per load case.
+    /// A load table of a mitred knee: the V2M3Ax table's columns (axial force, shear V2 and moment M33 per load case).
     /// </summary>
-    public interface ILoadsMitredKnee : ISpreadSheetData
+    public interface ILoadsMitredKnee : ILoadsV2M3Ax
     {
-        IStringColumn Description { get; }
-
-        IQuantityColumn Axial { get; }
-
-        IQuantityColumn V2 { get; }
-
-        IQuantityColumn M33 { get; }
     }
 }

@@ -9,7 +9,18 @@ namespace ConnectionDesignFrameworkVM
     /// <summary>
     /// The worksheet of a V2M3Ax load table: axial force, shear V2 and moment M33 per load case.
     /// </summary>
-    public class LoadsV2M3Ax_VM : LoadsSheet_VM<LoadsV2M3AxRecord_VM>
+    public class LoadsV2M3Ax_VM : LoadsV2M3Ax_VM<LoadsV2M3AxRecord_VM>
+    {
+        public LoadsV2M3Ax_VM(ILoadsV2M3Ax Loads)
+            : base(Loads)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The worksheet of an ILoadsV2M3Ax table for the record type an editor names.
+    /// </summary>
+    public class LoadsV2M3Ax_VM<TRecord> : LoadsSheet_VM<TRecord> where TRecord : LoadsV2M3AxRecord_VM, new()
     {
         private readonly ILoadsV2M3Ax mLoads;
 
@@ -19,7 +30,7 @@ namespace ConnectionDesignFrameworkVM
             mLoads = Loads;
         }
 
-        protected override void Read(int Row, LoadsV2M3AxRecord_VM Record)
+        protected override void Read(int Row, TRecord Record)
         {
             Record.Description = mLoads.Description[Row];
             Record.Axial = mLoads.Axial[Row];
@@ -27,7 +38,7 @@ namespace ConnectionDesignFrameworkVM
             Record.M33 = mLoads.M33[Row];
         }
 
-        protected override void Write(int Row, LoadsV2M3AxRecord_VM Record)
+        protected override void Write(int Row, TRecord Record)
         {
             mLoads.Description[Row] = Record.Description;
             mLoads.Axial[Row] = Record.Axial;
