@@ -1,14 +1,9 @@
-using General.Core;
-
 namespace ConnectionDesignFramework.Forces.G
 {
     /// <summary>
-    /// A load table of a column splice: the column's shear V2 per load case.
+    /// A load table of a column splice: the V2 table's columns (the column's shear V2 per load case).
     /// </summary>
-    public interface ILoadsCV2 : ISpreadSheetData
+    public interface ILoadsCV2 : ILoadsV2
     {
-        IStringColumn Description { get; }
-
-        IQuantityColumn V2 { get; }
     }
 }

@@ -1,34 +1,16 @@
 using System;
-using Bentley.LorneRia.DesktopControls.PropertyEditor;
-using Bentley.Structural.Units;
 using ConnectionDesignFramework.Forces.G;
-using General.Core;
 
 namespace ConnectionDesignFrameworkVM
 {
     /// <summary>
-    /// The worksheet of the ILoadsCV2 table. A load table of a column splice: the column's shear V2 per load case.
+    /// The worksheet of the ILoadsCV2 table: a column splice's loads, in the V2 table's columns.
     /// </summary>
-    public class LoadsCV2_VM : LoadsSheet_VM<LoadsCV2Record_VM>
+    public class LoadsCV2_VM : LoadsV2_VM<LoadsCV2Record_VM>
     {
-        private readonly ILoadsCV2 mLoads;
-
         public LoadsCV2_VM(ILoadsCV2 Loads)
             : base(Loads)
         {
-            mLoads = Loads;
-        }
-
-        protected override void Read(int Row, LoadsCV2Record_VM Record)
-        {
-            Record.Description = mLoads.Description[Row];
-            Record.V2 = mLoads.V2[Row];
-        }
-
-        protected override void Write(int Row, LoadsCV2Record_VM Record)
-        {
-            mLoads.Description[Row] = Record.Description;
-            mLoads.V2[Row] = Record.V2;
         }
     }
 
@@ -36,18 +18,7 @@ namespace ConnectionDesignFrameworkVM
     /// One load case of the worksheet; a new one holds zero forces and moments.
     /// </summary>
     [Serializable]
-    public class LoadsCV2Record_VM
+    public class LoadsCV2Record_VM : LoadsV2Record_VM
     {
-        public LoadsCV2Record_VM()
-        {
-            V2 = 0d.FromDataType(DataType.Force);
-        }
-
-        [Property(0, "Description")]
-        public string Description { get; set; }
-
-        [Property(1, "V2")]
-        [QuantitySpecifications(DataType.Force)]
-        public Quantity V2 { get; set; }
     }
 }

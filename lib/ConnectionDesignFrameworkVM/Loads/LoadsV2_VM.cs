@@ -9,7 +9,18 @@ namespace ConnectionDesignFrameworkVM
     /// <summary>
     /// The worksheet of the ILoadsV2 table. A load table of a shear connection: shear V2 per load case.
     /// </summary>
-    public class LoadsV2_VM : LoadsSheet_VM<LoadsV2Record_VM>
+    public class LoadsV2_VM : LoadsV2_VM<LoadsV2Record_VM>
+    {
+        public LoadsV2_VM(ILoadsV2 Loads)
+            : base(Loads)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The worksheet of an ILoadsV2 table for the record type an editor names.
+    /// </summary>
+    public class LoadsV2_VM<TRecord> : LoadsSheet_VM<TRecord> where TRecord : LoadsV2Record_VM, new()
     {
         private readonly ILoadsV2 mLoads;
 
@@ -19,13 +30,13 @@ namespace ConnectionDesignFrameworkVM
             mLoads = Loads;
         }
 
-        protected override void Read(int Row, LoadsV2Record_VM Record)
+        protected override void Read(int Row, TRecord Record)
         {
             Record.Description = mLoads.Description[Row];
             Record.V2 = mLoads.V2[Row];
         }
 
-        protected override void Write(int Row, LoadsV2Record_VM Record)
+        protected override void Write(int Row, TRecord Record)
         {
             mLoads.Description[Row] = Record.Description;
             mLoads.V2[Row] = Record.V2;
