@@ -38,12 +38,13 @@ namespace ConnectionDesignFramework.Joint
 
         private static TGenericPlate Plate(Material Material, Bolt Bolt, HoleTypes HoleType, SlotDirection Slot, int Rows, int Columns, double SpaV, double SpaH, double LeV, double LeH, double Thickness)
         {
-            return new TGenericPlate
+            TGenericPlate plate = new TGenericPlate
             {
                 Material = Material, Bolt = Bolt, HoleType = HoleType, VertSlot = Slot, nrow = Rows, ncol = Columns,
-                SpaV = SpaV, SpaH = SpaH, LeV = LeV, LeH = LeH, tp = Thickness, PlateType = Bolt == null ? ConnectionTypes.Welded : ConnectionTypes.Bolted,
-                L = Math.Max(Rows - 1, 0) * SpaV + 2.0 * LeV
+                SpaV = SpaV, SpaH = SpaH, LeV = LeV, LeH = LeH, tp = Thickness, PlateType = Bolt == null ? ConnectionTypes.Welded : ConnectionTypes.Bolted
             };
+            plate.L = plate.BoltedLength;
+            return plate;
         }
 
         /// <summary>

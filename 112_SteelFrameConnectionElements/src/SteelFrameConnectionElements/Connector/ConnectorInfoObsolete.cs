@@ -447,7 +447,7 @@ namespace SteelFrameConnectionElements.Connector
             {
                 if (plate != null && plate.PlateType == ConnectionTypes.Bolted && plate.nrow > 0)
                 {
-                    plate.L = Math.Max(plate.L, (plate.nrow - 1) * plate.SpaV + 2.0 * plate.LeV);
+                    plate.L = Math.Max(plate.L, plate.BoltedLength);
                 }
             }
         }

@@ -1,5 +1,3 @@
-using System;
-
 namespace SteelFrameConnectionElements.Connector
 {
     /// <summary>
@@ -8,19 +6,11 @@ namespace SteelFrameConnectionElements.Connector
     public partial class TConnector
     {
         /// <summary>
-        /// The rows' spread with an edge distance at each end.
-        /// </summary>
-        private static double BoltedLength(Plates.TGenericPlate Plate)
-        {
-            return Math.Max(Plate.nrow - 1, 0) * Plate.SpaV + 2.0 * Plate.LeV;
-        }
-
-        /// <summary>
         /// The bolt rows on the beam side fit in the beam's usable depth (the beam plate's L).
         /// </summary>
         public bool CheckConnectorFitInBeam()
         {
-            return BeamPlate == null || BeamPlate.L <= 0.0 || BoltedLength(BeamPlate) <= BeamPlate.L + MathExtensions.MathEx.ZERO;
+            return BeamPlate == null || BeamPlate.L <= 0.0 || BeamPlate.BoltedLength <= BeamPlate.L + MathExtensions.MathEx.ZERO;
         }
 
         /// <summary>
@@ -28,7 +18,7 @@ namespace SteelFrameConnectionElements.Connector
         /// </summary>
         public bool CheckConnectorFitInSupport()
         {
-            return SupportPlate == null || SupportPlate.L <= 0.0 || BoltedLength(SupportPlate) <= SupportPlate.L + MathExtensions.MathEx.ZERO;
+            return SupportPlate == null || SupportPlate.L <= 0.0 || SupportPlate.BoltedLength <= SupportPlate.L + MathExtensions.MathEx.ZERO;
         }
 
         /// <summary>

@@ -207,6 +207,11 @@ namespace SteelFrameConnectionElements.Plates
         /// </summary>
         public double FastedLength => PlateType == ConnectionTypes.Welded ? WeldLength : System.Math.Max(nrow - 1, 0) * SpaV;
 
+        /// <summary>
+        /// The length the bolt rows need: their spread with an edge distance at each end.
+        /// </summary>
+        public double BoltedLength => System.Math.Max(nrow - 1, 0) * SpaV + 2.0 * LeV;
+
         private bool mTransposed;
 
         /// <summary>
