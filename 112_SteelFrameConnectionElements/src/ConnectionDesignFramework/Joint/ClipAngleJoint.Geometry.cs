@@ -125,15 +125,8 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public void GetLimits(out double ConnectionLeft, out double ConnectionRight, out double ConnectionBottom, out double ConnectionTop, out double ConstructionLeft, out double ConstructionRight)
         {
-            double halfWeb = BeamSection == null ? 0.0 : BeamSection.tw / 2.0;
-            double leg = Section == null ? 0.0 : Section.b;
-            ConnectionLeft = -(halfWeb + leg);
-            ConnectionRight = DoubleAngle ? halfWeb + leg : halfWeb;
-            ConnectionTop = -GetDistTopEdge();
-            ConnectionBottom = ConnectionTop - ConnectorAngleLength;
-            double halfFlange = BeamSection == null ? 0.0 : BeamSection.bf / 2.0;
-            ConstructionLeft = -halfFlange;
-            ConstructionRight = halfFlange;
+            JointLimits.Beside(BeamSection, Section == null ? 0.0 : Section.b, DoubleAngle, GetDistTopEdge(), ConnectorAngleLength,
+                out ConnectionLeft, out ConnectionRight, out ConnectionBottom, out ConnectionTop, out ConstructionLeft, out ConstructionRight);
         }
 
         /// <summary>
