@@ -4,7 +4,7 @@ namespace ConnectionDesignFramework.Joint
     using ConnectionDesignFramework.Database;
 
     /// <summary>
-    /// Where each joint's connector lies on its support, as its GetLimits gives it to
+    /// Where each joint's (and connector's) connector lies on its support, as its GetLimits gives it to
     /// RGeometricLimits: across the support from the beam web's axis (left, right), along it down
     /// from the beam's top (bottom, top), and the erection room across it (the beam flange's
     /// width).

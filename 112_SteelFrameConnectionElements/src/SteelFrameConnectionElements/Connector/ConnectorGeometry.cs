@@ -1,5 +1,6 @@
 using System;
 using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Joint;
 using SteelFrameConnectionElements.Plates;
 
 namespace SteelFrameConnectionElements.Connector
@@ -26,16 +27,10 @@ namespace SteelFrameConnectionElements.Connector
         public void GetLimits(out double ConnectionLeft, out double ConnectionRight, out double ConnectionBottom, out double ConnectionTop, out double ConstructionLeft, out double ConstructionRight)
         {
             Section beam = BeamPlate == null ? null : BeamPlate.Section;
-            double halfWeb = beam == null ? 0.0 : beam.tw / 2.0;
             double leg = AngleSupport == null ? 0.0 : AngleSupport.b;
             double length = AngleSupport == null ? 0.0 : AngleSupport.L;
-            ConnectionLeft = -(halfWeb + leg);
-            ConnectionRight = DoubleConnector ? halfWeb + leg : halfWeb;
-            ConnectionTop = -DistTopEdge;
-            ConnectionBottom = ConnectionTop - length;
-            double halfFlange = beam == null ? 0.0 : beam.bf / 2.0;
-            ConstructionLeft = -halfFlange;
-            ConstructionRight = halfFlange;
+            JointLimits.Beside(beam, leg, DoubleConnector, DistTopEdge, length,
+                out ConnectionLeft, out ConnectionRight, out ConnectionBottom, out ConnectionTop, out ConstructionLeft, out ConstructionRight);
         }
     }
 
@@ -53,15 +48,8 @@ namespace SteelFrameConnectionElements.Connector
         {
             TGenericPlate plate = ShearPlateSupport ?? ShearPlateBeam;
             Section beam = BeamPlate == null ? null : BeamPlate.Section;
-            double halfWeb = beam == null ? 0.0 : beam.tw / 2.0;
-            double thickness = plate == null ? 0.0 : plate.tp;
-            ConnectionLeft = -(halfWeb + thickness);
-            ConnectionRight = DoubleConnector ? halfWeb + thickness : halfWeb;
-            ConnectionTop = -DistTopGirder;
-            ConnectionBottom = ConnectionTop - (plate == null ? 0.0 : plate.L);
-            double halfFlange = beam == null ? 0.0 : beam.bf / 2.0;
-            ConstructionLeft = -halfFlange;
-            ConstructionRight = halfFlange;
+            JointLimits.Beside(beam, plate == null ? 0.0 : plate.tp, DoubleConnector, DistTopGirder, plate == null ? 0.0 : plate.L,
+                out ConnectionLeft, out ConnectionRight, out ConnectionBottom, out ConnectionTop, out ConstructionLeft, out ConstructionRight);
         }
     }
 
