@@ -6,11 +6,9 @@ using GBConnectionDesign.GB50017_2013.DesignCode;
 using GBConnectionDesign.GB50017_2013.Design;
 using GBConnectionDesign.GB50017_2013.Design.GussetBrace;
 using GBConnectionDesign.Loads;
-using General.Core;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Definitions.Connectors;
 using SteelFrameConnectionElements.Definitions.Elements;
-using SteelFrameConnectionElements.Loads;
 using SteelFrameConnectionElements.Optimization;
 
 namespace GBConnectionDesign.Builders
@@ -58,16 +56,7 @@ namespace GBConnectionDesign.Builders
         {
             RGussetInfo gussetInfo = m_joint.GussetInfo;
             GussetCBBDesignLoadsGB gussetLoads = new GussetCBBDesignLoadsGB(m_loadsCursor);
-            for (int count = 0; count < m_loadsCursor.Count; count++)
-            {
-                int selectedID = m_loadsCursor.ID(count);
-                gussetLoads.Assign(count, m_loads.Description[selectedID],
-                                   m_loads.Axial[selectedID].ToDouble(), m_loads.V2[selectedID].ToDouble(), m_loads.M33[selectedID].ToDouble(),
-                                   m_loads.LeftBeamAxial[selectedID].ToDouble(), m_loads.LeftBeamV2[selectedID].ToDouble(), m_loads.LeftBeamM3[selectedID].ToDouble(),
-                                   m_loads.ColAxial[selectedID].ToDouble(), m_loads.ColV2[selectedID].ToDouble(),
-                                   m_loads.Brace1Axial[selectedID].ToDouble(), m_loads.Brace2Axial[selectedID].ToDouble(),
-                                   m_loads.Brace3Axial[selectedID].ToDouble(), m_loads.Brace4Axial[selectedID].ToDouble(), DesignLoadType.Design);
-            }
+            GBLoadConversor.FillLoadsCBB(m_loadsCursor, m_loads, gussetLoads);
             var braces = m_joint.GetBraces();
             var connectors = m_joint.GetConnectors();
             TGussetUFMLoadsGB ufmLoads = new TGussetUFMLoadsGB(gussetLoads, m_designer, m_designCodeGB, braces, gussetInfo);
