@@ -38,7 +38,8 @@ namespace GBConnectionDesign
             RFillets[] fillets = FArrange.Fillets ?? new RFillets[0];
             xyz[] starts = fillets.Select(f => new xyz(f.xi, f.yi, 0)).ToArray();
             xyz[] ends = fillets.Select(f => new xyz(f.xf, f.yf, 0)).ToArray();
-            double totalLength = fillets.Sum(f => Math.Sqrt((f.xf - f.xi) * (f.xf - f.xi) + (f.yf - f.yi) * (f.yf - f.yi)));
+            double[] lengths = starts.Select((start, k) => (ends[k] - start).Length()).ToArray();
+            double totalLength = lengths.Sum();
 
             C1 = 0.7 * FWeld.Fexx;
             if (totalLength <= 0)
@@ -48,16 +49,16 @@ namespace GBConnectionDesign
             }
 
             // The centroid of the lines, where the unit load is put at the eccentricity.
-            double cx = fillets.Sum(f => (f.xi + f.xf) / 2 * Math.Sqrt((f.xf - f.xi) * (f.xf - f.xi) + (f.yf - f.yi) * (f.yf - f.yi))) / totalLength;
-            double cy = fillets.Sum(f => (f.yi + f.yf) / 2 * Math.Sqrt((f.xf - f.xi) * (f.xf - f.xi) + (f.yf - f.yi) * (f.yf - f.yi))) / totalLength;
+            double cx = fillets.Select((f, k) => (f.xi + f.xf) / 2 * lengths[k]).Sum() / totalLength;
+            double cy = fillets.Select((f, k) => (f.yi + f.yf) / 2 * lengths[k]).Sum() / totalLength;
             var engine = new TWeldGroupEngine(starts, ends, SegmentsPerLine, new SteelFrameConnectionElements.Calculators.RForce(cx + FEccentricityX, cy, 1.0, FEccentricityX, FForceAngle * Math.PI / 180.0));
 
             // The most stressed segment governs: force per unit length under the unit load.
-            double segmentLength = 0, maxForcePerLength = 0;
+            double maxForcePerLength = 0;
             int index = 0;
-            foreach (RFillets f in fillets)
+            foreach (double length in lengths)
             {
-                segmentLength = Math.Sqrt((f.xf - f.xi) * (f.xf - f.xi) + (f.yf - f.yi) * (f.yf - f.yi)) / SegmentsPerLine;
+                double segmentLength = length / SegmentsPerLine;
                 for (int i = 0; i < SegmentsPerLine; i++, index++)
                 {
                     if (segmentLength > 0) maxForcePerLength = Math.Max(maxForcePerLength, engine.R(index) / segmentLength);
