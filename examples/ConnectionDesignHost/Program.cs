@@ -104,7 +104,7 @@ namespace ConnectionDesignHost
                 return 0;
             }
             return Design(entry, (CDFConnection)connection, (ITextProvider)Activator.CreateInstance(registry.TextProviders.First()), value("report") == "true",
-                rows.Select(row => row.Split(';').Select(cell => cell.Split('=')).Where(cell => cell[0].Trim() == "Description").Select(cell => cell[1].Trim()).FirstOrDefault()).ToArray());
+                rows.Select(row => Cells(row).Where(cell => cell[0].Trim() == "Description").Select(cell => cell[1].Trim()).FirstOrDefault()).ToArray());
         }
 
         private static IEnumerable<IZone> AllZones(IEnumerable<IZone> Zones)
