@@ -95,6 +95,23 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
 
         /// <summary>
+        /// The demand's ratio to the least of the limit states that apply (null where one does
+        /// not); 0 when none applies.
+        /// </summary>
+        protected static double GoverningRatio(double demand, params double?[] strengths)
+        {
+            double available = double.PositiveInfinity;
+            foreach (double? value in strengths)
+            {
+                if (value.HasValue)
+                {
+                    available = Math.Min(available, value.Value);
+                }
+            }
+            return double.IsPositiveInfinity(available) ? 0.0 : Ratio(demand, available);
+        }
+
+        /// <summary>
         /// The limits of applicability every branch keeps (Tables K2.1A, K2.2A): θ ≥ 30°, the
         /// walls' slenderness, the width and aspect ratios, and Fy ≤ 52 ksi, Fy/Fu ≤ 0.8 for chord
         /// and branch.

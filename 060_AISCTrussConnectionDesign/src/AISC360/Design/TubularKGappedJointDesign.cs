@@ -82,15 +82,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
         public double GetForceRatio()
         {
-            double available = double.PositiveInfinity;
-            foreach (double? value in new[] { ChordWallPlastification(), PunchingShear(), BranchLocalYielding() })
-            {
-                if (value.HasValue)
-                {
-                    available = Math.Min(available, value.Value);
-                }
-            }
-            return double.IsPositiveInfinity(available) ? 0.0 : Ratio(Demand(), available);
+            return GoverningRatio(Demand(), ChordWallPlastification(), PunchingShear(), BranchLocalYielding());
         }
 
         public double GetWeldForceRatio()

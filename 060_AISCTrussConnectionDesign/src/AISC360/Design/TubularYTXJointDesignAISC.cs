@@ -121,15 +121,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         /// </summary>
         public double GetForceRatio()
         {
-            double available = double.PositiveInfinity;
-            foreach (double? value in new[] { ChordWallPlastification(), PunchingShear(), SidewallLocalYielding(), SidewallCrippling(), BranchLocalYielding() })
-            {
-                if (value.HasValue)
-                {
-                    available = Math.Min(available, value.Value);
-                }
-            }
-            return double.IsPositiveInfinity(available) ? 0.0 : Ratio(Demand(), available);
+            return GoverningRatio(Demand(), ChordWallPlastification(), PunchingShear(), SidewallLocalYielding(), SidewallCrippling(), BranchLocalYielding());
         }
 
         public double GetWeldForceRatio()
