@@ -12,7 +12,6 @@ namespace AISCTrussConnectionDesign
     using global::AISCTrussConnectionDesign.Connections;
     using global::AISCTrussConnectionDesign.Builders;
     using ConnectionDesignFramework.Reports;
-    using ConnectionDesignFramework.Serialization;
 
     /// <summary>
     /// COM clients find this class by this Guid and ProgId, so changing either breaks existing
