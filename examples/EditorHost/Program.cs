@@ -4,18 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using ActiproSoftware.Text;
-using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
 using Bentley.Staad.Editor.FileTypes.Anl;
 using Bentley.Staad.Editor.FileTypes.Anl.Text.Lexing;
-using Bentley.Staad.Editor.FileTypes.Anl.Text.Outlining;
-using Bentley.Staad.Editor.FileTypes.Anl.Text.Parsing;
 using Bentley.Staad.Editor.FileTypes.Err;
 using Bentley.Staad.Editor.FileTypes.Log;
 using Bentley.Staad.Editor.FileTypes.Std;
 using Bentley.Staad.Editor.FileTypes.Txt;
-using Bentley.Staad.Editor.Localization;
 using Bentley.Staad.Editor.Shared.FileTypes;
 using Bentley.Staad.Editor.Shared.FileTypes.Data;
 using Bentley.Staad.Editor.Shared.FileTypes.Text;
@@ -24,33 +20,19 @@ using Bentley.Staad.Editor.Shared.Helpers;
 namespace EditorHost
 {
     /// <summary>
-    /// Does the desktop program's text editor's part for the files named on the command line: picks
-    /// the file-type plug-in by extension, detects the encoding, loads the text into a document and
-    /// prints what the editor takes from the plug-in.
-    /// Mono has no PresentationFramework, so the module classes themselves (whose printing methods
-    /// name FixedDocument) can't be loaded here: the host reads the modules' constants and creates
-    /// their settings classes, as the modules' GetFileType... methods hand them on.
+    /// Does the desktop program's text editor's part for the files named on the command line: loads
+    /// the file-type modules, picks the module by extension, detects the encoding, loads the text into
+    /// a document in the module's language and prints what the editor takes from the module.
     /// </summary>
     public static class Program
     {
-        private class FileType
+        /// <summary>
+        /// What is printed for a file type beyond what every type gives.
+        /// </summary>
+        private static readonly Dictionary<string, Action<IFileTypeModule, SyntaxEditor, TextPosition?>> s_show = new Dictionary<string, Action<IFileTypeModule, SyntaxEditor, TextPosition?>>
         {
-            public string Description;
-            public string Filter;
-            public Func<FileTypeSettings> Settings;
-            public Func<ISyntaxLanguage> Language = () => SyntaxLanguage.PlainText;
-            public Action<SyntaxEditor, TextPosition?> Show = (editor, position) => { };
-        }
-
-        private static readonly Dictionary<string, FileType> s_fileTypes = new Dictionary<string, FileType>
-        {
-            { ErrFileTypeModule.ERR_FILE_EXT, new FileType { Description = ErrFileTypeModule.ERR_FILE_DESC, Filter = ErrFileTypeModule.ERR_FILE_FILTER, Settings = () => new ErrFileTypeSettings() } },
-            { LogFileTypeModule.LOG_FILE_EXT, new FileType { Description = LogFileTypeModule.LOG_FILE_DESC, Filter = LogFileTypeModule.LOG_FILE_FILTER, Settings = () => new LogFileTypeSettings() } },
-            { AnlFileTypeModule.ANL_FILE_EXT, new FileType { Description = StringResources.Text_StaadAnalysisOutputFile, Filter = StringResources.Text_StaadAnalysisOutputFile_Filter,
-                                                             Settings = () => new AnlFileTypeSettings(), Language = CreateAnlLanguage, Show = ShowAnl } },
-            { StdFileTypeModule.STD_FILE_EXT, new FileType { Description = StringResources.Text_StaadInputFile, Filter = StringResources.Text_StaadInputFile_Filter,
-                                                             Settings = () => new StdFileTypeSettings(), Language = StdHost.CreateLanguage, Show = StdHost.Show } },
-            { TxtFileTypeModule.TXT_FILE_EXT, new FileType { Description = TxtFileTypeModule.TXT_FILE_DESC, Filter = TxtFileTypeModule.TXT_FILE_FILTER, Settings = () => null } },
+            { AnlFileTypeModule.ANL_FILE_EXT, ShowAnl },
+            { StdFileTypeModule.STD_FILE_EXT, StdHost.Show },
         };
 
         public static int Main(string[] args)
@@ -61,6 +43,7 @@ namespace EditorHost
                 return 2;
             }
 
+            var modules = LoadModules();
             int result = 0;
             for (int i = 0; i < args.Length; i++)
             {
@@ -72,7 +55,7 @@ namespace EditorHost
                     position = new TextPosition(line - 1, column - 1);
                 }
 
-                if (!Open(args[i], position))
+                if (!Open(modules, args[i], position))
                 {
                     result = 1;
                 }
@@ -83,21 +66,52 @@ namespace EditorHost
             return result;
         }
 
-        private static bool Open(string fileName, TextPosition? position)
+        /// <summary>
+        /// The file-type modules, created, initialized and with their language services loaded as the
+        /// program does when it starts, on the program's folders: its configuration, section database,
+        /// help and the user's editor data, beside the program unless the environment names others.
+        /// </summary>
+        private static List<IFileTypeModule> LoadModules()
+        {
+            string programFolder = AppDomain.CurrentDomain.BaseDirectory;
+            SetFolder("ConfigDirectory", Path.Combine(programFolder, "Config"));
+            SetFolder("StaadSectionDatabase", Path.Combine(programFolder, "SectionDatabase"));
+            SetFolder("HelpDirectory", Path.Combine(programFolder, "Help"));
+            SetFolder("EditorAppData", Path.Combine(programFolder, "UserData"));
+
+            var modules = new List<IFileTypeModule> { new ErrFileTypeModule(), new LogFileTypeModule(), new TxtFileTypeModule(), new AnlFileTypeModule(), new StdFileTypeModule() };
+            foreach (var module in modules)
+            {
+                module.InitializeModule(typeof(Program).Assembly.Location, Environment.GetEnvironmentVariable("EditorAppData"));
+                module.LoadLanguageServices();
+            }
+
+            return modules;
+        }
+
+        private static void SetFolder(string name, string folder)
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(name)))
+            {
+                Environment.SetEnvironmentVariable(name, folder);
+            }
+        }
+
+        private static bool Open(List<IFileTypeModule> modules, string fileName, TextPosition? position)
         {
             string extension = Path.GetExtension(fileName).ToUpperInvariant();
-            FileType fileType;
-            if (!s_fileTypes.TryGetValue(extension, out fileType))
+            var module = modules.FirstOrDefault(item => item.GetFileTypeExtension() == extension);
+            if (module == null)
             {
                 Console.WriteLine("{0}: no file type plug-in for '{1}'", fileName, extension);
                 return false;
             }
 
-            Console.WriteLine("{0}: {1} [{2}]", fileName, fileType.Description, fileType.Filter);
+            Console.WriteLine("{0}: {1} [{2}]", fileName, module.GetFileTypeDescription(), module.GetFileTypeFilter());
             Encoding encoding = EncodingDetectionHelper.DetectEncodingFromFile(fileName);
             Console.WriteLine("  encoding: {0} (code page {1})", encoding.WebName, encoding.CodePage);
 
-            FileTypeSettings settings = fileType.Settings();
+            FileTypeSettings settings = module.GetFileTypeSettings();
             if (settings == null)
             {
                 Console.WriteLine("  settings: none given by the plug-in");
@@ -117,28 +131,20 @@ namespace EditorHost
             var editor = new SyntaxEditor();
             var document = editor.Document;
             document.FileName = fileName;
-            document.Language = fileType.Language();
+            document.Language = module.GetLanguage();
             document.SetText(File.ReadAllText(fileName, encoding));
             var reader = document.CurrentSnapshot.GetReader(0);
             Console.WriteLine("  first line's words: {0}", string.Join(" | ", FileLineReaderHelper.GetListOfWordsInLine(reader)));
-            fileType.Show(editor, position);
+            Action<IFileTypeModule, SyntaxEditor, TextPosition?> show;
+            if (s_show.TryGetValue(module.GetFileTypeExtension(), out show))
+            {
+                show(module, editor, position);
+            }
+
             return true;
         }
 
-        /// <summary>
-        /// The services AnlFileLanguage.LoadLanguageServices registers before its token tagger,
-        /// whose colours are WPF brushes.
-        /// </summary>
-        private static ISyntaxLanguage CreateAnlLanguage()
-        {
-            var language = new SyntaxLanguage(AnlFileTypeModule.ANL_FILE_LANG);
-            language.RegisterLexer(new AnlFileLexicalParser { TokenIdProvider = new AnlFileTokenIdProvider() });
-            language.RegisterParser(new AnlFileSemanticParser());
-            language.RegisterOutliner(new AnlFileOutliner());
-            return language;
-        }
-
-        private static void ShowAnl(SyntaxEditor editor, TextPosition? position)
+        private static void ShowAnl(IFileTypeModule module, SyntaxEditor editor, TextPosition? position)
         {
             var document = editor.Document;
             var snapshot = document.CurrentSnapshot;

@@ -5,7 +5,6 @@ using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining;
 using Bentley.Staad.Editor.FileTypes.Anl;
 using Bentley.Staad.Editor.FileTypes.Anl.Text.Lexing;
-using Bentley.Staad.Editor.FileTypes.Anl.Text.Outlining;
 using Bentley.Staad.Editor.FileTypes.Anl.Text.Parsing;
 using Bentley.Staad.Editor.FileTypes.Anl.Text.Tagging;
 using Bentley.Staad.Editor.Shared.FileTypes.Text;
@@ -14,9 +13,8 @@ using Xunit;
 namespace Editor.Tests.Anl
 {
     /// <summary>
-    /// The ANL language's lexer, parser and outliner, registered as AnlFileLanguage registers
-    /// them; the token tagger is created as its provider creates it (the colours it registers are
-    /// WPF brushes, which Mono can't load).
+    /// The ANL language as its module loads it; the token tagger is created as its provider
+    /// creates it.
     /// </summary>
     public class AnlFileTests
     {
@@ -33,11 +31,10 @@ namespace Editor.Tests.Anl
 
         private static EditorDocument Open(string text)
         {
-            var language = new SyntaxLanguage(AnlFileTypeModule.ANL_FILE_LANG);
-            language.RegisterLexer(new AnlFileLexicalParser { TokenIdProvider = new AnlFileTokenIdProvider() });
-            language.RegisterParser(new AnlFileSemanticParser());
-            language.RegisterOutliner(new AnlFileOutliner());
-            var document = new EditorDocument { Language = language };
+            var module = new AnlFileTypeModule();
+            module.InitializeModule(typeof(AnlFileTests).Assembly.Location, null);
+            module.LoadLanguageServices();
+            var document = new EditorDocument { Language = module.GetLanguage() };
             document.SetText(text);
             return document;
         }

@@ -4,7 +4,6 @@ using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.IntelliPrompt;
 using Bentley.Staad.Editor.FileTypes.Std;
 using Bentley.Staad.Editor.FileTypes.Std.Data;
-using Bentley.Staad.Editor.FileTypes.Std.Intellisense;
 using Bentley.Staad.Editor.FileTypes.Std.Text;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Lexing;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Parsing;
@@ -92,7 +91,7 @@ namespace Editor.Tests.Std
         private static string[] CompletionAt(SyntaxEditor editor, int line, int character)
         {
             editor.ActiveView.Selection.SelectRange(StdLanguage.OffsetAt(editor, line, character), 0);
-            new StdFileIntellisenseProvider(null).DisplayIntellisense(editor);
+            StdLanguage.Module.GetIntellisenseProvider().DisplayIntellisense(editor);
             return editor.IntelliPrompt.Sessions.OfType<ICompletionSession>().Single().Items.Select(item => item.Text).ToArray();
         }
 
@@ -114,7 +113,7 @@ namespace Editor.Tests.Std
         public void HelpIsTheCommandsPageOrItsParentsPage()
         {
             var editor = StdLanguage.Open(Frame);
-            var help = new StdFileContextHelpProvider();
+            var help = StdLanguage.Module;
 
             string helpFile, helpUrl;
             Assert.True(help.GetContextSensitiveHelpUrlDetail(editor.Document.CurrentSnapshot.GetReader(StdLanguage.OffsetAt(editor, 7, 3)), editor.ActiveView, out helpFile, out helpUrl));
