@@ -57,11 +57,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std
 
             StdFileCommand cmd = DataManager.CommandCollection.GetCommand(dataNode.CommandName);
 
-            // A command without its own help file points at the technical reference index in the
-            // help directory.
-            helpFile = string.IsNullOrEmpty(cmd.HelpFile)
-                ? Path.Combine(DirectoryConfig.HelpDirectory, "INDEX_TECHNICAL_REFERENCE.html")
-                : Path.Combine(DirectoryConfig.HelpDirectory, cmd.HelpFile);
+            helpFile = GetHelpFilePath(cmd);
 
             helpUrl = cmd.HelpUri;
 
@@ -111,7 +107,18 @@ namespace Bentley.Staad.Editor.FileTypes.Std
             // Reached only when the loop found a command with a page. File and page are then taken
             // from that same command.
             helpUrl = currentCommand.HelpUri;
-            helpFile = currentCommand.HelpFile;
+            helpFile = GetHelpFilePath(currentCommand);
+        }
+
+        /// <summary>
+        /// The command's help file in the help directory; a command without its own help file points
+        /// at the technical reference index there.
+        /// </summary>
+        private static string GetHelpFilePath(StdFileCommand command)
+        {
+            return string.IsNullOrEmpty(command.HelpFile)
+                ? Path.Combine(DirectoryConfig.HelpDirectory, "INDEX_TECHNICAL_REFERENCE.html")
+                : Path.Combine(DirectoryConfig.HelpDirectory, command.HelpFile);
         }
 
         private static string GetChmUrl(string chmFileName, string pageToShow)

@@ -122,6 +122,13 @@ namespace Editor.Tests.Std
 
             Assert.True(help.GetContextSensitiveHelpUrlDetail(editor.Document.CurrentSnapshot.GetReader(StdLanguage.OffsetAt(editor, 2, 0)), editor.ActiveView, out helpFile, out helpUrl));
             Assert.Equal(Path.Combine(StdLanguage.Folder, "Help", "job_information.htm"), helpUrl);
+            Assert.Equal(Path.Combine(StdLanguage.Folder, "Help", "technical_reference.html"), helpFile);
+
+            // FYLD's parent, the design code, has a page but no help file of its own: the index.
+            var parameters = StdLanguage.Open("STAAD SPACE", "PARAMETER", "CODE AISC", "FYLD 50 ALL", "FINISH");
+            Assert.True(help.GetContextSensitiveHelpUrlDetail(parameters.Document.CurrentSnapshot.GetReader(StdLanguage.OffsetAt(parameters, 3, 0)), parameters.ActiveView, out helpFile, out helpUrl));
+            Assert.Equal(Path.Combine(StdLanguage.Folder, "Help", "aisc_360.htm"), helpUrl);
+            Assert.Equal(Path.Combine(StdLanguage.Folder, "Help", "INDEX_TECHNICAL_REFERENCE.html"), helpFile);
 
             Assert.False(help.GetContextSensitiveHelpUrlDetail(editor.Document.CurrentSnapshot.GetReader(StdLanguage.OffsetAt(editor, 5, 0)), editor.ActiveView, out helpFile, out helpUrl));
         }
