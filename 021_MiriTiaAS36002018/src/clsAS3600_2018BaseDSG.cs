@@ -659,7 +659,6 @@ namespace MiriTia.AS3600_2018
             {
                 wKuTrial = wkuTemp1;
 
-                double WPhiTemp = 0;
                 double WKuUpp = wkuTemp1;
                 double wKuLwr = wKu2;
                 double wLwrTemp = McapDesign(WKuUpp, wkuTemp1, wPhi, wfca2, wDeff, wY, wWidth);
@@ -701,7 +700,12 @@ namespace MiriTia.AS3600_2018
                     }
                 }
 
-                wPhi = WPhiTemp;
+                // phi of the accepted trial ku, as McapDesign takes it: the formula above
+                // wkuTemp1 (floored at 0.65), the caller's phi at or below it.
+                if (wKuTrial > wkuTemp1)
+                {
+                    wPhi = Math.Max(Calculate_Ku1(wKuTrial), 0.65);
+                }
             }
 
             return new[] { wKuTrial, wPhi, wCapMu, wStreBlk, wUsedKu };

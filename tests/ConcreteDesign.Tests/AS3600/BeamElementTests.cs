@@ -95,6 +95,21 @@ namespace ConcreteDesign.Tests.AS3600
         }
 
         [Fact]
+        public void PhiFollowsKuBetweenTheLimitAndBalance()
+        {
+            var beam = Section(300, 500, 440, 3, new double[] { 1, 425, 0, 0 });
+            beam.Fc = 40;
+            BeamResult result = Engine.Design(beam);
+
+            // alpha2 0.79, gamma 0.87: ku = 0.406 (between 0.36 and the balanced 0.545) carries
+            // phi (0.79·40·0.87·ku·d·300)(d − 0.87·ku·d/2) = 425 kN·m with phi = 1.24 − 13 ku / 12
+            // (Table 2.2.2) = 0.800.
+            Assert.InRange(result.Flexure.Ku, 0.400, 0.410);
+            Assert.Equal(1.24 - 13 * result.Flexure.Ku / 12, result.Phi, 9);
+            Assert.Equal(0.80, result.Phi, 2);
+        }
+
+        [Fact]
         public void AnotherCodeIsRefusedWhenTheManagerIsCreated()
         {
             modGeneral.CodeID = 2;
