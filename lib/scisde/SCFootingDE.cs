@@ -2,18 +2,19 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using static scisde.ModGeneral;
 
 namespace scisde
 {
     /// <summary>
     /// Footing design element: the state a footing design shares between its steps, the helpers
-    /// every code uses, and the virtual design steps a code's own element overrides. The design
-    /// loop that runs those steps (AutoDesignFootings, the Redesign… and report entries) and the
-    /// soil checks it feeds them (overburden, plan area, overturning, sliding and uplift, load
-    /// transfer, depth limit, step optimisation) are not part of this build: they refuse with
-    /// NotSupportedException.
+    /// every code uses, the virtual design steps a code's own element overrides, and the design
+    /// loop that runs those steps (AutoDesignFootings, the Redesign… and report entries) with
+    /// the soil checks it feeds them (SCFootingDE.SoilChecks.cs). Sloped footings are not part
+    /// of this build.
     /// </summary>
-    public class SCFootingDE
+    public partial class SCFootingDE
     {
         private int m_iCodeID;
         private bool m_bCPFlag;
@@ -149,100 +150,458 @@ namespace scisde
             throw CodeOnly(nameof(StepFoundDsgn));
         }
 
-        #region "Design loop and soil checks (not in this build)"
-        private static NotSupportedException NotInBuild(string wWhat)
-        {
-            return new NotSupportedException("The footing " + wWhat + " is not part of this build.");
-        }
+        #region "Design loop"
+        /// <summary>
+        /// The running design's footing options, reinforcement settings, load combination info,
+        /// self weight factors, and the check, plan and depth of the last failure.
+        /// </summary>
+        private double[] m_FootingOptions = new double[50];
+        private double[] m_ReinforceValue = new double[11];
+        private Hashtable m_LoadCombInfo;
+        private Hashtable m_DLFactor;
+        private string[] m_FailCase = new string[0];
 
-        protected object CheckOverBurdenPressure(clswCollOverBurdparm wColl, int iFootingType)
-        {
-            throw NotInBuild("overburden pressure check");
-        }
-
-        protected clswRtnCheckPlanCollparm CheckPlanArea(double[] wData, DataTable wColForcesDt, double[] wFooting, double[,] wStepData, double wNetOverBurden, Hashtable wDLFactor, double wSoilWt)
-        {
-            throw NotInBuild("plan area check");
-        }
-
-        protected clswCheckLoadTransferparm CheckLoadTransfer(double[] wData, DataTable wColForcesDt, double[] wValues)
-        {
-            throw NotInBuild("load transfer check");
-        }
-
-        protected double DMaxProperty(double wMaxDepth, double wWall, double wReinforce)
-        {
-            throw NotInBuild("depth limit");
-        }
-
-        protected clswStepOptimseCollparm StepOptimise(double[] wData, DataTable wColForcesDt, DataTable wColforceszLc, double[] wLoadSteps, double[,] wStepData, Hashtable wDLFactor, bool bShearReinf, double wNetOverBurden, double[] wReinforceValue, clswInsertDesignManagerparm FootingData, double wSoilWt)
-        {
-            throw NotInBuild("step optimisation");
-        }
-
-        public object Overturnning(double[] dValue, int CaseType, DataTable wColForcesDt, double[,] StepData, bool bflag = false)
-        {
-            throw NotInBuild("overturning check");
-        }
-
-        public clswCheckUpliftAndSlidingparm CheckUpliftAndSliding(clswBuoyancySlidingparm wColl)
-        {
-            throw NotInBuild("uplift and sliding check");
-        }
-
-        public clswRtnAreaReCalcCollparm AreaReCalc(clswAssignCalValparm wAreaReCalc)
-        {
-            throw NotInBuild("area recalculation");
-        }
-
+        /// <summary>
+        /// Designs a footing. A pad (type 2) takes the least plan, from the given breadth and
+        /// length up by the plan step on both, whose bearing pressure passes, and the least depth,
+        /// from the starting depth up by the depth step, whose flexure, one-way and punching shear
+        /// (the code's StepBMDsgn and StepCheck) and load transfer pass; overturning, sliding or
+        /// uplift failing widens the plan. The depth stops at DMaxProperty. A stepped footing (3,
+        /// 4) takes the plan the same way and its steps from the code's StepFoundDsgn. The bars
+        /// are set from the steel of the last check.
+        /// </summary>
         public clswReturnCollectionparm AutoDesignFootings(clswInsertDesignManagerparm wDesignColl)
         {
-            throw NotInBuild("design loop");
+            BeginDesign(wDesignColl, false);
+            if (wDesignColl.FootingType == 1)
+            {
+                throw SlopedNotInBuild();
+            }
+            if (wDesignColl.FootingType >= 3)
+            {
+                return DesignStepped(wDesignColl);
+            }
+            return DesignPad(wDesignColl);
         }
 
+        /// <summary>
+        /// The design again for the report, with the element's messages held back.
+        /// </summary>
         public clswReturnCollectionparm ReportAutoDesign(clswInsertDesignManagerparm wDesignColl)
         {
-            throw NotInBuild("design loop");
+            zFailurFlag = true;
+            try
+            {
+                return AutoDesignFootings(wDesignColl);
+            }
+            finally
+            {
+                zFailurFlag = false;
+            }
         }
 
         public clswReturnCollectionparm RedesignTrapFooting(clswInsertDesignManagerparm wRedesignColl)
         {
-            throw NotInBuild("design loop");
+            throw SlopedNotInBuild();
         }
 
+        /// <summary>
+        /// Checks the user's pad (FootingValues: breadth, length, depth) without resizing it; the
+        /// element asks about shear steel where the depth falls short.
+        /// </summary>
         public clswReturnCollectionparm RedesignPadFooting(clswInsertDesignManagerparm wRedesignColl)
         {
-            throw NotInBuild("design loop");
+            BeginDesign(wRedesignColl, true);
+            double[] wValues = wRedesignColl.FootingValues;
+            return CheckFooting(wRedesignColl, PadSteps(wValues[0], wValues[1], wValues[2]), 1);
         }
 
+        /// <summary>
+        /// Designs the steps of the user's stepped footing under the first step depth and step
+        /// count the options hold (the code's StepFoundDsgn, asking about shear steel).
+        /// </summary>
         public clswReturnCollectionparm RedesignStepConstraint(clswInsertDesignManagerparm wRedesignColl)
         {
-            throw NotInBuild("design loop");
+            BeginDesign(wRedesignColl, true);
+            return DesignStepped(wRedesignColl);
         }
 
+        /// <summary>
+        /// Checks the user's plan with the depth wDepth in iSteps equal steps, each step's plan
+        /// set in by an equal share of the projection (rounded down to the plan step).
+        /// </summary>
         public clswReturnCollectionparm RedesignStepFooting(clswInsertDesignManagerparm wRedesignColl, double wDepth, int iSteps)
         {
-            throw NotInBuild("design loop");
+            BeginDesign(wRedesignColl, true);
+            double[] wValues = wRedesignColl.FootingValues, wData = wRedesignColl.FootingOptionArray;
+            double wRound = m_ReinforceValue[4] > 0d ? m_ReinforceValue[4] : 1d;
+            double[,] wStepData = new double[6, Math.Max(6, iSteps + 1)];
+            for (int i = 1; i <= iSteps; i++)
+            {
+                wStepData[1, i] = wValues[1] - 2d * Math.Floor((wValues[1] - wData[48]) / 2d * (i - 1) / iSteps / wRound) * wRound;
+                wStepData[2, i] = wValues[0] - 2d * Math.Floor((wValues[0] - wData[47]) / 2d * (i - 1) / iSteps / wRound) * wRound;
+                wStepData[3, i] = wDepth * i / iSteps;
+            }
+            return CheckFooting(wRedesignColl, wStepData, iSteps);
         }
 
+        /// <summary>
+        /// Checks the user's steps as given (rows 1 to 3: length, breadth, depth from the base).
+        /// </summary>
         public clswReturnCollectionparm RedesignWithStepDim(clswInsertDesignManagerparm wRedesignColl, double[,] wStepData)
         {
-            throw NotInBuild("design loop");
+            BeginDesign(wRedesignColl, true);
+            return CheckFooting(wRedesignColl, (double[,])wStepData.Clone(), DeepestStep(wStepData));
         }
 
+        /// <summary>
+        /// The check, breadth, length and depth at which the last design failed (empty when it
+        /// passed).
+        /// </summary>
         public object FailUreCaseFooting
         {
-            get { throw NotInBuild("design loop"); }
+            get { return m_FailCase; }
         }
 
+        /// <summary>
+        /// After the code's loop passed: each step below the top (the first too, unless its depth
+        /// is fixed) is made shallower by the depth step, down to the least depth and one depth
+        /// step above the step below, while flexure and shear still pass; then the steel, shear
+        /// steel, plan check and quantities of the steps reached.
+        /// </summary>
+        protected clswStepOptimseCollparm StepOptimise(double[] wData, DataTable wColForcesDt, DataTable wColforceszLc, double[] wLoadSteps, double[,] wStepData, Hashtable wDLFactor, bool bShearReinf, double wNetOverBurden, double[] wReinforceValue, clswInsertDesignManagerparm FootingData, double wSoilWt)
+        {
+            int iSteps = (int)wLoadSteps[3];
+            double[,] wSteps = (double[,])wStepData.Clone();
+            clswStepBMDesignparm bm;
+            for (int j = wData[7] > 0d ? 2 : 1; j < iSteps; j++)
+            {
+                double wLeast = Math.Max(UnitConstantParameter.mMinDepthValue, wSteps[3, j - 1] + wReinforceValue[5]);
+                while (wSteps[3, j] - wReinforceValue[5] >= wLeast)
+                {
+                    wSteps[3, j] -= wReinforceValue[5];
+                    clswStepCheckparm trial = StrengthCheck(wData, wColForcesDt, wSteps, iSteps, bShearReinf, wReinforceValue, FootingData, out bm);
+                    if (trial == null || trial.FoundFail)
+                    {
+                        wSteps[3, j] += wReinforceValue[5];
+                        break;
+                    }
+                }
+            }
+            clswStepCheckparm check = StrengthCheck(wData, wColForcesDt, wSteps, iSteps, bShearReinf, wReinforceValue, FootingData, out bm);
+            clswRtnCheckPlanCollparm plan = CheckPlanArea(wData, wColforceszLc, new[] { wLoadSteps[0], wLoadSteps[1], iSteps }, wSteps, wNetOverBurden, wDLFactor, wSoilWt);
+            double[] wQuantity = Quantities(wSteps, iSteps);
+            return new clswStepOptimseCollparm
+            {
+                Bf = wLoadSteps[0], Lf = wLoadSteps[1], D = wSteps[3, iSteps], Steps = iSteps, Stepdata = wSteps,
+                EffcovB = wLoadSteps[4], EffcovL = wLoadSteps[5], Ptb = bm.Ptb, Ptd = bm.Ptd,
+                StepCritical = check != null ? check.StepCritical : bm.StepCritical,
+                AsvSS = wSteps[4, 1], AsvLS = wSteps[5, 1], BotLSAst = bm.AstL, BotSSAst = bm.AstB,
+                ConQty = wQuantity[0], ShutteringQty = wQuantity[1],
+                DratioL = wSteps[3, iSteps] / ((wLoadSteps[1] - wData[2]) / 2d), DratioB = wSteps[3, iSteps] / ((wLoadSteps[0] - wData[3]) / 2d),
+                ActualLOC = plan.ActualLOC, LoadLocHash = plan.LoadLocHash, FootingLOCDescp = plan.FootingLOCDescp
+            };
+        }
+
+        /// <summary>
+        /// The service bending moment (kN·m) of the footing's greatest combination at the face of
+        /// the pedestal, along L (iDirection 1, MomentZ) or B (2, MomentY): { moment, pressure,
+        /// combination }.
+        /// </summary>
         public double[] MaxBendingValue(DataRow[] wForceRows, double[] wData, double[] wValues, int iDirection, int iStep, double[] wReinforceValue)
         {
-            throw NotInBuild("bending report");
+            double[] wMax = new double[3];
+            foreach (DataRow row in wForceRows)
+            {
+                double[] wValue = (double[])IRsBendingValue(iDirection, row, wData, wValues, iStep, wReinforceValue, false, false, 0);
+                if (wValue[0] > wMax[0])
+                {
+                    wMax = new[] { wValue[0], wValue[1], Convert.ToDouble(row["LoadCombId"]) };
+                }
+            }
+            return wMax;
         }
 
+        /// <summary>
+        /// One combination's cantilever moment at the pedestal face: the greater of |P/A ± M/Z|
+        /// over half the projection squared and the width. wValues holds B and L (mm).
+        /// </summary>
         public object IRsBendingValue(int iDirection, DataRow wForceRow, double[] wData, double[] wValues, int iStep, double[] wReinforceValue, bool bCrackWidth, bool bStress, int iLoadCombID)
         {
-            throw NotInBuild("bending report");
+            double wSpan = (iDirection == 1 ? wValues[1] : wValues[0]) / 1000d, wWidth = (iDirection == 1 ? wValues[0] : wValues[1]) / 1000d;
+            double wInner = (iDirection == 1 ? wData[48] : wData[47]) / 1000d;
+            double wPA = Convert.ToDouble(wForceRow["AxialForce"]) / (wSpan * wWidth);
+            double wMZ = Convert.ToDouble(wForceRow[iDirection == 1 ? "MomentZ" : "MomentY"]) / (wWidth * wSpan * wSpan / 6d);
+            double wPressure = Math.Max(Math.Abs(wPA + wMZ), Math.Abs(wPA - wMZ));
+            return new[] { wPressure * Math.Pow((wSpan - wInner) / 2d, 2d) / 2d * wWidth, wPressure };
+        }
+
+        private void BeginDesign(clswInsertDesignManagerparm wColl, bool bRedesign)
+        {
+            zRedesignFlag = bRedesign;
+            zStepShearReinfQuestion = false;
+            zStepShearReinfAnswer = false;
+            m_FootingOptions = wColl.FootingOptionArray;
+            m_ReinforceValue = wColl.ReinforcementValue;
+            m_LoadCombInfo = wColl.LoadCombInfo;
+            m_DLFactor = wColl.DLFactor;
+            m_FailCase = new string[0];
+            // Overturning is checked when a least factor is given and a combination asks for it
+            // (every one, without load combination info); sliding and uplift likewise.
+            bool bOverturning = m_LoadCombInfo == null, bSliding = m_LoadCombInfo == null;
+            if (m_LoadCombInfo != null)
+            {
+                foreach (StructLoadCombInfo wInfo in m_LoadCombInfo.Values)
+                {
+                    bOverturning |= wInfo.Overturning;
+                    bSliding |= wInfo.Sliding || wInfo.Buoyancy;
+                }
+            }
+            m_overTurning = bOverturning && m_FootingOptions[30] > 0d ? 1 : 0;
+            zbSliding = bSliding && (m_FootingOptions[29] > 0d || m_FootingOptions[30] > 0d) ? 1 : 0;
+        }
+
+        private clswReturnCollectionparm DesignPad(clswInsertDesignManagerparm wColl)
+        {
+            double[] wValues = wColl.FootingValues;
+            double wDMax = DMaxProperty(m_FootingOptions[16], m_FootingOptions[27], m_ReinforceValue[7]);
+            double wDepth = Math.Max(wValues[2], UnitConstantParameter.mMinDepthValue);
+            double wGrow = 0d;
+            clswReturnCollectionparm result = null;
+            for (int iTrial = 0; iTrial < 200; iTrial++)
+            {
+                double[] wPlan = SizePlan(wColl, wValues[0] + wGrow, wValues[1] + wGrow, wDepth);
+                result = CheckFooting(wColl, PadSteps(wPlan[0], wPlan[1], wDepth), 1);
+                if (!result.FoundFail || result.FailedCheck == "Bearing pressure")
+                {
+                    return result;
+                }
+                if (result.FailedCheck == "Overturning" || result.FailedCheck == "Sliding" || result.FailedCheck == "Uplift")
+                {
+                    wGrow = wPlan[0] - wValues[0] + m_ReinforceValue[4];
+                    continue;
+                }
+                wDepth += m_ReinforceValue[5];
+                if (wDMax > 0d && wDepth > wDMax)
+                {
+                    return result;
+                }
+            }
+            return result;
+        }
+
+        private clswReturnCollectionparm DesignStepped(clswInsertDesignManagerparm wColl)
+        {
+            double[] wValues = wColl.FootingValues;
+            double wDepth = Math.Max(wValues[2], UnitConstantParameter.mMinDepthValue);
+            double[] wPlan = SizePlan(wColl, wValues[0], wValues[1], wDepth);
+            clswStepFoundationparm step = StepFoundDsgn(m_FootingOptions, wColl.DsgnLcForce, wColl.ServiceLcForce, new[] { wPlan[0], wPlan[1], wDepth, wValues[3] }, wColl.DLFactor, m_ReinforceValue, wColl);
+            if (step == null || step.Stepdata == null)
+            {
+                return Fail(new clswReturnCollectionparm { FootingType = wColl.FootingType, Bf = wPlan[0], Lf = wPlan[1], D = wDepth }, "Punching shear");
+            }
+            return CheckFooting(wColl, step.Stepdata, (int)step.Steps);
+        }
+
+        /// <summary>
+        /// The least plan, from the given breadth and length up by the plan step on both, whose
+        /// bearing pressure passes at the depth: { breadth, length }.
+        /// </summary>
+        private double[] SizePlan(clswInsertDesignManagerparm wColl, double wB, double wL, double wDepth)
+        {
+            for (int iTrial = 0; iTrial < 1000; iTrial++)
+            {
+                double[,] wSteps = PadSteps(wB, wL, wDepth);
+                double[] wOverBurden = (double[])CheckOverBurdenPressure(OverBurdenInput(m_FootingOptions, wSteps, 1), (int)m_FootingOptions[1]);
+                if (!CheckPlanArea(m_FootingOptions, wColl.ServiceLcForce, new[] { wB, wL, 1d }, wSteps, wOverBurden[1], wColl.DLFactor, wOverBurden[5]).SizFail)
+                {
+                    break;
+                }
+                wB += m_ReinforceValue[4];
+                wL += m_ReinforceValue[4];
+            }
+            return new[] { wB, wL };
+        }
+
+        /// <summary>
+        /// Every check of a footing of given steps, in the order the code's loop runs them:
+        /// bearing pressure, flexure, one-way and punching shear, overturning, sliding and uplift,
+        /// load transfer; the first that fails names the result. The bars are set from the steel.
+        /// </summary>
+        private clswReturnCollectionparm CheckFooting(clswInsertDesignManagerparm wColl, double[,] wSteps, int iSteps)
+        {
+            double[] wData = m_FootingOptions;
+            double wB = wSteps[2, 1], wL = wSteps[1, 1], wDepth = wSteps[3, iSteps];
+            double[] wQuantity = Quantities(wSteps, iSteps);
+            var result = new clswReturnCollectionparm
+            {
+                FootingType = wColl.FootingType, Bf = wB, Lf = wL, D = wDepth, Steps = iSteps, Stepdata = wSteps,
+                EffcovL = wData[6] + 8d, EffcovB = wData[6] + 24d, ConQty = wQuantity[0], ShutteringQty = wQuantity[1],
+                OverturningFactor = new[] { double.PositiveInfinity, double.PositiveInfinity }, OverturningLimit = wData[30],
+                SlidingFactor = double.PositiveInfinity, SlidingLimit = wData[29], UpliftFactor = double.PositiveInfinity, UpliftLimit = wData[30]
+            };
+
+            double[] wOverBurden = (double[])CheckOverBurdenPressure(OverBurdenInput(wData, wSteps, iSteps), (int)wData[1]);
+            clswRtnCheckPlanCollparm plan = CheckPlanArea(wData, wColl.ServiceLcForce, new[] { wB, wL, iSteps }, wSteps, wOverBurden[1], wColl.DLFactor, wOverBurden[5]);
+            wData[40] = plan.ActualLOC;
+            result.ActualLOC = plan.ActualLOC;
+            result.FootingLOCDescp = plan.FootingLOCDescp;
+            result.LoadLocHash = plan.LoadLocHash;
+            result.MaxPressure = plan.FootingLOCDescp[1];
+            result.BearingCapacity = wOverBurden[1];
+            if (plan.SizFail)
+            {
+                return Fail(result, "Bearing pressure");
+            }
+
+            clswStepBMDesignparm bm;
+            clswStepCheckparm check = StrengthCheck(wData, wColl.DsgnLcForce, wSteps, iSteps, m_ReinforceValue[0] == 1d, m_ReinforceValue, wColl, out bm);
+            result.Ptb = bm.Ptb;
+            result.Ptd = bm.Ptd;
+            result.BotLSAst = bm.AstL;
+            result.BotSSAst = bm.AstB;
+            result.StepCritical = bm.StepCritical;
+            result.BottomLSDt = SetBars(bm.AstL, wB, wColl.BarAreaACI);
+            result.BottomSSDt = SetBars(bm.AstB, wL, wColl.BarAreaACI);
+            if (bm.FoundFail || bm.BMFail)
+            {
+                return Fail(result, "Flexure");
+            }
+            if (check == null || check.Shear2Wfail)
+            {
+                return Fail(result, "Punching shear");
+            }
+            result.punchingarea = check.punchingarea;
+            result.punchingperimeter = check.punchingperimeter;
+            result.PunchingDeff = check.PunchingDeff;
+            result.StepCritical = check.StepCritical;
+            result.AsvSS = wSteps[4, 1];
+            result.AsvLS = wSteps[5, 1];
+            if (check.FoundFail)
+            {
+                return Fail(result, "One-way shear");
+            }
+
+            double[] wStability = { wL, wB, wDepth, wData[27], Convert.ToDouble(SoilInput(wData)[6]), (wL - wData[2]) / 2d, (wB - wData[3]) / 2d, wData[2], wData[3], wData[28], 3d, iSteps, 0d, 0d };
+            if (m_overTurning == 1)
+            {
+                for (int iCase = 1; iCase <= 2; iCase++)
+                {
+                    result.OverturningFactor[iCase - 1] = ((double[])Overturnning(wStability, iCase, wColl.DsgnLcForce, wSteps, true))[0];
+                }
+                if (Math.Min(result.OverturningFactor[0], result.OverturningFactor[1]) < result.OverturningLimit)
+                {
+                    return Fail(result, "Overturning");
+                }
+            }
+            if (wData[37] == 1d || zbSliding == 1)
+            {
+                clswCheckUpliftAndSlidingparm sliding = CheckUpliftAndSliding(new clswBuoyancySlidingparm
+                {
+                    InputUser = SoilInput(wData), DesignForces = wColl.ServiceLcForce, StepData = wSteps, Type = (int)wData[1], OverBurden = (int)wData[32],
+                    DesignFooting = new[] { Convert.ToString(wB), Convert.ToString(wL), Convert.ToString(wDepth) }
+                });
+                result.ReportArr = sliding.ReportArr;
+                result.SlidingFactor = sliding.ReportArr[0];
+                result.UpliftFactor = sliding.ReportArr[2];
+                if (sliding.FoundFail)
+                {
+                    return Fail(result, result.SlidingFactor < result.SlidingLimit ? "Sliding" : "Uplift");
+                }
+            }
+
+            clswCheckLoadTransferparm transfer = CheckLoadTransfer(wData, wColl.DsgnLcForce, new[] { wB, wL, wDepth });
+            result.ColumnDowel = transfer.ColumnDowel;
+            if (transfer.FoundFail)
+            {
+                return Fail(result, "Load transfer");
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The code's flexure (StepBMDsgn) and then one-way and punching shear (StepCheck) of the
+        /// steps; null when flexure fails or the user declined shear steel.
+        /// </summary>
+        private clswStepCheckparm StrengthCheck(double[] wData, DataTable wColForcesDt, double[,] wSteps, int iSteps, bool bShearReinf, double[] wReinforceValue, clswInsertDesignManagerparm FootingData, out clswStepBMDesignparm bm)
+        {
+            double wB = wSteps[2, 1], wL = wSteps[1, 1], wEffcovL = wData[6] + 8d, wEffcovB = wData[6] + 24d;
+            bm = StepBMDsgn(wData, wColForcesDt, wSteps, new[] { wB, wL, wSteps[3, iSteps], iSteps, wEffcovB, wEffcovL }, wReinforceValue);
+            if (bm.FoundFail || bm.BMFail)
+            {
+                return null;
+            }
+            return StepCheck(wData, wColForcesDt, new[] { wB, wL, iSteps, bm.Ptb, bm.Ptd, wEffcovB, wEffcovL, bm.AstB, bm.AstL }, wSteps, bShearReinf, wReinforceValue[3], FootingData);
+        }
+
+        /// <summary>
+        /// The bars for a steel area (mm²) over a width (mm): the smallest diameter whose spacing
+        /// (Spacing: rounded down to the spacing step, at most the largest) keeps at least the
+        /// least spacing, else the largest diameter.
+        /// </summary>
+        private DataTable SetBars(double wAst, double wWidth, Hashtable wBarAreas)
+        {
+            var table = new DataTable();
+            table.Columns.Add("BarDia", typeof(double));
+            table.Columns.Add("Spacing", typeof(double));
+            table.Columns.Add("AstDesignCalculated", typeof(double));
+            table.Columns.Add("Bars", typeof(int));
+            table.Columns.Add("AstProvided", typeof(double));
+            if (wBarAreas == null || wBarAreas.Count == 0)
+            {
+                return table;
+            }
+            double wDia = 0d, wArea = 0d, wSpacing = 0d;
+            foreach (DictionaryEntry wBar in wBarAreas.Cast<DictionaryEntry>().OrderBy(e => Convert.ToDouble(e.Key)))
+            {
+                wDia = Convert.ToDouble(wBar.Key);
+                wArea = Convert.ToDouble(wBar.Value);
+                wSpacing = Spacing(new[] { wAst / 1e6, wWidth / 1000d, m_ReinforceValue[9] / 1000d, m_ReinforceValue[10] / 1000d, wArea });
+                if (wSpacing * 1000d >= m_ReinforceValue[8] - 1e-6)
+                {
+                    break;
+                }
+            }
+            int iBars = (int)Math.Ceiling(wWidth / (wSpacing * 1000d) - 1e-9) + 1;
+            table.Rows.Add(wDia, wSpacing, wAst / 1e6, iBars, iBars * wArea);
+            return table;
+        }
+
+        private clswReturnCollectionparm Fail(clswReturnCollectionparm result, string wCheck)
+        {
+            result.FoundFail = true;
+            result.FailedCheck = wCheck;
+            m_FailCase = new[] { wCheck, Convert.ToString(result.Bf), Convert.ToString(result.Lf), Convert.ToString(result.D) };
+            return result;
+        }
+
+        private static double[,] PadSteps(double wB, double wL, double wDepth)
+        {
+            double[,] wSteps = new double[6, 6];
+            wSteps[1, 1] = wL;
+            wSteps[2, 1] = wB;
+            wSteps[3, 1] = wDepth;
+            return wSteps;
+        }
+
+        /// <summary>
+        /// Concrete (m³) and formwork of the step sides (m²).
+        /// </summary>
+        private static double[] Quantities(double[,] wSteps, int iSteps)
+        {
+            double[] wQuantity = new double[2];
+            for (int i = 1; i <= iSteps; i++)
+            {
+                double wHeight = wSteps[3, i] - wSteps[3, i - 1];
+                wQuantity[0] += wSteps[1, i] * wSteps[2, i] * wHeight / 1e9;
+                wQuantity[1] += 2d * (wSteps[1, i] + wSteps[2, i]) * wHeight / 1e6;
+            }
+            return wQuantity;
+        }
+
+        private static NotSupportedException SlopedNotInBuild()
+        {
+            return new NotSupportedException("A sloped footing's checks at its varying depth are not part of this build: design it as a pad or a stepped footing.");
         }
         #endregion
 
