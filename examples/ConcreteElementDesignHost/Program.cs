@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
@@ -29,13 +30,10 @@ namespace ConcreteElementDesignHost
         public static Beam Read(string path)
         {
             var beam = new Beam();
-            foreach (string raw in File.ReadAllLines(path))
+            foreach (string[] kv in Program.Lines(path))
             {
-                string line = raw.Split('#')[0].Trim();
-                if (line.Length == 0) continue;
-                string[] kv = line.Split(new[] { '=' }, 2);
-                double[] v = kv[1].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
-                switch (kv[0].Trim())
+                double[] v = Program.Values(kv[1]);
+                switch (kv[0])
                 {
                     case "code": beam.Code = (int)v[0]; break;
                     case "width": beam.Width = v[0]; break;
@@ -130,15 +128,159 @@ namespace ConcreteElementDesignHost
         }
     }
 
+    /// <summary>
+    /// A pad footing under one column as the concrete design program holds it (mm, N/mm², kN,
+    /// kN·m, kPa; depths below ground in m), its service and factored column forces.
+    /// </summary>
+    public class Footing
+    {
+        public int Code;
+        public double ColumnL, ColumnB, Cover, Fc, Fsy, ConcreteWt, SoilWt, FoundingDepth, Sbc, Friction;
+        public double SlidingFactor, OverturningFactor, Water, MaxDepth;
+        public bool SoilCounts, Gross;
+        public double[] Start = new double[3], Steps = new double[2], Spacing = new double[3];
+        public Hashtable Bars = new Hashtable();
+        /// <summary>ID, P, Mz, My, Vz, Vy of each service and each factored combination.</summary>
+        public List<double[]> Service = new List<double[]>(), Ultimate = new List<double[]>();
+
+        public static Footing Read(string path)
+        {
+            var footing = new Footing();
+            foreach (string[] kv in Program.Lines(path))
+            {
+                double[] v = Program.Values(kv[1]);
+                switch (kv[0])
+                {
+                    case "code": footing.Code = (int)v[0]; break;
+                    case "column": footing.ColumnL = v[0]; footing.ColumnB = v[1]; break;
+                    case "cover": footing.Cover = v[0]; break;
+                    case "fc": footing.Fc = v[0]; break;
+                    case "fsy": footing.Fsy = v[0]; break;
+                    case "concrete": footing.ConcreteWt = v[0]; break;
+                    case "soil": footing.SoilWt = v[0]; footing.FoundingDepth = v[1]; footing.SoilCounts = v[2] == 1; footing.Gross = v[3] == 1; break;
+                    case "water": footing.Water = v[0]; break;
+                    case "sbc": footing.Sbc = v[0]; break;
+                    case "friction": footing.Friction = v[0]; break;
+                    case "factors": footing.SlidingFactor = v[0]; footing.OverturningFactor = v[1]; break;
+                    case "maxdepth": footing.MaxDepth = v[0]; break;
+                    case "start": footing.Start = v; break;
+                    case "steps": footing.Steps = v; break;
+                    case "bar": footing.Bars[v[0].ToString(CultureInfo.InvariantCulture)] = v[1]; break;
+                    case "spacing": footing.Spacing = v; break;
+                    case "service": footing.Service.Add(v); break;
+                    case "ultimate": footing.Ultimate.Add(v); break;
+                    default: throw new InvalidDataException("unknown key " + kv[0]);
+                }
+            }
+            return footing;
+        }
+
+        /// <summary>
+        /// The footing options as the element reads them (their indices are described on
+        /// clswInsertDesignManagerparm.FootingOptionArray).
+        /// </summary>
+        public clswInsertDesignManagerparm DesignInput()
+        {
+            var data = new double[50];
+            data[0] = ConcreteWt; data[1] = 1; data[2] = ColumnL; data[3] = ColumnB; data[6] = Cover; data[8] = 1;
+            data[13] = Sbc; data[14] = SoilWt; data[16] = MaxDepth; data[21] = Fc; data[22] = Fsy; data[27] = FoundingDepth;
+            data[28] = Friction; data[29] = SlidingFactor; data[30] = OverturningFactor; data[31] = Water;
+            data[32] = SoilCounts ? 1 : 0; data[33] = Gross ? 1 : 0; data[44] = ColumnL * ColumnB; data[47] = ColumnB; data[48] = ColumnL;
+            return new clswInsertDesignManagerparm
+            {
+                ShapeID = 1, pColD = ColumnL, pColB = ColumnB, FootingType = 2, FootingOptionArray = data,
+                ReinforcementValue = new double[] { 0, 4, 0, 4, Steps[0], Steps[1], 5, 0, Spacing[0], Spacing[1], Spacing[2] },
+                FootingValues = new[] { Start[0], Start[1], Start[2], 0 },
+                DsgnLcForce = Forces(Ultimate), ServiceLcForce = Forces(Service), BarAreaACI = Bars
+            };
+        }
+
+        private static DataTable Forces(List<double[]> rows)
+        {
+            var table = new DataTable();
+            table.Columns.Add("LoadCombId", typeof(int));
+            table.Columns.Add("CrticalColumnNo", typeof(int));
+            foreach (string column in new[] { "AxialForce", "MomentZ", "MomentY", "ShearZ", "ShearY" })
+                table.Columns.Add(column, typeof(double));
+            foreach (double[] r in rows)
+                table.Rows.Add((int)r[0], 1, r[1], r[2], r[3], r[4], r[5]);
+            return table;
+        }
+    }
+
     public static class Program
     {
+        /// <summary>
+        /// The key and value of each line of a case file, comments and blank lines left out.
+        /// </summary>
+        public static IEnumerable<string[]> Lines(string path)
+        {
+            foreach (string raw in File.ReadAllLines(path))
+            {
+                string line = raw.Split('#')[0].Trim();
+                if (line.Length == 0) continue;
+                string[] kv = line.Split(new[] { '=' }, 2);
+                yield return new[] { kv[0].Trim(), kv[1] };
+            }
+        }
+
+        public static double[] Values(string text)
+        {
+            return text.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+        }
+
+        /// <summary>
+        /// Does the design program's part for a footing: sets the design code, creates the footing
+        /// design manager (which takes the code's footing element) and designs the footing.
+        /// </summary>
+        public static clswReturnCollectionparm DesignFooting(Footing footing)
+        {
+            modGeneral.CodeID = footing.Code;
+            var manager = new ScFootingDesManager(1, 1, 1, 1, 0);
+            return manager.AutoDesignFootings(footing.DesignInput());
+        }
+
+        private static int PrintFooting(string path)
+        {
+            Footing footing = Footing.Read(path);
+            clswReturnCollectionparm r;
+            try
+            {
+                r = DesignFooting(footing);
+            }
+            catch (NotSupportedException ex)
+            {
+                Console.WriteLine("Design code " + footing.Code + ": " + ex.Message);
+                return 1;
+            }
+            var ci = CultureInfo.InvariantCulture;
+            Func<double, string> factor = f => double.IsPositiveInfinity(f) ? "none acting" : f.ToString("0.00", ci);
+            Console.WriteLine(string.Format(ci, "AS 3600-2018 pad footing under a {0} x {1} column, f'c {2}, fsy {3}", footing.ColumnL, footing.ColumnB, footing.Fc, footing.Fsy));
+            Console.WriteLine(string.Format(ci, "  plan {0} x {1} (B x L), depth {2}", r.Bf, r.Lf, r.D));
+            Console.WriteLine(string.Format(ci, "  bearing pressure {0:0.0} kPa (combination {1}) <= capacity {2:0.0} kPa, {3:0} % in contact", r.MaxPressure, r.FootingLOCDescp[0], r.BearingCapacity, r.ActualLOC));
+            Console.WriteLine(string.Format(ci, "  overturning about L {0}, about B {1} (least {2}); sliding {3} (least {4}); uplift {5} (least {6})",
+                factor(r.OverturningFactor[0]), factor(r.OverturningFactor[1]), r.OverturningLimit, factor(r.SlidingFactor), r.SlidingLimit, factor(r.UpliftFactor), r.UpliftLimit));
+            Console.WriteLine(string.Format(ci, "  punching perimeter {0:0} mm; column dowels {1:0} mm2", r.punchingperimeter, r.ColumnDowel));
+            foreach (var bars in new[] { Tuple.Create("along L", r.BotLSAst, r.BottomLSDt), Tuple.Create("along B", r.BotSSAst, r.BottomSSDt) })
+            {
+                if (bars.Item3 == null || bars.Item3.Rows.Count == 0) continue;
+                DataRow row = bars.Item3.Rows[0];
+                Console.WriteLine(string.Format(ci, "  bars {0}: Ast {1:0} mm2, {2} N{3} at {4:0} ({5:0} mm2)", bars.Item1, bars.Item2, row["Bars"], row["BarDia"], (double)row["Spacing"] * 1000, row["AstProvided"]));
+            }
+            if (r.FoundFail)
+                Console.WriteLine("  fails: " + r.FailedCheck);
+            return r.FoundFail ? 1 : 0;
+        }
+
         public static int Main(string[] args)
         {
             if (args.Length != 1)
             {
-                Console.Error.WriteLine("usage: ConcreteElementDesignHost <beam file>");
+                Console.Error.WriteLine("usage: ConcreteElementDesignHost <beam or footing file>");
                 return 2;
             }
+            if (Lines(args[0]).Any(kv => kv[0] == "sbc"))
+                return PrintFooting(args[0]);
             Beam beam = Beam.Read(args[0]);
             BeamResult result;
             try

@@ -165,8 +165,8 @@ namespace scisde
         /// Designs a footing. A pad (type 2) takes the least plan, from the given breadth and
         /// length up by the plan step on both, whose bearing pressure passes, and the least depth,
         /// from the starting depth up by the depth step, whose flexure, one-way and punching shear
-        /// (the code's StepBMDsgn and StepCheck) and load transfer pass; overturning, sliding or
-        /// uplift failing widens the plan. The depth stops at DMaxProperty. A stepped footing (3,
+        /// (the code's StepBMDsgn and StepCheck), uplift and load transfer pass; overturning or
+        /// sliding failing widens the plan. The depth stops at DMaxProperty. A stepped footing (3,
         /// 4) takes the plan the same way and its steps from the code's StepFoundDsgn. The bars
         /// are set from the steel of the last check.
         /// </summary>
@@ -376,7 +376,7 @@ namespace scisde
                 {
                     return result;
                 }
-                if (result.FailedCheck == "Overturning" || result.FailedCheck == "Sliding" || result.FailedCheck == "Uplift")
+                if (result.FailedCheck == "Overturning" || result.FailedCheck == "Sliding")
                 {
                     wGrow = wPlan[0] - wValues[0] + m_ReinforceValue[4];
                     continue;

@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using System.Data;
+using ConcreteElementDesignHost;
+using LanvoMex;
+using scisde;
+using Xunit;
+
+namespace ConcreteDesign.Tests.AS3600
+{
+    /// <summary>
+    /// A pad footing designed to AS 3600-2018 (code 15) through the footing manager (107), which
+    /// takes the code's footing element (021), as the example host does: a 400 × 400 column,
+    /// 1000 kN service and 1320 kN factored, a safe bearing capacity of 200 kPa, concrete 24 kN/m³,
+    /// f'c 32, fsy 500, cover 50, N12 to N20 bars at 100 to 300 mm in steps of 25.
+    /// </summary>
+    public class FootingDesignTests
+    {
+        private static Footing Pad()
+        {
+            var footing = new Footing
+            {
+                Code = 15, ColumnL = 400, ColumnB = 400, Cover = 50, Fc = 32, Fsy = 500, ConcreteWt = 24, SoilWt = 18, FoundingDepth = 1,
+                Sbc = 200, Friction = 0.5, SlidingFactor = 1.5, OverturningFactor = 1.5,
+                Start = new double[] { 1000, 1000, 300 }, Steps = new double[] { 50, 25 }, Spacing = new double[] { 100, 300, 25 }
+            };
+            footing.Bars["12"] = 113.0;
+            footing.Bars["16"] = 201.0;
+            footing.Bars["20"] = 314.0;
+            footing.Service.Add(new double[] { 1, 1000, 0, 0, 0, 0 });
+            footing.Ultimate.Add(new double[] { 2, 1320, 0, 0, 0, 0 });
+            return footing;
+        }
+
+        [Fact]
+        public void APadIsSizedForBearingDeepenedForPunchingAndGivenBarsForFlexure()
+        {
+            clswReturnCollectionparm r = Program.DesignFooting(Pad());
+
+            Assert.False(r.FoundFail);
+            // Plan: (1000 + 24 A D) / A <= 200 at D 0.375 needs A >= 5.236 m², so 2300 square
+            // (from 1000 in steps of 50): q = 1000 / 5.29 + 9 = 198.0 kPa.
+            Assert.Equal(2300, r.Bf);
+            Assert.Equal(2300, r.Lf);
+            Assert.Equal(1000 / 5.29 + 24 * 0.375, r.MaxPressure, 6);
+
+            // Punching (9.3): d = D - cover - 16, u = 4 (400 + d), fcv = 0.34 sqrt(f'c) for a
+            // square column, phi Vuo = 0.75 u d fcv against 1320 (A - (400 + d)²) / A.
+            Func<double, double[]> punching = depth =>
+            {
+                double d = depth - 66, u = 4 * (400 + d);
+                return new[] { 0.75 * u * d * 0.34 * Math.Sqrt(32) / 1000, 1320 * (5.29e6 - (400 + d) * (400 + d)) / 5.29e6 };
+            };
+            Assert.True(punching(350)[0] < punching(350)[1]);
+            Assert.True(punching(375)[0] > punching(375)[1]);
+            Assert.Equal(375, r.D);
+            Assert.Equal(4 * (400 + 309), r.punchingperimeter, 6);
+
+            // Flexure at the column face (8.1): M* = 1320 / 5.29 × 0.95² / 2 × 2.3 = 259.0 kN·m,
+            // Ast = alpha2 f'c b d / fsy (1 - sqrt(1 - 2 M* / (0.85 alpha2 f'c b d²))), bars along
+            // L at d = 375 - 58, along B at 375 - 74.
+            double alpha2 = 0.85 - 0.0015 * 32, moment = 1320 / 5.29 * 0.95 * 0.95 / 2 * 2.3;
+            Func<double, double> ast = d => alpha2 * 32 / 500 * 2300 * d * (1 - Math.Sqrt(1 - 2 * moment * 1e6 / (0.85 * alpha2 * 32 * 2300 * d * d)));
+            Assert.Equal(ast(317), r.BotLSAst, 3);
+            Assert.Equal(ast(301), r.BotSSAst, 3);
+            // N12 over 2300: 2.3 × 113 / 1974 = 0.132 m, down to 0.125, ceil(2300/125) + 1 = 20
+            // bars; 2086 mm² takes 0.100 and 24 bars.
+            DataRow alongL = r.BottomLSDt.Rows[0], alongB = r.BottomSSDt.Rows[0];
+            Assert.Equal(new object[] { 12.0, 0.125, 20 }, new[] { alongL["BarDia"], alongL["Spacing"], alongL["Bars"] });
+            Assert.Equal(new object[] { 12.0, 0.1, 24 }, new[] { alongB["BarDia"], alongB["Spacing"], alongB["Bars"] });
+        }
+
+        [Fact]
+        public void AFootingPushedSidewaysFailsTheSlidingCheck()
+        {
+            modGeneral.CodeID = 15;
+            var manager = new ScFootingDesManager(1, 1, 1, 1, 0);
+            var forces = new DataTable();
+            foreach (string column in new[] { "LoadCombId", "AxialForce", "ShearZ", "ShearY" })
+                forces.Columns.Add(column, typeof(double));
+            forces.Rows.Add(1, 300, 0, 250);
+            var steps = new double[6, 6];
+            steps[1, 1] = 2000;
+            steps[2, 1] = 2000;
+            steps[3, 1] = 500;
+            // Df 1 m, mu 0.3, least factors 1.5, no water, soil 18 kN/m³ over the footing, concrete 24.
+            var check = manager.CheckUpliftAndSliding(new clswBuoyancySlidingparm
+            {
+                InputUser = new[] { "1", "0.3", "1.5", "1.5", "0", "No", "18", "200", "32", "24", "0", "Yes" },
+                DesignFooting = new[] { "2000", "2000", "500" }, DesignForces = forces, StepData = steps, OverBurden = 1
+            });
+
+            // Footing 24 × 4 × 0.5 = 48 kN, soil 18 × 4 × 0.5 = 36 kN: 0.3 × (300 + 84) / 250 = 0.46.
+            Assert.True(check.FoundFail);
+            Assert.Equal(0.3 * (300 + 48 + 36) / 250, check.ReportArr[0], 9);
+            Assert.Equal(1.5, check.ReportArr[1]);
+        }
+    }
+}
