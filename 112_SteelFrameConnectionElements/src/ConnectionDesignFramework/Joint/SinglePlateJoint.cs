@@ -72,7 +72,16 @@ namespace ConnectionDesignFramework.Joint
 
         public double Setback { get; set; }
 
-        public double SideFillet { get; set; }
+        private double mSideFillet;
+
+        /// <summary>
+        /// The fillet along the plate's side on the support: the plate's length where none is set.
+        /// </summary>
+        public double SideFillet
+        {
+            get { return mSideFillet > 0.0 ? mSideFillet : SinglePlateLength; }
+            set { mSideFillet = value; }
+        }
 
         public bool SinglePlateBeveledEdge { get; set; }
 
@@ -106,7 +115,10 @@ namespace ConnectionDesignFramework.Joint
 
         public bool StiffenPlate { get; set; }
 
-        public ConnectionTypes SupportConnectionType { get; set; }
+        /// <summary>
+        /// The plate is shop welded to the support.
+        /// </summary>
+        public ConnectionTypes SupportConnectionType { get; set; } = ConnectionTypes.Welded;
 
         public ConnectedElementType SupportElementType { get; set; }
 
