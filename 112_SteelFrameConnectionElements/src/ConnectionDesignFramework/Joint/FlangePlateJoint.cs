@@ -15,6 +15,15 @@ namespace ConnectionDesignFramework.Joint
     {
         public override string DesignTag => string.Empty;
 
+        /// <summary>
+        /// The moment's lever arm between the beam's flanges (their centres), which the flange
+        /// forces are worked out over.
+        /// </summary>
+        public override void UpdateData()
+        {
+            DistanceBetweenFlanges = BeamSection == null ? 0.0 : BeamSection.d - BeamSection.tf;
+        }
+
         public ConnectionTypes BeamConnectionType { get; set; }
 
         public HoleTypes BeamHoleType { get; set; }

@@ -422,14 +422,17 @@ namespace SteelFrameConnectionElements.Connector
             return Math.Cos(SkewAngle * Math.PI / 180.0);
         }
 
+        /// <summary>
+        /// From the beam side's connection type the builder hands in.
+        /// </summary>
         public bool IsBeamSideBolted()
         {
-            return BeamSideBolted;
+            return BeamConnectionType == ConnectionTypes.Bolted;
         }
 
         public bool IsBeamSideWelded()
         {
-            return !BeamSideBolted;
+            return BeamConnectionType == ConnectionTypes.Welded;
         }
 
         public bool IsSupportSideWelded()
