@@ -448,6 +448,7 @@ namespace GBConnectionDesign.Builders
 				PlateType = joint.BeamConnectionType,
 				Material = joint.Material,
 				Weld = joint.ExtentionWeld,
+				WeldSize = joint.ExtentionWeldSize,
 			};
 
 			return extentionPlate;

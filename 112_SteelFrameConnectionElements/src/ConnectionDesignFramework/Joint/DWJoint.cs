@@ -15,7 +15,20 @@ namespace ConnectionDesignFramework.Joint
     {
         public override string DesignTag => string.Empty;
 
-        public ConnectionTypes BeamConnectionType { get; set; }
+        /// <summary>
+        /// The extension plates take the beam's flange across its width (the length of their
+        /// full-penetration weld to it) and reach from the column's web to its flange tips.
+        /// </summary>
+        public override void UpdateData()
+        {
+            ExtentionWidth = BeamSection == null ? 0.0 : BeamSection.bfTop;
+            ExtentionLength = SupportSection == null ? 0.0 : (SupportSection.Width - SupportSection.tw) / 2.0;
+        }
+
+        /// <summary>
+        /// The beam's flanges are welded directly to the support.
+        /// </summary>
+        public ConnectionTypes BeamConnectionType { get; set; } = ConnectionTypes.Welded;
 
         public Bolt BeamConnectorBolt { get; set; }
 
