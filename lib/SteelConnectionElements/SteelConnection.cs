@@ -39,12 +39,13 @@ namespace SteelConnectionElements
         }
 
         /// <summary>
-        /// A connection part must be of a steel with positive yield and tensile strengths.
+        /// A material has its strengths: a steel positive yield and tensile strengths, a concrete
+        /// (a support's) a positive compressive strength.
         /// </summary>
         protected bool ValidMaterial(string Material)
         {
             Material material = mDatabase.Materials[Material];
-            return material != null && material.MaterialType == MaterialTypes.Steel && material.Fy > 0 && material.Fu > 0;
+            return material != null && (material.MaterialType == MaterialTypes.Steel ? material.Fy > 0 && material.Fu > 0 : material.Fc > 0);
         }
 
         protected bool ValidBolt(string Bolt)
