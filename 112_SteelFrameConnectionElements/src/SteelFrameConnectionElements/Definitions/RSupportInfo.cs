@@ -6,8 +6,8 @@ namespace SteelFrameConnectionElements.Definitions.Elements
     /// <summary>
     /// The member a connection is made to, as the design reads it: its section and material and
     /// where the connection is (at its flange, or at its web); the connected plate's thickness and
-    /// width are the flange's (thickness tf, width bf) or the web's (tw, the depth between the
-    /// fillets).
+    /// width are the flange's (thickness tf, the section's width: bf of an I, d of a pipe) or the
+    /// web's (tw, the depth between the fillets).
     /// </summary>
     public partial class RSupportInfo
     {
@@ -26,7 +26,7 @@ namespace SteelFrameConnectionElements.Definitions.Elements
                 SectionTw = Section.tw;
                 bool web = PositionType == JointType.BeamToColumnWeb;
                 ConnectedThickness = web ? Section.tw : Section.tf;
-                ConnectedWidth = web ? Section.d - 2.0 * Section.k : Section.bf;
+                ConnectedWidth = web ? Section.d - 2.0 * Section.k : Section.Width;
                 ConnectedDepth = Section.Depth;
             }
         }
