@@ -260,7 +260,7 @@ namespace ConnectionDesignHost
         /// <summary>
         /// As the program designs a connection (Cases: the load rows' descriptions, by the row the
         /// builder numbers its load cases with): every active input in error stops it; else the
-        /// connection fills the registered joint and design parameters, the registered builder
+        /// connection fills the joint and design parameters its [Design] names, the registered builder
         /// makes the design, which is optimized when the connection asks for it and reported.
         /// </summary>
         private static int Design(Registerer.ConnectionEntry Entry, CDFConnection Connection, ITextProvider Texts, bool Reported, string[] Cases)
@@ -284,8 +284,10 @@ namespace ConnectionDesignHost
                 return 2;
             }
 
-            var joint = (Joint)Activator.CreateInstance(Entry.Joint);
-            object parameters = Activator.CreateInstance(Entry.DesignParameters);
+            // The joint and parameters the connection's [Design] names (the registered ones or a kind of them).
+            DesignAttribute named = Entry.Connection.GetCustomAttribute<DesignAttribute>();
+            var joint = (Joint)Activator.CreateInstance(named?.JointType ?? Entry.Joint);
+            object parameters = Activator.CreateInstance(named?.DesignParametersType ?? Entry.DesignParameters);
             Connection.AssingData(joint, parameters);
             object loads = Entry.Connection.GetProperties().First(p => p.PropertyType == Entry.Loads).GetValue(Connection);
             var results = new Results();
