@@ -226,8 +226,9 @@ namespace ConnectionDesignFramework.Joint
         }
 
         /// <summary>
-        /// X with braces at three or four positions; K with two above and below the beam on one
-        /// side; H with two on either side of the column at one level; V otherwise.
+        /// X with braces at three or four positions; K with two the brace design takes as vertically
+        /// opposite (Right and Top, Left and Beam); H with two at one level (Right and Left, Top
+        /// and Beam); V otherwise.
         /// </summary>
         public static JointType BracesJointType(EnumDictionary<BracePosition, TBraceDXF> Braces)
         {
@@ -272,8 +273,9 @@ namespace ConnectionDesignFramework.Joint
         private EnumDictionary<BracePosition, TBraceDXF> mBraces;
 
         /// <summary>
-        /// The braces above the beam at the upper pair (Top on the right, Beam on the left), those
-        /// below at Right and Left.
+        /// The braces where the loads table numbers them (Brace1 to Brace4: upper right, upper
+        /// left, lower left, lower right), at the positions the gusset loads read them from:
+        /// Right, Left, Top and Beam.
         /// </summary>
         public EnumDictionary<BracePosition, TBraceDXF> GetBraces()
         {
@@ -281,10 +283,10 @@ namespace ConnectionDesignFramework.Joint
             bool web = ColumnOrientation == SupportOrientation.WebPerpendicularToFrontAxis;
             Section beam = RightBeamSection ?? LeftBeamSection;
             EnumDictionary<BracePosition, TBraceDXF> braces = mBraces = new EnumDictionary<BracePosition, TBraceDXF>();
-            braces[BracePosition.Top] = builder.Brace("UpperRight", beam, ColumnSection, web, 1);
-            braces[BracePosition.Beam] = builder.Brace("UpperLeft", beam, ColumnSection, web, 2);
-            braces[BracePosition.Right] = builder.Brace("LowerRight", beam, ColumnSection, web, 3);
-            braces[BracePosition.Left] = builder.Brace("LowerLeft", beam, ColumnSection, web, 4);
+            braces[BracePosition.Right] = builder.Brace("UpperRight", beam, ColumnSection, web, 1);
+            braces[BracePosition.Left] = builder.Brace("UpperLeft", beam, ColumnSection, web, 2);
+            braces[BracePosition.Top] = builder.Brace("LowerLeft", beam, ColumnSection, web, 3);
+            braces[BracePosition.Beam] = builder.Brace("LowerRight", beam, ColumnSection, web, 4);
             return braces;
         }
 

@@ -12,8 +12,8 @@ namespace SteelFrameConnectionElements.Loads
     /// code works them out. A connector takes the forces of its brace's interface: at the column
     /// the interface's shear is Vc (along the column), its axial force Hc; at the beam or base
     /// plate its shear is Hb (along the beam), its axial force Vb. The clips that join the beam to
-    /// the column beside the gussets take what the gussets above (Top on the right, Beam on the
-    /// left) and below (Right, Left) pass to the beam, combined as the code says.
+    /// the column beside the gussets take what the gussets above (Right, Left) and below (Beam on
+    /// the right, Top on the left) pass to the beam, combined as the code says.
     /// </summary>
     public abstract class TGussetInterfacesLoads
     {
@@ -111,8 +111,8 @@ namespace SteelFrameConnectionElements.Loads
             if (IsBeamToColumnClip(ConnectorIndex))
             {
                 bool right = GetBraceIndex(ConnectorIndex) == BracePosition.Right;
-                double[] top = BeamInterface(right ? BracePosition.Top : BracePosition.Beam, LoadIndex);
-                double[] bottom = BeamInterface(right ? BracePosition.Right : BracePosition.Left, LoadIndex);
+                double[] top = BeamInterface(right ? BracePosition.Right : BracePosition.Left, LoadIndex);
+                double[] bottom = BeamInterface(right ? BracePosition.Beam : BracePosition.Top, LoadIndex);
                 return Pick(new[]
                 {
                     GetBeamToColumnTotalVerticalForce(0, top[1], bottom[1]),
