@@ -597,6 +597,10 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 else
                     ratio = (weldTrussRatio + m_designerMoment.GetRectBranchWeldMomentRatioInPlane() + m_designerMoment.GetRectBranchWeldMomentRatioOutOfPlane());
             }
+            else
+            {
+                ratio = weldTrussRatio;
+            }
             return ratio;
         }
 
