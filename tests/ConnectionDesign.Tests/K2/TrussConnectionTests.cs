@@ -141,6 +141,28 @@ namespace ConnectionDesign.Tests.K2
         }
 
         [Fact]
+        public void TJointWeldInteractionIsItsWeldRatio()
+        {
+            TestDatabase database = Catalogue();
+            database.Sections.Add(new Section("HSS8X8X5/16", SectionShapes.Rectangular) { a = 8.0, b = 8.0, T = 0.291, Area = 8.76, Sxx = 21.1, Syy = 21.1 });
+            database.Sections.Add(new Section("HSS6X6X1/4", SectionShapes.Rectangular) { a = 6.0, b = 6.0, T = 0.233, Area = 5.24, Sxx = 9.54, Syy = 9.54 });
+            var connection = new TubularChordBranches(Guid.NewGuid(), database)
+            {
+                HasUR = false, HasU = true, ChordSection = "HSS8X8X5/16", ChordMaterial = "A1085",
+                UBranch_Section = "HSS6X6X1/4", UBranch_Material = "A1085", Weld = "E70XX", WeldD = 5
+            };
+            new LoadsChordBranches_VM(connection.Loads).Records = new[] { Load("LC1", -20, -20, 0, 0, -50, 0) };
+
+            ITextProvider texts;
+            List<RCapacity> capacities = Design(connection, out texts);
+
+            // K5 at 90°: le = 2Hb/sinθ + beoi, beoi = 10/(B/t)·(Fy t)/(Fyb tb)·Bb; φ 0.60 FEXX 0.707w le, φ = 0.75.
+            double weld = 0.75 * 0.6 * 70 * 0.707 * 5 / 16 * (2 * 6 + 10 / (8 / 0.291) * 0.291 / 0.233 * 6);
+            Assert.Equal(50 / weld, capacities.Single(c => texts.CapacityName(c.CapacityID) == "Weld strength").Ratio, 3);
+            Assert.Equal(50 / weld, capacities.Single(c => texts.CapacityName(c.CapacityID) == "Weld interaction").Ratio, 3);
+        }
+
+        [Fact]
         public void ClassifierCallsOpposedBranchForcesKAndALoneBranchY()
         {
             var classifier = new ClassifierTwoBranchesLoads(45, 45, false);

@@ -34,7 +34,7 @@ namespace ConnectionDesign.Tests.K3
             SetUnits(LengthUnit.Meters, ForceUnit.Newtons);
         }
 
-        private static void SetUnits(LengthUnit length, ForceUnit force)
+        internal static void SetUnits(LengthUnit length, ForceUnit force)
         {
             GlobalUnitSystem.Set(new UnitSystemSpec
             {
@@ -47,7 +47,7 @@ namespace ConnectionDesign.Tests.K3
         /// A GB catalogue: an HN beam on an HW column, an equal angle, Q235, M20 bolts of the
         /// grade the code reads f_v^b = 140 N/mm² for, and an E43 electrode.
         /// </summary>
-        private static TestDatabase Catalogue()
+        internal static TestDatabase Catalogue()
         {
             var database = new TestDatabase();
             database.Sections.Add(new Section("HN400X200X8X13", SectionShapes.IBeam) { d = 400, bf = 200, tf = 13, tw = 8, k = 29, Area = 8412, Sxx = 1.19e6, Syy = 1.74e5 });
@@ -213,7 +213,7 @@ namespace ConnectionDesign.Tests.K3
             Assert.Equal(500000 * Math.Sqrt(0.5), hb + hc, 3);
         }
 
-        private class Registry : IConnectionDesignComponentRegisterer
+        internal class Registry : IConnectionDesignComponentRegisterer
         {
             public Type TextProvider;
             public readonly Dictionary<Type, object> Designs = new Dictionary<Type, object>();
@@ -284,7 +284,7 @@ namespace ConnectionDesign.Tests.K3
             }
         }
 
-        private class Results : IDesignResultsCollector
+        internal class Results : IDesignResultsCollector
         {
             public readonly Dictionary<int, RCapacity> Capacities = new Dictionary<int, RCapacity>();
 
