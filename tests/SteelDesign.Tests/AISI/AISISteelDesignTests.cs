@@ -99,6 +99,26 @@ namespace SteelDesign.Tests.AISI
         }
 
         [Fact]
+        public void TensionWithBending_TakesTheTensionForce_C5_1()
+        {
+            // C5.1.1 (LRFD): Mx / (0.95 Sft Fy) + T / (0.90 Ag Fy); C5.1.2: Mx / phiMnx - T / phiTn.
+            var code = AISISteelDesign.CreateAISI_2004Code(EDesignMethod.LRFD);
+            ISection section = LippedChannel(0.1);
+            Forces forces = code.CreateForces();
+            Force force = forces.Add(1);
+            force.Ps = 20.0;
+            force.Mr = 60.0;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+            var results = code.CreateMember(section, Steel(code.CreateMaterial("A653")), 100.0).Check(forces);
+
+            double tension = 20.0 / (0.90 * section.Area * Fy);
+            Assert.Equal(60.0 / (0.95 * section.SrrPos * Fy) + tension, results.CombinedForcesCapacities.BendingAndTensionInteractionForFullSection[0].Ratio, 6);
+            Assert.Equal(60.0 / results.BendingCapacities.PhiMnLateralTorsionalBucklingStrengthr[0].Capacity - tension,
+                results.CombinedForcesCapacities.BendingAndTensionInteractionForEffectiveSection[0].Ratio, 6);
+        }
+
+        [Fact]
         public void Compression_GovernsOverTensionOfSameSize()
         {
             var code = AISISteelDesign.CreateAISI_2004Code(EDesignMethod.LRFD);

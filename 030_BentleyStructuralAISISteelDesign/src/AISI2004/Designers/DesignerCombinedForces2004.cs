@@ -259,13 +259,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Designers
         private double? GetBendingAndAxialTensionInteractionForEffectiveSection()
         {
             // The effective-section form uses PhiMnx and PhiMny. The full-section form below uses
-            // PhiMnxt and PhiMnyt. Both take the same Ms and PhiTn.
-            return m_designCode.BendingAndAxialTensionInteractionUsingEffectiveSection(m_stabilityResults.Mampx, m_stabilityResults.Mampy, m_PhiMnx.Value, m_PhiMny.Value, m_force.Ms, m_PhiTn.Value);
+            // PhiMnxt and PhiMnyt. Both take the same tension T and PhiTn.
+            return m_designCode.BendingAndAxialTensionInteractionUsingEffectiveSection(m_stabilityResults.Mampx, m_stabilityResults.Mampy, m_PhiMnx.Value, m_PhiMny.Value, m_stabilityResults.PampTension, m_PhiTn.Value);
         }
 
         private double? GetBendingAndAxialTensionInteractionForFullSection()
         {
-            return m_designCode.BendingAndAxialTensionInteractionUsingFullSection(m_stabilityResults.Mampx, m_stabilityResults.Mampy, m_PhiMnxt.Value, m_PhiMnyt.Value, m_force.Ms, m_PhiTn.Value);
+            return m_designCode.BendingAndAxialTensionInteractionUsingFullSection(m_stabilityResults.Mampx, m_stabilityResults.Mampy, m_PhiMnxt.Value, m_PhiMnyt.Value, m_stabilityResults.PampTension, m_PhiTn.Value);
         }
 
         private void CalculateBendingAndAxialTensionInteraction()
