@@ -57,11 +57,28 @@ namespace Bentley.LorneRia.SteelMemberDesign
 			{
 				return ;
 			}
-			// Stored only when this station has become the critical one for this check.
-			m_results = results;
+			// Stored only when this station has become the critical one for this check. Design fills
+			// the same results object again at each station, so this call's results are kept.
+			m_results = new CheckedResults(results);
 			m_criticalCapacity = capacity;
 			return ;
 		}
 
+		/// <summary>
+		/// The results of one Design call as they stood when checked.
+		/// </summary>
+		private class CheckedResults : INBRDesignResults
+		{
+			public CheckedResults(INBRDesignResults results)
+			{
+				DesignResults = results.DesignResults;
+				Warnings = results.Warnings;
+				Forces = results.Forces;
+			}
+
+			public NBRSteelDesignLibrary.NBR_8800_08.IMemberDesignResults08 DesignResults { get; }
+			public IReadOnlyList<int> Warnings { get; }
+			public NBRSteelDesignLibrary.IForces Forces { get; }
+		}
 	}
 }

@@ -54,9 +54,29 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 return;
             }
 
-            // Keep results in sync with m_critical
-            m_results = Results;
+            // Keep results in sync with m_critical: Design fills the same results object again at
+            // each station, so this call's results are kept.
+            m_results = new CheckedResults(Results);
             m_criticalCapacity = critical;
+        }
+
+        /// <summary>
+        /// The results of one Design call as they stood when checked.
+        /// </summary>
+        private class CheckedResults : IAISCDesignResults
+        {
+            public CheckedResults(IAISCDesignResults results)
+            {
+                DesignResults = results.DesignResults;
+                Warnings = results.Warnings;
+                Forces = results.Forces;
+                CodeYear = results.CodeYear;
+            }
+
+            public Bentley.Structural.AiscSteelDesign.AISC360_05.IMemberDesignResults2005 DesignResults { get; }
+            public IReadOnlyList<int> Warnings { get; }
+            public CForces Forces { get; }
+            public DesignYear CodeYear { get; }
         }
     }
 }

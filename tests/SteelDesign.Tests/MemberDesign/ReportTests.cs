@@ -32,26 +32,42 @@ namespace SteelDesign.Tests.MemberDesign
         private class Recorder : ISteelDesignRepoter
         {
             public readonly List<KeyValuePair<string, double?>> Checks = new List<KeyValuePair<string, double?>>();
+            /// <summary>The largest ratio of the capacity lines written under each check.</summary>
+            public readonly List<double> LargestLine = new List<double>();
             public int Values;
 
             public void MainCheck(string title, CCapacityList capacityList, DataType dataType)
             {
                 Checks.Add(new KeyValuePair<string, double?>(title, capacityList.CriticalForce < 0 ? (double?)null : capacityList[capacityList.CriticalForce].Ratio));
+                LargestLine.Add(0);
             }
 
             public void MainCheck(string title, ICapacityList capacityList, DataType dataType)
             {
                 Checks.Add(new KeyValuePair<string, double?>(title, capacityList.CriticalForce < 0 ? (double?)null : capacityList[capacityList.CriticalForce].Ratio));
+                LargestLine.Add(0);
             }
 
-            public void Check(string title, CCapacityList capacityList, int criticalForce, DataType dataType) { Values++; }
-            public void Check(string title, ICapacityList capacityList, int criticalForce, DataType dataType) { Values++; }
+            private void Line(double ratio)
+            {
+                Values++;
+                LargestLine[LargestLine.Count - 1] = System.Math.Max(LargestLine[LargestLine.Count - 1], ratio);
+            }
+
+            public void Check(string title, CCapacityList capacityList, int criticalForce, DataType dataType) { Line(capacityList?[criticalForce]?.Ratio ?? 0); }
+            public void Check(string title, ICapacityList capacityList, int criticalForce, DataType dataType) { Line(capacityList?[criticalForce]?.Ratio ?? 0); }
             public void Check(string title) { Values++; }
             public void SubCheck(string title, CIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; }
             public void SubCheck(string title, IIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; }
             public void SubCheck(string title, string value) { Values++; }
 
             public double Largest => Checks.Max(c => c.Value ?? 0);
+
+            /// <summary>
+            /// The checks whose lines are not all of the one station and load case their ratio
+            /// comes from (the largest line of a check is its ratio).
+            /// </summary>
+            public IEnumerable<string> LinesOfAnotherStation => Checks.Where((c, i) => LargestLine[i] > 0 && System.Math.Abs(LargestLine[i] - c.Value.Value) > 1e-9).Select(c => c.Key);
         }
 
         /// <summary>
@@ -62,6 +78,33 @@ namespace SteelDesign.Tests.MemberDesign
         [Fact]
         public void Nbr_ReportsEveryCheck()
         {
+            var reporter = new Recorder();
+            var member = Nbr(reporter, 5.0e7, 1.5e8);
+
+            Assert.Equal(11, reporter.Checks.Count);
+            Assert.Equal(member.MaxRatio, reporter.Largest, 9);
+            Assert.Contains("5.5.1.2", member.Refereces);
+            Assert.True(reporter.Values > 50);
+        }
+
+        /// <summary>
+        /// The larger moment at the first station: each check's lines are those of that station,
+        /// not of the last one designed.
+        /// </summary>
+        [Fact]
+        public void Nbr_ReportsTheLinesOfTheCriticalStation()
+        {
+            var reporter = new Recorder();
+            Nbr(reporter, 1.5e8, 5.0e7);
+
+            Assert.Empty(reporter.LinesOfAnotherStation);
+        }
+
+        /// <summary>
+        /// A beam-column at two stations (moments mr0 at 0 %, mr50 at 50 %) through the NBR report.
+        /// </summary>
+        private static NBRMemberData Nbr(Recorder reporter, double mr0, double mr50)
+        {
             var code = NBRSteelDesign.CreateNBR_8800_08Code();
             ISection section = MemberDesignTests.I(300, 200, 10, 20);
             DesignStationNBR Station(double at, double mr)
@@ -71,15 +114,9 @@ namespace SteelDesign.Tests.MemberDesign
                 force.Ps = -8.0e5; force.Mr = mr; force.Vr = 1.0e5;
                 return new DesignStationNBR { Section = section, Material = MemberDesignTests.Steel(code), Forces = forces, AtPercentage = at };
             }
-            var member = new NBRMemberData(new[] { Station(0, 5.0e7), Station(50, 1.5e8) }, Quantity.FromL(4000, LengthUnit.mm), MemberSectionType.Uniform);
-            var reporter = new Recorder();
-
+            var member = new NBRMemberData(new[] { Station(0, mr0), Station(50, mr50) }, Quantity.FromL(4000, LengthUnit.mm), MemberSectionType.Uniform);
             new MemberDesignNBR8800Report(false, reporter).Run(member);
-
-            Assert.Equal(11, reporter.Checks.Count);
-            Assert.Equal(member.MaxRatio, reporter.Largest, 9);
-            Assert.Contains("5.5.1.2", member.Refereces);
-            Assert.True(reporter.Values > 50);
+            return member;
         }
 
         /// <summary>
@@ -88,24 +125,47 @@ namespace SteelDesign.Tests.MemberDesign
         [Fact]
         public void Aisc_ReportsItsChecks()
         {
+            var reporter = new Recorder();
+            var member = Aisc(reporter, 1.0e8);
+
+            Assert.Equal(5, reporter.Checks.Count);
+            Assert.True(reporter.Largest > 0 && reporter.Largest <= member.MaxRatio);
+        }
+
+        /// <summary>
+        /// The larger moment at the first of two stations: each check's lines are that station's.
+        /// </summary>
+        [Fact]
+        public void Aisc_ReportsTheLinesOfTheCriticalStation()
+        {
+            var reporter = new Recorder();
+            Aisc(reporter, 1.0e8, 4.0e7);
+
+            Assert.Empty(reporter.LinesOfAnotherStation);
+        }
+
+        /// <summary>
+        /// A beam-column with the moment mr[i] at station i (50 % apart) through the AISC report.
+        /// </summary>
+        private static AISCMemberData Aisc(Recorder reporter, params double[] mr)
+        {
             var code = AISCSteelDesign.CreateAISC360_05Code(Bentley.Structural.AiscSteelDesign.EDesignMethod.ASD);
             Bentley.Structural.AiscSteelDesign.CMaterial steel = code.CreateMaterial("A992");
             steel.Fy = 345; steel.Fu = 450; steel.E = 200000; steel.G = 77200; steel.Mu = 0.3;
             steel.FinishedBuilding();
-            Bentley.Structural.AiscSteelDesign.CForces forces = code.CreateForces();
-            Bentley.Structural.AiscSteelDesign.CForce force = forces.Add(1);
-            force.Ps = -5.0e5;
-            force.Mr = 1.0e8;
-            force.FinishedBuilding();
-            forces.FinishedBuilding();
-            var station = new DesignStationAISC { Section = MemberDesignTests.I(300, 200, 10, 20), Material = steel, Forces = forces, L33 = 3000, L22 = 3000, LbPos = 3000, LbNeg = 3000 };
-            var member = new AISCMemberData(new[] { station }, MemberSectionType.Uniform, Quantity.FromL(3000, LengthUnit.mm));
-            var reporter = new Recorder();
-
+            DesignStationAISC Station(int i)
+            {
+                Bentley.Structural.AiscSteelDesign.CForces forces = code.CreateForces();
+                Bentley.Structural.AiscSteelDesign.CForce force = forces.Add(1);
+                force.Ps = -5.0e5;
+                force.Mr = mr[i];
+                force.FinishedBuilding();
+                forces.FinishedBuilding();
+                return new DesignStationAISC { Section = MemberDesignTests.I(300, 200, 10, 20), Material = steel, Forces = forces, AtPercentage = 50 * i, L33 = 3000, L22 = 3000, LbPos = 3000, LbNeg = 3000 };
+            }
+            var member = new AISCMemberData(mr.Select((m, i) => Station(i)).ToArray(), MemberSectionType.Uniform, Quantity.FromL(3000, LengthUnit.mm));
             new MemberDesignAISC360Report(Bentley.LorneRia.SteelMemberDesign.DesignCode.DESIGNCODE_AISC_05_ASD, false, false, false, false, EAnalysisType.FirstOrderElastic, reporter).Run(member);
-
-            Assert.Equal(5, reporter.Checks.Count);
-            Assert.True(reporter.Largest > 0 && reporter.Largest <= member.MaxRatio);
+            return member;
         }
 
         /// <summary>
