@@ -159,11 +159,12 @@ namespace Bentley.LorneRia.Services.Modeling
         }
 
         /// <summary>
-        /// The members not longer than tolerance (members without both nodes are not measured).
+        /// The members not longer than tolerance, a member from a node to itself among them (members
+        /// without both nodes are not measured).
         /// </summary>
         public static IEnumerable<Member> ZeroLengthMembers(IEnumerable<Member> members, double tolerance)
         {
-            return members.Where(m => m.HasValidGeometry() && m.Length <= tolerance).ToList();
+            return members.Where(m => m.N1 != null && m.N2 != null && m.Length <= tolerance).ToList();
         }
 
         /// <summary>

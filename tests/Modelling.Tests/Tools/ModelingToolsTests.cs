@@ -12,16 +12,16 @@ namespace Modelling.Tests.Tools
 {
     public class PurgeEntitiesTests
     {
-        private static HostModel Purge(PurgeAction action, Messages messages, List<int> handed)
+        private static HostModel Purge(PurgeAction action, Messages messages, List<int> handed, params string[] more)
         {
             // Node 3 lies on node 2, so member 3 becomes a second member 1-2.
-            var model = ToolsModel.Read("node 1 0 0 0", "node 2 3000 0 0", "node 3 3000 0 0", "node 4 6000 0 0",
-                "member 1 1 2 W200 STEEL", "member 2 2 4 W200 STEEL", "member 3 1 3 W200 STEEL");
+            var model = ToolsModel.Read(new[] { "node 1 0 0 0", "node 2 3000 0 0", "node 3 3000 0 0", "node 4 6000 0 0",
+                "member 1 1 2 W200 STEEL", "member 2 2 4 W200 STEEL", "member 3 1 3 W200 STEEL" }.Concat(more).ToArray());
             var config = new PurgeConfiguration
             {
                 Tolerance = ToolsModel.Tolerance,
                 Message = messages,
-                CleaningupActions = new CleanModelActions { DuplicateNodes = true, DuplicateMembers = true },
+                CleaningupActions = new CleanModelActions { DuplicateNodes = true, DuplicateMembers = true, ZeroLengthMembers = true },
                 PurgeAction = action,
                 PurgeElements = (items, keepFirst) =>
                 {
@@ -50,6 +50,17 @@ namespace Modelling.Tests.Tools
             Assert.Equal(new[] { 1, 2, 4 }, model.Nodes.Select(n => n.ID));
             Assert.Equal(new[] { 1, 2 }, model.Members.Select(m => m.ID));
             Assert.Equal("Deleted Elements: Duplicate Nodes: 1; Duplicate Members: 1", messages.Items.Single().Text);
+        }
+
+        [Fact]
+        public void MemberBetweenMergedNodesIsDeletedAsZeroLength()
+        {
+            var messages = new Messages();
+            // Once node 3 is merged into node 2, member 4 runs from node 2 to itself.
+            var model = Purge(PurgeAction.Delete, messages, new List<int>(), "member 4 3 2 W200 STEEL");
+
+            Assert.Equal(new[] { 1, 2 }, model.Members.Select(m => m.ID));
+            Assert.Equal("Deleted Elements: Duplicate Nodes: 1; Duplicate Members: 1; Zero Length Members: 1", messages.Items.Single().Text);
         }
 
         [Fact]
