@@ -130,6 +130,9 @@ namespace Bentley.LorneRia.Services.HealingTools
         {
             // create a axis from current member.
             var axis0 = OrthogonalAxis.FromLineAndRotationAboutX(unprocessed.N1.Point3D, unprocessed.N2.Point3D, unprocessed.RotationAngle);
+            // The axes of one line may differ in their last bits: they are the same when the
+            // member's far end moves by no more than the tolerance from one to the other.
+            var axisTolerance = tolerance / unprocessed.Length;
             // enumerating through all unprocessed members
             foreach (var member in source)
             {
@@ -141,13 +144,13 @@ namespace Bentley.LorneRia.Services.HealingTools
                     // create a axis from colinear candidate beam.
                     var axis1 = OrthogonalAxis.FromLineAndRotationAboutX(member.N1.Point3D, member.N2.Point3D, member.RotationAngle);
                     // verify if X axis are same.
-                    if (axis0.UnitX.Equals(axis1.UnitX))
+                    if (axis0.UnitX.IsWithinTolerance(axis1.UnitX, axisTolerance))
                     {
                         // verify if Y axis are same.
-                        if (axis0.UnitY.Equals(axis1.UnitY))
+                        if (axis0.UnitY.IsWithinTolerance(axis1.UnitY, axisTolerance))
                         {
                             // verify if Z axis are same.
-                            if (axis0.UnitZ.Equals(axis1.UnitZ))
+                            if (axis0.UnitZ.IsWithinTolerance(axis1.UnitZ, axisTolerance))
                             {
                                 // finally verify if both the beams lying on same line.
                                 var line0 = new Line3dGeometry(unprocessed.LineSegment);

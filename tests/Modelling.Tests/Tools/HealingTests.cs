@@ -42,6 +42,15 @@ namespace Modelling.Tests.Tools
             Assert.Equal(new[] { new[] { 2, 1 }, new[] { 3 }, new[] { 4 } }, groups.Select(g => g.Select(m => m.ID).ToArray()));
         }
 
+        [Fact]
+        public void ColinearMembersOnASkewLineAreGrouped()
+        {
+            // The two members' unit axes differ in their last bits.
+            var groups = Heal("node 1 0 0 0", "node 2 100 100 271", "node 3 400 400 1084", "member 1 1 2 W200 STEEL", "member 2 2 3 W200 STEEL");
+
+            Assert.Equal(new[] { new[] { 1, 2 } }, groups.Select(g => g.Select(m => m.ID).ToArray()));
+        }
+
         [Theory]
         [InlineData("1", 2)]
         [InlineData("1.5", 3)]
