@@ -49,6 +49,11 @@ namespace Bentley.LorneRia.Meshing
         public MeshType MeshType { get; set; }
 
         /// <summary>
+        /// Gets or sets the <see cref="MeshElementType"/> of the surfaces' elements (Quad unless set).
+        /// </summary>
+        public MeshElementType ElementType { get; set; }
+
+        /// <summary>
         /// Gets or sets the <see cref="MeshSize"/>.
         /// </summary>
         public double MeshSize { get; set; }

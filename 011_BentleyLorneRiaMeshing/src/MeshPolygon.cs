@@ -30,6 +30,7 @@ namespace Bentley.LorneRia.Meshing
         private readonly double m_tolerance;
         private readonly double m_meshSize;
         private readonly MeshType m_meshType;
+        private readonly MeshElementType m_elementType;
         private readonly HashSet<DPoint3d> m_uniqueNodes = new HashSet<DPoint3d>();
         private bool m_isCoplanar = true;
 
@@ -52,7 +53,7 @@ namespace Bentley.LorneRia.Meshing
         private UniqueDPoint3dList<DPoint3d> m_forcedNodes;
         private int m_uniqueEdgeId = 1;
 
-        public MeshPolygon(Polygon border, IEnumerable<Polygon> polygonalOpenings, IEnumerable<CircleData> circularOpenings, IEnumerable<DPoint3d> pointIntersections, IEnumerable<DSegment3d> lineIntersections, double meshSize, IEnumerable<double> lineIntersectionMeshSize, double tolerance, MeshType meshType)
+        public MeshPolygon(Polygon border, IEnumerable<Polygon> polygonalOpenings, IEnumerable<CircleData> circularOpenings, IEnumerable<DPoint3d> pointIntersections, IEnumerable<DSegment3d> lineIntersections, double meshSize, IEnumerable<double> lineIntersectionMeshSize, double tolerance, MeshType meshType, MeshElementType elementType)
         {
             m_border = border;
             m_polygonalOpenings = polygonalOpenings;
@@ -63,6 +64,7 @@ namespace Bentley.LorneRia.Meshing
             m_lineIntersectionMeshSize = lineIntersectionMeshSize;
             m_tolerance = tolerance;
             m_meshType = meshType;
+            m_elementType = elementType;
 
             MeshInterop.getmeshgeneratorhandle(out m_phnd);
         }
@@ -502,12 +504,12 @@ namespace Bentley.LorneRia.Meshing
             AssignParameters();
 
             int state;
-            switch (m_meshType)
+            switch (m_elementType)
             {
-                case MeshType.Quad:
+                case MeshElementType.Quad:
                     MeshInterop.generatequadmesh(m_phnd, out state);
                     break;
-                case MeshType.Tri:
+                case MeshElementType.Tri:
                     MeshInterop.generatetriamesh(m_phnd, out state);
                     break;
                 default:
@@ -522,9 +524,9 @@ namespace Bentley.LorneRia.Meshing
 
         private void ReadMeshSegments()
         {
-            switch (m_meshType)
+            switch (m_elementType)
             {
-                case MeshType.Quad:
+                case MeshElementType.Quad:
                     MeshInterop.getnumberofgeneratedquads(m_phnd, out int quadCount);
                     var meshedQuads = new MeshQuad[quadCount];
                     MeshInterop.getquadelements(m_phnd, meshedQuads);
@@ -537,7 +539,7 @@ namespace Bentley.LorneRia.Meshing
                     }
                     break;
 
-                case MeshType.Tri:
+                case MeshElementType.Tri:
                     MeshInterop.getnumberofgeneratedtriangles(m_phnd, out int triCount);
                     var meshedTriangles = new MeshTriangle[triCount];
                     MeshInterop.gettriangularelements(m_phnd , meshedTriangles);

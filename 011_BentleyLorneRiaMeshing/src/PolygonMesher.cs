@@ -51,7 +51,8 @@ namespace Bentley.LorneRia.Meshing
                                                 polygon.MeshSize,
                                                 m_intersections.LinesMeshSize(polygon.Source),
                                                 m_modelOptions.Tolerance,
-                                                m_modelOptions.MeshType))
+                                                m_modelOptions.MeshType,
+                                                m_modelOptions.ElementType))
                {
                // Results are read inside the using block, before the mesher is disposed.
                mesher.Run();

@@ -23,8 +23,8 @@ namespace ModelHost
     /// Does the desktop program's part for meshing (011) and the 3-D drawers (087) on the model read
     /// from the file, with the mesh options' defaults (tolerance 0.01 in, mesh size 1 ft):
     ///   intersect        the intersections of the model's elements
-    ///   mesh             meshes the model through the mesh generator (plates go to its native
-    ///                    mesher, which refuses its licence)
+    ///   mesh             meshes the model through the meshing service, then through the mesh
+    ///                    generator (plates go to the native mesher, which refuses its licence)
     ///   transfer         meshes with the plates kept whole (no native mesher), then puts the
     ///                    supports, masses and loads on the meshed model and prints its loads
     ///   draw DRAWER      the calls a drawer makes on the renderer: nodes, members, plates, supports (Z up),
@@ -51,16 +51,22 @@ namespace ModelHost
                     Console.Write(Describe(intersection, options.Tolerance));
                     return 0;
                 case "mesh":
-                    try
+                    // The meshing service with its plates, then the mesh generator (which takes the
+                    // process's unit system for itself).
+                    int failed = 0;
+                    foreach (var mesh in new Func<string>[] { () => Describe(Mesh(input, options, map)), () => Describe(Generate(model, options.MeshSize, options.Tolerance)) })
                     {
-                        Console.Write(Describe(Generate(model, options.MeshSize, options.Tolerance)));
-                        return 0;
+                        try
+                        {
+                            Console.Write(mesh());
+                        }
+                        catch (Exception e)
+                        {
+                            Console.WriteLine(e.Message);
+                            failed = 1;
+                        }
                     }
-                    catch (Exception e)
-                    {
-                        Console.WriteLine(e.Message);
-                        return 1;
-                    }
+                    return failed;
                 case "transfer":
                     options.SurfaceActive = false;
                     var meshed = Mesh(input, options, map);

@@ -1,12 +1,10 @@
 namespace Bentley.LorneRia.Services.ModelData
 {
     /// <summary>
-    /// How a surface is meshed: the element shape, and how the mesh size is set.
+    /// How the mesh size divides a length (the element shape is a MeshElementType).
     /// </summary>
     public enum MeshType
     {
-        Quad,
-        Tri,
         Even,
         EvenlyDivide,
         MaxMeshSize

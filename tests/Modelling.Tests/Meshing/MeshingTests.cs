@@ -110,6 +110,22 @@ pressure 1 1 GlobalZ -0.000003
         }
 
         /// <summary>
+        /// With the default options (evenly divided quadrilaterals) the meshing service takes a plate
+        /// as far as the native mesher, whose stand-in refuses the generation.
+        /// </summary>
+        [Fact]
+        public void PlateMeshingReachesTheNativeMesher()
+        {
+            var model = ModelFileTests.Read(Units + "node 1 0 0 0\nnode 2 3000 0 0\nnode 3 3000 2000 0\nplate 1 200 1 2 3\n", out var catalog);
+            var input = MeshingSteps.InputModel(catalog, model);
+            var options = new MeshOptions();
+            var map = new ModelIntersectionMap(MeshingSteps.Intersect(input, options.Tolerance), options);
+
+            var refused = Assert.Throws<InvalidOperationException>(() => MeshingSteps.Mesh(input, options, map));
+            Assert.Equal(Bentley.LorneRia.Resources.Meshing.ERROR_MeshingPolygon, refused.Message);
+        }
+
+        /// <summary>
         /// The native mesher refuses every generation (its licence), so a plate can't be meshed;
         /// lines are meshed without it, split where they cross.
         /// </summary>
