@@ -91,6 +91,25 @@ namespace Database.Tests.Catalog
         }
 
         [Fact]
+        public void PrismaticDefaultsInTheEnglishSystemAreInches()
+        {
+            // The English system's length unit is the US survey foot-inch.
+            BaseUnitSystem.Set("Database.Tests", UnitSystems.English);
+            try
+            {
+                var dimensions = Service().PrismaticSections.Dimensions(SectionShape.Worded_Wide_Flange_W).ToDictionary(d => d.Key, d => d.Value);
+
+                Assert.Equal(Quantity.FromL(10, LengthUnit.Inch), dimensions["D"]);
+                Assert.Equal(Quantity.FromL(8, LengthUnit.Inch), dimensions["WF"]);
+                Assert.Equal(Quantity.FromL(1, LengthUnit.Inch), dimensions["TW"]);
+            }
+            finally
+            {
+                BaseUnitSystem.Set("Database.Tests", UnitSystems.Metric);
+            }
+        }
+
+        [Fact]
         public void UserTableIsReadInItsUnits()
         {
             var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".upt");

@@ -92,6 +92,8 @@ namespace Bentley.Staad.DBInterface.Section
                 case LengthUnit.Inch:
                 case LengthUnit.Feet:
                 case LengthUnit.Yard:
+                case LengthUnit.USSurveyFoot:
+                case LengthUnit.USSurveyFeetInches:
                     {
                         return stt.Quantity.FromL(1.0, LengthUnit.Inch);
                     }
