@@ -17,10 +17,12 @@ namespace ConnectionDesignFramework.Joint
 
         /// <summary>
         /// The extension plates take the beam's flange across its width (the length of their
-        /// full-penetration weld to it) and reach from the column's web to its flange tips.
+        /// full-penetration weld to it) and reach from the column's web to its flange tips; the
+        /// flange forces are worked out over the lever arm between the beam's flanges.
         /// </summary>
         public override void UpdateData()
         {
+            DistanceBetweenFlanges = BeamSection == null ? 0.0 : BeamSection.d - BeamSection.tf;
             ExtentionWidth = BeamSection == null ? 0.0 : BeamSection.bfTop;
             ExtentionLength = SupportSection == null ? 0.0 : (SupportSection.Width - SupportSection.tw) / 2.0;
         }

@@ -15,6 +15,15 @@ namespace ConnectionDesignFramework.Joint
     {
         public override string DesignTag => string.Empty;
 
+        /// <summary>
+        /// The moment's lever arm between the beam's flanges (their centres), which the flange
+        /// forces are worked out over.
+        /// </summary>
+        public override void UpdateData()
+        {
+            DistanceBetweenBeamFlanges = BeamSection == null ? 0.0 : BeamSection.d - BeamSection.tf;
+        }
+
         public ExtendedPlateConfiguration BEPlateType { get; set; }
 
         public Weld BeamBottomFlangeWeld { get; set; }
