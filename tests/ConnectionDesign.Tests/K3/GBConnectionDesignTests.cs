@@ -242,9 +242,11 @@ namespace ConnectionDesign.Tests.K3
             }
         }
 
-        private class Report : IDesignReporterCallback
+        internal class Report : IDesignReporterCallback
         {
             public readonly Dictionary<RCapacity, EquationLogEntry[]> Capacities = new Dictionary<RCapacity, EquationLogEntry[]>();
+
+            public readonly List<IDataTable> Tables = new List<IDataTable>();
 
             public void WriteCapacity(RCapacity Capacity, EquationLogEntry[] Equations)
             {
@@ -273,6 +275,7 @@ namespace ConnectionDesign.Tests.K3
 
             public void WriteDataTable(string Text, IDataTable Table)
             {
+                Tables.Add(Table);
             }
 
             public void WriteRatio(string Heading, RCapacity Critical)

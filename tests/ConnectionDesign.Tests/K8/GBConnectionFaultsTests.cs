@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
@@ -9,6 +10,7 @@ using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
+using ConnectionDesignFramework.Reports;
 using GBConnectionDesign.Connections;
 using ConnectionDesign.Tests.K3;
 using Xunit;
@@ -54,7 +56,7 @@ namespace ConnectionDesign.Tests.K8
         /// Fills the joint the connection's [Design] attribute names, designs and reports through
         /// the registered builder; the last result of each capacity.
         /// </summary>
-        private static Dictionary<int, RCapacity> Design(CDFConnection Connection)
+        private static Dictionary<int, RCapacity> Design(CDFConnection Connection, IDesignReporterCallback Reporter = null)
         {
             var registry = new GBConnectionDesignTests.Registry();
             ((IConnectionDesignComponent)new GBConnectionDesign.GBConnectionDesign()).RegisterTypes(registry);
@@ -63,7 +65,7 @@ namespace ConnectionDesign.Tests.K8
             Connection.AssingData(joint, parameters);
             var results = new GBConnectionDesignTests.Results();
             object loads = Connection.GetType().GetProperty("Loads").GetValue(Connection);
-            ((IDesign)((Delegate)registry.Designs[Connection.GetType()]).DynamicInvoke(new DesignConfiguration { ResultsCollector = results }, loads, joint, parameters)).Report();
+            ((IDesign)((Delegate)registry.Designs[Connection.GetType()]).DynamicInvoke(new DesignConfiguration { ResultsCollector = results, DesignReporter = Reporter }, loads, joint, parameters)).Report();
             return results.Capacities;
         }
 
@@ -128,6 +130,46 @@ namespace ConnectionDesign.Tests.K8
             // width, 200·16·215, acting at the flanges' distance d − t_f.
             Assert.Equal(200 * 16 * 215 * (400 - 13.0), weld.Capacity, 0);
             Assert.Equal(60e6 / (200 * 16 * 215 * (400 - 13.0)), weld.Ratio, 4);
+        }
+
+        [Fact]
+        public void DirectlyWeldedFlangeForceIsTheMomentOverTheFlangesDistance()
+        {
+            var connection = new DWeldedBCW(Guid.NewGuid(), Catalogue())
+            {
+                BeamSection = "HN400X200X8X13", BeamPlateMaterial = "Q235", SupportSection = "HW300X300X10X15", SupportPlateMaterial = "Q235"
+            };
+            int row = connection.Loads.Append();
+            connection.Loads.Description[row] = "LC1";
+            connection.Loads.M33[row] = Value("60 kN*m");
+            var report = new GBConnectionDesignTests.Report();
+
+            Design(connection, report);
+
+            // The report's loads: the flange forces P_uf = ∓M/(d − t_f), the top flange compressed.
+            IDataTable loads = report.Tables[0];
+            Func<string, double> flange = (Title) => ((Quantity)Enumerable.Range(0, loads.ColumnCount).Select(i => loads[i]).Single(c => c.Title.EndsWith(Title)).Value(0)).ToDouble();
+            Assert.Equal(-60e6 / (400 - 13), flange("PufTop"), 3);
+            Assert.Equal(60e6 / (400 - 13), flange("PufBot"), 3);
+        }
+
+        [Fact]
+        public void MomentEndPlateFlangeWeldsTakeTheFlangeForce()
+        {
+            var connection = new MEPlateBCF(Guid.NewGuid(), Catalogue())
+            {
+                BeamSection = "HN400X200X8X13", BeamPlateMaterial = "Q235", SupportSection = "HW300X300X10X15", SupportMaterial = "Q235",
+                Tp = Value("20 mm"), EndplateMaterial = "Q235", Bolt = "M20", BeamTopFlangeWeld = "E43", BeamTopFlangeWeldSize = Value("10 mm")
+            };
+            int row = connection.Loads.Append();
+            connection.Loads.Description[row] = "LC1";
+            connection.Loads.M33[row] = Value("100 kN*m");
+
+            RCapacity weld = Design(connection)[Capacity.BeamTopFlangeWeld];
+
+            // GB 50017-2013 (11.2.2-1): σ_f = N/(2 h_e l_w), N = M/(d − t_f), h_e = 0.7·10, l_w = b_f − 2 h_f.
+            Assert.Equal(100e6 / (400 - 13) / (2 * 0.7 * 10 * (200 - 2 * 10)), weld.Solicitation, 3);
+            Assert.Equal(160, weld.Capacity, 6);
         }
 
         [Fact]
