@@ -154,22 +154,28 @@ namespace ConnectionDesign.Tests.K8
         }
 
         [Fact]
-        public void MomentEndPlateFlangeWeldsTakeTheFlangeForce()
+        public void MomentEndPlateWeldsTakeTheFlangeForceAndTheShear()
         {
             var connection = new MEPlateBCF(Guid.NewGuid(), Catalogue())
             {
                 BeamSection = "HN400X200X8X13", BeamPlateMaterial = "Q235", SupportSection = "HW300X300X10X15", SupportMaterial = "Q235",
-                Tp = Value("20 mm"), EndplateMaterial = "Q235", Bolt = "M20", BeamTopFlangeWeld = "E43", BeamTopFlangeWeldSize = Value("10 mm")
+                Tp = Value("20 mm"), EndplateMaterial = "Q235", Bolt = "M20", BeamTopFlangeWeld = "E43", BeamTopFlangeWeldSize = Value("10 mm"),
+                WebShearWeldSize = Value("6 mm")
             };
             int row = connection.Loads.Append();
             connection.Loads.Description[row] = "LC1";
             connection.Loads.M33[row] = Value("100 kN*m");
+            connection.Loads.V2[row] = Value("50 kN");
 
-            RCapacity weld = Design(connection)[Capacity.BeamTopFlangeWeld];
+            Dictionary<int, RCapacity> capacities = Design(connection);
+            RCapacity weld = capacities[Capacity.BeamTopFlangeWeld];
+            RCapacity webWeld = capacities[Capacity.BeamWebWeldShear];
 
             // GB 50017-2013 (11.2.2-1): σ_f = N/(2 h_e l_w), N = M/(d − t_f), h_e = 0.7·10, l_w = b_f − 2 h_f.
             Assert.Equal(100e6 / (400 - 13) / (2 * 0.7 * 10 * (200 - 2 * 10)), weld.Solicitation, 3);
             Assert.Equal(160, weld.Capacity, 6);
+            // (11.2.2-2): τ_f = V/(2 h_e l_w) along the web between the flanges, h_e = 0.7·6, l_w = d − 2 t_f − 2 h_f.
+            Assert.Equal(50000 / (2 * 0.7 * 6 * (400 - 2 * 13 - 2 * 6.0)), webWeld.Solicitation, 3);
         }
 
         [Fact]

@@ -632,7 +632,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             double Rup = Math.Abs(m_loads.Rup());
 
-            return m_designCode.GetFilletWeld2SideShearStrength(Rup, m_beamDesignInfo.Section.bfTop, m_weldsDesignInfo.TopFlange.WeldSize);
+            return m_designCode.GetFilletWeld2SideShearStrength(Rup, m_beamDesignInfo.d - m_beamDesignInfo.tftop - m_beamDesignInfo.tfbot, m_weldsDesignInfo.Web.WeldSize);
         }
 
         private double? GetBeamTopFlangeWeldFfwCapacity()
