@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Bentley.iTwinServicesAddIn.DataModels;
@@ -21,20 +22,27 @@ namespace ExchangeHost
 
         private static int Main(string[] args)
         {
-            if (args.Length != 1)
+            if (args.Length != 1 && !(args.Length == 8 && args[1] == "tank"))
             {
-                Console.WriteLine("Usage: ExchangeHost <repository file>");
+                Console.WriteLine("Usage: ExchangeHost <repository file> [tank <length> <height> <thickness> <link zone start> <link zone length> <links>]");
                 return 1;
             }
             string repository = Path.GetFullPath(args[0]);
+            // The sample frame, or a tank wall with its shear links.
+            Func<OperationType, RModel> model = operation => SampleModel(operation);
+            if (args.Length == 8)
+            {
+                double[] wall = args.Skip(2).Take(5).Select(a => double.Parse(a, CultureInfo.InvariantCulture)).ToArray();
+                model = operation => TankWall.Model(wall[0], wall[1], wall[2], wall[3], wall[4], int.Parse(args[7], CultureInfo.InvariantCulture));
+            }
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             Environment.SetEnvironmentVariable(ENTRY_POINT_VARIABLE, Path.Combine(folder, "Bentley.Structural.Ism.EntryPoint.dll"));
 
             // The offset saved with the project (X;Y;Z;rotation), and the one the services add-in holds now.
             ItwinModelInfo.ModelOffset = "1000;2000;0;0";
             var offset = new ModelOffset { X = 1000, Y = 2000, Z = 0, Rotation = 0 };
-            Write(OperationType.CreateRepo, repository, offset);
-            Write(OperationType.UpdateRepo, repository, offset);
+            Write(OperationType.CreateRepo, repository, offset, model);
+            Write(OperationType.UpdateRepo, repository, offset, model);
 
             IIsmApi api = IsmEntryPoint.GetIsmApi();
             Read(api, repository, "no filter", null, null, null);
@@ -48,20 +56,25 @@ namespace ExchangeHost
                 "OmissionPath=\"" + omissions + "\"|ConsiderLoads=true|SyncMembersAlignment=true|SyncSteelConnections=false|SyncResults=true");
 
             Environment.SetEnvironmentVariable(ENTRY_POINT_VARIABLE, null);
-            Write(OperationType.CreateRepo, repository + ".unset", offset);
+            Write(OperationType.CreateRepo, repository + ".unset", offset, model);
             return 0;
         }
 
-        private static void Write(OperationType operation, string repository, ModelOffset offset)
+        private static RModel SampleModel(OperationType operation)
         {
             RModel model = new ClsDataConverter(operation).RModel;
             // The design program's other lists: no rebars designed, no objects of an earlier export.
             model.Rebars = new List<RRebar>();
             model.ISMRemoveObjects = new List<string[]>();
+            return model;
+        }
+
+        private static void Write(OperationType operation, string repository, ModelOffset offset, Func<OperationType, RModel> model)
+        {
             var writer = new ClsISMDataWriter
             {
                 OperationType = operation,
-                RModel = model,
+                RModel = model(operation),
                 ModelOffset = offset,
                 UseChangeManagementUi = false,
                 CommitMessage = operation + " from the design program",
@@ -85,6 +98,10 @@ namespace ExchangeHost
                 {
                     Console.WriteLine("  " + kept.Key + ": " + kept.Count() + " (" + string.Join(", ", kept.Select(o => o.Id)) + ")");
                 }
+                foreach (IIsmStraightPerpendicularRebar link in model.GetStraightPerpendicularRebars())
+                {
+                    Console.WriteLine("  link " + link.Id + " from " + Point(link.LayoutPath.StartPoint) + " to " + Point(link.LayoutPath.EndPoint));
+                }
                 IIsmCurveMember member = model.GetCurveMembers().FirstOrDefault();
                 if (member != null)
                 {
@@ -95,6 +112,11 @@ namespace ExchangeHost
             {
                 Console.WriteLine("  " + ex.GetType().Name + ": " + ex.Message);
             }
+        }
+
+        private static string Point(IIsmPoint3D point)
+        {
+            return FormattableString.Invariant($"({point.X:0.####}, {point.Y:0.####}, {point.Z:0.####})");
         }
     }
 }

@@ -159,6 +159,8 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
                 case "SetBarSpacing":
                     SetProperty("BarSpacing", args[0]);
                     return null;
+                case "CalculateBarCount":
+                    return BarCount();
                 case "SetSAxisTAxis":
                     SetProperty("SAxis", args[0]);
                     SetProperty("TAxis", args[1]);
@@ -202,6 +204,28 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
                 return null;
             }
             throw new NotSupportedException("The ISM stand-in does not implement " + Interface.Name + "." + name);
+        }
+
+        /// <summary>
+        /// The bars an area rebar's layout holds: across the bars (in the plane of its boundary,
+        /// square to the bar direction) the boundary's width less the cover at each side, with a
+        /// bar at each side of that width and one at each spacing between them. Null without a
+        /// planar boundary, a bar direction across it or a spacing.
+        /// </summary>
+        private int? BarCount()
+        {
+            Geometry boundary = Geometry.Of(GetProperty("LayoutBoundary", typeof(object)));
+            Geometry direction = Geometry.Of(GetProperty("BarDirection", typeof(object)));
+            var spacing = (double?)GetProperty("BarSpacing", typeof(double?));
+            Geometry plane = boundary == null ? null : boundary.PlaneOfBoundary();
+            Geometry across = plane == null || direction == null ? null : plane.Parts[1].Cross(direction);
+            if (across == null || across.Magnitude() < 1e-9 || !(spacing > 0))
+            {
+                return null;
+            }
+            double[] offsets = boundary.Parts.Select(p => p.Dot(across.Unit())).ToArray();
+            double width = offsets.Max() - offsets.Min() - 2 * ((double?)GetProperty("EndAndSideCover", typeof(double?)) ?? 0);
+            return width < 0 ? 0 : (int)Math.Floor(width / spacing.Value + 1e-9) + 1;
         }
 
         private static string Capitalized(string name)

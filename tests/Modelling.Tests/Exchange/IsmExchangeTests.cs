@@ -38,11 +38,14 @@ namespace Modelling.Tests.Exchange
             get { return IsmEntryPoint.GetIsmApi(); }
         }
 
-        private static bool[] Write(OperationType operation, string repository)
+        private static bool[] Write(OperationType operation, string repository, RModel model = null)
         {
-            RModel model = new ClsDataConverter(operation).RModel;
-            model.Rebars = new List<RRebar>();
-            model.ISMRemoveObjects = new List<string[]>();
+            if (model == null)
+            {
+                model = new ClsDataConverter(operation).RModel;
+                model.Rebars = new List<RRebar>();
+                model.ISMRemoveObjects = new List<string[]>();
+            }
             ItwinModelInfo.ModelOffset = "10;20;0;0";
             var writer = new ClsISMDataWriter
             {
@@ -119,6 +122,26 @@ namespace Modelling.Tests.Exchange
             Assert.Equal(11.0, updated.FindNode("Node7").Location.X, 9);
             Assert.Same(updated.FindParametricSection("ParametricSection1"), member13.Section);
             Assert.Equal(2, File.ReadAllText(repository).Split(new[] { "<Revision " }, StringSplitOptions.None).Length - 1);
+        }
+
+        /// <summary>
+        /// A wall 4 m long, links in its last 1.5 m (from 2.5 m on): face 1's vertical bars are
+        /// laid out at (4/2 - 0.05 - 0.008) / 10 = 0.1942 from 0.05 in, so the wall's 4 - 2 x 0.05
+        /// = 3.9 holds 3.9 / 0.1942 = 20.08, 20 spacings, 21 bars. A link stands at bar i, at
+        /// 0.05 + 0.008 + 2.5 x 0.01 + 0.1942 i: 2.608 for the first bar in the zone, 13; five
+        /// links give two at its start (13, 14), one at its end, on the last bar (20), and one
+        /// paired before it (19).
+        /// </summary>
+        [Fact]
+        public void TankWallLinksStandAtTheFaceBars()
+        {
+            string repository = Path.Combine(m_folder, "tank.xml");
+
+            Assert.Equal(new[] { true, true }, Write(OperationType.CreateRepo, repository, ExchangeHost.TankWall.Model(4, 3, 0.3, 2.5, 1.5, 5)));
+
+            IList<IIsmStraightPerpendicularRebar> links = Api.ReadRepository(repository, null, null, null).GetStraightPerpendicularRebars();
+            Assert.Equal(new[] { "51-13", "51-14", "51-20", "51-19" }, links.Select(l => l.Id));
+            Assert.Equal(10 + 0.083 + 0.1942 * 20, links[2].LayoutPath.StartPoint.X, 9);
         }
 
         /// <summary>
