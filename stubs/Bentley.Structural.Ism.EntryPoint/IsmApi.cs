@@ -13,13 +13,18 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
     internal sealed class IsmApi
     {
         private readonly IIsmGeometryApi m_geometryApi = Forwarder.Create<IIsmGeometryApi>(new GeometryApi());
-        private readonly IIsmIModelHubApi m_iModelHubApi = Forwarder.Create<IIsmIModelHubApi>(new IModelHubApi());
+        private readonly IIsmIModelHubApi m_iModelHubApi;
         private IsmLengthUnit m_lengthUnit = IsmLengthUnit.Meter;
         private IsmForceUnit m_forceUnit = IsmForceUnit.Newton;
         private IsmMassUnit m_massUnit = IsmMassUnit.Kilogram;
         private IsmAngleUnit m_angleUnit = IsmAngleUnit.Radian;
         private IsmTemperatureUnit m_temperatureUnit = IsmTemperatureUnit.Celsius;
         private IsmUserUnits m_userUnits = IsmUserUnits.SI;
+
+        internal IsmApi()
+        {
+            m_iModelHubApi = Forwarder.Create<IIsmIModelHubApi>(new IModelHubApi(this));
+        }
 
         internal string ApplicationName { get; private set; }
 
