@@ -13,8 +13,9 @@ namespace ExchangeHost
 {
     /// <summary>
     /// Does the design program's part for the model exchange: points the ISM API at its runtime,
-    /// writes the concrete design program's sample model into a repository (create, then update),
-    /// and reads the repository back through each filter, printing the objects kept per type.
+    /// writes the concrete design program's sample model (or a tank wall with its shear links)
+    /// into a repository (create, then update), and reads the repository back through each filter,
+    /// printing the objects kept per type; or pushes the sample model to the hub (see HubExchange).
     /// </summary>
     internal static class Program
     {
@@ -22,9 +23,10 @@ namespace ExchangeHost
 
         private static int Main(string[] args)
         {
-            if (args.Length != 1 && !(args.Length == 8 && args[1] == "tank"))
+            if (args.Length != 1 && !(args.Length == 8 && args[1] == "tank") && !(args.Length == 4 && args[1] == "hub"))
             {
                 Console.WriteLine("Usage: ExchangeHost <repository file> [tank <length> <height> <thickness> <link zone start> <link zone length> <links>]");
+                Console.WriteLine("       ExchangeHost <repository file> hub <project id> <iModel id>");
                 return 1;
             }
             string repository = Path.GetFullPath(args[0]);
@@ -41,6 +43,12 @@ namespace ExchangeHost
             // The offset saved with the project (X;Y;Z;rotation), and the one the services add-in holds now.
             ItwinModelInfo.ModelOffset = "1000;2000;0;0";
             var offset = new ModelOffset { X = 1000, Y = 2000, Z = 0, Rotation = 0 };
+            if (args.Length == 4)
+            {
+                // The model pushed to file first, then to the hub.
+                Write(OperationType.CreateRepo, repository, offset, model);
+                return HubExchange.Run(repository, Guid.Parse(args[2]), Guid.Parse(args[3]));
+            }
             Write(OperationType.CreateRepo, repository, offset, model);
             Write(OperationType.UpdateRepo, repository, offset, model);
 
