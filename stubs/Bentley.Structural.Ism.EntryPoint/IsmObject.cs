@@ -223,7 +223,8 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
             {
                 return null;
             }
-            double[] offsets = boundary.Parts.Select(p => p.Dot(across.Unit())).ToArray();
+            Geometry unit = across.Unit();
+            double[] offsets = boundary.Parts.Select(p => p.Dot(unit)).ToArray();
             double width = offsets.Max() - offsets.Min() - 2 * ((double?)GetProperty("EndAndSideCover", typeof(double?)) ?? 0);
             return width < 0 ? 0 : (int)Math.Floor(width / spacing.Value + 1e-9) + 1;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -193,8 +194,8 @@ namespace Modelling.Tests.Exchange
         {
             string local = Path.Combine(m_folder, "frame.xml");
             RModel frame = new ClsDataConverter(OperationType.CreateRepo).RModel;
-            frame.Rebars = new System.Collections.Generic.List<RRebar>();
-            frame.ISMRemoveObjects = new System.Collections.Generic.List<string[]>();
+            frame.Rebars = new List<RRebar>();
+            frame.ISMRemoveObjects = new List<string[]>();
             ItwinModelInfo.ModelOffset = "0;0;0;0";
             var writer = new ClsISMDataWriter { OperationType = OperationType.CreateRepo, RModel = frame, ModelOffset = new Bentley.iTwinServicesAddIn.DataModels.ModelOffset() };
             Assert.Equal(new[] { true, true }, writer.WriteData(local));
