@@ -12,6 +12,10 @@ namespace SteelFrameConnectionElements.Connector
     /// </summary>
     public partial class ConnectorInfoObsolete
     {
+        /// <summary>
+        /// BeamSideBolted, as the builders pass it, is not kept: whether the beam side is bolted
+        /// comes from BeamConnectionType.
+        /// </summary>
         public ConnectorInfoObsolete(
             ConnectionTypes BeamConnectionType,
             ConnectionTypes SupportConnectionType,
@@ -160,7 +164,6 @@ namespace SteelFrameConnectionElements.Connector
             this.BottomCopeLength = BottomCopeLength;
             this.BottomCopeDepth = BottomCopeDepth;
             this.ConnectorFitInSupport = ConnectorFitInSupport;
-            this.BeamSideBolted = BeamSideBolted;
             this.IsBeamToColumnFlange = IsBeamToColumnFlange;
             this.SupportSideBolted = SupportSideBolted;
             this.IsSupportPlateBolted = IsSupportPlateBolted;
@@ -307,8 +310,6 @@ namespace SteelFrameConnectionElements.Connector
         public double BottomCopeDepth { get; private set; }
 
         public bool ConnectorFitInSupport { get; private set; }
-
-        public bool BeamSideBolted { get; private set; }
 
         public bool IsBeamToColumnFlange { get; private set; }
 
