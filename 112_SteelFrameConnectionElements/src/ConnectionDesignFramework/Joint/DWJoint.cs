@@ -22,7 +22,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public override void UpdateData()
         {
-            DistanceBetweenFlanges = BeamSection == null ? 0.0 : BeamSection.d - BeamSection.tf;
+            DistanceBetweenFlanges = FlangesArm(BeamSection);
             ExtentionWidth = BeamSection == null ? 0.0 : BeamSection.bfTop;
             ExtentionLength = SupportSection == null ? 0.0 : (SupportSection.Width - SupportSection.tw) / 2.0;
         }

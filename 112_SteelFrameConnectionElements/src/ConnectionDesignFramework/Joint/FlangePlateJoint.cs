@@ -21,7 +21,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public override void UpdateData()
         {
-            DistanceBetweenFlanges = BeamSection == null ? 0.0 : BeamSection.d - BeamSection.tf;
+            DistanceBetweenFlanges = FlangesArm(BeamSection);
         }
 
         public ConnectionTypes BeamConnectionType { get; set; }

@@ -21,7 +21,7 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public override void UpdateData()
         {
-            DistanceBetweenBeamFlanges = BeamSection == null ? 0.0 : BeamSection.d - BeamSection.tf;
+            DistanceBetweenBeamFlanges = FlangesArm(BeamSection);
         }
 
         public ExtendedPlateConfiguration BEPlateType { get; set; }

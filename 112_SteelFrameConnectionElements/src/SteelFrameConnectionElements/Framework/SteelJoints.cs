@@ -35,6 +35,15 @@ namespace SteelFrameConnectionElements
         public virtual void AssignConnectionElementList(SteelFrameConnectionElements.Elements.TConnectionElementList ConnectionElementList)
         {
         }
+
+        /// <summary>
+        /// The moment's lever arm between a beam's flanges (their centres), which its flange forces
+        /// are worked out over; 0 without a section.
+        /// </summary>
+        protected static double FlangesArm(ConnectionDesignFramework.Database.Section Beam)
+        {
+            return Beam == null ? 0.0 : Beam.d - Beam.tf;
+        }
     }
 }
 
