@@ -263,19 +263,15 @@ namespace scisde
         /// </summary>
         private double[] FootingWeights(double[,] wStepData, int iSteps, double wDf, double wSoilUnitWt, double wConcUnitWt, bool bSoil)
         {
-            double wVolume = 0d;
-            for (int i = 1; i <= iSteps; i++)
-            {
-                wVolume += wStepData[1, i] * wStepData[2, i] * (wStepData[3, i] - wStepData[3, i - 1]);
-            }
+            double wVolume = Quantities(wStepData, iSteps)[0];
             double wSoilVolume = 0d;
             if (bSoil)
             {
                 double wColumnArea = m_iTotalSoilWt == 1 ? 0d : m_FootingOptions[44] > 0d ? m_FootingOptions[44] : m_FootingOptions[2] * (m_FootingOptions[3] > 0d ? m_FootingOptions[3] : m_FootingOptions[2]);
                 double wAbove = Math.Max(0d, wDf * 1000d - wStepData[3, iSteps]);
-                wSoilVolume = Math.Max(0d, wStepData[1, 1] * wStepData[2, 1] * wDf * 1000d - wVolume - wColumnArea * wAbove);
+                wSoilVolume = Math.Max(0d, (wStepData[1, 1] * wStepData[2, 1] * wDf * 1000d - wColumnArea * wAbove) / 1e9 - wVolume);
             }
-            return new[] { wConcUnitWt * wVolume / 1e9, wSoilUnitWt * wSoilVolume / 1e9, wVolume / 1e9 };
+            return new[] { wConcUnitWt * wVolume, wSoilUnitWt * wSoilVolume, wVolume };
         }
 
         /// <summary>
