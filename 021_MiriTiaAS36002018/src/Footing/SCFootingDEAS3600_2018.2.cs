@@ -1030,12 +1030,12 @@ public partial class SCFootingDEAS3600_2018 : SCFootingDE
                             wSideD = sideD;
                             wSideB = sideB;
                             // Punching capacity is perimeter × d × wNs, divided by one plus a
-                            // moment term for each axis of the form u·|M| / (8·|V|·side·d). M is
-                            // taken to N·mm (×10^6) and V to N (×10^3), and the net /1000 turns N
-                            // into kN. Mz pairs with ShearY (Vc) and sideD; t pairs with ShearZ
-                            // (Cvat) and sideB. A zero moment adds no term (as in StepFoundDsgn),
-                            // so 0/0 with no shear does not make the capacity NaN.
-                            wCapacity = punchingperimeter * (halfEffDepth * 2) * wNs / 1000 * 1000D / (1 + (Mz == 0.0D ? 0.0D : punchingperimeter * Math.Abs(Mz) * Math.Pow(10, 6) / (8 * Math.Abs(Vc) * Math.Pow(10, 3) * wSideD * (halfEffDepth * 2))) + (t == 0.0D ? 0.0D : punchingperimeter * Math.Abs(t) * Math.Pow(10, 6) / (8 * Math.Abs(Cvat) * Math.Pow(10, 3) * wSideB * (halfEffDepth * 2)))) / 1000D;
+                            // moment term for each axis of the form u·|M| / (8·V*·side·d), V*
+                            // the punching design shear (9.3.4). M is taken to N·mm (×10^6) and
+                            // V* to N (×10^3), and the net /1000 turns N into kN. Mz pairs with
+                            // sideD, t with sideB. A zero moment adds no term (as in
+                            // StepFoundDsgn).
+                            wCapacity = punchingperimeter * (halfEffDepth * 2) * wNs / 1000 * 1000D / (1 + (Mz == 0.0D ? 0.0D : punchingperimeter * Math.Abs(Mz) * Math.Pow(10, 6) / (8 * designPunchingShear * Math.Pow(10, 3) * wSideD * (halfEffDepth * 2))) + (t == 0.0D ? 0.0D : punchingperimeter * Math.Abs(t) * Math.Pow(10, 6) / (8 * designPunchingShear * Math.Pow(10, 3) * wSideB * (halfEffDepth * 2)))) / 1000D;
                             punchingCapacity = 0.75 * wCapacity / ModGeneral.UnitConversionFactor.m_KnFactor;
                             capacityRatio = punchingCapacity / designPunchingShear;
                             if (minRatio == 0.0D)

@@ -762,11 +762,12 @@ namespace MiriTia.AS3600_2018.Footing
                 // fcv 1.92 MPa this gives about 3830 kN.
                 double mTwoWyVuo = mPunchingPerimeter * (mHalfDepth * 2) * mTwoWyFcv / 1000;
                 // Reduces the basic punching capacity for moment transfer in both directions: Vu =
-                // Vuo / (1 + u·|Mux|/(8·|Vy|·ax·d) + u·|Muy|/(8·|Vx|·ay·d)). Moments in kNm become
-                // Nmm through 10^6 and shears in kN become N through 10^3, so each term has no
-                // units. If Vx or Vy is zero while its moment is not, that term is infinite and Vu
-                // becomes zero. If both are zero, the result is NaN.
-                double mTwoWyVu = mTwoWyVuo * 1000 / (1 + mPunchingPerimeter * Math.Abs(mTwoWyMux) * Math.Pow(10, 6) / (8 * Math.Abs(mTwoWyVy) * Math.Pow(10, 3) * mTwoWyAx * (mHalfDepth * 2)) + mPunchingPerimeter * Math.Abs(mTwoWyMuy) * Math.Pow(10, 6) / (8 * Math.Abs(mTwoWyVx) * Math.Pow(10, 3) * mTwoWyAy * (mHalfDepth * 2))) / 1000;
+                // Vuo / (1 + u·|Mux|/(8·V*·ax·d) + u·|Muy|/(8·V*·ay·d)), V* the punching design
+                // shear, the pressure on the area outside the critical perimeter. Moments in kNm
+                // become Nmm through 10^6 and V* in kN becomes N through 10^3, so each term has no
+                // units.
+                double mTwoWyVStar = mTwoWySpu * (mColBreadthL_CValue * mColBreadthB_CValue - mPunchingArea) / Math.Pow(1000, 2);
+                double mTwoWyVu = mTwoWyVuo * 1000 / (1 + mPunchingPerimeter * Math.Abs(mTwoWyMux) * Math.Pow(10, 6) / (8 * mTwoWyVStar * Math.Pow(10, 3) * mTwoWyAx * (mHalfDepth * 2)) + mPunchingPerimeter * Math.Abs(mTwoWyMuy) * Math.Pow(10, 6) / (8 * mTwoWyVStar * Math.Pow(10, 3) * mTwoWyAy * (mHalfDepth * 2))) / 1000;
                 double mTwoWyPhiVu = 0.75 * mTwoWyVu;
                 double mTwoWyAsv;
                 double mTwoWyVus = 0;
@@ -1016,7 +1017,7 @@ namespace MiriTia.AS3600_2018.Footing
                     double mPunBetaH = mColumnL / mColumnB;
                     double mPunFcv = Math.Min(0.17 * (1 + 2 / mPunBetaH) * Math.Sqrt(mFootingOptionArray[21]), 0.34 * Math.Sqrt(mFootingOptionArray[21]));
                     double mPunVuo = mPunPerimeter * mPunDeff * mPunFcv / 1000;
-                    double mPunVu = mPunVuo * 1000 / (1 + mPunPerimeter * Math.Abs(mPunMux) * Math.Pow(10, 6) / (8 * Math.Abs(mPunVy) * Math.Pow(10, 3) * mPunLeff * mPunDeff) + mPunPerimeter * Math.Abs(mPunMuy) * Math.Pow(10, 6) / (8 * Math.Abs(mPunVx) * Math.Pow(10, 3) * mPunBeff * mPunDeff)) / 1000;
+                    double mPunVu = mPunVuo * 1000 / (1 + mPunPerimeter * Math.Abs(mPunMux) * Math.Pow(10, 6) / (8 * mStepDesignFrc[7, 5, mstep] * Math.Pow(10, 3) * mPunLeff * mPunDeff) + mPunPerimeter * Math.Abs(mPunMuy) * Math.Pow(10, 6) / (8 * mStepDesignFrc[7, 5, mstep] * Math.Pow(10, 3) * mPunBeff * mPunDeff)) / 1000;
                     double mPunVus = (mPunVu / ModGeneral.UnitConversionFactor.m_KnFactor * 1000 - 0.75 * ModGeneral.UnitConstantParameter.mShearVsFactor * Math.Sqrt(mFootingOptionArray[21] * ModGeneral.UnitConversionFactor.m_NSqmmFactor * ModGeneral.UnitConstantParameter.mFcFactor) * (mStepData[3, mstep] - mFootingOptionArray[6] - 16 * ModGeneral.UnitConversionFactor.m_mmFactor) * (2 * (mPunBeff * ModGeneral.UnitConversionFactor.m_mmFactor) + 2 * (mPunLeff * ModGeneral.UnitConversionFactor.m_mmFactor))) / 0.75 / 1000;
                     mPunVus = mPunVus / ModGeneral.UnitConversionFactor.m_KnFactor;
                     // One quarter of the area, with the steel stress capped by the grade constant.

@@ -475,11 +475,10 @@ namespace MiriTia.AS3600_2018.Footing
                                     // its width.
                                     double KValue = Math.Min(0.17 * (1d + 2d / BetaH) * Math.Sqrt(wfc), 0.34 * Math.Sqrt(wfc));
                                     // Moments lower the punching capacity through 1 + MvTermL +
-                                    // MvTermB. With a non-zero moment and zero shear in that
-                                    // direction, the term becomes infinite and the capacity drops
-                                    // to zero.
-                                    double MvTermL = MomentZ == 0d ? 0d : PunchingPerimeter * Math.Abs(MomentZ) * Math.Pow(10d, 6d) / (8d * Math.Abs(ShearY) * Math.Pow(10d, 3d) * PunchL * (HalfEffDepth * 2d));
-                                    double MvTermB = MomentY == 0d ? 0d : PunchingPerimeter * Math.Abs(MomentY) * Math.Pow(10d, 6d) / (8d * Math.Abs(ShearZ) * Math.Pow(10d, 3d) * PunchB * (HalfEffDepth * 2d));
+                                    // MvTermB, each u·|M*v| / (8·V*·a·d) with V* the punching
+                                    // force PunchingV (9.3.4).
+                                    double MvTermL = MomentZ == 0d ? 0d : PunchingPerimeter * Math.Abs(MomentZ) * Math.Pow(10d, 6d) / (8d * PunchingV * Math.Pow(10d, 3d) * PunchL * (HalfEffDepth * 2d));
+                                    double MvTermB = MomentY == 0d ? 0d : PunchingPerimeter * Math.Abs(MomentY) * Math.Pow(10d, 6d) / (8d * PunchingV * Math.Pow(10d, 3d) * PunchB * (HalfEffDepth * 2d));
                                     double VuReduced = PunchingPerimeter * (HalfEffDepth * 2d) * KValue / 1000d * 1000d / (1d + MvTermL + MvTermB) / 1000d;
                                     // The factor 0.75 and a unit conversion give the design
                                     // capacity that is compared with the punching force.

@@ -70,6 +70,60 @@ namespace ConcreteDesign.Tests.AS3600
             Assert.Equal(new object[] { 12.0, 0.1, 24 }, new[] { alongB["BarDia"], alongB["Spacing"], alongB["Bars"] });
         }
 
+        private static Footing PadUnderAMoment()
+        {
+            Footing footing = Pad();
+            footing.ColumnL = footing.ColumnB = 450;
+            footing.Sbc = 250;
+            footing.FoundingDepth = 1.2;
+            footing.Service[0] = new double[] { 1, 900, 150, 0, 0, 0 };
+            footing.Ultimate[0] = new double[] { 2, 1250, 210, 0, 0, 0 };
+            return footing;
+        }
+
+        [Fact]
+        public void APadUnderAMomentWithNoHorizontalShearTakesVStarInThePunchingMomentTerm()
+        {
+            clswReturnCollectionparm r = Program.DesignFooting(PadUnderAMoment());
+
+            // 9.3.4 at D 400 on 2350 square: d 334, u = 4 (450 + 334) = 3136, V* = 1250 (A - 0.784²)
+            // / A = 1110.87 kN, phi Vu = 0.75 u d 0.34 sqrt(32) / (1 + u M*v / (8 V* a d)) = 1177.64
+            // kN; at D 375 it is 1038.16 < 1119.61 kN.
+            Assert.False(r.FoundFail);
+            Assert.Equal(new[] { 2350.0, 400 }, new[] { r.Lf, r.D });
+            double d = 334, u = 4 * (450 + d), vStar = 1250 * (5.5225 - 0.784 * 0.784) / 5.5225;
+            Assert.Equal(vStar, r.StepCritical[7, 5, 1], 6);
+            Assert.Equal(0.75 * u * d * 0.34 * Math.Sqrt(32) / 1000 / (1 + u * 210e6 / (8 * vStar * 1e3 * (450 + d) * d)), r.StepCritical[8, 5, 1], 6);
+        }
+
+        [Fact]
+        public void ThePadReportsPunchingCapacityIsTheDesigns()
+        {
+            Footing footing = PadUnderAMoment();
+            clswReturnCollectionparm r = Program.DesignFooting(footing);
+            clswInsertDesignManagerparm input = footing.DesignInput();
+            // The program's design forces for the report: [0..7, check, 0] combination, Pu, Mux,
+            // Muy, pressure, column, Vx, Vy; check 4 is punching (no horizontal shear here).
+            var forces = new double[8, 5, 1];
+            forces[1, 4, 0] = 1250;
+            forces[2, 4, 0] = 210;
+            forces[4, 4, 0] = r.StepCritical[5, 5, 1];
+            var shearBars = new DataTable();
+            foreach (string column in new[] { "BarDia", "Spacing", "Legs" })
+                shearBars.Columns.Add(column, typeof(double));
+
+            clswRtnCalRgCollparm report = new ScFootingDesManager(1, 1, 1, 1, 0).CalculateReportGenrator(new clswAssignCalValparm
+            {
+                BarAreaACI = input.BarAreaACI, DsgnLcForce = input.DsgnLcForce, FootingOptionArray = input.FootingOptionArray, FootingType = 2, wDsgnForce = forces,
+                CalCuLateVal = new double[] { r.Lf, r.Bf, r.D, 58, 74, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0 }, wStpDsgnForce = r.StepCritical,
+                BottomSSDt = r.BottomSSDt, BottomLSDt = r.BottomLSDt, ShearSSDT = shearBars, SheareLSDT = shearBars, ReinforcementValue = input.ReinforcementValue,
+                PunchingDeff = r.PunchingDeff, Stepdata = r.Stepdata, punchingarea = 784 * 784, punchingperimeter = r.punchingperimeter, DesignCodeId_Prop = 15, CrackWitdth = "0"
+            });
+
+            // phi Vu (NaN while the term divided by the column's zero shear).
+            Assert.Equal(Math.Round(r.StepCritical[8, 5, 1], 2), report.DsgnFrTwoWyShr[30]);
+        }
+
         [Fact]
         public void AFootingPushedSidewaysFailsTheSlidingCheck()
         {
