@@ -4,6 +4,7 @@
 // through a filter loads the filter's file, makes the named class, calls Initialize with the
 // initializer and then FilterModel, as the runtime does.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using Bentley.Structural.Ism.Api_9_0;
 using Bentley.Structural.Ism.Api_9_0.IModelHub;
@@ -143,6 +144,11 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
         public bool UpdateRepositoryWithUi(string repositoryPath, IIsmModel appModel, string filterDllPath, string filterClassName, string filterInitializer)
         {
             return UpdateRepository(repositoryPath, appModel, filterDllPath, filterClassName, filterInitializer);
+        }
+
+        public IList<IIsmDesignHistoryRevision> GetDesignHistory(string ismRepositoryPath)
+        {
+            return Repository.History(ismRepositoryPath);
         }
 
         private void Filter(IsmModel model, string filterDllPath, string filterClassName, string filterInitializer)

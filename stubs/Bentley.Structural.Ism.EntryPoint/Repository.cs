@@ -49,6 +49,35 @@ namespace Bentley.Structural.Ism.EntryPoint_1_0
             new XDocument(root).Save(path);
         }
 
+        /// <summary>
+        /// The file's revisions, oldest first: a major revision starts the next major version, any
+        /// other the next minor version of it; the author is the application that wrote it. A file
+        /// that is not there has none.
+        /// </summary>
+        internal static IList<IIsmDesignHistoryRevision> History(string path)
+        {
+            var history = new List<IIsmDesignHistoryRevision>();
+            if (!System.IO.File.Exists(path))
+            {
+                return history;
+            }
+            int major = 0, minor = 0;
+            foreach (XElement revision in XDocument.Load(path).Root.Elements("Revision"))
+            {
+                if ((string)revision.Attribute("magnitude") == IsmChangeMagnitude.Major.ToString())
+                {
+                    major++;
+                    minor = 0;
+                }
+                else
+                {
+                    minor++;
+                }
+                history.Add(Forwarder.Create<IIsmDesignHistoryRevision>(new DesignHistoryRevision(major, minor, (string)revision.Attribute("application"), revision.Value)));
+            }
+            return history;
+        }
+
         internal static IsmModel Read(string path)
         {
             XElement root = XDocument.Load(path).Root;

@@ -73,12 +73,12 @@ namespace Modelling.Tests.Exchange
                 return m_reply.Task.Result;
             }
 
-            public async Task Serve(IAsyncStreamReader<T> replies, IServerStreamWriter<EmptyMessage> requests, ServerCallContext context)
+            public async Task Serve<TRequest>(IAsyncStreamReader<T> replies, IServerStreamWriter<TRequest> requests, ServerCallContext context) where TRequest : new()
             {
                 while (true)
                 {
                     await m_raised.WaitAsync(context.CancellationToken);
-                    await requests.WriteAsync(new EmptyMessage());
+                    await requests.WriteAsync(new TRequest());
                     await replies.MoveNext(context.CancellationToken);
                     m_reply.SetResult(replies.Current);
                 }
@@ -90,6 +90,7 @@ namespace Modelling.Tests.Exchange
             public readonly Request<NewModelClientSide> New = new Request<NewModelClientSide>();
             public readonly Request<SuccessMessage> Push = new Request<SuccessMessage>();
             public readonly Request<ModelsClientSide> GetModels = new Request<ModelsClientSide>();
+            public readonly Request<OnGetDesignRevisionHistoryClientSide> History = new Request<OnGetDesignRevisionHistoryClientSide>();
             public string CommitMessage = string.Empty;
             private string m_repositoryPath = string.Empty;
             private bool m_useChangeManagementUi;
@@ -107,6 +108,11 @@ namespace Modelling.Tests.Exchange
             public override Task OnGetModelsIModelHub(IAsyncStreamReader<ModelsClientSide> requestStream, IServerStreamWriter<EmptyMessage> responseStream, ServerCallContext context)
             {
                 return GetModels.Serve(requestStream, responseStream, context);
+            }
+
+            public override Task OnGetDesignRevisionHistory(IAsyncStreamReader<OnGetDesignRevisionHistoryClientSide> requestStream, IServerStreamWriter<ErrorMessage> responseStream, ServerCallContext context)
+            {
+                return History.Serve(requestStream, responseStream, context);
             }
 
             public override Task<StringMessage> GetCommitMessage(EmptyMessage request, ServerCallContext context)
@@ -185,24 +191,25 @@ namespace Modelling.Tests.Exchange
         }
 
         /// <summary>
-        /// The sample frame, pushed to file before, becomes a new model of the project's iModel
-        /// (its first revision), is pushed twice (a revision each, with the commit message asked
-        /// for) and is then the one model the iModel lists.
+        /// The design program's push to file: its sample frame, written to the repository.
         /// </summary>
-        [Fact]
-        public async Task ModelIsCreatedPushedAndListedThroughTheAddIn()
+        private static void Write(OperationType operation, string path, string message)
         {
-            string local = Path.Combine(m_folder, "frame.xml");
-            RModel frame = new ClsDataConverter(OperationType.CreateRepo).RModel;
+            RModel frame = new ClsDataConverter(operation).RModel;
             frame.Rebars = new List<RRebar>();
             frame.ISMRemoveObjects = new List<string[]>();
             ItwinModelInfo.ModelOffset = "0;0;0;0";
-            var writer = new ClsISMDataWriter { OperationType = OperationType.CreateRepo, RModel = frame, ModelOffset = new Bentley.iTwinServicesAddIn.DataModels.ModelOffset() };
-            Assert.Equal(new[] { true, true }, writer.WriteData(local));
-            // The project the program saved: its local repository and the model chosen on the hub.
-            Guid project = Guid.NewGuid(), iModel = Guid.NewGuid();
-            ItwinModelInfo.ModelInfo = local + ";" + project + ";Tanks;" + iModel + ";Design;;Frame;sample frame";
+            var writer = new ClsISMDataWriter { OperationType = operation, RModel = frame, ModelOffset = new Bentley.iTwinServicesAddIn.DataModels.ModelOffset(),
+                UseChangeManagementUi = false, CommitMessage = message };
+            Assert.Equal(new[] { true, true }, writer.WriteData(path));
+        }
 
+        /// <summary>
+        /// Starts 108's services add-in as the program does, for the project saved in
+        /// ItwinModelInfo; the server answering its calls is the caller's to kill.
+        /// </summary>
+        private Server Start(Workflow workflow)
+        {
             string argsFile = Path.Combine(m_folder, "args.txt");
             File.WriteAllText(Path.Combine(m_serverFolder, "Bentley.iTwinServicesAddIn.LocalServer.exe"), "#!/bin/sh\necho \"$@\" > '" + argsFile + "'\n");
             Process.Start("chmod", "+x \"" + Path.Combine(m_serverFolder, "Bentley.iTwinServicesAddIn.LocalServer.exe") + "\"").WaitForExit();
@@ -213,7 +220,6 @@ namespace Modelling.Tests.Exchange
                 Assert.False(start.IsCompleted, "the server program was not started");
                 Thread.Sleep(100);
             }
-            var workflow = new Workflow();
             var server = new Server
             {
                 Services = { AnalyticalServicesWorkflowMethods.BindService(workflow), SessionConfigurationMethods.BindService(new Session()),
@@ -221,11 +227,32 @@ namespace Modelling.Tests.Exchange
                 Ports = { new ServerPort("localhost", int.Parse(File.ReadAllText(argsFile).Split(' ')[0].Substring("--grpc_port=".Length)), ServerCredentials.Insecure) },
             };
             server.Start();
+            if (!start.Wait(TimeSpan.FromSeconds(60)))
+            {
+                server.KillAsync().Wait();
+                Assert.Fail("the add-in did not start");
+            }
+            addIn.UpdateITwinServicesOptions();
+            return server;
+        }
+
+        /// <summary>
+        /// The sample frame, pushed to file before, becomes a new model of the project's iModel
+        /// (its first revision), is pushed twice (a revision each, with the commit message asked
+        /// for) and is then the one model the iModel lists.
+        /// </summary>
+        [Fact]
+        public async Task ModelIsCreatedPushedAndListedThroughTheAddIn()
+        {
+            string local = Path.Combine(m_folder, "frame.xml");
+            Write(OperationType.CreateRepo, local, null);
+            // The project the program saved: its local repository and the model chosen on the hub.
+            Guid project = Guid.NewGuid(), iModel = Guid.NewGuid();
+            ItwinModelInfo.ModelInfo = local + ";" + project + ";Tanks;" + iModel + ";Design;;Frame;sample frame";
+            var workflow = new Workflow();
+            Server server = Start(workflow);
             try
             {
-                Assert.True(start.Wait(TimeSpan.FromSeconds(60)), "the add-in did not start");
-                addIn.UpdateITwinServicesOptions();
-
                 workflow.CommitMessage = "created";
                 NewModelClientSide created = workflow.New.Raise();
                 workflow.CommitMessage = "walls";
@@ -241,6 +268,31 @@ namespace Modelling.Tests.Exchange
                 XElement stored = XDocument.Load(Path.Combine(m_folder, "hub", project.ToString(), iModel.ToString(), created.Model.Id + ".xml")).Root;
                 Assert.Equal(new[] { "created", "walls", "slabs" }, stored.Elements("Revision").Select(r => r.Value));
                 Assert.Equal(12, stored.Elements("Object").Count(o => (string)o.Attribute("type") == "CurveMember"));
+            }
+            finally
+            {
+                await server.KillAsync();
+            }
+        }
+
+        /// <summary>
+        /// The page asks for the local model's design revision history: after a push to file that
+        /// creates the repository and one that updates it, 108 answers with its two revisions,
+        /// newest first.
+        /// </summary>
+        [Fact]
+        public async Task DesignRevisionHistoryOfTheLocalRepositoryThroughTheAddIn()
+        {
+            string local = Path.Combine(m_folder, "frame.xml");
+            Write(OperationType.CreateRepo, local, "frame");
+            Write(OperationType.UpdateRepo, local, "walls");
+            ItwinModelInfo.ModelInfo = local;
+            var workflow = new Workflow();
+            Server server = Start(workflow);
+            try
+            {
+                OnGetDesignRevisionHistoryClientSide history = workflow.History.Raise();
+                Assert.Equal(new[] { "1.1 RCDC walls", "1.0 RCDC frame" }, history.RevisionHistory.Select(r => r.Revision + " " + r.Author + " " + r.Description));
             }
             finally
             {
