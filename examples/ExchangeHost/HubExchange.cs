@@ -20,7 +20,9 @@ namespace ExchangeHost
     /// repository, project and iModel, the model's name), then asks the local server as the
     /// add-in's page does for a new model, two pushes and the list of models; the server raises
     /// each request on the add-in's remote handler, which 108 answers through the ISM runtime's
-    /// hub. The list comes back on the server's notification hub (SignalR, JSON protocol).
+    /// hub. The list comes back on the server's notification hub (SignalR, JSON protocol). Then it
+    /// asks, as the page does, for the local model's design revision history, which the server
+    /// raises on the add-in's local handler and 108 reads from the repository.
     /// </summary>
     internal static class HubExchange
     {
@@ -64,6 +66,14 @@ namespace ExchangeHost
                 foreach (IDictionary model in (IList)listed["models"])
                 {
                     Console.WriteLine("  " + model["id"] + " " + model["name"] + ": " + model["description"]);
+                }
+
+                // The local model's design revision history, newest first.
+                IList history = s_json.Deserialize<List<object>>(web.DownloadString("api/AnalyticalServicesWorkflow/DesignRevisionHistory/" + DateTime.UtcNow.Ticks));
+                Console.WriteLine("Design revision history of the local model: " + history.Count);
+                foreach (IDictionary revision in history)
+                {
+                    Console.WriteLine("  " + revision["revision"] + " " + revision["author"] + ": " + revision["description"]);
                 }
 
                 // The stand-in's hub folder: the model's revisions.
