@@ -779,10 +779,10 @@ namespace MiriTia.AS3600_2018.Footing
                 }
                 else
                 {
-                    // Takes the load on the footing area outside the punching perimeter (in m²),
+                    // Takes V*, the load on the footing area outside the punching perimeter,
                     // subtracts the concrete share 0.75 × factor × √f'c × u × d, then divides by φ
                     // = 0.75.
-                    mTwoWyVus = (mTwoWySpu * (mColBreadthL_CValue * mColBreadthB_CValue - mPunchingArea) / Math.Pow(1000, 2) * ModGeneral.UnitConversionFactor.m_KnFactor - 0.75 * ModGeneral.UnitConstantParameter.mShearVsFactor * Math.Sqrt(mFootingOptionArray[21] * ModGeneral.UnitConversionFactor.m_NSqmmFactor * ModGeneral.UnitConstantParameter.mFcFactor) * (mPunchingPerimeter * ModGeneral.UnitConversionFactor.m_mmFactor * ((mStepData[3, 1] - mFootingOptionArray[6] - 16) * ModGeneral.UnitConversionFactor.m_mmFactor) / 1000)) / 0.75 / ModGeneral.UnitConversionFactor.m_KnFactor;
+                    mTwoWyVus = (mTwoWyVStar * ModGeneral.UnitConversionFactor.m_KnFactor - 0.75 * ModGeneral.UnitConstantParameter.mShearVsFactor * Math.Sqrt(mFootingOptionArray[21] * ModGeneral.UnitConversionFactor.m_NSqmmFactor * ModGeneral.UnitConstantParameter.mFcFactor) * (mPunchingPerimeter * ModGeneral.UnitConversionFactor.m_mmFactor * ((mStepData[3, 1] - mFootingOptionArray[6] - 16) * ModGeneral.UnitConversionFactor.m_mmFactor) / 1000)) / 0.75 / ModGeneral.UnitConversionFactor.m_KnFactor;
                     // Steel stress is the lower of f_sy and the grade constant. The area is one
                     // quarter of the total.
                     mTwoWyAsv = mTwoWyVus * 1000 * 1000 / (Math.Min(ModGeneral.UnitConstantParameter.mSteelGradeBetaFactor, mFootingOptionArray[22]) * (mStepData[3, 1] - mFootingOptionArray[6] - 16)) / 4;
