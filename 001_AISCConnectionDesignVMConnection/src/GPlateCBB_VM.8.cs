@@ -30,7 +30,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // Null is tested first because the branches below read Criteria.Length and index
                 // into the array.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_DC_EndTeeSection.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_DC_EndTeeSection.CreateCollection(Criteria[0]);
@@ -45,7 +45,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(305, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] URBrace_DC_EndPlateMaterialArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_DC_EndPlateMaterial.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_DC_EndPlateMaterial.CreateCollection(Criteria[0]);
@@ -56,7 +56,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(307, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] URBrace_DC_CoverPlatesMaterialArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_DC_CoverPlatesMaterial.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_DC_CoverPlatesMaterial.CreateCollection(Criteria[0]);
@@ -67,7 +67,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(310, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] URBrace_DC_EndWeldArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_DC_EndWeld.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_DC_EndWeld.CreateCollection(Criteria[0]);
@@ -82,7 +82,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(316, "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] URBrace_Claw_AngleArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_Claw_Angle.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_Claw_Angle.CreateCollection(Criteria[0]);
@@ -93,7 +93,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(317, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] URBrace_Claw_MaterialArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_Claw_Material.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_Claw_Material.CreateCollection(Criteria[0]);
@@ -108,7 +108,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(319, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] URBrace_Claw_Bolts_boltArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_Claw_Bolts_bolt.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_Claw_Bolts_bolt.CreateCollection(Criteria[0]);
@@ -119,7 +119,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(328, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] URBrace_Splice_MaterialArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_Splice_Material.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_Splice_Material.CreateCollection(Criteria[0]);
@@ -130,7 +130,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyArticleItemsValues(329, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] URBrace_Splice_Bolts_boltArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryURBrace_Splice_Bolts_bolt.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryURBrace_Splice_Bolts_bolt.CreateCollection(Criteria[0]);
