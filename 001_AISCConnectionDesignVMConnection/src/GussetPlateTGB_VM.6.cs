@@ -552,8 +552,8 @@ namespace AISCConnectionDesignVM.Connections
         // mDatabase.Materials each time it is called, rather than once here. The end plate, cover
         // plate and tie-rod plate material lists below use the same metallic-only filter.
         mArticleFactoryULBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
-        // The End Tee section list is limited to channel-shaped sections.
-        mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel);
+        // The End Tee section list is limited to tee-shaped sections.
+        mArticleFactoryULBranch_DC_EndTeeSection = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Section, ConnectionDesignFramework.Database.SectionFilter>(mDatabase.Sections, Item => mDatabase.Sections[Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Tee);
         mArticleFactoryULBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
         mArticleFactoryULBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<ConnectionDesignFramework.Database.Material, ConnectionDesignFramework.Database.MaterialFilter>(mDatabase.Materials, Item => mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel);
         // Unlike the material and section lists, no filter is given for welds and bolts. What a
@@ -603,7 +603,7 @@ namespace AISCConnectionDesignVM.Connections
       public NameImagePair[] ULBranch_DC_EndTeeSectionArticleContent(string[] Criteria)
       {
         // Uses the same null, one and two criteria handling as the material lists. The sections
-        // offered are already limited to channels by the factory filter, and the criteria narrow
+        // offered are already limited to tees by the factory filter, and the criteria narrow
         // within that.
         if (Criteria == null)
           return mArticleFactoryULBranch_DC_EndTeeSection.CreateCollection();
