@@ -604,7 +604,7 @@ namespace AISCConnectionDesignVM.Connections {
 			public NameImagePair[] FrontRightBraceBoltsArticleContent(string[] Criteria) {
 				// Null means the editor sent no filter at all, so this check must stay ahead of
 				// any indexing into Criteria.
-				if (Criteria == null)
+				if (Criteria == null || Criteria.Length == 0)
 					return mArticleFactoryFrontRightBraceBolts.CreateCollection();
 				else if (Criteria.Length <= 1)
 					return mArticleFactoryFrontRightBraceBolts.CreateCollection(Criteria[0]);
