@@ -30,7 +30,7 @@ namespace AISCConnectionDesignVM.Connections
             public NameImagePair[] FrontBeamToGussetBoltsArticleContent(string[] Criteria)
             {
                 // A null criteria array asks the factory for its collection with no filtering.
-                if (Criteria == null) { return mArticleFactoryFrontBeamToGussetBolts.CreateCollection(); }
+                if (Criteria == null || Criteria.Length == 0) { return mArticleFactoryFrontBeamToGussetBolts.CreateCollection(); }
                 // With exactly one criterion only Criteria[0] reaches the factory. With two or
                 // more, only the first two are passed and any further entries are ignored.
                 if (Criteria.Length <= 1) { return mArticleFactoryFrontBeamToGussetBolts.CreateCollection(Criteria[0]); }
