@@ -506,7 +506,7 @@ namespace SteelSectionsLibrary
             IPoint P1 = Custom.AddPoint(0.0, d + dBot - tfTop);
             IPoint P2 = Custom.AddPoint(-0.5 * bfTop, d + dBot - tfTop);
             IPoint P3 = Custom.AddPoint(0.5 * bfTop, d + dBot - tfTop);
-            IPoint P4 = Custom.AddPoint(-0.5 * bfTop, dBot);
+            IPoint P4 = Custom.AddPoint(-0.5 * bfBot, dBot);
             IPoint P5 = Custom.AddPoint(0.0, dBot);
             IPoint P6 = Custom.AddPoint(0.5 * bfBot, dBot);
             IPoint P7 = Custom.AddPoint(-0.5 * bfBot, 0);
@@ -613,7 +613,7 @@ namespace SteelSectionsLibrary
             double th = 0;
             foreach (var topCoverPlate in topCoverPlates)
             {
-                tt = tt + th + 0.5 * topCoverPlate.Thickness;
+                tt = tt + 0.5 * th + 0.5 * topCoverPlate.Thickness;
                 P[j] = Custom.AddPoint(-0.5 * topCoverPlate.Width, tt);
                 P[++j] = Custom.AddPoint(0.5 * topCoverPlate.Width, tt);
                 // Points are added even when width or thickness is zero, so j keeps advancing by
@@ -633,7 +633,7 @@ namespace SteelSectionsLibrary
             th = 0;
             foreach (var bottomCoverPlate in bottomCoverPlates)
             {
-                tt = tt - th - 0.5 * bottomCoverPlate.Thickness;
+                tt = tt - 0.5 * th - 0.5 * bottomCoverPlate.Thickness;
                 P[j] = Custom.AddPoint(-0.5 * bottomCoverPlate.Width, tt);
                 P[++j] = Custom.AddPoint(0.5 * bottomCoverPlate.Width, tt);
                 if (bottomCoverPlate.Width > 0 && bottomCoverPlate.Thickness > 0)
@@ -702,7 +702,7 @@ namespace SteelSectionsLibrary
             double th = 0;
             foreach (var topCoverPlate in topCoverPlates)
             {
-                tt = tt + th + 0.5 * topCoverPlate.Thickness;
+                tt = tt + 0.5 * th + 0.5 * topCoverPlate.Thickness;
                 P[j] = Custom.AddPoint(-0.5 * topCoverPlate.Width, tt);
                 P[++j] = Custom.AddPoint(0.5 * topCoverPlate.Width, tt);
                 // Points are added even for a plate of zero width or thickness, so j always
@@ -719,7 +719,7 @@ namespace SteelSectionsLibrary
             th = 0;
             foreach (var bottomCoverPlate in bottomCoverPlates)
             {
-                tt = tt - th - 0.5 * bottomCoverPlate.Thickness;
+                tt = tt - 0.5 * th - 0.5 * bottomCoverPlate.Thickness;
                 P[j] = Custom.AddPoint(-0.5 * bottomCoverPlate.Width, tt);
                 P[++j] = Custom.AddPoint(0.5 * bottomCoverPlate.Width, tt);
                 if (bottomCoverPlate.Width > 0 && bottomCoverPlate.Thickness > 0)
