@@ -1013,6 +1013,7 @@ namespace Bentley.Structural.YieldingLines
 			{
 				return;
 			}
+			m_slab = new Tcol(m_tolerances);
 			CalculateAll_InputData();
 
 
