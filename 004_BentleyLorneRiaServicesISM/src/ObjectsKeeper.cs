@@ -496,6 +496,7 @@ namespace Bentley.LorneRia.Services.ISM
             AddKeeperBuiltUpSectionComponent();
             AddKeeperVaryingSection();
             AddKeeperVaryingSectionSegment();
+            AddKeeperTableJoistSection();
             AddKeeperConcrete();
             AddKeeperSteel();
             AddKeeperOtherMaterial();
