@@ -111,11 +111,11 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_05.DesignCode
 
                         // Example: coeff 0.2 and E/Fy 580, so sqrt is about 24.08. Then
                         // 1.12·24.08·2.13 ≈ 57.45, which beats the 1.49·24.08 ≈ 35.88 floor. At or
-                        // below 0.125 the 2.45 form applies instead.
+                        // below 0.125 the 3.14·(1 − 1.54·coeff) form applies instead.
                         if(MathEx.IsGreaterThan(coeff, 0.125))
                             Lambdaps = Math.Max( 1.12 * Math.Sqrt( E / Fy ) * (2.33 - (Pu / (mFactors.PhiOmegaCompression * Ag * Fy))), 1.49 * Math.Sqrt( E / Fy ) );
                         else
-                            Lambdaps = 2.45 * Math.Sqrt( E / Fy );
+                            Lambdaps = 3.14 * Math.Sqrt( E / Fy ) * (1 - 1.54 * coeff);
 
                         break;
                     }
