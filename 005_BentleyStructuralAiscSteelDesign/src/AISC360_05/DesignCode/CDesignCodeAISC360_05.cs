@@ -211,7 +211,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
                 case 5:
                 case 8:
                     if ((EndA == BoundaryCondition.Fixed && Z <= 0.001) || (EndB == BoundaryCondition.Fixed && Math.Abs(aMinLength) <= 0.001)) { ThetaOneDash = 0; }  //check whether Z and alpha*A is zero
-                    else { ThetaOneDash = (AppliedTorque.AppliedTorque / (G * IssP)) * (Math.Cosh(ZByA) - Math.Tanh(lengthByA) * Math.Sinh(ZByA) + 1); }
+                    else { ThetaOneDash = (AppliedTorque.AppliedTorque / (G * IssP)) * (Math.Cosh(ZByA) - Math.Tanh(lengthByA) * Math.Sinh(ZByA) - 1); }
                     break;
                 case 6:
                     if ((EndA == BoundaryCondition.Fixed && Z <= 0.001) || (EndB == BoundaryCondition.Fixed && Math.Abs(aMinLength) <= 0.001)) { ThetaOneDash = 0; }  //check whether Z and alpha*A is zero
@@ -491,7 +491,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
                 case 9:
                     {
                         C = (Math.Tanh(lengthByA) * (lengthByA - Math.Sinh(lengthByA)) + Math.Cosh(lengthByA));
-                        ThetaThreeDash = (AppliedTorque.AppliedTorque / (G * IssP)) * (C * Math.Cosh(ZByA) - lengthByA * Math.Sinh(ZByA) - 1);
+                        ThetaThreeDash = (AppliedTorque.AppliedTorque / (G * IssP)) * ((C / A) * Math.Sinh(ZByA) - (lengthByA / A) * Math.Cosh(ZByA));
                     }
                     break;
                 case 10:
@@ -3445,9 +3445,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         public virtual bool IsTensionFieldActionPermitted(double d, double h, double tw, double bfc, double tfc, double bft, double tft, double DistanceBetweenStiffeners)
         {
             double WebSlenderness = h / tw;
-            // The spacing limit is the larger of 3 and 260 / (h/tw): slenderness 100 gives 3. All
+            // The spacing limit is the smaller of 3 and (260 / (h/tw))^2: slenderness 100 gives 3. All
             // three tests must pass.
-            bool WebSlendernessTest = MathEx.IsLessOrEqualThan(DistanceBetweenStiffeners / h, Math.Max(3, 260 / WebSlenderness));
+            bool WebSlendernessTest = MathEx.IsLessOrEqualThan(DistanceBetweenStiffeners / h, Math.Min(3, MathEx.Sqr(260 / WebSlenderness)));
             bool FlangeAreaTest = MathEx.IsLessOrEqualThan(2 * d * tw / (bfc * tfc + bft * tft), 2.5);
             bool FlangeSlendernessTest = MathEx.IsLessOrEqualThan(h / bfc, 6) && MathEx.IsLessOrEqualThan(h / bft, 6);
             return (WebSlendernessTest && FlangeAreaTest && FlangeSlendernessTest);
@@ -3652,9 +3652,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         {
             double FAreaByWebArea = TotalFlangeAreaToWebAreaRatio(bft, tft, bfb, tfb, tw, AverageWebHeight);
             double FSlenderness = DepthToFlangeWidthRatio(bfb,bft,AverageWebHeight);
-            // The ratio from TotalFlangeAreaToWebAreaRatio must be at least 1.25 and the
+            // The ratio from TotalFlangeAreaToWebAreaRatio must be at most 1.25 and the
             // depth-to-narrower-flange ratio at most 6.
-            return (MathEx.IsGreaterOrEqualThan(FAreaByWebArea, 1.25) && MathEx.IsLessOrEqualThan(FSlenderness, 6.0));
+            return (MathEx.IsLessOrEqualThan(FAreaByWebArea, 1.25) && MathEx.IsLessOrEqualThan(FSlenderness, 6.0));
         }
         #endregion
         #region Tension Members
