@@ -376,12 +376,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
         #region Flexure & Compression per CG1
 
         /// <summary>
-        /// Returns null when mPco or mMcInPlane is absent, which includes any time before
+        /// Returns null when mPcInPlane or mMcInPlane is absent, which includes any time before
         /// CalculateSingleAxisIntermediateResults has run.
         /// </summary>
         private double? GetInPlaneFlexureAndCompressionInteraction()
         {
-            if (mPco == null || mMcInPlane == null)
+            if (mPcInPlane == null || mMcInPlane == null)
             {
                 return null;
             }
@@ -394,12 +394,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
         }
 
         /// <summary>
-        /// Returns null when mPrInPlane or mMcxOutOfPlane is absent. The out-of-plane ratio also
+        /// Returns null when mPco or mMcxOutOfPlane is absent. The out-of-plane ratio also
         /// takes Cb from the flexure capacities.
         /// </summary>
         private double? GetOutOfPlaneFlexureAndCompressionInteraction()
         {
-            if (mPrInPlane == null || mMcxOutOfPlane == null)
+            if (mPco == null || mMcxOutOfPlane == null)
             {
                 return null;
             }
