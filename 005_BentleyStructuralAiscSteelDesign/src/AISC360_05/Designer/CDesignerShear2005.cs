@@ -59,7 +59,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
             if (mFcrShearRoundHSS != null)
                 return GetMember().NominalShearStrengthCircularSection(mFcrShearRoundHSS.Value);
             if (mAwx != null)
-                return GetMember().NominalShearStrengthy(1, mAwx.Value);
+                return GetMember().NominalShearStrengthx(1, mAwx.Value);
             return null;
         }
 
