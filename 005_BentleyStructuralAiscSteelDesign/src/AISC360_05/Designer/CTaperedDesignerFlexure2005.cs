@@ -507,9 +507,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 			mFLBFcrCriticalStresst = mResultCalculator.CalculateIntermediateResult(GetFLBFcrCriticalStresst);
 			mMnFlangeLocalBucklingx = mResultCalculator.CalculateIntermediateResult(GetMnFlangeLocalBucklingx);
 
-			// The demand here is the force's Mr, whereas the other x-direction capacities use the
-			// amplified Mampx.
-			mPhiMnFlangeLocalBucklingx = mResultCalculator.CalculateCapacity(GetPhiFlangeLocalBucklingx, GetForceMr());
+			// The demand here is the amplified Mampx, as for the other x-direction capacities.
+			mPhiMnFlangeLocalBucklingx = mResultCalculator.CalculateCapacity(GetPhiFlangeLocalBucklingx, mStabilityResults.Mampx);
 
 			mMnFlangeLocalBucklingy = mResultCalculator.CalculateIntermediateResult(GetMnFlangeLocalBucklingy);
 			mPhiMnFlangeLocalBucklingy = mResultCalculator.CalculateCapacity(GetPhiFlangeLocalBucklingy, mStabilityResults.Mampy);
