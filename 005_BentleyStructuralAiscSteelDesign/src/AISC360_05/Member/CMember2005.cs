@@ -63,7 +63,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 			// moment in magnitude. The minor moment ratio must also be below 0.05. For example,
 			// Mry/Mcy = 0.04 qualifies and 0.05 does not. In the base class IsDoublySymmetric is
 			// false, so this needs an override to ever be true.
-			return this.IsRolledSection() && this.IsDoublySymmetric() && MathEx.IsGreaterThan(Math.Abs(Mrx), Math.Abs(Mry)) && MathEx.IsLessThan(Mry / Mcy, 0.05);
+			return this.IsRolledSection() && this.IsDoublySymmetric() && MathEx.IsGreaterThan(Math.Abs(Mrx), Math.Abs(Mry)) && MathEx.IsLessThan(Math.Abs(Mry / Mcy), 0.05);
 		}
 
 		public virtual bool DoubleAndSingleSymmetricMembersInFlexureAndAxialForceApply(bool PositiveMoment)
