@@ -525,7 +525,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         private double GetMaxWebSlenderness()
         {
             double coef = 0;
-            for (int i = 1; i < mSection.Segments.Count; i++)
+            for (int i = 0; i < mSection.Segments.Count; i++)
             {
                 if (!IsJoin(i) && !IsUnstiffened(i))
                 {
@@ -542,7 +542,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         private double GetMaxWebLength()
         {
             double length = 0;
-            for (int i = 1; i < mSection.Segments.Count; i++)
+            for (int i = 0; i < mSection.Segments.Count; i++)
             {
                 if (!IsJoin(i) && !IsUnstiffened(i))
                 {
