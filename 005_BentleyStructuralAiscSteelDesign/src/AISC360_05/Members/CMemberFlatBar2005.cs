@@ -255,7 +255,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return mDesignCode.PureShearStressTypeA(
                 GetMajorStaticalMomentShapeSolidRectBar(),
-                GetMajorStaticalMomentShapeSolidRectBar(),
+                GetMinorStaticalMomentShapeSolidRectBar(),
                 mSection.IrrP,
                 mSection.IttP,
                 mSection.b,
