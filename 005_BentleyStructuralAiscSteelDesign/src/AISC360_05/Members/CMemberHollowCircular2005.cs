@@ -414,7 +414,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         {
             return mDesignCode.PureShearTorsionShapeHollowCircular(
                 Ms,
-                (mSection.D / 2) - mSection.t,
+                mSection.D / 2,
                 GetSectionJ());
         }
 
