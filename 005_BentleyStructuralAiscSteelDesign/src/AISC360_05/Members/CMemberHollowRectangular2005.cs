@@ -348,7 +348,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             // expression. A compact web returns null, meaning no web local buckling limit applies.
             return GetWebSlendernessClassification(PositiveMoment) != SectionClassifier.EFlexureSlendernessClassification.ClassCompact
                 ? (double?)mDesignCode.NominalWLBForSquareAndRectangularHSSAndBoxShapedMembersWithNonCompactWebs(MpPlasticBendingMomentx(),
-                                                            GetMaterialFy(), GetMaterialE(), mSection.SrrPPos, mSection.H - 3 * mSection.tf, mSection.tf)
+                                                            GetMaterialFy(), GetMaterialE(), mSection.SrrPPos, mSection.H - 3 * mSection.tw, mSection.tw)
                 : default(double?);
         }
 
