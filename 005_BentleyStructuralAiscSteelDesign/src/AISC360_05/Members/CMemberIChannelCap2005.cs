@@ -264,7 +264,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             }
             else if (MathEx.IsLessThan((double)Lp, Lb(PositiveMoment)) && MathEx.IsLessOrEqualThan(Lb(PositiveMoment), (double)Lr))
             {
-                return mDesignCode.NominalLTBForOtherIShapedMembersCaseB((double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), (double)Rpc, (double)Cb, (double)FL, mSection.SrrPos, Lb(PositiveMoment), (double)Lp, (double)Lr);
+                return mDesignCode.NominalLTBForOtherIShapedMembersCaseB((double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), (double)Rpc, (double)Cb, (double)FL, CompressionSectionModulusx(PositiveMoment), Lb(PositiveMoment), (double)Lp, (double)Lr);
             }
             else
             {
