@@ -404,9 +404,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
         private double? MpPlasticBendingMomentCompressionx(bool PositiveMoment)
         {
-  	        // Used by the strength checks of either sign; it always passes SrrPos as the elastic
-  	        // modulus.
-  	        return MpPlasticBendingMomentx(GetDesignChapter(PositiveMoment), mSection.SrrPos);
+  	        // Used by the strength checks of either sign; it passes the compression-side elastic
+  	        // modulus for that sign.
+  	        return MpPlasticBendingMomentx(GetDesignChapter(PositiveMoment), CompressionSectionModulusx(PositiveMoment));
         }
 
         /// <summary>
