@@ -107,7 +107,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
 		private double? LLBCriticalStressForWeb(bool PositiveMoment)
 		{
-			return GetWebSlendernessClassification(PositiveMoment) == EFlexureSlendernessClassification.ClassSlender ? mDesignCode.CriticalStressForSingleAnglesWithSlenderLegs(GetMaterialE(), GetLegWidthInFlexuralCompression(PositiveMoment), mSection.t) : (double?)null;
+			return GetWebSlendernessClassification(PositiveMoment) == EFlexureSlendernessClassification.ClassSlender ? mDesignCode.CriticalStressForSingleAnglesWithSlenderLegs(GetMaterialE(), mSection.d, mSection.t) : (double?)null;
 		}
 
 		private double? LLBCriticalStressx(bool PositiveMoment)
