@@ -251,11 +251,11 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 					case EFlexureSlendernessClassification.ClassNonCompact:
 						// For the rotated x axis, the minor-axis I-shape rule applies, using the
 						// Mp from MpPlasticBendingMomentx's rotated branch.
-						return mDesignCode.NominalFLBForIShapedMembersAndChannelsBentAboutMinorAxisWithNonCompactFlanges(MpPlasticBendingMomentx(PositiveMoment), GetMaterialFy(), mSection.SttNeg, GetFlangeSlendernessLambda(PositiveMoment), GetFlangeSlendernessLambdap(PositiveMoment), GetFlangeSlendernessLambdar(PositiveMoment));
+						return mDesignCode.NominalFLBForIShapedMembersAndChannelsBentAboutMinorAxisWithNonCompactFlanges(MpPlasticBendingMomentx(PositiveMoment), GetMaterialFy(), mSection.SrrPNeg, GetFlangeSlendernessLambda(PositiveMoment), GetFlangeSlendernessLambdap(PositiveMoment), GetFlangeSlendernessLambdar(PositiveMoment));
 					case EFlexureSlendernessClassification.ClassSlender:
 						// A slender flange gives a capacity only when the caller supplies Fcr.
 						if (Fcr != null)
-							return mDesignCode.NominalFLBForIShapedMembersAndChannelsBentAboutMinorAxisWithSlenderFlanges(Fcr.Value, mSection.SttNeg);
+							return mDesignCode.NominalFLBForIShapedMembersAndChannelsBentAboutMinorAxisWithSlenderFlanges(Fcr.Value, mSection.SrrPNeg);
 						return null;
 					default:
 						return null;
@@ -369,7 +369,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
 
 		private double GetMinorFlangeStaticalMomentShapeTee()
 		{
-			return (mSection.bf - mSection.tw) / 2 * mSection.tf * ((mSection.tw / 2) - (mSection.bf - mSection.tw) / 2);
+			return (mSection.bf - mSection.tw) / 2 * mSection.tf * ((mSection.tw / 2) + (mSection.bf - mSection.tw) / 4);
 		}
 
 		private double GetMajorWebStaticalMomentShapeTee()
