@@ -89,36 +89,38 @@ namespace Bentley.Structural.AiscSteelDesign
         }
 
         /// <summary>
-        /// Null unless both the right beam and the right hinge are present. When they are, the
-        /// bottom column must also be present, because its depth d is read even for the right side.
+        /// Null unless both the right beam and the right hinge are present. The column depth d is
+        /// the bottom column's, or the top column's when there is no bottom column.
         /// </summary>
         private Nullable<double> GetRightMv()
         {
             if (m_rightBeam != null &&
-                m_rightPlasticHinge != null)
+                m_rightPlasticHinge != null &&
+                (m_bottomColumn ?? m_topColumn) != null)
             {
                 // The second argument is the beam's Fy times Z, passed to both Vh1 and Vh2.
                 double vh1 = m_designCode.Vh1(m_rightBeam.Ry, m_rightBeam.Fy*m_rightBeam.Z, m_rightPlasticHinge.Lh, m_rightPlasticHinge.Vg);
                 double vh2 = m_designCode.Vh2(m_rightBeam.Ry, m_rightBeam.Fy*m_rightBeam.Z, m_rightPlasticHinge.Lh, m_rightPlasticHinge.Vg);
 
-                return m_designCode.Mvi(vh1, vh2, m_bottomColumn.d, m_rightPlasticHinge.Sh);
+                return m_designCode.Mvi(vh1, vh2, (m_bottomColumn ?? m_topColumn).d, m_rightPlasticHinge.Sh);
             }
 
             return null;
         }
 
         /// <summary>
-        /// Same preconditions as the right side, including the use of the bottom column's depth.
+        /// Same preconditions as the right side, including the choice of column depth.
         /// </summary>
         private Nullable<double> GetLeftMv()
         {
             if (m_leftBeam != null &&
-                m_leftPlasticHinge != null)
+                m_leftPlasticHinge != null &&
+                (m_bottomColumn ?? m_topColumn) != null)
             {
                 double vh1 = m_designCode.Vh1(m_leftBeam.Ry, m_leftBeam.Fy * m_leftBeam.Z, m_leftPlasticHinge.Lh, m_leftPlasticHinge.Vg);
                 double vh2 = m_designCode.Vh2(m_leftBeam.Ry, m_leftBeam.Fy * m_leftBeam.Z, m_leftPlasticHinge.Lh, m_leftPlasticHinge.Vg);
 
-                return m_designCode.Mvi(vh1, vh2, m_bottomColumn.d, m_leftPlasticHinge.Sh);
+                return m_designCode.Mvi(vh1, vh2, (m_bottomColumn ?? m_topColumn).d, m_leftPlasticHinge.Sh);
             }
 
             return null;
