@@ -240,17 +240,17 @@ namespace Bentley.Structural.AiscSteelDesign
 
         protected Double GetM25t()
         {
-            return mForce.M25t;
+            return Math.Abs(mForce.M25t);
         }
 
         protected Double GetM50t()
         {
-            return mForce.M50t;
+            return Math.Abs(mForce.M50t);
         }
 
         protected Double GetM75t()
         {
-            return mForce.M75t;
+            return Math.Abs(mForce.M75t);
         }
 
         protected Double GetM100t()
