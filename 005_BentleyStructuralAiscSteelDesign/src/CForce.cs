@@ -90,13 +90,14 @@ namespace Bentley.Structural.AiscSteelDesign
         public void SetTorque(int index, Torque torque)
         {
             CheckStillBuilding();
-            if (0 <= index && index < NumberOfTorques)
+            int size = (mTorques == null) ? 0 : (mTorques.GetLength(0));
+            if (0 <= index && index < size)
             {
                 mTorques[index] = torque;
             }
             else
             {
-                throw (new Exception(String.Format("index {0} is out of bound. Size of the Torque array is {1}.", (int)index, NumberOfTorques)));
+                throw (new Exception(String.Format("index {0} is out of bound. Size of the Torque array is {1}.", (int)index, size)));
             }
         }
 
