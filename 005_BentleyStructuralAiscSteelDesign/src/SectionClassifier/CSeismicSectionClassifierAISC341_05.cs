@@ -207,11 +207,11 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
         {
             ISeismicSegmentClassificationAISC341_05 UniStifClassification = GetUnistiffnedElementClassification();
             ISeismicSegmentClassificationAISC341_05 StifClassification = GetStiffenedElementClassification();
-            if(MathExtensions.MathEx.IsZero(StifClassification.Lambda))
+            if((StifClassification == null) || MathExtensions.MathEx.IsZero(StifClassification.Lambda))
             {
                 return UniStifClassification;
             }
-            if(MathExtensions.MathEx.IsZero(UniStifClassification.Lambda))
+            if((UniStifClassification == null) || MathExtensions.MathEx.IsZero(UniStifClassification.Lambda))
             {
                 return StifClassification;
             }
