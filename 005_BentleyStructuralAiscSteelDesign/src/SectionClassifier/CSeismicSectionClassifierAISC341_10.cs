@@ -194,11 +194,11 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
         {
             ISeismicSegmentClassificationAISC341_10 UniStifClassification = GetUnistiffnedElementClassification();
             ISeismicSegmentClassificationAISC341_10 StifClassification = GetStiffenedElementClassification();
-            if(MathExtensions.MathEx.IsZero(StifClassification.Lambda))
+            if(StifClassification == null || MathExtensions.MathEx.IsZero(StifClassification.Lambda))
             {
                 return UniStifClassification;
             }
-            if(MathExtensions.MathEx.IsZero(UniStifClassification.Lambda))
+            if(UniStifClassification == null || MathExtensions.MathEx.IsZero(UniStifClassification.Lambda))
             {
                 return StifClassification;
             }
