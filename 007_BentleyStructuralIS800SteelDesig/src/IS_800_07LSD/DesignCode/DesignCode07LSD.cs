@@ -187,7 +187,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
                     break;
                 case SteelSectionsLibrary.EShape.DoubleAngle:
                     pnaDepth = pnaDepth - tf1;
-                    Zpf = Zp - (tw * (pnaDepth - tf1) * (0.5 * (pnaDepth - tf1))) - tw * (d + tf1 - pnaDepth) * 0.5 * (d + tf1 - pnaDepth);
+                    Zpf = Zp - (tw * pnaDepth * (0.5 * pnaDepth)) - tw * (d - pnaDepth) * 0.5 * (d - pnaDepth);
                     break;
                 case SteelSectionsLibrary.EShape.Tee:
                     // The web spans depths tf1 to tf1 + d. The three cases cover a plastic neutral
@@ -224,7 +224,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
                     Zpf = Zp;
                     break;
                 case SteelSectionsLibrary.EShape.StarAngle:
-                    Zpf = Zp - 2 * (tw * (pnaDepth - tf1) * (0.5 * (pnaDepth - tf1)) - tw * (d + tf1 - pnaDepth) * 0.5 * (d + tf1 - pnaDepth));
+                    Zpf = Zp - 2 * (tw * (pnaDepth - tf1) * (0.5 * (pnaDepth - tf1)) + tw * (d + tf1 - pnaDepth) * 0.5 * (d + tf1 - pnaDepth));
                     break;
             }
             return Zpf;
