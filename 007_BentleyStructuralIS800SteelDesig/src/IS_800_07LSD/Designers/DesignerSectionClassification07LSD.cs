@@ -186,8 +186,10 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
             Results.SectionClassificatioIntermediateResults.WebElementSemicompactLimit[Index] = m_webElementLamdaSemicompactLimit;
             Results.SectionClassificatioIntermediateResults.SumOfLegsElementLambda[Index] = m_sumOfLegsElementLamda;
             Results.SectionClassificatioIntermediateResults.SumOfLegsElementLambdaLimit[Index] = m_sumOfLegsElementLamdaLimit;
-            Results.SectionClassificatioIntermediateResults.FlangeElementClassification[Index] = m_flangeElementClassification.SlendernessClassification;
-            Results.SectionClassificatioIntermediateResults.WebElementClassification[Index] = m_webElementClassification.SlendernessClassification;
+            if (m_flangeElementClassification != null)
+                Results.SectionClassificatioIntermediateResults.FlangeElementClassification[Index] = m_flangeElementClassification.SlendernessClassification;
+            if (m_webElementClassification != null)
+                Results.SectionClassificatioIntermediateResults.WebElementClassification[Index] = m_webElementClassification.SlendernessClassification;
 
             // For Channel, I and Angle shapes only the flange slender limit is recorded. All other
             // shapes also record the web slender limit.
