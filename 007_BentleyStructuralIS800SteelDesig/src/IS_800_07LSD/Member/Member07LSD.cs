@@ -131,14 +131,15 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member
 
         /// <summary>
         /// Call this before reading classifications whenever the axial force or bending state
-        /// changes. It drops the cached classifier and the cached flange and web results so they
-        /// are rebuilt with the new values.
+        /// changes. It drops the cached classifier and the cached flange, web and sum-of-legs
+        /// results so they are rebuilt with the new values.
         /// </summary>
         public void InitializeClassification(bool isBendingPresent, Double Ps)
         {
             m_sectionClassifier = null;
             m_webClassification = null;
             m_flangeClassification = null;
+            m_sumOfLegsClassification = null;
             m_isBendingPresentInMember = isBendingPresent;
             m_Ps = Ps;
         }
