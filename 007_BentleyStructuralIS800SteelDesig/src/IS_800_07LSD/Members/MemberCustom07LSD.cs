@@ -83,6 +83,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
                 if (!IsJoin(Segment) && IsStiffened(Segment) && (m_section.Segments[Segment].Length.IsGreaterThan(maxLength)))
                 {
                     maxSegment = Segment;
+                    maxLength = m_section.Segments[Segment].Length;
                 }
             }
             if (maxSegment != -1)
