@@ -421,7 +421,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.DesignCode
         public double CombinedBendingPlusCompStressMemberStabilityRequirementWSDEq1(double fc, double facy, double Ky, double Cmy, double fbcy, double fabcy, double K_LT, double fbcz, double fabcz)
         {
             m_calculator.AddReference(ReferencesIS_800_07WSD.SEC_11_5_2_a, EPriority.High);
-            return Math.Abs(fc / facy) + Math.Abs(0.6 * Ky * (Cmy * fbcy / fabcy)) + Math.Abs(K_LT * (fbcz / fabcz));
+            return Math.Abs(fc / facy) + Math.Abs(Ky * (Cmy * fbcy / fabcy)) + Math.Abs(K_LT * (fbcz / fabcz));
         }
 
         public double CombinedBendingPlusCompStressMemberStabilityRequirementWSDEq2(double fc, double facz, double Ky, double Cmy, double fbcy, double fabcy, double Kz, double Cmz, double fbcz, double fabcz)
