@@ -146,9 +146,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
             // The section class is the greater enum value of the flange and web classes, and on a
             // tie the web's value is taken. Every modulus and allowable stress below depends on
             // it.
-            if (m_flangeElementClassification.SlendernessClassification > m_webElementClassification.SlendernessClassification)
+            if (m_flangeElementClassification != null && (m_webElementClassification == null || m_flangeElementClassification.SlendernessClassification > m_webElementClassification.SlendernessClassification))
                 secClass = m_flangeElementClassification.SlendernessClassification;
-            else
+            else if (m_webElementClassification != null)
                 secClass = m_webElementClassification.SlendernessClassification;
             }
 
