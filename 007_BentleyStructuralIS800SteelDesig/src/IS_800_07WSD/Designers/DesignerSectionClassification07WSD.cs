@@ -178,8 +178,10 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
             Results.SectionClassificatioIntermediateResultsWSD.SumOfLegsElementLambda[Index] = m_sumOfLegsElementLamda;
             Results.SectionClassificatioIntermediateResultsWSD.SumOfLegsElementLambdaLimit[Index] = m_sumOfLegsElementLamdaLimit;
 
-            Results.SectionClassificatioIntermediateResultsWSD.FlangeElementClassification[Index] = m_flangeElementClassification.SlendernessClassification;
-            Results.SectionClassificatioIntermediateResultsWSD.WebElementClassification[Index] = m_webElementClassification.SlendernessClassification;
+            if (m_flangeElementClassification != null)
+                Results.SectionClassificatioIntermediateResultsWSD.FlangeElementClassification[Index] = m_flangeElementClassification.SlendernessClassification;
+            if (m_webElementClassification != null)
+                Results.SectionClassificatioIntermediateResultsWSD.WebElementClassification[Index] = m_webElementClassification.SlendernessClassification;
 
              // Angle, channel and wide-flange sections record only the flange slender limit, while
              // every other shape records both the flange and web limits.
