@@ -179,9 +179,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Members
                     endPoint = endPoint.RotatedAboutZ(m_section.AngleP);
                     MathExtensions.XYZ.xyz rotatedPoint = Point.RotatedAboutZ(m_section.AngleP);
                     // Clamped at zero, so a segment lying wholly on the other side of the point
-                    // yields zero, and the minimum then drops to zero.
+                    // yields zero and is left out of the minimum.
                     double segmentDistance = PositiveMoment ? Math.Max(Math.Max(startPoint.y, endPoint.y) - rotatedPoint.y, MathExtensions.MathEx.ZERO) : Math.Max(-Math.Min(startPoint.y, endPoint.y) + rotatedPoint.y, MathExtensions.MathEx.ZERO);
-                    if (!distance.HasValue || segmentDistance < distance)
+                    if (MathExtensions.MathEx.IsGreaterThan(segmentDistance, MathExtensions.MathEx.ZERO) && (!distance.HasValue || segmentDistance < distance))
                         distance = segmentDistance;
                 }
             }
