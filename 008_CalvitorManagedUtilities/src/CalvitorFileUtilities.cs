@@ -128,8 +128,9 @@ namespace CalvitorManagedUtilities
             {
                 // The install folder wins when it exists; the CommonApplicationData fallback is
                 // returned without checking that it exists.
-                var reportsFolder = Path.Combine(CalvitorFolderPath, @"ProgramData\Reports\");
-                if (Directory.Exists(reportsFolder)) return reportsFolder;
+                var installFolder = CalvitorFolderPath;
+                var reportsFolder = installFolder == null ? null : Path.Combine(installFolder, @"ProgramData\Reports\");
+                if (reportsFolder != null && Directory.Exists(reportsFolder)) return reportsFolder;
 
                 string commonAppData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                 reportsFolder = Path.Combine(commonAppData, @"Bentley\Engineering\STAAD Foundation Advanced\Reports");
