@@ -39,9 +39,9 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         /// <see cref="AnalyticalServicesWorkflowMethodsBase.OnPullLocalStream(IAsyncStreamReader{SuccessMessage}, IServerStreamWriter{EmptyMessage}, ServerCallContext)"/>
         public override async Task OnPullLocalStream(IAsyncStreamReader<SuccessMessage> requestStream, IServerStreamWriter<EmptyMessage> responseStream, ServerCallContext context)
         {
-            // The loop never exits, so the call stays open for the life of the client and serves
-            // one pull per pass.
-            while (true)
+            // The loop runs until the call is cancelled or the client ends its stream, so the call
+            // stays open for the life of the client and serves one pull per pass.
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
@@ -53,7 +53,10 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
                     await responseStream.WriteAsync(new EmptyMessage());
                     // Waits for the client to report the result of the pull it was just told to
                     // run.
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
 
                     // An error text is only logged. The Success flag alone decides what is passed
                     // to PullCompleted.
@@ -77,14 +80,17 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         {
             // Uses the same prompt-then-reply cycle as OnPullLocalStream, but for pushes on the
             // workflow service.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     m_analyticalServicesWorkflowService.SleepUntilPushRequested();
                     // Written only after a push is requested. It tells the client to push.
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
 
                     if (!string.IsNullOrEmpty(requestStream.Current.Error))
                     {
@@ -198,13 +204,16 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         {
             // Serves one revision history request per pass, using the same prompt-then-reply cycle
             // as the pull stream.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     m_designRevisionHistoryService.SleepUntilRevisionHistoryRequested();
                     await responseStream.WriteAsync(new ErrorMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
                     // ToList copies the repeated field into a new list before it is handed on.
                     var revisionHistory = requestStream.Current.RevisionHistory.ToList();
 
@@ -229,13 +238,16 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         {
             // Serves one models request per pass. Unlike the pull and push streams, failures are
             // also reported to the web page.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     m_modelService.SleepUntilModelsRequested();
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
                     var clientSideModel = requestStream.Current;
 
                     if (!string.IsNullOrEmpty(requestStream.Current.Error))
@@ -264,14 +276,17 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         /// <see cref="AnalyticalServicesWorkflowMethodsBase.OnNewModelIModelHub(IAsyncStreamReader{NewModelClientSide}, IServerStreamWriter{EmptyMessage}, ServerCallContext)"/>
         public override async Task OnNewModelIModelHub(IAsyncStreamReader<NewModelClientSide> requestStream, IServerStreamWriter<EmptyMessage> responseStream, ServerCallContext context)
         {
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     // Serves one new-model request per pass.
                     m_modelService.SleepUntilNewModelRequested();
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
                     var clientSideModel = requestStream.Current;
 
                     if (!string.IsNullOrEmpty(requestStream.Current.Error))
@@ -322,13 +337,16 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         {
             // This uses the same cycle as OnPullLocalStream, but pulls are requested and completed
             // through ModelService rather than the workflow service.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     m_modelService.SleepUntilPullRequested();
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
 
                     if (!string.IsNullOrEmpty(requestStream.Current.Error))
                     {
@@ -349,13 +367,16 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         public override async Task OnPushStreamIModelHub(IAsyncStreamReader<SuccessMessage> requestStream, IServerStreamWriter<EmptyMessage> responseStream, ServerCallContext context)
         {
             // This uses the same cycle as OnPushLocalStream, completing through ModelService.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     m_modelService.SleepUntilPushRequested();
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
 
                     if (!string.IsNullOrEmpty(requestStream.Current.Error))
                     {
@@ -377,7 +398,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         {
             // Cancel requests follow the same prompt-then-reply cycle. The client's Success flag
             // is passed to CancelCompleted.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
@@ -385,7 +406,10 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
                     // while one of those is still waiting for its reply.
                     m_modelService.SleepUntilCancelRequested();
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
 
                     if (!string.IsNullOrEmpty(requestStream.Current.Error))
                     {
@@ -405,14 +429,17 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         /// <see cref="AnalyticalServicesWorkflowMethodsBase.OnGetModelConfig(IAsyncStreamReader{ModelInfo}, IServerStreamWriter{EmptyMessage}, ServerCallContext)"/>
         public override async Task OnGetModelConfig(IAsyncStreamReader<ModelInfo> requestStream, IServerStreamWriter<EmptyMessage> responseStream, ServerCallContext context)
         {
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     // Serves one read of the model configuration per pass.
                     m_modelService.SleepUntilGetModelRequested();
                     await responseStream.WriteAsync(new EmptyMessage());
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
                     // Here the client's reply carries the data: the model info it sends becomes
                     // the service's Model.
                     var serverSideModelInfo = requestStream.Current;
@@ -434,7 +461,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         {
             // The direction is reversed here. The server sends the current Model as the prompt,
             // and the client replies with an empty acknowledgement.
-            while (true)
+            while (!context.CancellationToken.IsCancellationRequested)
             {
                 try
                 {
@@ -442,7 +469,10 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
                     // Model is read only after the set request, so the value held at that moment
                     // is what the client receives.
                     await responseStream.WriteAsync(m_modelService.Model);
-                    await requestStream.MoveNext();
+                    if (!await requestStream.MoveNext())
+                    {
+                        break;
+                    }
 
                     // Completion is reported only after the client has acknowledged receiving the
                     // model.
