@@ -35,8 +35,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
         #region AccessToken
         /// <summary>
         /// Each cycle waits for AccessTokenService to signal a frontend request, sends the
-        /// authority to the client, then reads one reply and hands its token over. The loop has no
-        /// exit of its own and ends only when a call throws.
+        /// authority to the client, then reads one reply and hands its token over. The loop ends
+        /// when the client closes its request stream or when a call throws.
         /// </summary>
         public override async Task FrontendAccessTokenStream(IAsyncStreamReader<AccessTokenRequest> requestStream, IServerStreamWriter<StringMessage> responseStream,
             ServerCallContext context)
@@ -46,7 +46,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
                 m_accessTokenService.SleepThreadFrontendAccessTokenRequested();
                 await responseStream.WriteAsync(new StringMessage{Value = m_accessTokenService.FrontendAuthority});
 
-                await requestStream.MoveNext();
+                if (!await requestStream.MoveNext())
+                    return;
                 // The token is handed over before the error check, so a reply that carries an
                 // Error still provides its AccessToken value. The continue below only skips the
                 // trace log.
@@ -74,7 +75,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.GrpcCommunication
                 m_accessTokenService.SleepThreadBackendAccessTokenRequested();
                 await responseStream.WriteAsync(new StringMessage{Value = m_accessTokenService.BackendAuthority});
 
-                await requestStream.MoveNext();
+                if (!await requestStream.MoveNext())
+                    return;
                 m_accessTokenService.ProvideBackendAccessToken(requestStream.Current.AccessToken);
                 
                 if (!string.IsNullOrEmpty(requestStream.Current.Error))
