@@ -93,8 +93,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Http
             {
                 // Error bodies on this path are read as the ErrorResponse shape, unlike
                 // MakeHttpRequest, which logs the raw text.
-                ErrorResponse err = JsonConvert.DeserializeObject<ErrorResponse>(stringResponse);
-                m_logger.LogError(err.Message);
+                m_logger.LogError(GetErrorMessage(stringResponse));
                 return null;
             }
         }
@@ -133,8 +132,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Http
             }
             else
             {
-                ErrorResponse err = JsonConvert.DeserializeObject<ErrorResponse>(stringResponse);
-                m_logger.LogError(err.Message);
+                m_logger.LogError(GetErrorMessage(stringResponse));
                 return null;
             }
         }
@@ -159,8 +157,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Http
                 return true;
             }
 
-            ErrorResponse err = JsonConvert.DeserializeObject<ErrorResponse>(stringResponse);
-            m_logger.LogError(err.Message);
+            m_logger.LogError(GetErrorMessage(stringResponse));
             return false;
         }
 
@@ -185,8 +182,7 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Http
                 return new SuccessResponse<TResponse> { IsSuccess = true, Response = datareceived };
             }
 
-            ErrorResponse err = JsonConvert.DeserializeObject<ErrorResponse>(stringResponse);
-            m_logger.LogError(err.Message);
+            m_logger.LogError(GetErrorMessage(stringResponse));
             return new SuccessResponse<TResponse> { IsSuccess = false, Response = null };
         }
 
@@ -242,6 +238,19 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Http
                 m_logger.LogError(string.Format("Request to {0} failed with: {1}, activityId: {2}", request.RequestUri, response.StatusCode, activityId));
             }
             return response;
+        }
+
+        private string GetErrorMessage(string stringResponse)
+        {
+            try
+            {
+                ErrorResponse err = JsonConvert.DeserializeObject<ErrorResponse>(stringResponse);
+                return err?.Message ?? stringResponse;
+            }
+            catch (JsonException)
+            {
+                return stringResponse;
+            }
         }
 
         #endregion
