@@ -535,8 +535,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                     if (result != null)
                     {
                         // A result whose section or result part is missing stores nothing. It also
-                        // does not mark the selection as failed, so IsDesignCompleted can still
-                        // become true.
+                        // marks the selection as failed, so IsDesignCompleted becomes false.
                         if (result.Item1 != null && result.Item2 != null)
                         {
                             IS800LSDMemberDesignResultInfo memberResultInfo = new IS800LSDMemberDesignResultInfo(this, IS800LSDDriver)
@@ -546,6 +545,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                             };
                             memberResultInfo.ExtractResults(result.Item2, (entry.Value as Structural.IS800SteelDesignLibrary.IS_800_07LSD.IMemberDesign07LSD).Criteria);
                             MemberResultInfoList.Add(entry.Key, memberResultInfo);
+                        }
+                        else
+                        {
+                            IS800LSDDriver.LogErrorMessage(
+                                $"Unable to extract design results for member at {MemberNo} for profile {entry.Key}"
+                                );
+
+                            selectionFailed = true;
                         }
                     }
                     else
