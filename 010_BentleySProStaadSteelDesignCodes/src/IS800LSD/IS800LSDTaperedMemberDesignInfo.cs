@@ -152,6 +152,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
         {
             try
             {
+                m_TaperedMemberList.Clear();
                 PopulateInternalMemberObjectList();
 
                 // Get design criteria from data structure
@@ -365,10 +366,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
         /// </summary>
         private void PopulateInternalMemberObjectList()
         {
-            // The list is built once per instance, and later calls reuse the same objects. That is
-            // why criteria set in SetDesignCriteria are still on them at PerformDesign. Material,
-            // section data and NumOfSections must therefore already be set when SetDesignCriteria
-            // first runs.
+            // The list is rebuilt each time SetDesignCriteria clears it, and later calls reuse the
+            // same objects. That is why criteria set in SetDesignCriteria are still on them at
+            // PerformDesign. Material, section data and NumOfSections must therefore already be
+            // set when SetDesignCriteria runs.
             if (m_TaperedMemberList.Count > 0)
                 return;
             
@@ -510,15 +511,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
             {
                 try
                 {
-                    // A section with no stored forces stops the whole check. Results already
-                    // gathered for earlier sections are dropped, IsDesignCompleted keeps its old
-                    // value, nothing is collated and the design inputs are not cleared. If
+                    // A section with no stored forces is logged, marks the design incomplete and
+                    // is skipped; the remaining sections are still checked. If
                     // m_ForcesPerSection is still null, ContainsKey throws instead; that is logged
                     // for this section and the loop goes on.
                     if (!m_ForcesPerSection.ContainsKey(tableEntry.Key))
                     {
-                        m_ForcesPerSection = null;
-                        return;
+                        IS800LSDDriver.LogErrorMessage(
+                            string.Format("No forces found for member at {0} for profile {1}", MemberNo, tableEntry.Key));
+                        desginerrormsg = true;
+                        continue;
                     }
                     // m_Forces now holds this section's forces for Check.
                     m_ForcesPerSection.TryGetValue(tableEntry.Key, out m_Forces);
