@@ -503,7 +503,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                         if (null != selectedSection && null != desResult)
                         {
                             // When Design returns a tuple with either item null, nothing is stored
-                            // and the member is not marked failed.
+                            // and the member is marked failed.
                             var designResultInfo = new IS800WSDMemberDesignResultInfo(this, IS800WSDDriver)
                             {                                
                                 DesignSectionName = selectedSection.Name,
@@ -511,6 +511,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                             };
                             designResultInfo.ExtractResults(desResult, entry.Value.Criteria);
                             MemberResultInfoList.Add(entry.Key, designResultInfo);
+                        }
+                        else
+                        {
+                            IS800WSDDriver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}",
+                            MemberNo, entry.Key));
+                            bFailed = true;
                         }
                     }
                     else
