@@ -202,10 +202,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
 
             // _criticalForce always follows whichever check currently holds the maximum. After the
             // last block it is the flat section-force index of the governing check.
-            // AllowTensileStressYielding must be non-null at this point. When it is null, the
-            // exception ends ExtractResults here, so neither the governing result nor the section
-            // classification is filled.
-            this._criticalForce = (int)results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressYielding.CriticalForce;
+            // When AllowTensileStressYielding is null, _criticalForce keeps its -1 default until a
+            // later check takes the slot.
+            if (results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressYielding != null)
+                this._criticalForce = (int)results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressYielding.CriticalForce;
 
             // A NaN ratio never reaches these structures, because every extractor skips NaN
             // entries. A ratio that was never filled stays at zero. So a check that produced no
