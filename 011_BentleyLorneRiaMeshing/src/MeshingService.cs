@@ -343,7 +343,7 @@ namespace Bentley.LorneRia.Meshing
                 }
             }
             else
-                shells.Add(m_meshedModel.Surfaces[surface.ID]);
+                shells.Add(m_meshedModel.Surfaces[surface.Guid]);
 
             // Create the surface map (used by post results).
             var smap = m_meshingMap.SurfaceToShells.Add();
