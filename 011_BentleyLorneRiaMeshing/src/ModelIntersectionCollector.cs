@@ -358,28 +358,28 @@ namespace Bentley.LorneRia.Meshing
 		{
 			// End points are tried first, so a line end touching the other line returns that exact
 			// end point instead of a computed one.
-			if (PointLineIntesectionType(lineA.StartPoint, lineB, out typeA))
+			if (PointLineIntesectionType(lineA.StartPoint, lineB, out typeB))
 			{
 				intersection = lineA.StartPoint;
-				typeB = MeshMath.PointInLine(intersection, lineA, m_tolerance);
+				typeA = MeshMath.PointInLine(intersection, lineA, m_tolerance);
 				return true;
 			}
-			if (PointLineIntesectionType(lineA.EndPoint, lineB, out typeA))
+			if (PointLineIntesectionType(lineA.EndPoint, lineB, out typeB))
 			{
 				intersection = lineA.EndPoint;
-				typeB = MeshMath.PointInLine(intersection, lineA, m_tolerance);
+				typeA = MeshMath.PointInLine(intersection, lineA, m_tolerance);
 				return true;
 			}
-			if (PointLineIntesectionType(lineB.StartPoint, lineA, out typeB))
+			if (PointLineIntesectionType(lineB.StartPoint, lineA, out typeA))
 			{
 				intersection = lineB.StartPoint;
-				typeA = MeshMath.PointInLine(intersection, lineB, m_tolerance);
+				typeB = MeshMath.PointInLine(intersection, lineB, m_tolerance);
 				return true;
 			}
-			if (PointLineIntesectionType(lineB.EndPoint, lineA, out typeB))
+			if (PointLineIntesectionType(lineB.EndPoint, lineA, out typeA))
 			{
 				intersection = lineB.EndPoint;
-				typeA = MeshMath.PointInLine(intersection, lineB, m_tolerance);
+				typeB = MeshMath.PointInLine(intersection, lineB, m_tolerance);
 				return true;
 			}
 
