@@ -136,6 +136,7 @@ namespace Bentley.LorneRia.Meshing
             if (line.Support.HasSupport())
                 AssignSupports(line, segments);
             AssignRigidDiaphragm(line, segments);
+            AssignNodeRelationship(line, segments);
         }
 
         public Guid Guid { get { return m_guid; } }
