@@ -259,16 +259,15 @@ namespace Bentley.LorneRia.Meshing
             // Find corresponding node in the target model
             controlNode = m_nodes[controlNode.Guid];
 
-            Node dependentNode = controlNode.DependentNodes().FirstOrDefault();
             foreach (Node node in EnumerateNodes(shells))
             {
                 node.ControlNodeID = controlNode.ID;
-                node.IsFxChecked = dependentNode.IsFxChecked;
-                node.IsFyChecked = dependentNode.IsFyChecked;
-                node.IsFzChecked = dependentNode.IsFzChecked;
-                node.IsMxChecked = dependentNode.IsMxChecked;
-                node.IsMyChecked = dependentNode.IsMyChecked;
-                node.IsMzChecked = dependentNode.IsMzChecked;
+                node.IsFxChecked = Fx;
+                node.IsFyChecked = Fy;
+                node.IsFzChecked = Fz;
+                node.IsMxChecked = Mx;
+                node.IsMyChecked = My;
+                node.IsMzChecked = Mz;
             }
         }
 
