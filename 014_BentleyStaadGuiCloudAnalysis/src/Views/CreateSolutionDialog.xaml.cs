@@ -118,12 +118,12 @@ namespace Bentley.Staad.Gui.CloudAnalysis.Views
                     return new System.Tuple<Guid, string>(newSolutionId, errorMessage);
                 }).ContinueWith((m) =>
                 {
-                    var newSolutionId = m.Result.Item1;
-                    var errorMessage = m.Result.Item2;
-
                     // Reset before any message box is shown, so the window can close on both the
                     // success and the error path.
                     viewModel.IsProcessingData = false;
+
+                    var newSolutionId = m.IsFaulted ? Guid.Empty : m.Result.Item1;
+                    var errorMessage = m.IsFaulted ? m.Exception.Message : m.Result.Item2;
 
                     // A non-empty errorMessage is the failure signal. The returned id is not
                     // looked at on this path.
