@@ -160,7 +160,9 @@ namespace Bentley.Staad.Gui.CloudAnalysis.Views
                 return errorMessage;
             }).ContinueWith((m) =>
             {
-                var errorMessage = m.Result;
+                var errorMessage = m.IsFaulted
+                    ? string.Format(CloudAnalysisResource.Msg_ExceptionCause, m.Exception)
+                    : m.Result;
 
                 viewModel.IsProcessingData = false;
 
@@ -177,7 +179,7 @@ namespace Bentley.Staad.Gui.CloudAnalysis.Views
                 // The new solution is found by the name the dialog recorded on success.
                 viewModel.SelectSolutionByName(dlg.NewSolutionName);
 
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
 
@@ -225,9 +227,9 @@ namespace Bentley.Staad.Gui.CloudAnalysis.Views
                     return new System.Tuple<Guid, Guid, string>(scenarioId, jobId, errorMessage);
                 }).ContinueWith((m) =>
                 {
-                    var scenarioId = m.Result.Item1;
-                    var jobId = m.Result.Item2;
-                    var errorMessage = m.Result.Item3;
+                    var scenarioId = m.IsFaulted ? Guid.Empty : m.Result.Item1;
+                    var jobId = m.IsFaulted ? Guid.Empty : m.Result.Item2;
+                    var errorMessage = m.IsFaulted ? m.Exception.Message : m.Result.Item3;
 
                     viewModel.IsProcessingData = false;
 
