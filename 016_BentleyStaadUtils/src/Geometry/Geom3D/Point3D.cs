@@ -137,9 +137,9 @@ namespace Bentley.Staad.Utils.Geometry.Geom3D
             origin_y += newOrigin._y;
             origin_z += newOrigin._z;
 
-            _x -= origin_x;
-            _y -= origin_y;
-            _z -= origin_z;
+            _x -= newOrigin._x;
+            _y -= newOrigin._y;
+            _z -= newOrigin._z;
         }
 
         /// <summary>
@@ -268,6 +268,8 @@ namespace Bentley.Staad.Utils.Geometry.Geom3D
             double length = GetDistanceBetweenPoints(point1, point2);
             if (atDistance > length)
                 return (null);
+            if (length == 0.0)
+                return (new Point3D(point1));
             double m1 = atDistance / length;
             double m2 = (length - atDistance) / length;
             return (GetIntermediatePoint(point1, point2, m1, m2));
