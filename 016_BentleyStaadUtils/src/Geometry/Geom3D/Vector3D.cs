@@ -155,6 +155,8 @@ namespace Bentley.Staad.Utils.Geometry.Geom3D
 
                 try
                 {
+                    if (this.Magnitude == 0.0)
+                        return (retVec);
                     double x = _pt.X / this.Magnitude;
                     double y = _pt.Y / this.Magnitude;
                     double z = _pt.Z / this.Magnitude;
@@ -423,6 +425,8 @@ namespace Bentley.Staad.Utils.Geometry.Geom3D
             double retVal = 0;
             try
             {
+                if (vector1.Magnitude == 0.0 || vector2.Magnitude == 0.0)
+                    return (retVal);
                 double val = dotProd / (vector1.Magnitude * vector2.Magnitude);
                 // Rounding can push the cosine just past ±1, where Acos returns NaN. Clamping
                 // keeps the result in [0, π].
