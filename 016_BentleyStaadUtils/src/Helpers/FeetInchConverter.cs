@@ -439,6 +439,12 @@ namespace Bentley.Staad.Utils.Helpers
         // Convert the inch double value into feet and inch string value
         public static string ConvertInchToFeetInchString(double inchVal)
         {
+            if (inchVal < 0)
+            {
+                string strPos = ConvertInchToFeetInchString(-inchVal);
+                return string.IsNullOrEmpty(strPos) ? strPos : "-" + strPos;
+            }
+
             // Example with precision 64: 63.5 inches gives 5'-3 1/2".
             string strOut;
             string strOut2 = "0";
@@ -449,9 +455,9 @@ namespace Bentley.Staad.Utils.Helpers
             double inch2 = (inchVal) / 12.0;
 
             var regx9 = new Regex(ptnReal, RegexOptions.ExplicitCapture);
-            // ToString uses the current culture and can print exponent form. The pattern accepts
-            // only a '.' separator and no exponent, and when it does not match the feet part is 0.
-            Match m9 = regx9.Match(inch2.ToString());
+            // ToString can print exponent form. The pattern accepts only a '.' separator and no
+            // exponent, and when it does not match the feet part is 0.
+            Match m9 = regx9.Match(inch2.ToString(CultureInfo.InvariantCulture));
 
             if (m9.Success)
             {
@@ -470,7 +476,7 @@ namespace Bentley.Staad.Utils.Helpers
             }
 
             var regx = new Regex(ptnReal, RegexOptions.ExplicitCapture);
-            Match m = regx.Match(inch2.ToString());
+            Match m = regx.Match(inch2.ToString(CultureInfo.InvariantCulture));
 
             if (m.Success)
             {
@@ -490,7 +496,7 @@ namespace Bentley.Staad.Utils.Helpers
             // fraction is truncated, not rounded: 0.3 * 64 = 19.2, giving 19/64.
             inch2 = (ri * FeetInchConverter.s_FracPrecision);
             var regx2 = new Regex(ptnReal, RegexOptions.ExplicitCapture);
-            Match m2 = regx2.Match(inch2.ToString());
+            Match m2 = regx2.Match(inch2.ToString(CultureInfo.InvariantCulture));
 
             if (m2.Success)
             {
@@ -498,11 +504,11 @@ namespace Bentley.Staad.Utils.Helpers
                 int k = 0;
                 int j = 0;
 
-                // Halves numerator and denominator while the numerator is even: 32/64 becomes 1/2.
+                // Halves numerator and denominator while both are even: 32/64 becomes 1/2.
                 // The zero check ends the loop, because 0 would stay even forever.
                 do
                 {
-                    if (i == 0)
+                    if (i == 0 || fp % 2 != 0)
                     {
                         break;
                     }
@@ -592,6 +598,12 @@ namespace Bentley.Staad.Utils.Helpers
         // value in inch
         public static string ConvertInchToInchString(double inchVal)
         {
+            if (inchVal < 0)
+            {
+                string strPos = ConvertInchToInchString(-inchVal);
+                return string.IsNullOrEmpty(strPos) ? strPos : "-" + strPos;
+            }
+
             // Same steps as the feet-inch form without splitting off feet: 63.5 gives 63 1/2".
             string strRetVal = string.Empty;
             string strOut2 = "0";
@@ -599,7 +611,7 @@ namespace Bentley.Staad.Utils.Helpers
             double inch2 = inchVal;
 
             var regx = new Regex(ptnReal, RegexOptions.ExplicitCapture);
-            Match m = regx.Match(inch2.ToString());
+            Match m = regx.Match(inch2.ToString(CultureInfo.InvariantCulture));
 
             if (m.Success)
             {
@@ -617,7 +629,7 @@ namespace Bentley.Staad.Utils.Helpers
             // Truncated to whole 1/precision units, as in the feet-inch form: 0.3 gives 19/64.
             inch2 = (ri * FeetInchConverter.s_FracPrecision);
             var regx2 = new Regex(ptnReal, RegexOptions.ExplicitCapture);
-            Match m2 = regx2.Match(inch2.ToString());
+            Match m2 = regx2.Match(inch2.ToString(CultureInfo.InvariantCulture));
 
             if (m2.Success)
             {
@@ -625,10 +637,10 @@ namespace Bentley.Staad.Utils.Helpers
                 int k = 0;
                 int j = 0;
 
-                // Reduces the fraction by halving both parts while the numerator is even.
+                // Reduces the fraction by halving both parts while both are even.
                 do
                 {
-                    if (i == 0)
+                    if (i == 0 || fp % 2 != 0)
                     {
                         break;
                     }
