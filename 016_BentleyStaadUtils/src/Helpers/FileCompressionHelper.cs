@@ -94,9 +94,9 @@ namespace Bentley.Staad.Utils.Helpers
         {
             try
             {
-                // Archiving happens only in this branch, which also needs a project path and at
-                // least one ignore pattern. A non-empty include list reaches the final return
-                // false without writing anything.
+                // Without an include list, archiving here needs a project path and at least one
+                // ignore pattern. A non-empty include list is compressed by the file-list
+                // overload below.
                 if (filesToInclude == null || filesToInclude.Count() == 0)
                 {
                     if (StringHelper.IsNullOrEmpty(projPath) || filesToIgnore == null || filesToIgnore.Count() == 0) return false;
@@ -134,7 +134,7 @@ namespace Bentley.Staad.Utils.Helpers
                     }
                     return true;
                 }
-
+                return CreateCompressedFile(compressedFilePath, filesToInclude);
             }
             catch (UnauthorizedAccessException)
             {
@@ -177,8 +177,9 @@ namespace Bentley.Staad.Utils.Helpers
                         else
                         {
                             // Overwrites existing files. ExtractToFile needs the parent folder, so
-                            // a file in a subfolder with no directory entry before it throws, and
-                            // the method returns false with earlier entries already written.
+                            // it is created first for entries with no directory entry before them.
+                            var parentFolder = Path.GetDirectoryName(fullPath);
+                            if (parentFolder != null) Directory.CreateDirectory(parentFolder);
                             entry.ExtractToFile(fullPath, true);
                         }
                     }
@@ -226,6 +227,8 @@ namespace Bentley.Staad.Utils.Helpers
                                 // rest continue.
                                 if (ContainsFile(files, entry.Name))
                                 {
+                                    var parentFolder = Path.GetDirectoryName(fullPath);
+                                    if (parentFolder != null) Directory.CreateDirectory(parentFolder);
                                     entry.ExtractToFile(fullPath, true);
                                 }
 
@@ -280,6 +283,8 @@ namespace Bentley.Staad.Utils.Helpers
                             // skip every new file. Existing files that are locked are kept, not
                             // overwritten.
                             if (fileToCompress.Exists && IsFileLocked(fileToCompress)) continue;
+                            var parentFolder = Path.GetDirectoryName(fullPath);
+                            if (parentFolder != null) Directory.CreateDirectory(parentFolder);
                             entry.ExtractToFile(fullPath, true);
                         }
                     }
