@@ -58,8 +58,11 @@ namespace Bentley.SPPM.StdpConverter
                 pr.Add("Damp", props.Get<double>(0.05, "CDAMP"));
                 pr.Add("Fcu", props.GetLastStressValue("Fcu", "Fck"));
             }
-            m_material.Type = Bentley.LorneRia.Services.ModelData.MaterialType.Concrete;
-            m_material.Properties = PropertySet.New(pr, Bentley.LorneRia.Services.ModelData.MaterialType.Concrete);
+            var newType = materialType.Contains("STEEL")
+                ? Bentley.LorneRia.Services.ModelData.MaterialType.Metal
+                : Bentley.LorneRia.Services.ModelData.MaterialType.Concrete;
+            m_material.Type = newType;
+            m_material.Properties = PropertySet.New(pr, newType);
         }
 
         private void FixGenericMaterial()
