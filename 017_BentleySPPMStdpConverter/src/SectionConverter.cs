@@ -157,7 +157,7 @@ namespace Bentley.SPPM.StdpConverter
 					// od is captured here so the ID below can be derived from it when no inner
 					// size is given.
 					dimensions.Add("OD", od = userDimensions.GetDim("OD", "D"));
-					dimensions.Add("ID", userDimensions.GetDim("BF", "ID") == Constants.ZeroDimension ? od - userDimensions.GetDim("TDES", "TNOM", "T") : userDimensions.GetDim("BF", "ID"));
+					dimensions.Add("ID", userDimensions.GetDim("BF", "ID") == Constants.ZeroDimension ? od - userDimensions.GetDim("TDES", "TNOM", "T") - userDimensions.GetDim("TDES", "TNOM", "T") : userDimensions.GetDim("BF", "ID"));
 					dimensions.Add("AY", m_section.SectionProfile.Ayy);
 					dimensions.Add("AZ", m_section.SectionProfile.Azz);
 					break;
