@@ -44,7 +44,7 @@ namespace Bentley.SPPM.StdpConverter
                         // Splitting on both 'T' and 'X' gives e.g. "WT8X25" -> "W","8","25".
                         // Doubling the dimensions gives "W16X50".
                         names = name.Split(new char[] { 'T', 'X' });
-                        name = $"{names[0]}{2.0 * double.Parse(names[1], CultureInfo.InvariantCulture)}X{2.0 * double.Parse(names[2], CultureInfo.InvariantCulture)}";
+                        name = $"{names[0]}{(2.0 * double.Parse(names[1], CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture)}X{(2.0 * double.Parse(names[2], CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture)}";
                         // A null type throws here and also falls into the catch.
                         type = strType.Replace("WT", "W").Replace("ST", "S");
                         return true;
