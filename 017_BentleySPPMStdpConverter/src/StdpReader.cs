@@ -71,6 +71,7 @@ namespace Bentley.SPPM.StdpConverter
             db.OpenOrCreateDatabase();
             db.ConnectDatabase();
             db.BeginTransaction();
+            var completed = false;
             try
             {
                 var oldTable = new Table("Table_CatalogCollections", Constants.Table_CatalogCollections_Guid);
@@ -115,12 +116,13 @@ namespace Bentley.SPPM.StdpConverter
                     db.Save(catalogSection.RawData);
                 }
                 // 0 means at least one section or material was processed, 1 means none.
+                completed = true;
                 return m_converted ? 0 : 1;
             }
             finally
             {
-                // Runs even when an exception escapes, so earlier changes are still committed.
-                db.CommitTransaction();
+                // Runs even when an exception escapes; changes are committed only when the body completed.
+                if (completed) db.CommitTransaction();
                 db.DisconnectDatabase();
                 db.CloseDatabase();
                 WriteLog();
