@@ -55,10 +55,10 @@ namespace DataManaged.GeneralMode
             this.SurchargeLoadUnit = "ksi";
             this.SoilDepth = 0.0;
             this.WaterDepth = 0.0;
-            this.SoilWt = 0.112;
+            this.SoilWt = 112.0;
             this.SoilDepthUnit = "in";
             this.WaterDepthUnit = "in";
-            this.SoilWtUnit = "kip/in3";
+            this.SoilWtUnit = "lb/ft3";
             // PileCapHeight (31.5 in) and InitThk (12.0 in) are separate defaults, and neither is
             // derived from the other here.
             this.PileCapHeight = 31.5;
