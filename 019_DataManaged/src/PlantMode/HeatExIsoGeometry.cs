@@ -18,8 +18,8 @@ namespace DataManaged.PlantMode
             BeamMinDep = 350;
             BeamMaxDep = 650;
             BeamWid = 250;
-            MinStirSpace = 300;
-            MaxStirSpace = 50;
+            MinStirSpace = 50;
+            MaxStirSpace = 300;
             UDLUnit = "KN/m";
             BeamMinDepUnit = "mm";
             BeamMaxDepUnit = "mm";
