@@ -49,8 +49,8 @@ namespace MiriTia.AS3600_2018.Beam
                 v_Ast_Sxn = ((wSxnPt / 100) * (wBreadth * wEffectiveDepth));
                 wKU = CalculationKU(v_Ast_Sxn, wSteelGrade, wConcretegrade, wBreadth);
                 // N·mm divided by 1e6 gives kN·m. Grade 32 with steel 500 on the section above
-                // gives about 301. Any exception returns 0.
-                wRVal = (b3 * wConcretegrade * wBreadth * wKU * b5 * (wEffectiveDepth - wKU / 2)) / 1000000;
+                // gives about 338. Any exception returns 0.
+                wRVal = (b3 * wConcretegrade * wBreadth * wKU * (wEffectiveDepth - wKU / 2)) / 1000000;
             }
             catch (Exception e)
             {
