@@ -211,7 +211,7 @@ namespace MiriTia.AS3600_2018.Column
                 if (dVuc1Fac <= 1)
                 {
                     double PhiVus1 = 0.0;
-                    Asvu = Math.Min(PtReenftomm2 * dColB * 1000, PhiVus1 * dColB * 1000) / 100;
+                    Asvu = Math.Max(PtReenftomm2 * dColB * 1000, PhiVus1 * dColB * 1000) / 100;
                 }
                 else
                     Asvu = PtReenftomm2 * dColB * 1000 / 100;
@@ -867,11 +867,11 @@ namespace MiriTia.AS3600_2018.Column
                     }
                     iPairIndex++;
                 }
-                // Nc = π²/Le² · 182·d0·φ·Ms/(1 + βd), in kN. Le 4000 mm, d0 500, φ 0.65, Ms 300
-                // kNm and βd 0.5 give 7297 kN. It is overwritten per member, so the last member's
-                // value is returned.
-                NcSumMajor = System.Math.Pow(Math.PI, 2) / Math.Pow(LEx, 2) * ((182 * muD * (dPHI_S * PsX * System.Math.Pow(10, 6))) / (1 + sumncd)) / 1000;
-                NcSumMinor = System.Math.Pow(Math.PI, 2) / Math.Pow(LEy, 2) * ((182 * muB * (dPHI_S * PsY * System.Math.Pow(10, 6))) / (1 + sumncb)) / 1000;
+                // Nc = π²/Le² · 182·d0·φMs/(1 + βd), in kN, where φMs is PsX (φ already
+                // included). Le 4000 mm, d0 500, φMs 195 kNm and βd 0.5 give 7297 kN. It is
+                // overwritten per member, so the last member's value is returned.
+                NcSumMajor = System.Math.Pow(Math.PI, 2) / Math.Pow(LEx, 2) * ((182 * muD * (PsX * System.Math.Pow(10, 6))) / (1 + sumncd)) / 1000;
+                NcSumMinor = System.Math.Pow(Math.PI, 2) / Math.Pow(LEy, 2) * ((182 * muB * (PsY * System.Math.Pow(10, 6))) / (1 + sumncb)) / 1000;
             }
             double[] wCapacityParams = new double[14] { NcSumMajor, NcSumMinor, PsX, PsY, muD, muB, slenderX, slenderY,sumncd,sumncb,LoadCombIDMajor,LoadCombIDMinor,AxialMajor,AxialMinor};
             return wCapacityParams;
@@ -1614,9 +1614,8 @@ namespace MiriTia.AS3600_2018.Column
                 double dWidthB = ShearDesignColl.ColumnArea * dEffB / ColB / dEffB;
                 dSpacing7 = 0.8 * Math.Min(dWidthD, dWidthB);
             }
-            // The max means this limit is never below 300. The middle limit is the same value;
-            // dSpacing8 only feeds Spacing8.
-            double dSpcLimitEnd = Math.Max(dSpacing7, dSpacing6);
+            // The end limit is min(0.8·B, 300); the middle limit is min(0.6·B, 300).
+            double dSpcLimitEnd = Math.Min(dSpacing7, dSpacing6);
             double dSpacing8 = 0.6 * ColB;
             if (ShearDesignColl.ShapeID != 1 && ShearDesignColl.ShapeID != 2)
             {
@@ -1626,7 +1625,7 @@ namespace MiriTia.AS3600_2018.Column
                 double dWidthB = ShearDesignColl.ColumnArea * dEffB / ColB / dEffB;
                 dSpacing8 = 0.6 * Math.Min(dWidthD, dWidthB);
             }
-            double dSpcLimitMid = Math.Max(dSpacing7, dSpacing6);
+            double dSpcLimitMid = Math.Min(dSpacing8, dSpacing6);
             double dSpacing9 = 0;
             double dSpacing10 = 0;
             if (BoundaryFalg == 1)
@@ -1644,7 +1643,8 @@ namespace MiriTia.AS3600_2018.Column
                 // confined spacing at mid-height.
                 bool bShortColumn = dMinUnRestLen <= 5 * ColD;
                 bool bConfinedMid = dMinUnRestLen <= 5 * ColD | DuctileFlag;
-                // Above 50 MPa the 0.8·B/300 limit also applies at the ends and middle.
+                // Above 50 MPa the 0.8·B/300 limit also applies at the ends and 0.6·B/300 in the
+                // middle.
                 if (dFC <= 50)
                 {
                     if (bShortColumn)
@@ -3200,12 +3200,12 @@ namespace MiriTia.AS3600_2018.Column
                             {
                                 dLinkspc = Math.Min(MI_X / 3, 6 * dMinBarDia) * z_MM_In_Factor;
                             }
-                            // Metric: 100 + (350 − bar gap)/3. A 260 gap gives 130, used because
-                            // it lies strictly between 100 and 150; a 200 gap gives 150, which is
-                            // not used.
+                            // Metric: 100 + (350 − bar gap)/3. A 260 gap gives 130, which is
+                            // used; values below 100 are raised to 100; a 200 gap gives 150, which
+                            // is not used.
                             double dEffArea = z_SoFactor1 + (z_SoFactor2 - Math.Min(dBarSpcD, dLessBarDia) * z_MM_In_Factor) / 3;
-                            if (dEffArea < z_SoFactor3 & dEffArea > z_SoFactor1)
-                                dLinkspc = Math.Min(dEffArea, dLinkspc);
+                            if (dEffArea < z_SoFactor3)
+                                dLinkspc = Math.Min(Math.Max(z_SoFactor1, dEffArea), dLinkspc);
                             // Never more than z_SoFactor3 (150 metric).
                             dLinkspc = Math.Min(z_SoFactor3 , dLinkspc);
                             dLinkspc = dLinkspc / z_MM_In_Factor;
