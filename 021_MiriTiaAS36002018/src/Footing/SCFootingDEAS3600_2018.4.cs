@@ -378,7 +378,7 @@ namespace MiriTia.AS3600_2018.Footing
                 mAstDesign_B = Convert.ToDouble(mBranDrBMDT.Rows[0]["AstDesignCalculated"]) * Math.Pow(1000, 2);
                 mBarArea = Convert.ToDouble(mBarAreACI[Convert.ToString(mBranDrBMDT.Rows[0]["BarDia"])]);
                 mAstProvided_B = mBarArea * (Math.Ceiling(mColBreadthL_CValue / (Convert.ToDouble(mBranDrBMDT.Rows[0]["Spacing"]) * 1000)) + 1);
-                mBankingDesignOutput = DesignFootingFlexure(mBendingDesign, mFootingOptionArray, mReinforceValue, mLoadCombID_B, mMux_B, mDeprestrtof / 1000, mDeff_B / 1000, mColBreadthB_CValue / 1000);
+                mBankingDesignOutput = DesignFootingFlexure(mBendingDesign, mFootingOptionArray, mReinforceValue, mLoadCombID_B, mMux_B, mDeprestrtof / 1000, mDeff_B / 1000, mColBreadthL_CValue / 1000);
                 mKu_B = mBankingDesignOutput.Ku;
                 mPhi_B = mBankingDesignOutput.Phi;
                 if (mAxialTensionFlag)
@@ -483,7 +483,7 @@ namespace MiriTia.AS3600_2018.Footing
                 {
                     mAstProvided_B = mBarArea * (Math.Ceiling(mStepData[1, 1] / (Convert.ToDouble(mBranDrBMDT.Rows[0]["Spacing"]) * 1000)) + 1);
                 }
-                mBankingDesignOutput = DesignFootingFlexure(mBendingDesign, mFootingOptionArray, mReinforceValue, mLoadCombID_B, mMux_B, mDeprestrtof / 1000, mDeff_B / 1000, mColBreadthB_CValue / 1000);
+                mBankingDesignOutput = DesignFootingFlexure(mBendingDesign, mFootingOptionArray, mReinforceValue, mLoadCombID_B, mMux_B, mDeprestrtof / 1000, mDeff_B / 1000, mColBreadthL_CValue / 1000);
                 mKu_B = mBankingDesignOutput.Ku;
                 mPhi_B = mBankingDesignOutput.Phi;
                 mPt_B = Math.Round(mAstDesign_B, 2) * 100 / (mBeff_B * mDeff_B);
@@ -807,7 +807,7 @@ namespace MiriTia.AS3600_2018.Footing
                 }
                 if (mBransDShrLSDT.Rows.Count != 0)
                 {
-                    mTotalAsv_B = Math.Max(mOneWyAsv_L, mTwoWyAsv);
+                    mTotalAsv_B = Math.Max(mOneWyAsv_B, mTwoWyAsv);
                     if (mTwoWyAsv != 0 && Convert.ToDouble(mBransDShrLSDT.Rows[0]["Spacing"]) != 0)
                     {
                         mTwoWyAsvPrv_B = Convert.ToInt16(mBransDShrLSDT.Rows[0]["Legs"]) * Math.PI / 4 * Math.Pow(Convert.ToDouble(mBransDShrLSDT.Rows[0]["BarDia"]), 2) * 1000 / (Convert.ToDouble(mBransDShrLSDT.Rows[0]["Spacing"]) * 1000);
@@ -1218,9 +1218,9 @@ namespace MiriTia.AS3600_2018.Footing
             mSection.ClearCover = mFootingOptionArray[6] / 1000;
             mSection.ConcreteGrade = mFootingOptionArray[21];
             mSection.Depth = mDepth;
-            mSection.EffCompressionCover = mFootingOptionArray[6] - 0.024;
+            mSection.EffCompressionCover = mFootingOptionArray[6] / 1000 - 0.024;
             mSection.EffDepth = mEffDepth;
-            mSection.EffTensionCover = mFootingOptionArray[6] - 0.024;
+            mSection.EffTensionCover = mFootingOptionArray[6] / 1000 - 0.024;
             mSection.SideCover = mFootingOptionArray[6];
             mSection.SteelGrade = mFootingOptionArray[22];
             mSection.Width = mWidth;
