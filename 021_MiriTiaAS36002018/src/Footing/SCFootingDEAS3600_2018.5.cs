@@ -127,7 +127,7 @@ namespace MiriTia.AS3600_2018.Footing
                         numbersSpacing[1] = CLength / mmToM;
                         numbersSpacing[2] = tempSpacing / mmToM;
                         numbersSpacing[3] = startSpacing / mmToM;
-                        numbersSpacing[4] = _As * Math.Pow(availableBarDiameter[iSelIndex], 2);
+                        numbersSpacing[4] = _As;
 
                         BarSpacing = Spacing(numbersSpacing);
                         BarSpacing = BarSpacing * mmToM;
