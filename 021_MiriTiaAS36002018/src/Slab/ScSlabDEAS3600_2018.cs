@@ -511,7 +511,12 @@ namespace MiriTia.AS3600_2018.Slab
                         dAst = IsocelesSlabDesign();
                         // The isosceles, circular and polygon routes design only A1 and A3 from
                         // their own moments.
-                        A1 = Ast(dAst[0], 1); A3 = Ast(dAst[1], 1);
+                        A1 = Ast(dAst[0], 1);
+                        if (ThkStatus == 1)
+                        {
+                            return;
+                        }
+                        A3 = Ast(dAst[1], 1);
                         wAstForDeflection = A1;
                     }
                     else if (Convert.ToInt32(GenData[2]) == 3)
@@ -519,6 +524,10 @@ namespace MiriTia.AS3600_2018.Slab
                         //----circular design-----
                         dAst = CircularSlabDesign();
                         A1 = Ast(dAst[0], 1);
+                        if (ThkStatus == 1)
+                        {
+                            return;
+                        }
                         A3 = Ast(dAst[1], 1);
                         wAstForDeflection = A1;
                     }
@@ -527,6 +536,10 @@ namespace MiriTia.AS3600_2018.Slab
                         //----regular polygon design----
                         dAst = RegularPolygonSlabDesign();
                         A1 = Ast(dAst[0], 1);
+                        if (ThkStatus == 1)
+                        {
+                            return;
+                        }
                         A3 = Ast(dAst[1], 1);
                         wAstForDeflection = A1;
                     }
@@ -987,7 +1000,7 @@ namespace MiriTia.AS3600_2018.Slab
 
             if (mRes.ShearDesginStatus)
             {
-                ShearFail = false;
+                // A pass here keeps any failure already recorded at an earlier support.
                 
             }
             else
@@ -996,7 +1009,7 @@ namespace MiriTia.AS3600_2018.Slab
                 if (AllowShearReinf)
                 {
                     //Shear failure:consider shear reinforcement
-                    ShearReinf = CalcShearReinf(M3, vUDL, dShearColl[1, 0], dShearColl[1, 1], 1);
+                    ShearReinf = CalcShearReinf(vmSu, vUDL, dShearColl[1, 0], dShearColl[1, 1], 1);
                     dShearColl[1, 2] = ShearReinf[0];
                     dShearColl[1, 3] = ShearReinf[1];
                 }
@@ -1040,7 +1053,7 @@ namespace MiriTia.AS3600_2018.Slab
                 mRes = z_ShearDsg(dShearColl1[0, 0], dShearColl1[0, 4], dShearColl1[0, 1], "L");
                 if (mRes.ShearDesginStatus)
                 {
-                    ShearFail = false;
+                    // A pass here keeps any failure already recorded at an earlier support.
                     
                 }
                 else
@@ -1079,7 +1092,7 @@ namespace MiriTia.AS3600_2018.Slab
 
                 if (mRes.ShearDesginStatus)
                 {
-                    ShearFail = false;
+                    // A pass here keeps any failure already recorded at an earlier support.
                     
                 }
                 else
@@ -1088,7 +1101,7 @@ namespace MiriTia.AS3600_2018.Slab
                     if (AllowShearReinf)
                     {
                         //Shear failure:consider shear reinforcement
-                        ShearReinf = CalcShearReinf(M4, vUDL1, dShearColl1[1, 0], dShearColl1[1, 1], 1);
+                        ShearReinf = CalcShearReinf(vmSu2, vUDL1, dShearColl1[1, 0], dShearColl1[1, 1], 2);
                         dShearColl1[1, 2] = ShearReinf[0];
                         dShearColl1[1, 3] = ShearReinf[1];
                     }
