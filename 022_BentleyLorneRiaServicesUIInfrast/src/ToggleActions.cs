@@ -172,6 +172,21 @@ namespace Bentley.LorneRia.Services.UI.Infrastructure
                 }
             }
 
+            private void RemoveFromQueue(T key)
+            {
+                if (m_queue == null)
+                {
+                    return;
+                }
+
+                var remaining = m_queue.Where(k => !k.Equals(key)).ToList();
+                m_queue.Clear();
+                foreach (var k in remaining)
+                {
+                    m_queue.Enqueue(k);
+                }
+            }
+
             public SplitAction(Guid guid, Func<object, bool, bool> action, Func<bool> enabledFunc, int queueSize, IEnumerable<T> allowOptions, bool isSelectAllInStartup = false, bool isUnselectLast = true) : base(guid, action, enabledFunc)
             {
                 m_queueSize = queueSize;
@@ -221,7 +236,10 @@ namespace Bentley.LorneRia.Services.UI.Infrastructure
                     // With isUnselectLast false, the last remaining option stays selected, yet
                     // true is still returned.
                     if (m_options.Count!=1 || m_isUnselectLast)
+                    {
                         m_options.Remove((T)key);
+                        RemoveFromQueue((T)key);
+                    }
                 }
 
                 return true;
