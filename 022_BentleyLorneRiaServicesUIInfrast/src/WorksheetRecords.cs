@@ -58,6 +58,7 @@ namespace Bentley.LorneRia.Services.UI.Infrastructure
             }
             // In single selection the cached list mirrors the selection. Clear raises Reset, not
             // Remove, so no records are deleted.
+            UpdateRecords();
             if (selectionInfo.UnselectAll)
             {
                 mRecords.Clear();
