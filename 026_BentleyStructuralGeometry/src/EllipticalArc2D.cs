@@ -169,13 +169,9 @@ namespace Bentley.Structural.Geometry
       // Children are read in the order ToXml writes them: center, vector0, vector90.
       reader.ReadStartElement();
       Point2D point = Point2D.New(reader);
-      reader.ReadEndElement();
 
-      reader.ReadStartElement();
       Vector2D vector0 = Vector2D.New(reader);
-      reader.ReadEndElement();
 
-      reader.ReadStartElement();
       Vector2D vector90 = Vector2D.New(reader);
       reader.ReadEndElement();
 
