@@ -292,7 +292,7 @@ namespace Bentley.Structural.Geometry
 				if (!hasDepth)
 					return 0;
 
-				return size / Math.Round(size / maxDelta);
+				return size / Math.Max(1.0, Math.Round(size / maxDelta));
 			}
 
 			/// <summary>
