@@ -603,7 +603,7 @@ namespace Bentley.Structural.Geometry
         {
             foreach (SNode node in EnumerateNonConnectedNodes())
             {
-                foreach (SLine line in EnumerateLines())
+                foreach (SLine line in EnumerateLines() ?? new SLine[0])
                 {
                     if (AreNodeLineIntersectable(node, line))
                         IntersectLineNode(line, node);
@@ -622,7 +622,7 @@ namespace Bentley.Structural.Geometry
             foreach (Type skipType in m_skipIntersectionBetween)
                 skipIntersectionBetween.Add(skipType);
 
-            List<SLine> lines = new List<SLine>(EnumerateLines());
+            List<SLine> lines = new List<SLine>(EnumerateLines() ?? new SLine[0]);
             // Each unordered pair is visited once, because j starts after i.
             for (int i = 0; i < lines.Count; i++)
             {
@@ -679,7 +679,7 @@ namespace Bentley.Structural.Geometry
                     // Built once per surface, so its lazily computed local outlines are reused for
                     // every line.
                     PolygonProperties properties = new PolygonProperties(polygon, EnumerateOpenings(polygon.Source));
-                    foreach (SLine line in EnumerateLines())
+                    foreach (SLine line in EnumerateLines() ?? new SLine[0])
                     {
                         if (AreLinePolygonIntersectable(polygon, line))
                         {
