@@ -317,7 +317,7 @@ namespace Bentley.Structural.Geometry
 
 
                 //Dotproduct = a1*a2+b1*b2+c1*c2 where (a1,b1, c1) is normal vector and (a2,b2,c2) is random point in plane
-                if (angle == 0) // point on the plane of the polygon
+                if (angle <= normalTolerance) // point on the plane of the polygon
                 {
                     // An in-plane point is inside when the winding sum is within
                     // DOUBLE_ZERO_TOLERANCE of a full turn.
@@ -702,9 +702,9 @@ namespace Bentley.Structural.Geometry
             DVector3d dpn = new DVector3d(point, startPoint);
 
             double angle = Math.Abs(dpn.DotProduct(polyPlane.Normal) / normalMagnitude);
-            // The distance must be exactly zero, with no tolerance, so a point off the plane only
-            // by rounding fails.
-            return angle == 0;
+            // The distance must be within DOUBLE_ZERO_TOLERANCE, so a point off the plane only
+            // by rounding still passes.
+            return angle <= DOUBLE_ZERO_TOLERANCE;
         }
 
         /// <summary>
