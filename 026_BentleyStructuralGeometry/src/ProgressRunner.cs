@@ -62,7 +62,7 @@ namespace Bentley.Structural.Geometry {
 				if (act != null) {
 					if (m_progress != null) {
 						// With three plain actions this reports 0, 0.5 and 1 before each one runs.
-						m_progress.Progress = (double)counter / (m_actionsCount-1);
+						m_progress.Progress = m_actionsCount > 1 ? (double)counter / (m_actionsCount-1) : 0;
 					}
 					act();
 					counter++;
