@@ -58,10 +58,10 @@ public class ProgressStep : IProgress
 	public System.Action NotifyTypeHasChanged { get { return m_progress.NotifyTypeHasChanged; } set { m_progress.NotifyTypeHasChanged = value; } }
 	public event ProccessCanceledDelegate OnCancel;
 	/// <summary>
-	/// The setter scales but the getter does not. With initial 0.2 and final 0.6, setting 0.5
-	/// writes 0.4 to the parent, and reading back gives 0.4.
+	/// The setter scales and the getter maps back. With initial 0.2 and final 0.6, setting 0.5
+	/// writes 0.4 to the parent, and reading back gives 0.5.
 	/// </summary>
-	public double Progress { get { return Value; } set { m_progress.Progress = m_initial + (m_final-m_initial)*value; } }
+	public double Progress { get { return m_final == m_initial ? 0 : (Value - m_initial)/(m_final-m_initial); } set { m_progress.Progress = m_initial + (m_final-m_initial)*value; } }
 	public string SuccessfulMessage { get { return m_progress.SuccessfulMessage; } set { m_progress.SuccessfulMessage = value; } }
 	public string Title { get { return m_progress.Title; } set { m_progress.Title = value; } }
 	public TaskType Type { get { return m_progress.Type; } set { m_progress.Type = value; } }
