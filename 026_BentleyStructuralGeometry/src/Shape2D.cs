@@ -346,13 +346,12 @@ namespace Bentley.Structural.Geometry
             var onPart = (CurveVector)null;
             var outPart = CurveVector.Create(CurveVector.BoundaryType.Open);
             convertedCurve.AppendSplitCurvesByRegion(regionRaw, inPart, onPart, outPart);
-            var partsCount = inPart.Count + outPart.Count;
+            var partsCount = inPart.Count;
             // No pieces gives null, never an empty list.
             if (partsCount == 0)
                 return null;
             var list = new List<Curve2D>(partsCount);
             BGConverter.AddCurvesToList(inPart, list);
-            BGConverter.AddCurvesToList(outPart, list);
             if (list.Count == 0)
                 return null;
             return list;
