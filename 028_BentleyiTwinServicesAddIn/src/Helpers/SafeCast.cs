@@ -60,6 +60,8 @@ namespace Bentley.iTwinServicesAddIn.Helpers
         {
             // Wraps rather than converts. The source delegate runs each time the wrapper is
             // invoked, and its list is copied into a new list on every call.
+            if (value == null)
+                return null;
             return new IModelHubListAction( () => CastList<IModelInfo, IModelInfo>(value()) );
         }
 
