@@ -123,12 +123,20 @@ namespace Bentley.iTwinServicesAddIn
                             // earlier operation is not reported for this one.
                             IsLastOperationCancelled = false;
 
-                            // There is no try/catch here. An exception from OnPull leaves this
-                            // loop without writing a reply.
-                            bool success = OnPull();
+                            // An exception from OnPull is sent back as Error.
+                            SuccessMessage response = new SuccessMessage();
+
+                            try
+                            {
+                                response.Success = OnPull();
+                            }
+                            catch (Exception exception)
+                            {
+                                response.Error = exception.Message;
+                            }
 
                             await grpcStream.RequestStream
-                                .WriteAsync(new SuccessMessage { Success = success })
+                                .WriteAsync(response)
                                 .ConfigureAwait(false);
                         }                        
                     }
@@ -152,12 +160,20 @@ namespace Bentley.iTwinServicesAddIn
                         {
                             IsLastOperationCancelled = false;
 
-                            // There is no try/catch here. An exception from OnPush leaves this
-                            // loop without writing a reply.
-                            bool success = OnPush();
+                            // An exception from OnPush is sent back as Error.
+                            SuccessMessage response = new SuccessMessage();
+
+                            try
+                            {
+                                response.Success = OnPush();
+                            }
+                            catch (Exception exception)
+                            {
+                                response.Error = exception.Message;
+                            }
 
                             await grpcStream.RequestStream
-                                .WriteAsync(new SuccessMessage { Success = success })
+                                .WriteAsync(response)
                                 .ConfigureAwait(false);
                         }
                     }
@@ -193,7 +209,7 @@ namespace Bentley.iTwinServicesAddIn
                                     Models =
                                     { modelsCollection.Select(x => new Protobuf.ModelInfo
                                     {
-                                        Description = x.ModelDescription,
+                                        Description = x.ModelDescription ?? String.Empty,
                                         Id = x.ModelId,
                                         Name = x.ModelName
                                     }) }
@@ -244,7 +260,7 @@ namespace Bentley.iTwinServicesAddIn
                                 response.Model = new Protobuf.ModelInfo
                                 {
                                     ProjectId = ModelInfo.ProjectId ?? String.Empty,
-                                    Description = ModelInfo.ModelDescription,
+                                    Description = ModelInfo.ModelDescription ?? String.Empty,
                                     Name = ModelInfo.ModelName ?? String.Empty,
                                     IModelId = ModelInfo.IModelId ?? String.Empty,
                                     Id = ModelInfo.ModelId ?? String.Empty
@@ -314,7 +330,7 @@ namespace Bentley.iTwinServicesAddIn
                         Protobuf.ModelInfo response = new Protobuf.ModelInfo
                         {                            
                             Name = ModelInfo?.ModelName ?? String.Empty,                            
-                            Description = ModelInfo?.ModelDescription,
+                            Description = ModelInfo?.ModelDescription ?? String.Empty,
                             Id = ModelInfo?.ModelId ?? String.Empty,
                             ProjectId = ModelInfo?.ProjectId ?? String.Empty,
                             IModelId = ModelInfo?.IModelId ?? String.Empty,
