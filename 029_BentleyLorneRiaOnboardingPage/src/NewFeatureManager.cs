@@ -532,6 +532,7 @@ namespace Bentley.LorneRia.OnboardingPage
                 this.OnPropertyChanged("SlideCounter");
                 this.OnPropertyChanged("IsLastSlide");
                 this.OnPropertyChanged("IsFirstSlide");
+                this.OnPropertyChanged("IsLinkAvailable");
                 }
             }
 
