@@ -445,9 +445,9 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             m_calculator.AddReference(137,
                                       EPriority.Low);
 
-            // The element is fully effective when w/t ≤ 0.385·S. With S = 31.1 the limit is about
-            // 12.0.
-            return (w / t) <= (0.385 * S);
+            // The element is fully effective when w/t ≤ 0.328·S. With S = 31.1 the limit is about
+            // 10.2.
+            return (w / t) <= (0.328 * S);
         }
 
         /// <summary>
@@ -2677,7 +2677,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
                                                           double flatWidth, double materialFy, double materialFu,
                                                           bool stiffenedFlange)
         {
-            bool depth1 = MathEx.IsGreaterOrEqualThan(Math.Abs(11.5 * Length.In - depth),
+            bool depth1 = MathEx.IsGreaterOrEqualThan(11.5 * Length.In - depth,
                                                       MathEx.ZERO);
 
             // Only a stiffened flange can pass the limits.
@@ -2688,7 +2688,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.DesignCode
             bool depth3 = ((depth / thickness) >= 60.0) && ((depth / thickness) <= 170.0);
             bool depth4 = ((depth / flangeWidth) >= 2.8) && ((depth / flangeWidth) <= 4.5);
             bool depth5 = ((flatWidth / thickness) >= 16.0) && ((flatWidth / thickness) <= 43.0);
-            bool depth6 = MathEx.IsGreaterOrEqualThan(Math.Abs(60.0 * Stress.ksi - materialFy), MathEx.ZERO);
+            bool depth6 = MathEx.IsGreaterOrEqualThan(60.0 * Stress.ksi - materialFy, MathEx.ZERO);
 
             return depth2 && depth3 && depth4 && depth5 && depth6;
         }
