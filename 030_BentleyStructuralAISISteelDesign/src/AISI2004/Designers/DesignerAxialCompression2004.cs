@@ -314,6 +314,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Designers
         }
         private double? GetPhiPno()
         {
+            if (m_Pno == null)
+            {
+                return null;
+            }
             return m_designCode.DesignAxialCompressionStrength(m_Pno.Value);
         }
 
