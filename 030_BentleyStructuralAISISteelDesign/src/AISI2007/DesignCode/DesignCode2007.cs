@@ -379,11 +379,11 @@ namespace Bentley.Structural.AISISteelDesign.AISI2007.DesignCode
             // is 1.
             if (MathExtensions.MathEx.IsZero(M2)) { return 1; }
             // Beta is clamped to between 1.0 and 1.3. The 0.7 powers need non-negative bases, so
-            // Lmin/Lm and 1 - M1/M2 must not be negative. Otherwise Math.Pow returns NaN, and
-            // Math.Max and Math.Min pass it through. Example: Lmin/Lm = 0.5 and M1/M2 = 0.5 give
-            // 0.5^0.7 = 0.616 and 1 + 0.4 × 0.616 × 0.616 = 1.152. With M1/M2 = -1 the raw value
+            // Lmin/Lm and 1 + M1/M2 must not be negative. Otherwise Math.Pow returns NaN, and
+            // Math.Max and Math.Min pass it through. Example: Lmin/Lm = 0.5 and M1/M2 = -0.5 give
+            // 0.5^0.7 = 0.616 and 1 + 0.4 × 0.616 × 0.616 = 1.152. With M1/M2 = 1 the raw value
             // is 1.400, and the clamp returns 1.3.
-            return Math.Min(Math.Max(1 + 0.4 * Math.Pow(Lmin / Lm, 0.7) * Math.Pow(1 - M1 / M2, 0.7), 1.0), 1.3);
+            return Math.Min(Math.Max(1 + 0.4 * Math.Pow(Lmin / Lm, 0.7) * Math.Pow(1 + M1 / M2, 0.7), 1.0), 1.3);
         }
 
         /// <summary>
