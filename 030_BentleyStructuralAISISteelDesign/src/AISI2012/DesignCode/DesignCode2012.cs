@@ -313,7 +313,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2012.DesignCode
             // Every one of the seven conditions below must hold for the result to be true. Each
             // ratio divides two values of the same kind, so depth, thickness, flange width and
             // flat width must all be in one length unit.
-            var a = MathExtensions.MathEx.IsGreaterOrEqualThan(Math.Abs(12.0 * UnitConversions.Length.In - depth), MathExtensions.MathEx.ZERO);
+            var a = MathExtensions.MathEx.IsGreaterOrEqualThan(12.0 * UnitConversions.Length.In - depth, MathExtensions.MathEx.ZERO);
 
             // This value is the stiffenedFlange flag itself, so a section with an unstiffened
             // flange always gets false here, whatever its dimensions.
@@ -329,7 +329,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2012.DesignCode
             // whole method return false.
             var d = (depth / flangeWidth) >= 2.8 && (depth / flangeWidth) <= 5.5;
 
-            var e = MathExtensions.MathEx.IsGreaterOrEqualThan(Math.Abs(2.125 * UnitConversions.Length.In - flangeWidth), MathExtensions.MathEx.ZERO);
+            var e = MathExtensions.MathEx.IsGreaterOrEqualThan(flangeWidth - 2.125 * UnitConversions.Length.In, MathExtensions.MathEx.ZERO);
 
             // The flat-width-to-thickness ratio of the flange must lie in the range 16 to 43, both
             // ends included. For example, 2.0 in / 0.06 in = 33.3 passes.
