@@ -125,10 +125,10 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.DesignCode
         public virtual double SectionStiffenessTauRedudcitonFactor(double Pbar, double Ag, double Fy)
         {
             double Py = Ag * Fy;
-            // The test compares Pbar/Py without alpha, while the reduced branch multiplies the
-            // ratio by alpha. With alpha 1.0 both branches give 1.0 at a ratio of 0.5. If Ag or Fy
+            // The test and the reduced branch both multiply the ratio Pbar/Py by alpha. With
+            // alpha 1.0 both branches give 1.0 at a ratio of 0.5. If Ag or Fy
             // is zero the ratio is infinite or NaN, the test is false and the second branch runs.
-            if (Pbar / Py <= 0.5)
+            if (AlphaStabilityFactor * Pbar / Py <= 0.5)
             {
                 m_calculator.AddReference(1508, EPriority.Low);
                 return 1.0;
