@@ -72,9 +72,8 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.Designers
 
 			if(m_Pn != null)
 			{
-				// When the 2012 designer gave no effective area but did give a nominal strength,
-				// the overload without Ae is used.
-				if(m_Ae == null && m_designer2012.Pn != null)
+				// When the 2012 designer gave no effective area, the overload without Ae is used.
+				if(m_Ae == null)
 					return (double?) base.GetMember().PnNominalCompressionLocalBucklingStrength(m_Fn.Value, m_Pn.Value);
 
 				return (double?) base.GetMember().PnNominalCompressionLocalBucklingStrength(m_Fn.Value, m_Ae.Value, m_Pn.Value);
