@@ -394,7 +394,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.Designers
                 return null;
             }
             return GetMember().FlexureYieldingAndGlobalBucklingStrength(
-                GetSyc(), IntermediateResultToNullable(m_Fny), GetSfy_x());
+                GetSyc(), IntermediateResultToNullable(m_Fny), GetSyMin());
         }
 
         private double? GetPhiMnLateralTorsionalBucklingx()
