@@ -160,7 +160,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.Designers
             // transverse stiffener is present, Mampx/PhiMalox > 0.5, and Vt/PhiVnt > 0.7. For
             // example, Mampx=60 with PhiMalox=100 gives 0.6, and Vt=8 with PhiVnt=10 gives 0.8, so
             // it is checked against 1.3. When any condition fails, the field is not assigned here.
-            if(GetMember().IsTransverseStiffenerPresent() && m_stabilityResults.Mampx / m_bendingCapacities.PhiMalox.Value > 0.5 && ((GetForce().Vt / m_shearCapacities.PhiVnt.Value) > 0.7))
+            if(GetMember().IsTransverseStiffenerPresent() && m_bendingCapacities.PhiMalox != null && m_shearCapacities.PhiVnt != null && m_stabilityResults.Mampx / m_bendingCapacities.PhiMalox.Value > 0.5 && ((GetForce().Vt / m_shearCapacities.PhiVnt.Value) > 0.7))
             {
                 m_FlexureAndShearInteractionForReinforcedWeb = m_resultCalculator.CalculateInteractionCapacity(new DResultFunction(this.GetBendingAndShearInteractionForReinforcedWeb), 1.3);
             }
