@@ -136,7 +136,7 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.Designers
             m_kvt = m_designer2012.kvt;
             m_Fvt = m_resultCalculator.CalculateIntermediateResult(new DResultFunction(this.GetFcr));
             m_Vy = m_resultCalculator.CalculateIntermediateResult(new DResultFunction(this.GetVy));
-            m_Vcru = m_resultCalculator.CalculateIntermediateResult(new DResultFunction(this.GetVcr));
+            m_Vcru = m_resultCalculator.CalculateIntermediateResult(new DResultFunction(this.GetVcru));
             m_VnReinforced = m_resultCalculator.CalculateIntermediateResult(new DResultFunction(this.GetVnReinforced));
             m_PhiVnReinforced = m_resultCalculator.CalculateCapacity(new DResultFunction(this.GetPhiVnReinforced), this.GetForceVy());
 
