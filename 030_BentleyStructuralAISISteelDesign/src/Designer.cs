@@ -108,17 +108,17 @@ namespace Bentley.Structural.AISISteelDesign
 
         protected Double GetM25t()
         {
-            return m_force.M25t;
+            return Math.Abs(m_force.M25t);
         }
 
         protected Double GetM50t()
         {
-            return m_force.M50t;
+            return Math.Abs(m_force.M50t);
         }
 
         protected Double GetM75t()
         {
-            return m_force.M75t;
+            return Math.Abs(m_force.M75t);
         }
 
         protected Double GetM100t()
