@@ -202,7 +202,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
             m_criticalResults.Mx = results2016.Forces[critical].Ms;
             m_criticalResults.My = results2016.Forces[critical].Mt;
             m_criticalResults.Mz = results2016.Forces[critical].Mr;
-            m_criticalResults.CriticalClause = GetMiscellaneousReferences(results2016.Critical[critical].References);
+            m_criticalResults.CriticalClause = (list2 != null) ? GetMiscellaneousReferences(list2[critical].References) : string.Empty;
 
 
             // The governing pick is a running maximum seeded with tensile yielding, not a
