@@ -805,6 +805,8 @@ namespace SharePointPlugin
                     foreach (var mp4item in treeItems.FindAll(f => f.Type.Equals("mp4") || f.Type.Equals("wmv")))
                     {
                         TreeItem item = treeItems.Find(i => i.UniqueId == mp4item.ParentUniqueId);
+                        if (item == null)
+                            continue;
                         removeitems.Add(item.UniqueId);
                         mp4item.ParentUniqueId = item.ParentUniqueId;
                     }
