@@ -12,8 +12,8 @@ namespace Bentley.Structural.ModelMeshGenerator
 
         /// <summary>
         /// The point's distance to the polygon's plane is |dot| / |normal|. The angle-sum test runs
-        /// only for a point exactly on the plane (distance 0.0). Any other point is judged by
-        /// comparing that distance with tolerance alone.
+        /// for a point within tolerance of the plane. Any other point is judged to be
+        /// outside the polygon.
         /// </summary>
         public static bool IsPointWithinPolygon(DPoint3d point, IEnumerable<DPoint3d> boundingNodes, double tolerance, bool considerOnEdgeAsIn = true)
         {
@@ -29,9 +29,9 @@ namespace Bentley.Structural.ModelMeshGenerator
             DVector3d vPointToFace = new DVector3d(point, p0);
             double dot = vPointToFace.DotProduct(polyPlane.Normal);
             double normalDistance = Math.Abs(dot / normalMagnitude);
-            if (normalDistance == 0.0)
+            if (normalDistance <= tolerance)
                 return Math.Abs(TWOPI - CalcAngleSum(point, boundingNodes.ToList(), polyPlane, tolerance, considerOnEdgeAsIn)) <= DOUBLE_ZERO_TOLERANCE;
-            return normalDistance <= tolerance;
+            return false;
         }
 
         public static double GetPolygonArea(IEnumerable<DPoint3d> boundingNodes)
