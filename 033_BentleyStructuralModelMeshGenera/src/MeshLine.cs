@@ -116,7 +116,7 @@ namespace Bentley.Structural.ModelMeshGenerator
                     if (fraction > 0 && fraction < 1)
                     {
                         if(lMeshSize > m_tolerance)
-                            meshSize = Math.Min(m_meshSize, lMeshSize);
+                            meshSize = Math.Min(meshSize, lMeshSize);
                         intersection = true;
                     }
                 }
