@@ -102,8 +102,9 @@ namespace Bentley.Structural.ModelMeshGenerator
             var start = segment.StartPoint;
             var end = segment.EndPoint;
 
-            // Flips when the start exceeds the end by more than the tolerance in X or in Y.
-            if (start.X - end.X > tolerance || start.Y - end.Y > tolerance)
+            // Flips when the start exceeds the end by more than the tolerance in X, or, with X equal
+            // within the tolerance, in Y.
+            if (start.X - end.X > tolerance || (Abs(start.X - end.X) <= tolerance && start.Y - end.Y > tolerance))
                 return new DSegment3d(end, start);
 
             return segment;
