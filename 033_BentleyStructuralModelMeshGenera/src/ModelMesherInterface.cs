@@ -445,9 +445,8 @@ namespace Bentley.Structural.ModelMeshGenerator
         m_polygonEmbeddedPolygonsMap.Add(polyId, new List<SPolygon>());
       }
 
-      modelEmbeddedPolygon.Index = m_polygons.Count;
+      modelEmbeddedPolygon.Index = m_polygonEmbeddedPolygonsMap[polyId].Count;
       var polygon = new SPolygon(polyCoords, openingId, polySourceObjs);
-      m_polygonMeshSizes.Add(-1);
       m_polygonEmbeddedPolygonsMap[polyId].Add(polygon);
       parentPolygon.AddEmbeddedPolygon(modelEmbeddedPolygon);
 
@@ -466,7 +465,6 @@ namespace Bentley.Structural.ModelMeshGenerator
           m_polygonMeshSizes[pModelElement.Index] = meshSize;
           break;
         case ModelElementType.EmbeddedPolygon:
-          m_polygonMeshSizes[pModelElement.Index] = meshSize;
           var embeddedPolygon = pModelElement as ModelEmbeddedPolygon;
           // Lines of an embedded polygon's ring take the same size as the polygon.
           foreach (var lineId in embeddedPolygon.ComponentLinesIds)
