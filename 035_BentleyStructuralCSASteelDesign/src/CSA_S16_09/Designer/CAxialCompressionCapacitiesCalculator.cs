@@ -305,7 +305,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
 
             // Must run after both flexural blocks, because the flexural-torsional Fe reads Fex and
             // Fey.
-            if (GetMember().FlexuralTorsionalBucklingApply())
+            if (GetMember().FlexuralTorsionalBucklingApply() && mKx.HasValue && mKy.HasValue)
             {
                 //Effective length factor for torsional buckling
                 mEffectiveFactorKz = mResultCalculator.CalculateIntermediateResult(GetKz);
