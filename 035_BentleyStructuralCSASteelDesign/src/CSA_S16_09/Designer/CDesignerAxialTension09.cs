@@ -77,7 +77,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
         {
             // Checked only when a slenderness ratio was recorded.
             if (mSlendernessRatio != null)
-                if (GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsCompression, mSlendernessRatio.Value))
+                if (GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsTension, mSlendernessRatio.Value))
                     mResultCalculator.AddWarning((int)WarningsConstants09.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
         }
 
