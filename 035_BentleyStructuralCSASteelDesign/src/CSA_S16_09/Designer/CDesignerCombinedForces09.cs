@@ -171,10 +171,10 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Designer
         
         private double? GetAxialCompressionAndBendingCrossSectional()
         {
-            // The t moment here comes straight from mForce.Mt. The member and LTB checks use mMft
-            // from the stability results instead.
+            // The t moment here is mMft from the stability results, as in the member and LTB
+            // checks.
             return GetMember().AxialCompressionAndBendingStrength(mCf!.Value, mCrCrossSection!.Value, mU1rCrossSection!.Value, mMfr!.Value, mMrrCrossSection!.Value,
-                 mU1tCrossSection!.Value, mForce.Mt, mMrtCrossSection!.Value, IntermediateResultToNullable(mBetaForCrossSectionalStrength), 
+                 mU1tCrossSection!.Value, mMft!.Value, mMrtCrossSection!.Value, IntermediateResultToNullable(mBetaForCrossSectionalStrength), 
                  mBendingCapacities.FlexuralCompressionClass.SectionClass);
         }
 
