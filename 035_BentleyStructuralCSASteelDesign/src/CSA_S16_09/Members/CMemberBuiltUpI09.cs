@@ -111,10 +111,16 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members {
         /// positive t distance minus tfTop/2.
         /// </summary>
         protected override double GetNonEffectiveInertiarrPos() {
+            if (!MathExtensions.MathEx.IsLessThan(GetTopFlangeEffectiveWidth(), mSection.bfTop)) {
+                return 0.0;
+            }
             return 2 * mDesignCode.SteinerInertiaOfSegment(mSection.bfTop - GetTopFlangeEffectiveWidth(), mSection.tfTop, GetDistanceToNeutralAxistPos() - mSection.tfTop / 2.0);
         }
 
         protected override double GetNonEffectiveInertiarrNeg() {
+            if (!MathExtensions.MathEx.IsLessThan(GetBotFlangeEffectiveWidth(), mSection.bfBot)) {
+                return 0.0;
+            }
             return 2 * mDesignCode.SteinerInertiaOfSegment(mSection.bfBot - GetBotFlangeEffectiveWidth(), mSection.tfBot, GetDistanceToNeutralAxistNeg() - mSection.tfBot / 2.0);
         }
 
@@ -243,10 +249,10 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members {
         }
 
         /// <summary>
-        /// Half depth, plus the centroid offset Tgc, plus the shear-centre offset TscP.
+        /// Half depth, minus the centroid offset Tgc, plus the shear-centre offset TscP.
         /// </summary>
         protected override double? GetDistanceFromTopFlangeToShearCenter() {
-            return mSection.d / 2.0 + mSection.Tgc + mSection.TscP;
+            return mSection.d / 2.0 - mSection.Tgc + mSection.TscP;
         }
 
         public CMemberBuiltUpI09(IDesignCode09 DesignCode, ISeismicDesignCode09 SeismicDesignCode, ISectionBuiltUpI Section, CMaterial Material, double Length) :
