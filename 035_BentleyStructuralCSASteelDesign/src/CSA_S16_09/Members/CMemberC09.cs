@@ -56,7 +56,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members {
         /// </summary>
         protected override double GetNonEffectiveInertiattPos() {
             if (MathExtensions.MathEx.IsGreaterThan(mSection.d, GetWebEffectiveWidth())) {
-                return mDesignCode.SteinerInertiaOfSegment(GetWebEffectiveWidth(), mSection.tw, GetDistanceToNeutralAxisrPos() - mSection.tw / 2.0);
+                return mDesignCode.SteinerInertiaOfSegment(mSection.d - GetWebEffectiveWidth(), mSection.tw, GetDistanceToNeutralAxisrPos() - mSection.tw / 2.0);
             }
             return 0.0;
         }
@@ -70,7 +70,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members {
         }
 
         protected override double GetDistanceToNeutralAxisrNeg() {
-            return GetDistanceToNeutralAxisrPos();
+            return mSection.bf / 2.0 + mSection.Rgc;
         }
 
         /// <summary>
