@@ -138,9 +138,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
     }
 
     /// <summary>
-    /// Depth is the spread of start-point coordinates (T for vertical, R for horizontal) over
+    /// Depth is the spread of start- and end-point coordinates (T for vertical, R for horizontal) over
     /// segments of this orientation. Thickness is their length-weighted mean. Example: lengths 100
-    /// and 300 with thicknesses 10 and 20 give (1000 + 6000) / 400 = 17.5. Starts at T = 0 and T =
+    /// and 300 with thicknesses 10 and 20 give (1000 + 6000) / 400 = 17.5. Points at T = 0 and T =
     /// 200 give depth 200. With no such segment both stay 0.
     /// </summary>
     private void CalculateDepthAndThickness(ESegmentOrientation SegmentOrientation, out double Depth, out double Thickness)
@@ -163,13 +163,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
         switch (SegmentOrientation)
         {
           case ESegmentOrientation.Vertical:
-            Maximum = (Maximum is null) ? seg.StartPoint.T : Math.Max(Maximum.Value, seg.StartPoint.T);
-            Minimum = (Minimum is null) ? seg.StartPoint.T : Math.Min(Minimum.Value, seg.StartPoint.T);
+            Maximum = Math.Max(Maximum ?? double.NegativeInfinity, Math.Max(seg.StartPoint.T, seg.EndPoint.T));
+            Minimum = Math.Min(Minimum ?? double.PositiveInfinity, Math.Min(seg.StartPoint.T, seg.EndPoint.T));
             break;
 
           case ESegmentOrientation.Horizontal:
-            Maximum = (Maximum is null) ? seg.StartPoint.R : Math.Max(Maximum.Value, seg.StartPoint.R);
-            Minimum = (Minimum is null) ? seg.StartPoint.R : Math.Min(Minimum.Value, seg.StartPoint.R);
+            Maximum = Math.Max(Maximum ?? double.NegativeInfinity, Math.Max(seg.StartPoint.R, seg.EndPoint.R));
+            Minimum = Math.Min(Minimum ?? double.PositiveInfinity, Math.Min(seg.StartPoint.R, seg.EndPoint.R));
             break;
         }
       }
