@@ -169,9 +169,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
         /// </summary>
         protected override double GetCompressionFlangeArea(EElementInCompression ElementInCompression)
         {
-            var flangeArea = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
-            var cp1Area = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
-            var cp2Area = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
+            var flangeArea = mSection.tf * mSection.bf;
+            var cp1Area = mSection.t1 * mSection.b1;
+            var cp2Area = mSection.t2 * mSection.b2;
 
             switch (ElementInCompression)
             {
@@ -209,9 +209,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
         /// </summary>
         public override double? CompressionFlangeInertia(EElementInCompression ElementInCompression)
         {
-            var flange = mSection.tf * mSection.bf;
-            var coverPlate1 = mSection.t1 * mSection.b1;
-            var coverPlate2 = mSection.t2 * mSection.b2;
+            var flange = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
+            var coverPlate1 = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
+            var coverPlate2 = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
 
             switch (ElementInCompression)
             {
@@ -299,12 +299,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
         }
 
         /// <summary>
-        /// Measured from the top flange: d/2 + Tgc reaches the centroid, then TscP reaches the
+        /// Measured from the top flange: d/2 - Tgc reaches the centroid, then TscP reaches the
         /// shear centre.
         /// </summary>
         protected override double? GetDistanceFromTopFlangeToShearCenter()
         {
-            return mSection.d / 2 + mSection.Tgc + mSection.TscP;
+            return mSection.d / 2 - mSection.Tgc + mSection.TscP;
         }
 
         /// <summary>
