@@ -64,8 +64,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
 
         protected override double GetDistanceToNeutralAxisrPos()
         {
-            // Example: bf = 80 and Rgc = 20 give 20.
-            return mSection.bf / 2 - mSection.Rgc;
+            // Example: bf = 80 and Rgc = 20 give 60.
+            return mSection.bf - mSection.Rgc;
         }
 
         protected override double GetDistanceToNeutralAxisrNeg()
