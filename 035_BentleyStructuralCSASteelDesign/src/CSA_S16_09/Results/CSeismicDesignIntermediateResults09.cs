@@ -60,7 +60,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Results
 
       public CIntermediateResultList MaximumWidthToThicknessRatio
       {
-         get { return this[SEISMIC_DESIGN_PROBABLE_TENSILE_RESISTANCE]; }
+         get { return this[SEISMIC_DESIGN_MAXIMUM_WIDTH_TO_THICKNESS_RATIO]; }
       }
 
       public CIntermediateResultList MaximumSlendernessRatio
@@ -111,16 +111,16 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Results
       const int SEISMIC_DESIGN_MAXIMUM_SLENDERNESS_RATIO = 5;
       const int SEISMIC_DESIGN_MAXIMUM_SLENDERNESS_RATIO_INDIVIDUAL_PART = 6;
       const int SEISMIC_DESIGN_SLENDERNESS_RATIO_INDIVIDUAL_PART = 7;
-      const int SEISMIC_DESIGN_MAXIMUM_WIDTH_TO_THICKNESS_RATIO = 8;
+      const int SEISMIC_DESIGN_MAXIMUM_WIDTH_TO_THICKNESS_RATIO = 12;
       const int SEISMIC_DESIGN_PROBABLE_TENSILE_RESISTANCE = 8;
       const int SEISMIC_DESIGN_CR = 9;
       const int SEISMIC_DESIGN_PROBABLE_COMPRESSIVE_RESISTANCE = 10;
       const int SEISMIC_DESIGN_PROBABLE_POSTBUCKLING_COMPRESSIVE_RESISTANCE = 11;
       /// <summary>
-      /// Must exceed every slot in use. A new list would take slot 12, and this value would become
-      /// 13.
+      /// Must exceed every slot in use. A new list would take slot 13, and this value would become
+      /// 14.
       /// </summary>
-      const int SEISMIC_DESIGN_COUNT = 12;
+      const int SEISMIC_DESIGN_COUNT = 13;
 
       #endregion
    }
