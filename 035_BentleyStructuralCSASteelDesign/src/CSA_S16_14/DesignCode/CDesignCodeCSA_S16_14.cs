@@ -527,7 +527,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
         public virtual double FcrTubularMembers(double E, double Lv, double D, double t)
         {
             double C1 = 1.6 * E / (Math.Sqrt(Lv / D) * Math.Pow(D / t, 1.25));
-            double C2 = 0.78 * E / Math.Pow(D / t, 1.25);
+            double C2 = 0.78 * E / Math.Pow(D / t, 1.5);
 
             // The larger of the two expressions is returned, and the recorded reference shows
             // which one governed.
@@ -1074,9 +1074,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
 		{
             m_calculator.AddReference(313, EPriority.High);
 
-            // The spacing is inversely proportional to Fy in MPa. For example, t = 10 and Fy = 350
-            // MPa give 525 × 10 / 350 = 15 in the units of t.
-            return UnitConversions.Stress.MPa * 525 * t / Fy;
+            // The spacing is inversely proportional to the square root of Fy in MPa. For example,
+            // t = 10 and Fy = 350 MPa give 525 × 10 / sqrt(350) = 280.6 in the units of t.
+            return 525 * t / Math.Sqrt(Fy / UnitConversions.Stress.MPa);
 		}
 
         public virtual double MaximumSpacingForNonStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
@@ -1084,8 +1084,8 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             m_calculator.AddReference(314, EPriority.High);
 
             // Same form as the staggered case with 330. For example, t = 10 and Fy = 350 MPa give
-            // 9.43 in the units of t.
-            return UnitConversions.Stress.MPa * 330 * t / Fy;
+            // 176.4 in the units of t.
+            return 330 * t / Math.Sqrt(Fy / UnitConversions.Stress.MPa);
 		}
 
         public virtual double MaximumSpacingForHotRolledBuiltUpMembers(double MemberSlendernessAsAWhole, double ri)
@@ -1201,7 +1201,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             else
             {
                 m_calculator.AddReference(505, EPriority.High);
-                return mFactors.GetPhiStructuralSteel() * 1.15 * Mp * (1 - 0.28 * Mp / Mu);
+                return Math.Min(mFactors.GetPhiStructuralSteel() * 1.15 * Mp * (1 - 0.28 * Mp / Mu), mFactors.GetPhiStructuralSteel() * Mp);
             }
         }
 
@@ -1223,7 +1223,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             else
             {
                 m_calculator.AddReference(509, EPriority.High);
-                return mFactors.GetPhiStructuralSteel() * 1.15 * My * (1 - 0.28 * My / Mu);
+                return Math.Min(mFactors.GetPhiStructuralSteel() * 1.15 * My * (1 - 0.28 * My / Mu), mFactors.GetPhiStructuralSteel() * My);
             }
         }
 
@@ -1272,7 +1272,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
             else
             {
                 m_calculator.AddReference(510, EPriority.High);
-                return mFactors.GetPhiStructuralSteel() * Mp - (Mp - Myr) * ((L - Lu) / (Lyr - Lu));
+                return mFactors.GetPhiStructuralSteel() * (Mp - (Mp - Myr) * ((L - Lu) / (Lyr - Lu)));
             }
         }
 
@@ -2118,10 +2118,10 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.DesignCode
                 { 10.0, 0.48, 0.31, 0.24, 0.21, 0.2 }
             };
 
-            // Positions past 0.5 are shifted down by 0.5 before the lookup. For example, a = 0.7
-            // is looked up in the a = 0.2 column.
+            // Positions past 0.5 are mirrored about midspan before the lookup. For example, a = 0.7
+            // is looked up in the a = 0.3 column.
             if (MathEx.IsGreaterThan(a, 0.5))
-                return MathEx.InterpolateInAMatrix(BetaTable, uL, a - 0.5);
+                return MathEx.InterpolateInAMatrix(BetaTable, uL, 1 - a);
 
             return MathEx.InterpolateInAMatrix(BetaTable, uL, a);
         }
