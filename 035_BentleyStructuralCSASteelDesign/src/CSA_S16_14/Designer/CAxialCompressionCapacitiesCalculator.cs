@@ -401,7 +401,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 
 			}
 			// The torsional mode reuses mFex and mFey, so it must follow both flexural branches.
-			if (GetMember().FlexuralTorsionalBucklingApply())
+			if (GetMember().FlexuralTorsionalBucklingApply() && mKx.HasValue && mKy.HasValue)
 			{
 				mEffectiveFactorKz = mResultCalculator.CalculateIntermediateResult(GetKz);
 				mLz = mResultCalculator.CalculateIntermediateResult(GetLz);
