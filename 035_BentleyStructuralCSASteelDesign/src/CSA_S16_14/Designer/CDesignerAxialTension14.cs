@@ -83,7 +83,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 		private void CalculateSlendernessWarnings()
 		{
 			// Skipped when no slenderness ratio was computed.
-			if (mSlendernessRatio != null && GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsCompression, mSlendernessRatio.Value))
+			if (mSlendernessRatio != null && GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsTension, mSlendernessRatio.Value))
 			{
 				mResultCalculator.AddWarning(WarningsConstants14.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
 			}
