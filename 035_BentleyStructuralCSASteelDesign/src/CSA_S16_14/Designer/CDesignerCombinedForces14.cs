@@ -163,10 +163,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
 
         private double? GetAxialCompressionAndBendingCrossSectional()
         {
-            // The cross-sectional check takes the t-axis moment straight from mForce.Mt. The
-            // member and lateral-torsional buckling checks use mMft from the stability results
-            // instead.
-            return GetMember().AxialCompressionAndBendingStrength(mCf.Value, mCrCrossSection.Value, mU1rCrossSection.Value, mMfr.Value, mMrrCrossSection.Value, mU1tCrossSection.Value, mForce.Mt, mMrtCrossSection.Value, IntermediateResultToNullable(mBetaForCrossSectionalStrength), mBendingCapacities.FlexuralCompressionClass.SectionClass);
+            // The cross-sectional check, like the member and lateral-torsional buckling checks,
+            // uses mMft from the stability results for the t-axis moment.
+            return GetMember().AxialCompressionAndBendingStrength(mCf.Value, mCrCrossSection.Value, mU1rCrossSection.Value, mMfr.Value, mMrrCrossSection.Value, mU1tCrossSection.Value, mMft.Value, mMrtCrossSection.Value, IntermediateResultToNullable(mBetaForCrossSectionalStrength), mBendingCapacities.FlexuralCompressionClass.SectionClass);
         }
 
         private double? GetAxialCompressionAndbendingMember()
