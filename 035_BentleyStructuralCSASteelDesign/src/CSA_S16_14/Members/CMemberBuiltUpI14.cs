@@ -234,7 +234,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
       }
       protected override double? GetDistanceFromTopFlangeToShearCenter()
       {
-         return mSection.d / 2 + mSection.Tgc + mSection.TscP;
+         return mSection.d / 2 - mSection.Tgc + mSection.TscP;
       }
       public CMemberBuiltUpI14(IDesignCode14 DesignCode, ISeismicDesignCode14 SeismicDesignCode, ISectionBuiltUpI Section, CMaterial Material, double Length)
          : base(DesignCode, SeismicDesignCode, Section, Material, Length)
