@@ -62,7 +62,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
       protected override double GetNonEffectiveInertiattPos()
       {
          if (MathEx.IsGreaterThan(mSection.d, GetWebEffectiveWidth()))
-            return mDesignCode.SteinerInertiaOfSegment(GetWebEffectiveWidth(), mSection.tw, GetDistanceToNeutralAxisrPos() - mSection.tw / 2.0);
+            return mDesignCode.SteinerInertiaOfSegment(mSection.d - GetWebEffectiveWidth(), mSection.tw, GetDistanceToNeutralAxisrPos() - mSection.tw / 2.0);
          return 0;
       }
 
@@ -77,7 +77,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
 
       protected override double GetDistanceToNeutralAxisrNeg()
       {
-         return GetDistanceToNeutralAxisrPos();
+         return mSection.bf / 2.0 + mSection.Rgc;
       }
 
       protected override double GetDistanceToNeutralAxistPos()
