@@ -76,7 +76,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
 
         protected override double GetNonEffectiveInertiattPos()
         {
-            return mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf - GetFlangeEffectiveWidth());
+            return 2.0 * mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf - GetFlangeEffectiveWidth());
         }
 
         protected override double GetNonEffectiveInertiattNeg()
@@ -141,7 +141,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
         /// </summary>
         protected override double? GetShearSectionStiffenerDistanceToDepthRatiot()
         {
-            return ClearDistanceBetweenStiffeners.Value / mSection.d;
+            return ClearDistanceBetweenStiffeners.Value / (mSection.d - 2.0 * mSection.tf);
         }
 
         protected override double? GetDistanceFromTopFlangeToShearCenter()
