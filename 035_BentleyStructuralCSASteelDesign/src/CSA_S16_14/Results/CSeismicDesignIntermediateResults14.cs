@@ -20,7 +20,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
 
         /// <summary>
         /// Slots here are numbered with literals, not chained, so SEISMIC_DESIGN_COUNT must be
-        /// raised by hand when a slot is added. With slots 0 to 11 it is 12.
+        /// raised by hand when a slot is added. With slots 0 to 12 it is 13.
         /// </summary>
         private const int SEISMIC_DESIGN_PROBABABLE_YIELD_STRESS = 0;
         private const int SEISMIC_DESIGN_MINIMUM_PROBABABLE_YIELD_STRESS = 1;
@@ -34,13 +34,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Results
         private const int SEISMIC_DESIGN_SLENDERNESS_RATIO_INDIVIDUAL_PART = 7;
         
         private const int SEISMIC_DESIGN_MAXIMUM_WIDTH_TO_THICKNESS_RATIO = 8;
-        private const int SEISMIC_DESIGN_PROBABLE_TENSILE_RESISTANCE = SEISMIC_DESIGN_MAXIMUM_WIDTH_TO_THICKNESS_RATIO;
+        private const int SEISMIC_DESIGN_PROBABLE_TENSILE_RESISTANCE = 12;
         
         private const int SEISMIC_DESIGN_CR = 9;
         private const int SEISMIC_DESIGN_PROBABLE_COMPRESSIVE_RESISTANCE = 10;
         private const int SEISMIC_DESIGN_PROBABLE_POSTBUCKLING_COMPRESSIVE_RESISTANCE = 11;
 
-        private const int SEISMIC_DESIGN_COUNT = 12;
+        private const int SEISMIC_DESIGN_COUNT = 13;
 
         #endregion
 
