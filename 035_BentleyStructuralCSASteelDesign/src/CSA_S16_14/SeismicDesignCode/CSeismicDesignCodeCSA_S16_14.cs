@@ -98,7 +98,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.SeismicDesignCode
         public virtual double LcrForDuctileFrame(double Fy, double ry, double k)
         {
             m_calculator.AddReference(513, SteelDesign.EPriority.High);
-            return (17250* UnitConversions.Stress.MPa + 15500* UnitConversions.Stress.MPa * k / Fy) * ry;
+            return (17250* UnitConversions.Stress.MPa + 15500* UnitConversions.Stress.MPa * k) / Fy * ry;
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.SeismicDesignCode
         public virtual double LcrForModeratelyDuctileFrame(double Fy, double ry, double k)
         {
             m_calculator.AddReference(513, SteelDesign.EPriority.High);
-            return (25000* UnitConversions.Stress.MPa + 15000* UnitConversions.Stress.MPa * k / Fy) * ry;
+            return (25000* UnitConversions.Stress.MPa + 15000* UnitConversions.Stress.MPa * k) / Fy * ry;
         }
 
         /// <summary>
