@@ -1066,15 +1066,15 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double MaximumSpacingForStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
         {
             m_calculator.AddReference(313, EPriority.High);
-            // At Fy = 350 MPa this gives 1.5·t; the non-staggered rule gives 0.94·t.
-            return 525 * UnitConversions.Stress.MPa * t / Fy;
+            // At Fy = 350 MPa this gives 28.1·t; the non-staggered rule gives 17.6·t.
+            return 525 * t / Math.Sqrt(Fy / UnitConversions.Stress.MPa);
         }
 
 
         public virtual double MaximumSpacingForNonStaggeredConnectorsForIWithCoverPlatesMember(double t, double Fy)
         {
             m_calculator.AddReference(314, EPriority.High);
-            return 330 * UnitConversions.Stress.MPa * t / Fy;
+            return 330 * t / Math.Sqrt(Fy / UnitConversions.Stress.MPa);
         }
 
 
@@ -1477,7 +1477,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
         public virtual double FcrTubularMembers(double E, double Lv, double D, double t)
         {
             var Fcr1 = 1.6 * E / (Math.Sqrt(Lv / D) * Math.Pow(D / t, 1.25));
-            var Fcr2 = 0.78 * E / Math.Pow(D / t, 1.25);
+            var Fcr2 = 0.78 * E / Math.Pow(D / t, 1.5);
             // The larger of the two buckling stresses governs.
             if (MathEx.IsGreaterThan(Fcr1, Fcr2))
             {
@@ -1688,10 +1688,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.DesignCode
                 {10.0, 0.48, 0.31, 0.24, 0.21, 0.20}
             };
             // The first table row holds a values 0–0.5, and the first column holds uL. Values of a
-            // above 0.5 are looked up at a − 0.5, so a = 0.7 reads the 0.2 column.
+            // above 0.5 are looked up at the symmetric position 1 − a, so a = 0.7 reads the 0.3
+            // column.
             if (MathEx.IsGreaterThan(a, 0.5))
             {
-                return MathEx.InterpolateInAMatrix(table, uL, a - 0.5);
+                return MathEx.InterpolateInAMatrix(table, uL, 1 - a);
             }
             else
             {
