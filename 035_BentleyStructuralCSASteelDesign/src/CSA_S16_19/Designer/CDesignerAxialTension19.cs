@@ -84,7 +84,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
         {
             // A null ratio result raises no warning.
             if (mSlendernessRatio != null)
-                if (GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsCompression, mSlendernessRatio.Value))
+                if (GetMember().AxialTensionMaximumSlendernessWarningApply(mForce.PsTension, mSlendernessRatio.Value))
                     mResultCalculator.AddWarning(WarningsConstants19.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE);
         }
         #endregion CalculateSlendernessWarnings
