@@ -499,7 +499,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                     break;
                 case ESectionClass.Class3:
                 case ESectionClass.Class4:
-                    if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
+                    if (mFlangeClassificationtt.SectionClass == ESectionClass.Class4)
                     {
                         if (GetMember().Section.Shape is SteelSectionsLibrary.EShape.Angle)
                         {
