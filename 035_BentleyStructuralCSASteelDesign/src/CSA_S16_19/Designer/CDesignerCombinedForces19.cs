@@ -186,7 +186,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
 
     double? GetAxialCompressionAndBendingCrossSectional()
     {
-      return GetMember().AxialCompressionAndBendingStrength(mCf.Value, mCrCrossSection.Value, mU1rCrossSection.Value, mMfr.Value, mMrrCrossSection.Value, mU1tCrossSection.Value, mForce.Mt, mMrtCrossSection.Value, IntermediateResultToNullable(mBetaForCrossSectionalStrength), mBendingCapacities.FlexuralCompressionClass.SectionClass);
+      return GetMember().AxialCompressionAndBendingStrength(mCf.Value, mCrCrossSection.Value, mU1rCrossSection.Value, mMfr.Value, mMrrCrossSection.Value, mU1tCrossSection.Value, mMft.Value, mMrtCrossSection.Value, IntermediateResultToNullable(mBetaForCrossSectionalStrength), mBendingCapacities.FlexuralCompressionClass.SectionClass);
     }
 
     double? GetAxialCompressionAndbendingMember()
