@@ -1125,12 +1125,12 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Member
 
         public double FactoredTensileYieldingResistance() { return mDesignCode.FactoredTensileYieldingResistance(mSection.Area, GetMaterialFy()); }
         /// <summary>
-        /// NetAreaFactor falls back to 1.0 when unset, so rupture uses that factor times gross area
-        /// with Fu. For example, 0.85 × 8000 = 6800 mm².
+        /// A supplied Ane is used directly. Otherwise rupture uses NetAreaFactor (1.0 when unset)
+        /// times gross area with Fu. For example, 0.85 × 8000 = 6800 mm².
         /// </summary>
         public double FactoredTensileRuptureResistance()
         {
-            if (NetAreaFactor != null)
+            if (mAne == null)
                 return mDesignCode.FactoredTensileRuptureResistance(NetAreaFactor.Value * mSection.Area, mMaterial.Fu);
             return mDesignCode.FactoredTensileRuptureResistance(Ane.Value, mMaterial.Fu);
         }
