@@ -130,12 +130,20 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
             // Deducts the non-effective top flange width about an axis at flange mid-thickness.
             // For example, d=600, Tgc=10 and tfTop=20 give a lever of 290-10=280.
+            if (!MathExtensions.MathEx.IsLessThan(GetTopFlangeEffectiveWidth(), mSection.bfTop))
+            {
+                return 0;
+            }
             return 2*mDesignCode.SteinerInertiaOfSegment(mSection.bfTop - GetTopFlangeEffectiveWidth(),
                 mSection.tfTop, (GetDistanceToNeutralAxistPos() - mSection.tfTop / 2.0));
         }
 
         protected override double GetNonEffectiveInertiarrNeg()
         {
+            if (!MathExtensions.MathEx.IsLessThan(GetBotFlangeEffectiveWidth(), mSection.bfBot))
+            {
+                return 0;
+            }
             return 2*mDesignCode.SteinerInertiaOfSegment(mSection.bfBot - GetBotFlangeEffectiveWidth(),
                 mSection.tfBot, (GetDistanceToNeutralAxistNeg() - mSection.tfBot / 2.0));
         }
@@ -295,9 +303,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 
         protected override double? GetDistanceFromTopFlangeToShearCenter()
         {
-            // The sum of half depth, Tgc and TscP. For example, d=600, Tgc=10 and TscP=15 give
-            // 325.
-            return (mSection.d/2.0 + mSection.Tgc + mSection.TscP);
+            // Half depth minus Tgc, plus TscP. For example, d=600, Tgc=10 and TscP=15 give
+            // 305.
+            return (mSection.d/2.0 - mSection.Tgc + mSection.TscP);
         }
 
         public CMemberBuiltUpI19(IDesignCode19 DesignCode, ISeismicDesignCode19 SeismicDesignCode, ISectionBuiltUpI Section, CMaterial Material,double Length) :base(DesignCode,SeismicDesignCode,Section,Material,Length)
