@@ -67,7 +67,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
             if ((MathExtensions.MathEx.IsGreaterThan(mSection.d,GetWebEffectiveWidth())))
             {
-                return mDesignCode.SteinerInertiaOfSegment(GetWebEffectiveWidth(), mSection.tw,
+                return mDesignCode.SteinerInertiaOfSegment(mSection.d - GetWebEffectiveWidth(), mSection.tw,
                     (GetDistanceToNeutralAxisrPos() - mSection.tw / 2.0));
             }
             return 0;
