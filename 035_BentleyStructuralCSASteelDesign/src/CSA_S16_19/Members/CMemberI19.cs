@@ -110,11 +110,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         }
 
         /// <summary>
-        /// This counts a single strip, unlike the r-axis value above.
+        /// The factor 2 counts the ineffective strip on two flanges, as in the r-axis value above.
         /// </summary>
         protected override double GetNonEffectiveInertiattPos()
         {
-            return mDesignCode.InertiaOfSegment(
+            return 2.0 * mDesignCode.InertiaOfSegment(
                 mSection.tf,
                 mSection.bf - GetFlangeEffectiveWidth());
         }
