@@ -190,9 +190,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         /// </summary>
         protected override double GetCompressionFlangeArea(EElementInCompression ElementInCompression)
         {
-            double TensionFlange = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
-            double CompressionFlangeTop = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
-            double CompressionFlangeBottom = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
+            double TensionFlange = mSection.tf * mSection.bf;
+            double CompressionFlangeTop = mSection.t1 * mSection.b1;
+            double CompressionFlangeBottom = mSection.t2 * mSection.b2;
             switch (ElementInCompression)
             {
                 case EElementInCompression.WholeSection:
