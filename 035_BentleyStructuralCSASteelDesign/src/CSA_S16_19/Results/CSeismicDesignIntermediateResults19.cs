@@ -11,7 +11,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Results
   {
     /// <summary>
     /// Slot indices into the base storage. SEISMIC_DESIGN_COUNT sizes that storage and must exceed
-    /// the highest index used, which is 11.
+    /// the highest index used, which is 12.
     /// </summary>
     private const int SEISMIC_DESIGN_PROBABABLE_YIELD_STRESS = 0;
     private const int SEISMIC_DESIGN_MINIMUM_PROBABABLE_YIELD_STRESS = 1;
@@ -22,15 +22,15 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Results
     private const int SEISMIC_DESIGN_MAXIMUM_SLENDERNESS_RATIO_INDIVIDUAL_PART = 6;
     private const int SEISMIC_DESIGN_SLENDERNESS_RATIO_INDIVIDUAL_PART = 7;
     private const int SEISMIC_DESIGN_MAXIMUM_WIDTH_TO_THICKNESS_RATIO = 8;
-    private const int SEISMIC_DESIGN_PROBABLE_TENSILE_RESISTANCE = 8;
+    private const int SEISMIC_DESIGN_PROBABLE_TENSILE_RESISTANCE = 12;
     private const int SEISMIC_DESIGN_CR = 9;
     private const int SEISMIC_DESIGN_PROBABLE_COMPRESSIVE_RESISTANCE = 10;
     private const int SEISMIC_DESIGN_PROBABLE_POSTBUCKLING_COMPRESSIVE_RESISTANCE = 11;
 
     /// <summary>
-    /// A new quantity at slot 12 would need this raised to 13.
+    /// A new quantity at slot 13 would need this raised to 14.
     /// </summary>
-    private const int SEISMIC_DESIGN_COUNT  = 12;
+    private const int SEISMIC_DESIGN_COUNT  = 13;
 
     /// <summary>
     /// Holds one ESectionClass per force index. A new enum array starts at the enum's default
