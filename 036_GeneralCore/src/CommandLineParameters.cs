@@ -18,12 +18,12 @@ namespace General.Core
             // either twice makes Add throw ArgumentException.
             m_arguments = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
 
-			// Arguments are read in name/value pairs, so every switch must be followed by its
-			// value. args[0] is the program path and is skipped.
+			// Arguments are read in name/value pairs; a last switch with no value gets an empty
+			// string. args[0] is the program path and is skipped.
 			for (int i = 1; i < args.Length; i += 2)  // args[0] is the program name
             {
                 // See if a string is of form /argument or -argument and throw ArgumentException if not
-                m_arguments.Add(GetArgumentName(args[i]), args[i + 1].Trim()); 
+                m_arguments.Add(GetArgumentName(args[i]), i + 1 < args.Length ? args[i + 1].Trim() : string.Empty); 
 			}
 		}
 
