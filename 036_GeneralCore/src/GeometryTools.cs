@@ -84,7 +84,8 @@ namespace General.Core
                 if (dist < polygon[i].Distance(nextVertex) * tolFactor)
                     return true;
 
-                if (LineIntersectsLine(polygon[i], nextVertex, point, new DPoint2d(minX - 1, point.Y), tolFactor))
+                if ((polygon[i].Y > point.Y) != (nextVertex.Y > point.Y) &&
+                    LineIntersectsLine(polygon[i], nextVertex, point, new DPoint2d(minX - 1, point.Y), tolFactor))
                     count++;
             }
 
