@@ -11,6 +11,8 @@ namespace General.Core
     {
         private readonly SortedList<int, PropertyDataInfo> m_properties = new SortedList<int, PropertyDataInfo>();
         private readonly SortedList<int, MethodDataInfo> m_methods = new SortedList<int, MethodDataInfo>();
+        private readonly HashSet<int> m_unkeyedPropertyIndices = new HashSet<int>();
+        private readonly HashSet<int> m_unkeyedMethodIndices = new HashSet<int>();
 
         private int GetNextPropertyIndex()
         {
@@ -26,7 +28,9 @@ namespace General.Core
 
         public void AddProperty(PropertyDataInfo value)
         {
-            AddProperty(GetNextPropertyIndex(), value);
+            int index = GetNextPropertyIndex();
+            AddProperty(index, value);
+            m_unkeyedPropertyIndices.Add(index);
         }
 
         /// <param name="orderIndex">Key to determin order</param>
@@ -34,16 +38,32 @@ namespace General.Core
         {
             // SortedList.Add throws ArgumentException on a duplicate key, so two members with the
             // same secondary index in one group fail.
+            if (m_unkeyedPropertyIndices.Remove(orderIndex))
+            {
+                PropertyDataInfo unkeyed = m_properties[orderIndex];
+                m_properties[orderIndex] = value;
+                AddProperty(unkeyed);
+                return;
+            }
             m_properties.Add(orderIndex, value);
         }
 
         public void AddMethod(MethodDataInfo value)
         {
-            AddMethod(GetNextMethodIndex(), value);
+            int index = GetNextMethodIndex();
+            AddMethod(index, value);
+            m_unkeyedMethodIndices.Add(index);
         }
 
         public void AddMethod(int index, MethodDataInfo value)
         {
+            if (m_unkeyedMethodIndices.Remove(index))
+            {
+                MethodDataInfo unkeyed = m_methods[index];
+                m_methods[index] = value;
+                AddMethod(unkeyed);
+                return;
+            }
             m_methods.Add(index, value);
         }
 
