@@ -568,11 +568,12 @@ namespace General.Core
 
 		#region Metodos Privados
 		/// <summary>
-		/// Spacing only applies when both sides are present, so a unary minus prints as "-x" and a
+		/// Spacing only applies when both sides are present, except after a unary "not", so a unary minus prints as "-x" and a
 		/// function as "f(x)". The comma takes a space only after it, giving "a, b".
 		/// </summary>
 		private string GetSpace(int Where)
 		{
+			if ((mLeftNode == null) && (mRightNode != null) && (Where == AFTER) && string.Equals(mSymbol, "not", StringComparison.OrdinalIgnoreCase)) return " ";
 			if ((mLeftNode == null) || (mRightNode == null)) return string.Empty;
 
 			switch (mSymbol)
