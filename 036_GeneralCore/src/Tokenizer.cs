@@ -119,8 +119,10 @@ namespace General.Core {
         /// </summary>
         private static int HandleNumberToken(String Text, Int32 P) {
             Match Coincidente = Match(Text.Substring(P));
-            if (Coincidente.Captures.Count > 0) {
+            if (Coincidente.Success && Coincidente.Index == 0) {
                 P = P + Coincidente.Length;
+            } else {
+                P = P + 1;
             }
             return P;
         }
