@@ -64,8 +64,8 @@ namespace General.Core
 
     /// <summary>
     /// The exponent is evaluated now, at assembly time. Convert.ToSByte rounds it to a whole power,
-    /// with halves going to even, and throws OverflowException outside -128..127. Example: 'm^2' on
-    /// empty data gives length power 0 + 2 = 2.
+    /// with halves going to even, and throws OverflowException outside -128..127. Example: 'm^2'
+    /// gives length power 1 * 2 = 2.
     /// </summary>
     private static ICalculator Expo (IEquationNode Node, ref UnitsData Data)
     {
@@ -75,11 +75,11 @@ namespace General.Core
       ICalculator Right = AddNode (Node.RightNode, ref RightData);
       if (LeftData.ForceSymbol.HasValue)
       {
-        Data.AssignForce (LeftData.ForceSymbol.Value, Convert.ToSByte (Data.ForceDimension + Right.Calculate ()));
+        Data.AssignForce (LeftData.ForceSymbol.Value, Convert.ToSByte (LeftData.ForceDimension * Right.Calculate ()));
       }
       if (LeftData.LengthSymbol.HasValue)
       {
-        Data.AssignLength (LeftData.LengthSymbol.Value, Convert.ToSByte (Data.LengthDimension + Right.Calculate ()));
+        Data.AssignLength (LeftData.LengthSymbol.Value, Convert.ToSByte (LeftData.LengthDimension * Right.Calculate ()));
       }
       return new DoubleOperandArithmeticOperator (Left, Right, Math.Pow);
     }
