@@ -135,12 +135,16 @@ namespace General.Core
 
         public void LoadFromBuffer(string Content)
         {
-            // The string goes through the stream overload so both paths share the parse and the
-            // empty check.
-            var bytes = Encoding.UTF32.GetBytes(Content);
-            using (var stream = new MemoryStream(bytes))
+            // The string is read as text, so an encoding named in its declaration does not apply.
+            using (var xmlTextReader = new XmlTextReader(new StringReader(Content)))
             {
-                LoadFromBuffer(stream);
+                xmlTextReader.XmlResolver = null;
+                ReadElement(xmlTextReader, null);
+            }
+
+            if (mRoot == null)
+            {
+                throw new XMLExtensionsReaderContentStringException(typeof(MemoryStream).FullName);
             }
         }
 
