@@ -378,7 +378,7 @@ namespace TorviRel
                     iCounter += 2;
                 }
             }
-            if (Math.IEEERemainder(counter, 2.0) == 0 || counter != 0)
+            if (Math.IEEERemainder(counter, 2.0) == 0)
             {
                 innerResult_1 = false;
             }
@@ -616,6 +616,7 @@ namespace TorviRel
             {
                 restart = false;
                 iCounter = 0;
+                counter = 0;
                 beamLine1EndPt[0] = tmpMax + 0.1;
                 // Only the ray's end is lowered. The start keeps the point's y, so after a restart
                 // the ray tilts down by the running increment over its length. The increment grows
@@ -669,7 +670,7 @@ namespace TorviRel
                     iCounter += 2;
                 }
             }
-            if (Math.IEEERemainder(counter, 2.0) == 0 || counter != 0)
+            if (Math.IEEERemainder(counter, 2.0) == 0)
             {
                 innerResult_1 = false;
             }
@@ -701,7 +702,7 @@ namespace TorviRel
             int M = noOfPoints - 1;
 
             var I = default(int);
-            for (I = 0; I <= M; I += 2)
+            for (I = 0; I <= M; I++)
             {
                 wslabLine1StPt[0] = pLinePt[counter];
                 wslabLine1StPt[1] = pLinePt[counter + 1];
@@ -735,6 +736,7 @@ namespace TorviRel
             {
                 restart = false;
                 iCounter = 0;
+                counter = 0;
                 beamLine1EndPt[0] = tmpMax + 0.1;
                 beamLine1EndPt[1] = beamLine1StPt[1] - increment;
                 beamLine1StPt[0] = Math.Round(beamLine1StPt[0], 4);
@@ -744,7 +746,7 @@ namespace TorviRel
                 int M1 = noOfPoints - 1;
 
                 var I1 = default(int);
-                for (I1 = 0; I1 <= M1; I1 += 2)
+                for (I1 = 0; I1 <= M1; I1++)
                 {
                     wslabLine1StPt[0] = pLinePt[iCounter];
                     wslabLine1StPt[1] = pLinePt[iCounter + 1];
@@ -786,7 +788,7 @@ namespace TorviRel
                     iCounter += 2;
                 }
             }
-            if (Math.IEEERemainder(counter, 2.0) == 0 || counter != 0)
+            if (Math.IEEERemainder(counter, 2.0) == 0)
             {
                 innerResult_1 = false;
             }
@@ -1088,19 +1090,19 @@ namespace TorviRel
                 tmpPoint[1] = y;
                 tmpPoint[2] = x;
                 tmpPoint[3] = -y;
-                tmpPoint[4] = 1;
+                tmpPoint[4] = double.IsNaN(y) ? 0 : 1;
             }
             // Only x is checked against the segment. The first root, which is the larger x, wins
             // when both lie inside, so (-10,0)-(10,0) against r = 5 returns (5, 0).
-            if ((tmpPoint[0] >= lineStPt[0] & tmpPoint[0] <= lineEndPt[0])
-             || (tmpPoint[0] <= lineStPt[0] & tmpPoint[0] >= lineEndPt[0]))
+            if (tmpPoint[4] == 1 && ((tmpPoint[0] >= lineStPt[0] & tmpPoint[0] <= lineEndPt[0])
+             || (tmpPoint[0] <= lineStPt[0] & tmpPoint[0] >= lineEndPt[0])))
             {
                 tmpLineIntersectionPtFinal[0] = tmpPoint[0];
                 tmpLineIntersectionPtFinal[1] = tmpPoint[1];
                 tmpLineIntersectionPtFinal[2] = 1;
             }
-            else if ((tmpPoint[2] >= lineStPt[0] & tmpPoint[2] <= lineEndPt[0])
-                  || (tmpPoint[2] <= lineStPt[0] & tmpPoint[2] >= lineEndPt[0]))
+            else if (tmpPoint[4] == 1 && ((tmpPoint[2] >= lineStPt[0] & tmpPoint[2] <= lineEndPt[0])
+                  || (tmpPoint[2] <= lineStPt[0] & tmpPoint[2] >= lineEndPt[0])))
             {
                 tmpLineIntersectionPtFinal[0] = tmpPoint[2];
                 tmpLineIntersectionPtFinal[1] = tmpPoint[3];
@@ -1530,14 +1532,14 @@ namespace TorviRel
             int precision = 2;
 
             //get biggest Y value
-            var topY = 0.0d;
+            var topY = Double.MinValue;
             var I = default(int);
             for (I = 0; I <= UBound(pLinePt, 1); I += 2)
             {
                 topY = Math.Max(topY, Math.Round(pLinePt[I + 1], precision));
             }
             //get biggest X from list which have biggest Y
-            var X = 0.0d;
+            var X = Double.MinValue;
             for (I = 0; I <= UBound(pLinePt, 1); I += 2)
             {
                 if (topY == Math.Round(pLinePt[I + 1], precision) && X <= Math.Round(pLinePt[I], precision))
@@ -1565,7 +1567,7 @@ namespace TorviRel
                 botY = Math.Min(botY, Math.Round(pLinePt[I + 1], precision));
             }
             //get biggest X from list which have smallest Y
-            var X = 0.0d;
+            var X = Double.MinValue;
             for (I = 0; I <= UBound(pLinePt, 1); I += 2)
             {
                 if (botY == Math.Round(pLinePt[I + 1], precision) && X <= Math.Round(pLinePt[I], precision))
@@ -2752,7 +2754,8 @@ namespace TorviRel
         /// </summary>
         public static double[] MomentofInertia(System.Drawing.PointF[] oPts)
         {
-            oPts = (PointF[])Utils.CopyArray(oPts, new PointF[oPts.Length + 1 + 1]);
+            oPts = (PointF[])Utils.CopyArray(oPts, new PointF[oPts.Length + 1]);
+            oPts[oPts.Length - 1] = oPts[0];
             double cgx, cgy;
             var CG = CgXYCalculate(oPts);
 
