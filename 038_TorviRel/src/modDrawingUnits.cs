@@ -146,14 +146,15 @@ namespace TorviRel
                                             // array needs an entry for every part.
                                             if (p_ConvertIndex != null && !Information.IsNothing(p_ConvertIndex[CCounter]) && p_ConvertIndex[CCounter][iCounter] != -1 && p_ConvertIndex[CCounter][iCounter] == iCounter)
                                             {
-                                                // This is the 1-based position of the first
-                                                // separator. The replacement below searches from
-                                                // here so the text before it is kept. A part that
-                                                // begins the cell searches from the start instead.
-                                                int iIndex = Strings.InStr(Conversions.ToString(DtRow[p_Columns[CCounter]]), p_SplitSymbol[CCounter], CompareMethod.Binary);
-                                                if (Strings.InStr(Conversions.ToString(DtRow[p_Columns[CCounter]]), txt, CompareMethod.Binary) == 1)
+                                                // This is the 1-based position where this part
+                                                // begins in the current cell text. The replacement
+                                                // below searches from here so the text before it
+                                                // is kept.
+                                                string[] sParts = Conversions.ToString(DtRow[p_Columns[CCounter]]).Split(new char[] { Conversions.ToChar(p_SplitSymbol[CCounter]) });
+                                                int iIndex = 1;
+                                                for (int k = 0; k < i && k < sParts.Length; k = checked(k + 1))
                                                 {
-                                                    iIndex = 1;
+                                                    iIndex = checked(iIndex + sParts[k].Length + 1);
                                                 }
                                                 // A part may hold several space-separated tokens,
                                                 // and only the numeric ones are converted.
@@ -174,8 +175,8 @@ namespace TorviRel
                                                     else if (!string.IsNullOrEmpty(sTxt))
                                                     {
                                                         // A non-numeric token moves the search start to its
-                                                        // first position in the cell.
-                                                        iIndex = Strings.InStr(Conversions.ToString(DtRow[p_Columns[CCounter]]), sTxt, CompareMethod.Binary);
+                                                        // first position in the cell from the current start.
+                                                        iIndex = Strings.InStr(iIndex, Conversions.ToString(DtRow[p_Columns[CCounter]]), sTxt, CompareMethod.Binary);
                                                     }
                                                 }
                                             }
