@@ -430,8 +430,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                 return;
             };
 
-            // An exception here stops the loop with only the earlier keys added; because the list
-            // is then non-empty, later calls return early and never add the rest.
+            // An exception here stops the loop; the list is then cleared so that a later call
+            // builds it again from the start.
             try
             {
                 // Look thro all global profile table
@@ -460,9 +460,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                this.canS16_09Driver.LogExceptionMessage("No section in profiletable. Add a section first",
+                m_MemberList.Clear();
+                this.canS16_09Driver.LogExceptionMessage(string.Format("creating member objects for member at {0} : {1}",
+                                                                  MemberNo, ex.Message),
                                                          "PopulateInternalMemberObjectList", "CanS16_09MemberDesignInfo.cs", 307);
             }
         }
