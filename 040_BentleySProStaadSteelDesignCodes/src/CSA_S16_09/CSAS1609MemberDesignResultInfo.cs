@@ -266,6 +266,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
             {
                 critical = capacityRatios.CriticalForce;
             }
+            else
+            {
+                return;
+            }
             _criticalResults.Capacity = capacityRatios[critical].Capacity;
             _criticalResults.Ratio = capacityRatios[critical].Ratio;
             _criticalResults.Force = capacityRatios[critical].Demand;
