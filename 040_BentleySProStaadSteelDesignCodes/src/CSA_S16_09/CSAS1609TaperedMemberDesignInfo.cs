@@ -317,7 +317,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                         // This indexes TaperedSectionList by section number, so the list needs at
                         // least NumOfSections entries. Sections that came back null were never
                         // added. An index out of range ends in the catch, and the entries added up
-                        // to that point are kept.
+                        // to that point are cleared so the list is rebuilt on the next call.
                         var memberObj = canS16_09Driver.GetDesignCodeObject().CreateMember(profileTableInfo.TaperedSectionList[i], m_Material, MemberLength);
                         m_TaperedMemberList.Add(i, memberObj);
                     }
@@ -328,6 +328,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
            catch (Exception )
             {
                 this.canS16_09Driver.LogExceptionMessage("No section in profiletable. Add a section first", "PopulateInternalMemberObjectList", "CanS16_09TaperedMemberDesignInfo.cs", 307);
+                m_TaperedMemberList.Clear();
             }
 
 
@@ -397,11 +398,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                 try
                 {
                     // If any section has no forces recorded, the whole check stops here. Nothing
-                    // is collated, the per-section map is dropped, and IsDesignCompleted keeps
-                    // whatever value it had before.
+                    // is collated, the design inputs are cleared, and IsDesignCompleted is set
+                    // to false.
                     if (!m_ForcesPerSection.ContainsKey(memberObject.Key))
                     {
-                        m_ForcesPerSection = null;
+                        IsDesignCompleted = false;
+                        ClearDesignInputObjects();
                         return;
                     }
                     // This reassigns m_Forces to the current section's forces. After the loop it
