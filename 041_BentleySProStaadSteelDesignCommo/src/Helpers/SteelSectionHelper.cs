@@ -2338,7 +2338,7 @@ namespace Bentley.SProStaad.SteelDesign.Common.Helpers
                         // Centroid measured from the top of the top cover plate
                         double momTopPlate = width_pt * thick_pt * thick_pt / 2.0;
                         double momTopFlange = width_top * top_flange_thick * (thick_pt + top_flange_thick / 2.0);
-                        double momWeb = (depth - (top_flange_thick + bot_flange_thick)) * web_thick * ((depth - width_top - width_bot) / 2.0 + width_top + thick_pt);
+                        double momWeb = (depth - (top_flange_thick + bot_flange_thick)) * web_thick * ((depth - top_flange_thick - bot_flange_thick) / 2.0 + top_flange_thick + thick_pt);
                         double momBotFlange = width_bot * bot_flange_thick * (depth - bot_flange_thick / 2.0 + thick_pt);
                         double momBotPlate = width_pb * thick_pb * (depth + thick_pb / 2.0 + thick_pt);
                         double area = width_pt * thick_pt + width_top * top_flange_thick + (depth - (top_flange_thick + bot_flange_thick)) * web_thick + width_bot * bot_flange_thick + width_pb * thick_pb;
