@@ -294,12 +294,12 @@ namespace Bentley.SProStaad.ConcreteDesign.Common
             public int AnalysisResultForEffectsCount;
             public System.IntPtr CriticalResultsForEachEffect; // will be AnalysisResultsForEffect[]
             /// <summary>
-            /// Fixed at 50 inline slots declared with 8-byte elements, 400 bytes in the native
+            /// Fixed at 50 inline slots declared with 4-byte elements, 200 bytes in the native
             /// layout; WarningCodes is the same.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I8)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I4)]
             public int[] ErrorCodes;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I8)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I4)]
             public int[] WarningCodes;
         }
 
@@ -320,11 +320,11 @@ namespace Bentley.SProStaad.ConcreteDesign.Common
             [MarshalAs(UnmanagedType.Struct)]
             public CrossSectionDesignResults CrossSectionResults;
             /// <summary>
-            /// Same fixed 50-slot blocks of 8-byte elements as in SpanAnalysisResult.
+            /// Same fixed 50-slot blocks of 4-byte elements as in SpanAnalysisResult.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I8)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I4)]
             public int[] ErrorCodes;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I8)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.I4)]
             public int[] WarningCodes;
         }
 
