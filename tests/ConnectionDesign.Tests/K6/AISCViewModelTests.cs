@@ -69,6 +69,18 @@ namespace ConnectionDesign.Tests.K6
             Assert.Equal(new[] { "Scr 00000064", "Mar 00000055", "Scr 00000096" }, regions.Take(3).Select(region => region.Title));
         }
 
+        [Fact]
+        public void ClipAngleListOffersOnlyAngles()
+        {
+            var database = new TestDatabase();
+            database.Sections.Add(new Section("L4X4X3/8", SectionShapes.Angle));
+            object zone = DataZones(new GPlateCBB_VM(ConnectionFactory.Create<IGPlateCBB>(), database).Assemble()).Single(item => item.GetType().Name == "GPlateCBB_VM_Zone22");
+
+            var angles = (NameImagePair[])zone.GetType().GetMethod("LLBeamCnx_CA_AngleArticleContent").Invoke(zone, new object[] { null });
+
+            Assert.Equal(new[] { "L4X4X3/8" }, angles.Select(item => item.Caption));
+        }
+
         /// <summary>
         /// Every list of the four hole-type texts, in every AISC editor, keys each text by the
         /// declared hole type it names.
