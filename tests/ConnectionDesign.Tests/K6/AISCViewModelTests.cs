@@ -81,6 +81,18 @@ namespace ConnectionDesign.Tests.K6
             Assert.Equal(new[] { "L4X4X3/8" }, angles.Select(item => item.Caption));
         }
 
+        [Fact]
+        public void EndTeeListOffersTees()
+        {
+            var database = new TestDatabase();
+            database.Sections.Add(new Section("WT6X13", SectionShapes.Tee));
+            object zone = DataZones(new GussetPlateTGB_VM(ConnectionFactory.Create<IGussetPlateTGB>(), database).Assemble()).Single(item => item.GetType().Name == "GussetPlateTGB_VM_Zone13");
+
+            var tees = (NameImagePair[])zone.GetType().GetMethod("ULBranch_DC_EndTeeSectionArticleContent").Invoke(zone, new object[] { null });
+
+            Assert.Equal(new[] { "WT6X13" }, tees.Select(item => item.Caption));
+        }
+
         /// <summary>
         /// Every list of the four hole-type texts, in every AISC editor, keys each text by the
         /// declared hole type it names.
