@@ -129,6 +129,16 @@ namespace Foundation.Tests.GeneralCore
             Assert.Throws<FileNotFoundException>(() => XMLFileSerializer.Deserialize<Frame>(file));
         }
 
+        [Fact]
+        public void StringDocumentWithAnEncodingDeclarationLoads()
+        {
+            var reader = new XmlReader();
+            reader.LoadFromBuffer("<?xml version=\"1.0\" encoding=\"utf-8\"?><Frame><Span>7.25</Span></Frame>");
+
+            Assert.True(reader.ReadStartElement("Span"));
+            Assert.Equal("7.25", reader.ReadValueStr());
+        }
+
         public class Bolt
         {
             public string Mark { get; set; }
