@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using General.Core;
@@ -137,6 +138,14 @@ namespace Foundation.Tests.GeneralCore
 
             Assert.True(reader.ReadStartElement("Span"));
             Assert.Equal("7.25", reader.ReadValueStr());
+        }
+
+        [Fact]
+        public void PointLevelWithAVertexIsInsideTheDiamond()
+        {
+            var diamond = new[] { DPoint2d.FromXY(0, 1), DPoint2d.FromXY(1, 0), DPoint2d.FromXY(2, 1), DPoint2d.FromXY(1, 2) };
+
+            Assert.True(GeometryTools.PointInPolygon(DPoint2d.FromXY(1, 1), diamond));
         }
 
         public class Bolt
