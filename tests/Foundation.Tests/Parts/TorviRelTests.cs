@@ -23,6 +23,15 @@ namespace Foundation.Tests.Parts
         }
 
         [Fact]
+        public void InertiaOfAnOutlineAwayFromTheOrigin()
+        {
+            double[] props = TorviRel.TorviRel.MomentofInertia(new[] { new PointF(1, 1), new PointF(3, 1), new PointF(3, 7), new PointF(1, 7) });
+            Assert.Equal(36.0, props[0], 3);
+            Assert.Equal(4.0, props[1], 3);
+            Assert.Equal(12.0, props[2], 3);
+        }
+
+        [Fact]
         public void DrawingUnitsConvertMillimetresToInchesOrKeepMetric()
         {
             Assert.Equal("39.37\"", modDrawingUnits.ConvertToDrawingUnit(1000, modDrawingUnits.DrawingStyle.English, modDrawingUnits.ConvertValueType.Length));
