@@ -32,6 +32,15 @@ namespace Foundation.Tests.Parts
         }
 
         [Fact]
+        public void PointInAConcavePolygonWithThreeCrossingsIsInside()
+        {
+            // A U shape: the ray from a point in the left arm crosses three edges.
+            double[] shape = { 0, 0, 30, 0, 30, 30, 20, 30, 20, 10, 10, 10, 10, 30, 0, 30 };
+
+            Assert.True(new TorviRel.TorviRel().pointInPolygon25(8, shape, new double[] { 5, 20 }));
+        }
+
+        [Fact]
         public void DrawingUnitsConvertMillimetresToInchesOrKeepMetric()
         {
             Assert.Equal("39.37\"", modDrawingUnits.ConvertToDrawingUnit(1000, modDrawingUnits.DrawingStyle.English, modDrawingUnits.ConvertValueType.Length));
