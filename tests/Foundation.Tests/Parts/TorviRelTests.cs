@@ -1,3 +1,4 @@
+using System.Data;
 using System.Drawing;
 using TorviRel;
 using Xunit;
@@ -46,6 +47,19 @@ namespace Foundation.Tests.Parts
             Assert.Equal("39.37\"", modDrawingUnits.ConvertToDrawingUnit(1000, modDrawingUnits.DrawingStyle.English, modDrawingUnits.ConvertValueType.Length));
             Assert.Equal(39.37, modDrawingUnits.ConvertToDrawingUnit(1000, modDrawingUnits.DrawingStyle.English, modDrawingUnits.ConvertValueType.Length, false));
             Assert.Equal(2.0, modDrawingUnits.ConvertToDrawingUnit(2.5, modDrawingUnits.DrawingStyle.Metric, modDrawingUnits.ConvertValueType.Dimensions));
+        }
+
+        [Fact]
+        public void SplitCellConvertsTheMarkedPartWhenBothPartsAreEqual()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Size", typeof(string));
+            table.Rows.Add("200/200");
+
+            modDrawingUnits.ConvertDtToDrawingUnit(table, modDrawingUnits.DrawingStyle.English, new[] { "Size" },
+                new[] { modDrawingUnits.ConvertValueType.Dimensions }, true, new[] { "/" }, new[] { new[] { -1, 1 } });
+
+            Assert.Equal("200/7.87\"", table.Rows[0]["Size"]);
         }
     }
 }
