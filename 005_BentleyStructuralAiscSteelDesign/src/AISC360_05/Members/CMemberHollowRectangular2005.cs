@@ -46,17 +46,17 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         private double FlexureEffectiveSectionModulusy()
         {
             // For y-axis bending the compressed flange is a side wall of height H, so the flat
-            // width is H - 3 * tf.
-            double b = mSection.H - 3 * mSection.tf;
+            // width is H - 3 * tw.
+            double b = mSection.H - 3 * mSection.tw;
 
-            double be = mDesignCode.EffectiveWidthOfTheCompressionFlange(GetMaterialFy(), GetMaterialE(), b, mSection.tf);
+            double be = mDesignCode.EffectiveWidthOfTheCompressionFlange(GetMaterialFy(), GetMaterialE(), b, mSection.tw);
 
-            double A = (b - be) * mSection.tf;
+            double A = (b - be) * mSection.tw;
 
-            // This is the mirror of the x-axis case. The lost strip lies (B - tf) / 2 from the
+            // This is the mirror of the x-axis case. The lost strip lies (B - tw) / 2 from the
             // y-axis, it is taken off Itt, and the result is divided by B / 2, the extreme fiber
             // distance for bending about y.
-            return (mSection.Itt - 2 * (A * MathEx.Sqr((mSection.B - mSection.tf) / 2) + A * MathEx.Sqr(mSection.tf) / 12)) /
+            return (mSection.Itt - 2 * (A * MathEx.Sqr((mSection.B - mSection.tw) / 2) + A * MathEx.Sqr(mSection.tw) / 12)) /
                    (mSection.B / 2);
         }
 
@@ -322,9 +322,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             {
                 case SectionClassifier.EFlexureSlendernessClassification.ClassNonCompact:
                     // For y-axis bending the compressed flange is the side wall. Its flat width is
-                    // therefore H - 3 * tf and the elastic modulus is SttPPos.
+                    // therefore H - 3 * tw and the elastic modulus is SttPPos.
                     return mDesignCode.NominalFLBForSquareAndRectangularHSSAndBoxShapedMembersWithNonCompactFlanges(MpPlasticBendingMomenty(),
-                        GetMaterialFy(), GetMaterialE(), mSection.SttPPos, mSection.H - 3 * mSection.tf, mSection.tf);
+                        GetMaterialFy(), GetMaterialE(), mSection.SttPPos, mSection.H - 3 * mSection.tw, mSection.tw);
                 case SectionClassifier.EFlexureSlendernessClassification.ClassSlender:
                     return mDesignCode.NominalFLBForSquareAndRectangularHSSAndBoxShapedMembersWithSlenderFlanges(GetMaterialFy(),
                         FlexureEffectiveSectionModulusy());
