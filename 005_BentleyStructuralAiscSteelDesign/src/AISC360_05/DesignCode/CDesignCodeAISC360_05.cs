@@ -3459,7 +3459,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         public virtual bool IsTensionFieldActionPermittedForIWithCoverPlate(double d, double h, double tw, double bf, double tf, double b1, double t1, double b2, double t2, double DistanceBetweenStiffeners)
         {
             double WebSlenderness = h / tw;
-            bool WebSlendernessTest = MathEx.IsLessOrEqualThan(DistanceBetweenStiffeners / h, Math.Max(3, 260 / WebSlenderness));
+            bool WebSlendernessTest = MathEx.IsLessOrEqualThan(DistanceBetweenStiffeners / h, Math.Min(3, MathEx.Sqr(260 / WebSlenderness)));
             // bf * tf is counted twice in the flange area, once with each cover plate.
             bool FlangeAreaTest = MathEx.IsLessOrEqualThan(2 * d * tw / (bf * tf + b1 * t1 + (bf * tf + b2 * t2)), 2.5);
             bool FlangeSlendernessTest = MathEx.IsLessOrEqualThan(h / bf, 6) && MathEx.IsLessOrEqualThan(h / b1, 6) && MathEx.IsLessOrEqualThan(h / b2, 6);
