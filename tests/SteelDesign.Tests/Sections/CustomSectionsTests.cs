@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SteelSectionsLibrary;
 using Xunit;
 
@@ -95,6 +96,37 @@ namespace SteelDesign.Tests.SectionProperties
             Assert.Equal(20000.0, section.Area, 6);
             Assert.Equal(100.0 * 200.0 * 200.0 * 200.0 / 12.0, section.Irr, 1);
             Assert.Equal(1000000.0, section.Zrr, 1);
+        }
+
+        /// <summary>
+        /// Welded I, d = 300 (web 300 x 10 from y = 0 to 300), flanges 200 x 20 on y = −10 and 310,
+        /// two top cover plates 200 x 10 stacked on the top flange's upper face (y = 320): their
+        /// midlines are y = 325 and 335. A = 8000 + 3000 + 4000 = 15000, centroid
+        /// y = (−40,000 + 1,240,000 + 450,000 + 650,000 + 670,000)/15000 = 198.
+        /// </summary>
+        [Fact]
+        public void WeldedIWithCoverPlates_StacksThePlatesWithoutGaps()
+        {
+            var plates = new List<ISectionCover> { new Cover(200, 10), new Cover(200, 10) };
+            ISectionCustom section = CustomSections.CreateSectionIWeldedWithCoverPlates("W", 300, 200, 200, 10, 20, 20, 0, 0,
+                plates, new List<ISectionCover>());
+            section.CalculateProperties();
+
+            Assert.Equal(15000.0, section.Area, 6);
+            Assert.Equal(198.0, section.GravityCenter.T, 6);
+        }
+
+        private class Cover : ISectionCover
+        {
+            public Cover(double width, double thickness)
+            {
+                Width = width;
+                Thickness = thickness;
+            }
+
+            public double Width { get; }
+
+            public double Thickness { get; }
         }
 
         [Fact]
