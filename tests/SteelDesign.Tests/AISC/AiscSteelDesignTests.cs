@@ -165,6 +165,24 @@ namespace SteelDesign.Tests.AISC
         }
 
         /// <summary>
+        /// 341-05, top column and right beam only (no column below the joint): Mv takes the top
+        /// column's depth, 626,175·(350/2 + 150) = 2.03506875e8, so ΣM*pb = 8.29681875e8 and
+        /// ΣM*pc/ΣM*pb = 4.9e8/8.29681875e8 = 0.59059.
+        /// </summary>
+        [Fact]
+        public void Aisc341_05_JointWithoutBottomColumn_UsesTopColumnDepth()
+        {
+            IAISC341Code code = AISCSteelDesign.CreateAISC341_05Code(EDesignMethod.LRFD);
+            IJointColumn column = code.CreateJointColumn(345, 2.0e6, 15000, 1.5e6, 350);
+
+            IAISC341RigidFrameJoint joint = code.CreateJointFull(null, column,
+                code.CreateJointBeam(345, 1.1, 1.5e6), null, code.CreateJointPlasticHinge(4000, 150, 50000), null);
+
+            Assert.Equal(2.03506875e8, joint.RightMv.Value, 0);
+            Assert.Equal(4.9e8 / 8.29681875e8, joint.ColumnBeamMomentRatio, 9);
+        }
+
+        /// <summary>
         /// The sign of Ps picks the chapter: +1000 kN is tension (D2-1, ratio 0.29820 above),
         /// −1000 kN compression (E3, 360-10 LRFD φ = 0.9: φPn = 0.9·2,854,590 = 2,569,131, ratio 0.38923).
         /// </summary>
