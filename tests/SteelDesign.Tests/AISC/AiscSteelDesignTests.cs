@@ -107,6 +107,34 @@ namespace SteelDesign.Tests.AISC
         }
 
         /// <summary>
+        /// 360-05 G3.1, built-up I 1040 (web 1000 x 5, h/tw = 200, flanges 250 x 20), stiffeners at
+        /// a = 2000 (a/h = 2): tension field action is not permitted once a/h exceeds
+        /// (260/(h/tw))² = 1.69, so asking for it leaves φVn of shear 100 kN unchanged.
+        /// </summary>
+        [Fact]
+        public void Aisc360_05_TensionFieldAction_NotPermittedBeyondTheAspectRatioLimit()
+        {
+            Func<bool, double> phiVn = tfa =>
+            {
+                IAISC360_05Code code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.LRFD);
+                CMaterial m = code.CreateMaterial("A992");
+                Steel(m);
+                IMemberDesign2005 member = code.CreateMember(Shape(Sections.CreateBuiltUpI("BU", 1040, 250, 250, 5, 20, 20),
+                    CustomSections.CreateBuiltUpI("BU", 1040, 5, 250, 250, 20, 20)), m, 3000);
+                member.Criteria.ConsiderTensionFieldAction = tfa;
+                member.Criteria.ClearDistanceBetweenStiffeners = 2000;
+                CForces forces = code.CreateForces();
+                CForce force = forces.Add(1);
+                force.Vt = 1.0e5;
+                force.FinishedBuilding();
+                forces.FinishedBuilding();
+                return member.Check(forces).ShearCapacities.PhiVnt[0].Capacity;
+            };
+
+            Assert.Equal(phiVn(false), phiVn(true), 0);
+        }
+
+        /// <summary>
         /// 360-10 tapered member (built-up I 300, flanges 200 x 20, web 10, as CreateTaperedMember
         /// takes it), tension 1000 kN: D2-1 φPnt = 0.9·345·10800 = 3,353,400 at the section given.
         /// </summary>
