@@ -132,11 +132,11 @@ namespace Bentley.Structural.AISISteelDesign.AISI2016.Member
         /// <returns></returns>
         public double? FlexureYieldingAndGlobalBucklingStrength(double? Sf, double? Fn, double? Sfy)
         {
-            // My stays 0 when the section gives no first-yield modulus, and that zero is still
+            // My stays 0 when no first-yield modulus Sfy is given, and that zero is still
             // passed to the strength calculation when Fn has a value.
             double My = 0.00;
-            if (SfyElasticSectionModulus() != null)
-                My = m_designCode.FlexureYieldmomentStrength(SfyElasticSectionModulus().Value, GetMaterialFy());
+            if (Sfy != null)
+                My = m_designCode.FlexureYieldmomentStrength(Sfy.Value, GetMaterialFy());
 
             // Sf is read with .Value once Fn has a value, so it must not be null in that case.
             if (Fn != null)
