@@ -110,6 +110,18 @@ namespace ConcreteDesign.Tests.AS3600
         }
 
         [Fact]
+        public void MomentResistanceBalancesTheConcreteBlockAgainstTheSteel()
+        {
+            // 1 % of 300 × 500 = 1500 mm², fsy 500: the block depth a = Ast fsy / (alpha2 f'c b)
+            // = 97.4 already holds gamma, so Mu = Ast fsy (d − a/2) = 338 kN·m (not 301).
+            double alpha2 = 0.85 - 0.0015 * 32;
+            double a = 1500 * 500 / (alpha2 * 32 * 300);
+            double mu = new MiriTia.AS3600_2018.Beam.ScBeamDEAS3600_2018().MomentResistance(0, 300, 500, 0, 32, 500, 1);
+
+            Assert.Equal(1500 * 500 * (500 - a / 2) / 1e6, mu, 6);
+        }
+
+        [Fact]
         public void AnotherCodeIsRefusedWhenTheManagerIsCreated()
         {
             modGeneral.CodeID = 2;
