@@ -88,7 +88,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 
         protected override double GetDistanceToNeutralAxisrNeg()
         {
-            return GetDistanceToNeutralAxisrPos();
+            return (mSection.bf / 2.0) + mSection.Rgc;
         }
 
         protected override double GetDistanceToNeutralAxistPos()
