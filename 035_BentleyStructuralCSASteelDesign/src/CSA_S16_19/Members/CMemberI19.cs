@@ -189,7 +189,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         /// </summary>
         protected override double? GetShearSectionStiffenerDistanceToDepthRatiot()
         {
-            return ClearDistanceBetweenStiffeners.Value / mSection.d;
+            return ClearDistanceBetweenStiffeners.Value / (mSection.d - 2.0 * mSection.tf);
         }
 
         /// <summary>
