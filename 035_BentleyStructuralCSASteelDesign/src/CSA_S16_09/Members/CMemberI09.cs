@@ -81,7 +81,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
 
     protected override double GetNonEffectiveInertiattPos()
     {
-      return mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf - GetFlangeEffectiveWidth());
+      return 2 * mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf - GetFlangeEffectiveWidth());
     }
 
     protected override double GetNonEffectiveInertiattNeg()
@@ -140,7 +140,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_09.Members
     protected override double? GetShearSectionStiffenerDistanceToDepthRatiot()
     {
       // Requires ClearDistanceBetweenStiffeners to have a value, or .Value throws.
-      return ClearDistanceBetweenStiffeners.Value / mSection.d;
+      return ClearDistanceBetweenStiffeners.Value / (mSection.d - 2 * mSection.tf);
     }
 
     protected override double? GetDistanceFromTopFlangeToShearCenter()
