@@ -347,7 +347,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                     CalculateServiceWarningst();
                     break;
                 case ESectionClass.Class3:
-                    if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
+                    if (mFlangeClassificationtt.SectionClass == ESectionClass.Class4)
                     {
                         mSet = mResultCalculator.CalculateIntermediateResult(GetSet);
                         mMyet = mResultCalculator.CalculateIntermediateResult(GetMyet);
@@ -360,7 +360,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Designer
                     }
                     break;
                 case ESectionClass.Class4:
-                    if (mFlangeClassificationrr.SectionClass == ESectionClass.Class4)
+                    if (mFlangeClassificationtt.SectionClass == ESectionClass.Class4)
                     {
                         mSet = mResultCalculator.CalculateIntermediateResult(GetSet);
                         mMyet = mResultCalculator.CalculateIntermediateResult(GetMyet);
