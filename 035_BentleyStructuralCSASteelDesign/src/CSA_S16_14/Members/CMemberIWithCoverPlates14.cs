@@ -139,9 +139,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
 
 		protected override double GetCompressionFlangeArea(EElementInCompression ElementInCompression)
 		{
-			double Ain = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
-			double A1 = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
-			double A2 = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
+			double Ain = mSection.tf * mSection.bf;
+			double A1 = mSection.t1 * mSection.b1;
+			double A2 = mSection.t2 * mSection.b2;
 			switch (ElementInCompression)
 			{
 				case EElementInCompression.WholeSection:
@@ -202,7 +202,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
 
 		protected override double? GetDistanceFromTopFlangeToShearCenter()
 		{
-			return mSection.d / 2 + mSection.Tgc + mSection.TscP;
+			return mSection.d / 2 - mSection.Tgc + mSection.TscP;
 		}
 
 		#endregion
@@ -253,9 +253,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
 
 		public override double? CompressionFlangeInertia(EElementInCompression ElementInCompression)
 		{
-			double Ain = mSection.tf * mSection.bf;
-			double A1 = mSection.t1 * mSection.b1;
-			double A2 = mSection.t2 * mSection.b2;
+			double Ain = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
+			double A1 = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
+			double A2 = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
 			switch (ElementInCompression)
 			{
 				case EElementInCompression.WholeSection:
