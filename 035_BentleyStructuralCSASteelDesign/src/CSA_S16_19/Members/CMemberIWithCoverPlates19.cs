@@ -256,11 +256,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         }
 
         /// <summary>
-        /// Half depth plus the centroid offset Tgc plus the shear-centre offset TscP.
+        /// Half depth minus the centroid offset Tgc, plus the shear-centre offset TscP.
         /// </summary>
         protected override double? GetDistanceFromTopFlangeToShearCenter()
         {
-            return mSection.d / 2 + mSection.Tgc + mSection.TscP;
+            return mSection.d / 2 - mSection.Tgc + mSection.TscP;
         }
 
 
@@ -329,11 +329,11 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         /// </summary>
         public override double? CompressionFlangeInertia(EElementInCompression ElementInCompression)
         {
-            // Uses plate areas t × b. Whole section and any unlisted value pair the tension flange
-            // with the smaller plate.
-            double TensionFlange = mSection.tf * mSection.bf;
-            double CompressionFlangeTop = mSection.t1 * mSection.b1;
-            double CompressionFlangeBottom = mSection.t2 * mSection.b2;
+            // Uses plate inertias t × b³ / 12. Whole section and any unlisted value pair the
+            // tension flange with the smaller plate.
+            double TensionFlange = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
+            double CompressionFlangeTop = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
+            double CompressionFlangeBottom = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
             switch (ElementInCompression)
             {
                 case EElementInCompression.WholeSection:
@@ -355,9 +355,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         /// </summary>
         public override double? TensionFlangeInertia(EElementInCompression ElementInCompression)
         {
-            double TensionFlange = mSection.tf * mSection.bf;
-            double CompressionFlangeTop = mSection.t1 * mSection.b1;
-            double CompressionFlangeBottom = mSection.t2 * mSection.b2;
+            double TensionFlange = mDesignCode.InertiaOfSegment(mSection.tf, mSection.bf);
+            double CompressionFlangeTop = mDesignCode.InertiaOfSegment(mSection.t1, mSection.b1);
+            double CompressionFlangeBottom = mDesignCode.InertiaOfSegment(mSection.t2, mSection.b2);
             switch (ElementInCompression)
             {
                 case EElementInCompression.WholeSection:
