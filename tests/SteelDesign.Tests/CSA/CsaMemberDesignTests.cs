@@ -9,6 +9,8 @@ using SteelSectionsLibrary;
 using UnitConversions;
 using Xunit;
 using CMaterial = Bentley.Structural.CSASteelDesign.CMaterial;
+using EFrameType = Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.EFrameType;
+using EMemberType = Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.EMemberType;
 
 namespace SteelDesign.Tests.CSA
 {
@@ -199,5 +201,25 @@ namespace SteelDesign.Tests.CSA
             Assert.Null(off.SeismicDesignIntermediateResults.ProbableYieldStress[0]);
             Assert.Equal(385.0, on.SeismicDesignIntermediateResults.ProbableYieldStress[0].Value, 6);
         }
+
+        /// <summary>
+        /// A column of a ductile moment frame (Rd = 5, kappa = 0): Lcr = 17250 MPa / Fy · ry
+        /// = 17250 / 350 · sqrt(26,688,333 / 10600) = 2473 mm; the whole sum is divided by Fy.
+        /// </summary>
+        [Fact]
+        public void S16_14_SeismicDuctileMomentFrame_LcrDividesByFy()
+        {
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.SeismicDesignCriteria.Rd = 5;
+            member.Criteria.SeismicDesignCriteria.MemberType = EMemberType.Column;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(17250.0 / 350 * Math.Sqrt(26688333.33 / 10600), r.SeismicDesignIntermediateResults.Lcr[0].Value, 0);
+        }
+
     }
 }
