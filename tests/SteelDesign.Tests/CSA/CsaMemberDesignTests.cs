@@ -221,5 +221,26 @@ namespace SteelDesign.Tests.CSA
             Assert.Equal(17250.0 / 350 * Math.Sqrt(26688333.33 / 10600), r.SeismicDesignIntermediateResults.Lcr[0].Value, 0);
         }
 
+        /// <summary>
+        /// A brace of a braced frame stores its probable tensile resistance A·Ry·Fy = 10600·1.1·350
+        /// = 4,081,000 N and, in its own slot, the width-to-thickness limit (a plain ratio).
+        /// </summary>
+        [Fact]
+        public void S16_14_SeismicBrace_KeepsWidthToThicknessApartFromTensileResistance()
+        {
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.FrameTyper = EFrameType.Braced;
+            member.Criteria.FrameTypet = EFrameType.Braced;
+            member.Criteria.SeismicDesignCriteria.MemberType = EMemberType.Brace;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(10600 * 1.1 * 350, r.SeismicDesignIntermediateResults.ProbableTensileResistance[0].Value, 0);
+            Assert.True(r.SeismicDesignIntermediateResults.MaximumWidthToThicknessRatio[0].Value < 100);
+        }
+
     }
 }
