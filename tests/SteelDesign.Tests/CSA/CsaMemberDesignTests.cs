@@ -242,5 +242,21 @@ namespace SteelDesign.Tests.CSA
             Assert.True(r.SeismicDesignIntermediateResults.MaximumWidthToThicknessRatio[0].Value < 100);
         }
 
+        /// <summary>
+        /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
+        /// = 1,687,500 N governs over yielding 3,339,000 N.
+        /// </summary>
+        [Fact]
+        public void S16_19_Tension_SuppliedAneGovernsRupture()
+        {
+            ICSA_S16_19Code code = CSASteelDesign.CreateCSA_S16_19Code();
+            IMemberDesign19 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.Ane = 5000;
+
+            IMemberDesignResults19 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Equal(1687500.0, r.AxialTensionCapacities.TrRupture[0].Capacity, 0);
+            Assert.Equal(1.0e6 / 1687500.0, r.MaxRatio, 5);
+        }
     }
 }
