@@ -144,6 +144,23 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// Stiffeners 520 apart on the web of clear depth h = 300 - 2·20 = 260: a/h = 2, so
+        /// Cl. 13.4.1.1 gives kv = 5.34 + 4 / 2² = 6.34.
+        /// </summary>
+        [Fact]
+        public void S16_14_StiffenedWeb_SpacingRatioUsesClearDepth()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.ContinuousLateralTorsionalRestraint = true;
+            member.Criteria.ClearDistanceBetweenStiffeners = 520;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 0, 1.0e8));
+
+            Assert.Equal(6.34, r.ShearIntermediateResults.kvt[0].Value, 6);
+        }
+
+        /// <summary>
         /// The sign of Ps picks the check: +1000 kN is tension (Tr), -1000 kN compression (Cr, with
         /// buckling), and each leaves the other resistance unused.
         /// </summary>
