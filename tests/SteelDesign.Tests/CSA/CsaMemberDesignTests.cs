@@ -107,6 +107,21 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-19, same I in tension 1000 kN over 20000 mm: L/r = 20000 / 50.18 = 398.6 exceeds the
+        /// tension limit 300 (Cl. 10.4.2.2), so the slenderness warning (100) is raised.
+        /// </summary>
+        [Fact]
+        public void S16_19_SlenderTensionMember_WarnsAboutSlenderness()
+        {
+            ICSA_S16_19Code code = CSASteelDesign.CreateCSA_S16_19Code();
+            IMemberDesign19 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 20000);
+
+            IMemberDesignResults19 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Contains(WarningsConstants19.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE, r.Warnings);
+        }
+
+        /// <summary>
         /// S16-09, same I bent about its strong axis, laterally supported, 300 kN·m: Class 1
         /// flange (b/t = 5 &lt; 145/sqrt(Fy)), Cl. 13.5(a) Mr = phi·Z·Fy = 0.9·1,289,000·350 =
         /// 406,035,000 N·mm, ratio 0.73885.
