@@ -139,11 +139,11 @@ namespace Bentley.LorneRia.Meshing
                         if (extFromZero > 0.0 && extFromZero < 1.0)
                         {
                             // Crossing sizes at or below tolerance do not refine. When several
-                            // crossings contain the midpoint, meshSize comes from the last one
-                            // above tolerance, capped at m_meshSize.
+                            // crossings contain the midpoint, meshSize is the smallest one above
+                            // tolerance, capped at m_meshSize.
                             if (iMeshSize > m_tolerance)
                             {
-                                meshSize = Math.Min(m_meshSize, iMeshSize);
+                                meshSize = Math.Min(meshSize, iMeshSize);
                             }
 
                             hasIntersections = true;
