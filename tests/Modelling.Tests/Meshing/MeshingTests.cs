@@ -53,6 +53,30 @@ plate 1 150 1 2 3 4
         }
 
         /// <summary>
+        /// A member ending on the span of another (a T): the point is inside the member it touches
+        /// and at an end of the member that ends there.
+        /// </summary>
+        [Fact]
+        public void MemberEndingOnAnotherMemberIsInsideItAndAtItsOwnEnd()
+        {
+            var model = ModelFileTests.Read(Units + @"node 1 0 0 0
+node 2 4000 0 0
+node 3 2000 0 0
+node 4 2000 3000 0
+member 1 1 2
+member 2 3 4
+", out var catalog);
+            var input = MeshingSteps.InputModel(catalog, model);
+
+            var intersection = MeshingSteps.Intersect(input, 0.5);
+
+            var point = Assert.Single(intersection.Points);
+            Assert.Equal(new DPoint3d(2000, 0, 0), point.Point);
+            Assert.Equal(IntersectionType.Inside, point.GetIntersectionType(input.Members[1]));
+            Assert.Equal(IntersectionType.EndSide, point.GetIntersectionType(input.Members[2]));
+        }
+
+        /// <summary>
         /// A member split where another crosses it: the nodal load stays on its node, the linear
         /// member load is cut at the split with the intensity interpolated, and a load short of the
         /// split stays on the first beam; a plate kept whole passes its pressure to its shell.
