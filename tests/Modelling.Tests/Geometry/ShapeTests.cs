@@ -45,6 +45,14 @@ namespace Modelling.Tests.Geometry
         }
 
         [Fact]
+        public void ArcWrittenToXmlReadsBack()
+        {
+            var arc = new EllipticalArc2D(1, 2, 3, 0, Math.PI / 2);
+
+            Assert.True(arc.Equals(GeometryParser.ParseXml(arc.ToXml(16)), 0, 1e-12));
+        }
+
+        [Fact]
         public void UnknownXmlElementIsRejected()
         {
             Assert.ThrowsAny<Exception>(() => GeometryParser.ParseXml("<Triangle2D/>"));
