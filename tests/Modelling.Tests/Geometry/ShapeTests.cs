@@ -73,6 +73,18 @@ namespace Modelling.Tests.Geometry
             Assert.False(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(1.5, 1, 0), difference, 1e-6, true));
         }
 
+        /// <summary>
+        /// A point off the polygon's plane only by rounding is still judged by the polygon's outline.
+        /// </summary>
+        [Fact]
+        public void PointBarelyOffThePlaneOutsideThePolygonIsNotWithin()
+        {
+            var square = new List<DPoint3d> { new DPoint3d(0, 0, 0), new DPoint3d(1, 0, 0), new DPoint3d(1, 1, 0), new DPoint3d(0, 1, 0) };
+
+            Assert.False(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(10, 10, 1e-9), square, 1e-6, true));
+            Assert.True(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(0.5, 0.5, 1e-9), square, 1e-6, true));
+        }
+
         [Fact]
         public void SubtractingACoveringShapeLeavesNothing()
         {
