@@ -33,6 +33,22 @@ namespace Gui.Tests.Utils
             Assert.Equal("5'-6\"", FeetInchConverter.ConvertFeetToFeetInchString(5.5));
         }
 
+        [Fact]
+        public void FeetInchTextIsWrittenUnderACommaDecimalCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("5'-3 1/2\"", FeetInchConverter.ConvertInchToFeetInchString(63.5));
+                Assert.Equal("63 1/2\"", FeetInchConverter.ConvertInchToInchString(63.5));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         /// <summary>
         /// With zero display on, a value under one inch gets one inch mark, and a zero gets one too.
         /// </summary>
