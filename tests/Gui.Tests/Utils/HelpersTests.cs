@@ -49,6 +49,13 @@ namespace Gui.Tests.Utils
             }
         }
 
+        [Fact]
+        public void NegativeLengthIsWrittenWithItsSign()
+        {
+            Assert.Equal("-5'-3 1/2\"", FeetInchConverter.ConvertInchToFeetInchString(-63.5));
+            Assert.Equal("-3 1/2\"", FeetInchConverter.ConvertInchToInchString(-3.5));
+        }
+
         /// <summary>
         /// With zero display on, a value under one inch gets one inch mark, and a zero gets one too.
         /// </summary>
