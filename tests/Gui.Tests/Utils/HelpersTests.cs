@@ -94,6 +94,20 @@ namespace Gui.Tests.Utils
             Assert.False(FileCompressionHelper.ExtractCompressedFile(Path.Combine(_folder, "none.zip"), target));
         }
 
+        [Fact]
+        public void FolderArchiveWithASubfolderIsExtracted()
+        {
+            var source = Directory.CreateDirectory(Path.Combine(_folder, "src")).FullName;
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(source, "sub")).FullName, "c.std"), "third");
+            var zip = Path.Combine(_folder, "folder.zip");
+            var target = Directory.CreateDirectory(Path.Combine(_folder, "target")).FullName;
+
+            Assert.True(FileCompressionHelper.CreateCompressedFileFromFolder(source, zip));
+            Assert.True(FileCompressionHelper.ExtractCompressedFile(zip, target));
+
+            Assert.Equal("third", File.ReadAllText(Path.Combine(target, "sub", "c.std")));
+        }
+
         private class SampleSettings : AppSettingsBase
         {
             public SampleSettings(string configFile) : base(configFile) { }
