@@ -59,5 +59,35 @@ namespace Database.Tests.Catalog
             Assert.Contains(Bentley.LorneRia.Resources.SPC.ERROR_CATALOG_NOTCONNECTED, text);
             Assert.True(File.Exists(output));
         }
+
+        [Fact]
+        public void AConversionStoppedAtTheCatalogueCheckLeavesTheCopysCollectionTable()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string input = Path.Combine(folder, "job.stdp"), output = Path.Combine(folder, "out.stdp");
+            var guid = Guid.Parse("5953AC94-9B2B-480E-8733-B24FFCAF2F19");
+
+            var db = new PersistenceService(new SQLitePersistenceStorage(), input);
+            db.OpenOrCreateDatabase();
+            db.ConnectDatabase();
+            var table = new Table("Table_CatalogCollections", guid);
+            table.AddColumn<string>("Name")[table.Append()] = "Sections";
+            table.AddColumn<Guid>("Guid");
+            db.Save(RawDataHandler.ExtractFrom(table, null));
+            db.DisconnectDatabase();
+            db.CloseDatabase();
+
+            Assert.Equal(255, Run($"-F \"{input}\" -O \"{output}\"", out _));
+
+            // The table is deleted before the check; the failed run must not commit that.
+            db = new PersistenceService(new SQLitePersistenceStorage(), output);
+            db.OpenOrCreateDatabase();
+            db.ConnectDatabase();
+            bool kept = db.Exist("Table_CatalogCollections", guid);
+            db.DisconnectDatabase();
+            db.CloseDatabase();
+            Assert.True(kept);
+        }
     }
 }
