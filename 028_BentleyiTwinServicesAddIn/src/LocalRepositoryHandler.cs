@@ -60,22 +60,30 @@ namespace Bentley.iTwinServicesAddIn
                     {
                         var response = new Protobuf.OnGetDesignRevisionHistoryClientSide();
 
-                        // With no callback set, an empty list is sent rather than an error.
-                        var revisionHistories =
-                            OnGetDesignRevisionHistory?.Invoke() ?? new List<IDesignRevisionHistory>();
+                        // With no callback set, an empty list is sent rather than an error; an
+                        // exception from the callback is sent back as Error.
+                        try
+                        {
+                            var revisionHistories =
+                                OnGetDesignRevisionHistory?.Invoke() ?? new List<IDesignRevisionHistory>();
 
-                        // Sorted numerically, newest first: 2.0, then 1.10, then 1.9. A string
-                        // sort would put "1.9" before "1.10".
-                        response.RevisionHistory.AddRange(
-                            revisionHistories
-                                .OrderByDescending(h => h.MajorVersion)
-                                .ThenByDescending(h => h.MinorVersion)
-                                .Select(h => new Protobuf.DesignRevisionHistory()
-                                {
-                                    Author = h.Author,
-                                    Description = h.Description,
-                                    Revision = $"{h.MajorVersion}.{h.MinorVersion}"
-                                }));
+                            // Sorted numerically, newest first: 2.0, then 1.10, then 1.9. A string
+                            // sort would put "1.9" before "1.10".
+                            response.RevisionHistory.AddRange(
+                                revisionHistories
+                                    .OrderByDescending(h => h.MajorVersion)
+                                    .ThenByDescending(h => h.MinorVersion)
+                                    .Select(h => new Protobuf.DesignRevisionHistory()
+                                    {
+                                        Author = h.Author,
+                                        Description = h.Description,
+                                        Revision = $"{h.MajorVersion}.{h.MinorVersion}"
+                                    }));
+                        }
+                        catch (System.Exception exception)
+                        {
+                            response.Error = exception.Message;
+                        }
 
                         await grpcStream.RequestStream.WriteAsync(response).ConfigureAwait(false);
                     }
@@ -100,7 +108,18 @@ namespace Bentley.iTwinServicesAddIn
                             // Cleared before every pull runs, so a cancellation recorded by an
                             // earlier operation does not carry over.
                             this.IsLastOperationCancelled = false;
-                            await grpcStream.RequestStream.WriteAsync(new Protobuf.SuccessMessage() { Success = this.OnPull() }).ConfigureAwait(false);
+                            // An exception from OnPull is sent back as Error.
+                            var response = new Protobuf.SuccessMessage();
+                            try
+                            {
+                                response.Success = this.OnPull();
+                            }
+                            catch (System.Exception exception)
+                            {
+                                response.Error = exception.Message;
+                            }
+
+                            await grpcStream.RequestStream.WriteAsync(response).ConfigureAwait(false);
                         }
                     }
                 }).ConfigureAwait(false);
@@ -122,7 +141,18 @@ namespace Bentley.iTwinServicesAddIn
                             // Cleared before every push runs, for the same reason as the pull
                             // listener.
                             this.IsLastOperationCancelled = false;
-                            await grpcStream.RequestStream.WriteAsync(new Protobuf.SuccessMessage() { Success = this.OnPush() }).ConfigureAwait(false);
+                            // An exception from OnPush is sent back as Error.
+                            var response = new Protobuf.SuccessMessage();
+                            try
+                            {
+                                response.Success = this.OnPush();
+                            }
+                            catch (System.Exception exception)
+                            {
+                                response.Error = exception.Message;
+                            }
+
+                            await grpcStream.RequestStream.WriteAsync(response).ConfigureAwait(false);
                         }
                     }
                 }).ConfigureAwait(false);
