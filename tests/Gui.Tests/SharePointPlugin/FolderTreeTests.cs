@@ -74,6 +74,24 @@ namespace Gui.Tests.SharePointPlugin
         }
 
         [Fact]
+        public void AVideoDirectlyInTheRequestedFolderStaysInTheTree()
+        {
+            File.WriteAllText(Path.Combine(_site, "Videos.xml"),
+                "<List RootFolder='/s/Videos'>" +
+                Item(1, "1", "Course", null, "/s/Videos/Course", "/s/Videos", "0001", "9999", null) +
+                Item(2, "0", "Intro.mp4", "mp4", "/s/Videos/Course/Intro.mp4", "/s/Videos/Course", "0002", "0001", "1") +
+                Item(3, "0", "Guide.pdf", "pdf", "/s/Videos/Course/Guide.pdf", "/s/Videos/Course", "0003", "0001", "2") +
+                "</List>");
+            IPluginCA plugin = new global::SharePointPlugin.Plugin();
+            plugin.Initialize(Configuration());
+
+            CAProperties course = plugin.GetRootFolderList("Videos").Single();
+            List<TreeItem> tree = plugin.getFolderData(null, "Videos", course.Title, course.Url, course.UniqueId);
+
+            Assert.Equal(new[] { "Intro.mp4", "Guide.pdf" }, tree.Select(t => t.Title).ToArray());
+        }
+
+        [Fact]
         public void FillTreeRecursivelyNestsByParentAndNeedsThePlainRootId()
         {
             var items = new List<TreeItem>
