@@ -301,7 +301,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Designer
                 mCrFlexuralBucklingy = mResultCalculator.CalculateCapacity(GetFactoredFlexuralBucklingResistancey, mPsCompression);
             }
 
-            if (GetMember().FlexuralTorsionalBucklingApply())
+            if (GetMember().FlexuralTorsionalBucklingApply() && mKx.HasValue && mKy.HasValue)
             {
                 mEffectiveFactorKz = mResultCalculator.CalculateIntermediateResult(GetKz);
                 mLz = mResultCalculator.CalculateIntermediateResult(GetLz);
