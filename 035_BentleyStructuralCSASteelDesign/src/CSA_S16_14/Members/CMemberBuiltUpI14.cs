@@ -108,11 +108,15 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
       {
          // Steiner term about the neutral axis with the lever arm to the flange mid-thickness,
          // e.g. d = 600, Tgc = 10, tfTop = 20 gives 300 − 10 − 10 = 280.
+         if (!MathEx.IsLessThan(GetTopFlangeEffectiveWidth(), mSection.bfTop))
+            return 0.0;
          return 2.0 * mDesignCode.SteinerInertiaOfSegment(mSection.bfTop - GetTopFlangeEffectiveWidth(), mSection.tfTop, GetDistanceToNeutralAxistPos() - mSection.tfTop / 2.0);
       }
 
       protected override double GetNonEffectiveInertiarrNeg()
       {
+         if (!MathEx.IsLessThan(GetBotFlangeEffectiveWidth(), mSection.bfBot))
+            return 0.0;
          return 2.0 * mDesignCode.SteinerInertiaOfSegment(mSection.bfBot - GetBotFlangeEffectiveWidth(), mSection.tfBot, GetDistanceToNeutralAxistNeg() - mSection.tfBot / 2.0);
       }
 
