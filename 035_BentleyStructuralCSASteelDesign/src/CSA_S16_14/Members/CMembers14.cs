@@ -541,8 +541,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_14.Members
 
         protected override double GetDistanceToNeutralAxisrPos()
         {
-            // The flange tip distance is reduced by the centroid offset Rgc.
-            return mSection.bf / 2 - mSection.Rgc;
+            // The flange runs its full width from the web; its tip distance is reduced by the
+            // centroid offset Rgc.
+            return mSection.bf - mSection.Rgc;
         }
 
         protected override double GetDistanceToNeutralAxisrNeg()
