@@ -104,8 +104,9 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 
 		protected override double GetDistanceToNeutralAxisrPos()
 		{
-			// The r distance is offset by Rgc from half the flange width.
-			return (mSection.bf / 2 - mSection.Rgc);
+			// The flange runs its full width from the web, so the r distance is the flange width
+			// offset by Rgc.
+			return (mSection.bf - mSection.Rgc);
 		}
 
 		protected override double GetDistanceToNeutralAxisrNeg()
