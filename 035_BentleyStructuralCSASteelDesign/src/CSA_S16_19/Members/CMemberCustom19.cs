@@ -159,7 +159,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
     /// <summary>
     /// Thickness is the length-weighted mean over segments of the given orientation. Lengths 200
     /// and 100 with thicknesses 10 and 20 give (2000 + 2000) / 300 = 13.33. Depth is the spread of
-    /// start-point coordinates only (T for perpendicular, R for parallel); end points are not read.
+    /// start- and end-point coordinates (T for perpendicular, R for parallel).
     /// With no matching segment both outputs stay 0.
     /// </summary>
     private void CalculateDepthAndThickness(ESegmentOrientation SegmentOrientation, out double Depth, out double Thickness)
@@ -178,13 +178,13 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
           Thickness += mSection.Segments[a].Thickness * mSection.Segments[a].Length;
           if (SegmentOrientation == ESegmentOrientation.Vertical)
           {
-            lMaximumPointValue = !lMaximumPointValue.HasValue ? mSection.Segments[a].StartPoint.T : Math.Max(lMaximumPointValue.Value, mSection.Segments[a].StartPoint.T);
-            lMinimumPointValue = !lMinimumPointValue.HasValue ? mSection.Segments[a].StartPoint.T : Math.Min(lMinimumPointValue.Value, mSection.Segments[a].StartPoint.T);
+            lMaximumPointValue = Math.Max(lMaximumPointValue ?? double.NegativeInfinity, Math.Max(mSection.Segments[a].StartPoint.T, mSection.Segments[a].EndPoint.T));
+            lMinimumPointValue = Math.Min(lMinimumPointValue ?? double.PositiveInfinity, Math.Min(mSection.Segments[a].StartPoint.T, mSection.Segments[a].EndPoint.T));
           }
           else if (SegmentOrientation == ESegmentOrientation.Horizontal)
           {
-            lMaximumPointValue = !lMaximumPointValue.HasValue ? mSection.Segments[a].StartPoint.R : Math.Max(lMaximumPointValue.Value, mSection.Segments[a].StartPoint.R);
-            lMinimumPointValue = !lMinimumPointValue.HasValue ? mSection.Segments[a].StartPoint.R : Math.Min(lMinimumPointValue.Value, mSection.Segments[a].StartPoint.R);
+            lMaximumPointValue = Math.Max(lMaximumPointValue ?? double.NegativeInfinity, Math.Max(mSection.Segments[a].StartPoint.R, mSection.Segments[a].EndPoint.R));
+            lMinimumPointValue = Math.Min(lMinimumPointValue ?? double.PositiveInfinity, Math.Min(mSection.Segments[a].StartPoint.R, mSection.Segments[a].EndPoint.R));
           }
         }
       }
