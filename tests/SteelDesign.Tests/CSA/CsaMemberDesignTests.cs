@@ -214,6 +214,28 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-09, a seismic brace in a braced frame stores both its probable tensile resistance
+        /// A·Ry·Fy = 10600·385 = 4,081,000 N and its width-to-thickness limit, each in its own list.
+        /// Below a short-period ratio of 0.35 the limit is the Class 2 web limit under 1000 kN:
+        /// 1700/sqrt(350)·(1 - 0.61·Cf/(phi·A·Fy)) = 74.27.
+        /// </summary>
+        [Fact]
+        public void S16_09_SeismicBrace_KeepsProbableTensileResistanceApartFromWidthToThicknessLimit()
+        {
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            IMemberDesign09 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.FrameTyper = Bentley.Structural.CSASteelDesign.CSA_S16_09.Member.EFrameType.Braced;
+            member.Criteria.SeismicDesignCriteria.MemberType = Bentley.Structural.CSASteelDesign.CSA_S16_09.Member.EMemberType.Brace;
+
+            IMemberDesignResults09 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(10600 * 385.0, r.SeismicDesignIntermediateResults.ProbableTensileResistance[0].Value, 0);
+            Assert.Equal(1700 / Math.Sqrt(350) * (1 - 0.61 * 1.0e6 / (0.9 * 10600 * 350)), r.SeismicDesignIntermediateResults.MaximumWidthToThicknessRatio[0].Value, 6);
+        }
+
+        /// <summary>
         /// Seismic provisions run only when Configuration.IncludeSeismicDesign was on when the code
         /// object was made: then Cl. 27.1.7 gives the probable yield stress Ry·Fy = 1.1·350 = 385.
         /// </summary>
