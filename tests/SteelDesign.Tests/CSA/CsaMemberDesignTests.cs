@@ -236,6 +236,44 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-09, Cl. 13.8.2(a): the cross-sectional check takes the amplified moment Mft =
+        /// Mfgt + U2·Mftt. With storey height h = L = 3000, U2 = 1 / (1 - 3000·10 / (20·3000)) = 2
+        /// on 50 kN·m, so the check must equal the one of an unamplified member under 100 kN·m.
+        /// </summary>
+        [Fact]
+        public void S16_09_CombinedForces_CrossSectionUsesAmplifiedWeakAxisMoment()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            CMaterial material = NewMaterial(code.CreateMaterial("350W"));
+            IMemberDesign09 amplified = code.CreateMember(SectionI("I", 20), material, 3000);
+            amplified.Criteria.AnalysisType = Bentley.Structural.CSASteelDesign.CSA_S16_09.Member.EAnalysisType.FirstOrderElastic;
+            amplified.Criteria.AmplifiedFirstOrderAnalysisMethod = true;
+            IMemberDesign09 plain = code.CreateMember(SectionI("I", 20), material, 3000);
+
+            IMemberDesignResults09 a = amplified.Check(WeakAxisForces(code.CreateForces(), 5.0e7, true));
+            IMemberDesignResults09 p = plain.Check(WeakAxisForces(code.CreateForces(), 1.0e8, false));
+
+            Assert.Equal(p.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value,
+                a.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value, 6);
+        }
+
+        private static CForces WeakAxisForces(CForces forces, double Mt, bool Sway)
+        {
+            CForce f = forces.Add(1);
+            f.Ps = -1.0e6;
+            f.Mt = Mt; f.M1t = Mt; f.M2t = Mt;
+            if (Sway)
+            {
+                f.Mftt = Mt;
+                f.SumCf = 3000; f.SumVfr = 20; f.SumVft = 20; f.Deltafr = 10; f.Deltaft = 10;
+            }
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            return forces;
+        }
+
+        /// <summary>
         /// Seismic provisions run only when Configuration.IncludeSeismicDesign was on when the code
         /// object was made: then Cl. 27.1.7 gives the probable yield stress Ry·Fy = 1.1·350 = 385.
         /// </summary>
