@@ -274,6 +274,42 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-09, Cl. 13.6(b): a singly symmetric I with cover plates in double curvature takes
+        /// omega3 = omega2·(0.5 + 2·(Iyc/Iy)²), with Iyc the weak-axis inertia of the compression
+        /// flange and its plate: 20·200³/12 + 10·240³/12 = 24,853,333 mm⁴.
+        /// </summary>
+        [Fact]
+        public void S16_09_CoverPlates_Omega3UsesCompressionFlangeInertia()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            ISectionIWithCoverPlates s = Sections.CreateIWithCoverPlates("IC", 320, 200, 10, 20, 240, 10, 160, 10);
+            s.Area = 2 * 200 * 20 + 260 * 10 + 240 * 10 + 160 * 10;
+            s.Irr = s.IrrP = 2.2e8;
+            s.Itt = s.IttP = 2 * 20 * 200.0 * 200 * 200 / 12 + 10 * 240.0 * 240 * 240 / 12 + 10 * 160.0 * 160 * 160 / 12 + 260 * 1000.0 / 12;
+            s.Zrr = s.ZrrP = 1.5e6;
+            s.Ztt = s.ZttP = 5.0e5;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = 1.35e6;
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / 120;
+            s.J = 1.5e6;
+            s.Cw = 1.0e12;
+            s.Tgc = 5;
+            s.TscP = 10;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area + 15 * 15);
+            IMemberDesign09 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            CForces forces = code.CreateForces();
+            CForce f = forces.Add(1);
+            f.Mr = 1.0e8; f.Mmax = 1.0e8; f.M1r = -5.0e7; f.M2r = 1.0e8;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            IMemberDesignResults09 r = member.Check(forces);
+
+            double iyc = 20 * 200.0 * 200 * 200 / 12 + 10 * 240.0 * 240 * 240 / 12;
+            Assert.Equal(r.BendingIntermediateResults.omega2[0].Value * (0.5 + 2 * Math.Pow(iyc / s.IttP, 2)), r.BendingIntermediateResults.omega3[0].Value, 6);
+        }
+
+        /// <summary>
         /// Seismic provisions run only when Configuration.IncludeSeismicDesign was on when the code
         /// object was made: then Cl. 27.1.7 gives the probable yield stress Ry·Fy = 1.1·350 = 385.
         /// </summary>
