@@ -310,6 +310,31 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-09, Cl. 13.4.2: a custom I (one web segment from flange to flange, midlines 980
+        /// apart, web 15) has h/w = 65.3, between 1.10·sqrt(kv·E/Fy) = 58.8 and 73.2 with kv = 5,
+        /// so Cv = 58.8/65.3 = 0.900 and Vr = phi·0.6·Fy·Aw·Cv rather than 0.66·phi·Aw·Fy.
+        /// </summary>
+        [Fact]
+        public void S16_09_CustomSection_WebDepthSpansTheWholeWebSegment()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            ISectionCustom s = CustomSections.CreateSectionI("CI", 1000, 300, 15, 20);
+            s.CalculateProperties();
+            IMemberDesign09 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            CForces forces = code.CreateForces();
+            CForce f = forces.Add(1);
+            f.Vt = 5.0e5;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            IMemberDesignResults09 r = member.Check(forces);
+
+            double cv = 1.10 * Math.Sqrt(5 * 200000 / 350.0) / (980 / 15.0);
+            Assert.Equal(0.9 * 0.6 * 350 * s.Awt * cv, r.ShearCapacities.Vrt[0].Capacity, 0);
+        }
+
+        /// <summary>
         /// Seismic provisions run only when Configuration.IncludeSeismicDesign was on when the code
         /// object was made: then Cl. 27.1.7 gives the probable yield stress Ry·Fy = 1.1·350 = 385.
         /// </summary>
