@@ -124,9 +124,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
         {
             try
             {
-                // Member objects are built here, once. Later calls to
+                // Member objects are rebuilt here for each design command. Later calls to
                 // PopulateInternalMemberObjectList return early because the dictionary is no
                 // longer empty.
+                m_TaperedMemberList.Clear();
                 PopulateInternalMemberObjectList();
 
                 var designCriteriaData = (IS800WSDDesignInputDataStructs.IS800WSD_DesignCriteriaSTRUCT) Marshal.PtrToStructure(criteriaData, typeof(IS800WSDDesignInputDataStructs.IS800WSD_DesignCriteriaSTRUCT));
@@ -414,13 +415,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
             {
                 try
                 {
-                    // If one section has no forces, the whole check stops here. Results from
-                    // earlier sections are dropped, IsDesignCompleted is not touched, nothing is
-                    // collated, and the inputs are not cleared.
+                    // A section with no forces is logged, marks the design incomplete and is
+                    // skipped; the remaining sections are still checked.
                     if (m_ForcesPerSection.ContainsKey(pair.Key) != true)
                     {
-                        m_ForcesPerSection = null;
-                        return;
+                        IS800WSDDriver.LogErrorMessage(string.Format("No forces found for member at {0} for profile {1}", MemberNo, pair.Key));
+                        bError = true;
+                        continue;
                     }
                     // This overwrites the m_Forces field, which afterwards holds the forces of the
                     // last section checked.
