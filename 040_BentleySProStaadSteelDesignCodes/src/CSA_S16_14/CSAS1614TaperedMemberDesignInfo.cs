@@ -365,8 +365,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             catch (Exception)
             {
                 // Any exception in the loop is logged with this message, and members added before
-                // the failure stay in the list.
+                // the failure are cleared so the list is rebuilt on the next call.
                 canS16_14Driver.LogExceptionMessage("No section in profiletable. Add a section first");
+                m_TaperedMemberList.Clear();
             }
         }
 
@@ -462,12 +463,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                 try
                 {
 
-                    // If any section has no forces recorded, the whole check stops here. The
-                    // per-section map is dropped, nothing is collated, IsDesignCompleted keeps its
-                    // previous value and the input objects are not cleared.
+                    // If any section has no forces recorded, the whole check stops here. Nothing
+                    // is collated, the input objects are cleared and IsDesignCompleted is set to
+                    // false.
                     if (!m_ForcesPerSection.ContainsKey(memberObject.Key))
                     {
-                        m_ForcesPerSection = null;
+                        IsDesignCompleted = false;
+                        ClearDesignInputObjects();
                         return;
                     }
                     else
