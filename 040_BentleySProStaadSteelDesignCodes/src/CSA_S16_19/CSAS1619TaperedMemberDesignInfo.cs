@@ -291,7 +291,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     {
                         // TaperedSectionList is indexed by section number, so it needs at least
                         // NumOfSections entries. An index past the end goes to the catch below,
-                        // and entries already added stay in place.
+                        // and entries already added are cleared so the list is rebuilt on the
+                        // next call.
                         var memberBeam = canS16_19Driver.GetDesignCodeObject().CreateMember(profileTable.TaperedSectionList[i], m_Material, MemberLength);
                         m_TaperedMemberList.Add(i, memberBeam);
                     }
@@ -300,6 +301,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             catch (Exception)
             {
                 canS16_19Driver.LogExceptionMessage("No section in profiletable. Add a section first", "PopulateInternalMemberObjectList");
+                m_TaperedMemberList.Clear();
                 return;
             }
 
@@ -384,11 +386,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                 try
                 {
                     // If any section has no forces, checking stops here. Results are not collated,
-                    // inputs other than the per-section forces are not cleared, and
-                    // IsDesignCompleted keeps its earlier value.
+                    // the inputs are cleared, and IsDesignCompleted is set to false.
                     if (!m_ForcesPerSection.ContainsKey(memberBeamObj.Key))
                     {
-                        m_ForcesPerSection = null;
+                        IsDesignCompleted = false;
+                        ClearDesignInputObjects();
                         return;
                     }
 
