@@ -315,7 +315,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			}
 			else
 			{
-				num = 0;
+				return;
 			}
 			int index = num;
 			_criticalResults.Capacity = critical[index].Capacity;
