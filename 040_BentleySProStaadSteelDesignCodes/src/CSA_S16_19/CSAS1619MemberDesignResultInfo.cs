@@ -296,7 +296,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             var criticalResult = results.Critical;
             // CriticalForce is a flat index over all load case and section combinations. The same
             // index addresses Critical, Forces and the per-entry intermediate arrays.
-            int criticalIndex = (criticalResult != null) ? criticalResult.CriticalForce : 0;
+            if (criticalResult == null)
+                return;
+            int criticalIndex = criticalResult.CriticalForce;
 
             _criticalResults.Capacity = criticalResult[criticalIndex].Capacity;
             _criticalResults.Ratio = criticalResult[criticalIndex].Ratio;
