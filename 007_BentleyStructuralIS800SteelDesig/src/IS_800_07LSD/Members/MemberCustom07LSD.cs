@@ -165,9 +165,10 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
         /// <summary>
         /// Over the non-join stiffened segments, this measures how far each one reaches past the
         /// point on the compressed side. That is above the point for a positive moment and below it
-        /// for a negative one, clamped at zero. The smallest distance is kept and doubled, and the
-        /// result is 0 if no segment qualifies. For example, a segment spanning y = 20 to 80 with
-        /// the point at y = 50 gives 30, which is returned as 60.
+        /// for a negative one, clamped at zero. A segment wholly on the other side gives zero and is
+        /// left out. The smallest distance is kept and doubled, and the result is 0 if no segment
+        /// qualifies. For example, a segment spanning y = 20 to 80 with the point at y = 50 gives
+        /// 30, which is returned as 60.
         /// </summary>
         private double GetTwiceDistanceToPoint(bool PositiveMoment, MathExtensions.XYZ.xyz Point)
         {
@@ -186,6 +187,8 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Members
                     double distance = PositiveMoment ?
                         Math.Max(Math.Max(start.y, end.y) - _Point.y, MathExtensions.MathEx.ZERO) :
                         Math.Max(-Math.Min(start.y, end.y) + _Point.y, MathExtensions.MathEx.ZERO);
+                    if (!MathExtensions.MathEx.IsGreaterThan(distance, MathExtensions.MathEx.ZERO))
+                        continue;
                     if (twiceDistance.HasValue)
                     {
                         // A later distance replaces the stored one only when it is strictly
