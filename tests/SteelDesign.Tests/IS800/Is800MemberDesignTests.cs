@@ -93,6 +93,32 @@ namespace SteelDesign.Tests.IS800
         }
 
         [Fact]
+        public void Wsd_CompressionWithMinorBending_StabilityEq1TakesFullMinorTerm()
+        {
+            // Clause 11.5.2 (a), first equation: fc/fac,y + Ky·Cmy·fbc,y/fabc,y + KLT·fbc,z/fabc,z.
+            // Only the second equation scales the minor-axis term by 0.6.
+            IIS_800_07CodeWSD code = IS800_2007_2.CreateIS_800_07WSDCode();
+            Material m = code.CreateMaterial("E250");
+            m.E = 29000.0; m.Mu = 0.3; m.G = 29000.0 / 2.6; m.fy = 36.0; m.fu = 58.0;
+            m.FinishedBuilding();
+            IMemberDesign07WSD member = code.CreateMember(PlateI(12.0, 6.0, 0.3125, 0.5), m, 120.0);
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Ps = -50.0;
+            force.Mt = 60.0;
+            forces.FinishedBuilding();
+
+            var results = member.Check(forces);
+
+            var r = results.CombinedForcesIntermediateResultsWSD;
+            double minor = r.Ky[0].Value * r.Cmy[0].Value * r.fbcy[0].Value / r.fabcy[0].Value;
+            double expected = Math.Abs(r.fc[0].Value / r.facy[0].Value) + Math.Abs(minor)
+                + Math.Abs(r.KLT[0].Value * r.fbcz[0].Value / r.fabcz[0].Value);
+            Assert.True(Math.Abs(minor) > 0.05);
+            Assert.Equal(expected, results.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1[0].Ratio, 6);
+        }
+
+        [Fact]
         public void Lsd_Compression_UsesBucklingCurveAndNotTension()
         {
             // Clause 7.1.2.1, minor axis, K = 0.8 (fixed-pinned default), L = 3 m, curve b
