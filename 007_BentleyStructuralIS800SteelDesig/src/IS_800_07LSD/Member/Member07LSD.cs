@@ -836,9 +836,10 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Member
 
         public virtual Boolean IsBendingDesignPermitted(ICombinedForcesSectionClassificationCapacities07LSD secClass)
         {
-            // Bending is not designed when either the flange or the web is slender.
-            if (secClass.FlangeClassification.SlendernessClassification == ESlendernessClassification.ClassSlender || 
-                secClass.WebClassification.SlendernessClassification == ESlendernessClassification.ClassSlender)
+            // Bending is not designed when either the flange or the web is slender. An element
+            // without a classification is not slender.
+            if ((secClass.FlangeClassification != null && secClass.FlangeClassification.SlendernessClassification == ESlendernessClassification.ClassSlender) || 
+                (secClass.WebClassification != null && secClass.WebClassification.SlendernessClassification == ESlendernessClassification.ClassSlender))
                 return false;
             return true;
         }
