@@ -449,11 +449,11 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD.Designers
         private void GetClassification()
         {
          
-            if (m_sectionClassification.FlangeClassification.Ratio > m_sectionClassification.WebClassification.Ratio)
+            if (m_sectionClassification.FlangeClassification != null && (m_sectionClassification.WebClassification == null || m_sectionClassification.FlangeClassification.Ratio > m_sectionClassification.WebClassification.Ratio))
             {
                 secClass = m_sectionClassification.FlangeClassification.SlendernessClassification;
             }
-            else
+            else if (m_sectionClassification.WebClassification != null)
             {
                 secClass = m_sectionClassification.WebClassification.SlendernessClassification;
             }
