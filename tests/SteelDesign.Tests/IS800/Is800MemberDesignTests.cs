@@ -138,6 +138,26 @@ namespace SteelDesign.Tests.IS800
         }
 
         [Fact]
+        public void Lsd_CustomSection_CompressionAndBending_CheckCompletes()
+        {
+            // A custom section gives the classifier no flange or web element, so both
+            // classifications are null; the check still runs every designer to a ratio.
+            IIS_800_07CodeLSD code = IS800_2007_2.CreateIS_800_07LSDCode();
+            ISectionCustom section = CustomSections.CreateSectionI("CI300", 0.300, 0.150, 0.008, 0.012);
+            section.CalculateProperties();
+            IMemberDesign07LSD member = code.CreateMember(section, E250(code), 3.0);
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Ps = -200.0;
+            force.Mr = 50.0;
+            forces.FinishedBuilding();
+
+            IMemberDesignResults07LSD results = member.Check(forces);
+
+            Assert.True(results.MaxRatio > 0.0 && results.MaxRatio < 1.0);
+        }
+
+        [Fact]
         public void Lsd_SlenderFlange_FailsWhereCompactFlangePasses()
         {
             // Table 2: rolled flange outstand b/tf against 15.7 epsilon (epsilon = 1 at 250 MPa).
