@@ -119,6 +119,28 @@ namespace SteelDesign.Tests.IS800
         }
 
         [Fact]
+        public void Wsd_CustomSection_CompressionAndBending_CheckCompletes()
+        {
+            // As in the limit state code, a custom section has no flange or web classification.
+            IIS_800_07CodeWSD code = IS800_2007_2.CreateIS_800_07WSDCode();
+            Material m = code.CreateMaterial("E250");
+            m.E = 29000.0; m.Mu = 0.3; m.G = 29000.0 / 2.6; m.fy = 36.0; m.fu = 58.0;
+            m.FinishedBuilding();
+            ISectionCustom section = CustomSections.CreateSectionI("CI12", 12.0, 6.0, 0.3125, 0.5);
+            section.CalculateProperties();
+            IMemberDesign07WSD member = code.CreateMember(section, m, 120.0);
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Ps = -20.0;
+            force.Mr = 100.0;
+            forces.FinishedBuilding();
+
+            var results = member.Check(forces);
+
+            Assert.True(results.MaxRatio > 0.0 && results.MaxRatio < 1.0);
+        }
+
+        [Fact]
         public void Lsd_Compression_UsesBucklingCurveAndNotTension()
         {
             // Clause 7.1.2.1, minor axis, K = 0.8 (fixed-pinned default), L = 3 m, curve b
