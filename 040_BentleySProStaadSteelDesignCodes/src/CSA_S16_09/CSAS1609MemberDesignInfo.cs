@@ -666,7 +666,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     if (result != null)
                     {
                         // A non-null result with no selected section or no check result adds
-                        // nothing to MemberResultInfoList and does not mark the design failed.
+                        // nothing to MemberResultInfoList and marks the design failed.
                         if (result.Item1 != null && result.Item2 != null)
                         {
                             var resultInfo = new CSAS1609MemberDesignResultInfo(this, canS16_09Driver)
@@ -677,6 +677,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                             resultInfo.ExtractResults(result.Item2, kvpMemberObjects.Value.Criteria);
 
                             MemberResultInfoList.Add(kvpMemberObjects.Key, resultInfo);
+                        }
+                        else
+                        {
+                            canS16_09Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}",
+                                                                          MemberNo,
+                                                                          kvpMemberObjects.Key));
+                            isDesignFailed = true;
                         }
                     }
                     else
