@@ -513,7 +513,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                         var designInfoData = memberResult.Item2;
 
                         // If either part of the result is null, no entry is added and the profile
-                        // is not counted as a failure.
+                        // is counted as a failure.
                         if (selectedSection != null && designInfoData != null)
                         {
                             var designResultInfo = new CSAS1614MemberDesignResultInfo(this, canS16_14Driver)
@@ -524,6 +524,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                             designResultInfo.ExtractResults(designInfoData, item.Value.Criteria);
 
                             MemberResultInfoList.Add(item.Key, designResultInfo);
+                        }
+                        else
+                        {
+                            canS16_14Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", MemberNo, item.Key));
+                            isLogged = true;
                         }
                     }
                     else
