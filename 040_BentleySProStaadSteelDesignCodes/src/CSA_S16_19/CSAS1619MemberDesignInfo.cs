@@ -631,7 +631,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                     if (result != null)
                     {
                         // If either the section or the result is missing, nothing is recorded and
-                        // no error is flagged.
+                        // an error is flagged.
                         if (result.Item1 != null && result.Item2 != null)
                         {
                             CSAS1619MemberDesignResultInfo resultInfo = new CSAS1619MemberDesignResultInfo(this, this.canS16_19Driver)
@@ -643,6 +643,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
                             resultInfo.ExtractResults(result.Item2, memberPair.Value.Criteria);
 
                             this.MemberResultInfoList.Add(memberPair.Key, resultInfo);
+                        }
+                        else
+                        {
+                            this.canS16_19Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", this.MemberNo, memberPair.Key));
+                            isCodeCheckStatusError = true;
                         }
                     }
                     else
