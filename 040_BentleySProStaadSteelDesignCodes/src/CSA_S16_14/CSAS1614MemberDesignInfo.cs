@@ -330,8 +330,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             }
             catch (Exception)
             {
-                // Entries added before the failure stay in the list. Because the list is then
-                // non-empty, later calls return early and do not retry.
+                // Entries added before the failure are cleared, so a later call builds the list
+                // again from the start.
+                m_MemberList.Clear();
                 canS16_14Driver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
            
