@@ -398,6 +398,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
             }
             catch (Exception)
             {
+               m_MemberList.Clear();
                this.canS16_19Driver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
         }
