@@ -205,11 +205,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
 			var criticalSection = _criticalTensionResults.dTensileCriticalSection;
 			var criticalRatio = _criticalTensionResults.dTensileCriticalRatio;
 			var criticalClause = _criticalTensionResults.strTensileYieldingCriteria;
-			// This is read even when the yielding check was skipped, so AxialTensionCapacities and
-			// its Tdg must be non-null at this point. A null here throws, and the catch in
-			// ExtractResults leaves the critical struct without its ratio, load case, section and
-			// clause.
-			this._criticalForce = results2007LSD.AxialTensionCapacities.Tdg.CriticalForce;
+			// When Tdg is null, _criticalForce keeps its -1 default until a later check takes the
+			// slot.
+			if (results2007LSD.AxialTensionCapacities.Tdg != null)
+				this._criticalForce = results2007LSD.AxialTensionCapacities.Tdg.CriticalForce;
 
 			// Each block swaps all five values together, so the ratio, load case, section, clause
 			// and force index always come from the same check.
