@@ -520,7 +520,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                     if (designResults != null)
                     {
                         // A result with a missing section or missing design data records nothing
-                        // and does not mark an error.
+                        // and marks an error.
                         if (designResults.Item1 != null && designResults.Item2 != null)
                         {
                             var resultInfo = new AISC36005MemberDesignResultInfo(this, AISC36005Driver)
@@ -531,6 +531,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                             resultInfo.ExtractResults(designResults.Item2, member.Value.Criteria);
 
                             MemberResultInfoList.Add(member.Key, resultInfo);
+                        }
+                        else
+                        {
+                            AISC36005Driver.LogErrorMessage(
+                                                      $"Unable to extract design results for " +
+                                                      $"member at {MemberNo} for profile {member.Key}");
+                            encounteredError = true;
                         }
                     }
                     else
