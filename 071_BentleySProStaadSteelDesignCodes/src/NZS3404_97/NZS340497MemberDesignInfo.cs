@@ -505,8 +505,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     if (memberSelectRslt != null)
                     {
                         // A selection result with a missing section or missing result is skipped
-                        // without marking an error, so it does not stop IsDesignCompleted from
-                        // becoming true.
+                        // and marks an error, so IsDesignCompleted stays false.
                         if (memberSelectRslt.Item1 != null && memberSelectRslt.Item2 != null)
                         {
                             //EXTRACT DATA FROM DESIGN RESULTS
@@ -517,6 +516,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                             };
                             memberResultInfo.ExtractResults(memberSelectRslt.Item2, member.Value.Criteria);
                             MemberResultInfoList.Add(member.Key, memberResultInfo);
+                        }
+                        else
+                        {
+                            NZS340497Driver.LogErrorMessage($"Unable to extract design results for member at {MemberNo} for profile {member.Key}");
+                            designError = true;
                         }
                     }
                     else

@@ -720,6 +720,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                                     resultInfo.SetLoadAndSectionForPhysicalMembResult(iLoadindex, iSectIndex);
                                     m_resultinfo.Add(resultInfo);
                                 }
+                                else
+                                {
+                                    this.NZS340497Driver.LogErrorMessage(string.Format(
+                                    "Unable to extract design results for member at {0} for profile {1}"
+                                    , this.MemberNo
+                                    , kvpInnerDict.Key));
+                                    performedCodeCheck = true;
+                                }
                             }
                             else
                             {
