@@ -320,8 +320,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
         {
             // The list is built only once. Later calls return at once, so sections or material set
             // after the first call never reach the member objects. If the loop throws partway, the
-            // entries already added stay. The count is then non-zero, so no later call rebuilds
-            // the list.
+            // list is cleared, so a later call builds it again from the start.
             if (m_MemberList.Count > 0)
                 return;
 
@@ -337,6 +336,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
             }
             catch (Exception)
             {
+                m_MemberList.Clear();
                 IS800LSDDriver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
         }
