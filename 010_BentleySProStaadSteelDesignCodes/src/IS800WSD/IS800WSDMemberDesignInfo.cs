@@ -328,9 +328,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
             }
             catch (Exception)
             {
-                // An empty section list throws at index 0. Tables handled before it stay in the
-                // list, and because the list is then non-empty, later calls will not retry the
-                // rest.
+                // An empty section list throws at index 0. The list is cleared, so a later call
+                // builds it again from the start.
+                m_MemberList.Clear();
                 IS800WSDDriver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
         }
