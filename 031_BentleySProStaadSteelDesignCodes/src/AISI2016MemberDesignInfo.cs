@@ -310,15 +310,15 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
                 {
                     var profileTable = item.Value;
                     // Each profile table is represented by its first section. An empty SectionList
-                    // throws here, and the catch below logs it. Members added before the failure
-                    // stay in the list, and the early return above then stops it from being
-                    // rebuilt.
+                    // throws here, and the catch below logs it and clears the list, so a later
+                    // call builds it again from the start.
                     var member = AISI2016Driver.GetDesignCodeObject().CreateMember(profileTable.SectionList[0], m_Material, MemberLength);
                     m_MemberList.Add(item.Key, member);
                 }
             }
             catch (Exception ex)
             {
+                m_MemberList.Clear();
                 AISI2016Driver.LogExceptionMessage(string.Format("No section in profiletable. Add a section first-{0}", ex.Message));
             }
         }
