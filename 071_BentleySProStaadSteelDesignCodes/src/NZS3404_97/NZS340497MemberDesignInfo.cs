@@ -307,6 +307,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
             }
             catch (Exception)
             {
+                m_MemberList.Clear();
                 NZS340497Driver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
         }
