@@ -148,8 +148,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// <summary>
         /// Rotates the segment ends and the point by AngleP, then for each non-join,
         /// non-unstiffened segment measures from the point to that segment's extreme fiber: the top
-        /// for positive moment, the bottom otherwise, floored at zero. The smallest of these is
-        /// doubled. Example: point y = 2 and a segment spanning y = 0..6 under positive moment
+        /// for positive moment, the bottom otherwise, floored at zero; a segment wholly on the other
+        /// side gives zero and is left out. The smallest of these is doubled. Example: point y = 2 and a segment spanning y = 0..6 under positive moment
         /// gives 4, so 8 is returned. With no qualifying segment the result is 0.
         /// </summary>
         private double GetTwiceDistanceToPoint(bool PositiveMoment, MathExtensions.XYZ.xyz Point)
@@ -168,7 +168,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                     // The value held here is a single distance; the doubling happens only on
                     // return.
                     double distanceToPoint = PositiveMoment? Math.Max(Math.Max(start.y, end.y) - pointRotated.y, MathEx.ZERO) : Math.Max(-Math.Min(start.y, end.y) + pointRotated.y, MathEx.ZERO);
-                    if (twiceDistanceToPoint == null || distanceToPoint < twiceDistanceToPoint)
+                    if (MathEx.IsGreaterThan(distanceToPoint, MathEx.ZERO) && (twiceDistanceToPoint == null || distanceToPoint < twiceDistanceToPoint))
                         twiceDistanceToPoint = distanceToPoint;
                 }
             }
