@@ -396,6 +396,21 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-14, same I in tension 1000 kN over 20000 mm: L/r = 398.6 exceeds the tension limit
+        /// 300 (Cl. 10.4.2.2); the warning is judged on the tensile force, not the compressive one.
+        /// </summary>
+        [Fact]
+        public void S16_14_SlenderTensionMember_WarnsAboutSlenderness()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 20000);
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Contains(WarningsConstants14.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE, r.Warnings);
+        }
+
+        /// <summary>
         /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
         /// = 1,687,500 N governs over yielding 3,339,000 N.
         /// </summary>
