@@ -411,6 +411,28 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-14, Cl. 13.8.2(a): the cross-sectional check takes the amplified t-axis moment, as
+        /// the member and lateral-torsional buckling checks do. U2 = 2 on 50 kN·m (see the S16-09
+        /// case) must give the check of an unamplified member under 100 kN·m.
+        /// </summary>
+        [Fact]
+        public void S16_14_CombinedForces_CrossSectionUsesAmplifiedWeakAxisMoment()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CMaterial material = NewMaterial(code.CreateMaterial("350W"));
+            IMemberDesign14 amplified = code.CreateMember(SectionI("I", 20), material, 3000);
+            amplified.Criteria.AnalysisType = Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.EAnalysisType.FirstOrderElastic;
+            amplified.Criteria.AmplifiedFirstOrderAnalysisMethod = true;
+            IMemberDesign14 plain = code.CreateMember(SectionI("I", 20), material, 3000);
+
+            IMemberDesignResults14 a = amplified.Check(WeakAxisForces(code.CreateForces(), 5.0e7, true));
+            IMemberDesignResults14 p = plain.Check(WeakAxisForces(code.CreateForces(), 1.0e8, false));
+
+            Assert.Equal(p.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value,
+                a.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value, 6);
+        }
+
+        /// <summary>
         /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
         /// = 1,687,500 N governs over yielding 3,339,000 N.
         /// </summary>
