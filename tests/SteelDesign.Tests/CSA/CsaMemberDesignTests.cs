@@ -433,6 +433,36 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-14, Cl. 13.4.2: a round HSS 400 x 4 (D/t = 100) over 20000 mm in shear takes the
+        /// larger of 1.6·E/(sqrt(Lv/D)·(D/t)^1.25) = 143.1 and 0.78·E/(D/t)^1.5 = 156 MPa, both
+        /// below 0.66·Fy = 231, so Vr = phi·Fcr·A/2 with Fcr = 156.
+        /// </summary>
+        [Fact]
+        public void S16_14_RoundHss_ShearBucklingStressUsesExponentOneAndAHalf()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            double I = Math.PI / 64 * (Math.Pow(400, 4) - Math.Pow(392, 4));
+            ISectionCH s = Sections.CreateCH("CH", 400, 4);
+            s.Area = Math.PI * 4 * (400 - 4);
+            s.Irr = s.IrrP = s.Itt = s.IttP = I;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = I / 200;
+            s.Zrr = s.ZrrP = s.Ztt = s.ZttP = (Math.Pow(400, 3) - Math.Pow(392, 3)) / 6;
+            s.J = 2 * I;
+            s.r0 = Math.Sqrt(2 * I / s.Area);
+            IMemberDesign14 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 20000);
+
+            CForces forces = code.CreateForces();
+            CForce f = forces.Add(1);
+            f.Vt = 1.0e5;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            IMemberDesignResults14 r = member.Check(forces);
+
+            Assert.Equal(0.9 * 0.78 * 200000 / 1000.0 * s.Area / 2, r.ShearCapacities.Vrt[0].Capacity, 0);
+        }
+
+        /// <summary>
         /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
         /// = 1,687,500 N governs over yielding 3,339,000 N.
         /// </summary>
