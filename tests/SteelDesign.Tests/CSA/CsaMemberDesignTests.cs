@@ -463,6 +463,42 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-14, Cl. 13.6(e): a welded I with unequal flanges (250 x 16 top, 150 x 16 bottom,
+        /// web 368 x 8) bent about its strong axis over 3000 mm, between Lu and Lyr with Mu above
+        /// Myr: Mr = phi·(Mp - (Mp - Myr)·(L - Lu)/(Lyr - Lu)), phi applied to the whole line.
+        /// </summary>
+        [Fact]
+        public void S16_14_MonosymmetricI_InterpolatedMomentResistanceTakesPhiOnTheWholeLine()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            ISectionBuiltUpI s = Sections.CreateBuiltUpI("WI", 400, 250, 150, 8, 16, 16);
+            double At = 250 * 16, Ab = 150 * 16, Aw = 368 * 8, y = (At * 8 + Aw * 200 + Ab * 392) / (At + Aw + Ab);
+            double It = 16 * Math.Pow(250, 3) / 12, Ib = 16 * Math.Pow(150, 3) / 12;
+            s.Area = At + Aw + Ab;
+            s.Irr = s.IrrP = 250 * Math.Pow(16, 3) / 12 + At * Math.Pow(y - 8, 2) + 150 * Math.Pow(16, 3) / 12 + Ab * Math.Pow(392 - y, 2)
+                + 8 * Math.Pow(368, 3) / 12 + Aw * Math.Pow(200 - y, 2);
+            s.Itt = s.IttP = It + Ib + 368 * Math.Pow(8, 3) / 12;
+            s.SrrPos = s.SrrPPos = s.Irr / y;
+            s.SrrNeg = s.SrrPNeg = s.Irr / (400 - y);
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / 125;
+            s.Zrr = s.ZrrP = 1.1 * s.Irr / (400 - y);
+            s.Ztt = s.ZttP = 1.5 * s.Itt / 125;
+            s.J = (250 + 150) * Math.Pow(16, 3) / 3 + 384 * Math.Pow(8, 3) / 3;
+            s.Cw = 384 * 384 * It * Ib / (It + Ib);
+            s.Tgc = 200 - y;
+            s.TscP = 8 + 384 * Ib / (It + Ib) - y;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area + s.TscP * s.TscP);
+            IMemberDesign14 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 0, 1.0e8));
+
+            double mp = r.BendingIntermediateResults.Mpr[0].Value, myr = r.BendingIntermediateResults.Myr[0].Value;
+            double lu = r.BendingIntermediateResults.Lu[0].Value, lyr = r.BendingIntermediateResults.Lyr[0].Value;
+            Assert.True(lu < 3000 && 3000 < lyr && r.BendingIntermediateResults.Mu[0].Value > myr);
+            Assert.Equal(0.9 * (mp - (mp - myr) * (3000 - lu) / (lyr - lu)), r.BendingCapacities.MrLaterallyUnsupported[0].Capacity, 0);
+        }
+
+        /// <summary>
         /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
         /// = 1,687,500 N governs over yielding 3,339,000 N.
         /// </summary>
