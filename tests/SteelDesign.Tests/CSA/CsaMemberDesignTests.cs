@@ -499,6 +499,34 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-14, Cl. 19.1.3: cover plates 10 thick on an I, connectors 150 apart: the limits are
+        /// 525·t/sqrt(Fy) = 280.6 (staggered) and 330·t/sqrt(Fy) = 176.4 (aligned), so the column
+        /// raises no connector spacing warning.
+        /// </summary>
+        [Fact]
+        public void S16_14_CoverPlates_ConnectorSpacingLimitDividesBySqrtFy()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            ISectionIWithCoverPlates s = Sections.CreateIWithCoverPlates("IC", 320, 200, 10, 20, 240, 10, 240, 10);
+            s.Area = 2 * 200 * 20 + 260 * 10 + 2 * 240 * 10;
+            s.Irr = s.IrrP = 2.2e8;
+            s.Itt = s.IttP = 2 * 20 * 200.0 * 200 * 200 / 12 + 2 * 10 * 240.0 * 240 * 240 / 12 + 260 * 1000.0 / 12;
+            s.Zrr = s.ZrrP = 1.5e6;
+            s.Ztt = s.ZttP = 5.0e5;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = 1.35e6;
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / 120;
+            s.J = 1.5e6;
+            s.Cw = 1.0e12;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area);
+            s.A = 150;
+            IMemberDesign14 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.DoesNotContain(WarningsConstants14.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE, r.Warnings);
+        }
+
+        /// <summary>
         /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
         /// = 1,687,500 N governs over yielding 3,339,000 N.
         /// </summary>
