@@ -310,15 +310,15 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
                 {
                     var profileTable = item.Value;
                     // Each profile table is represented by its first section. An empty SectionList
-                    // throws here, and the catch below logs it. Members added before the failure
-                    // stay in the list, and the early return above then stops it from being
-                    // rebuilt.
+                    // throws here, and the catch below logs it and clears the list, so a later
+                    // call builds it again from the start.
                     var member = AISI2016Driver.GetDesignCodeObject().CreateMember(profileTable.SectionList[0], m_Material, MemberLength);
                     m_MemberList.Add(item.Key, member);
                 }
             }
             catch (Exception ex)
             {
+                m_MemberList.Clear();
                 AISI2016Driver.LogExceptionMessage(string.Format("No section in profiletable. Add a section first-{0}", ex.Message));
             }
         }
@@ -441,13 +441,18 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
 
                     if (designResult != null)
                     {
-                        // A result that lacks either the section or the check data is skipped
-                        // without setting the error flag.
+                        // A result that lacks either the section or the check data is logged and
+                        // sets the error flag.
                         if (designResult.Item1 != null && designResult.Item2 != null)
                         {
                             var resultInfo = new AISI2016MemberDesignResultInfo(this, AISI2016Driver) { DesignSectionName = designResult.Item1.Name, SelectedSection = designResult.Item1 };
                             resultInfo.ExtractResults(designResult.Item2, item.Value.Criteria);
                             MemberResultInfoList.Add(item.Key, resultInfo);
+                        }
+                        else
+                        {
+                            AISI2016Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", MemberNo, item.Key));
+                            isAtLeastOneError = true;
                         }
                     }
                     else

@@ -328,9 +328,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
             }
             catch (Exception)
             {
-                // An empty section list throws at index 0. Tables handled before it stay in the
-                // list, and because the list is then non-empty, later calls will not retry the
-                // rest.
+                // An empty section list throws at index 0. The list is cleared, so a later call
+                // builds it again from the start.
+                m_MemberList.Clear();
                 IS800WSDDriver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
         }
@@ -503,7 +503,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                         if (null != selectedSection && null != desResult)
                         {
                             // When Design returns a tuple with either item null, nothing is stored
-                            // and the member is not marked failed.
+                            // and the member is marked failed.
                             var designResultInfo = new IS800WSDMemberDesignResultInfo(this, IS800WSDDriver)
                             {                                
                                 DesignSectionName = selectedSection.Name,
@@ -511,6 +511,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                             };
                             designResultInfo.ExtractResults(desResult, entry.Value.Criteria);
                             MemberResultInfoList.Add(entry.Key, designResultInfo);
+                        }
+                        else
+                        {
+                            IS800WSDDriver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}",
+                            MemberNo, entry.Key));
+                            bFailed = true;
                         }
                     }
                     else

@@ -430,8 +430,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                 return;
             };
 
-            // An exception here stops the loop with only the earlier keys added; because the list
-            // is then non-empty, later calls return early and never add the rest.
+            // An exception here stops the loop; the list is then cleared so that a later call
+            // builds it again from the start.
             try
             {
                 // Look thro all global profile table
@@ -460,9 +460,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                this.canS16_09Driver.LogExceptionMessage("No section in profiletable. Add a section first",
+                m_MemberList.Clear();
+                this.canS16_09Driver.LogExceptionMessage(string.Format("creating member objects for member at {0} : {1}",
+                                                                  MemberNo, ex.Message),
                                                          "PopulateInternalMemberObjectList", "CanS16_09MemberDesignInfo.cs", 307);
             }
         }
@@ -664,7 +666,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     if (result != null)
                     {
                         // A non-null result with no selected section or no check result adds
-                        // nothing to MemberResultInfoList and does not mark the design failed.
+                        // nothing to MemberResultInfoList and marks the design failed.
                         if (result.Item1 != null && result.Item2 != null)
                         {
                             var resultInfo = new CSAS1609MemberDesignResultInfo(this, canS16_09Driver)
@@ -675,6 +677,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                             resultInfo.ExtractResults(result.Item2, kvpMemberObjects.Value.Criteria);
 
                             MemberResultInfoList.Add(kvpMemberObjects.Key, resultInfo);
+                        }
+                        else
+                        {
+                            canS16_09Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}",
+                                                                          MemberNo,
+                                                                          kvpMemberObjects.Key));
+                            isDesignFailed = true;
                         }
                     }
                     else

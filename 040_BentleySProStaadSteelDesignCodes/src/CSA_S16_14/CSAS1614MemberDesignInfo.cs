@@ -330,8 +330,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
             }
             catch (Exception)
             {
-                // Entries added before the failure stay in the list. Because the list is then
-                // non-empty, later calls return early and do not retry.
+                // Entries added before the failure are cleared, so a later call builds the list
+                // again from the start.
+                m_MemberList.Clear();
                 canS16_14Driver.LogExceptionMessage("No section in profiletable. Add a section first");
             }
            
@@ -513,7 +514,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                         var designInfoData = memberResult.Item2;
 
                         // If either part of the result is null, no entry is added and the profile
-                        // is not counted as a failure.
+                        // is counted as a failure.
                         if (selectedSection != null && designInfoData != null)
                         {
                             var designResultInfo = new CSAS1614MemberDesignResultInfo(this, canS16_14Driver)
@@ -524,6 +525,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                             designResultInfo.ExtractResults(designInfoData, item.Value.Criteria);
 
                             MemberResultInfoList.Add(item.Key, designResultInfo);
+                        }
+                        else
+                        {
+                            canS16_14Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", MemberNo, item.Key));
+                            isLogged = true;
                         }
                     }
                     else

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using Bentley.GeometryNET;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using General.Core;
@@ -127,6 +128,24 @@ namespace Foundation.Tests.GeneralCore
                 File.Delete(file);
             }
             Assert.Throws<FileNotFoundException>(() => XMLFileSerializer.Deserialize<Frame>(file));
+        }
+
+        [Fact]
+        public void StringDocumentWithAnEncodingDeclarationLoads()
+        {
+            var reader = new XmlReader();
+            reader.LoadFromBuffer("<?xml version=\"1.0\" encoding=\"utf-8\"?><Frame><Span>7.25</Span></Frame>");
+
+            Assert.True(reader.ReadStartElement("Span"));
+            Assert.Equal("7.25", reader.ReadValueStr());
+        }
+
+        [Fact]
+        public void PointLevelWithAVertexIsInsideTheDiamond()
+        {
+            var diamond = new[] { DPoint2d.FromXY(0, 1), DPoint2d.FromXY(1, 0), DPoint2d.FromXY(2, 1), DPoint2d.FromXY(1, 2) };
+
+            Assert.True(GeometryTools.PointInPolygon(DPoint2d.FromXY(1, 1), diamond));
         }
 
         public class Bolt

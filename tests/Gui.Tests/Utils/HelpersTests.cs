@@ -33,6 +33,29 @@ namespace Gui.Tests.Utils
             Assert.Equal("5'-6\"", FeetInchConverter.ConvertFeetToFeetInchString(5.5));
         }
 
+        [Fact]
+        public void FeetInchTextIsWrittenUnderACommaDecimalCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("5'-3 1/2\"", FeetInchConverter.ConvertInchToFeetInchString(63.5));
+                Assert.Equal("63 1/2\"", FeetInchConverter.ConvertInchToInchString(63.5));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void NegativeLengthIsWrittenWithItsSign()
+        {
+            Assert.Equal("-5'-3 1/2\"", FeetInchConverter.ConvertInchToFeetInchString(-63.5));
+            Assert.Equal("-3 1/2\"", FeetInchConverter.ConvertInchToInchString(-3.5));
+        }
+
         /// <summary>
         /// With zero display on, a value under one inch gets one inch mark, and a zero gets one too.
         /// </summary>
@@ -69,6 +92,20 @@ namespace Gui.Tests.Utils
             Assert.Equal("first", File.ReadAllText(Path.Combine(target, "a.std")));
             Assert.Equal("second", File.ReadAllText(Path.Combine(target, "b.txt")));
             Assert.False(FileCompressionHelper.ExtractCompressedFile(Path.Combine(_folder, "none.zip"), target));
+        }
+
+        [Fact]
+        public void FolderArchiveWithASubfolderIsExtracted()
+        {
+            var source = Directory.CreateDirectory(Path.Combine(_folder, "src")).FullName;
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(source, "sub")).FullName, "c.std"), "third");
+            var zip = Path.Combine(_folder, "folder.zip");
+            var target = Directory.CreateDirectory(Path.Combine(_folder, "target")).FullName;
+
+            Assert.True(FileCompressionHelper.CreateCompressedFileFromFolder(source, zip));
+            Assert.True(FileCompressionHelper.ExtractCompressedFile(zip, target));
+
+            Assert.Equal("third", File.ReadAllText(Path.Combine(target, "sub", "c.std")));
         }
 
         private class SampleSettings : AppSettingsBase

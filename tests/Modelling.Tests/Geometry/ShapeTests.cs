@@ -45,6 +45,14 @@ namespace Modelling.Tests.Geometry
         }
 
         [Fact]
+        public void ArcWrittenToXmlReadsBack()
+        {
+            var arc = new EllipticalArc2D(1, 2, 3, 0, Math.PI / 2);
+
+            Assert.True(arc.Equals(GeometryParser.ParseXml(arc.ToXml(16)), 0, 1e-12));
+        }
+
+        [Fact]
         public void UnknownXmlElementIsRejected()
         {
             Assert.ThrowsAny<Exception>(() => GeometryParser.ParseXml("<Triangle2D/>"));
@@ -63,6 +71,18 @@ namespace Modelling.Tests.Geometry
             Assert.Equal(2.0, Math.Abs(difference.Area()), 6);
             Assert.True(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(2.5, 1, 0), union, 1e-6, true));
             Assert.False(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(1.5, 1, 0), difference, 1e-6, true));
+        }
+
+        /// <summary>
+        /// A point off the polygon's plane only by rounding is still judged by the polygon's outline.
+        /// </summary>
+        [Fact]
+        public void PointBarelyOffThePlaneOutsideThePolygonIsNotWithin()
+        {
+            var square = new List<DPoint3d> { new DPoint3d(0, 0, 0), new DPoint3d(1, 0, 0), new DPoint3d(1, 1, 0), new DPoint3d(0, 1, 0) };
+
+            Assert.False(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(10, 10, 1e-9), square, 1e-6, true));
+            Assert.True(PolygonGeometry.IsPointWithinPolygon(new DPoint3d(0.5, 0.5, 1e-9), square, 1e-6, true));
         }
 
         [Fact]

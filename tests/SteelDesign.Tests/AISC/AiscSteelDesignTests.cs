@@ -107,6 +107,34 @@ namespace SteelDesign.Tests.AISC
         }
 
         /// <summary>
+        /// 360-05 G3.1, built-up I 1040 (web 1000 x 5, h/tw = 200, flanges 250 x 20), stiffeners at
+        /// a = 2000 (a/h = 2): tension field action is not permitted once a/h exceeds
+        /// (260/(h/tw))² = 1.69, so asking for it leaves φVn of shear 100 kN unchanged.
+        /// </summary>
+        [Fact]
+        public void Aisc360_05_TensionFieldAction_NotPermittedBeyondTheAspectRatioLimit()
+        {
+            Func<bool, double> phiVn = tfa =>
+            {
+                IAISC360_05Code code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.LRFD);
+                CMaterial m = code.CreateMaterial("A992");
+                Steel(m);
+                IMemberDesign2005 member = code.CreateMember(Shape(Sections.CreateBuiltUpI("BU", 1040, 250, 250, 5, 20, 20),
+                    CustomSections.CreateBuiltUpI("BU", 1040, 5, 250, 250, 20, 20)), m, 3000);
+                member.Criteria.ConsiderTensionFieldAction = tfa;
+                member.Criteria.ClearDistanceBetweenStiffeners = 2000;
+                CForces forces = code.CreateForces();
+                CForce force = forces.Add(1);
+                force.Vt = 1.0e5;
+                force.FinishedBuilding();
+                forces.FinishedBuilding();
+                return member.Check(forces).ShearCapacities.PhiVnt[0].Capacity;
+            };
+
+            Assert.Equal(phiVn(false), phiVn(true), 0);
+        }
+
+        /// <summary>
         /// 360-10 tapered member (built-up I 300, flanges 200 x 20, web 10, as CreateTaperedMember
         /// takes it), tension 1000 kN: D2-1 φPnt = 0.9·345·10800 = 3,353,400 at the section given.
         /// </summary>
@@ -162,6 +190,24 @@ namespace SteelDesign.Tests.AISC
 
             Assert.Null(joint.LeftMpb);
             Assert.Equal(9.8e8 / 8.29681875e8, joint.ColumnBeamMomentRatio, 9);
+        }
+
+        /// <summary>
+        /// 341-05, top column and right beam only (no column below the joint): Mv takes the top
+        /// column's depth, 626,175·(350/2 + 150) = 2.03506875e8, so ΣM*pb = 8.29681875e8 and
+        /// ΣM*pc/ΣM*pb = 4.9e8/8.29681875e8 = 0.59059.
+        /// </summary>
+        [Fact]
+        public void Aisc341_05_JointWithoutBottomColumn_UsesTopColumnDepth()
+        {
+            IAISC341Code code = AISCSteelDesign.CreateAISC341_05Code(EDesignMethod.LRFD);
+            IJointColumn column = code.CreateJointColumn(345, 2.0e6, 15000, 1.5e6, 350);
+
+            IAISC341RigidFrameJoint joint = code.CreateJointFull(null, column,
+                code.CreateJointBeam(345, 1.1, 1.5e6), null, code.CreateJointPlasticHinge(4000, 150, 50000), null);
+
+            Assert.Equal(2.03506875e8, joint.RightMv.Value, 0);
+            Assert.Equal(4.9e8 / 8.29681875e8, joint.ColumnBeamMomentRatio, 9);
         }
 
         /// <summary>

@@ -9,6 +9,8 @@ using SteelSectionsLibrary;
 using UnitConversions;
 using Xunit;
 using CMaterial = Bentley.Structural.CSASteelDesign.CMaterial;
+using EFrameType = Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.EFrameType;
+using EMemberType = Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.EMemberType;
 
 namespace SteelDesign.Tests.CSA
 {
@@ -105,6 +107,21 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-19, same I in tension 1000 kN over 20000 mm: L/r = 20000 / 50.18 = 398.6 exceeds the
+        /// tension limit 300 (Cl. 10.4.2.2), so the slenderness warning (100) is raised.
+        /// </summary>
+        [Fact]
+        public void S16_19_SlenderTensionMember_WarnsAboutSlenderness()
+        {
+            ICSA_S16_19Code code = CSASteelDesign.CreateCSA_S16_19Code();
+            IMemberDesign19 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 20000);
+
+            IMemberDesignResults19 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Contains(WarningsConstants19.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE, r.Warnings);
+        }
+
+        /// <summary>
         /// S16-09, same I bent about its strong axis, laterally supported, 300 kN·m: Class 1
         /// flange (b/t = 5 &lt; 145/sqrt(Fy)), Cl. 13.5(a) Mr = phi·Z·Fy = 0.9·1,289,000·350 =
         /// 406,035,000 N·mm, ratio 0.73885.
@@ -139,6 +156,23 @@ namespace SteelDesign.Tests.CSA
 
             Assert.Equal(0.9 * section.SrrPos * 350, r.BendingCapacities.MrLaterallySupportedr[0].Capacity, 0);
             Assert.Equal(2.0e8 / (0.9 * section.SrrPos * 350), r.MaxRatio, 5);
+        }
+
+        /// <summary>
+        /// Stiffeners 520 apart on the web of clear depth h = 300 - 2·20 = 260: a/h = 2, so
+        /// Cl. 13.4.1.1 gives kv = 5.34 + 4 / 2² = 6.34.
+        /// </summary>
+        [Fact]
+        public void S16_14_StiffenedWeb_SpacingRatioUsesClearDepth()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.ContinuousLateralTorsionalRestraint = true;
+            member.Criteria.ClearDistanceBetweenStiffeners = 520;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 0, 1.0e8));
+
+            Assert.Equal(6.34, r.ShearIntermediateResults.kvt[0].Value, 6);
         }
 
         /// <summary>
@@ -180,6 +214,127 @@ namespace SteelDesign.Tests.CSA
         }
 
         /// <summary>
+        /// S16-09, a seismic brace in a braced frame stores both its probable tensile resistance
+        /// A·Ry·Fy = 10600·385 = 4,081,000 N and its width-to-thickness limit, each in its own list.
+        /// Below a short-period ratio of 0.35 the limit is the Class 2 web limit under 1000 kN:
+        /// 1700/sqrt(350)·(1 - 0.61·Cf/(phi·A·Fy)) = 74.27.
+        /// </summary>
+        [Fact]
+        public void S16_09_SeismicBrace_KeepsProbableTensileResistanceApartFromWidthToThicknessLimit()
+        {
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            IMemberDesign09 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.FrameTyper = Bentley.Structural.CSASteelDesign.CSA_S16_09.Member.EFrameType.Braced;
+            member.Criteria.SeismicDesignCriteria.MemberType = Bentley.Structural.CSASteelDesign.CSA_S16_09.Member.EMemberType.Brace;
+
+            IMemberDesignResults09 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(10600 * 385.0, r.SeismicDesignIntermediateResults.ProbableTensileResistance[0].Value, 0);
+            Assert.Equal(1700 / Math.Sqrt(350) * (1 - 0.61 * 1.0e6 / (0.9 * 10600 * 350)), r.SeismicDesignIntermediateResults.MaximumWidthToThicknessRatio[0].Value, 6);
+        }
+
+        /// <summary>
+        /// S16-09, Cl. 13.8.2(a): the cross-sectional check takes the amplified moment Mft =
+        /// Mfgt + U2·Mftt. With storey height h = L = 3000, U2 = 1 / (1 - 3000·10 / (20·3000)) = 2
+        /// on 50 kN·m, so the check must equal the one of an unamplified member under 100 kN·m.
+        /// </summary>
+        [Fact]
+        public void S16_09_CombinedForces_CrossSectionUsesAmplifiedWeakAxisMoment()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            CMaterial material = NewMaterial(code.CreateMaterial("350W"));
+            IMemberDesign09 amplified = code.CreateMember(SectionI("I", 20), material, 3000);
+            amplified.Criteria.AnalysisType = Bentley.Structural.CSASteelDesign.CSA_S16_09.Member.EAnalysisType.FirstOrderElastic;
+            amplified.Criteria.AmplifiedFirstOrderAnalysisMethod = true;
+            IMemberDesign09 plain = code.CreateMember(SectionI("I", 20), material, 3000);
+
+            IMemberDesignResults09 a = amplified.Check(WeakAxisForces(code.CreateForces(), 5.0e7, true));
+            IMemberDesignResults09 p = plain.Check(WeakAxisForces(code.CreateForces(), 1.0e8, false));
+
+            Assert.Equal(p.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value,
+                a.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value, 6);
+        }
+
+        private static CForces WeakAxisForces(CForces forces, double Mt, bool Sway)
+        {
+            CForce f = forces.Add(1);
+            f.Ps = -1.0e6;
+            f.Mt = Mt; f.M1t = Mt; f.M2t = Mt;
+            if (Sway)
+            {
+                f.Mftt = Mt;
+                f.SumCf = 3000; f.SumVfr = 20; f.SumVft = 20; f.Deltafr = 10; f.Deltaft = 10;
+            }
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            return forces;
+        }
+
+        /// <summary>
+        /// S16-09, Cl. 13.6(b): a singly symmetric I with cover plates in double curvature takes
+        /// omega3 = omega2·(0.5 + 2·(Iyc/Iy)²), with Iyc the weak-axis inertia of the compression
+        /// flange and its plate: 20·200³/12 + 10·240³/12 = 24,853,333 mm⁴.
+        /// </summary>
+        [Fact]
+        public void S16_09_CoverPlates_Omega3UsesCompressionFlangeInertia()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            ISectionIWithCoverPlates s = Sections.CreateIWithCoverPlates("IC", 320, 200, 10, 20, 240, 10, 160, 10);
+            s.Area = 2 * 200 * 20 + 260 * 10 + 240 * 10 + 160 * 10;
+            s.Irr = s.IrrP = 2.2e8;
+            s.Itt = s.IttP = 2 * 20 * 200.0 * 200 * 200 / 12 + 10 * 240.0 * 240 * 240 / 12 + 10 * 160.0 * 160 * 160 / 12 + 260 * 1000.0 / 12;
+            s.Zrr = s.ZrrP = 1.5e6;
+            s.Ztt = s.ZttP = 5.0e5;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = 1.35e6;
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / 120;
+            s.J = 1.5e6;
+            s.Cw = 1.0e12;
+            s.Tgc = 5;
+            s.TscP = 10;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area + 15 * 15);
+            IMemberDesign09 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            CForces forces = code.CreateForces();
+            CForce f = forces.Add(1);
+            f.Mr = 1.0e8; f.Mmax = 1.0e8; f.M1r = -5.0e7; f.M2r = 1.0e8;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            IMemberDesignResults09 r = member.Check(forces);
+
+            double iyc = 20 * 200.0 * 200 * 200 / 12 + 10 * 240.0 * 240 * 240 / 12;
+            Assert.Equal(r.BendingIntermediateResults.omega2[0].Value * (0.5 + 2 * Math.Pow(iyc / s.IttP, 2)), r.BendingIntermediateResults.omega3[0].Value, 6);
+        }
+
+        /// <summary>
+        /// S16-09, Cl. 13.4.2: a custom I (one web segment from flange to flange, midlines 980
+        /// apart, web 15) has h/w = 65.3, between 1.10·sqrt(kv·E/Fy) = 58.8 and 73.2 with kv = 5,
+        /// so Cv = 58.8/65.3 = 0.900 and Vr = phi·0.6·Fy·Aw·Cv rather than 0.66·phi·Aw·Fy.
+        /// </summary>
+        [Fact]
+        public void S16_09_CustomSection_WebDepthSpansTheWholeWebSegment()
+        {
+            ICSA_S16_09Code code = CSASteelDesign.CreateCSA_S16_09Code();
+            ISectionCustom s = CustomSections.CreateSectionI("CI", 1000, 300, 15, 20);
+            s.CalculateProperties();
+            IMemberDesign09 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            CForces forces = code.CreateForces();
+            CForce f = forces.Add(1);
+            f.Vt = 5.0e5;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            IMemberDesignResults09 r = member.Check(forces);
+
+            double cv = 1.10 * Math.Sqrt(5 * 200000 / 350.0) / (980 / 15.0);
+            Assert.Equal(0.9 * 0.6 * 350 * s.Awt * cv, r.ShearCapacities.Vrt[0].Capacity, 0);
+        }
+
+        /// <summary>
         /// Seismic provisions run only when Configuration.IncludeSeismicDesign was on when the code
         /// object was made: then Cl. 27.1.7 gives the probable yield stress Ry·Fy = 1.1·350 = 385.
         /// </summary>
@@ -198,6 +353,194 @@ namespace SteelDesign.Tests.CSA
 
             Assert.Null(off.SeismicDesignIntermediateResults.ProbableYieldStress[0]);
             Assert.Equal(385.0, on.SeismicDesignIntermediateResults.ProbableYieldStress[0].Value, 6);
+        }
+
+        /// <summary>
+        /// A column of a ductile moment frame (Rd = 5, kappa = 0): Lcr = 17250 MPa / Fy · ry
+        /// = 17250 / 350 · sqrt(26,688,333 / 10600) = 2473 mm; the whole sum is divided by Fy.
+        /// </summary>
+        [Fact]
+        public void S16_14_SeismicDuctileMomentFrame_LcrDividesByFy()
+        {
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.SeismicDesignCriteria.Rd = 5;
+            member.Criteria.SeismicDesignCriteria.MemberType = EMemberType.Column;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(17250.0 / 350 * Math.Sqrt(26688333.33 / 10600), r.SeismicDesignIntermediateResults.Lcr[0].Value, 0);
+        }
+
+        /// <summary>
+        /// A brace of a braced frame stores its probable tensile resistance A·Ry·Fy = 10600·1.1·350
+        /// = 4,081,000 N and, in its own slot, the width-to-thickness limit (a plain ratio).
+        /// </summary>
+        [Fact]
+        public void S16_14_SeismicBrace_KeepsWidthToThicknessApartFromTensileResistance()
+        {
+            CSASteelDesign.Configuration.IncludeSeismicDesign = true;
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CSASteelDesign.Configuration.IncludeSeismicDesign = false;
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.FrameTyper = EFrameType.Braced;
+            member.Criteria.FrameTypet = EFrameType.Braced;
+            member.Criteria.SeismicDesignCriteria.MemberType = EMemberType.Brace;
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.Equal(10600 * 1.1 * 350, r.SeismicDesignIntermediateResults.ProbableTensileResistance[0].Value, 0);
+            Assert.True(r.SeismicDesignIntermediateResults.MaximumWidthToThicknessRatio[0].Value < 100);
+        }
+
+        /// <summary>
+        /// S16-14, same I in tension 1000 kN over 20000 mm: L/r = 398.6 exceeds the tension limit
+        /// 300 (Cl. 10.4.2.2); the warning is judged on the tensile force, not the compressive one.
+        /// </summary>
+        [Fact]
+        public void S16_14_SlenderTensionMember_WarnsAboutSlenderness()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            IMemberDesign14 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 20000);
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Contains(WarningsConstants14.WNG_TENSION_MEMBERS_SLENDERNESS_EXCEED_MAXIMUM_VALUE, r.Warnings);
+        }
+
+        /// <summary>
+        /// S16-14, Cl. 13.8.2(a): the cross-sectional check takes the amplified t-axis moment, as
+        /// the member and lateral-torsional buckling checks do. U2 = 2 on 50 kN·m (see the S16-09
+        /// case) must give the check of an unamplified member under 100 kN·m.
+        /// </summary>
+        [Fact]
+        public void S16_14_CombinedForces_CrossSectionUsesAmplifiedWeakAxisMoment()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            CMaterial material = NewMaterial(code.CreateMaterial("350W"));
+            IMemberDesign14 amplified = code.CreateMember(SectionI("I", 20), material, 3000);
+            amplified.Criteria.AnalysisType = Bentley.Structural.CSASteelDesign.CSA_S16_14.Member.EAnalysisType.FirstOrderElastic;
+            amplified.Criteria.AmplifiedFirstOrderAnalysisMethod = true;
+            IMemberDesign14 plain = code.CreateMember(SectionI("I", 20), material, 3000);
+
+            IMemberDesignResults14 a = amplified.Check(WeakAxisForces(code.CreateForces(), 5.0e7, true));
+            IMemberDesignResults14 p = plain.Check(WeakAxisForces(code.CreateForces(), 1.0e8, false));
+
+            Assert.Equal(p.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value,
+                a.CombinedForcesCapacities.AxialCompressionAndBendingCrossSectional[0].Value, 6);
+        }
+
+        /// <summary>
+        /// S16-14, Cl. 13.4.2: a round HSS 400 x 4 (D/t = 100) over 20000 mm in shear takes the
+        /// larger of 1.6·E/(sqrt(Lv/D)·(D/t)^1.25) = 143.1 and 0.78·E/(D/t)^1.5 = 156 MPa, both
+        /// below 0.66·Fy = 231, so Vr = phi·Fcr·A/2 with Fcr = 156.
+        /// </summary>
+        [Fact]
+        public void S16_14_RoundHss_ShearBucklingStressUsesExponentOneAndAHalf()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            double I = Math.PI / 64 * (Math.Pow(400, 4) - Math.Pow(392, 4));
+            ISectionCH s = Sections.CreateCH("CH", 400, 4);
+            s.Area = Math.PI * 4 * (400 - 4);
+            s.Irr = s.IrrP = s.Itt = s.IttP = I;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = I / 200;
+            s.Zrr = s.ZrrP = s.Ztt = s.ZttP = (Math.Pow(400, 3) - Math.Pow(392, 3)) / 6;
+            s.J = 2 * I;
+            s.r0 = Math.Sqrt(2 * I / s.Area);
+            IMemberDesign14 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 20000);
+
+            CForces forces = code.CreateForces();
+            CForce f = forces.Add(1);
+            f.Vt = 1.0e5;
+            f.LoadType = EForceType.Factored;
+            f.FinishedBuilding();
+            forces.FinishedBuilding();
+            IMemberDesignResults14 r = member.Check(forces);
+
+            Assert.Equal(0.9 * 0.78 * 200000 / 1000.0 * s.Area / 2, r.ShearCapacities.Vrt[0].Capacity, 0);
+        }
+
+        /// <summary>
+        /// S16-14, Cl. 13.6(e): a welded I with unequal flanges (250 x 16 top, 150 x 16 bottom,
+        /// web 368 x 8) bent about its strong axis over 3000 mm, between Lu and Lyr with Mu above
+        /// Myr: Mr = phi·(Mp - (Mp - Myr)·(L - Lu)/(Lyr - Lu)), phi applied to the whole line.
+        /// </summary>
+        [Fact]
+        public void S16_14_MonosymmetricI_InterpolatedMomentResistanceTakesPhiOnTheWholeLine()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            ISectionBuiltUpI s = Sections.CreateBuiltUpI("WI", 400, 250, 150, 8, 16, 16);
+            double At = 250 * 16, Ab = 150 * 16, Aw = 368 * 8, y = (At * 8 + Aw * 200 + Ab * 392) / (At + Aw + Ab);
+            double It = 16 * Math.Pow(250, 3) / 12, Ib = 16 * Math.Pow(150, 3) / 12;
+            s.Area = At + Aw + Ab;
+            s.Irr = s.IrrP = 250 * Math.Pow(16, 3) / 12 + At * Math.Pow(y - 8, 2) + 150 * Math.Pow(16, 3) / 12 + Ab * Math.Pow(392 - y, 2)
+                + 8 * Math.Pow(368, 3) / 12 + Aw * Math.Pow(200 - y, 2);
+            s.Itt = s.IttP = It + Ib + 368 * Math.Pow(8, 3) / 12;
+            s.SrrPos = s.SrrPPos = s.Irr / y;
+            s.SrrNeg = s.SrrPNeg = s.Irr / (400 - y);
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / 125;
+            s.Zrr = s.ZrrP = 1.1 * s.Irr / (400 - y);
+            s.Ztt = s.ZttP = 1.5 * s.Itt / 125;
+            s.J = (250 + 150) * Math.Pow(16, 3) / 3 + 384 * Math.Pow(8, 3) / 3;
+            s.Cw = 384 * 384 * It * Ib / (It + Ib);
+            s.Tgc = 200 - y;
+            s.TscP = 8 + 384 * Ib / (It + Ib) - y;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area + s.TscP * s.TscP);
+            IMemberDesign14 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), 0, 1.0e8));
+
+            double mp = r.BendingIntermediateResults.Mpr[0].Value, myr = r.BendingIntermediateResults.Myr[0].Value;
+            double lu = r.BendingIntermediateResults.Lu[0].Value, lyr = r.BendingIntermediateResults.Lyr[0].Value;
+            Assert.True(lu < 3000 && 3000 < lyr && r.BendingIntermediateResults.Mu[0].Value > myr);
+            Assert.Equal(0.9 * (mp - (mp - myr) * (3000 - lu) / (lyr - lu)), r.BendingCapacities.MrLaterallyUnsupported[0].Capacity, 0);
+        }
+
+        /// <summary>
+        /// S16-14, Cl. 19.1.3: cover plates 10 thick on an I, connectors 150 apart: the limits are
+        /// 525·t/sqrt(Fy) = 280.6 (staggered) and 330·t/sqrt(Fy) = 176.4 (aligned), so the column
+        /// raises no connector spacing warning.
+        /// </summary>
+        [Fact]
+        public void S16_14_CoverPlates_ConnectorSpacingLimitDividesBySqrtFy()
+        {
+            ICSA_S16_14Code code = CSASteelDesign.CreateCSA_S16_14Code();
+            ISectionIWithCoverPlates s = Sections.CreateIWithCoverPlates("IC", 320, 200, 10, 20, 240, 10, 240, 10);
+            s.Area = 2 * 200 * 20 + 260 * 10 + 2 * 240 * 10;
+            s.Irr = s.IrrP = 2.2e8;
+            s.Itt = s.IttP = 2 * 20 * 200.0 * 200 * 200 / 12 + 2 * 10 * 240.0 * 240 * 240 / 12 + 260 * 1000.0 / 12;
+            s.Zrr = s.ZrrP = 1.5e6;
+            s.Ztt = s.ZttP = 5.0e5;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = 1.35e6;
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = s.Itt / 120;
+            s.J = 1.5e6;
+            s.Cw = 1.0e12;
+            s.r0 = Math.Sqrt((s.Irr + s.Itt) / s.Area);
+            s.A = 150;
+            IMemberDesign14 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 3000);
+
+            IMemberDesignResults14 r = member.Check(Forces(code.CreateForces(), -1.0e6, 0));
+
+            Assert.DoesNotContain(WarningsConstants14.WNG_COMPRESSION_MEMBERS_INTEMEDIATE_CONNECTORS_SPACING_EXCEED_MAXIMUM_VALUE, r.Warnings);
+        }
+
+        /// <summary>
+        /// S16-19 with a supplied net area Ane = 5000 mm²: rupture Tr = 0.75·Ane·Fu = 0.75·5000·450
+        /// = 1,687,500 N governs over yielding 3,339,000 N.
+        /// </summary>
+        [Fact]
+        public void S16_19_Tension_SuppliedAneGovernsRupture()
+        {
+            ICSA_S16_19Code code = CSASteelDesign.CreateCSA_S16_19Code();
+            IMemberDesign19 member = code.CreateMember(SectionI("I", 20), NewMaterial(code.CreateMaterial("350W")), 3000);
+            member.Criteria.Ane = 5000;
+
+            IMemberDesignResults19 r = member.Check(Forces(code.CreateForces(), 1.0e6, 0));
+
+            Assert.Equal(1687500.0, r.AxialTensionCapacities.TrRupture[0].Capacity, 0);
+            Assert.Equal(1.0e6 / 1687500.0, r.MaxRatio, 5);
         }
     }
 }

@@ -93,6 +93,54 @@ namespace SteelDesign.Tests.IS800
         }
 
         [Fact]
+        public void Wsd_CompressionWithMinorBending_StabilityEq1TakesFullMinorTerm()
+        {
+            // Clause 11.5.2 (a), first equation: fc/fac,y + Ky·Cmy·fbc,y/fabc,y + KLT·fbc,z/fabc,z.
+            // Only the second equation scales the minor-axis term by 0.6.
+            IIS_800_07CodeWSD code = IS800_2007_2.CreateIS_800_07WSDCode();
+            Material m = code.CreateMaterial("E250");
+            m.E = 29000.0; m.Mu = 0.3; m.G = 29000.0 / 2.6; m.fy = 36.0; m.fu = 58.0;
+            m.FinishedBuilding();
+            IMemberDesign07WSD member = code.CreateMember(PlateI(12.0, 6.0, 0.3125, 0.5), m, 120.0);
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Ps = -50.0;
+            force.Mt = 60.0;
+            forces.FinishedBuilding();
+
+            var results = member.Check(forces);
+
+            var r = results.CombinedForcesIntermediateResultsWSD;
+            double minor = r.Ky[0].Value * r.Cmy[0].Value * r.fbcy[0].Value / r.fabcy[0].Value;
+            double expected = Math.Abs(r.fc[0].Value / r.facy[0].Value) + Math.Abs(minor)
+                + Math.Abs(r.KLT[0].Value * r.fbcz[0].Value / r.fabcz[0].Value);
+            Assert.True(Math.Abs(minor) > 0.05);
+            Assert.Equal(expected, results.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1[0].Ratio, 6);
+        }
+
+        [Fact]
+        public void Wsd_CustomSection_CompressionAndBending_CheckCompletes()
+        {
+            // As in the limit state code, a custom section has no flange or web classification.
+            IIS_800_07CodeWSD code = IS800_2007_2.CreateIS_800_07WSDCode();
+            Material m = code.CreateMaterial("E250");
+            m.E = 29000.0; m.Mu = 0.3; m.G = 29000.0 / 2.6; m.fy = 36.0; m.fu = 58.0;
+            m.FinishedBuilding();
+            ISectionCustom section = CustomSections.CreateSectionI("CI12", 12.0, 6.0, 0.3125, 0.5);
+            section.CalculateProperties();
+            IMemberDesign07WSD member = code.CreateMember(section, m, 120.0);
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Ps = -20.0;
+            force.Mr = 100.0;
+            forces.FinishedBuilding();
+
+            var results = member.Check(forces);
+
+            Assert.True(results.MaxRatio > 0.0 && results.MaxRatio < 1.0);
+        }
+
+        [Fact]
         public void Lsd_Compression_UsesBucklingCurveAndNotTension()
         {
             // Clause 7.1.2.1, minor axis, K = 0.8 (fixed-pinned default), L = 3 m, curve b
@@ -109,6 +157,26 @@ namespace SteelDesign.Tests.IS800
 
             Assert.Equal(500.0 / Pd, results.MaxRatio, 4);
             Assert.Equal(0.0, results.AxialTensionCapacities.Tdg[0].Ratio, 9);
+        }
+
+        [Fact]
+        public void Lsd_CustomSection_CompressionAndBending_CheckCompletes()
+        {
+            // A custom section gives the classifier no flange or web element, so both
+            // classifications are null; the check still runs every designer to a ratio.
+            IIS_800_07CodeLSD code = IS800_2007_2.CreateIS_800_07LSDCode();
+            ISectionCustom section = CustomSections.CreateSectionI("CI300", 0.300, 0.150, 0.008, 0.012);
+            section.CalculateProperties();
+            IMemberDesign07LSD member = code.CreateMember(section, E250(code), 3.0);
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Ps = -200.0;
+            force.Mr = 50.0;
+            forces.FinishedBuilding();
+
+            IMemberDesignResults07LSD results = member.Check(forces);
+
+            Assert.True(results.MaxRatio > 0.0 && results.MaxRatio < 1.0);
         }
 
         [Fact]

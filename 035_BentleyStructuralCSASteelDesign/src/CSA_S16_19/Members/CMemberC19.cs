@@ -67,7 +67,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
         {
             if ((MathExtensions.MathEx.IsGreaterThan(mSection.d,GetWebEffectiveWidth())))
             {
-                return mDesignCode.SteinerInertiaOfSegment(GetWebEffectiveWidth(), mSection.tw,
+                return mDesignCode.SteinerInertiaOfSegment(mSection.d - GetWebEffectiveWidth(), mSection.tw,
                     (GetDistanceToNeutralAxisrPos() - mSection.tw / 2.0));
             }
             return 0;
@@ -88,7 +88,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
 
         protected override double GetDistanceToNeutralAxisrNeg()
         {
-            return GetDistanceToNeutralAxisrPos();
+            return (mSection.bf / 2.0) + mSection.Rgc;
         }
 
         protected override double GetDistanceToNeutralAxistPos()
