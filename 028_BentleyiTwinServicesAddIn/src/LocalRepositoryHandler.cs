@@ -109,17 +109,7 @@ namespace Bentley.iTwinServicesAddIn
                             // earlier operation does not carry over.
                             this.IsLastOperationCancelled = false;
                             // An exception from OnPull is sent back as Error.
-                            var response = new Protobuf.SuccessMessage();
-                            try
-                            {
-                                response.Success = this.OnPull();
-                            }
-                            catch (System.Exception exception)
-                            {
-                                response.Error = exception.Message;
-                            }
-
-                            await grpcStream.RequestStream.WriteAsync(response).ConfigureAwait(false);
+                            await grpcStream.RequestStream.WriteAsync(RunForReply(this.OnPull)).ConfigureAwait(false);
                         }
                     }
                 }).ConfigureAwait(false);
@@ -142,17 +132,7 @@ namespace Bentley.iTwinServicesAddIn
                             // listener.
                             this.IsLastOperationCancelled = false;
                             // An exception from OnPush is sent back as Error.
-                            var response = new Protobuf.SuccessMessage();
-                            try
-                            {
-                                response.Success = this.OnPush();
-                            }
-                            catch (System.Exception exception)
-                            {
-                                response.Error = exception.Message;
-                            }
-
-                            await grpcStream.RequestStream.WriteAsync(response).ConfigureAwait(false);
+                            await grpcStream.RequestStream.WriteAsync(RunForReply(this.OnPush)).ConfigureAwait(false);
                         }
                     }
                 }).ConfigureAwait(false);

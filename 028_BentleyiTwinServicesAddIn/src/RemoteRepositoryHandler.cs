@@ -124,19 +124,8 @@ namespace Bentley.iTwinServicesAddIn
                             IsLastOperationCancelled = false;
 
                             // An exception from OnPull is sent back as Error.
-                            SuccessMessage response = new SuccessMessage();
-
-                            try
-                            {
-                                response.Success = OnPull();
-                            }
-                            catch (Exception exception)
-                            {
-                                response.Error = exception.Message;
-                            }
-
                             await grpcStream.RequestStream
-                                .WriteAsync(response)
+                                .WriteAsync(RunForReply(OnPull))
                                 .ConfigureAwait(false);
                         }                        
                     }
@@ -161,19 +150,8 @@ namespace Bentley.iTwinServicesAddIn
                             IsLastOperationCancelled = false;
 
                             // An exception from OnPush is sent back as Error.
-                            SuccessMessage response = new SuccessMessage();
-
-                            try
-                            {
-                                response.Success = OnPush();
-                            }
-                            catch (Exception exception)
-                            {
-                                response.Error = exception.Message;
-                            }
-
                             await grpcStream.RequestStream
-                                .WriteAsync(response)
+                                .WriteAsync(RunForReply(OnPush))
                                 .ConfigureAwait(false);
                         }
                     }

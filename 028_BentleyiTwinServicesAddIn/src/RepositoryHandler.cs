@@ -49,6 +49,25 @@ namespace Bentley.iTwinServicesAddIn
             }
         }
 
+        /// <summary>
+        /// Runs a pull or push callback for the reply to the service. An exception from it is sent
+        /// back as Error, so the service is never left waiting for the reply.
+        /// </summary>
+        protected static SuccessMessage RunForReply(RepositoryAction action)
+        {
+            var response = new SuccessMessage();
+            try
+            {
+                response.Success = action();
+            }
+            catch (System.Exception exception)
+            {
+                response.Error = exception.Message;
+            }
+
+            return response;
+        }
+
         protected RepositoryHandler(LocalServer server)
         {
             // A separate client from any the derived class creates, but on the same channel.
