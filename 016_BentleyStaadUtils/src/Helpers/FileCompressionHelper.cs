@@ -144,8 +144,6 @@ namespace Bentley.Staad.Utils.Helpers
             {
                 return false;
             }
-
-            return false;
         }
 
         /// <summary>
