@@ -89,20 +89,25 @@ namespace Bentley.Structural.AiscSteelDesign
         }
 
         /// <summary>
-        /// Null unless both the right beam and the right hinge are present. The column depth d is
-        /// the bottom column's, or the top column's when there is no bottom column.
+        /// The column whose depth d the beams' Mv take: the bottom column, or the top column when
+        /// there is no bottom column.
+        /// </summary>
+        private IJointColumn DepthColumn => m_bottomColumn ?? m_topColumn;
+
+        /// <summary>
+        /// Null unless the right beam, the right hinge and a column are present.
         /// </summary>
         private Nullable<double> GetRightMv()
         {
             if (m_rightBeam != null &&
                 m_rightPlasticHinge != null &&
-                (m_bottomColumn ?? m_topColumn) != null)
+                DepthColumn != null)
             {
                 // The second argument is the beam's Fy times Z, passed to both Vh1 and Vh2.
                 double vh1 = m_designCode.Vh1(m_rightBeam.Ry, m_rightBeam.Fy*m_rightBeam.Z, m_rightPlasticHinge.Lh, m_rightPlasticHinge.Vg);
                 double vh2 = m_designCode.Vh2(m_rightBeam.Ry, m_rightBeam.Fy*m_rightBeam.Z, m_rightPlasticHinge.Lh, m_rightPlasticHinge.Vg);
 
-                return m_designCode.Mvi(vh1, vh2, (m_bottomColumn ?? m_topColumn).d, m_rightPlasticHinge.Sh);
+                return m_designCode.Mvi(vh1, vh2, DepthColumn.d, m_rightPlasticHinge.Sh);
             }
 
             return null;
@@ -115,12 +120,12 @@ namespace Bentley.Structural.AiscSteelDesign
         {
             if (m_leftBeam != null &&
                 m_leftPlasticHinge != null &&
-                (m_bottomColumn ?? m_topColumn) != null)
+                DepthColumn != null)
             {
                 double vh1 = m_designCode.Vh1(m_leftBeam.Ry, m_leftBeam.Fy * m_leftBeam.Z, m_leftPlasticHinge.Lh, m_leftPlasticHinge.Vg);
                 double vh2 = m_designCode.Vh2(m_leftBeam.Ry, m_leftBeam.Fy * m_leftBeam.Z, m_leftPlasticHinge.Lh, m_leftPlasticHinge.Vg);
 
-                return m_designCode.Mvi(vh1, vh2, (m_bottomColumn ?? m_topColumn).d, m_leftPlasticHinge.Sh);
+                return m_designCode.Mvi(vh1, vh2, DepthColumn.d, m_leftPlasticHinge.Sh);
             }
 
             return null;
