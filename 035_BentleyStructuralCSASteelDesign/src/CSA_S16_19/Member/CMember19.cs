@@ -1130,8 +1130,6 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Member
         /// </summary>
         public double FactoredTensileRuptureResistance()
         {
-            if (mAne == null)
-                return mDesignCode.FactoredTensileRuptureResistance(NetAreaFactor.Value * mSection.Area, mMaterial.Fu);
             return mDesignCode.FactoredTensileRuptureResistance(Ane.Value, mMaterial.Fu);
         }
         /// <summary>
