@@ -117,14 +117,22 @@ namespace General.Core
             mRoot = null;
         }
 
-        public void LoadFromFile(string FileName)
+        /// <summary>
+        /// Reads the whole document and disposes the reader. With no resolver, external DTDs and
+        /// entities are not fetched.
+        /// </summary>
+        private void ReadDocument(XmlTextReader xmlTextReader)
         {
-            using (var xmlTextReader = new XmlTextReader(FileName))
+            using (xmlTextReader)
             {
-                // With no resolver, external DTDs and entities are not fetched.
                 xmlTextReader.XmlResolver = null;
                 ReadElement(xmlTextReader, null);
             }
+        }
+
+        public void LoadFromFile(string FileName)
+        {
+            ReadDocument(new XmlTextReader(FileName));
 
             // Throws when the document contains no element.
             if (mRoot == null)
@@ -136,11 +144,7 @@ namespace General.Core
         public void LoadFromBuffer(string Content)
         {
             // The string is read as text, so an encoding named in its declaration does not apply.
-            using (var xmlTextReader = new XmlTextReader(new StringReader(Content)))
-            {
-                xmlTextReader.XmlResolver = null;
-                ReadElement(xmlTextReader, null);
-            }
+            ReadDocument(new XmlTextReader(new StringReader(Content)));
 
             if (mRoot == null)
             {
@@ -150,11 +154,7 @@ namespace General.Core
 
         public void LoadFromBuffer(Stream Stream)
         {
-            using (var xmlTextReader = new XmlTextReader(Stream))
-            {
-                xmlTextReader.XmlResolver = null;
-                ReadElement(xmlTextReader, null);
-            }
+            ReadDocument(new XmlTextReader(Stream));
 
             if (mRoot == null)
             {
