@@ -32,8 +32,10 @@ namespace Bentley.SPPM.StdpConverter
 
             // Contains is case-sensitive, so only an upper-case "STEEL" or "CONCRETE" matches. If
             // neither matches, only the name is kept. A null type string throws here.
+            var newType = Bentley.LorneRia.Services.ModelData.MaterialType.Concrete;
             if (materialType.Contains("STEEL"))
            {
+                newType = Bentley.LorneRia.Services.ModelData.MaterialType.Metal;
                 pr.Add(Constants.MaterialType, "Steel");
                 pr.Add("E", props.Get<Quantity>("E"));
                 pr.Add("G", props.Get<Quantity>("G"));
@@ -58,9 +60,6 @@ namespace Bentley.SPPM.StdpConverter
                 pr.Add("Damp", props.Get<double>(0.05, "CDAMP"));
                 pr.Add("Fcu", props.GetLastStressValue("Fcu", "Fck"));
             }
-            var newType = materialType.Contains("STEEL")
-                ? Bentley.LorneRia.Services.ModelData.MaterialType.Metal
-                : Bentley.LorneRia.Services.ModelData.MaterialType.Concrete;
             m_material.Type = newType;
             m_material.Properties = PropertySet.New(pr, newType);
         }
