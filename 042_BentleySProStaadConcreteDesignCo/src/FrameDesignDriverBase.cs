@@ -99,6 +99,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Common
             // Clearing the table drops every frame info, so the next GetFrameInfo call creates a
             // fresh one through CreateFrameDesignInfo.
             if (this.FrameDesignInfoTable != null) this.FrameDesignInfoTable.Clear();
+            OnResetDriver();
         }
 
         #endregion

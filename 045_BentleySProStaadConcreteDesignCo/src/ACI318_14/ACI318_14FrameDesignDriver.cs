@@ -24,7 +24,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
     {
         /// <summary>
         /// Static state shared by all instances of this driver. OnResetDriver on any one instance
-        /// clears the calculator and the initialization flag for every instance.
+        /// clears the initialization flag for every instance and keeps the calculator.
         /// </summary>
         private static bool bIsACIConcreteSerivicesInitialized = false;
         private static IAciCalculator ACICalculator = null;
@@ -169,13 +169,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         }
 
         /// <summary>
-        /// Clears the shared static state so the next OnInitialize sets the unit system again and
-        /// reinstalls geometry services. The option lists and m_sectionType are instance fields and
-        /// are left as they are.
+        /// Clears the failure and the shared flag so the next OnInitialize sets the unit system
+        /// again and reinstalls geometry services. The calculator is kept, so a design after the
+        /// reset still has one. The option lists and m_sectionType are instance fields and are
+        /// left as they are.
         /// </summary>
         protected override void OnResetDriver()
         {
-            ACICalculator = null;
             bHasDesignFailed = false;
             bIsACIConcreteSerivicesInitialized = false;
         }

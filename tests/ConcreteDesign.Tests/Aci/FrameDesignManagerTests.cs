@@ -1,4 +1,5 @@
 using Bentley.SProStaad.ConcreteDesign;
+using Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14;
 using Bentley.SProStaad.ConcreteDesign.Common;
 using Xunit;
 
@@ -14,6 +15,22 @@ namespace ConcreteDesign.Tests.Aci
                 Assert.Equal(1, manager.CreateFrameDesignDriver((int)FrameDesignEnums.DesignCodeTypes.ACI_318_14, (int)FrameDesignEnums.UnitSystem.ImperialSystem));
                 Assert.Equal("Bentley.SProStaad.ConcreteDesign.Codes.ACI", manager.DesignDriver.GetType().Assembly.GetName().Name);
                 Assert.Equal(FrameDesignEnums.DesignCodeTypes.ACI_318_14, manager.DesignDriver.DesignCode);
+            }
+        }
+
+        [Fact]
+        public void ResetDriverClearsAFailedDesignAndKeepsTheCalculator()
+        {
+            using (var manager = new FrameDesignManager())
+            {
+                manager.CreateFrameDesignDriver((int)FrameDesignEnums.DesignCodeTypes.ACI_318_14, (int)FrameDesignEnums.UnitSystem.ImperialSystem);
+                var driver = (ACI318_14FrameDesignDriver)manager.DesignDriver;
+                driver.bHasDesignFailed = true;
+
+                driver.ResetDriver();
+
+                Assert.False(driver.bHasDesignFailed);
+                Assert.NotNull(driver.GetACICalculatorObject());
             }
         }
 
