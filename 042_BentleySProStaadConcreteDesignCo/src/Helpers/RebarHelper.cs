@@ -180,9 +180,9 @@ namespace Bentley.SProStaad.ConcreteDesign.Common.Helpers
                 geoInfoObj.bottomendpointXCoord = Bf - SideCover;//HH_B
                 geoInfoObj.bottomendpointZCoord = BottomCover;//BT_T
                 geoInfoObj.sidestartbottomX = (Bf - Tw) / 2.0 + SideCover;//LH_B1
-                geoInfoObj.sidestartbottomZ = Tf;//BT_S
+                geoInfoObj.sidestartbottomZ = Tf1;//BT_S
                 geoInfoObj.sideendbottomX = (Bf + Tw) / 2.0 - SideCover;//HH_B1
-                geoInfoObj.sideendbottomZ = Tf;//BT_S
+                geoInfoObj.sideendbottomZ = Tf1;//BT_S
             }
             return geoInfoObj;
         }
