@@ -27,7 +27,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Common.Helpers
 
         public static void CopyStringToByteArray(string srcStr, byte[] destArr)
         {
-            System.Buffer.BlockCopy(srcStr.ToCharArray(), 0, destArr, 0, srcStr.Length + 1);
+            System.Buffer.BlockCopy(srcStr.ToCharArray(), 0, destArr, 0, srcStr.Length * sizeof(char));
         }
 
         public static void CopyByteArrayToString(byte[] srcArr, ref string destStr)
