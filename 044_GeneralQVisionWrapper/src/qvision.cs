@@ -85,6 +85,27 @@ namespace General.QVisionWrapper
             return ptr;
         }
 
+        /// <summary>
+        /// Copies an optional 3x4 transform into a 4x4 matrix block for a native DMatrix4d pointer.
+        /// The transform fills the first three rows and the last row is 0, 0, 0, 1. A null value
+        /// becomes IntPtr.Zero. The caller frees the result with Marshal.FreeHGlobal.
+        /// </summary>
+        private IntPtr TransformToMatrixPtr(DTransform3d? transform)
+        {
+            if (transform == null)
+            {
+                return IntPtr.Zero;
+            }
+
+            var coff = new double[16];
+            coff[15] = 1.0;
+            var ptr = Marshal.AllocHGlobal(coff.Length * sizeof(double));
+            Marshal.Copy(coff, 0, ptr, coff.Length);
+            Marshal.StructureToPtr(transform.Value, ptr, false);
+
+            return ptr;
+        }
+
 
         /// <summary>
         /// Packs an array into one contiguous unmanaged block, laid out as a native C array. A null
@@ -311,10 +332,10 @@ namespace General.QVisionWrapper
         public unsafe System.IntPtr cs_qv_beginElement(System.IntPtr hCache, int elemID, DTransform3d? pTransform)
         {
             System.IntPtr hElem;
-            IntPtr ptrTransform = StructToPtr(pTransform);
+            IntPtr ptrTransform = TransformToMatrixPtr(pTransform);
 
-            // A DTransform3d is marshalled into the block, and the native side reads that block as
-            // a DMatrix4d. The two layouts must match for the transform to arrive intact.
+            // The DTransform3d is expanded into a full 4x4 block, because the native side reads
+            // that block as a DMatrix4d.
             hElem = (System.IntPtr)qv_beginElement((QvCache*)hCache, (UInt64)elemID, (DMatrix4d*)ptrTransform);
 
             if (m_logOn)
@@ -487,7 +508,7 @@ namespace General.QVisionWrapper
         /// </summary>
         public unsafe void cs_qv_defineTransClip(System.IntPtr hView, int tClipID, int viewRelative, DTransform3d mtx, double zDepth)
         {
-            System.IntPtr ptrMtx = StructToPtr(mtx);
+            System.IntPtr ptrMtx = TransformToMatrixPtr(mtx);
             qv_defineTransClip((QvView*)hView, (UInt64)tClipID, viewRelative, (DMatrix4d*)ptrMtx, zDepth, 0);
             if (m_logOn)
             {
