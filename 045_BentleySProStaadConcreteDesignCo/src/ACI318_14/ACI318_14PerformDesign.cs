@@ -251,6 +251,8 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             m_BasicFinalBarDesignList.Clear();
             m_basicRequiredFrameDesigns.Clear();
 
+            BasicFrameNames.Clear();
+            DetailedFrameNames.Clear();
             DetailedFrameList.Clear();
             DetailedFrameSpecList.Clear();
             DetailedFrameForceSetList.Clear();
@@ -505,9 +507,9 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
             }
             catch (Exception)
             {
-                // Unlike basic extraction, a failure here marks the whole driver as failed, so
-                // every later frame returns early.
-                ACIFrameDriver.bHasDesignFailed = true;
+                // A failure here marks only this frame as not completed, so later frames are
+                // still extracted.
+                (frameInfo as ACI318_14FrameDesignInfo).bIsDesignCompleted = false;
                 ACIFrameDriver.DesignError = FrameDesignEnums.ErrorList.ErrorInPerformingDesign;
                 return;
             }
