@@ -465,16 +465,16 @@ namespace Bentley.Structural.PanelLoadGenerator
                         {
                             // The end station is capped at the segment length.
                             pindex = pointLoad.FindIndex(x => x.DistanceFromStartPoint == Math.Min(segmentLength, (edgeToSegmentStartDistance + edgeLength)));
-                            if (maxBox > segmentLength)
+                            if (maxBox > edgeLength)
                             {
-                                clippingWindow = GetClippingWindowXY(segmentLength, min.Y, segmentLength, max.Y, maxBox, max.Y, maxBox, min.Y);
+                                clippingWindow = GetClippingWindowXY(edgeLength, min.Y, edgeLength, max.Y, maxBox, max.Y, maxBox, min.Y);
                                 QuickPolygonIntersection(localLoadPolygonPoints, clippingWindow, out var intersectedPolygonArea, out var intersectedEdgeLength);
                                 for (int i = 0; i < intersectedPolygonArea.Count(); i++)
                                 {
                                     totalIntersectedArea += intersectedPolygonArea.ElementAt(i);
-                                    longitudinalDistributionLoad += intersectedPolygonArea.ElementAt(i) * (intersectedEdgeLength.ElementAt(i) - segmentLength);
+                                    longitudinalDistributionLoad += intersectedPolygonArea.ElementAt(i) * (intersectedEdgeLength.ElementAt(i) - edgeLength);
                                 }
-                                // The arm above is centroid minus segmentLength, which is positive
+                                // The arm above is centroid minus edgeLength, which is positive
                                 // past the end. Negating it gives this end a moment of opposite
                                 // sign to the moment at the start.
                                 longitudinalDistributionLoad *= -1;

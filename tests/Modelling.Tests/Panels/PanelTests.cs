@@ -72,5 +72,28 @@ namespace Modelling.Tests.Panels
                 Assert.Equal(8.0, loads[member].Sum(l => l.LoadContribution), 6);
             }
         }
+
+        [Fact]
+        public void OverhangPastTheEndOfAnEdgeShorterThanItsSegmentIsKept()
+        {
+            // L-shaped zone; S3 (6,2)-(2,2) is split at N8, and the part beside the re-entrant
+            // corner at (2,2) reaches past that edge's end.
+            var zone = new EnclosedZone("Z1", new List<Node>
+            {
+                new Node("N1", 0, 0, 0), new Node("N2", 6, 0, 0), new Node("N3", 6, 2, 0), new Node("N4", 2, 2, 0), new Node("N5", 2, 6, 0), new Node("N6", 0, 6, 0)
+            });
+            for (int i = 1; i <= 6; i++)
+                zone.AddSegment("S" + i, "N" + i, "N" + (i % 6 + 1));
+            zone.AddNode("N7", 4, 0, 0);
+            zone.AddNode("N8", 4, 2, 0);
+            zone.AddSegment("S7", "N7", "N8");
+            var generator = new PanelLoadGenerator();
+
+            var areas = generator.CalculateTributaryAreas(zone);
+            var loads = generator.TransferLoadtoMember(areas, zone, 2.0, 4);
+
+            Assert.Equal(3.0, areas["S3"].Sum(Area), 6);
+            Assert.Equal(6.0, loads["S3"].Sum(l => l.LoadContribution), 6);
+        }
     }
 }
