@@ -96,6 +96,28 @@ namespace SteelDesign.Tests.NZS
         }
 
         /// <summary>
+        /// A grade with two thickness bands (fy 300 up to 16 mm, 280 up to 40 mm) and the other two
+        /// left at zero, as the driver fills them: the 20 mm flanges of I 300 x 150 x 8 x 20 take
+        /// fy = 280, so phiNt = 0.9 x 8080 x 280 = 2036160 N.
+        /// </summary>
+        [Fact]
+        public void Check_TwoThicknessBands_TensionUsesBandOfThickestPlate()
+        {
+            INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
+            CMaterial material = code.CreateMaterial("G300B");
+            material.E = 200000.0;
+            material.Mu = 0.3;
+            material.t[0] = 16.0; material.Fy[0] = 300.0; material.Fu[0] = 440.0;
+            material.t[1] = 40.0; material.Fy[1] = 280.0; material.Fu[1] = 440.0;
+            material.FinishedBuilding();
+            IMemberDesign97 member = code.CreateMember(PlateI(300, 150, 8, 20), material, 3000.0);
+
+            IMemberDesignResults97 results = member.Check(OneForce(code, 500000.0, 0.0));
+
+            Assert.Equal(0.9 * 8080.0 * 280.0, results.AxialTensionCapacities.PhiNt[0].Capacity, 1);
+        }
+
+        /// <summary>
         /// Cl.6.3.3, minor axis, ke = 1, L = 3000: r = 34.12, lambda_n = 87.92 sqrt(300/250) =
         /// 96.32, alpha_b = 0 (I, tf &lt;= 40), alpha_c = 0.56588, phiNc = 0.9 x 0.56588 x 5808 x 300
         /// = 887391 N, so 500 kN of compression gives 0.56345 while the tension capacity is idle.

@@ -39,13 +39,14 @@ namespace Bentley.Str.NzsSteelDesign
             double[] tValues = new double[Values.Length];
             Array.Copy(Values, tValues, Values.Length);
 
-            // This sorts thicknesses ascending and moves each value with its thickness, so the
-            // pairing survives the reorder.
+            // This sorts thicknesses ascending, with unused zero limits placed last, and moves
+            // each value with its thickness, so the pairing survives the reorder.
             for (int i = 0; i < tThickness.Length - 1; i++)
             {
                 for (int j = i + 1; j < tThickness.Length; j++)
                 {
-                    if (tThickness[i] > tThickness[j])
+                    if ((MathEx.IsZero(tThickness[i]) && !MathEx.IsZero(tThickness[j])) ||
+                        (!MathEx.IsZero(tThickness[j]) && tThickness[i] > tThickness[j]))
                     {
                         tThickness[i] = tThickness[i] + tThickness[j];
                         tThickness[j] = tThickness[i] - tThickness[j];
@@ -57,6 +58,7 @@ namespace Bentley.Str.NzsSteelDesign
                     }
                 }
             }
+            res = tValues[0];
             // This walks up the bands. It stops at the first band whose limit covers Thickness, or
             // at a zero value, which ends the defined bands and keeps the value of the band before
             // it.
