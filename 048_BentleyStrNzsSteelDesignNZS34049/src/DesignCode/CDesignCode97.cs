@@ -2025,7 +2025,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
 
             // The middle branch rebinds temp to the limit itself. Example: a slenderness of 40
             // gives 1.91 - 40/27.4 ≈ 0.45. Above 45 the limit is 0.6 - x/137, so 50 gives 0.235.
-            if (temp <= 30.0)
+            if (1.91 - temp / 27.4 >= 1.0)
             {
                 m_Calculator.AddReference(710, EPriority.High);
                 a = 1.0;

@@ -192,6 +192,22 @@ namespace SteelDesign.Tests.NZS
         }
 
         /// <summary>
+        /// Axial force ratio limit (c) for category 1: the 276 x 10 web of I 300 x 150 x 10 x 12 in
+        /// grade 250 has d1/t sqrt(fy/250) = 27.6, so the limit is 1.91 - 27.6/27.4 = 0.9027.
+        /// </summary>
+        [Fact]
+        public void Check_SeismicCategory1_WebSlenderness27_LimitsAxialRatioByFormula()
+        {
+            INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
+            IMemberDesign97 member = Braced(code.CreateMember(PlateI(300, 150, 10, 12), Grade(code, 250, 410), 3000.0));
+            member.Criteria.MemberDuctileCategory = EMemberDuctileCategory.Category1;
+
+            IMemberDesignResults97 results = member.Check(OneForce(code, -100000.0, 50e6, seismic: true));
+
+            Assert.Equal(1.91 - 27.6 / 27.4, results.SeismicProvisionsCapacities.AxialForceRatioLimit_c[0].Capacity, 6);
+        }
+
+        /// <summary>
         /// Cl.6.3.4, varying section: built-up I 400 x 200 x 8 x 12 tapering to 250 deep, L = 4000,
         /// ke = 1. Ns of the deep end = kf An fy = 7429.1 x 300 (web 376 x 8 slender, be = 328.6),
         /// Nom (minor) = pi2 E I / L2 = 1975900 N, lambda_n = 90 sqrt(Ns / Nom) = 95.58, alpha_b = 0.5,
