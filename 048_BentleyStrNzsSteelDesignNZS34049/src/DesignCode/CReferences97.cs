@@ -114,7 +114,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode
                 case CReferenceConstants97.CL_5_6_1_1_b_ii:
                     return string.Concat(ClausePrefix, "Cl.5.6.1.2(b)(ii)");
                 case CReferenceConstants97.CL_5_6_1_1_1_c:
-                    return string.Concat(ClausePrefix, "Cl.5.6.1.1.2(c)");
+                    return string.Concat(ClausePrefix, "Cl.5.6.1.1.1(c)");
                 case CReferenceConstants97.CL_5_6_1_1_2_b:
                     return string.Concat(ClausePrefix, "Cl.5.6.1.1.2(b)");
                 case CReferenceConstants97.CL_4_4_3_2_4_a:
