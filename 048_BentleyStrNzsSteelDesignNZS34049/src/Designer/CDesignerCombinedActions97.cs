@@ -136,7 +136,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Designer
         {
             // Both section and tension member capacities must exist before the interaction is
             // formed.
-            if (mPhiMtx == null || mPhiMrx == null)
+            if (mPhiMtx == null || mPhiMry == null)
             {
                 return null;
             }
