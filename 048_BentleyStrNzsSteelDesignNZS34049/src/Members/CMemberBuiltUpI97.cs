@@ -189,14 +189,14 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         }
 
         /// <summary>
-        /// Each flange is treated as a panel of its full width, and the larger of the two factors
+        /// Each flange is treated as a panel of its full width, and the smaller of the two factors
         /// is returned.
         /// </summary>
         public override double? AlphaVUnstiffenedWebx(double FlangeFy)
         {
             double num = mDesignCode.AlphaVUnstiffenedWeb(FlangeFy, mSection.bfTop, mSection.tfTop);
             double num2 = mDesignCode.AlphaVUnstiffenedWeb(FlangeFy, mSection.bfBot, mSection.tfBot);
-            return Math.Max(num, num2);
+            return Math.Min(num, num2);
         }
 
         public override double? AlphaD(double WebFy)
