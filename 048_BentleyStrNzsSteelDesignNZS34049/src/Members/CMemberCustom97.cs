@@ -209,7 +209,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
             {
                 // A one-segment section adds its area whatever its orientation, so shear area is
                 // never zero for a single plate.
-                if (segment.Orientation == SegmentOrientation || mSection.Segments.Count == 1)
+                if (!segment.IsJoin && (segment.Orientation == SegmentOrientation || mSection.Segments.Count == 1))
                     totalArea += segment.Area;
             }
             return totalArea;
