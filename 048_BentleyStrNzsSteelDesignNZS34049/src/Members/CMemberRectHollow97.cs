@@ -19,7 +19,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
 
         public override double ClearDepthOfWeb()
         {
-            return mSection.B - 2 * mSection.tf;
+            return mSection.H - 2 * mSection.tf;
         }
         /// <summary>
         /// Result lies between 1.0 (H large) and 1.5 (H small). A square tube gives 1.5 * 3/4 =
