@@ -44,9 +44,9 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.TaperedMembers
 
 		private double GetY2()
 		{
-			// Unlike Y1, this adds the GetSectionTgc offset and takes off half the bottom flange
-			// thickness.
-			return (GetSectionTotalDepth() + GetSectionTgc() - mSection.tfBot / 2) / Math.Cos(Theta);
+			// Unlike Y1, this measures from the GetSectionTgc offset and takes off half the bottom
+			// flange thickness.
+			return (GetSectionTgc() - mSection.tfBot / 2) / Math.Cos(Theta);
 		}
 
 		private void AssignSectionInformationForHaunchedI(CSectionClassifier97 Classifier, CForce Force, double VariableDepth)
@@ -214,7 +214,7 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.TaperedMembers
 		public override double? LambdaWpx(double FlangeFy)
 		{
 			double topFlangeSlenderness = mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfTop - mSection.tw) / 2, mSection.tfTop);
-            return Math.Max(mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfBot - mSection.tw) / 2, mSection.tfBot), topFlangeSlenderness);
+            return Math.Max(mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfBot - mSection.twBot) / 2, mSection.tfBot), topFlangeSlenderness);
         }
 	}
 }
