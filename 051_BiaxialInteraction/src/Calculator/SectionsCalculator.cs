@@ -275,7 +275,7 @@ namespace BiaxialInteraction.Calculator
                 // B
             }
             // A-
-            return new InteractionSurface(sections, forceLimits, strainDistributionSteps.BalancedStrainIndex);
+            return new InteractionSurface(sections, forceLimits, compressionOnly ? 0 : strainDistributionSteps.BalancedStrainIndex);
         }
 
         public InteractionSurface CalculateInteractionSurface(
