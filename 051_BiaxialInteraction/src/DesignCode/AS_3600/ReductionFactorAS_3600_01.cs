@@ -174,7 +174,7 @@ namespace BiaxialInteraction.DesignCode.AS_3600
                     CurvesCalculator curveCalc = new CurvesCalculator(kuStrainDistribution, section.Curves, section.Material, globalSection);
                     result += curveCalc.CalculateLimitState();
 
-                    RebarsCalculator rebarCalc = new RebarsCalculator(strainDistribution, section, globalSection);
+                    RebarsCalculator rebarCalc = new RebarsCalculator(kuStrainDistribution, section, globalSection);
                     result += rebarCalc.CalculateLimitState()[0];
                 }
                 double Ncu = result.x;
