@@ -3,6 +3,7 @@ using System.Linq;
 using BiaxialInteraction;
 using BiaxialInteraction.Calculator;
 using BiaxialInteraction.DesignCode.ACI_318;
+using BiaxialInteraction.DesignCode.CSA_A23_3;
 using BiaxialInteraction.DesignCode.EN_1992;
 using BiaxialInteraction.Materials;
 using BiaxialInteraction.Sections;
@@ -81,6 +82,20 @@ namespace ConcreteDesign.Tests.BiaxialInteractionTests
             Assert.Equal(2500.0 / 800.0, projected.Mxx / projected.Myy, 3);
             Assert.Equal(200.0 / 2500.0, projected.P / projected.Mxx, 3);
             Assert.True(projected.Mxx < 2500);
+        }
+
+        /// <summary>
+        /// CSA A23.3-10, 10.10.5: a spiral column is capped at 0.90 of its axial strength.
+        /// </summary>
+        [Fact]
+        public void CsaA23_3_10_SpiralColumnIsCappedAtNinetyPercent()
+        {
+            var section = RectangularSection(new ConcreteMaterialRectangularACI_318(0.0035, 4), new SteelMaterialElastoPlastic(29000, 60));
+            var surface = new SectionsCalculator().CalculateInteractionSurface(new[] { section }, 0.0035, -0.01);
+
+            var limited = new DesignCodeCSA_A23_3_10(TransverseReinforcement.Spiral).EnforceCompressionLimit(surface);
+
+            Assert.Equal(0.90 * surface.CompressiveStrength, limited.CompressiveStrength, 6);
         }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace BiaxialInteraction.DesignCode.CSA_A23_3
             switch (m_transverseReinforcement)
             {
                 case TransverseReinforcement.Spiral:
-                    // Spiral caps at 0.85 of the compressive strength, tie and other at 0.80.
-                    return 0.85 * m_interactionSurface.CompressiveStrength;
+                    // Spiral caps at 0.90 of the compressive strength, tie and other at 0.80.
+                    return 0.90 * m_interactionSurface.CompressiveStrength;
                 case TransverseReinforcement.Tie:
                 case TransverseReinforcement.Other:
                     return 0.80 * m_interactionSurface.CompressiveStrength;

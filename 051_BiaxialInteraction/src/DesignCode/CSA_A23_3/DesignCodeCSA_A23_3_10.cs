@@ -37,7 +37,7 @@ namespace BiaxialInteraction.DesignCode.CSA_A23_3
         //Clause 10.10.5 - Maximum axial force
         public InteractionSurface EnforceCompressionLimit(InteractionSurface interactionSurface)
         {
-            // A new limit object is built per call. Spiral gives 0.85 of the compressive strength,
+            // A new limit object is built per call. Spiral gives 0.90 of the compressive strength,
             // tie or other 0.80.
             var cl = new CompressionLimitCSA_A23_3_10(interactionSurface, m_transverseReinforcement);
             return cl.EnforceCompressionLimit();
