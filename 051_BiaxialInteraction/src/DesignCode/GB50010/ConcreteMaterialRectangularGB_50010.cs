@@ -11,14 +11,15 @@ namespace BiaxialInteraction.DesignCode.GB50010
 
         private double CalcEpsilon0()
         {
-            // m_fcu is a plain MPa number. Example: fcu = 60 gives 0.002 + 0.5·10·1e-5 = 0.00205.
-            return 0.002 + 0.5 * (m_fcu - 50.0) * 1e-5;
+            // m_fcu is a plain MPa number, and the result is never below 0.002. Example: fcu = 60
+            // gives 0.002 + 0.5·10·1e-5 = 0.00205.
+            return Math.Max(0.002, 0.002 + 0.5 * (m_fcu - 50.0) * 1e-5);
         }
 
-        private int CalcN()
+        private double CalcN()
         {
-            // The cast truncates, giving 2 for 0 ≤ fcu ≤ 50 and 1 for 50 < fcu ≤ 110.
-            return (int)(2.0 - (m_fcu - 50.0) / 60.0);
+            // Capped at 2 for fcu ≤ 50. Example: fcu = 60 gives 2 − 10/60 ≈ 1.83.
+            return Math.Min(2.0, 2.0 - (m_fcu - 50.0) / 60.0);
         }
 
         private double GetConcreteFc()
