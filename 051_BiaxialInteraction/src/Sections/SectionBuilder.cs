@@ -189,7 +189,7 @@ namespace BiaxialInteraction.Sections
 
             rebars.Add(new Rebar(bar, new xyz(freeCover + bar.Diameter / 2, tf / 2), steel));
             rebars.Add(new Rebar(bar, new xyz(bf / 2, tf / 2), steel));
-            rebars.Add(new Rebar(bar, new xyz(bf / 2, -d + tw + freeCover), steel));
+            rebars.Add(new Rebar(bar, new xyz(bf / 2, -d + tf + freeCover), steel));
             rebars.Add(new Rebar(bar, new xyz(bf - freeCover - bar.Diameter / 2, tf / 2), steel));
 
             // The NBF flange bars are split into two halves, filled from the left end and from the
@@ -198,7 +198,7 @@ namespace BiaxialInteraction.Sections
             // half.
             rebars.AddRange(MiddleRebars(bf / 2, tf / 2, bf, tf, freeCover, bar, false, NBF, (int)Math.Round((NBF * 1.0) / 2 + MathEx.ZERO) - 2, steel));
             rebars.AddRange(MiddleRebars(freeCover + bar.Diameter / 2, tf / 2, bf, tf, freeCover, bar, false, NBF, (int)Math.Round((NBF * 1.0) / 2 + MathEx.ZERO) - 2, steel));
-            rebars.AddRange(MiddleRebars(bf / 2, -d + tw + freeCover, d + tw / 2, tw, freeCover, bar, true, nd, nd - 2, steel));
+            rebars.AddRange(MiddleRebars(bf / 2, -d + tf + freeCover, d + tw / 2, tw, freeCover, bar, true, nd, nd - 2, steel));
 
             return new Section(
                 new[]

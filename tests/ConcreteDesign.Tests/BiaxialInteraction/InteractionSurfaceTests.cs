@@ -99,6 +99,19 @@ namespace ConcreteDesign.Tests.BiaxialInteractionTests
         }
 
         /// <summary>
+        /// A tee 20 deep with a 10 in flange and a 6 in web: the web ends at y = -10, and every
+        /// bar lies in the concrete.
+        /// </summary>
+        [Fact]
+        public void TeeWebBarSitsAboveTheWebBottom()
+        {
+            var section = new SectionBuilder().CreateTee(20, 30, 6, 10, 1.5, Bar8, 2, 4,
+                new ConcreteMaterialRectangularACI_318(0.003, 4), new SteelMaterialElastoPlastic(29000, 60));
+
+            Assert.Equal(-8.5, section.Rebars.Min(r => r.Point.y), 6);
+        }
+
+        /// <summary>
         /// EN 1992 on the same section: fck 30 MPa (γc 1.5, αcc 1, λ 0.8, η 1, εcu3 0.0035),
         /// fyk 500 MPa (γs 1.15), Es 200 GPa. Pure compression before the code's limit:
         /// NRd = 20 MPa·(240 − 3.16) in² + 434.8 MPa·3.16 in² = 886.3 k. The limit caps P at the
