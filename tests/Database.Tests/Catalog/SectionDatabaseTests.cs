@@ -140,6 +140,17 @@ namespace Database.Tests.Catalog
         }
 
         [Fact]
+        public void UserTableInDecimetresIsScaledByPowersOfAHundred()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".upt");
+            File.WriteAllLines(file, new[] { "UNIT DME", "WIDE FLANGE", "BEAM1", "1 2 3 4 5 6 7 8 9 10" });
+
+            var section = SectionDbFactory.Instance.GetSectionsFromExternalFile(file).Sections.Single();
+            Assert.Equal(200, section.Properties.Get<Quantity>("D").ToDouble(), 6);
+            Assert.Equal(6e8, section.Properties.Get<Quantity>("IZ").ToDouble(), 0);
+        }
+
+        [Fact]
         public void StandardMaterialComesFromTheMaterialListOfTheUnitSystem()
         {
             var service = Service();

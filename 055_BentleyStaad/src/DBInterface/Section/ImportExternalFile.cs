@@ -39,7 +39,7 @@ namespace Bentley.Staad.DBInterface.Section
                     unit = "mm"; break;
                 case "DM":
                     unit = "mm";
-                    factor = 10; break;
+                    factor = 100; break;
                 case "CM":
                     unit = "cm"; break;
                 case "ME":
@@ -71,7 +71,7 @@ namespace Bentley.Staad.DBInterface.Section
                 val = 0;
             }
             var pv = power != 1 ? power.ToString() : String.Empty;
-            return Quantity.ParsePersistenceString((val * factor).ToString(CultureInfo.InvariantCulture) + " " + unit + pv);
+            return Quantity.ParsePersistenceString((val * Math.Pow(factor, power)).ToString(CultureInfo.InvariantCulture) + " " + unit + pv);
         }
 
         private System.Collections.Generic.IEnumerable<string> SplitByLength(string s, int length)
