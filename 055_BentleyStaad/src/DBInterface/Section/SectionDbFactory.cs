@@ -707,6 +707,11 @@ namespace Bentley.Staad.DBInterface.Section
             // Database values come first; the profile and calculated properties are derived from
             // their geometry set.
             section.Property = this.GetSectionProperty(table, name);
+            if (section.Property == null)
+            {
+                return section;
+            }
+
             ISectionProfile profile;
             IPropertySet properties;
             this.CreateSection(shape, section.Property.GeomtryProperty, out profile, out properties);
@@ -774,6 +779,10 @@ namespace Bentley.Staad.DBInterface.Section
             // The table section is built first. This loads the dataset and supplies the geometry,
             // elastic and plastic sets the composite starts from.
             section.Section = this.CreateTableSection(category, country, table, name);
+            if (section.Section.Property == null)
+            {
+                return section;
+            }
 
             SectionShape shape = this.GetSectionShape(category, table);
 
@@ -824,8 +833,9 @@ namespace Bentley.Staad.DBInterface.Section
         /// <returns></returns>
         private ISectionProperty GetSectionProperty(string table, string name)
         {
-            // An empty table or name returns null rather than an empty property.
-            if (string.IsNullOrEmpty(table) || string.IsNullOrEmpty(name))
+            // An empty table or name, or no loaded dataset, returns null rather than an empty
+            // property.
+            if (string.IsNullOrEmpty(table) || string.IsNullOrEmpty(name) || this.currentDataset == null)
             {
                 return null;
             }
