@@ -363,8 +363,9 @@ namespace Bentley.Staad.DBInterface
         private readonly Dictionary<string, object> m_items;
         private readonly int m_hashCode;
         /// <summary>
-        /// Order-dependent mix of key and value hashes. For one entry the result is
-        /// 31*h(key)+h(value). An empty or null dictionary gives 0, the same as EmptyPropertySet.
+        /// Order-independent sum of key and value hashes, with keys hashed case-insensitively.
+        /// For one entry the result is 31*h(key)+h(value). An empty or null dictionary gives 0,
+        /// the same as EmptyPropertySet.
         /// </summary>
         private static int CalculateHashCode(Dictionary<string, object> properties)
         {
@@ -375,7 +376,7 @@ namespace Bentley.Staad.DBInterface
             var hash = 0;
             foreach (var item in properties)
             {
-                hash = 31 * (31 * hash + item.Key.GetHashCode()) + (item.Value == null ? 0 : item.Value.GetHashCode());
+                hash += 31 * StringComparer.InvariantCultureIgnoreCase.GetHashCode(item.Key) + (item.Value == null ? 0 : item.Value.GetHashCode());
             }
             return hash;
         }
