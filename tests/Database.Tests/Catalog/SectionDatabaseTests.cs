@@ -151,6 +151,29 @@ namespace Database.Tests.Catalog
         }
 
         [Fact]
+        public void FindWalksTheMatchingRowsOfATableWithoutAKey()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + file))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = "CREATE TABLE T (Name TEXT); INSERT INTO T VALUES ('A'); INSERT INTO T VALUES ('B'); INSERT INTO T VALUES ('A');";
+                command.ExecuteNonQuery();
+            }
+            var manager = new Bentley.Staad.SectionDbInterface.SectionDbInterfaceManager();
+            manager.OpenDataset(file);
+            var dataset = manager.GetDataset(file);
+            var recordset = dataset.GetRecordset(dataset.OpenRecordset(2, "SELECT * FROM [T]", string.Empty, string.Empty, 0));
+
+            Assert.True(recordset.FindFirst("Name = 'B'"));
+            Assert.Equal(1, recordset.GetAbsolutePosition());
+            Assert.True(recordset.FindNext("Name = 'A'"));
+            Assert.Equal(2, recordset.GetAbsolutePosition());
+            manager.CloseWS();
+        }
+
+        [Fact]
         public void StandardMaterialComesFromTheMaterialListOfTheUnitSystem()
         {
             var service = Service();

@@ -65,7 +65,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
         /// </summary>
         DataTable _DT
         {
-            get { return _ds.Tables.Count > 0 ? _ds.Tables[0] : null; }
+            get { return _ds != null && _ds.Tables.Count > 0 ? _ds.Tables[0] : null; }
         }
 
         /// <summary>
@@ -219,10 +219,16 @@ namespace Bentley.Staad.SectionDbInterface.Data
             _nOptions = (RecordsetOptionEnum)nOptions; // Options are write access allowed, etc
             _nOpenType = (RecordsetOpenTypeEnum)nOpenType;
 
-            // When the result is empty, the position and BOF/EOF flags keep their previous values.
+            // When the result is empty, there is no current row and both BOF and EOF are set.
             if (_ds.Tables[0].Rows.Count != 0) // The table is not empty
             {
                 MoveFirst();
+            }
+            else
+            {
+                _currentRecord = -1;
+                _bof = true;
+                _eof = true;
             }
 
             List<DataColumn> listPK = new List<DataColumn>();
@@ -259,8 +265,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
                     mSectionFields.Add(pairFieldInfo._strName, pairFieldInfo);
                 }
             }
-            // Rows.Find in GetRowIndexFromValue needs this key. Without one it throws, and the
-            // Find methods report not found.
+            // The declared key, if any, is set on the loaded table.
             if (listPK.Count > 0)
             {
 
@@ -393,11 +398,14 @@ namespace Bentley.Staad.SectionDbInterface.Data
                     // Only columns whose value differs from the loaded value go into the SET list.
                     if (!currRow[i, DataRowVersion.Current].Equals(currRow[i, DataRowVersion.Original]))
                     {
-                        dmlStatement += _DT.Columns[i].ColumnName + " = '" + currRow[i, DataRowVersion.Current].ToString().Replace("'", "''") + "', ";
+                        dmlStatement += _DT.Columns[i].ColumnName + (currRow[i, DataRowVersion.Current] == DBNull.Value ? " = NULL, " : " = '" + currRow[i, DataRowVersion.Current].ToString().Replace("'", "''") + "', ");
                     }
                 }
-                dmlStatement = dmlStatement.TrimEnd(' ', ',') + " WHERE rowid = " + currRow[_DT.Columns.Count - 1];
-                _dsSection.Execute(dmlStatement, 0);
+                if (!dmlStatement.EndsWith(" SET "))
+                {
+                    dmlStatement = dmlStatement.TrimEnd(' ', ',') + " WHERE rowid = " + currRow[_DT.Columns.Count - 1];
+                    _dsSection.Execute(dmlStatement, 0);
+                }
                 // Makes the written values the new originals, so a second Update with no further
                 // change throws.
                 currRow.AcceptChanges();
@@ -491,9 +499,8 @@ namespace Bentley.Staad.SectionDbInterface.Data
         /// </summary>
         public bool FindNext(string szFilter)
         {
-            // The position is turned into a rowid bound by adding 1. At position 4 this searches
-            // for rowid > 5.
-            string SQL = "SELECT rowid FROM [" + _strBaseTableName + "] WHERE rowid > " + (_currentRecord + 1) + " AND " + szFilter + " LIMIT 1";
+            // The rowid of the current row is the bound, so this searches rows after it.
+            string SQL = "SELECT rowid FROM [" + _strBaseTableName + "] WHERE rowid > " + GetCurrentRowid() + " AND " + szFilter + " LIMIT 1";
             DataSet ds = ExecuteSQL(SQL);
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) // It shouldn't find more than one
             {
@@ -564,8 +571,8 @@ namespace Bentley.Staad.SectionDbInterface.Data
 
         public bool FindPrev(string szFilter)
         {
-            // At position 4 this searches for rowid < 5, nearest first.
-            string SQL = "SELECT rowid FROM [" + _strBaseTableName + "] WHERE rowid < " + (_currentRecord + 1) + " AND " + szFilter + " ORDER BY rowid DESC LIMIT 1";
+            // This searches for rowids below the current row's rowid, nearest first.
+            string SQL = "SELECT rowid FROM [" + _strBaseTableName + "] WHERE rowid < " + GetCurrentRowid() + " AND " + szFilter + " ORDER BY rowid DESC LIMIT 1";
             DataSet ds = ExecuteSQL(SQL);
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) // It shouldn't find more than one
             {
@@ -628,13 +635,29 @@ namespace Bentley.Staad.SectionDbInterface.Data
         }
 
         /// <summary>
-        /// Looks the rowid up through the primary key set by Open. A rowid not among the loaded
+        /// Looks the rowid up in the rowid column appended by Open. A rowid not among the loaded
         /// rows gives -1.
         /// </summary>
         private int GetRowIndexFromValue(int value)
         {
-            DataRow row = _DT.Rows.Find(value);
-            return row == null ? -1 : _DT.Rows.IndexOf(row);
+            int rowidColumn = _DT.Columns.Count - 1;
+            for (int i = 0; i < _DT.Rows.Count; i++)
+            {
+                DataRow row = _DT.Rows[i];
+                if (row.RowState != DataRowState.Deleted && row[rowidColumn] != DBNull.Value && Convert.ToInt64(row[rowidColumn]) == value)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        private long GetCurrentRowid()
+        {
+            if (_DT == null || _currentRecord < 0 || _currentRecord >= _DT.Rows.Count) return 0;
+            DataRow row = _DT.Rows[_currentRecord];
+            object value = row.RowState == DataRowState.Deleted ? row[_DT.Columns.Count - 1, DataRowVersion.Original] : row[_DT.Columns.Count - 1];
+            return value == DBNull.Value ? 0 : Convert.ToInt64(value);
         }
 
         private string GetColumnValue(string szFilter)
@@ -1039,7 +1062,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
         /// </summary>
         public short GetEditMode()
         {
-            if (_currentRecord > _DT.Rows.Count || _currentRecord < 0)
+            if (_currentRecord >= _DT.Rows.Count || _currentRecord < 0)
             {
                 return (short)SectionDBEditMode.secdbEditNone;
             }
