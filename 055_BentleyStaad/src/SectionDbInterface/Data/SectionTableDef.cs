@@ -176,7 +176,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
         }
 
         /// <summary>
-        /// Takes the first occurrence of the name anywhere in the SQL. "(A INTEGER, B TEXT, C
+        /// Takes the first occurrence of the name as a whole column name in the list. "(A INTEGER, B TEXT, C
         /// REAL)" without B becomes "(A INTEGER,  C REAL)". Without C it becomes "(A INTEGER, B
         /// TEXT)". Returns false and leaves the SQL unchanged when the name is absent.
         /// </summary>
@@ -185,6 +185,10 @@ namespace Bentley.Staad.SectionDbInterface.Data
             // Remove the fieldname field from the chunk tableSql
             bool bRetVal = false;
             int nFieldPos = tableSql.IndexOf(fieldName);
+            while (nFieldPos >= 0 && !IsColumnNameAt(tableSql, nFieldPos, fieldName.Length))
+            {
+                nFieldPos = tableSql.IndexOf(fieldName, nFieldPos + 1);
+            }
             if (nFieldPos >= 0)
             {
                 if (tableSql[nFieldPos - 1] == '\'') // The name might have quotes around it
@@ -209,6 +213,17 @@ namespace Bentley.Staad.SectionDbInterface.Data
             return bRetVal;
         }
 
+
+        private static bool IsColumnNameAt(string sql, int pos, int len)
+        {
+            int i = pos - 1;
+            if (i >= 0 && (sql[i] == '\'' || sql[i] == '"' || sql[i] == '[' || sql[i] == '`')) i--;
+            while (i >= 0 && char.IsWhiteSpace(sql[i])) i--;
+            if (i < 0 || (sql[i] != '(' && sql[i] != ',')) return false;
+            int end = pos + len;
+            return end < sql.Length && (char.IsWhiteSpace(sql[end]) || sql[end] == '\'' || sql[end] == '"'
+                || sql[end] == ']' || sql[end] == '`' || sql[end] == ',' || sql[end] == ')');
+        }
 
         /// <summary>
         /// Counts the in-memory field map, not the database table.
