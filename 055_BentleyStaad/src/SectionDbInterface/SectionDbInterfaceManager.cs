@@ -139,12 +139,16 @@ namespace Bentley.Staad.SectionDbInterface
 
             try
             {
-                // Starts one transaction per connection on every registered dataset, open or not.
+                // Starts one transaction per connection on every registered dataset that is open;
+                // closed ones are skipped.
                 // The first failure stops the loop, and datasets already passed keep their new
                 // transaction.
                 foreach (SectionDataset sectionDataset in m_sectionDatasets.Values)
                 {
-                    sectionDataset.m_dbTransObj = sectionDataset.m_dbConnObj.BeginTransaction();
+                    if (sectionDataset.IsOpen())
+                    {
+                        sectionDataset.m_dbTransObj = sectionDataset.m_dbConnObj.BeginTransaction();
+                    }
                 }
             }
             catch (Exception e)
