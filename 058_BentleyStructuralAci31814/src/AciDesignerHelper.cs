@@ -380,7 +380,7 @@ namespace Bentley.Structural.Aci318_14
             double tu;
             // With no core centroid, torsion is read at the force's own location. The absolute
             // value makes the sign of Tz irrelevant to the threshold comparison.
-            if (torsionCore.SectionProperties.Centroid is null)
+            if (torsionCore is null || torsionCore.SectionProperties.Centroid is null)
             {
                 tu = Math.Abs(force.Tz);
             }
@@ -563,7 +563,7 @@ namespace Bentley.Structural.Aci318_14
                 case AciShapeType.Rectangular:
                 case AciShapeType.Round:
                     {
-                        minDimension = Math.Max(aabb.Width(), aabb.Height());
+                        minDimension = Math.Min(aabb.Width(), aabb.Height());
                         break;
                     }
             }
