@@ -45,7 +45,7 @@ namespace Bentley.Structural.Aci318_14
                 bestDesign = finalDesign.WithDesignAdded (workingDesign);
             }
 
-            return bestDesign;
+            return finalDesign;
         }
 
         protected override AciCrossSectionDesignRuleAnalysis InternalAnalyze (AciConcreteSection concreteSection,

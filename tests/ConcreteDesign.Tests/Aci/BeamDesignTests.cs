@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
 using Bentley.SProStaad.ConcreteDesign.Common;
+using Bentley.Structural.Aci318_14;
+using Bentley.Structural.Geometry;
+using Bentley.Structural.GeometryApi1;
+using Bentley.Structural.UnitsApi1;
 using ConcreteDesignHost;
 using Xunit;
 
@@ -68,6 +72,48 @@ namespace ConcreteDesign.Tests.Aci
             Assert.True(result.Analysis.CriticalRatio > 1);
             Assert.Equal("9.3.3.1", result.Analysis.CriticalClause);
             Assert.True(result.Effects.Single(e => e.Effect == (int)ExternalResults.AnalysisResultEffectId.Flexure).Ratio > 1);
+        }
+        /// <summary>
+        /// The ACI 318-14 calculator, working in inches and kips.
+        /// </summary>
+        internal static IAciCalculator InchKipCalculator()
+        {
+            IAciCalculator calc = AciCalculations.Calculator();
+            calc.SetCurrentUnitSystem(new UnitSystemSpec
+            {
+                Angle = AngleUnit.Degrees, Force = ForceUnit.KPF, Length = LengthUnit.Inch, Mass = MassUnit.MASS_US_SLUG,
+                TemperatureAbsolute = TemperatureAbsoluteUnit.Celsius, TemperatureChange = TemperatureChangeUnit.Celsius,
+                Time = TimeUnit.Seconds
+            });
+            return calc;
+        }
+
+        /// <summary>
+        /// 9.6.1.2 with 9.6.1.3 on a 12 x 24 section (fc 4, #6 bars at 2.875 in from the bottom)
+        /// for Mu = 200 kip-in: a second load case with the same moment needs no more steel, so
+        /// the design for both equals the design for one.
+        /// </summary>
+        [Fact]
+        public void RepeatedLoadCaseAddsNoMinimumSteel()
+        {
+            GeometryService.InstallForApi1();
+            IAciCalculator calc = InchKipCalculator();
+            IAciConcreteSection section = calc.CreateConcreteSection(Create.Polygon2D(Create.Point2D(0, 0), Create.Point2D(12, 0), Create.Point2D(12, 24), Create.Point2D(0, 24)),
+                AciShapeType.Rectangular, calc.CreateConcreteMaterial(4, 3605, 0.15, 0.75, AggregateComposition.Normalweight), true, true, true, 2.5, 2.5, 2.5, 2.5,
+                calc.CreateSpanSegmentData(Bentley.Structural.Aci318_14.MemberType.Beam), calc.CreateSpanData(240, true, true, 0, 0, 0, 0, true, true, false, false));
+            var bar = calc.CreateIndividualRebarSection(0.44, calc.CreateRebarMaterial(60, 29000));
+            var bars = new[] { bar };
+            var spec = calc.CreateCrossSectionDesignSpec(new[] { calc.CreateLinearRebarDesignSpec(Create.Point2D(2.875, 2.875), Create.Point2D(9.125, 2.875), Bentley.Structural.Aci318_14.BarPosition.Bottom, bars,
+                calc.CodeMinBarCenterSpacings(Bentley.Structural.Aci318_14.MemberType.Beam, 0.75, bars), calc.CodeMaxBarCenterSpacings(Bentley.Structural.Aci318_14.MemberType.Beam, bars),
+                new[] { DesignOption.IncreaseNumBars }, 1, Bentley.Structural.Aci318_14.LateralOffset.Center) }, bar, bar, Bentley.Structural.Aci318_14.TransverseRebarType.Closed);
+            IAciCrossSectionForceSet LoadCase(string name) => calc.CreateSectionForceSet(name,
+                new[] { calc.CreateSectionForce(name, section.SectionProperties.Centroid, 0, 200, 0) }, new[] { AciDesignRule.MinimumDesign });
+            double As(params IAciCrossSectionForceSet[] sets) => calc.Design(new[] { AciCriterion.c9_6_1_2_with_9_6_1_3 }, section, sets, spec, 0.5)
+                .Rebar.LongitudinalBars.Sum(c => c.AsRaw);
+
+            double once = As(LoadCase("1"));
+            Assert.True(once > 0);
+            Assert.Equal(once, As(LoadCase("1"), LoadCase("2")), 6);
         }
     }
 }
