@@ -180,7 +180,7 @@ namespace Bentley.Structural.Aci318_14 {
             } else {
                 return new AciCrossSectionDesign(
                     new AciRebarSection(new List<AciRebarSectionComponent>(), designSpec.TransverseRebarMaterialX, designSpec.TransverseRebarMaterialY,
-                        providedSpacingListX, providedSpacingListY, maxSpacingProvidedX, maxSpacingProvidedY, providedTypeListX, providedTypeListY));
+                        providedSpacingListX, providedSpacingListY, maxSpacingProvidedX, maxSpacingProvidedY, providedTypeListX, providedTypeListY), errors, warnings);
             }
         }
 
