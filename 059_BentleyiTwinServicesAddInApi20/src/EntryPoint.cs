@@ -61,10 +61,17 @@ namespace Bentley.iTwinServicesAddIn.Api_2_0
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ApiImplementationDependencyResolver);
             // The resolver must be attached before this call so the DLL can be found in the
             // install directory when default probing fails.
-            s_implementationDll = System.Reflection.Assembly.Load(IMPLEMENTATION_DLL_NAME);
-            // The resolver is attached only for this load, so assemblies requested after it
-            // returns are not looked up in the install directory.
-            AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(ApiImplementationDependencyResolver);
+            // The resolver stays attached after a successful load, so assemblies requested later
+            // are also looked up in the install directory; it is removed only if the load fails.
+            try
+            {
+                s_implementationDll = System.Reflection.Assembly.Load(IMPLEMENTATION_DLL_NAME);
+            }
+            catch
+            {
+                AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(ApiImplementationDependencyResolver);
+                throw;
+            }
         }
 
         /// <summary>
@@ -75,7 +82,12 @@ namespace Bentley.iTwinServicesAddIn.Api_2_0
         /// <returns>An assembly loaded from a dll. Null if not found.</returns>
         private static System.Reflection.Assembly ApiImplementationDependencyResolver(object sender, ResolveEventArgs args)
         {
-            String fullDllPath = DependencyDirectoryPath + "\\" + args.Name;
+            string dllName = new System.Reflection.AssemblyName(args.Name).Name;
+            if (!dllName.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
+            {
+                dllName += ".dll";
+            }
+            String fullDllPath = DependencyDirectoryPath + "\\" + dllName;
             if (!File.Exists(fullDllPath))
             {
                 return null;
