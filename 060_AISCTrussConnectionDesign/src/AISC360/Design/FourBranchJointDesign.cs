@@ -234,8 +234,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         double GetProjectedDistanceBetweenBranchesTips_1_3()
         {
             return GetProjectedDistanceBetweenBranchTips(m_branch1.SectionDepth,
-                                                         m_branch1.SectionDepth,
-                                                         m_branch3.SlopeAngle,
+                                                         m_branch3.SectionDepth,
+                                                         m_branch1.SlopeAngle,
                                                          m_branch3.SlopeAngle);
         }
 
@@ -243,8 +243,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         double GetProjectedDistanceBetweenBranchesTips_2_4()
         {
             return GetProjectedDistanceBetweenBranchTips(m_branch2.SectionDepth,
-                                                              m_branch2.SectionDepth,
-                                                              m_branch4.SlopeAngle,
+                                                              m_branch4.SectionDepth,
+                                                              m_branch2.SlopeAngle,
                                                               m_branch4.SlopeAngle);
         }
 
@@ -384,8 +384,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                                     GetChordMomentOnTheLowestCompressionSide(),
                                                                     branch1Results.Value.Axial,
                                                                     branch2Results.Value.Axial, m_loads.LoadType);
+                                        this.m_kOverlappedLoadValid12 = true;
                                     }
-                                    this.m_kOverlappedLoadValid12 = true;
                                 }
 
                                 if (GetCalculatedAdjacentConfiuration34() == AdjacentBranchConfiguration.Gapped)
@@ -426,8 +426,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                                     GetChordMomentOnTheLowestCompressionSide(),
                                                                     branch4Results.Value.Axial,
                                                                     branch3Results.Value.Axial, m_loads.LoadType);
+                                        m_kOverlappedLoadValid34 = true;
                                     }
-                                    m_kOverlappedLoadValid34 = true;
                                 }
 
 
