@@ -635,7 +635,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             if (ConsiderMomentConnection())
             {
                 if (m_reinforcedChord)
-                    m_designerTruss.AssignReinforcementInfo(m_reinforcement);
+                    m_designerMoment.AssignReinforcementInfo(m_reinforcement);
                 // Runs only when ConsiderMomentConnection is true, the same condition under which
                 // the constructor created m_designerMoment.
                 m_designerMoment.Report();
