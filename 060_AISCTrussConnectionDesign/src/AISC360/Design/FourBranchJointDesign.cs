@@ -133,7 +133,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         #endregion
 
         /// <summary>
-        /// A null value means the classifier raised no equilibrium warning in the last load case.
+        /// A null value means the classifier raised no equilibrium warning in any load case.
         /// </summary>
         private Int32? m_warningEquilibrium;
         private List<String> m_equilibriumNotes;
@@ -307,9 +307,10 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                                                                         m_branch4.SlopeAngle);
 
                     // Chord shear and chord moment are passed as left-minus-right differences,
-                    // while the chord axials are passed per side. The out parameters are
-                    // overwritten by every case, so after the loop they hold the values from the
-                    // last case processed.
+                    // while the chord axials are passed per side. A warning from any case is
+                    // kept, with the notes of every case.
+                    Int32? caseWarning;
+                    List<String> caseNotes;
                     var connectionResults = classifier.CalculateClassification(m_loads.ChordLeftAxial,
                                                                                m_loads.ChordRightAxial,
                                                                                m_loads.ChordLeftShear - m_loads.ChordRightShear,
@@ -319,7 +320,19 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                                                GetBranch2Axial(), GetBranch2InPlaneMoment(),
                                                                                GetBranch3Axial(), GetBranch3InPlaneMoment(),
                                                                                GetBranch4Axial(), GetBranch4InPlaneMoment(),
-                                                                               out warning, out notes);
+                                                                               out caseWarning, out caseNotes);
+                    if (caseWarning != null)
+                    {
+                        warning = caseWarning;
+                    }
+                    // Each note is kept once, whichever case gave it.
+                    foreach (String note in caseNotes)
+                    {
+                        if (!notes.Contains(note))
+                        {
+                            notes.Add(note);
+                        }
+                    }
 
                     // Exactly one entry is added per load case, even when the classifier returns
                     // an empty array. This list is what the classification report prints.
@@ -1423,8 +1436,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         {
             ReportConnectionResultList(m_connectionResultList);
 
-            // The equilibrium warning is added as a note, and the notes printed with it come from
-            // the last load case classified.
+            // The equilibrium warning is added as a note when any load case is out of balance,
+            // and the notes of every such case are printed with it.
             if (m_warningEquilibrium != null)
             {
                 m_designer.AddWarningAsNote(m_warningEquilibrium);

@@ -280,6 +280,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                            {
                                                var classifier = new ClassifierThreeBranchesLoads(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch3Orientation) ? m_branch1.SlopeAngle : m_branch3.SlopeAngle,
                                                                                         LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch3.SlopeAngle : m_branch1.SlopeAngle);
+                                               int? caseWarning;
+                                               List<string> caseNotes;
                                                var loadResult = classifier.CalculateClassification(
                                                     m_loads.ChordLeftAxial,
                                                     m_loads.ChordRightAxial,
@@ -293,8 +295,20 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                     LoadCalcs.InvertedBranchLoadComponent(m_branch3Orientation, GetBranch3InPlaneMoment(), GetBranch1InPlaneMoment()),
                                                     GetBranch2Axial(),
                                                     GetBranch2InPlaneMoment(),
-                                                    out warning,
-                                                    out notes);
+                                                    out caseWarning,
+                                                    out caseNotes);
+                                               if (caseWarning != null)
+                                               {
+                                                   warning = caseWarning;
+                                               }
+                                               // Each note is kept once, whichever case gave it.
+                                               foreach (string note in caseNotes)
+                                               {
+                                                   if (!notes.Contains(note))
+                                                   {
+                                                       notes.Add(note);
+                                                   }
+                                               }
 
                                                // One entry is added per load case, even when the
                                                // classifier returns no results.
@@ -569,13 +583,13 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         }
 
         /// <summary>
-        /// Each later valid source overwrites kRatio. The one that counts is the last true case in
-        /// this order: gapped 1-2, gapped 1-3, overlapped 1-2, overlapped 1-3. The other and YTX
+        /// The pair 1-2 and pair 1-3 ratios are added, as for branches 2 and 3. The other and YTX
         /// ratios are always zero for branch 1.
         /// </summary>
         private double GetBranch1InteractionRatio()
         {
             double kRatio = 0.0;
+            double kRatio13 = 0.0;
             double otherRatio = 0.0;
             double yTXRatio = 0.0;
             if (m_branch1K1loadValid && m_branch2K1loadValid)
@@ -584,7 +598,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
             if (m_branch1K1loadValid && m_branch3K1loadValid)
             {
-                kRatio = m_designerK1Branches_1_3.GetForceRatio();
+                kRatio13 = m_designerK1Branches_1_3.GetForceRatio();
             }
             if (m_kOverlappedLoadValid12)
             {
@@ -592,9 +606,9 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             }
             if (m_kOverlappedLoadValid13)
             {
-                kRatio = m_designerKov2Branches_1_3.GetOverlappedForceRatio();
+                kRatio13 = m_designerKov2Branches_1_3.GetOverlappedForceRatio();
             }
-            return m_designCode.TrussModePartialRatio(otherRatio, yTXRatio, kRatio);
+            return m_designCode.TrussModePartialRatio(otherRatio, yTXRatio, kRatio + kRatio13);
         }
 
         private double GetBranch2InteractionRatio()

@@ -143,6 +143,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                     // The shear difference, moment difference and vertical joint load are negated
                     // together when InvertJointLoad holds, so they share one sign convention. The
                     // chord axials and the horizontal joint load are never negated.
+                    int? caseWarning;
+                    List<string> caseNotes;
                     var results = classifier.CalculateClassification(
                         m_loads.ChordLeftAxial, 
                         m_loads.ChordRightAxial, 
@@ -157,7 +159,19 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch1Orientation) ? m_branch2Orientation : m_branch1Orientation),
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
                         m_branch2Orientation == BranchOrientation.Twobranches_OppositeRightSide,
-                        out warning, out notes, out twoBranchCrossCondition);
+                        out caseWarning, out caseNotes, out twoBranchCrossCondition);
+                    if (caseWarning != null)
+                    {
+                        warning = caseWarning;
+                    }
+                    // Each note is kept once, whichever case gave it.
+                    foreach (string note in caseNotes)
+                    {
+                        if (!notes.Contains(note))
+                        {
+                            notes.Add(note);
+                        }
+                    }
 
                     // The entry is added before the switch, so load cases classified Unknown or as
                     // an unhandled type still appear in the classification report.
@@ -311,8 +325,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                 }, cursor);
             }
 
-            // The classifier reassigns warning, notes and the cross condition on every load case.
-            // After the loop they hold the values from the last load case classified.
+            // A warning from any load case is kept, with the notes of every case. The classifier
+            // reassigns the cross condition on every load case, so it holds the last one.
             warningEquilibrium = warning;
             equilibriumNotes = notes;
             twoBranchCrossConnectionCondition = twoBranchCrossCondition;
@@ -1501,7 +1515,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             // Introduction (no equations or tables related)
             ReportConnectionResultList(m_connectionResultList);
 
-            // The equilibrium warning comes from the last classified load case.
+            // The equilibrium warning is raised when any classified load case is out of balance.
             if (m_warningEquilibrium != null)
             {
                 m_designer.AddWarningAsNote(m_warningEquilibrium.Value);
