@@ -205,7 +205,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
             m_optimizer.OptimizeWeldSize(
                 null,
-                () => this.WeldSize,
+                () => this.m_twoBranchesJointDesigner.WeldSize,
                 (double value) => { this.m_twoBranchesJointDesigner.WeldSize = value; },
                 () => true,
                 ci,
@@ -228,7 +228,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
             this.m_optimizer.OptimizeWeldSize(
                 null,
-                () => this.WeldSize,
+                () => this.m_threeBranchesJointDesigner.WeldSize,
                 (double value) => { this.m_threeBranchesJointDesigner.WeldSize = value; },
                 () => true,
                 ci,
@@ -251,7 +251,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
 
             m_optimizer.OptimizeWeldSize(
                 null,
-                () => this.WeldSize,
+                () => this.m_fourBranchesJointDesigner.WeldSize,
                 (double value) => { this.m_fourBranchesJointDesigner.WeldSize = value; },
                 () => true,
                 ci,
@@ -465,8 +465,8 @@ namespace AISCTrussConnectionDesign.AISC360.Design
         public double WeldSize
         {
             // If several designers exist, this returns the size of the first found: one, then two,
-            // three, four branches. It returns 0 when none has been created. The optimizers and
-            // the minimum-size check read the size through here.
+            // three, four branches. It returns 0 when none has been created. The one-branch
+            // optimizer and the minimum-size check read the size through here.
             get
             {
                 if (m_oneBranchJointDesigner != null)
