@@ -1305,7 +1305,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             
             if (ConsiderMomentConnection(m_branch2MomentLoads))
             {
-                m_designerMomentX2 = new TubularYTXJointMomentDesignAISC(m_designer, m_designCode, m_branch2MomentLoads, false, m_chord, m_branch2, m_weld, 27, m_branch2Number);
+                m_designerMomentX2 = new TubularYTXJointMomentDesignAISC(m_designer, m_designCode, m_branch2MomentLoads, true, m_chord, m_branch2, m_weld, 27, m_branch2Number);
             }
             
             if (m_branch1KloadValid)
@@ -1335,6 +1335,11 @@ namespace AISCTrussConnectionDesign.AISC360.Design
             if (m_branch1YloadValid)
             {
                 return m_designerYTBranch1.WeldSize;
+            }
+
+            if (m_branch2YloadValid)
+            {
+                return m_designerYTBranch2.WeldSize;
             }
 
             if (m_branch1XloadValid)
