@@ -149,11 +149,11 @@ namespace AISCTrussConnectionDesign.Loads
             [DataTableColumnTopHeading("REPORT_SER_0000000D", typeof(LanguageStrings.AISCTrussStrings))]
             public double BranchAxial { get { return m_branchAxial; } }
 
-            [DataTableColumn(3, "Mip", DataType.Moment)]
+            [DataTableColumn(4, "Mip", DataType.Moment)]
             [DataTableColumnTopHeading("REPORT_SER_0000000D", typeof(LanguageStrings.AISCTrussStrings))]
             public double BranchInPlaneMoment { get { return m_branchInPlaneMoment; } }
 
-            [DataTableColumn(4, "Mop", DataType.Moment)]
+            [DataTableColumn(5, "Mop", DataType.Moment)]
             [DataTableColumnTopHeading("REPORT_SER_0000000D", typeof(LanguageStrings.AISCTrussStrings))]
             public double BranchOutOfPlaneMoment { get { return m_branchOutOfPlaneMoment; } }
 
