@@ -14,11 +14,13 @@ namespace AISCTrussConnectionDesign.TrussConnectionLoadsClassification
         private readonly double? m_brace1Angle;
         private readonly double? m_brace2Angle;
         private readonly double? m_brace3Angle;
+        private double m_splitBraceAngle;
         
         /// <summary>
-        /// The first branch goes wholly into KConnection1. The second is split: the part balancing
-        /// the first branch's Ver goes to KConnection1 and the rest to KConnection2, so the two
-        /// axials add back to the branch axial and the two percentages to 100.
+        /// The first branch (brace1Load's branch) goes wholly into KConnection1. The second, the
+        /// other of branches 1 and 2, is split: the part balancing the first branch's Ver goes to
+        /// KConnection1 and the rest to KConnection2, so the two axials add back to the branch
+        /// axial and the two percentages to 100.
         /// </summary>
         private void CalculateKConnectionsForSameAxialTypeBranches(
             double jointLoad,
@@ -31,12 +33,13 @@ namespace AISCTrussConnectionDesign.TrussConnectionLoadsClassification
             ConnectionResult KConnection2,
             Load brace1Load)
         {
-            KConnection1.Add(BranchNumber.Branch1, 100, brace1Axial, chordLoadLeft, chordLoadRigth, jointLoad);
+            BranchNumber splitBranch = brace1Load.BraceNumber == BranchNumber.Branch1 ? BranchNumber.Branch2 : BranchNumber.Branch1;
+            KConnection1.Add(brace1Load.BraceNumber, 100, brace1Axial, chordLoadLeft, chordLoadRigth, jointLoad);
             // For example, Ver 30 and a 30-degree angle give -30 / 0.5 = -60.
-            double brace2LoadVer = -brace1Load.Ver / Math.Sin(LoadCalcs.DegToRad(m_brace2Angle.Value));
+            double brace2LoadVer = -brace1Load.Ver / Math.Sin(LoadCalcs.DegToRad(m_splitBraceAngle));
             double Branch2PerConnection1 = LoadCalcs.Percentage(brace2Axial, brace2LoadVer);
-            KConnection1.Add(BranchNumber.Branch2, Branch2PerConnection1, brace2LoadVer, chordLoadLeft, chordLoadRigth, jointLoad);
-            KConnection2.Add(BranchNumber.Branch2, 100 - Branch2PerConnection1, brace2Axial - brace2LoadVer, chordLoadLeft, chordLoadRigth, jointLoad);
+            KConnection1.Add(splitBranch, Branch2PerConnection1, brace2LoadVer, chordLoadLeft, chordLoadRigth, jointLoad);
+            KConnection2.Add(splitBranch, 100 - Branch2PerConnection1, brace2Axial - brace2LoadVer, chordLoadLeft, chordLoadRigth, jointLoad);
             // Branch 3's share in KConnection2 is its axial less the vertical joint load; 50 and
             // 20 give 30.
             double Branch3PerConnection2 = LoadCalcs.Percentage(brace3Axial, brace3Axial - jointLoad);
@@ -122,6 +125,7 @@ namespace AISCTrussConnectionDesign.TrussConnectionLoadsClassification
             {
                 if(Math.Abs(Brace2Load.Axial) > Math.Abs(Brace1Load.Axial))
                 {
+                    m_splitBraceAngle = m_brace2Angle.Value;
                     CalculateKConnectionsForSameAxialTypeBranches(
                                                         jointLoadVert,
                                                         branch1Axial,
@@ -135,6 +139,7 @@ namespace AISCTrussConnectionDesign.TrussConnectionLoadsClassification
                 }
                 else
                 {
+                    m_splitBraceAngle = m_brace1Angle.Value;
                     CalculateKConnectionsForSameAxialTypeBranches(
                                                         jointLoadVert,
                                                         branch2Axial,

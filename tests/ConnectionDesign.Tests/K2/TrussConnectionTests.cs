@@ -182,6 +182,23 @@ namespace ConnectionDesign.Tests.K2
         }
 
         [Fact]
+        public void ThreeBranchClassifierSplitsTheLargerBranchAtItsOwnAngle()
+        {
+            // Branch 1 at 60° takes -100, branch 2 at 45° takes 50: branch 2 is taken whole and
+            // branch 1 gives the part balancing its Ver, -50·sin45/sin60, to the same K entry.
+            var classifier = new ClassifierThreeBranchesLoads(60, 45);
+            int? warning;
+            List<string> notes;
+
+            IConnectionResult[] results = classifier.CalculateClassification(-100, -14.645, 0, 0, 0, 0, -100, 0, 50, 0, 51.248, 0, out warning, out notes);
+
+            BranchResults[] k1 = results[0].BracesResults;
+            Assert.Equal(50.0, k1.Single(b => b.BranchNumber == BranchNumber.Branch2).Axial, 6);
+            Assert.Equal(-50 * Sin45 / Math.Sin(Math.PI / 3.0), k1.Single(b => b.BranchNumber == BranchNumber.Branch1).Axial, 6);
+            Assert.Equal(-100.0, results.Where(r => r.ConnectionType == ConnectionType.K).SelectMany(r => r.BracesResults).Where(b => b.BranchNumber == BranchNumber.Branch1).Sum(b => b.Axial), 6);
+        }
+
+        [Fact]
         public void BranchLayoutDecidesWhichZonesAreActive()
         {
             var connection = new TubularChordBranches(Guid.NewGuid(), Catalogue());
