@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Collections.Generic;
 using DataManaged.Common;
@@ -263,10 +264,10 @@ namespace AutoPipeImportManager
                     {
                         XmlNode GeomOutNode = list[i].SelectSingleNode("ns:GeometryOut", manager);
                         //Following are used to find Total Height and Max Dia of an Vessel.
-                        m_dEffectiveHeight += Convert.ToDouble(GeomOutNode.SelectSingleNode("ns:LengthWLtoWL", manager).InnerText);
+                        m_dEffectiveHeight += Convert.ToDouble(GeomOutNode.SelectSingleNode("ns:LengthWLtoWL", manager).InnerText, CultureInfo.InvariantCulture);
                         // Keeps the largest ExternalDiameter seen, starting from the member's
                         // current value. Example: 1200 and 1500 give 1500.
-                        m_dEffectiveDia = Math.Max(m_dEffectiveDia, Convert.ToDouble(GeomOutNode.SelectSingleNode("ns:ExternalDiameter", manager).InnerText));
+                        m_dEffectiveDia = Math.Max(m_dEffectiveDia, Convert.ToDouble(GeomOutNode.SelectSingleNode("ns:ExternalDiameter", manager).InnerText, CultureInfo.InvariantCulture));
                     }
                 }
 
@@ -348,19 +349,19 @@ namespace AutoPipeImportManager
                 }
 
                 /*Following is used to find Total Vessel Weight*/
-                double dBundleWt = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:BundleWeight", manager).InnerText);
-                double dVesselShopWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:VesselShopWeight", manager).InnerText);
-                double dPackingWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:PackingWeight", manager).InnerText); //distrWeight
-                double dTrayWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:TrayWeight", manager).InnerText); //trayWeight
-                double dVesselServiceWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:VesselServiceWeight", manager).InnerText); //distSerWt
-                double dSupportWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:SupportWeight", manager).InnerText); //suppWeight
-                double dStructuralClipWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:StructuralClipWeight", manager).InnerText);
-                double dPipingClipWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:PipingClipWeight", manager).InnerText);
-                double dInsulationWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:InsulationWeight", manager).InnerText);
-                double dLiningWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:LiningWeight", manager).InnerText);
-                double dLadderPlatformWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:LadderAndPlatformWeight", manager).InnerText);
-                double dFireProofingWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:FireProovingWeight", manager).InnerText);
-                double dInternalWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:InternalWeight", manager).InnerText);
+                double dBundleWt = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:BundleWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dVesselShopWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:VesselShopWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dPackingWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:PackingWeight", manager).InnerText, CultureInfo.InvariantCulture); //distrWeight
+                double dTrayWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:TrayWeight", manager).InnerText, CultureInfo.InvariantCulture); //trayWeight
+                double dVesselServiceWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:VesselServiceWeight", manager).InnerText, CultureInfo.InvariantCulture); //distSerWt
+                double dSupportWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:SupportWeight", manager).InnerText, CultureInfo.InvariantCulture); //suppWeight
+                double dStructuralClipWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:StructuralClipWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dPipingClipWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:PipingClipWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dInsulationWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:InsulationWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dLiningWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:LiningWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dLadderPlatformWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:LadderAndPlatformWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dFireProofingWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:FireProovingWeight", manager).InnerText, CultureInfo.InvariantCulture);
+                double dInternalWeight = Convert.ToDouble(GlobalResults.SelectSingleNode("ns:InternalWeight", manager).InnerText, CultureInfo.InvariantCulture);
 
 
                 // This total becomes EmptyLoad. EmptyShear and EmptyMoment are set to zero.
@@ -392,9 +393,9 @@ namespace AutoPipeImportManager
                         if (Lcounter != 0)
                         {
                             //(LoadOut)
-                            dVerOperWt = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:Weight", manager).InnerText);
-                            dVerOperShear = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:ShearForce", manager).InnerText);
-                            dVerOperLongShear = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:LongitudinalShearForce", manager).InnerText);
+                            dVerOperWt = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:Weight", manager).InnerText, CultureInfo.InvariantCulture);
+                            dVerOperShear = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:ShearForce", manager).InnerText, CultureInfo.InvariantCulture);
+                            dVerOperLongShear = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:LongitudinalShearForce", manager).InnerText, CultureInfo.InvariantCulture);
                             double squaresum;
                             dVerOperShearR = 0.0;
                             // The resultant of the two shear components. Example: shear 3 and
@@ -402,8 +403,8 @@ namespace AutoPipeImportManager
                             // combined the same way.
                             squaresum = Math.Pow(dVerOperShear, 2.0) + Math.Pow(dVerOperLongShear, 2.0);
                             dVerOperShearR = Math.Sqrt(squaresum);
-                            dVerOperMoment = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:BendingMoment", manager).InnerText);
-                            dVerOperLongMoment = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:LongitudinalBendingMoment", manager).InnerText);
+                            dVerOperMoment = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:BendingMoment", manager).InnerText, CultureInfo.InvariantCulture);
+                            dVerOperLongMoment = Convert.ToDouble(FundationLoad_List[Lcounter].SelectSingleNode("ns:LongitudinalBendingMoment", manager).InnerText, CultureInfo.InvariantCulture);
                             squaresum = Math.Pow(dVerOperMoment, 2) + Math.Pow(dVerOperLongMoment, 2);
                             dVerOperMomentR = Math.Sqrt(squaresum);
 

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using AutoPipeImportManager;
 using Xunit;
 
@@ -52,6 +54,27 @@ namespace Database.Tests.AutoPipe
             Assert.Equal(0, Assert.Single(wrapper.PopulateAutoPipeVertVesselJobData()).UnitType);
             Assert.Equal(1524, Assert.Single(wrapper.PopulateOctFootGeometryFrmAutoPipe()).PedDia);
             wrapper.DeleteAutoPipeImportObject();
+        }
+
+        [Fact]
+        public void DotDecimalsReadTheSameUnderACommaCulture()
+        {
+            string path = WriteVesselFile("Vertical", "SI");
+            File.WriteAllText(path, File.ReadAllText(path).Replace("<ExternalDiameter>1500<", "<ExternalDiameter>1500.5<"));
+            var culture = CultureInfo.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var wrapper = new AutoPipeImportManagerWrapper();
+                wrapper.DeleteAutoPipeImportObject();
+                Assert.True(wrapper.ReadAutoPipeFile(path));
+                Assert.Equal(1500.5, Assert.Single(wrapper.PopulateOctFootGeometryFrmAutoPipe()).VesselDia);
+                wrapper.DeleteAutoPipeImportObject();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
