@@ -27,13 +27,14 @@ namespace AutoPipeImportManager
         public bool ReadAutoPipeFile(String strFileName)
         {
             // A file is loaded only when no object is held, so a different name is ignored while
-            // one exists. The object is kept even when loading fails, so later calls return true
-            // until it is deleted.
+            // one exists. The object is kept only when loading succeeds, so after a failed or
+            // throwing read a later call reads again.
             if (AutoPipeImportObject == null)
             {
-                AutoPipeImportObject = new AutoPipeDataImport();
-                if (AutoPipeImportObject.ReadAutoPipeFile(strFileName) == false)
+                AutoPipeDataImport importObject = new AutoPipeDataImport();
+                if (importObject.ReadAutoPipeFile(strFileName) == false)
                     return false;
+                AutoPipeImportObject = importObject;
             }
             return true;
         }
