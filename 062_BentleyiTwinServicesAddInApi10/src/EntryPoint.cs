@@ -42,17 +42,20 @@ namespace Bentley.iTwinServicesAddIn.Api_1_0
                 return;
             }
 
-            // The resolver is attached only for this load, so the implementation's dependencies
-            // are looked up in the install directory without affecting other assembly loads in the
-            // domain.
+            // The resolver stays attached, so the implementation's dependencies, which load on
+            // first use of its types, are looked up in the install directory.
             AppDomain.CurrentDomain.AssemblyResolve += ApiImplementationDependencyResolver;
             s_implementationDll = Assembly.Load(IMPLEMENTATION_DLL_NAME);
-            AppDomain.CurrentDomain.AssemblyResolve -= ApiImplementationDependencyResolver;
         }
 
         private static Assembly ApiImplementationDependencyResolver(object sender, ResolveEventArgs args)
         {
-            var assemblyPath = $@"{DependencyDirectoryPath}\{args.Name}";
+            var fileName = new AssemblyName(args.Name).Name;
+            if (!fileName.EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
+            {
+                fileName += ".dll";
+            }
+            var assemblyPath = $@"{DependencyDirectoryPath}\{fileName}";
             if (!System.IO.File.Exists(assemblyPath))
             {
                 // Returning null hands resolution back to the runtime, which then reports the load
