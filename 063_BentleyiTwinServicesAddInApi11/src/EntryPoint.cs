@@ -32,18 +32,16 @@ namespace Bentley.iTwinServicesAddIn.Api_1_1
             {
                 return;
             }
-            // The resolver is attached only for this load, so dependencies are looked up in the
-            // install directory while the assembly loads.
+            // The resolver stays attached, so the implementation's dependencies, which load on
+            // first use of its types, are looked up in the install directory.
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ApiImplementationDependencyResolver);
             s_implementationDll = Assembly.Load(IMPLEMENTATION_DLL_NAME);
-            // A new delegate instance still removes the handler, because delegates compare equal
-            // by target and method.
-            AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(ApiImplementationDependencyResolver);
         }
 
         private static Assembly ApiImplementationDependencyResolver(object sender, ResolveEventArgs args)
         {
-            var dependency = $"{DependencyDirectoryPath}\\{args.Name}";
+            var name = new AssemblyName(args.Name).Name;
+            var dependency = $"{DependencyDirectoryPath}\\{(name.EndsWith(".dll", StringComparison.OrdinalIgnoreCase) ? name : name + ".dll")}";
             if (!File.Exists(dependency))
             {
                 return null;
