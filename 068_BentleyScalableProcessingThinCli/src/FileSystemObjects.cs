@@ -81,7 +81,7 @@ namespace Bentley.ScalableProcessing.ThinClient.Extensions
         }
 
         /// <summary>
-        /// Extracts every entry into the folder of localFilePathName under its stored name, then
+        /// Extracts the archived content to localFilePathName, whatever its stored name, then
         /// deletes the archive. If any entry is rejected, the archive is left in place.
         /// </summary>
         private static void UnpackArchive(string localFilePathName, string downloadFile)
@@ -108,7 +108,10 @@ namespace Bentley.ScalableProcessing.ThinClient.Extensions
                         throw new SPSApiClientException("Archive entry " + e.FileName + " is outside of the target folder");
                     }
 
-                    e.Extract(localFolder, ExtractExistingFileAction.OverwriteSilently);
+                    using (var output = new FileStream(localFilePathName, FileMode.Create, FileAccess.Write))
+                    {
+                        e.Extract(output);
+                    }
                 }
             }
 
