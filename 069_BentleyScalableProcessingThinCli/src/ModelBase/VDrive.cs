@@ -65,7 +65,7 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem.ModelBase
             Id = driveId;
             Name = name;
             DrivePrefix = prefix;
-            UserDrive = false;
+            UserDrive = userDrive;
             }
 
         /// <summary>
