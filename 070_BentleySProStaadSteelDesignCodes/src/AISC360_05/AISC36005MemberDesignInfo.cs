@@ -299,7 +299,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                     {
                         // An empty table still gets a key with a null member, so the keys here
                         // match ProfileTables. Criteria setting skips these entries, and selection
-                        // records a null result for them.
+                        // and code checking record a null result for them.
                         m_MemberList.Add(profileItem.Key, null);
                         continue;
                     }
@@ -443,6 +443,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
             {
                 try
                 {
+                    if (member.Value == null)
+                    {
+                        MemberResultInfoList.Add(member.Key, null);
+                        continue;
+                    }
+
                     var sectionProfile = ProfileTables[member.Key];
                     var dr = member.Value.Check(m_Forces);
 

@@ -377,7 +377,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                     if (profile.SectionList.Count == 0)
                     {
                         // A table with no sections keeps its key with a null member so later loops
-                        // still see every profile; selection records a null result for it.
+                        // still see every profile; selection and code checking record a null result
+                        // for it.
                         m_MemberList.Add(profilePair.Key, null);
                         continue;
                     }
@@ -534,6 +535,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             {
                 try
                 {
+                    if (memberPair.Value == null)
+                    {
+                        //section list is empty for this profile
+                        //skip this profile
+                        MemberResultInfoList.Add(memberPair.Key, null);
+                        continue;
+                    }
+
                     SectionProfileTable profileTable = ProfileTables[memberPair.Key];
 
                     IMemberDesignResults2010 checkResult = memberPair.Value.Check(m_Forces);
