@@ -441,8 +441,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
             }
             catch (NetDefaultExceptions )
             {
-                // Entries added before a failure stay in the list. Because the list is then
-                // non-empty, later calls do not try to build it again.
+                // Entries added before a failure are removed, so later calls try to build the
+                // list again.
+                this.m_TaperedMemberList.Clear();
                 AISC36005Driver.LogExceptionMessage(
                     "No section in profiletable. Add a section first",
                     "PopulateInternalMemberObjectList",
@@ -581,8 +582,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                     }
                     else
                     {
-                        // A section without results adds no entry to the list, so positions in the
-                        // list match section keys only when every section succeeds.
+                        // A section without results adds an empty entry to the list, so positions
+                        // in the list match section keys.
+                        m_resultinfo.Add(null);
                         AISC36005Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", this.MemberNo, pair.Key));
                         if (!anyException)
                         {
@@ -597,6 +599,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                         "PerformDesignCodeCheck",
                         @"F:\agent\_work\1\bbsrc\StaadPro\StaadProEngine\SProStaadSteelDesign\Bentley.SProStaad.SteelDesign.Codes.AISC\AISC360_05\AISC36005TaperedMemberDesignInfo.cs",
                         470);
+                    m_resultinfo.Add(null);
                     if (!anyException)
                     {
                         anyException = true;
@@ -638,6 +641,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
 
             foreach (AISC36005MemberDesignResultInfo result in m_resultinfo)
             {
+                if (result == null)
+                {
+                    continue;
+                }
                 try
                 {
                     // The position in the list is passed to each fill call as the section number.

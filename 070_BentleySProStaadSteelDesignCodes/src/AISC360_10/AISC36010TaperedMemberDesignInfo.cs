@@ -314,8 +314,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             }
             catch (Exception)
             {
-                // An exception part way keeps the entries added so far, and the early return above
-                // then stops the list being rebuilt.
+                // Entries added before a failure are removed, so later calls try to build the
+                // list again.
+                m_TaperedMemberList.Clear();
                 AISC36010Driver.LogExceptionMessage("No section in profiletable. Add a section first", nameof(PopulateInternalMemberObjectList));
             }
         }
@@ -446,6 +447,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                     }
                     else
                     {
+                        // A section without results adds an empty entry to the list, so positions
+                        // in the list match section keys.
+                        m_resultinfo.Add(null);
                         AISC36010Driver.LogErrorMessage(string.Format(@"Unable to extract design results for member at {0} for profile {1}", this.MemberNo, design.Key));
 
                         if (!allOfRunSucceeded)
@@ -457,6 +461,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 catch (Exception ex)
                 {
                     AISC36010Driver.LogExceptionMessage(string.Format(@"code checking member at {0} for profile {1}: {2}", this.MemberNo, design.Key, ex.Message), nameof(PerformDesignCodeCheck));
+                    m_resultinfo.Add(null);
 
                     if (!allOfRunSucceeded)
                     {
@@ -494,11 +499,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             
             foreach (AISC36010MemberDesignResultInfo AISC360_10Result in m_resultinfo)
             {
+                if (AISC360_10Result == null)
+                {
+                    continue;
+                }
                 try
                 {
                     // Position in the result list, 0 for the first. Sections that gave no result
-                    // are absent from the list, so this equals the section key only when every
-                    // earlier section produced a result.
+                    // hold an empty entry, so this equals the section key.
                     int  index = m_resultinfo.IndexOf(AISC360_10Result);
 
                     //Individual Ratios
