@@ -43,6 +43,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
         /// </summary>
         private void ClearDesignInputObjects()
         {
+            // The member objects go too, so the next run builds them from its own material,
+            // sections and criteria.
+            m_MemberList.Clear();
             m_Material = null;
             m_Forces = null;
             m_Torque = null;
@@ -286,8 +289,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
 
         private void PopulateInternalMemberObjectList()
         {
-            // The member objects are built only once. A material or section set after the first
-            // build does not reach them, and clearing the design inputs does not rebuild them.
+            // The member objects are built once per run and cleared with the design inputs, so a
+            // material or section set after the first build of a run does not reach them.
             if (m_MemberList.Count > 0) return;
 
             try
@@ -494,8 +497,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 IsDesignCompleted = false;
             }
 
-            // Forces, torques and material are released here. A later design needs them sent
-            // again.
+            // Forces, torques, material and member objects are released here. A later design
+            // needs them sent again.
             ClearDesignInputObjects(); //clean up further memory usage by clearing design input objects
         }
 
@@ -577,8 +580,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                 IsDesignCompleted = false;
             }
 
-            // Forces, torques and material are released here. A later design needs them sent
-            // again.
+            // Forces, torques, material and member objects are released here. A later design
+            // needs them sent again.
             ClearDesignInputObjects(); //clean up further memory usage by clearing design input objects
         }
     }

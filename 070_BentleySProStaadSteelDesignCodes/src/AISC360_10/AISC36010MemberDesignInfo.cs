@@ -76,8 +76,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
         /// </summary>
         private void ClearDesignInputObjects()
         {
-            // m_MemberList is not cleared here, so the member objects and their criteria outlive a
-            // run.
+            // m_MemberList is cleared here as well, so the next run builds member objects from its
+            // own material, sections and criteria.
+            m_MemberList.Clear();
             m_Material = null;
             m_Forces = null;
             m_Torque = null;
@@ -361,9 +362,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
         /// </summary>
         private void PopulateInternalMemberObjectList()
         {
-            // The list is built once per instance and never cleared, so member objects keep the
-            // first section of each table, the material set at that time and the criteria applied
-            // to them; material and sections must be set before the first call.
+            // The list is built once per run and cleared by ClearDesignInputObjects, so member objects
+            // keep the first section of each table, the material set at that time and the criteria
+            // applied to them; material and sections must be set before the first call of a run.
             if (m_MemberList.Count > 0)
             {
                 return;
@@ -588,7 +589,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             else
                 IsDesignCompleted = false;
 
-            // Inputs are cleared whether or not any profile failed; member objects and results
+            // Inputs and member objects are cleared whether or not any profile failed; results
             // stay.
             ClearDesignInputObjects();
         }
