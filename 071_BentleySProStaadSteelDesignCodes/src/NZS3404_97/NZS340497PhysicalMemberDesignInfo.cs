@@ -497,6 +497,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                                 profileTable.SectionList[0],
                                 this.m_Material,
                                 this.MemberLength);
+                            if (!this.m_PhysicalMemberList.ContainsKey(i))
+                            {
+                                this.m_PhysicalMemberList.Add(i, new Dictionary<int, IMemberDesign97>());
+                            }
                             this.m_PhysicalMemberList[i].Add(j, phyMemDesign);
                         }
                     }
@@ -567,20 +571,19 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 try
                 {
                     iLoadindex = kvp.Key;
-                    // A load index with no forces sets the force table to null and returns at
-                    // once. Results are then not collated, IsDesignCompleted is left unchanged and
-                    // ClearDesignInputObjects is not called.
+                    // A load index with no forces is counted as a failure and skipped, so the
+                    // remaining load indices are still checked and collated.
                     if (!this.m_ForcesPerLoadPerSection.ContainsKey(kvp.Key))
                     {
-                        this.m_ForcesPerLoadPerSection = null;
-                        return;
+                        performedCodeCheck = true;
+                        continue;
                     }
                     foreach (KeyValuePair<int, IMemberDesign97> kvpInnerDict in kvp.Value)
                     {
                         try
                         {
                             iSectIndex = kvpInnerDict.Key;
-                            // Same early return when a section of this load index has no forces.
+                            // An early return is made when a section of this load index has no forces.
                             if (!this.m_ForcesPerLoadPerSection[kvp.Key].ContainsKey(kvpInnerDict.Key))
                             {
                                 this.m_ForcesPerLoadPerSection = null;
@@ -680,19 +683,19 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 try
                 {
                     iLoadindex = kvp.Key;
-                    // A missing load index sets the force table to null and returns without
-                    // collating results or setting IsDesignCompleted.
+                    // A load index with no forces is counted as a failure and skipped, so the
+                    // remaining load indices are still designed and collated.
                     if (!this.m_ForcesPerLoadPerSection.ContainsKey(iLoadindex))
                     {
-                        this.m_ForcesPerLoadPerSection = null;
-                        return;
+                        performedCodeCheck = true;
+                        continue;
                     }
                     foreach (KeyValuePair<int, IMemberDesign97> kvpInnerDict in kvp.Value)
                     {
                         try
                         {
                             iSectIndex = kvpInnerDict.Key;
-                            // Same early return when a section has no forces.
+                            // An early return is made when a section of this load index has no forces.
                             if (!this.m_ForcesPerLoadPerSection[iLoadindex].ContainsKey(iSectIndex))
                             {
                                 this.m_ForcesPerLoadPerSection = null;
