@@ -78,9 +78,17 @@ namespace Bentley.Staad.Editor.FileTypes.Anl.Printing
                     // The header reserves two line heights, for example 32 when a line is 16 high.
                     HeaderHeight = template.Height * 2; // 2 Lines for Page Header
                 }
+                else
+                {
+                    HeaderHeight = 0;
+                }
                 if (editorPrintSettings.PrintPageFooter)
                 {
                     FooterHeight = template.Height * 2; // 2 Lines for Page Footer
+                }
+                else
+                {
+                    FooterHeight = 0;
                 }
 
                 // Example: a 816 x 1056 page with 96 on each side leaves a print area of 624 x
@@ -402,8 +410,10 @@ namespace Bentley.Staad.Editor.FileTypes.Anl.Printing
 
             if (pageCount > 0)
             {
-                // pageCount is passed by reference and is recomputed inside the called method.
-                fontSize = GetOptimumFontSizeToFitPage(pageNode.GetDataLineCount(), AnlFileTypeModule.FileTypeSettings, ref pageCount);
+                // A copy of pageCount is passed by reference and is recomputed inside the called
+                // method, so the page count here still matches the lines per page at the font used.
+                var optimumPageCount = pageCount;
+                fontSize = GetOptimumFontSizeToFitPage(pageNode.GetDataLineCount(), AnlFileTypeModule.FileTypeSettings, ref optimumPageCount);
             }
 
             int pageCountRef = pageCount;
