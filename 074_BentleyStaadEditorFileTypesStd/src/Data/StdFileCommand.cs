@@ -696,8 +696,9 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
 
         /// <summary>
         /// Each whitespace-separated word becomes a position, and "A|B" gives alternatives at one
-        /// position. Numbering continues from the table's current count. A single keyword already
-        /// in the table is skipped without using up a position.
+        /// position. Numbering continues from the table's current count. A word that gives no new
+        /// keyword, such as a single keyword or alternatives all already in the table, is skipped
+        /// without using up a position.
         /// </summary>
         public static void BuildKeywordListFromText(string text, IDictionary<int, List<Keyword>> table)
         {
@@ -728,6 +729,11 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
                         if (CreateKeywordFromText(splitKeywords[j], out keywordData) && !ContainsKeyword(keywordData, table))
                             keywordList.Add(keywordData);
                     }
+                }
+
+                if (keywordList.Count == 0)
+                {
+                    continue;
                 }
 
                 table.Add(startTableIndex, keywordList);

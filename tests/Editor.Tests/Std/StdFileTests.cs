@@ -161,6 +161,18 @@ namespace Editor.Tests.Std
         }
 
         [Fact]
+        public void AFormatWordWithNoNewKeywordTakesNoPosition()
+        {
+            var table = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<StdFileCommand.Keyword>>();
+            StdFileCommand.BuildKeywordListFromText("GX|GY|GZ GX|GY|GZ", table);
+
+            int wordsMatched;
+            bool isExactMatch;
+            Assert.Single(table);
+            Assert.True(StdFileCommand.DoesLineMatchesKeywordTable("GY GX", table, out wordsMatched, out isExactMatch));
+        }
+
+        [Fact]
         public void SyntaxCheckIsRefusedWithoutTheAnalysisProgram()
         {
             var checker = new StdFileSyntaxChecker();
