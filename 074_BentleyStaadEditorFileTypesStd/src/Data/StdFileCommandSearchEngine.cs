@@ -134,6 +134,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Data
             maxWordsMatched = matchCount;
         }
       }
+      wordsMatched = maxWordsMatched;
       if (matchedCommands.Count > 0)
         return matchedCommands[maxWordsMatched];
       else
