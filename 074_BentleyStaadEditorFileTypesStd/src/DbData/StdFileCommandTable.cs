@@ -36,6 +36,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.DbData
             Columns.Add(new System.Data.DataColumn("AutoCompletePreText", typeof(string)));
             Columns.Add(new System.Data.DataColumn("AutoCompletePostText", typeof(string)));
             Columns.Add(new System.Data.DataColumn("SnippetName", typeof(string)));
+            Columns.Add(new System.Data.DataColumn("IsTopLevelCommand", typeof(bool)));
             // Setting the primary key also makes CommandId unique, forbids nulls in it, and lets
             // callers look rows up with Rows.Find by id.
             PrimaryKey = new DataColumn[] { Columns["CommandId"] };
