@@ -50,18 +50,22 @@ namespace Bentley.Staad.Editor.FileTypes.Std.IO
             var errorMessageList = new List<ErrorMessage>();
 
             var lineIdx = 0;
-            // Every non-comment line starts a message. ProcessMessageBlock leaves lineIdx on the
-            // last line it consumed, and the increment below steps past it.
+            // Every line outside a comment starts a message. ProcessMessageBlock leaves lineIdx on
+            // the last line it consumed, and the increment below steps past it.
             while (lineIdx < listOfLines.Count)
             {
                 ErrorMessageTypes messageType = ErrorMessageTypes.None;
 
-                // Comment lines are skipped one at a time, so an unmarked line following a comment
-                // is parsed as a message of its own.
+                // A comment line is skipped together with the unmarked or blank lines that follow
+                // it, up to the next line that would start a message.
                 if (HasCommentMarker(listOfLines[lineIdx]))
                 {
                     //this is the start of comment section
                     lineIdx++;
+                    while (lineIdx < listOfLines.Count && !IsStartOfNewMessage(listOfLines[lineIdx]))
+                    {
+                        lineIdx++;
+                    }
                     continue; //we will skip comments
                 }
                 else
