@@ -82,9 +82,8 @@ namespace Bentley.Staad.Editor.FileTypes.Std.IO
 
                 if (IsUserProvidedSectionTableTypeCommand(command.Name))
                 {
-                    // Both processors read to the end of the file and return Count. The outer loop
-                    // therefore ends at the first table-type header, and every later line is read
-                    // as part of that table.
+                    // Both processors stop at the next table-type header and return its index, so
+                    // the outer loop handles each table with its own header.
                     lineIndex = StdFileCommand.CompareCommandName(StdFileCommandNames.GeneralCommand, command.Name) ? ProcessGeneralSectionTable(userTableNo, currentLineText, sectionList, lineIndex,  allLines) : ProcessSectionTable(userTableNo, currentLineText, sectionList, lineIndex,  allLines);
 
                     continue;
@@ -109,6 +108,11 @@ namespace Bentley.Staad.Editor.FileTypes.Std.IO
 
                 //Check if we need to process this line
                 int sectionIndex;
+
+                if (IsSectionTableHeader(currentLine))
+                {
+                    break; //next table starts here
+                }
 
                 var command = DataManager.CommandCollection.CommandSearchEngine.Search(StdFileCommandNames.GeneralCommand.ToString(), currentLine, out sectionIndex);
                 // Only profile-point and stress-location lines are skipped by command. Numeric
@@ -159,6 +163,11 @@ namespace Bentley.Staad.Editor.FileTypes.Std.IO
             {
                 var currentLine = allLines[ lineIndex];
 
+                if (IsSectionTableHeader(currentLine))
+                {
+                    break; //next table starts here
+                }
+
                 var allWords = currentLine.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries);//Important: param '(char[])null, System.StringSplitOptions.RemoveEmptyEntries' contributes to a word split(Same as Vb6 method) as a standard method gives results which does not match our expectation e.g. [2 4] will be ["2", null,"null" ,"4"] whereas with the above params => ["2,"4"]-> thus ensuring we are spliting information properly
                 if (IsValidSectionName(currentLine) && allWords.Length == 1)//Valid word, hence the table name
                 {
@@ -176,6 +185,13 @@ namespace Bentley.Staad.Editor.FileTypes.Std.IO
             }
 
             return lineIndex;
+        }
+
+        private static bool IsSectionTableHeader(string line)
+        {
+            int sectionIndex;
+            var command = DataManager.CommandCollection.CommandSearchEngine.Search(StdFileCommandNames.TableCommand.ToString(), line, out sectionIndex);
+            return command != null && IsUserProvidedSectionTableTypeCommand(command.Name);
         }
 
         private static bool IsUserProvidedSectionTableTypeCommand(string wordToCheck)
