@@ -15,6 +15,7 @@ using System;
 using System.Collections;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
+using System.Runtime.CompilerServices;
 
 namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
 {
@@ -290,7 +291,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("WideFlange", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.WideFlangeCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Wide Flange", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["WideFlange_20"] as BitmapImage) } });
@@ -299,7 +300,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("Channel", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.ChannelCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Channel", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["Channel_20"] as BitmapImage) } });
@@ -308,7 +309,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("Angle", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.AngleCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Angle", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["Angle_20"] as BitmapImage) } });
@@ -318,7 +319,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("DoubleAngle", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.DoubleAngleCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Double Angle", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["DoubleAngle_20"] as BitmapImage) } });
@@ -328,7 +329,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("Tee", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.TeeCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Tee", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["Tee_20"] as BitmapImage) } });
@@ -338,7 +339,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("Pipe", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.PipeCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Pipe", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["Pipe_20"] as BitmapImage) } });
@@ -348,7 +349,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("Tube", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.TubeCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Tube", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["Tube_20"] as BitmapImage) } });
@@ -358,7 +359,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("General", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.GeneralCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "General", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["General_20"] as BitmapImage) } });
@@ -368,7 +369,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("ISection", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.IsectionCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "I Section", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["ISection_20"] as BitmapImage) } });
@@ -378,7 +379,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             {
                 intellisenseSession.Filters.Add(new CompletionFilter("Prismatic", (mysession, item) =>
                 {
-                    UserTableSectionInfo sectionInfo = (UserTableSectionInfo)item.Tag;
+                    UserTableSectionInfo sectionInfo = GetSectionInfo(item);
                     return StdFileCommand.CompareCommandName(StdFileCommandNames.PrismaticCommand, sectionInfo.SectionTableType) ? CompletionFilterResult.Exclude : CompletionFilterResult.Include;
                 })
                 { DisplayMode = CompletionFilterDisplayMode.Image, GroupName = "SectionType", ToolTip = "Prismatic", Content = new Image() { Width = 20, Height = 20, Source = (resourceDictionary["Prismatic_20"] as BitmapImage) } });
@@ -429,6 +430,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
                 AutoCompletePreText = string.Format("{0} {1}", sectionInfo.TableNumber, sectionInfo.SectionName),
                 Tag = new StdFileCompletionItemTag(sectionInfo.TableNumber.ToString(), string.Empty)
             };
+            SectionInfoByItem.Add(item, sectionInfo);
             return item;
         }
 
@@ -461,6 +463,16 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
             // Only an existing file is returned. A missing one yields an empty string, which the
             // caller treats as "skip this table".
             return File.Exists(uptFileName) ? uptFileName : string.Empty;
+        }
+
+        private static readonly ConditionalWeakTable<ICompletionItem, UserTableSectionInfo> SectionInfoByItem = new ConditionalWeakTable<ICompletionItem, UserTableSectionInfo>();
+
+        private static UserTableSectionInfo GetSectionInfo(ICompletionItem item)
+        {
+            UserTableSectionInfo sectionInfo;
+            if (item != null && SectionInfoByItem.TryGetValue(item, out sectionInfo))
+                return sectionInfo;
+            return new UserTableSectionInfo() { SectionTableType = string.Empty, SectionName = string.Empty };
         }
 
         private static bool IsEnclosedWithinQuotes(string inputText)
