@@ -273,6 +273,8 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Printing {
                 var suggestedText = StdFilePrintingManager.GetFormattedText(_TestText,
                     settings.FontSettings.FontFamily, settings.FontSettings.FontSize);
 
+                HeaderHeight = 0;
+                FooterHeight = 0;
                 if (editorPrintSettings.PrintPageHeader) {
                     HeaderHeight = suggestedText.Height*2; //Increasing header height for moreble bottom border.
                 }
