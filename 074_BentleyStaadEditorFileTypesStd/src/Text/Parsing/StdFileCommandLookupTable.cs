@@ -8,7 +8,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
 {
     /// <summary>
     /// Keeps at most one command name per line, in ascending line order, so a lookup can take the
-    /// nearest entry at or before a line. Names are compared ignoring case.
+    /// nearest entry before a line. Names are compared ignoring case.
     /// </summary>
     public class StdFileCommandLookupTable
     {
@@ -60,7 +60,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
         }
 
         /// <summary>
-        /// Returns the name in force at lineNumber, or an empty string when no entry lies at or
+        /// Returns the name in force just before lineNumber, or an empty string when no entry lies
         /// before it.
         /// </summary>
         private string GetPreviousCommandName(int lineNumber)
@@ -84,11 +84,11 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
             var allKeys = InternalTable.Keys.ToArray();
             int index = Array.BinarySearch(allKeys, lineNumber);
 
-            if (index == 0 && index == lineNumber)
+            if (index == 0 && allKeys[index] == lineNumber)
             {
                 return string.Empty;
             }
-            if (index > 0 && index == lineNumber)
+            if (index > 0 && allKeys[index] == lineNumber)
             {
                 index = Array.BinarySearch(allKeys, lineNumber - 1);
             }
@@ -160,7 +160,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
             List<int> occurrenceLineNumberList;
             if (!DoesCommandNameExistInTable(commandName, out occurrenceLineNumberList))
             {
-                InternalTable.Add(lineNumber, commandName);
+                InternalTable[lineNumber] = commandName;
             }
             else
             {
