@@ -214,6 +214,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text
 
         private static bool IsUnitCommandLine(ITextSnapshotReader reader, char ch)
         {
+            int initialOffset = reader.Offset;
             if ((reader.PeekCharacter() == 'N') || (reader.PeekCharacter() == 'n'))
             {
                 reader.ReadCharacter();
@@ -222,11 +223,13 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text
                     return true;
                 }
             }
+            reader.Offset = initialOffset;
             return false;
         }
 
         private static bool IsFinishCommandLine(ITextSnapshotReader reader, char ch)
         {
+            int initialOffset = reader.Offset;
             if ((reader.PeekCharacter() == 'I') || (reader.PeekCharacter() == 'i'))
             {
                 reader.ReadCharacter();
@@ -235,6 +238,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text
                     return true;
                 }
             }
+            reader.Offset = initialOffset;
             return false;
         }
 
