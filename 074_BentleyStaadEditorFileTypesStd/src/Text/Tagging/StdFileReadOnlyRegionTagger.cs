@@ -42,6 +42,9 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Tagging
         {
             // Each tag is cast to IClassificationTag, so every region tag put into the collection
             // must implement that interface or the enumeration throws.
+            if (!_highlightReadOnlyRegions)
+                yield break;
+
             foreach (TagSnapshotRange<IReadOnlyRegionTag> tagRange in GetTags(snapshotRanges, parameter))
                 yield return new TagSnapshotRange<IClassificationTag>(tagRange.SnapshotRange, (IClassificationTag)tagRange.Tag);
         }
