@@ -12,6 +12,7 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Data
             GeneralSettings = new FileTypeGeneralSettings();
             FontSettings = new FileTypeFontSettings();
             SyntaxColorSettings = new FileTypeSyntaxColorSettings();
+            SmartSettings = new SmartEditSettings();
             SetDefaultSettings();
         }
         
