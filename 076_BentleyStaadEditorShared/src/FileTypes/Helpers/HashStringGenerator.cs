@@ -16,8 +16,8 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Helpers
         {
             if (File.Exists(filePath1) && File.Exists(filePath2))
             {
-                FileStream fileSteam1 = new FileStream(filePath1, FileMode.Open);
-                FileStream fileSteam2 = new FileStream(filePath2, FileMode.Open);
+                FileStream fileSteam1 = new FileStream(filePath1, FileMode.Open, FileAccess.Read, FileShare.Read);
+                FileStream fileSteam2 = new FileStream(filePath2, FileMode.Open, FileAccess.Read, FileShare.Read);
                 HashAlgorithm hAlgorithm = HashAlgorithm.Create();
                 byte[] hashBytesFileSteam1 = hAlgorithm.ComputeHash(fileSteam1);
                 byte[] hashBytesFileSteam2 = hAlgorithm.ComputeHash(fileSteam2);
@@ -44,8 +44,8 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Helpers
         {
             if (File.Exists(filePath1) && File.Exists(filePath2))
             {
-                FileStream fileSteam1 = new FileStream(filePath1, FileMode.Open);
-                FileStream fileSteam2 = new FileStream(filePath2, FileMode.Open);
+                FileStream fileSteam1 = new FileStream(filePath1, FileMode.Open, FileAccess.Read, FileShare.Read);
+                FileStream fileSteam2 = new FileStream(filePath2, FileMode.Open, FileAccess.Read, FileShare.Read);
                 MD5 md5Algorithm = MD5.Create();
                 byte[] hashBytesFileSteam1 = md5Algorithm.ComputeHash(fileSteam1);
                 byte[] hashBytesFileSteam2 = md5Algorithm.ComputeHash(fileSteam2);
@@ -78,7 +78,7 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Helpers
                 return string.Empty;
             }
 
-            FileStream fileStream = new FileStream(filePath, FileMode.Open);
+            FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
             HashAlgorithm hAlgorithm = HashAlgorithm.Create();
             byte[] hashBytes = hAlgorithm.ComputeHash(fileStream);
             fileStream.Close();
@@ -93,7 +93,7 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Helpers
                 return string.Empty;
             }
 
-            FileStream fileStream = new FileStream(filePath, FileMode.Open);
+            FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
             MD5 md5Hash = MD5.Create();
             byte[] hashBytes = md5Hash.ComputeHash(fileStream);
             fileStream.Close();
