@@ -269,6 +269,10 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Text
             // Reaching the snapshot start means there is no line above, so the result is empty.
             if (reader.IsAtSnapshotStart)
             {
+                if (restoreOffset)
+                {
+                    reader.Offset = offset;
+                }
                 return string.Empty;
             }
 
@@ -291,6 +295,10 @@ namespace Bentley.Staad.Editor.Shared.FileTypes.Text
             reader.GoToNextSnapshotLineStart();
             if (reader.IsAtSnapshotEnd)
             {
+                if (saveCurrentOffset)
+                {
+                    reader.Offset = offset;
+                }
                 return string.Empty;
             }
             reader.GoToCurrentSnapshotLineStart();
