@@ -39,7 +39,8 @@ namespace Bentley.Staad.Gui.Shared.Helpers
             var shortFilename = new StringBuilder(255);
             Kernel.GetShortPathName(longFilename, shortFilename, shortFilename.Capacity);
 
-            return shortFilename.ToString();
+            var result = shortFilename.ToString();
+            return result.Length > 0 ? result : longFilename;
         }
 
 
