@@ -112,13 +112,15 @@ namespace Bentley.Staad.UnitConverter.Core
                     if (PrimaryUnitTag1 != null)
                     {
                         // Unit names match case-insensitively and the first match wins. An
-                        // unmatched name leaves its base factor at 0.
+                        // unmatched name yields null.
                         ConverterBaseUnit ConverterBaseUnit1 = PrimaryUnitTag1.BaseUnits.Where(o => o.BaseUnitName.ToUpper().Equals(inputBaseUnit1.ToUpper()))
                                                                     .FirstOrDefault();
                         if (ConverterBaseUnit1 != null)
                         {
                             inputUnit1BaseFactor = ConverterBaseUnit1.BaseFactorInternal;
                         }
+                        else
+                            return null;
 
                         ConverterBaseUnit ConverterBaseUnit2 = PrimaryUnitTag1.BaseUnits.Where(o => o.BaseUnitName.ToUpper().Equals(outputBaseUnit1.ToUpper()))
                                                                     .FirstOrDefault();
@@ -126,12 +128,14 @@ namespace Bentley.Staad.UnitConverter.Core
                         {
                             outputUnit1BaseFactor = ConverterBaseUnit2.BaseFactorInternal;
                         }
+                        else
+                            return null;
 
                         // The factor is the ratio of the input factor to the output factor.
                         // Example: with 0.0254 for inch and 0.3048 for foot, inch to foot gives
-                        // 0.0254 / 0.3048 ≈ 0.0833. Output factors of magnitude 0.0001 or less
-                        // leave the factor at 0.
-                        if (Math.Abs(outputUnit1BaseFactor - 0) > 0.0001)
+                        // 0.0254 / 0.3048 ≈ 0.0833. An output factor of 0 leaves the factor
+                        // at 0.
+                        if (outputUnit1BaseFactor != 0)
                             primaryUnit1Factor = inputUnit1BaseFactor / outputUnit1BaseFactor;
                     }
                 }
@@ -150,6 +154,8 @@ namespace Bentley.Staad.UnitConverter.Core
                         {
                             inputUnit2BaseFactor = ConverterBaseUnit1.BaseFactorInternal;
                         }
+                        else
+                            return null;
 
                         ConverterBaseUnit ConverterBaseUnit2 = PrimaryUnitTag2.BaseUnits.Where(o => o.BaseUnitName.ToUpper().Equals(outputBaseUnit2.ToUpper()))
                                                                     .FirstOrDefault();
@@ -157,9 +163,11 @@ namespace Bentley.Staad.UnitConverter.Core
                         {
                             outputUnit2BaseFactor = ConverterBaseUnit2.BaseFactorInternal;
                         }
+                        else
+                            return null;
 
-                        // Same rule as unit 1: a near-zero output factor leaves this factor at 0.
-                        if (Math.Abs(outputUnit2BaseFactor - 0) > 0.0001)
+                        // Same rule as unit 1: an output factor of 0 leaves this factor at 0.
+                        if (outputUnit2BaseFactor != 0)
                             primaryUnit2Factor = inputUnit2BaseFactor / outputUnit2BaseFactor;
                     }
                 }
@@ -178,9 +186,11 @@ namespace Bentley.Staad.UnitConverter.Core
                 Evaluator evaluator = new Evaluator();
                 double conversionFactor = evaluator.Execute(unitConversionEquation);
                 double outputValue = 0;
-                // A NaN or infinite result from the equation gives an output of 0, not null.
+                // A NaN or infinite result from the equation gives null.
                 if (!double.IsNaN(conversionFactor) && !double.IsInfinity(conversionFactor))
                     outputValue = inputValue * conversionFactor;
+                else
+                    return null;
 
                 return outputValue;
             }

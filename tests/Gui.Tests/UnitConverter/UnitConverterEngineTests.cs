@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using Bentley.Staad.UnitConverter.Core;
+using Bentley.Staad.UnitConverter.Core.Data;
 using Xunit;
 
 namespace Gui.Tests.UnitConverter
@@ -35,6 +36,16 @@ namespace Gui.Tests.UnitConverter
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        [Fact]
+        public void TinyFactorsConvertAndUnknownUnitsGiveNull()
+        {
+            var engine = new StaadUnitConverterEngine();
+            engine.UnitConverterMaster.GetPrimaryUnit("L").BaseUnits.Add(new ConverterBaseUnit("Micrometer", "um", 0.000001));
+
+            Assert.Equal(2000000.0, engine.GetConvertedValue("Length", "Meter", null, "Micrometer", null, 2).Value, 6);
+            Assert.Null(engine.GetConvertedValue("Length", "Meter", null, "Furlong", null, 2));
         }
 
         [Fact]
