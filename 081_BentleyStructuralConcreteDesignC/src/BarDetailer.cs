@@ -512,8 +512,8 @@ namespace Bentley.Structural.ConcreteDesignCore
                 double FyYValue = FyYValues.GetRange(indexStart, count).Max();
                 double FyPeak = Math.Max(FyXValue, FyYValue);
 
-                int indexPeakFyX = FyXValues.IndexOf(FyXValue);
-                int indexPeakFyY = FyYValues.IndexOf(FyYValue);
+                int indexPeakFyX = FyXValues.IndexOf(FyXValue, indexStart);
+                int indexPeakFyY = FyYValues.IndexOf(FyYValue, indexStart);
                 // On equal Fy the X bar is used.
                 if (FyPeak == FyXValue)
                 {
@@ -1311,6 +1311,8 @@ namespace Bentley.Structural.ConcreteDesignCore
                 // find the concreteSection objects on either side of frameRatio
                 IConcreteSection minusSect = FindConcreteSection(frame, frameRatio, -1, out minusSpanNumber, out minusSpanRatio);
                 IConcreteSection plusSect = FindConcreteSection(frame, frameRatio, 1, out plusSpanNumber, out plusSpanRatio);
+                IConcreteSection minusSectAtRatio = minusSect;
+                IConcreteSection plusSectAtRatio = plusSect;
                 var group = rebarDesign.RebarGroups[rebarGroupIndex];
                 int barCount = group.BarCountAtFrameRatio(frameRatio, m_designerHelper.BarExistsAtFrameRatio);
 
@@ -1356,6 +1358,8 @@ namespace Bentley.Structural.ConcreteDesignCore
                     bool endIsEnough = distToBarEnd.ToleranceGreaterThanOrEqualTo(availableEndDistance, toleranceEnd);
 
                     // A bar outside the section on one side uses the other side's section.
+                    minusSect = minusSectAtRatio;
+                    plusSect = plusSectAtRatio;
                     if (!minusSect.SectionShape.Contains(geom.Location))
                         minusSect = plusSect;
                     if (!plusSect.SectionShape.Contains(geom.Location))
@@ -1567,11 +1571,11 @@ namespace Bentley.Structural.ConcreteDesignCore
                             addRemoveBarCount += rebarComponent.AsRaw;
                             addRemoveGoverningAsTension += rebarComponent.AsDevTension;
                             var localSectionLocs = rebarComponent.BarLocations();
-                            var startLocForSkewness = localSectionLocs.First();
-                            var endLocForSkewness = localSectionLocs.Last();
+                            var startLocForSkewness = localSectionLocs.Count() > 0 ? localSectionLocs.First() : null;
+                            var endLocForSkewness = localSectionLocs.Count() > 0 ? localSectionLocs.Last() : null;
 
-                            double fractionDownLocalBarStart = rebarDesignSpec.ReinforcedGeometric.FractionBounded(startLocForSkewness);
-                            double fractionDownLocalBarEnd = rebarDesignSpec.ReinforcedGeometric.FractionBounded(endLocForSkewness);
+                            double fractionDownLocalBarStart = startLocForSkewness != null ? rebarDesignSpec.ReinforcedGeometric.FractionBounded(startLocForSkewness) : 0;
+                            double fractionDownLocalBarEnd = endLocForSkewness != null ? rebarDesignSpec.ReinforcedGeometric.FractionBounded(endLocForSkewness) : 0;
 
                             if (rebarComponent.AsRaw > 0)
                             {
