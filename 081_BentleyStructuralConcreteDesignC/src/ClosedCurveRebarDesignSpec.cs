@@ -119,7 +119,7 @@ namespace Bentley.Structural.ConcreteDesignCore
                 double offsetStart = 0, offsetEnd = 1;
                 // An open portion has its ends projected onto the offset loop; a portion that
                 // closes on itself keeps the full 0 to 1.
-                if (!oldSelfForm.IsClosed(0.01, 0.0))
+                if (!oldSelfForm.IsClosed(0.0, .001 * oldSelfForm.Length()))
                 {
                     offsetStart = offsetSelfPolylineForm.FractionUnbounded(offsetSelfPolylineForm.ClosestPointBounded(oldSelfForm.StartPoint));
                     offsetEnd = offsetSelfPolylineForm.FractionUnbounded(offsetSelfPolylineForm.ClosestPointBounded(oldSelfForm.EndPoint));
