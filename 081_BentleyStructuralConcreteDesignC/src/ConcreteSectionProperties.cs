@@ -82,6 +82,8 @@ namespace Bentley.Structural.ConcreteDesignCore{
 			double IxyE = 0.0; /// transformed ir
 			double sumOfEcTimesLeverArmX = 0.0;
 			double sumOfEcTimesLeverArmY = 0.0;
+			double sumOfAreaTimesLeverArmX = 0.0;
+			double sumOfAreaTimesLeverArmY = 0.0;
 
 			/// loop through all concrete fragments
 			for (int j = 0; j < concreteSection.Components.Count; j++)
@@ -124,6 +126,8 @@ namespace Bentley.Structural.ConcreteDesignCore{
 
 					sumOfEcTimesLeverArmX += ((IShape2D) surface).Area() * fragmentConcrete.Ec * surfaceProperties.Centroid.X;
 					sumOfEcTimesLeverArmY += ((IShape2D) surface).Area() * fragmentConcrete.Ec * surfaceProperties.Centroid.Y;
+					sumOfAreaTimesLeverArmX += ((IShape2D) surface).Area() * surfaceProperties.Centroid.X;
+					sumOfAreaTimesLeverArmY += ((IShape2D) surface).Area() * surfaceProperties.Centroid.Y;
 					
 					
 				}
@@ -136,6 +140,8 @@ namespace Bentley.Structural.ConcreteDesignCore{
 			// infinity rather than throwing.
 			var centroidX = sumOfEcTimesLeverArmX / AcE;
 			var centroidY = sumOfEcTimesLeverArmY / AcE;
+			var grossCentroidX = sumOfAreaTimesLeverArmX / Ac;
+			var grossCentroidY = sumOfAreaTimesLeverArmY / Ac;
 			var centroid = Create.Point2D(centroidX,
 				centroidY);
 			
@@ -155,9 +161,9 @@ namespace Bentley.Structural.ConcreteDesignCore{
 				var xNA = centroidX;
 				var yNA = centroidY;
 
-				Ixx = Ixx + fragmentProperties.Ixx - fragmentProperties.Area * System.Math.Pow(yNA, 2);
-				Iyy = Iyy + fragmentProperties.Iyy - fragmentProperties.Area * System.Math.Pow(xNA, 2);
-				Ixy = Ixy + fragmentProperties.Ixy - fragmentProperties.Area * xNA * yNA;
+				Ixx = Ixx + fragmentProperties.Ixx - fragmentProperties.Area * System.Math.Pow(grossCentroidY, 2);
+				Iyy = Iyy + fragmentProperties.Iyy - fragmentProperties.Area * System.Math.Pow(grossCentroidX, 2);
+				Ixy = Ixy + fragmentProperties.Ixy - fragmentProperties.Area * grossCentroidX * grossCentroidY;
 
 				// Summed over fragments this is Σ(Ec·I) − AcE·yNA². That is the parallel-axis
 				// shift to the transformed centroid only when fragment moments are taken about the

@@ -1,4 +1,7 @@
+using Bentley.Structural.Aci318_14;
 using Bentley.Structural.ConcreteDesignCore;
+using Bentley.Structural.Geometry;
+using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.UnitsApi1;
 using Xunit;
 
@@ -66,6 +69,25 @@ namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
             Assert.Equal(-29.0, curve.Stress(-0.001), 9);
             Assert.Equal(60.0, curve.Stress(0.01), 9);
             Assert.Equal(-60.0, curve.Stress(-0.01), 9);
+        }
+
+        /// <summary>
+        /// Two 12 x 12 blocks stacked from y = 0 to 24, Ec 3000 below and 6000 above: the gross
+        /// Ixx is about the gross centroid (y = 12), 12·24³/12 = 13824, whatever the Ec weights.
+        /// </summary>
+        [Fact]
+        public void GrossInertiaIsAboutTheGrossCentroid()
+        {
+            GeometryService.InstallForApi1();
+            IAciCalculator calc = Aci.BeamDesignTests.InchKipCalculator();
+            IAciConcreteSectionComponent Block(double y0, double ec) => calc.CreateConcreteSectionComponent(
+                Create.Polygon2D(Create.Point2D(0, y0), Create.Point2D(12, y0), Create.Point2D(12, y0 + 12), Create.Point2D(0, y0 + 12)),
+                calc.CreateConcreteMaterial(4, ec, 0.15, 0.75, AggregateComposition.Normalweight), false, false, false);
+            IAciConcreteSection section = calc.CreateConcreteSection(new[] { Block(0, 3000), Block(12, 6000) }, AciShapeType.General,
+                1.5, 1.5, 1.5, 1.5, calc.CreateSpanSegmentData(Bentley.Structural.Aci318_14.MemberType.Beam), calc.CreateSpanData(240, true, true, 0, 0, 0, 0, true, true, false, false));
+
+            Assert.Equal(14.0, section.SectionProperties.Centroid.Y, 6);
+            Assert.Equal(13824.0, section.SectionProperties.Ixx, 3);
         }
     }
 }
