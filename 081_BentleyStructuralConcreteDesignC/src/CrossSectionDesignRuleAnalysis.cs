@@ -38,8 +38,8 @@ namespace Bentley.Structural.ConcreteDesignCore{
 		/// <summary>
 		/// Results are kept per name in arrival order. A slave's results are later picked by the
 		/// index of its master's chosen results, so a slave must receive its results in the same
-		/// order and count as its master. A result already in the list by Equals is dropped, though
-		/// its failure is still recorded.
+		/// order and count as its master. For a name outside any enveloping relationship, a result
+		/// already in the list by Equals is dropped, though its failure is still recorded.
 		/// </summary>
 		public void AddResult (int resultName, IAnalysisResult result) {
 			if (HasAnalysisFailure (resultName, result)){
@@ -50,7 +50,9 @@ namespace Bentley.Structural.ConcreteDesignCore{
 				m_tempResults.Add (resultName, new List<IAnalysisResult> ());
 			}
 
-			if (!m_tempResults[resultName].Contains (result)) {
+			if (m_slaveToMasterResultNameMap.ContainsKey (resultName) ||
+			    m_slaveToMasterResultNameMap.ContainsValue (resultName) ||
+			    !m_tempResults[resultName].Contains (result)) {
 				m_tempResults[resultName].Add (result);
 			}
 		}
