@@ -270,7 +270,9 @@ namespace Bentley.Structural.ConcreteDesignCore
                 ICrossSectionForce[] forces = new ICrossSectionForce[1] { sectionForce };
                 GenericDesign(concreteSection, workingRebar, forces, crossSectionDesignSpec, designData, designFunction, mergeDesignBarsWithFixed, out IRebarSection currentDesign, out IList<int> currentErrors, out IList<int> currentWarnings, designableSection);
                 
-                if (rebarSection == null)
+                // A designableSection is modified in place and returned each time, so it already
+                // holds every force's bars and is not added to itself.
+                if (rebarSection == null || ReferenceEquals(rebarSection, currentDesign))
                 {
                     rebarSection = currentDesign;
                 }
@@ -1202,6 +1204,10 @@ namespace Bentley.Structural.ConcreteDesignCore
                 }
 
                 double maxAsDev = bar.AsDevTension * maxStressOfStrain / Math.Min(bar.RebarType.Material.Fy, maxFyLimit);
+                if (bar.DesignSpec == null)
+                {
+                    continue;
+                }
                 int groupNumber = bar.DesignSpec.DesignGroup;
 
                 if (groupMaxAsDev.ContainsKey(groupNumber))
@@ -1236,7 +1242,8 @@ namespace Bentley.Structural.ConcreteDesignCore
                         // Designable groups with a bar whose tension centroid lies within 10 mm of
                         // a fixed bar's centroid, in both X and Y, get a further search on the
                         // limited-Fy curve.
-                        if (DoubleExtensions.ToleranceEquals(Centroid1.X, Centroid2.X, 10 * CoreUnits.Millimeter) &&
+                        if (barDesignable.DesignSpec != null &&
+                            DoubleExtensions.ToleranceEquals(Centroid1.X, Centroid2.X, 10 * CoreUnits.Millimeter) &&
                             DoubleExtensions.ToleranceEquals(Centroid1.Y, Centroid2.Y, 10 * CoreUnits.Millimeter))
                         {
                             transRebarGroups.Add(barDesignable.DesignSpec.DesignGroup);
