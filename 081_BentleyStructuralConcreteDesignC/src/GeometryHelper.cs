@@ -80,9 +80,13 @@ namespace Bentley.Structural.ConcreteDesignCore
         public static IList<double> CalcOffsetPolylineFractions(IPolyline2D originalClosedPolyline,
             IEnumerable<double> originalPolylineFractions, IPolyline2D offsetPolyline)
         {
-            // Rotating the offset's start vertex first gives it the same vertex numbering as the
-            // original, so corresponding corners sit at corresponding indexes.
-            offsetPolyline = AlignedPolyline(originalClosedPolyline, offsetPolyline);
+            // When the point counts match, rotating the offset's start vertex first gives it the
+            // same vertex numbering as the original, so corresponding corners sit at
+            // corresponding indexes. Otherwise it cannot be aligned and is used as it is.
+            if (originalClosedPolyline.PointCount == offsetPolyline.PointCount)
+            {
+                offsetPolyline = AlignedPolyline(originalClosedPolyline, offsetPolyline);
+            }
 
             // The corner shortcut is used only when point counts match. If the offset gained or
             // lost vertices, the nearest corner could belong to a different edge.
@@ -319,7 +323,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             // For a counter-clockwise rectangle, the top edge runs towards -x and so scores
             // positive against (-1, 0), giving side 0. The bottom edge gives side 1.
             IVector2D clockwiseAxisX = isCounterClockwise ? Create.Vector2D(-1, 0) : Create.Vector2D(1, 0);
-            IVector2D clockwiseAxisY = isCounterClockwise ? Create.Vector2D(0, -1) : Create.Vector2D(1, 0);
+            IVector2D clockwiseAxisY = isCounterClockwise ? Create.Vector2D(0, -1) : Create.Vector2D(0, 1);
 
             // Segments within 45 degrees of horizontal take the top or bottom cover, and steeper
             // ones take left or right. A segment at exactly 45 degrees counts as horizontal

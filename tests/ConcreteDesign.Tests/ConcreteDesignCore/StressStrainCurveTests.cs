@@ -89,5 +89,21 @@ namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
             Assert.Equal(14.0, section.SectionProperties.Centroid.Y, 6);
             Assert.Equal(13824.0, section.SectionProperties.Ixx, 3);
         }
+
+        /// <summary>
+        /// An offset loop that gained a vertex (here mid-way along the bottom edge) is matched by
+        /// closest point instead of by corner: the original's corner (10, 0) lands on (9, 1).
+        /// </summary>
+        [Fact]
+        public void OffsetFractionsWithDifferentVertexCounts()
+        {
+            GeometryService.InstallForApi1();
+            IPolyline2D original = Create.ClosedPolyline2D(Create.Point2D(0, 0), Create.Point2D(10, 0), Create.Point2D(10, 10), Create.Point2D(0, 10));
+            IPolyline2D offset = Create.ClosedPolyline2D(Create.Point2D(1, 1), Create.Point2D(5, 1), Create.Point2D(9, 1), Create.Point2D(9, 9), Create.Point2D(1, 9));
+
+            var fractions = GeometryHelper.CalcOffsetPolylineFractions(original, new[] { 0.25 }, offset);
+
+            Assert.Equal(0.25, fractions[0], 6);
+        }
     }
 }
