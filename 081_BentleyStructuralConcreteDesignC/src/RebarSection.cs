@@ -1573,7 +1573,7 @@ namespace Bentley.Structural.ConcreteDesignCore
                 double totalLengthOfComponents = lengthsOfDesignSpecComponents.Sum();
                 foreach (IRebarSectionComponent component in designSpecComponents)
                 {
-                    component.SetAs(component.ReinforcedGeometric.Length() / totalLengthOfComponents * totalAsToDistribute, DevelopmentType.Tension);
+                    component.SetAs(component.ReinforcedGeometric.Length() / totalLengthOfComponents * totalAsToDistribute, development);
                 }
             }
         }
