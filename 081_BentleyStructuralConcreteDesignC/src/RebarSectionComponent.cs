@@ -576,7 +576,8 @@ namespace Bentley.Structural.ConcreteDesignCore
         public void FinishedDesigning()
         {
             Normalize();
-            CalculateBarLocationRatios();
+            if (!m_immutable)
+                CalculateBarLocationRatios();
             // Set last, because Normalize adjusts areas only while the component is not yet
             // immutable.
             m_immutable = true;         
@@ -722,7 +723,7 @@ namespace Bentley.Structural.ConcreteDesignCore
                 double spacing0 = center / (numPoints0 + 1);
                 double spacing1 = (1.0 - center) / (numPoints1 + 1);
 
-                for (int i = 0; i < numPoints0; ++i)
+                for (int i = 1; i <= numPoints0; ++i)
                     barLocationRatios.Add(i * spacing0);
                 for (int i = 1; i <= numPoints1; ++i)
                     barLocationRatios.Add(center + i * spacing1);

@@ -105,5 +105,28 @@ namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
 
             Assert.Equal(0.25, fractions[0], 6);
         }
+        /// <summary>
+        /// One #6 bar needed (Mu 20 kip-in) on a 100 in wide, 12 in deep section, with at most
+        /// 12 in between bars and at least one bar: the bars are pushed out both ways from the
+        /// centre, so no gap exceeds 12 in.
+        /// </summary>
+        [Fact]
+        public void SingleBarIsPushedOutWithinTheMaximumSpacing()
+        {
+            GeometryService.InstallForApi1();
+            IAciCalculator calc = Aci.BeamDesignTests.InchKipCalculator();
+            IAciConcreteSection section = calc.CreateConcreteSection(Create.Polygon2D(Create.Point2D(0, 0), Create.Point2D(100, 0), Create.Point2D(100, 12), Create.Point2D(0, 12)),
+                AciShapeType.Rectangular, calc.CreateConcreteMaterial(4, 3605, 0.15, 0.75, AggregateComposition.Normalweight), true, true, true, 2.5, 2.5, 2.5, 2.5,
+                calc.CreateSpanSegmentData(Bentley.Structural.Aci318_14.MemberType.Beam), calc.CreateSpanData(240, true, true, 0, 0, 0, 0, true, true, false, false));
+            var bars = new[] { calc.CreateIndividualRebarSection(0.44, calc.CreateRebarMaterial(60, 29000)) };
+            var spec = calc.CreateCrossSectionDesignSpec(new[] { calc.CreateLinearRebarDesignSpec(Create.Point2D(2.875, 2.875), Create.Point2D(97.125, 2.875), Bentley.Structural.Aci318_14.BarPosition.Bottom, bars,
+                new[] { 2.0 }, new[] { 12.0 }, new[] { Bentley.Structural.Aci318_14.DesignOption.IncreaseNumBars }, 1, Bentley.Structural.Aci318_14.LateralOffset.Center, 1) }, bars[0], bars[0], Bentley.Structural.Aci318_14.TransverseRebarType.Closed);
+            var loadCase = calc.CreateSectionForceSet("1", new[] { calc.CreateSectionForce("1", section.SectionProperties.Centroid, 0, 20, 0) }, new[] { AciDesignRule.StrengthDesign });
+
+            var design = calc.Design(new[] { AciCriterion.c9_5_2 }, section, new[] { loadCase }, spec, 0.5);
+
+            Assert.NotEmpty(design.Rebar.LongitudinalBars);
+            Assert.All(design.Rebar.LongitudinalBars, c => Assert.InRange(c.MaxCenterSpacing(), 0, 12.0));
+        }
     }
 }
