@@ -49,11 +49,11 @@ namespace SteelCollection
                     {
                         if (SubSegments.IndexOf(oSegment) == -1)
                         {
-                            if (SubPoints.IndexOf(oSegment.StartPoint) == -1)
+                            if (SubPoints.IndexOf(oSegment.StartPoint) == -1 && SubPoints.IndexOf(oSegment.EndPoint) >= 0)
                             {
                                 SubPoints.Add(oSegment.StartPoint);
                             }
-                            if (SubPoints.IndexOf(oSegment.EndPoint) == -1)
+                            if (SubPoints.IndexOf(oSegment.EndPoint) == -1 && SubPoints.IndexOf(oSegment.StartPoint) >= 0)
                             {
                                 SubPoints.Add(oSegment.EndPoint);
                             }

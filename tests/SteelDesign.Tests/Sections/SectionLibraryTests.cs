@@ -46,5 +46,19 @@ namespace SteelDesign.Tests.SectionProperties
             Assert.Equal(2021555.99, section.Itt, 1);
             Assert.Equal(6447930.20, section.IrrP, 1);
         }
+
+        /// <summary>
+        /// Two channels back to back with no segment between them: each part is solved on its own,
+        /// and the doubly symmetric pair has its shear centre at the centroid.
+        /// </summary>
+        [Fact]
+        public void I2CSection_ShearCentreIsTheCentroid()
+        {
+            ISteelCustomSection section = SectionLibrary.AddI2CSection("2C", 200, 80, 8, 10, 10);
+            section.CalculateProperties();
+
+            Assert.Equal(0.0, section.RscP, 6);
+            Assert.Equal(0.0, section.TscP, 6);
+        }
     }
 }
