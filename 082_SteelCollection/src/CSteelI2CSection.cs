@@ -36,8 +36,7 @@ namespace SteelCollection
             mk1 = k1;
             ms = s;
             // This runs last because it reads every stored dimension, including s. The setters
-            // below do not rerun it, so later changes leave the built-up values at the constructor
-            // dimensions.
+            // for d, bf, tw, tf and s below rerun it, so the built-up values follow later changes.
             FillBuiltUpProperties();
         }
 
@@ -84,6 +83,7 @@ namespace SteelCollection
             set
             {
                 md = value;
+                FillBuiltUpProperties();
             }
         }
 
@@ -99,6 +99,7 @@ namespace SteelCollection
             set
             {
                 mbf = value;
+                FillBuiltUpProperties();
             }
         }
 
@@ -114,6 +115,7 @@ namespace SteelCollection
             set
             {
                 mtw = value;
+                FillBuiltUpProperties();
             }
         }
 
@@ -129,6 +131,7 @@ namespace SteelCollection
             set
             {
                 mtf = value;
+                FillBuiltUpProperties();
             }
         }
 
@@ -174,6 +177,7 @@ namespace SteelCollection
             set
             {
                 ms = value;
+                FillBuiltUpProperties();
             }
         }
 
