@@ -74,7 +74,7 @@ namespace SteelCollection
         /// </summary>
         public override double GetDistanceBetweenFlangeCentroids()
         {
-            return this.mWd + this.mCtw / 2 - this.mWtf / 2;
+            return this.mWd + this.mCtw / 2 - this.mWtf;
         }
 
         public override double GetTwiceDistanceCentroidToInsideFaceCompressionFlange(bool PositiveMoment)
