@@ -217,7 +217,8 @@ namespace Bentley.Structural.PanelCreator
             // Each segment is split at every intersection point reported on it, ordered by
             // fraction along the segment (0 at its start, 1 at its end). Example: points at 0, 0.4
             // and 1 give edges 0–0.4 and 0.4–1. A segment with fewer than two reported points
-            // yields no edge.
+            // yields no edge. Edges from an earlier run are replaced.
+            m_edges.Clear();
             foreach (var key in m_segments.Keys)
             {
                 var lineId = key;
@@ -370,6 +371,7 @@ namespace Bentley.Structural.PanelCreator
 
         private void AddDiscreteEdgeFromSegment()
         {
+            m_edges.Clear();
             foreach (var segment in m_segments)
             {
                 var newEdgeId = GetNextEdgeId();
@@ -454,6 +456,7 @@ namespace Bentley.Structural.PanelCreator
         /// </summary>
         private void DecomposePolygonToSubPolygons()
         {
+            m_subPolygonList.Clear();
             Stack<PolygonDart> dartStack = new Stack<PolygonDart>();
             for (int i = 0; i < m_polygonDartList.Count; i++)
             {
@@ -640,7 +643,7 @@ namespace Bentley.Structural.PanelCreator
                         // A panel is removed only when every one of its nodes belongs to the
                         // opening. A panel sharing just some of those nodes stays.
                         if (compare == panelNodes.Count)
-                            m_panelList.RemoveAt(i);
+                            m_panelList.RemoveAt(i--);
                     }
                 }
             }

@@ -49,6 +49,24 @@ namespace Modelling.Tests.Panels
         }
 
         [Fact]
+        public void OpeningOverTwoNeighbouringPanelsRemovesBoth()
+        {
+            var zone = RectangularZone(6, 4);
+            zone.AddNode("N5", 2, 0, 0);
+            zone.AddNode("N6", 2, 4, 0);
+            zone.AddNode("N7", 4, 0, 0);
+            zone.AddNode("N8", 4, 4, 0);
+            zone.AddSegment("S5", "N5", "N6");
+            zone.AddSegment("S6", "N7", "N8");
+            zone.AddOpening("O1", new ZoneOpening(new List<string> { "N5", "N7", "N2", "N3", "N8", "N6" }));
+
+            Assert.True(zone.Discretize(0.001));
+            zone.FormPanels();
+
+            Assert.Equal(new[] { "N1", "N4", "N5", "N6" }, zone.Panels.Single().Nodes.Select(n => n.Id).OrderBy(id => id));
+        }
+
+        [Fact]
         public void NodeOutsideTheZoneIsRejected()
         {
             var zone = RectangularZone(6, 4);
