@@ -20,9 +20,9 @@ namespace Bentley.Structural.PanelCreator
 
 
             bool isCollinear = false;
-            // The cross product is not normalized, so its length grows with both edge lengths.
-            // Edges of 0.01 always pass, while long edges fail at smaller angles.
-            if (vecA.CrossProduct(vecB).IsWithinTolerance(vecC, tolerance))
+            // The cross product length divided by the first edge length is the distance of the
+            // third point from the line through the first two, compared against the tolerance.
+            if (vecA.CrossProduct(vecB).Magnitude <= tolerance * vecA.Magnitude)
                 isCollinear = true;
 
             return isCollinear;
@@ -74,8 +74,10 @@ namespace Bentley.Structural.PanelCreator
         /// </summary>
         public static bool IsLineOnPolygonBoundary(DPoint3d startNode, DPoint3d endNode, Polygon boundingPolygon)
         {
-            // Only the two endpoints are tested against the boundary; points between them are not.
-            if (!PolygonGeometry.IsPointOnBoundary(startNode, boundingPolygon) || !PolygonGeometry.IsPointOnBoundary(endNode, boundingPolygon))
+            // The two endpoints and the midpoint are tested against the boundary.
+            DPoint3d midNode = new DPoint3d((startNode.X + endNode.X) / 2, (startNode.Y + endNode.Y) / 2, (startNode.Z + endNode.Z) / 2);
+            if (!PolygonGeometry.IsPointOnBoundary(startNode, boundingPolygon) || !PolygonGeometry.IsPointOnBoundary(endNode, boundingPolygon)
+                || !PolygonGeometry.IsPointOnBoundary(midNode, boundingPolygon))
                 return false;
             else
                 return true;
