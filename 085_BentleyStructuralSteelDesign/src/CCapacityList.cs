@@ -47,11 +47,20 @@ namespace Bentley.Structural.SteelDesign
                     return;
                 }
 
-                // The first non-null capacity becomes critical without any comparison.
+                // When the cache is invalid, all set slots are rescanned to find the critical capacity.
                 if (m_cachedCriticalForceIndex == -2)
                 {
-                    m_cachedCriticalForceIndex = index;
-
+                    var criticalCapacityComparator = new CCriticalCapacityComparator();
+                    for (int i = 0; i < m_capacities.Length; i++)
+                    {
+                        criticalCapacityComparator.ConsiderCapacity(i, m_capacities[i]);
+                    }
+                    m_cachedCriticalForceIndex = criticalCapacityComparator.CriticalForceIndex;
+                    if (m_cachedCriticalForceIndex != index)
+                    {
+                        // Release references no longer needed by any critical capacity item
+                        value.ClearReferences();
+                    }
                 }
                 else
                 {
