@@ -102,7 +102,7 @@ namespace Bentley.Structural.SteelDesign
                         break;
                     }
                 }
-                if (!alreadyExistsInPreviousLocation)
+                if (!alreadyExistsInPreviousLocation && j < mLen)
                 {
                     int index = I[j];
                     CF temp = (CF)mForces[j];

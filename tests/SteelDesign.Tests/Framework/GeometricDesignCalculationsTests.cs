@@ -33,5 +33,22 @@ namespace SteelDesign.Tests.Framework
             Assert.Equal(10.0, calculations.GetAverageFlangeThickness(), 9);
             Assert.Equal(12.0, calculations.GetMaxSectionThickness(), 9);              // max(tf 10, tw 12)
         }
+
+        [Fact]
+        public void SortByLikelyWorstCase_TwoRecords_KeepsBoth()
+        {
+            // Record 0 holds the largest Mr (and the tie on Ms), record 1 the largest Mt: the
+            // component order Mr, Ms, Mt would ask for slot 2 of a two-record list.
+            var forces = new CForces<CForceBase>();
+            forces.Add(1).Mr = 10.0;
+            forces.Add(2).Mt = 5.0;
+
+            forces.SortByLikelyWorstCase();
+            forces.FinishedBuilding();
+
+            Assert.Equal(2, forces.Count);
+            Assert.Equal(1, forces[0].UID);
+            Assert.Equal(2, forces[1].UID);
+        }
     }
 }
