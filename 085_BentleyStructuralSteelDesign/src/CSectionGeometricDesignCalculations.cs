@@ -416,12 +416,12 @@ namespace Bentley.Structural.SteelDesign
 
         public override double GetClearDistanceBetweenFlanges()
         {
-            return mSection.H - 3 * mSection.tf;
+            return mSection.H - 2 * mSection.tf;
         }
 
         public override double GetClearDistanceBetweenWebs()
         {
-            return mSection.B - 3 * mSection.tw;
+            return mSection.B - 2 * mSection.tw;
         }
 
         public override double GetDistanceBetweenFlangeCentroids()
@@ -570,7 +570,7 @@ namespace Bentley.Structural.SteelDesign
 
         public override double GetClearDistanceBetweenWebs()
         {
-            // Only non-join segments with a nonzero R extent are considered here. The leftmost and
+            // Only non-join segments with a nonzero T extent are considered here. The leftmost and
             // rightmost are picked by the x of their midpoints. The strict comparisons keep the
             // first segment found when there is a tie.
             ISectionCustomSegment left  = null;
@@ -580,7 +580,7 @@ namespace Bentley.Structural.SteelDesign
             {
                 if (!segment.IsJoin)
                 {
-                    if (!segment.Delta.R.IsZero())
+                    if (!segment.Delta.T.IsZero())
                     {
                         if (left == null || GetMiddlePoint(segment).x.IsLessThan(GetMiddlePoint(left).x))
                         {

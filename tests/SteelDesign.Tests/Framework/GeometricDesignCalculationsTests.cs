@@ -35,6 +35,16 @@ namespace SteelDesign.Tests.Framework
         }
 
         [Fact]
+        public void Box_ClearDistancesTakeOffTwoWalls()
+        {
+            // H = 200, B = 100, tf = 8, tw = 6.
+            var calculations = new CSectionBoxGeometricDesignCalculations(SteelSectionsLibrary.Sections.CreateBoxShaped("B", 200, 100, 8, 6));
+
+            Assert.Equal(184.0, calculations.GetClearDistanceBetweenFlanges(), 9);     // 200 - 2 x 8
+            Assert.Equal(88.0, calculations.GetClearDistanceBetweenWebs(), 9);         // 100 - 2 x 6
+        }
+
+        [Fact]
         public void SortByLikelyWorstCase_TwoRecords_KeepsBoth()
         {
             // Record 0 holds the largest Mr (and the tie on Ms), record 1 the largest Mt: the
