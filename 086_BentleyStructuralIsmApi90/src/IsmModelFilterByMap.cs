@@ -237,6 +237,11 @@ namespace Bentley.Structural.Ism.Api_9_0
                 throw new ArgumentOutOfRangeException("ISM Type " + ismObjectType.ToString() + " has not been added via AddKeeperObjectType");
 
             m_keeperPropertyNames.Remove(ismObjectType);
+            if (ismObjectType == m_cachedLastObjectType)
+            {
+                m_cachedLastObjectType = IsmObjectType.Unset;
+                m_cachedKeeperPropertiesForLastObjectType = null;
+            }
         }
 
         /// <summary>
