@@ -36,6 +36,7 @@ namespace Bentley.LorneRia._3DRendering
             var vector = data.EndPoint - data.StartPoint;
             if (vector == DVector3d.Zero)
             {
+                m_gc.PopMatrix();
                 return;
             }
 
@@ -139,6 +140,7 @@ namespace Bentley.LorneRia._3DRendering
             var vector = data.EndPoint - data.StartPoint;
             if (vector == DVector3d.Zero)
             {
+                m_locator.PopMatrix();
                 return;
             }
 
