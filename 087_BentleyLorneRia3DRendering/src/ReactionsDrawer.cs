@@ -101,8 +101,12 @@ namespace Bentley.LorneRia._3DRendering
                     continue;
                 }
 
-                // Every label is placed at the reaction point itself.
-                m_gc.DrawText(valueData.Name + '=' + quantity.ToSmartString(), DPoint3d.Zero);
+                // A label is drawn only when both the drawer's and the data's flags are set. Every
+                // label is placed at the reaction point itself.
+                if (m_includeLabels && reactions.IncludeLabel)
+                {
+                    m_gc.DrawText(valueData.Name + '=' + quantity.ToSmartString(), DPoint3d.Zero);
+                }
 
                 switch (valueData.DataType)
                 {
