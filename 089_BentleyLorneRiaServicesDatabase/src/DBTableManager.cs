@@ -262,7 +262,14 @@ namespace Bentley.LorneRia.Services.Database
 
             string keyValue = string.IsNullOrEmpty(key) ? GetKeyName(properties) : key;
 
-            Guid guid = GetRow(table, keyValue, out bool isNewGuid);
+            bool isNewGuid = true;
+            Guid guid = Guid.Empty;
+            foreach (var found in table.Column<DataColumn<string>>(m_keyName).Find(keyValue))
+            {
+                guid = found;
+                isNewGuid = false;
+                break;
+            }
 
             if (isNewGuid)
                 return null;            
