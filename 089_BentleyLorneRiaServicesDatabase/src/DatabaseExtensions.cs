@@ -80,7 +80,7 @@ namespace Bentley.LorneRia.Services.Database
 
 			// The text is built as "number unit" with one space. A number that does not parse
 			// throws FormatException before TryParse runs.
-			if (Quantity.TryParse((double.Parse(svalue, NumberStyles.Any, CultureInfo.CurrentCulture) * factor).ToString() + ' ' + sunit,
+			if (Quantity.TryParse((double.Parse(svalue, NumberStyles.Any, CultureInfo.InvariantCulture) * factor).ToString() + ' ' + sunit,
 				GetParseOptions(property.KindOfQuantity), out q))
 			{
 				return q;
@@ -145,7 +145,7 @@ namespace Bentley.LorneRia.Services.Database
 						double result;
 						// String values that parse as numbers come back as double, and anything
 						// else as the original string.
-						if (double.TryParse(property.SValue, NumberStyles.Any, CultureInfo.CurrentCulture, out result))
+						if (double.TryParse(property.SValue, NumberStyles.Any, CultureInfo.InvariantCulture, out result))
 							return result;
 
 						return property.SValue;
