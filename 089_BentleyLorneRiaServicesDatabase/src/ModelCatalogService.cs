@@ -904,7 +904,7 @@ namespace Bentley.LorneRia.Services.Database
                 // be present.
                 if (point.IsEmpty()) continue;
 
-                var pointVal = DPoint2d.FromXY(point.X, point.Y);
+                var pointVal = DPoint2d.FromXY(point.X, point.Y) * Structural.Units.GlobalUnitSystem.Length.In;
                 insertionPoints.Add(pointLoc, pointVal);
             }
         }
