@@ -438,10 +438,16 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 return null;
             }
 
-            // Add record
-            var row = GetRow( table, 
-                              string.IsNullOrEmpty( key ) ? GetKeyName( properties ) : key, 
-                              out bool isNewGuid );
+            // Find record
+            Guid row = Guid.Empty;
+            bool isNewGuid = true;
+            foreach( var found in table.Column<DataColumn<string>>( m_keyName )
+                                       .Find( string.IsNullOrEmpty( key ) ? GetKeyName( properties ) : key ) )
+            {
+                row = found;
+                isNewGuid = false;
+                break;
+            }
             if ( isNewGuid )
             {
                 return null; // no record in the table!
