@@ -336,6 +336,8 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 {
                     // take the generic section properties and create it
                     var genericSection = CreateGenericSection(inputproperties);
+                    if (genericSection == null)
+                        return null;
                     // CreateGenericSection drops Shape, so only the file's geometry values drive
                     // this outline.
                     profileBoundaries = genericSection.Boundaries;
@@ -354,6 +356,8 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 // CreatePrismaticSection keeps only names in GeometryPropertyNames, so the file's
                 // non-geometry values do not affect the outline.
                 var prismaticSection = CreatePrismaticSection(geomOptions);
+                if (prismaticSection == null)
+                    return null;
                 profileBoundaries = prismaticSection.Boundaries;
             }
 
@@ -705,7 +709,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                         // When the height equals the flange width, the depth drives every size key
                         // and any width is ignored. For example, D 200 and WF 200 with depth 250
                         // set D, WF, B and W all to 250.
-                        if (((Quantity)HT).Value == ((Quantity)WF).Value)
+                        if (HT != null && WF != null && ((Quantity)HT).Value == ((Quantity)WF).Value)
                         {
                             if (depth != null)
                                 geomOptions = geomOptions.UpdateItem(depth, new[] { "D", "WF", "B", "W" });
