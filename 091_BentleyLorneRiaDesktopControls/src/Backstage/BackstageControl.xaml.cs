@@ -106,9 +106,11 @@ namespace Bentley.LorneRia.DesktopControls.Backstage
         private static void UpdateAccesItemList(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var backStageControl = d as BackstageControl;
-            // Each change appends new children to ListCollection; children added by earlier calls
-            // stay in place.
-            if (backStageControl == null) return; backStageControl.UpdateAccesItemList(e.NewValue as AccessItemBind[]);
+            // Each change replaces the children of ListCollection; children added by earlier calls
+            // are removed first.
+            if (backStageControl == null) return;
+            backStageControl.ListCollection.Children.Clear();
+            backStageControl.UpdateAccesItemList(e.NewValue as AccessItemBind[]);
         }
 
         /// <summary>
