@@ -104,7 +104,7 @@ namespace Bentley.LorneRia.DesktopControls.DisplayTable
         {
             RadGridView gridView = sender as RadGridView;
             List<string> selectItems = new List<string>(gridView.SelectedItems.Count);
-            foreach (DataRow selectedItem in gridView.SelectedItems)
+            foreach (DataRowView selectedItem in gridView.SelectedItems)
             {
                 selectItems.Add((string)selectedItem[0]);
             }
@@ -251,6 +251,11 @@ namespace Bentley.LorneRia.DesktopControls.DisplayTable
             }
             else
             {
+                if ((e.DataControl.ItemsSource as DataTable).Rows.Count == 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 m_isCustomSortingColumnInProcess = true;
                 // The grid's ItemsSource must be a DataTable.
                 DataView dataView = (e.DataControl.ItemsSource as DataTable).DefaultView;
