@@ -151,8 +151,9 @@ namespace Bentley.LorneRia.DesktopControls.Drawing
 
         private string BuildPenID(LineStyles lineStyle, LineWidth lineWidth, double lineScale, RGBAColor color)
         {
-            return lineStyle.ToString() + lineWidth.ToString() + lineScale.ToString() + color.alpha.ToString() +
-                   color.red.ToString() + color.green.ToString() + color.blue.ToString();
+            return lineStyle.ToString() + "|" + lineWidth.ToString() + "|" + lineScale.ToString() + "|" +
+                   color.alpha.ToString() + "|" + color.red.ToString() + "|" + color.green.ToString() + "|" +
+                   color.blue.ToString();
         }
 
         private Color PenColorToMediaColor(RGBAColor penColor)
