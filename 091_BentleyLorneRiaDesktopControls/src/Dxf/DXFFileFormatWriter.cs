@@ -76,9 +76,10 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
         {
             switch (textJustification)
             {
-                case VerticalTextAlignment.Baseline:    return 1;
-                case VerticalTextAlignment.Top:         return 2;
-                case VerticalTextAlignment.Bottom:      return 3;
+                case VerticalTextAlignment.Baseline:    return 0;
+                case VerticalTextAlignment.Top:         return 3;
+                case VerticalTextAlignment.Bottom:      return 1;
+                case VerticalTextAlignment.Center:      return 2;
                 default:                                return 0;
             }
         }

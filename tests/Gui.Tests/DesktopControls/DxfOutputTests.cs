@@ -160,6 +160,23 @@ namespace Gui.Tests.DesktopControls
             Assert.Equal("10", Value(entities[2], 10));
         }
 
+        [Theory]
+        [InlineData(VerticalTextAlignment.Baseline, "0")]
+        [InlineData(VerticalTextAlignment.Bottom, "1")]
+        [InlineData(VerticalTextAlignment.Center, "2")]
+        [InlineData(VerticalTextAlignment.Top, "3")]
+        public void TextKeepsItsVerticalAlignment(VerticalTextAlignment vertical, string code)
+        {
+            var drawer = new DXFDrawer();
+            drawer.TextAlignment(HorizontalTextAlignment.Left, vertical);
+            drawer.Begin(Element.Text);
+            drawer.Text("Bolt M16");
+            drawer.Vertex(1, 1);
+            drawer.End();
+
+            Assert.Equal(code, Value(Entities(Export(drawer))[0], 73));
+        }
+
         [Fact]
         public void AVertexOutsideACommandIsRefused()
         {
