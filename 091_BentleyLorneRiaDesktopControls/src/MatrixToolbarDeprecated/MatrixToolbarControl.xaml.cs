@@ -232,13 +232,14 @@ namespace Bentley.LorneRia.DesktopControls.MatrixToolbarDeprecated
             
             foreach (IMatrixItem Item in SubItem.Content)
             {
-                if (FindSubItem(Item, Command) != null)
+                IMatrixItem FoundItem = FindSubItem(Item, Command);
+                if (FoundItem != null)
                 {
-                    return Item;
+                    return FoundItem;
                 }
             }
 
-            m_matrixStack.Clear();
+            m_matrixStack.Pop();
             return null;
         }
         
