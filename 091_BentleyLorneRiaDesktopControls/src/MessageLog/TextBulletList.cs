@@ -29,7 +29,8 @@ namespace Bentley.LorneRia.DesktopControls.MessageLog
             DependencyProperty.Register(
                 "Title",
                 typeof(string),
-                typeof(TextBulletList));
+                typeof(TextBulletList),
+                new FrameworkPropertyMetadata((string)null, FrameworkPropertyMetadataOptions.AffectsMeasure));
 
         /// <summary>
         /// The Dependency Property for the text size
@@ -405,8 +406,8 @@ namespace Bentley.LorneRia.DesktopControls.MessageLog
         /// <returns>Pixel scaling size of the control.</returns>
         protected override Size MeasureOverride(Size availableSize)
         {
-            // Only TextCollection, TextMaxWidth and IconContainerSize request a new measure when
-            // changed. Changes to Title, colours, TextSize, Icon or IsActionEnabled are drawn on
+            // Only TextCollection, TextMaxWidth, IconContainerSize, Title and IsActionEnabled
+            // request a new measure when changed. Changes to colours, TextSize or Icon are drawn on
             // the next measure.
             if (availableSize.Width == double.PositiveInfinity)
             {
@@ -415,10 +416,11 @@ namespace Bentley.LorneRia.DesktopControls.MessageLog
                 return Size.Empty;
             }
 
-            // An empty or whitespace Title gives no size and rebuilds nothing. Detail lines are
-            // therefore never shown without a title.
+            // An empty or whitespace Title gives no size and removes any previous drawing. Detail
+            // lines are therefore never shown without a title.
             if (string.IsNullOrWhiteSpace(this.Title))
             {
+                this.mVisualElements.Clear();
                 return Size.Empty;
             }
 
@@ -574,6 +576,7 @@ namespace Bentley.LorneRia.DesktopControls.MessageLog
         private void EnableAction(bool isEnabled)
         {
             this.m_isActionEnabled = isEnabled;
+            this.InvalidateMeasure();
         }
 
         /// <summary>
