@@ -34,6 +34,7 @@ namespace Bentley.LorneRia.DesktopControls.ModelImage
             MemoryStream lMemStream = new MemoryStream();
             lMemStream.SetLength(0);
             lMemStream.Write(Bytes, 0, Bytes.Length);
+            lMemStream.Position = 0;
             return BitmapFrame.Create(lMemStream);
         }
 
