@@ -66,6 +66,7 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
 
             // create new report
             m_ctrl.CreateReport();
+            m_ctrl.Report.PreviewReportConfiguration = m_config;
             // The renderer outlives each report, so it is pointed at this driver again and its
             // position reset before new content.
             m_renderer.Driver = this;
