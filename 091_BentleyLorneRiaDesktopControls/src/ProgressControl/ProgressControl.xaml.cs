@@ -264,6 +264,7 @@ namespace Bentley.LorneRia.DesktopControls.ProgressControl
         {
             MemoryStream ms = new MemoryStream();
             icon.Save(ms);
+            ms.Position = 0;
             BitmapDecoder decoder = BitmapDecoder.Create(ms, BitmapCreateOptions.DelayCreation, BitmapCacheOption.Default);
             BitmapFrame frame = decoder.Frames.FirstOrDefault(f => f.Width == size) ?? decoder.Frames.OrderBy(f => f.Width).First();
             return frame;
