@@ -200,6 +200,7 @@ namespace Bentley.LorneRia.DesktopControls.PropertyDataEditor
             item0.Hint = item.Hint;
             item0.IsUndefined = item.IsUndefined;
             item0.Height = multiLinesItemHeight;
+            item0.InvalidateItems = item.InvalidateItems;
             notifier.NotifyHandler += item0.NotifyChange;
             item.NotifyHandler += item0.NotifyChange;
             arrayOfControl.AddList(item0);
