@@ -61,7 +61,7 @@ namespace Bentley.LorneRia.DesktopControls.PropertyTree
                 return;
             }
 
-            double extraImageSpace = Math.Max(0, drawing.Bounds.Height) / 2;
+            double extraImageSpace = Math.Max(0, drawingNode.GeometryNode.Height - drawing.Bounds.Height) / 2;
             m_render.PushTransform(new TranslateTransform(drawingNode.ImageStartPoint.X, drawingNode.ImageStartPoint.Y + extraImageSpace));
             // The finally pairs every PushTransform with a Pop, even if drawing throws, so later
             // drawing is not left shifted.
