@@ -156,7 +156,11 @@ namespace Bentley.LorneRia.DesktopControls.PropertyTree
             var rect = m_items[position].DataRect;
 
             // Shifts the rect back into panel coordinates, below the header.
-            rect.Offset(0, m_headingSize.Height);
+            if (!rect.IsEmpty)
+            {
+                rect.Offset(0, m_headingSize.Height);
+            }
+
             return rect;
         }
     }
