@@ -55,7 +55,7 @@ namespace Bentley.LorneRia.DesktopControls.PropertyTree
             if (item is PropertyListDataItem)
             {
                 if ((item as PropertyListDataItem).ListItemType != ListItemType.DropDownList
-                    || (item as PropertyListDataItem).ListItemType != ListItemType.DropDownCombo
+                    && (item as PropertyListDataItem).ListItemType != ListItemType.DropDownCombo
                     || item is PropertyListBoxDataItem)
                 {
                     if (multiLinesItemHeight > 0)
