@@ -115,7 +115,7 @@ namespace Bentley.LorneRia.DesktopControls.RegionZonesControl.View
 
 		/// <summary>
 		/// With no later active zone, this hands off to the next region through MoveDownZone.
-		/// Otherwise it moves to the zone directly after this one.
+		/// Otherwise it moves to the next active zone after this one.
 		/// </summary>
 		private void ZoneControlView_MoveDownAfterLastField(object sender, MoveAfterLastFieldEventArgs e)
 		{
@@ -129,12 +129,15 @@ namespace Bentley.LorneRia.DesktopControls.RegionZonesControl.View
 				return;
 			}
 
-			mZoneViewList[index + 1].MoveToFirstField();
+			int next = index + 1;
+			while (!mZoneViewList[next].IsZoneActive())
+				next++;
+			mZoneViewList[next].MoveToFirstField();
 		}
 
 		/// <summary>
-		/// At the first zone, this hands off to the region above through MoveUpZone. Otherwise it
-		/// moves to the previous zone's last field.
+		/// With no earlier active zone, this hands off to the region above through MoveUpZone.
+		/// Otherwise it moves to the last field of the previous active zone.
 		/// </summary>
 		private void ZoneControlView_MoveUpAfterFirstField(object sender, MoveAfterLastFieldEventArgs e)
 		{
@@ -142,13 +145,17 @@ namespace Bentley.LorneRia.DesktopControls.RegionZonesControl.View
 			if (index == -1)
 				return;
 
-			if (index == 0)
+			int previous = index - 1;
+			while (previous >= 0 && !mZoneViewList[previous].IsZoneActive())
+				previous--;
+
+			if (previous < 0)
 			{
 				OnMoveUpZone(e);
 				return;
 			}
 
-			mZoneViewList[index - 1].MoveToLastField();
+			mZoneViewList[previous].MoveToLastField();
 		}
 
 		/// <summary>
