@@ -72,6 +72,7 @@ namespace Bentley.LorneRia.DesktopControls.Backstage
         {
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             icon.Save(ms);
+            ms.Position = 0;
 
             System.Windows.Media.Imaging.BitmapDecoder originalIcon = System.Windows.Media.Imaging.BitmapDecoder.Create(
                 ms,

@@ -42,6 +42,7 @@ namespace Bentley.LorneRia.DesktopControls.RibbonToolbar
         {
             var iconStream = new MemoryStream();
             icon.Save(iconStream);
+            iconStream.Position = 0;
             BitmapDecoder iconDecoder = BitmapDecoder.Create(iconStream, BitmapCreateOptions.DelayCreation, BitmapCacheOption.Default);
             // Frame Width is in device-independent units, which equal pixels at 96 DPI. Without an
             // exact match the smallest frame is used: an icon with 16, 24 and 48 frames asked for
