@@ -189,7 +189,7 @@ namespace Bentley.LorneRia.DesktopControls.TabSelector
 
 				// Si no se encontro el item, inspeccionar los items del panel
 				ISelectorItem[] lItems = libSecondaryList.ItemsSource as ISelectorItem[];
-				if (lItems == null)
+				if (lItems == null || !object.ReferenceEquals(lItems, lTab.Content))
 					continue;
 
 				foreach (ISelectorItem lItem in lItems)
