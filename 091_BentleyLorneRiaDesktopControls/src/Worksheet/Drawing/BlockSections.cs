@@ -165,7 +165,7 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet.Drawing
         {
             get
             {
-                return m_blockAreaTemp.Capacity;
+                return m_blockAreaTemp.Count;
             }
         }
 
