@@ -24,7 +24,7 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet.Headings
 
         public IEnumerator GetEnumerator()
         {
-            return mData.GetEnumerator();
+            return (mData ?? new HeadingGroupDefinition[0]).GetEnumerator();
         }
     }
 }
