@@ -2210,7 +2210,7 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
 
             if (OldCollection != null)
             {
-                collectionView.CollectionChanged -= OnSourceCollectionChanged;
+                CollectionViewSource.GetDefaultView(OldCollection).CollectionChanged -= OnSourceCollectionChanged;
                 UnRegisterItemsPropertyChanged(OldCollection);
             }
             if (NewCollection != null)
