@@ -1337,7 +1337,7 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
             {
                 if (deletedItems)
                 {
-                    m_dataChangeHandler.RemoveItems(modifiedItmes.ToArray());
+                    m_dataChangeHandler.ModifiedItems(modifiedItmes.ToArray());
                 }
 
                 OnEndTransaction();
