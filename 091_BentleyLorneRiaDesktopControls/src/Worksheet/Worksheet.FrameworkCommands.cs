@@ -2005,8 +2005,8 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
                             if (Row >= 0 && Row < mCollectionView.Count)
                             {
                                 object RowItem = mCollectionView.GetItemAt(Row);
-                                // The ID value is cast to int, so the ID column must hold ints.
-                                int ID = (int)mColumns.IdColumn.GetDataValue(RowItem);
+                                // A stored ID value is cast to int, so a non-autonumeric ID column must hold ints.
+                                int ID = mColumns.IdColumn.Autonumeric ? Row + 1 : (int)mColumns.IdColumn.GetDataValue(RowItem);
                                 m_multipleHighlighting.AddItem(Row, ID);
                             }
                         }

@@ -1004,9 +1004,10 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
 
         private void OnExecuteSortByIndex()
         {
+            mCollectionView.SortDescriptions.Clear();
             if (m_sortAscending)
             {
-                mCollectionView.SortDescriptions.Add(new SortDescription(mColumns.IdColumn.Name, ListSortDirection.Ascending));
+                mCollectionView.SortDescriptions.Add(new SortDescription(mColumns.IdColumn.Name, ListSortDirection.Descending));
                 m_sortAscending = false;
             }
             else
@@ -1046,8 +1047,8 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
                     object RowItem = GetGlobalItem(Row);
                     if (value.Equals(column.GetDataValue(RowItem)))
                     {
-                        // The ID value is cast to int, so the ID column must hold ints.
-                        m_multipleHighlighting.AddItem(Row, (int)mColumns.IdColumn.GetDataValue(RowItem));
+                        // A stored ID value is cast to int, so a non-autonumeric ID column must hold ints.
+                        m_multipleHighlighting.AddItem(Row, mColumns.IdColumn.Autonumeric ? Row + 1 : (int)mColumns.IdColumn.GetDataValue(RowItem));
                     }
                 }
                 SetBlockSections();
@@ -1063,7 +1064,7 @@ namespace Bentley.LorneRia.DesktopControls.Worksheet
                 {
                     if (value.Equals(column.GetDataValue(RowItem)))
                     {
-                        ids.Add((int)mColumns.IdColumn.GetDataValue(RowItem));
+                        ids.Add(mColumns.IdColumn.Autonumeric ? Row + 1 : (int)mColumns.IdColumn.GetDataValue(RowItem));
                     }
                 }
             }
