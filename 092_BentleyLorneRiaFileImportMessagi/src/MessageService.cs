@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 
@@ -28,7 +29,10 @@ namespace Bentley.LorneRia.FileImportMessaging
                 var listener = OperationContext.Current.GetCallbackChannel<IMessageServiceCallback> ();
                 if (listener != null)
                     {
-                    m_subscribers.Add (listener);
+                    lock (m_subscribers)
+                        {
+                        m_subscribers.Add (listener);
+                        }
                     }
 
                 return true;
@@ -41,52 +45,57 @@ namespace Bentley.LorneRia.FileImportMessaging
 
         internal void ShowMessage (string message)
             {
-            // Subscribers are never removed; a callback that throws, such as one to a closed
-            // client, ends the loop for later ones.
-            foreach (var subscriber in m_subscribers)
+            // A subscriber whose callback throws, such as one to a closed client, is removed;
+            // later ones are still notified.
+            Notify (subscriber => subscriber.OnShowMessage (message));
+            }
+
+        private void Notify (Action<IMessageServiceCallback> notify)
+            {
+            List<IMessageServiceCallback> subscribers;
+            lock (m_subscribers)
                 {
-                subscriber.OnShowMessage (message);
+                subscribers = new List<IMessageServiceCallback> (m_subscribers);
+                }
+            foreach (var subscriber in subscribers)
+                {
+                try
+                    {
+                    notify (subscriber);
+                    }
+                catch
+                    {
+                    lock (m_subscribers)
+                        {
+                        m_subscribers.Remove (subscriber);
+                        }
+                    }
                 }
             }
 
         internal void ShowProgress (int progress)
             {
-            foreach (var subscriber in m_subscribers)
-                {
-                subscriber.OnProgress (progress);
-                }
+            Notify (subscriber => subscriber.OnProgress (progress));
             }
 
         internal void StartProcess ()
             {
-            foreach (var subscriber in m_subscribers)
-                {
-                subscriber.OnStartProcess ();
-                }
+            Notify (subscriber => subscriber.OnStartProcess ());
             }
 
         internal void EndProcess ()
             {
-            foreach (var subscriber in m_subscribers)
-                {
-                subscriber.OnEndProcess ();
-                }
+            Notify (subscriber => subscriber.OnEndProcess ());
             }
 
         internal void CancelProcess ()
             {
-            foreach (var subscriber in m_subscribers)
-                {
-                subscriber.OnCancelProcess ();
-                }
+            Notify (subscriber => subscriber.OnCancelProcess ());
             }
 
         internal void Ping ()
             {
-            foreach (var subscriber in m_subscribers)
-                {
-                subscriber.OnPing ();
-                }
+            Notify (subscriber => subscriber.OnPing ());
             }
         }
     }

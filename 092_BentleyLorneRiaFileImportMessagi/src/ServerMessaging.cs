@@ -98,7 +98,8 @@ namespace Bentley.LorneRia.FileImportMessaging
             if (!IpcEnabled)
                 return;
 
-            // Hosted subscribers go first; an exception there skips the remote call.
+            // Hosted subscribers go first; one whose callback fails is dropped and the remote call
+            // still follows.
             if (m_messageService != null)
                 m_messageService.ShowMessage (message);
 
