@@ -82,7 +82,7 @@ namespace Bentley.LorneRia.FileImportMessaging
             try
                 {
                 // Close may throw if the host faulted; Abort then tears it down without waiting.
-                if (m_host.State == CommunicationState.Opened)
+                if (m_host != null && m_host.State == CommunicationState.Opened)
                     {
                     m_host.Close ();
                     }
