@@ -45,7 +45,7 @@ namespace Bentley.LorneRia.Services.HealingTools
             var colinearGroups = GenerateColinearGroups(sourceMembers, tol);
 
             // This must run before filtering, because FilterMembers walks NextMember links from
-            // the first member and those links are only set here.
+            // the first member of each chain and those links are only set here.
             RearrangeColinearMembersInGroup(colinearGroups);
 
             List<ColinearMemberGroup> finalGroups = new List<ColinearMemberGroup>();
@@ -176,8 +176,7 @@ namespace Bentley.LorneRia.Services.HealingTools
         }
 
         /// <summary>
-        /// The group's list is replaced by the chain order, so members that cannot be reached from
-        /// the chosen start member drop out of the group.
+        /// The group's list is replaced by the chain order; every member of the group stays in it.
         /// </summary>
         private void RearrangeColinearMembersInGroup(List<ColinearMemberGroup> colinearMemberGroups)
         {
@@ -229,33 +228,35 @@ namespace Bentley.LorneRia.Services.HealingTools
             // final rearranged list
             List<SortedMember> finalList = new List<SortedMember>();
 
-            // The start is the first member with no predecessor. If there is a gap in the line
-            // there are several such members, and only the run from the first one is kept. If
-            // every member has a predecessor, the result is empty.
-            SortedMember start = null;
+            HashSet<SortedMember> visited = new HashSet<SortedMember>();
+
+            // Chains are collected from each member with no predecessor, in list order; members
+            // left over then start chains of their own. A link to a member already collected is
+            // cut, so every member appears exactly once.
             foreach (var mbr in members)
             {
                 if (mbr.PrevMember == null)
                 {
-                    start = mbr;
-                    break;
+                    AppendChain(mbr, finalList, visited);
                 }
             }
-            if (start != null)
+            foreach (var mbr in members)
             {
-                finalList.Add(start);
-            }
-
-            // Follows NextMember links, so each member appears once, in order from the start.
-            for (var curr = start; curr != null; /*intentionally left*/)
-            {
-                if (curr.NextMember != null)
-                {
-                    finalList.Add(curr.NextMember);
-                }
-                curr = curr.NextMember;
+                AppendChain(mbr, finalList, visited);
             }
             return finalList;
+        }
+
+        private void AppendChain(SortedMember start, List<SortedMember> finalList, HashSet<SortedMember> visited)
+        {
+            for (var curr = start; curr != null && visited.Add(curr); curr = curr.NextMember)
+            {
+                finalList.Add(curr);
+                if (curr.NextMember != null && visited.Contains(curr.NextMember))
+                {
+                    curr.NextMember = null;
+                }
+            }
         }
 
         /// <summary>
@@ -273,8 +274,10 @@ namespace Bentley.LorneRia.Services.HealingTools
 
             Dictionary<int, Guid> memberIdGroupIdMap = new Dictionary<int, Guid>();
 
-            // Members[0] is the chain start, because RearrangeColinearMembersInGroup ran first.
-            for (var curr = grp.Members[0]; curr != null; /*intentionally left*/)
+            // Members holds the chains in order, because RearrangeColinearMembersInGroup ran first;
+            // each member not yet placed starts the walk of its own chain.
+            foreach (var first in grp.Members)
+            for (var curr = memberIdGroupIdMap.ContainsKey(first.CurMember.ID) ? null : first; curr != null; /*intentionally left*/)
             {
                 Guid groupId = Guid.Empty;
                 // A member is already mapped when the previous step placed it; only the first

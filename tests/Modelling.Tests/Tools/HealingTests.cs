@@ -52,15 +52,15 @@ namespace Modelling.Tests.Tools
         }
 
         [Theory]
-        [InlineData("1", 2)]
-        [InlineData("1.5", 3)]
-        public void ParallelMemberJoinsTheLineOnlyWithinTolerance(string offset, int groups)
+        [InlineData("1", "2 1 3|5|4")]
+        [InlineData("1.5", "2 1 3|4|5")]
+        public void ParallelMemberJoinsTheLineOnlyWithinTolerance(string offset, string groups)
         {
-            // Within tolerance it joins the line's group, where no chain reaches it.
+            // Within tolerance it joins the line's group, where no chain reaches it, so it comes out
+            // as a run of its own beside the line's run.
             var collated = Heal(Line.Concat(new[] { "member 3 3 4 W200 STEEL", "node 6 0 " + offset + " 0", "node 7 2000 " + offset + " 0", "member 5 6 7 W200 STEEL" }).ToArray());
 
-            Assert.Equal(groups, collated.Count);
-            Assert.Equal(new[] { 2, 1, 3 }, collated[0].Select(m => m.ID));
+            Assert.Equal(groups, string.Join("|", collated.Select(g => string.Join(" ", g.Select(m => m.ID)))));
         }
     }
 
