@@ -146,6 +146,10 @@ namespace Bentley.LorneRia.Import
             {
                 var pad = reader.ReadBytes(388);
             }
+            else
+            {
+                throw new InvalidDataException(string.Format("Unsupported file version {0} or signature {1}.", nVersion, nSignature));
+            }
         }
 
         /// <summary>
