@@ -62,7 +62,8 @@ namespace Bentley.LorneRia.Import
 			finally
 			{
 				// Closing flushes the buffered text. Output that was not flushed is lost.
-				FileWriter.Close();
+				if (FileWriter != null)
+					FileWriter.Close();
 			}
 		}
 
