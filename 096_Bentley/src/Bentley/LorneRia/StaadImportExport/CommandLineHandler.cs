@@ -183,8 +183,9 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             string fileDir = Path.GetDirectoryName(primaryFile);
             string filename = Path.GetFileNameWithoutExtension(primaryFile);
-            // Joins with a backslash, e.g. work\frame.stdp gives work\frame.log.
-            return $"{fileDir}\\{filename}.log";
+            // Path.Combine joins them, e.g. work\frame.stdp gives work\frame.log, and a bare
+            // frame.stdp gives frame.log in the current directory.
+            return Path.Combine(fileDir, filename + ".log");
         }
 
         private bool TryGetPrimaryInputFile(string arg, out string primaryfile)
