@@ -124,6 +124,14 @@ namespace Modelling.Tests.StaadExport
         }
 
         [Fact]
+        public void TheAashto2000ZResponseModificationFactorIsWrittenAsRz()
+        {
+            var parameters = SeismicDefinitionParams.GetParameters(Bentley.LorneRia.Services.ModelData.SeismicCodeType.Aashto00);
+
+            Assert.Equal("ResponseModificationFactorZ", parameters["RZ"]);
+        }
+
+        [Fact]
         public void AHandlerWithoutAuthorizationCreatesAndOpensNoModel()
         {
             var handler = new StaadHandler();

@@ -249,7 +249,7 @@ namespace Bentley.LorneRia.StaadImportExport
                         paramResults.Add("A", "ZoneCoefficient");
                         paramResults.Add("Q", "StructuralQualityFactor");
                         paramResults.Add("RX", "ResponseModificationFactorX");
-                        paramResults.Add("FZ", "ResponseModificationFactorZ");
+                        paramResults.Add("RZ", "ResponseModificationFactorZ");
                         paramResults.Add("STYP", "SoilProfileType");
                         paramResults.Add("CT", "CTValueWithoutStar");
                         paramResults.Add("CRD", "CriticalDampingFactor");
