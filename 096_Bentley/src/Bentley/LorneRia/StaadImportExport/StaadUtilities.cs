@@ -60,8 +60,8 @@ namespace Bentley.LorneRia.StaadImportExport
     }
 
     /// <summary>
-    /// A single instance serves every client, so all callers share one subscriber list. Nothing in
-    /// this class ever removes an entry, so the list only grows.
+    /// A single instance serves every client, so all callers share one subscriber list. An entry is
+    /// removed when its client's channel closes or faults.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class MessageService : IMessageService
@@ -82,7 +82,17 @@ namespace Bentley.LorneRia.StaadImportExport
                 IMessageServiceCallback callback = OperationContext.Current.GetCallbackChannel<IMessageServiceCallback>();
                 if (callback != null)
                 {
-                    this.m_subscribers.Add(callback);
+                    lock (this.m_subscribers)
+                    {
+                        this.m_subscribers.Add(callback);
+                    }
+                    ICommunicationObject channel = callback as ICommunicationObject;
+                    if (channel != null)
+                    {
+                        EventHandler remove = (sender, e) => { lock (this.m_subscribers) { this.m_subscribers.Remove(callback); } };
+                        channel.Closed += remove;
+                        channel.Faulted += remove;
+                    }
                 }
                 // This returns true even when no callback was added. A client that subscribes
                 // twice is stored twice and gets every notification twice.
@@ -94,11 +104,19 @@ namespace Bentley.LorneRia.StaadImportExport
             }
         }
 
+        private IList<IMessageServiceCallback> Snapshot()
+        {
+            lock (this.m_subscribers)
+            {
+                return this.m_subscribers.ToList();
+            }
+        }
+
         internal void ShowMessage(string message)
         {
             // Subscribers are called in the order they subscribed. An exception from one callback
             // leaves the later ones unnotified for this call.
-            foreach (IMessageServiceCallback subscriber in this.m_subscribers)
+            foreach (IMessageServiceCallback subscriber in this.Snapshot())
             {
                 subscriber.OnShowMessage(message);
             }
@@ -106,7 +124,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
         internal void ShowProgress(int progress)
         {
-            foreach (IMessageServiceCallback subscriber in this.m_subscribers)
+            foreach (IMessageServiceCallback subscriber in this.Snapshot())
             {
                 subscriber.OnProgress(progress);
             }
@@ -114,7 +132,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
         internal void StartProcess()
         {
-            foreach (IMessageServiceCallback subscriber in this.m_subscribers)
+            foreach (IMessageServiceCallback subscriber in this.Snapshot())
             {
                 subscriber.OnStartProcess();
             }
@@ -122,7 +140,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
         internal void EndProcess()
         {
-            foreach (IMessageServiceCallback subscriber in this.m_subscribers)
+            foreach (IMessageServiceCallback subscriber in this.Snapshot())
             {
                 subscriber.OnEndProcess();
             }
@@ -130,7 +148,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
         internal void CancelProcess()
         {
-            foreach (IMessageServiceCallback subscriber in this.m_subscribers)
+            foreach (IMessageServiceCallback subscriber in this.Snapshot())
             {
                 subscriber.OnCancelProcess();
             }
