@@ -132,6 +132,20 @@ namespace Modelling.Tests.StaadExport
         }
 
         [Fact]
+        public void ASpringOfZeroStiffnessIsWrittenAsAFreeDirection()
+        {
+            var writer = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(StaadWriter));
+            var getDof = typeof(StaadWriter).GetMethod("GetDOFInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var zero = new Bentley.LorneRia.Services.ModelData.Node().TranslationSpringX;
+            object[] spring = { Bentley.LorneRia.Services.ModelData.RestraintType.Spring, zero, null, null };
+            object[] free = { Bentley.LorneRia.Services.ModelData.RestraintType.Free, zero, null, null };
+            getDof.Invoke(writer, spring);
+            getDof.Invoke(writer, free);
+
+            Assert.Equal(new[] { free[2], free[3] }, new[] { spring[2], spring[3] });
+        }
+
+        [Fact]
         public void AHandlerWithoutAuthorizationCreatesAndOpensNoModel()
         {
             var handler = new StaadHandler();

@@ -256,12 +256,12 @@ namespace Bentley.LorneRia.StaadImportExport
                 }
                 case RestraintType.Spring:
                 {
-                    // A spring whose stiffness is within tolerance of zero is written as released
-                    // with no spring, the same as Fixed. Only a spring above tolerance gives
+                    // A spring whose stiffness is within tolerance of zero is written with
+                    // release 0 and no spring, the same as Free. Only a spring above tolerance gives
                     // release 0 and its stiffness in springSpec.
                     if (springStiffeness.IsLessThanTolerance())
                     {
-                        releaseSpec = 1;
+                        releaseSpec = 0;
                         springSpec = 0;
                     }
                     else
