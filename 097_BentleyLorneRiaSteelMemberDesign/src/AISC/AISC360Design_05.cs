@@ -59,7 +59,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
         /// <summary>
         /// Which member field is set depends on both the section type and the MBMA flag. Other
-        /// section types set neither field and leave any member from an earlier call in place.
+        /// section types create a plain member.
         /// </summary>
         public IAISCMember CreateMemberDesign(DesignStationAISC station,  Quantity MemberLength, MemberSectionType memberSectionType )
         {
@@ -76,11 +76,16 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                         // The as cast yields null when the section is not an ISectionBuiltUpI, and
                         // that null is passed on to the library.
                         m_taperedMember = m_code.CreateTaperedMember(station.Section as ISectionBuiltUpI, station.Material, (double)MemberLength.Value);
+                        m_member = null;
                     }
                     else
                     {
                         m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
                     }
+                    break;
+
+                default:
+                    m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
                     break;
             }
             return (AISC360Design_05)this;
@@ -108,9 +113,10 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         {
             get
             {
-                // Returns null rather than throwing when only a tapered member exists.
+                // When only a tapered member exists its criteria are returned, and null when
+                // there is no member at all.
                 if (m_member == null)
-                    return null;
+                    return m_taperedMember == null ? null : m_taperedMember.Criteria;
 
                 return m_member.Criteria;
             }

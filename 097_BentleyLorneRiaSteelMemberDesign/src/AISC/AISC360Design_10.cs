@@ -59,7 +59,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
 
         /// <summary>
         /// Which member field is set depends on both the section type and the MBMA flag. Other
-        /// section types set neither field and leave any member from an earlier call in place.
+        /// section types create a plain member.
         /// </summary>
         public IAISCMember CreateMemberDesign(DesignStationAISC station,  Quantity MemberLength, MemberSectionType memberSectionType)
         {
@@ -81,6 +81,10 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                     {
                         m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
                     }
+                    break;
+
+                default:
+                    m_member = m_code.CreateMember(station.Section, station.Material, (double)MemberLength.Value);
                     break;
             }
             return (AISC360Design_10)this;
