@@ -76,6 +76,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                         // The as cast yields null when the section is not an ISectionBuiltUpI, and
                         // that null is passed on to the library.
                         m_taperedMember = m_code.CreateTaperedMember(station.Section as ISectionBuiltUpI, station.Material, (double)MemberLength.Value);
+                        m_member = null;
                     }
                     else
                     {
@@ -112,9 +113,10 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         {
             get
             {
-                // Returns null rather than throwing when only a tapered member exists.
+                // When only a tapered member exists its criteria are returned, and null when
+                // there is no member at all.
                 if (m_member == null)
-                    return null;
+                    return m_taperedMember == null ? null : m_taperedMember.Criteria;
 
                 return m_member.Criteria;
             }
