@@ -195,7 +195,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                     criticalForce, DataType.Ratio);
             }
 
-            if (GetCapacities().PhiMnFlangeLocalBucklingr != null)
+            if (GetCapacities().PhiMnFlangeLocalBucklingt != null)
             {
                 m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_FLB, GetCapacities().PhiMnFlangeLocalBucklingt,
                     criticalForce, DataType.Ratio);
@@ -240,7 +240,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
             // instead of the principal-axis Mrt reported above.
             if (GetCapacitiesLocal().PhiMnYieldingt != null)
             {
-                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_YIELDING_GEOMETRIC_AXIS, GetCapacitiesLocal().PhiMnYieldingr,
+                m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_AISC_PHI_YIELDING_GEOMETRIC_AXIS, GetCapacitiesLocal().PhiMnYieldingt,
                     criticalForce, DataType.Ratio);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_AISC_MR_AMP, GetMomentAmplification().MrtLocal,
                     criticalForce, DataType.Ratio);
