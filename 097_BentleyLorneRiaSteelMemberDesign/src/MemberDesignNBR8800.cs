@@ -8,7 +8,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
 {
 	/// <summary>
 	/// Designs a member station by station. The highest ratio, with its combination, status and
-	/// references, is kept across all stations of every Run made on this instance.
+	/// references, is kept across all stations of one Run and reset when the next Run starts.
 	/// </summary>
 	public class MemberDesignNBR8800 : Bentley.LorneRia.Services.IServiceProvider
 	{
@@ -140,6 +140,11 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
 		public virtual void Run(NBRMemberData member)
 		{
+			m_member = null;
+			m_maxRatio = 0;
+			m_criticalCombo = 0;
+			m_designStatus = default(DesignStatus);
+			m_refereces = null;
 			foreach(DesignStationNBR station in member.Stations)
 			{
 				// Must run before Design, so that m_member exists and carries this station's

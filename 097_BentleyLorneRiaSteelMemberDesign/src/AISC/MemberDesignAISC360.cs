@@ -261,6 +261,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         /// </summary>
         public virtual void Run(AISCMemberData member)
         {
+            m_member = null;
+            m_maxRatio = 0;
+            m_criticalCombo = 0;
+            m_designStatus = default(DesignStatus);
+            m_refereces = null;
             foreach (DesignStationAISC station in member.Stations)
             {
                 UpdateMemberDesign(station, member.MemberSectionType, member.Length);

@@ -53,8 +53,8 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
         }
 
         /// <summary>
-        /// The member design is built once, from the first station and length, and reused for every
-        /// later station and every later Run on this instance.
+        /// The member design is built once per Run, from the first station and length, and reused
+        /// for every later station of that Run.
         /// </summary>
         private void UpdateMemberDesign(DesignStationAISI station, Quantity length)
         {
@@ -100,13 +100,17 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
         }
               
         /// <summary>
-        /// The maxima and the member design persist across calls, so one instance is meant for one
-        /// member. A null result returns before the member fields are written, and they keep their
-        /// earlier values.
+        /// The maxima and the member design are reset at the start of each call, so one instance
+        /// can design several members. A null result returns before the member fields are written,
+        /// and they keep their earlier values.
         /// </summary>
         public virtual void Run(AISIMemberData member)
         {
-                       
+            m_member2004 = null;
+            m_maxRatio = 0;
+            m_criticalCombo = 0;
+            m_designStatus = default(DesignStatus);
+            m_references = null;
             foreach (DesignStationAISI station in member.Stations)
             {
                 UpdateMemberDesign(station, member.Length);

@@ -89,9 +89,7 @@ namespace SteelDesign.Tests.MemberDesign
         {
             AISCSteelDesign.TrackReferences(true);
             IAISC360_10Code code = AISCSteelDesign.CreateAISC360_10Code(EDesignMethod.LRFD);
-            Bentley.Structural.AiscSteelDesign.CMaterial steel = code.CreateMaterial("A992");
-            steel.Fy = 345; steel.Fu = 450; steel.Ry = 1.1; steel.E = 200000; steel.G = 77200; steel.Mu = 0.3;
-            steel.FinishedBuilding();
+            Bentley.Structural.AiscSteelDesign.CMaterial steel = A992(code);
             ISectionI section = I(300, 200, 10, 20);
             Func<double, CForces> forces = mr =>
             {
@@ -123,6 +121,50 @@ namespace SteelDesign.Tests.MemberDesign
             Assert.Equal(0, member.CriticalCombo);
             Assert.Equal(DesignStatus.STATUS_OK, member.DesignStatus);
             Assert.Equal(results.Critical[0].References.HigherReferenceToText(code.ReferenceConverter), member.Refereces);
+        }
+
+        private static Bentley.Structural.AiscSteelDesign.CMaterial A992(IAISC360_10Code code)
+        {
+            Bentley.Structural.AiscSteelDesign.CMaterial steel = code.CreateMaterial("A992");
+            steel.Fy = 345; steel.Fu = 450; steel.Ry = 1.1; steel.E = 200000; steel.G = 77200; steel.Mu = 0.3;
+            steel.FinishedBuilding();
+            return steel;
+        }
+
+        /// <summary>
+        /// One designer runs two members in turn, as the shell does with one provider: the second,
+        /// lighter member (I 300 x 200 x 10 x 20, 50 kN·m) gets its own ratio, not the first's.
+        /// </summary>
+        [Fact]
+        public void Aisc_SecondMemberOnSameDesignerGetsItsOwnRatio()
+        {
+            IAISC360_10Code code = AISCSteelDesign.CreateAISC360_10Code(EDesignMethod.LRFD);
+            Bentley.Structural.AiscSteelDesign.CMaterial steel = A992(code);
+            ISectionI section = I(300, 200, 10, 20);
+            Func<double, CForces> forces = mr =>
+            {
+                CForces list = code.CreateForces();
+                list.Add(1).Mr = mr;
+                list.FinishedBuilding();
+                return list;
+            };
+            Func<double, AISCMemberData> member = mr => new AISCMemberData(new[]
+            {
+                new DesignStationAISC { Section = section, Material = steel, Forces = forces(mr), L33 = 3000, L22 = 3000, LbPos = 3000, LbNeg = 3000 }
+            }, MemberSectionType.Uniform, Quantity.FromL(3000, LengthUnit.mm));
+            var designer = new MemberDesignAISC360(DesignCode.DESIGNCODE_AISC_10_LRFD, false, false, false, false, EAnalysisType.FirstOrderElastic);
+            AISCMemberData heavy = member(2.0e8), light = member(0.5e8);
+
+            Run(designer, heavy);
+            Run(designer, light);
+
+            var direct = code.CreateMember(section, steel, 3000);
+            direct.Criteria.UnbracedLengthCompressionr = 3000;
+            direct.Criteria.UnbracedLengthCompressiont = 3000;
+            direct.Criteria.LbPos = 3000;
+            direct.Criteria.LbNeg = 3000;
+            Assert.Equal(direct.Check(forces(0.5e8)).MaxRatio, light.MaxRatio, 9);
+            Assert.True(light.MaxRatio < heavy.MaxRatio);
         }
 
         /// <summary>
