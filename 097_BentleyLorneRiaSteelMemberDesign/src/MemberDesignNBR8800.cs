@@ -163,6 +163,10 @@ namespace Bentley.LorneRia.SteelMemberDesign
 
 				ICapacityList Critical = designResults.DesignResults.Critical;
 				int criticalCombo = Critical.CriticalForce;
+				if (criticalCombo < 0)
+				{
+					continue;
+				}
 				double ratio = Critical[criticalCombo].Ratio;
 				string references = Critical[criticalCombo].References.ToTextSeparatedByComma();
 				SetDesignComboCriticalRatio(criticalCombo, ratio, GetStatus(ratio,  designResults.Warnings.Count), references);

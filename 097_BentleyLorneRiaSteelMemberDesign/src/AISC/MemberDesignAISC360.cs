@@ -282,6 +282,10 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 CCapacityList criticalCapacityList = results.DesignResults.Critical;
                 // The critical force is stored as an int and becomes the critical combination.
                 int criticalForce = (int)criticalCapacityList.CriticalForce;
+                if (criticalForce < 0)
+                {
+                    continue;
+                }
                 double criticalRatio = criticalCapacityList.MaxRatio;
                 string criticalReferences = criticalCapacityList[criticalForce].References?.HigherReferenceToText(GetReferenceConverter()) ?? "";
                 SetDesignComboCriticalRatio(criticalForce, criticalRatio, GetStatus(criticalRatio, results.Warnings.Count), criticalReferences);

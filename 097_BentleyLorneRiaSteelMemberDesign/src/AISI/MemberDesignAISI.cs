@@ -124,6 +124,10 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
 
                 CCapacityList criticalCapacity = results.DesignResults.Critical;
                 int criticalComboIndex = criticalCapacity.CriticalForce;                
+                if (criticalComboIndex < 0)
+                {
+                    continue;
+                }
                 // The station's ratio is taken at the critical combination of the overall Critical
                 // list, which is then compared against the member maximum.
                 double ratio = criticalCapacity[criticalComboIndex].Ratio;
