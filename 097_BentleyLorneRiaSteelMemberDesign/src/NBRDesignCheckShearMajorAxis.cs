@@ -58,7 +58,7 @@ namespace Bentley.LorneRia.SteelMemberDesign
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_AW, GetIntermediateResults().Awr, criticalComboIndex, DataType.SectionArea);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA, GetIntermediateResults().Lambdar, criticalComboIndex, DataType.Unitless);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_KV, GetIntermediateResults().Kvr, criticalComboIndex, DataType.Unitless);
-                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_R, GetIntermediateResults().Lambdar, criticalComboIndex, DataType.Unitless);
+                m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_R, GetIntermediateResults().Lambdarr, criticalComboIndex, DataType.Unitless);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_SHEAR_LAMBDA_P, GetIntermediateResults().Lambdapr, criticalComboIndex, DataType.Unitless);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_TAU_HSS, GetIntermediateResults().TauHSSCirc, criticalComboIndex, DataType.Stress);
                 m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_VPL, GetIntermediateResults().Vplr, criticalComboIndex, DataType.Ratio);

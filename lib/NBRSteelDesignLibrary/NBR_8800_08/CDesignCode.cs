@@ -316,6 +316,11 @@ namespace NBRSteelDesignLibrary.NBR_8800_08
             return Reference(Clause, 1.10 * Math.Sqrt(kv * E / fy));
         }
 
+        public double ShearLambdar(EReference Clause, double kv, double E, double fy)
+        {
+            return Reference(Clause, 1.37 * Math.Sqrt(kv * E / fy));
+        }
+
         /// <summary>
         /// 5.4.3.1.1: Vpl = 0.60·Aw·fy; VRd = Vpl/γa1 up to λp, (λp/λ)·Vpl/γa1 up to
         /// λr = 1.37√(kv·E/fy), beyond it 1.24(λp/λ)²·Vpl/γa1.

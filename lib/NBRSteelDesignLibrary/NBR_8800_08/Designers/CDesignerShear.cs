@@ -22,6 +22,7 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Designers
             double lambdar = Result(r => r.ShearIntermediateResults.Lambdar, () => m.h / m.tw).Value;
             double kvr = Result(r => r.ShearIntermediateResults.Kvr, () => Code.WebShearKv(m.ClearDistanceBetweenStiffeners, m.h, m.tw)).Value;
             Result(r => r.ShearIntermediateResults.Lambdapr, () => Code.ShearLambdap(EReference.ShearWeb, kvr, m.E, m.Fy));
+            Result(r => r.ShearIntermediateResults.Lambdarr, () => Code.ShearLambdar(EReference.ShearWeb, kvr, m.E, m.Fy));
             double vplr = Result(r => r.ShearIntermediateResults.Vplr, () => 0.60 * awr * m.Fy).Value;
             Capacity(r => r.ShearCapacities.Vrdr, () => Code.ShearResistance(EReference.ShearWeb, lambdar, kvr, m.E, m.Fy, vplr), Math.Abs(Force.Vr));
 
@@ -30,6 +31,7 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Designers
             double lambdat = Result(r => r.ShearIntermediateResults.Lambdat, () => m.FlangeWidth(top) / 2.0 / m.FlangeThickness(top)).Value;
             double kvt = Result(r => r.ShearIntermediateResults.Kvt, () => 1.2).Value;
             Result(r => r.ShearIntermediateResults.Lambdapt, () => Code.ShearLambdap(EReference.ShearFlanges, kvt, m.E, m.Fy));
+            Result(r => r.ShearIntermediateResults.Lambdart, () => Code.ShearLambdar(EReference.ShearFlanges, kvt, m.E, m.Fy));
             double vplt = Result(r => r.ShearIntermediateResults.Vplt, () => 0.60 * awt * m.Fy).Value;
             Capacity(r => r.ShearCapacities.Vrdt, () => Code.ShearResistance(EReference.ShearFlanges, lambdat, kvt, m.E, m.Fy, vplt), Math.Abs(Force.Vt));
         }

@@ -270,7 +270,9 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Results
         private const int VPLR = 8;
         private const int VPLT = 9;
         private const int TAU_HSSCIRC = 10;
-        private const int COUNT = 11;
+        private const int LAMBDARR = 11;
+        private const int LAMBDART = 12;
+        private const int COUNT = 13;
 
         public CShearIntermediateResults08(int ForceCount) : base(ForceCount, COUNT)
         {
@@ -282,6 +284,8 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Results
         public IIntermediateResultList Lambdat => this[LAMBDAT];
         public IIntermediateResultList Lambdapr => this[LAMBDAPR];
         public IIntermediateResultList Lambdapt => this[LAMBDAPT];
+        public IIntermediateResultList Lambdarr => this[LAMBDARR];
+        public IIntermediateResultList Lambdart => this[LAMBDART];
         public IIntermediateResultList Kvr => this[KVR];
         public IIntermediateResultList Kvt => this[KVT];
         public IIntermediateResultList Vplr => this[VPLR];

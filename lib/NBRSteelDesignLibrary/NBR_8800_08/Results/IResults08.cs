@@ -172,6 +172,8 @@ namespace NBRSteelDesignLibrary.NBR_8800_08.Results
         IIntermediateResultList Lambdat { get; }
         IIntermediateResultList Lambdapr { get; }
         IIntermediateResultList Lambdapt { get; }
+        IIntermediateResultList Lambdarr { get; }
+        IIntermediateResultList Lambdart { get; }
         IIntermediateResultList Kvr { get; }
         IIntermediateResultList Kvt { get; }
         IIntermediateResultList Vplr { get; }
