@@ -29,10 +29,10 @@ namespace Bentley.LorneRia.ValidationTools
         private readonly ValidationTools m_validationTools;
 
         /// <summary>
-        /// Created once per validator, so every Run call on the same instance adds its results to
-        /// this one object.
+        /// Replaced at the start of each Run call, so results from an earlier call are not
+        /// carried over.
         /// </summary>
-        private readonly ValidationStatusResult m_status;
+        private ValidationStatusResult m_status;
 
         public LoadsValidator(LoadValidatorConfiguration configuration, Action<ILoadContainer, string> action = null)
         {
@@ -44,6 +44,7 @@ namespace Bentley.LorneRia.ValidationTools
 
         public void Run(LoadsToValidate loadsToValidate)
         {
+            m_status = new ValidationStatusResult();
             foreach (var loadContainer in loadsToValidate.LoadContainers)
             {
                 // Nodal loads report up to two messages each: a missing node and an axis that
@@ -103,11 +104,11 @@ namespace Bentley.LorneRia.ValidationTools
                 m_validationTools.Validate(m_status,
                                            (MemberConcentratedLoad load) => load.Member != null, loadContainer.MemberConcentratedLoads,
                                            Analysis.ERROR_NoMemberConcentratedLoadsAssignedToMember, MessageType.Error,
-                                           () => RunAction(loadContainer, "Worksheet.Loads.Surface.ConcentratedLoad"));
+                                           () => RunAction(loadContainer, "Worksheet.Loads.Member.ConcentratedLoad"));
 
                 m_validationTools.Validate(m_status, CheckMemberConcentratedLoadLocation,
                                            loadContainer.MemberConcentratedLoads, Analysis.ERROR_MemberConcentratedLoadsLocation,
-                                           MessageType.Error, () => RunAction(loadContainer, "Worksheet.Loads.Surface.ConcentratedLoad"));
+                                           MessageType.Error, () => RunAction(loadContainer, "Worksheet.Loads.Member.ConcentratedLoad"));
 
                 m_validationTools.Validate(m_status,
                                            (MemberConcentratedMoment load) => load.Member != null, loadContainer.MemberConcentratedMoments,
