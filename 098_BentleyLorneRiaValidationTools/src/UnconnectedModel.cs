@@ -1,6 +1,7 @@
 using Bentley.GeometryNET;
 using Bentley.LorneRia.Services.Geometry;
 using Bentley.Structural.Geometry;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -229,6 +230,12 @@ namespace Bentley.LorneRia.ValidationTools
                     // needs transforming.
                     DSegment3d segmentLocal1 = new DSegment3d(DPoint3d.Zero, DPoint3d.FromXY(segment1.Length, 0.0));
                     DSegment3d segmentLocal2 = new DSegment3d(axis.WorldToLocal(segment2.StartPoint), axis.WorldToLocal(segment2.EndPoint));
+                    // The crossing point on segment2 must also lie in the frame plane.
+                    if (DSegment3d.IntersectXY(segmentLocal1, segmentLocal2, out double localFraction1, out DPoint3d localPoint1, out double localFraction2, out DPoint3d localPoint2) &&
+                        Math.Abs(localPoint2.Z) > m_tolerance * segment1.Length)
+                    {
+                        return false;
+                    }
                     return IntersectXY(segmentLocal1, segmentLocal2);
                 }
                 else

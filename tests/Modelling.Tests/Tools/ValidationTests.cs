@@ -79,6 +79,16 @@ namespace Modelling.Tests.Tools
         }
 
         [Fact]
+        public void SkewMembersWhosePlanViewsCrossAreTwoModels()
+        {
+            // Where member 2 crosses member 1 in plan it runs 500 above it.
+            var model = ToolsModel.Read("node 1 0 0 0", "node 2 4000 0 0", "node 3 1000 -1000 -500", "node 4 3000 1000 1500",
+                "member 1 1 2 W200 STEEL", "member 2 3 4 W200 STEEL");
+
+            Assert.Equal(2, new UnconnectedModelsCalculator(model.Members, model.Surfaces, model.LineModifiers).UnconnectedModels.Count());
+        }
+
+        [Fact]
         public void OpeningCrossingTheEdgeOfAWallIsOutsideIt()
         {
             // A wall in the XZ plane with an opening inside it and one across its top edge.
