@@ -15,15 +15,15 @@ namespace CSAConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone18 : RegionZoneViewModel
         {
             /// <summary>
-            /// Supplies the choices for property 535. Null criteria call the factory with no
-            /// argument, one element filters by that element, and with two or more only the first
-            /// two are passed on.
+            /// Supplies the choices for property 535. Null or empty criteria call the factory with
+            /// no argument, one element filters by that element, and with two or more only the
+            /// first two are passed on.
             /// </summary>
             [PropertyArticleItemsValues(535, "LABEL_DEP_00000051", typeof(CSAStrings))]
             public NameImagePair[] ULBeamCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 // Null is tested first so that Criteria.Length is never read on a null array.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryULBeamCnx_CA_BP_welds_Weld.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryULBeamCnx_CA_BP_welds_Weld.CreateCollection(Criteria[0]);
