@@ -249,7 +249,7 @@ namespace CSAConnectionDesignVM.Connections
             public bool IsVisibleURBeamCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(360U);
 
             [Property(361U, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
-            [QuantitySpecifications("0.0 in")]
+            [QuantitySpecifications("0.0 mm")]
             public Quantity URBeamCnx_CA_Eccentricity
             {
                 get { return mConnection.URBeamCnx_CA_Eccentricity; }

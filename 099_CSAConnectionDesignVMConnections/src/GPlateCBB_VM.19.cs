@@ -423,12 +423,8 @@ namespace CSAConnectionDesignVM.Connections
             }
             [PropertyVisibleAttribute(510)]
             public bool IsVisibleULBeamCnx_CA_LongSideOnSupport { get { return mConnection.IsActive(510); } }
-            /// <summary>
-            /// The unit in this specification string differs from the other quantities in this
-            /// zone.
-            /// </summary>
             [Property(511, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
-            [QuantitySpecifications("0.0 in")]
+            [QuantitySpecifications("0.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_CA_Eccentricity
             {
                 get { return mConnection.ULBeamCnx_CA_Eccentricity; }

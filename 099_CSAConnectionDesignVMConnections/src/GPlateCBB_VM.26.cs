@@ -307,7 +307,7 @@ namespace CSAConnectionDesignVM.Connections
             /// entries can only be told apart by their position and by which one IsActive shows.
             /// </summary>
             [Property(661, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
-            [QuantitySpecifications("0.0 in")]
+            [QuantitySpecifications("0.0 mm")]
             public Quantity LLBeamCnx_CA_Eccentricity
             {
                 get

@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
             public bool IsVisibleLRBeamCnx_CA_LongSideOnSupport { get { return ((IConnection)(mConnection)).IsActive(810); } }
 
             [Property(811, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)] //LRBeamCnx_CA_Eccentricity
-            [QuantitySpecifications("0.0 in")]
+            [QuantitySpecifications("0.0 mm")]
             public Bentley.Structural.Units.Quantity LRBeamCnx_CA_Eccentricity
             {
                 get { return mConnection.LRBeamCnx_CA_Eccentricity; }
