@@ -20,9 +20,9 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(835, "LABEL_DEP_00000051", typeof(CSAStrings))]
             public NameImagePair[] LRBeamCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
-                // A null criteria array asks the factory for the whole weld collection, with no
-                // filtering.
-                if (Criteria == null) { return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(); }
+                // A null or empty criteria array asks the factory for the whole weld collection,
+                // with no filtering.
+                if (Criteria == null || Criteria.Length == 0) { return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(); }
                 else if (Criteria.Length <= 1) { return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(Criteria[0]); }
                 return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
