@@ -15,11 +15,11 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(113, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_MaterialArticleContent(string[] Criteria)
             {
-                // A null Criteria returns the whole catalogue unfiltered. A single entry filters
+                // A null or empty Criteria returns the whole catalogue unfiltered. A single entry filters
                 // by that entry alone. Two or more entries pass only the first two, and any
                 // further entries are ignored. Every ...ArticleContent method below repeats this
                 // three-way rule, so a change to it has to be made in each of them.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRColCnx_SP_Material.CreateCollection();
                 }
@@ -41,7 +41,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(114, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRColCnx_SP_BP_bolts_bolt.CreateCollection();
                 }
@@ -61,7 +61,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(124, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRColCnx_SP_SP_welds_Weld.CreateCollection();
                 }
@@ -81,7 +81,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(128, "LABEL_DEP_0000004D", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnEndplateMaterialArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRightColumnEndplateMaterial.CreateCollection();
                 }
@@ -97,7 +97,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(132, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBeamTopFlangeWeldArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRightColumnBeamTopFlangeWeld.CreateCollection();
                 }
@@ -113,7 +113,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(135, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBeamBottomFlangeWeldArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRightColumnBeamBottomFlangeWeld.CreateCollection();
                 }
@@ -129,7 +129,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(137, "LABEL_DEP_00000051", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnWebShearWeldArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRightColumnWebShearWeld.CreateCollection();
                 }
@@ -145,7 +145,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyArticleItemsValues(139, "LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] RightColumnBoltArticleContent(string[] Criteria)
             {
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                 {
                     return mArticleFactoryRightColumnBolt.CreateCollection();
                 }
