@@ -98,9 +98,9 @@ namespace CSAConnectionDesignVM.Connections
                 mArticleFactoryURColCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(
                     mDatabase.Sections, (Item) =>
                     {
-                        // Only the HSS and HSS_Pipe shapes pass. Sections of any other shape never
-                        // appear in this list.
-                        return (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular || mDatabase.Sections[Item].Shape == SectionShapes.Pipe);
+                        // Only angle shapes pass. Sections of any other shape never appear in
+                        // this list.
+                        return (mDatabase.Sections[Item].Shape == SectionShapes.Angle || mDatabase.Sections[Item].Shape == SectionShapes.Angle);
                     }
                 );
 

@@ -291,7 +291,7 @@ namespace CSAConnectionDesignVM.Connections
                 // but not out of these.
                 mArticleFactoryULBeamCnx_DW_BP_welds_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 //Section collection
-                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => { return (mDatabase.Sections[Item].Shape == SectionShapes.Pipe) || (mDatabase.Sections[Item].Shape == SectionShapes.Pipe); });
+                mArticleFactoryULBeamCnx_CA_Angle = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (Item) => { return (mDatabase.Sections[Item].Shape == SectionShapes.Angle) || (mDatabase.Sections[Item].Shape == SectionShapes.Angle); });
                 //Material collection
 
                 mArticleFactoryULBeamCnx_CA_Material = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
@@ -385,8 +385,8 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(508, "LABEL_DEP_0000004C", typeof(CSAStrings))]
             public NameImagePair[] ULBeamCnx_CA_AngleArticleContent(string[] Criteria)
             {
-                // The factory behind this list admits only sections whose shape is HSS_Round or
-                // Pipe, so other shapes never appear here.
+                // The factory behind this list admits only angle sections, so other shapes never
+                // appear here.
                 if (Criteria == null) return mArticleFactoryULBeamCnx_CA_Angle.CreateCollection();
                 else if (Criteria.Length <= 1) return mArticleFactoryULBeamCnx_CA_Angle.CreateCollection(Criteria[0]);
                 else return mArticleFactoryULBeamCnx_CA_Angle.CreateCollection(Criteria[0], Criteria[1]);
