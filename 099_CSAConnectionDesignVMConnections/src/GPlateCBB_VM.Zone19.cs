@@ -63,10 +63,10 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(GPlateCBB.PropLLBrace_GussetPlate_Material, "LABEL_DEP_0000004D", typeof(CSAStrings))]
             public NameImagePair[] LLBrace_GussetPlate_MaterialArticleContent(string[] Criteria)
             {
-                // Null criteria return the full list. With one criterion only the first entry is
+                // Null or empty criteria return the full list. With one criterion only the first entry is
                 // passed. With two or more, only the first two are passed and the rest are
                 // ignored.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryLLBrace_GussetPlate_Material.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryLLBrace_GussetPlate_Material.CreateCollection(Criteria[0]);
