@@ -765,6 +765,7 @@ namespace DBMediator
             catch(Exception ex)
             {
                 WriteLogFile.Log(ex.Message);
+                return false;
             }
             finally
             {
@@ -861,6 +862,7 @@ namespace DBMediator
             catch (Exception ex)
             {
                 WriteLogFile.Log(ex.Message);
+                return false;
             }
             finally
             {

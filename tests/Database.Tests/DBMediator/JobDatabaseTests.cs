@@ -93,6 +93,25 @@ namespace Database.Tests.DBMediator
         }
 
         [Fact]
+        public void ObjectsOfAFailedBatchAreSavedOneByOne()
+        {
+            using (var transaction = new DBTransaction(NewJobFile()))
+            {
+                Assert.True(transaction.MakeDBTransactionForManagedObject(new NodeGeometry { NodeID = 1, XCoor = 1 }, DBOperationType.Insert));
+                // Node 1 is saved already, so the batch fails and is rolled back as a whole.
+                transaction.MakeDBTransactionForManagedObjects(new object[]
+                {
+                    new NodeGeometry { NodeID = 1, XCoor = 2 },
+                    new NodeGeometry { NodeID = 5, XCoor = 5 }
+                }, DBOperationType.Insert);
+
+                var nodes = transaction.GetObjectsFromDB(new NodeGeometry()).Cast<NodeGeometry>().OrderBy(n => n.NodeID).ToArray();
+                Assert.Equal(new[] { 1, 5 }, nodes.Select(n => n.NodeID));
+                Assert.Equal(new double[] { 1, 5 }, nodes.Select(n => n.XCoor));
+            }
+        }
+
+        [Fact]
         public void FileThatIsNotSqliteIsRefused()
         {
             string text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
