@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -1268,23 +1269,24 @@ namespace DBMediator
             List<string> primaryKeys = _tableCreationHelper.GetTablePrimaryKeys(tableName);
 
             List<string> objectproperties = GetObjectPropertiesRelatedToPrimaryKey(tableName, primaryKeys, managedobject);
+            List<KeyValuePair<string, string>> keyColumnProps = objectColumnPropertMap[managedobject.GetType().FullName][tableName];
             string whereCluaseStr = " WHERE ";
             // If any key column has no mapped property, no condition is added and only " WHERE "
             // is returned.
             if (primaryKeys.Count == objectproperties.Count)
             {
-                // Keys and properties are paired by index, and the properties come in mapping
-                // order. The mapping must therefore list the key columns in the same order as the
-                // primary keys.
+                // Each key column is paired with the property mapped to that column, so the
+                // mapping may list the key columns in any order.
                 for (int i = 0; i < primaryKeys.Count; i++)
                 {
+                    string keyProperty = keyColumnProps.First(p => p.Value == primaryKeys[i]).Key;
                     if (i != 0)
                     {
-                        whereCluaseStr += " AND " + primaryKeys[i] + "=" + getObjectPropertyValue(managedobject, objectproperties[i]);
+                        whereCluaseStr += " AND " + primaryKeys[i] + "=" + getObjectPropertyValue(managedobject, keyProperty);
                     }
                     else
                     {
-                        whereCluaseStr += primaryKeys[i] + "=" + getObjectPropertyValue(managedobject, objectproperties[i]);
+                        whereCluaseStr += primaryKeys[i] + "=" + getObjectPropertyValue(managedobject, keyProperty);
                     }
 
                 }
@@ -1324,13 +1326,13 @@ namespace DBMediator
             }
             else if (propByname.PropertyType.Name == "Double")
             {
-                string value = managedobject.GetType().GetProperty(propertyIdentifier).GetValue(managedobject, null).ToString();
-                double val = Convert.ToDouble(value);
+                string value = Convert.ToString(managedobject.GetType().GetProperty(propertyIdentifier).GetValue(managedobject, null), CultureInfo.InvariantCulture);
+                double val = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                 // NaN has no SQL literal, so it is written as 0.
                 if (double.IsNaN(val))
                 {
                     val = 0.0;
-                    value = Convert.ToString(val);
+                    value = Convert.ToString(val, CultureInfo.InvariantCulture);
                 }
 
                 return value;
