@@ -45,13 +45,13 @@ namespace DBMigration
                 // schema from the first suffixed table in its group.
                 foreach (string key in indexTableMap.Keys)
                 {
+                    // createTable records the table only when the CREATE succeeds, because it
+                    // logs the error rather than throwing. Groups without a new table are skipped.
                     createTable(key, indexTableMap[key][0]);
-                    // Recorded even when the CREATE failed, because createTable logs the error
-                    // rather than throwing. RemoveDummyTables will then try to drop it as well.
-                    listOfDummyTables.Add(key);
                 }
                 foreach (string tName in indexTableMap.Keys)
                 {
+                    if (!listOfDummyTables.Contains(tName)) continue;
                     List<string> indexedTables = indexTableMap[tName];
                     for (int i = 0; i < indexedTables.Count; i++)
                     {
@@ -79,10 +79,10 @@ namespace DBMigration
                 foreach (string key in indexTableMap.Keys)
                 {
                     createTableEx(key, indexTableMap[key][0], connection);
-                    listOfDummyTables.Add(key);
                 }
                 foreach (string tName in indexTableMap.Keys)
                 {
+                    if (!listOfDummyTables.Contains(tName)) continue;
                     List<string> indexedTables = indexTableMap[tName];
                     for (int i = 0; i < indexedTables.Count; i++)
                     {
@@ -114,7 +114,7 @@ namespace DBMigration
                         new OleDbCommand
                         {
                             Connection = connection,
-                            CommandText = string.Format("DROP TABLE {0}", listOfDummyTables[i])
+                            CommandText = string.Format("DROP TABLE [{0}]", listOfDummyTables[i])
                         }.ExecuteNonQuery();
                     }
                     connection.Close();
@@ -138,7 +138,7 @@ namespace DBMigration
                     new OleDbCommand
                     {
                         Connection = connection,
-                        CommandText = string.Format("DROP TABLE {0}", listOfDummyTables[i])
+                        CommandText = string.Format("DROP TABLE [{0}]", listOfDummyTables[i])
                     }.ExecuteNonQuery();
                 }
             }
@@ -174,11 +174,11 @@ namespace DBMigration
                         listOfValues.Clear();
                         for (int i = 0; i < columnsNameAndValues.Count; i++)
                         {
-                            string str = reader[columnsNameAndValues[i].Key].ToString();
+                            string str = Convert.ToString(reader[columnsNameAndValues[i].Key], System.Globalization.CultureInfo.InvariantCulture);
                             // DBNull reads back as an empty string. Empty Double, Int16/Int32 and
                             // String values become 0, 0 and an empty string so the INSERT text has
-                            // something in that position. Empty values of any other type add no
-                            // entry.
+                            // something in that position. Empty values of any other type are
+                            // written as NULL.
                             if (str.Length == 0)
                             {
                                 if (columnsNameAndValues[i].Value == "Double") listOfValues.Add(df_zero.ToString());
@@ -186,6 +186,8 @@ namespace DBMigration
                                     listOfValues.Add(zero.ToString());
                                 else if (columnsNameAndValues[i].Value == "String")
                                     listOfValues.Add(blank_string);
+                                else
+                                    listOfValues.Add(null);
                             }
                             else
                                 listOfValues.Add(str);
@@ -228,7 +230,7 @@ namespace DBMigration
                     listOfValues.Clear();
                     for (int i = 0; i < columnsNameAndValues.Count; i++)
                     {
-                        string str = reader[columnsNameAndValues[i].Key].ToString();
+                        string str = Convert.ToString(reader[columnsNameAndValues[i].Key], System.Globalization.CultureInfo.InvariantCulture);
                         if (str.Length == 0)
                         {
                             if (columnsNameAndValues[i].Value == "Double") listOfValues.Add(df_zero.ToString());
@@ -236,6 +238,8 @@ namespace DBMigration
                                 listOfValues.Add(zero.ToString());
                             else if (columnsNameAndValues[i].Value == "String")
                                 listOfValues.Add(blank_string);
+                            else
+                                listOfValues.Add(null);
                         }
                         else
                             listOfValues.Add(str);
@@ -255,7 +259,7 @@ namespace DBMigration
         /// <summary>
         /// Builds an INSERT with no column list, so the values must follow the combined table's
         /// column order. That order is TableID first, then the columns of the first suffixed table.
-        /// For a row of Sales_3 with Name O'Brien and Qty 5 this gives INSERT INTO Sales values
+        /// For a row of Sales_3 with Name O'Brien and Qty 5 this gives INSERT INTO [Sales] values
         /// (3,'O''Brien',5). Each suffixed table in a group must therefore list the same columns in
         /// the same order.
         /// </summary>
@@ -264,11 +268,19 @@ namespace DBMigration
             string valuesStr = String.Format(" values ({0},", tableIndex);
             for (int i = 0; i < listOfValues.Count; i++)
             {
-                if (columnsNameAndValues[i].Value == "String")
+                if (listOfValues[i] == null)
                 {
-                    // Only String columns are quoted, and their single quotes are doubled. Every
-                    // other value is written as raw text.
+                    valuesStr = valuesStr + "NULL";
+                }
+                else if (columnsNameAndValues[i].Value == "String")
+                {
+                    // Only String columns are quoted, and their single quotes are doubled.
+                    // DateTime values are enclosed in #, and every other value is written as raw text.
                     valuesStr = valuesStr + "'" + listOfValues[i].Replace("'", "''") + "'";
+                }
+                else if (columnsNameAndValues[i].Value == "DateTime")
+                {
+                    valuesStr = valuesStr + "#" + listOfValues[i] + "#";
                 }
                 else
                 {
@@ -281,7 +293,7 @@ namespace DBMigration
             }
             valuesStr += ")";
 
-            var insertQuery = "INSERT INTO " + tableName + valuesStr;
+            var insertQuery = "INSERT INTO [" + tableName + "]" + valuesStr;
             return insertQuery;
         }
 
@@ -290,9 +302,9 @@ namespace DBMigration
             string columnList = null;
             for (int i = 0; i < columnsNameAndValues.Count; i++)
             {
-                // Brackets allow column names with spaces. Sales_2 with columns Qty and Price
-                // gives SELECT Sales_2.[Qty],Sales_2.[Price] FROM Sales_2.
-                string columnName = string.Format("{0}.[{1}]" , indexedTableName , columnsNameAndValues[i].Key);
+                // Brackets allow table and column names with spaces. Sales_2 with columns Qty and Price
+                // gives SELECT [Sales_2].[Qty],[Sales_2].[Price] FROM [Sales_2].
+                string columnName = string.Format("[{0}].[{1}]" , indexedTableName , columnsNameAndValues[i].Key);
                 columnList += columnName;
                 if (i != columnsNameAndValues.Count - 1)
                 {
@@ -300,7 +312,7 @@ namespace DBMigration
                 }
             }
 
-            string selectTableSql = string.Format("SELECT {0} FROM {1}", columnList, indexedTableName);
+            string selectTableSql = string.Format("SELECT {0} FROM [{1}]", columnList, indexedTableName);
 
             return selectTableSql;
         }
@@ -338,8 +350,9 @@ namespace DBMigration
                     new OleDbCommand
                     {
                         Connection = connection,
-                        CommandText = "CREATE TABLE " + tableName + "(" + insertSQL + ")"
+                        CommandText = "CREATE TABLE [" + tableName + "](" + insertSQL + ")"
                     }.ExecuteNonQuery();
+                    listOfDummyTables.Add(tableName);
                     connection.Close();
 
                 }
@@ -373,8 +386,9 @@ namespace DBMigration
                 new OleDbCommand
                 {
                     Connection = connection,
-                    CommandText = "CREATE TABLE " + tableName + "(" + insertSQL + ")"
+                    CommandText = "CREATE TABLE [" + tableName + "](" + insertSQL + ")"
                 }.ExecuteNonQuery();
+                listOfDummyTables.Add(tableName);
             }
             catch (Exception ex)
             {
@@ -396,7 +410,7 @@ namespace DBMigration
             {
                 OleDbConnection cn = new OleDbConnection(connString);
                 
-                OleDbDataAdapter da = new OleDbDataAdapter(String.Format("select * from {0}", TableName), cn);
+                OleDbDataAdapter da = new OleDbDataAdapter(String.Format("select * from [{0}]", TableName), cn);
 
                 DataTable dt = new DataTable();
                 da.Fill(dt);
@@ -423,7 +437,7 @@ namespace DBMigration
             try
             {
 
-                OleDbDataAdapter da = new OleDbDataAdapter(String.Format("select * from {0}", TableName), cn);
+                OleDbDataAdapter da = new OleDbDataAdapter(String.Format("select * from [{0}]", TableName), cn);
 
                 DataTable dt = new DataTable();
                 da.Fill(dt);
