@@ -381,6 +381,7 @@ namespace DBMigration
                             catch (Exception e)
                             {
                                 WriteLogFile.Log(e.Message);
+                                return false;
                             }
                         }
                     }
