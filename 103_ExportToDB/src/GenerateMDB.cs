@@ -46,10 +46,10 @@ namespace ExportToDB
             }
             catch (Exception ex)
             {
-                // On a read error the message is printed and the tables filled so far are still
-                // passed on to ExportData.
+                // On a read error the message is printed and nothing is exported.
                 Console.WriteLine(ex.Message);
                 con.Close();
+                return;
             }
             dest = Path.GetFullPath(dest);
             // The type argument picks the Jet or ACE provider and must be "mdb" or "accdb". Any
@@ -150,6 +150,7 @@ namespace ExportToDB
                 col.Name = tabCol.ColumnName;
                 col.Type = TranslateDataTypeToADOXDataType(tabCol.DataType);
                 col.Attributes = ColumnAttributesEnum.adColNullable;
+                if (col.Type == DataTypeEnum.adNumeric) { col.Precision = ulong.MaxValue.ToString().Length; }
                 // DataColumn.MaxLength is -1 when no limit is set. The size is only copied when a
                 // real limit exists, otherwise the provider default stays.
                 if (tabCol.MaxLength >= 0) { col.DefinedSize = tabCol.MaxLength; }
@@ -189,8 +190,9 @@ namespace ExportToDB
             }
         }
         /// <summary>
-        /// Types are compared by their GUID strings. Boolean and every integer width become
-        /// adInteger, and any unlisted type falls back to long text.
+        /// Types are compared by their GUID strings. Boolean, Int16, Int32 and UInt16 become
+        /// adInteger; Int64, UInt32 and UInt64, which may not fit 32 bits, become adNumeric; any
+        /// unlisted type falls back to long text.
         /// </summary>
         private static DataTypeEnum TranslateDataTypeToADOXDataType(Type type)
         {
@@ -200,10 +202,10 @@ namespace ExportToDB
             else if (typeGUIDString == typeof(double).GUID.ToString()) { return DataTypeEnum.adDouble; }
             else if (typeGUIDString == typeof(Int16).GUID.ToString()) { return DataTypeEnum.adInteger; }
             else if (typeGUIDString == typeof(Int32).GUID.ToString()) { return DataTypeEnum.adInteger; }
-            else if (typeGUIDString == typeof(Int64).GUID.ToString()) { return DataTypeEnum.adInteger; }
+            else if (typeGUIDString == typeof(Int64).GUID.ToString()) { return DataTypeEnum.adNumeric; }
             else if (typeGUIDString == typeof(UInt16).GUID.ToString()) { return DataTypeEnum.adInteger; }
-            else if (typeGUIDString == typeof(UInt32).GUID.ToString()) { return DataTypeEnum.adInteger; }
-            else if (typeGUIDString == typeof(UInt64).GUID.ToString()) { return DataTypeEnum.adInteger; }
+            else if (typeGUIDString == typeof(UInt32).GUID.ToString()) { return DataTypeEnum.adNumeric; }
+            else if (typeGUIDString == typeof(UInt64).GUID.ToString()) { return DataTypeEnum.adNumeric; }
             else if (typeGUIDString == typeof(float).GUID.ToString()) { return DataTypeEnum.adSingle; }
             else if (typeGUIDString == typeof(string).GUID.ToString()) { return DataTypeEnum.adLongVarWChar; }
             else if (typeGUIDString == typeof(TimeSpan).GUID.ToString()) { return DataTypeEnum.adDBTime; }

@@ -58,10 +58,10 @@ namespace ExportToDB
             }
             catch (Exception ex)
             {
-                // On a read error the message is printed and the tables read so far are still
-                // exported.
+                // On a read error the message is printed and nothing is exported.
                 Console.WriteLine(ex.Message);
                 con.Close();
+                return;
             }
             dest = Path.GetFullPath(dest);
             if (ExportData(ds, dest))

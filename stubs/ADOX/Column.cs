@@ -12,5 +12,7 @@ namespace ADOX
         public ColumnAttributesEnum Attributes { get; set; }
 
         public int DefinedSize { get; set; }
+
+        public int Precision { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace ADOX
         adLongVarBinary = 205,
         adVarWChar = 202,
         adLongVarWChar = 203,
-        adDBTime = 134
+        adDBTime = 134,
+        adNumeric = 131
     }
 }
