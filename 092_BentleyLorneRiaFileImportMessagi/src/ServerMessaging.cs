@@ -82,7 +82,7 @@ namespace Bentley.LorneRia.FileImportMessaging
             try
                 {
                 // Close may throw if the host faulted; Abort then tears it down without waiting.
-                if (m_host.State == CommunicationState.Opened)
+                if (m_host != null && m_host.State == CommunicationState.Opened)
                     {
                     m_host.Close ();
                     }
@@ -98,7 +98,8 @@ namespace Bentley.LorneRia.FileImportMessaging
             if (!IpcEnabled)
                 return;
 
-            // Hosted subscribers go first; an exception there skips the remote call.
+            // Hosted subscribers go first; one whose callback fails is dropped and the remote call
+            // still follows.
             if (m_messageService != null)
                 m_messageService.ShowMessage (message);
 

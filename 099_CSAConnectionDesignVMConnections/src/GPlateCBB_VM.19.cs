@@ -15,15 +15,15 @@ namespace CSAConnectionDesignVM.Connections
         private partial class GPlateCBB_VM_Zone18 : RegionZoneViewModel
         {
             /// <summary>
-            /// Supplies the choices for property 535. Null criteria call the factory with no
-            /// argument, one element filters by that element, and with two or more only the first
-            /// two are passed on.
+            /// Supplies the choices for property 535. Null or empty criteria call the factory with
+            /// no argument, one element filters by that element, and with two or more only the
+            /// first two are passed on.
             /// </summary>
             [PropertyArticleItemsValues(535, "LABEL_DEP_00000051", typeof(CSAStrings))]
             public NameImagePair[] ULBeamCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 // Null is tested first so that Criteria.Length is never read on a null array.
-                if (Criteria == null)
+                if (Criteria == null || Criteria.Length == 0)
                     return mArticleFactoryULBeamCnx_CA_BP_welds_Weld.CreateCollection();
                 else if (Criteria.Length <= 1)
                     return mArticleFactoryULBeamCnx_CA_BP_welds_Weld.CreateCollection(Criteria[0]);
@@ -423,12 +423,8 @@ namespace CSAConnectionDesignVM.Connections
             }
             [PropertyVisibleAttribute(510)]
             public bool IsVisibleULBeamCnx_CA_LongSideOnSupport { get { return mConnection.IsActive(510); } }
-            /// <summary>
-            /// The unit in this specification string differs from the other quantities in this
-            /// zone.
-            /// </summary>
             [Property(511, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
-            [QuantitySpecifications("0.0 in")]
+            [QuantitySpecifications("0.0 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_CA_Eccentricity
             {
                 get { return mConnection.ULBeamCnx_CA_Eccentricity; }

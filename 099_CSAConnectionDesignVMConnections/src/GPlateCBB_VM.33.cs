@@ -20,9 +20,9 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyArticleItemsValues(835, "LABEL_DEP_00000051", typeof(CSAStrings))]
             public NameImagePair[] LRBeamCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
-                // A null criteria array asks the factory for the whole weld collection, with no
-                // filtering.
-                if (Criteria == null) { return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(); }
+                // A null or empty criteria array asks the factory for the whole weld collection,
+                // with no filtering.
+                if (Criteria == null || Criteria.Length == 0) { return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(); }
                 else if (Criteria.Length <= 1) { return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(Criteria[0]); }
                 return mArticleFactoryLRBeamCnx_CA_BP_welds_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
             public bool IsVisibleLRBeamCnx_CA_LongSideOnSupport { get { return ((IConnection)(mConnection)).IsActive(810); } }
 
             [Property(811, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)] //LRBeamCnx_CA_Eccentricity
-            [QuantitySpecifications("0.0 in")]
+            [QuantitySpecifications("0.0 mm")]
             public Bentley.Structural.Units.Quantity LRBeamCnx_CA_Eccentricity
             {
                 get { return mConnection.LRBeamCnx_CA_Eccentricity; }

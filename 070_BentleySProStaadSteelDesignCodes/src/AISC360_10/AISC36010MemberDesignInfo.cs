@@ -76,8 +76,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
         /// </summary>
         private void ClearDesignInputObjects()
         {
-            // m_MemberList is not cleared here, so the member objects and their criteria outlive a
-            // run.
+            // m_MemberList is cleared here as well, so the next run builds member objects from its
+            // own material, sections and criteria.
+            m_MemberList.Clear();
             m_Material = null;
             m_Forces = null;
             m_Torque = null;
@@ -361,9 +362,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
         /// </summary>
         private void PopulateInternalMemberObjectList()
         {
-            // The list is built once per instance and never cleared, so member objects keep the
-            // first section of each table, the material set at that time and the criteria applied
-            // to them; material and sections must be set before the first call.
+            // The list is built once per run and cleared by ClearDesignInputObjects, so member objects
+            // keep the first section of each table, the material set at that time and the criteria
+            // applied to them; material and sections must be set before the first call of a run.
             if (m_MemberList.Count > 0)
             {
                 return;
@@ -377,7 +378,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                     if (profile.SectionList.Count == 0)
                     {
                         // A table with no sections keeps its key with a null member so later loops
-                        // still see every profile; selection records a null result for it.
+                        // still see every profile; selection and code checking record a null result
+                        // for it.
                         m_MemberList.Add(profilePair.Key, null);
                         continue;
                     }
@@ -534,6 +536,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             {
                 try
                 {
+                    if (memberPair.Value == null)
+                    {
+                        //section list is empty for this profile
+                        //skip this profile
+                        MemberResultInfoList.Add(memberPair.Key, null);
+                        continue;
+                    }
+
                     SectionProfileTable profileTable = ProfileTables[memberPair.Key];
 
                     IMemberDesignResults2010 checkResult = memberPair.Value.Check(m_Forces);
@@ -579,7 +589,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
             else
                 IsDesignCompleted = false;
 
-            // Inputs are cleared whether or not any profile failed; member objects and results
+            // Inputs and member objects are cleared whether or not any profile failed; results
             // stay.
             ClearDesignInputObjects();
         }

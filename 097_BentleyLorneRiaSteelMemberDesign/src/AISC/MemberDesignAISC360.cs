@@ -261,6 +261,11 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         /// </summary>
         public virtual void Run(AISCMemberData member)
         {
+            m_member = null;
+            m_maxRatio = 0;
+            m_criticalCombo = 0;
+            m_designStatus = default(DesignStatus);
+            m_refereces = null;
             foreach (DesignStationAISC station in member.Stations)
             {
                 UpdateMemberDesign(station, member.MemberSectionType, member.Length);
@@ -277,6 +282,10 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 CCapacityList criticalCapacityList = results.DesignResults.Critical;
                 // The critical force is stored as an int and becomes the critical combination.
                 int criticalForce = (int)criticalCapacityList.CriticalForce;
+                if (criticalForce < 0)
+                {
+                    continue;
+                }
                 double criticalRatio = criticalCapacityList.MaxRatio;
                 string criticalReferences = criticalCapacityList[criticalForce].References?.HigherReferenceToText(GetReferenceConverter()) ?? "";
                 SetDesignComboCriticalRatio(criticalForce, criticalRatio, GetStatus(criticalRatio, results.Warnings.Count), criticalReferences);

@@ -1,4 +1,7 @@
+using Bentley.Structural.Aci318_14;
 using Bentley.Structural.ConcreteDesignCore;
+using Bentley.Structural.Geometry;
+using Bentley.Structural.GeometryApi1;
 using Bentley.Structural.UnitsApi1;
 using Xunit;
 
@@ -66,6 +69,64 @@ namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
             Assert.Equal(-29.0, curve.Stress(-0.001), 9);
             Assert.Equal(60.0, curve.Stress(0.01), 9);
             Assert.Equal(-60.0, curve.Stress(-0.01), 9);
+        }
+
+        /// <summary>
+        /// Two 12 x 12 blocks stacked from y = 0 to 24, Ec 3000 below and 6000 above: the gross
+        /// Ixx is about the gross centroid (y = 12), 12·24³/12 = 13824, whatever the Ec weights.
+        /// </summary>
+        [Fact]
+        public void GrossInertiaIsAboutTheGrossCentroid()
+        {
+            GeometryService.InstallForApi1();
+            IAciCalculator calc = Aci.BeamDesignTests.InchKipCalculator();
+            IAciConcreteSectionComponent Block(double y0, double ec) => calc.CreateConcreteSectionComponent(
+                Create.Polygon2D(Create.Point2D(0, y0), Create.Point2D(12, y0), Create.Point2D(12, y0 + 12), Create.Point2D(0, y0 + 12)),
+                calc.CreateConcreteMaterial(4, ec, 0.15, 0.75, AggregateComposition.Normalweight), false, false, false);
+            IAciConcreteSection section = calc.CreateConcreteSection(new[] { Block(0, 3000), Block(12, 6000) }, AciShapeType.General,
+                1.5, 1.5, 1.5, 1.5, calc.CreateSpanSegmentData(Bentley.Structural.Aci318_14.MemberType.Beam), calc.CreateSpanData(240, true, true, 0, 0, 0, 0, true, true, false, false));
+
+            Assert.Equal(14.0, section.SectionProperties.Centroid.Y, 6);
+            Assert.Equal(13824.0, section.SectionProperties.Ixx, 3);
+        }
+
+        /// <summary>
+        /// An offset loop that gained a vertex (here mid-way along the bottom edge) is matched by
+        /// closest point instead of by corner: the original's corner (10, 0) lands on (9, 1).
+        /// </summary>
+        [Fact]
+        public void OffsetFractionsWithDifferentVertexCounts()
+        {
+            GeometryService.InstallForApi1();
+            IPolyline2D original = Create.ClosedPolyline2D(Create.Point2D(0, 0), Create.Point2D(10, 0), Create.Point2D(10, 10), Create.Point2D(0, 10));
+            IPolyline2D offset = Create.ClosedPolyline2D(Create.Point2D(1, 1), Create.Point2D(5, 1), Create.Point2D(9, 1), Create.Point2D(9, 9), Create.Point2D(1, 9));
+
+            var fractions = GeometryHelper.CalcOffsetPolylineFractions(original, new[] { 0.25 }, offset);
+
+            Assert.Equal(0.25, fractions[0], 6);
+        }
+        /// <summary>
+        /// One #6 bar needed (Mu 20 kip-in) on a 100 in wide, 12 in deep section, with at most
+        /// 12 in between bars and at least one bar: the bars are pushed out both ways from the
+        /// centre, so no gap exceeds 12 in.
+        /// </summary>
+        [Fact]
+        public void SingleBarIsPushedOutWithinTheMaximumSpacing()
+        {
+            GeometryService.InstallForApi1();
+            IAciCalculator calc = Aci.BeamDesignTests.InchKipCalculator();
+            IAciConcreteSection section = calc.CreateConcreteSection(Create.Polygon2D(Create.Point2D(0, 0), Create.Point2D(100, 0), Create.Point2D(100, 12), Create.Point2D(0, 12)),
+                AciShapeType.Rectangular, calc.CreateConcreteMaterial(4, 3605, 0.15, 0.75, AggregateComposition.Normalweight), true, true, true, 2.5, 2.5, 2.5, 2.5,
+                calc.CreateSpanSegmentData(Bentley.Structural.Aci318_14.MemberType.Beam), calc.CreateSpanData(240, true, true, 0, 0, 0, 0, true, true, false, false));
+            var bars = new[] { calc.CreateIndividualRebarSection(0.44, calc.CreateRebarMaterial(60, 29000)) };
+            var spec = calc.CreateCrossSectionDesignSpec(new[] { calc.CreateLinearRebarDesignSpec(Create.Point2D(2.875, 2.875), Create.Point2D(97.125, 2.875), Bentley.Structural.Aci318_14.BarPosition.Bottom, bars,
+                new[] { 2.0 }, new[] { 12.0 }, new[] { Bentley.Structural.Aci318_14.DesignOption.IncreaseNumBars }, 1, Bentley.Structural.Aci318_14.LateralOffset.Center, 1) }, bars[0], bars[0], Bentley.Structural.Aci318_14.TransverseRebarType.Closed);
+            var loadCase = calc.CreateSectionForceSet("1", new[] { calc.CreateSectionForce("1", section.SectionProperties.Centroid, 0, 20, 0) }, new[] { AciDesignRule.StrengthDesign });
+
+            var design = calc.Design(new[] { AciCriterion.c9_5_2 }, section, new[] { loadCase }, spec, 0.5);
+
+            Assert.NotEmpty(design.Rebar.LongitudinalBars);
+            Assert.All(design.Rebar.LongitudinalBars, c => Assert.InRange(c.MaxCenterSpacing(), 0, 12.0));
         }
     }
 }

@@ -140,6 +140,40 @@ namespace Database.Tests.Catalog
         }
 
         [Fact]
+        public void UserTableInDecimetresIsScaledByPowersOfAHundred()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".upt");
+            File.WriteAllLines(file, new[] { "UNIT DME", "WIDE FLANGE", "BEAM1", "1 2 3 4 5 6 7 8 9 10" });
+
+            var section = SectionDbFactory.Instance.GetSectionsFromExternalFile(file).Sections.Single();
+            Assert.Equal(200, section.Properties.Get<Quantity>("D").ToDouble(), 6);
+            Assert.Equal(6e8, section.Properties.Get<Quantity>("IZ").ToDouble(), 0);
+        }
+
+        [Fact]
+        public void FindWalksTheMatchingRowsOfATableWithoutAKey()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + file))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = "CREATE TABLE T (Name TEXT); INSERT INTO T VALUES ('A'); INSERT INTO T VALUES ('B'); INSERT INTO T VALUES ('A');";
+                command.ExecuteNonQuery();
+            }
+            var manager = new Bentley.Staad.SectionDbInterface.SectionDbInterfaceManager();
+            manager.OpenDataset(file);
+            var dataset = manager.GetDataset(file);
+            var recordset = dataset.GetRecordset(dataset.OpenRecordset(2, "SELECT * FROM [T]", string.Empty, string.Empty, 0));
+
+            Assert.True(recordset.FindFirst("Name = 'B'"));
+            Assert.Equal(1, recordset.GetAbsolutePosition());
+            Assert.True(recordset.FindNext("Name = 'A'"));
+            Assert.Equal(2, recordset.GetAbsolutePosition());
+            manager.CloseWS();
+        }
+
+        [Fact]
         public void StandardMaterialComesFromTheMaterialListOfTheUnitSystem()
         {
             var service = Service();

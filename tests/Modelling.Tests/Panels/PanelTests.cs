@@ -49,6 +49,24 @@ namespace Modelling.Tests.Panels
         }
 
         [Fact]
+        public void OpeningOverTwoNeighbouringPanelsRemovesBoth()
+        {
+            var zone = RectangularZone(6, 4);
+            zone.AddNode("N5", 2, 0, 0);
+            zone.AddNode("N6", 2, 4, 0);
+            zone.AddNode("N7", 4, 0, 0);
+            zone.AddNode("N8", 4, 4, 0);
+            zone.AddSegment("S5", "N5", "N6");
+            zone.AddSegment("S6", "N7", "N8");
+            zone.AddOpening("O1", new ZoneOpening(new List<string> { "N5", "N7", "N2", "N3", "N8", "N6" }));
+
+            Assert.True(zone.Discretize(0.001));
+            zone.FormPanels();
+
+            Assert.Equal(new[] { "N1", "N4", "N5", "N6" }, zone.Panels.Single().Nodes.Select(n => n.Id).OrderBy(id => id));
+        }
+
+        [Fact]
         public void NodeOutsideTheZoneIsRejected()
         {
             var zone = RectangularZone(6, 4);
@@ -71,6 +89,29 @@ namespace Modelling.Tests.Panels
                 Assert.Equal(4.0, areas[member].Sum(Area), 6);
                 Assert.Equal(8.0, loads[member].Sum(l => l.LoadContribution), 6);
             }
+        }
+
+        [Fact]
+        public void OverhangPastTheEndOfAnEdgeShorterThanItsSegmentIsKept()
+        {
+            // L-shaped zone; S3 (6,2)-(2,2) is split at N8, and the part beside the re-entrant
+            // corner at (2,2) reaches past that edge's end.
+            var zone = new EnclosedZone("Z1", new List<Node>
+            {
+                new Node("N1", 0, 0, 0), new Node("N2", 6, 0, 0), new Node("N3", 6, 2, 0), new Node("N4", 2, 2, 0), new Node("N5", 2, 6, 0), new Node("N6", 0, 6, 0)
+            });
+            for (int i = 1; i <= 6; i++)
+                zone.AddSegment("S" + i, "N" + i, "N" + (i % 6 + 1));
+            zone.AddNode("N7", 4, 0, 0);
+            zone.AddNode("N8", 4, 2, 0);
+            zone.AddSegment("S7", "N7", "N8");
+            var generator = new PanelLoadGenerator();
+
+            var areas = generator.CalculateTributaryAreas(zone);
+            var loads = generator.TransferLoadtoMember(areas, zone, 2.0, 4);
+
+            Assert.Equal(3.0, areas["S3"].Sum(Area), 6);
+            Assert.Equal(6.0, loads["S3"].Sum(l => l.LoadContribution), 6);
         }
     }
 }

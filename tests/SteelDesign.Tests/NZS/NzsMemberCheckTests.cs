@@ -96,6 +96,28 @@ namespace SteelDesign.Tests.NZS
         }
 
         /// <summary>
+        /// A grade with two thickness bands (fy 300 up to 16 mm, 280 up to 40 mm) and the other two
+        /// left at zero, as the driver fills them: the 20 mm flanges of I 300 x 150 x 8 x 20 take
+        /// fy = 280, so phiNt = 0.9 x 8080 x 280 = 2036160 N.
+        /// </summary>
+        [Fact]
+        public void Check_TwoThicknessBands_TensionUsesBandOfThickestPlate()
+        {
+            INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
+            CMaterial material = code.CreateMaterial("G300B");
+            material.E = 200000.0;
+            material.Mu = 0.3;
+            material.t[0] = 16.0; material.Fy[0] = 300.0; material.Fu[0] = 440.0;
+            material.t[1] = 40.0; material.Fy[1] = 280.0; material.Fu[1] = 440.0;
+            material.FinishedBuilding();
+            IMemberDesign97 member = code.CreateMember(PlateI(300, 150, 8, 20), material, 3000.0);
+
+            IMemberDesignResults97 results = member.Check(OneForce(code, 500000.0, 0.0));
+
+            Assert.Equal(0.9 * 8080.0 * 280.0, results.AxialTensionCapacities.PhiNt[0].Capacity, 1);
+        }
+
+        /// <summary>
         /// Cl.6.3.3, minor axis, ke = 1, L = 3000: r = 34.12, lambda_n = 87.92 sqrt(300/250) =
         /// 96.32, alpha_b = 0 (I, tf &lt;= 40), alpha_c = 0.56588, phiNc = 0.9 x 0.56588 x 5808 x 300
         /// = 887391 N, so 500 kN of compression gives 0.56345 while the tension capacity is idle.
@@ -167,6 +189,22 @@ namespace SteelDesign.Tests.NZS
 
             Assert.Equal(400.0 / 360.0, results.SeismicProvisionsCapacities.MaximumSpecifiedYieldStress[0].Ratio, 9);
             Assert.Equal(400.0 / 360.0, results.MaxRatio, 9);
+        }
+
+        /// <summary>
+        /// Axial force ratio limit (c) for category 1: the 276 x 10 web of I 300 x 150 x 10 x 12 in
+        /// grade 250 has d1/t sqrt(fy/250) = 27.6, so the limit is 1.91 - 27.6/27.4 = 0.9027.
+        /// </summary>
+        [Fact]
+        public void Check_SeismicCategory1_WebSlenderness27_LimitsAxialRatioByFormula()
+        {
+            INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
+            IMemberDesign97 member = Braced(code.CreateMember(PlateI(300, 150, 10, 12), Grade(code, 250, 410), 3000.0));
+            member.Criteria.MemberDuctileCategory = EMemberDuctileCategory.Category1;
+
+            IMemberDesignResults97 results = member.Check(OneForce(code, -100000.0, 50e6, seismic: true));
+
+            Assert.Equal(1.91 - 27.6 / 27.4, results.SeismicProvisionsCapacities.AxialForceRatioLimit_c[0].Capacity, 6);
         }
 
         /// <summary>
