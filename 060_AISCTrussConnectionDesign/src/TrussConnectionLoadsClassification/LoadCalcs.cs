@@ -59,6 +59,22 @@ namespace AISCTrussConnectionDesign.TrussConnectionLoadsClassification
       return isHorizontalForcesBalanced && isVerticalForcesBalanced && isInPlaneMomentsBalanced;
     }
 
+    /// <summary>
+    /// Gathers one load case's equilibrium result into those of the cases before it: a warning
+    /// from any case is kept, and each note is kept once, whichever case gave it.
+    /// </summary>
+    public static void AddEquilibriumResult(ref int? warning, List<string> notes, int? caseWarning, List<string> caseNotes)
+    {
+      if (caseWarning != null)
+        warning = caseWarning;
+
+      foreach (string note in caseNotes)
+      {
+        if (!notes.Contains(note))
+          notes.Add(note);
+      }
+    }
+
     public static double DegToRad(double deg)
     {
       return Math.PI * deg / 180;

@@ -321,18 +321,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                                                GetBranch3Axial(), GetBranch3InPlaneMoment(),
                                                                                GetBranch4Axial(), GetBranch4InPlaneMoment(),
                                                                                out caseWarning, out caseNotes);
-                    if (caseWarning != null)
-                    {
-                        warning = caseWarning;
-                    }
-                    // Each note is kept once, whichever case gave it.
-                    foreach (String note in caseNotes)
-                    {
-                        if (!notes.Contains(note))
-                        {
-                            notes.Add(note);
-                        }
-                    }
+                    LoadCalcs.AddEquilibriumResult(ref warning, notes, caseWarning, caseNotes);
 
                     // Exactly one entry is added per load case, even when the classifier returns
                     // an empty array. This list is what the classification report prints.

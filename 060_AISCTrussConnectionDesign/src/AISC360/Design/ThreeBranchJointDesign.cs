@@ -297,18 +297,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                                                     GetBranch2InPlaneMoment(),
                                                     out caseWarning,
                                                     out caseNotes);
-                                               if (caseWarning != null)
-                                               {
-                                                   warning = caseWarning;
-                                               }
-                                               // Each note is kept once, whichever case gave it.
-                                               foreach (string note in caseNotes)
-                                               {
-                                                   if (!notes.Contains(note))
-                                                   {
-                                                       notes.Add(note);
-                                                   }
-                                               }
+                                               LoadCalcs.AddEquilibriumResult(ref warning, notes, caseWarning, caseNotes);
 
                                                // One entry is added per load case, even when the
                                                // classifier returns no results.

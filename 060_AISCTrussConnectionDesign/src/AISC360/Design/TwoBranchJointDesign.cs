@@ -160,18 +160,7 @@ namespace AISCTrussConnectionDesign.AISC360.Design
                         LoadCalcs.IsBranchVertical(LoadCalcs.InvertBranchComponentForLoadCalculation(m_branch2Orientation) ? m_branch1Orientation : m_branch2Orientation),
                         m_branch2Orientation == BranchOrientation.Twobranches_OppositeRightSide,
                         out caseWarning, out caseNotes, out twoBranchCrossCondition);
-                    if (caseWarning != null)
-                    {
-                        warning = caseWarning;
-                    }
-                    // Each note is kept once, whichever case gave it.
-                    foreach (string note in caseNotes)
-                    {
-                        if (!notes.Contains(note))
-                        {
-                            notes.Add(note);
-                        }
-                    }
+                    LoadCalcs.AddEquilibriumResult(ref warning, notes, caseWarning, caseNotes);
 
                     // The entry is added before the switch, so load cases classified Unknown or as
                     // an unhandled type still appear in the classification report.
