@@ -50,12 +50,7 @@ namespace Bentley.Structural.SteelDesign
                 // When the cache is invalid, all set slots are rescanned to find the critical capacity.
                 if (m_cachedCriticalForceIndex == -2)
                 {
-                    var criticalCapacityComparator = new CCriticalCapacityComparator();
-                    for (int i = 0; i < m_capacities.Length; i++)
-                    {
-                        criticalCapacityComparator.ConsiderCapacity(i, m_capacities[i]);
-                    }
-                    m_cachedCriticalForceIndex = criticalCapacityComparator.CriticalForceIndex;
+                    CalcCriticalForceIndex();
                     if (m_cachedCriticalForceIndex != index)
                     {
                         // Release references no longer needed by any critical capacity item
@@ -126,16 +121,16 @@ namespace Bentley.Structural.SteelDesign
             get { return m_cachedCriticalForceIndex; }
         }
 
+        /// <summary>
+        /// Reads the slots directly, so it also serves the setter while the list is still building.
+        /// </summary>
         void CalcCriticalForceIndex()
         {
-            CheckFullyBuilt();
-
             var criticalCapacityComparator = new CCriticalCapacityComparator();
 
-            for (int i = 0; i < this.Count; i++)
+            for (int i = 0; i < m_capacities.Length; i++)
             {
-                CCapacity capacity = this[i];
-                criticalCapacityComparator.ConsiderCapacity(i, capacity);
+                criticalCapacityComparator.ConsiderCapacity(i, m_capacities[i]);
             }
 
             m_cachedCriticalForceIndex = criticalCapacityComparator.CriticalForceIndex;
