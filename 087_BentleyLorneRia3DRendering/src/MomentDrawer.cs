@@ -102,24 +102,14 @@ namespace Bentley.LorneRia._3DRendering
             DrawingTools.Rotate(locator, DVector3d.UnitX, normal);
             // A negative scale mirrors only Y, as in Draw.
             locator.Scale(Math.Abs(scale));
-            var sy = scale < 0 ? -1.0 : 1.0;
+            Func<DPoint3d, DPoint3d> mirror = p => scale < 0 ? new DPoint3d(p.X, -p.Y, p.Z) : p;
 
-            var lines = GetLines();
-            if (scale < 0)
-            {
-                lines = new DPoint3d[SegmentCount];
-                for (var i = 0; i < SegmentCount; ++i)
-                {
-                    lines[i] = new DPoint3d(0, MomentRadius * Math.Cos(m_alpha + m_step * i), MomentRadius * Math.Sin(m_alpha + m_step * i));
-                }
-            }
-
-            locator.AddLines(lines);
+            locator.AddLines(Array.ConvertAll(GetLines(), p => mirror(p)));
 
             locator.AddLines(
                 new[] {
-                    new DPoint3d(0, -sy * MomentRadius, 0),
-                    new DPoint3d(0, -sy * MomentRadius * Math.Cos(m_alpha), MomentRadius * Math.Sin(m_alpha))
+                    mirror(new DPoint3d(0, -MomentRadius, 0)),
+                    mirror(new DPoint3d(0, -MomentRadius * Math.Cos(m_alpha), MomentRadius * Math.Sin(m_alpha)))
                 });
 
             locator.PopMatrix();
