@@ -80,18 +80,28 @@ namespace Bentley.LorneRia.Services.Database
         /// </summary>
         private Guid GetRow(Table table, string key, out bool isNewGuid)
         {
-            DataColumn<string> column = table.Column<DataColumn<string>>(m_keyName);
-
             isNewGuid = false;
-            foreach (var guid in column.Find(key))
+            if (TryFindRow(table, key, out Guid guid))
                 return guid;
 
             //If not found then create a new table register with the key
             isNewGuid = true;
             var guidRow = table.Append();
-            column[guidRow] = key;
+            table.Column<DataColumn<string>>(m_keyName)[guidRow] = key;
 
             return guidRow;
+        }
+
+        private bool TryFindRow(Table table, string key, out Guid guid)
+        {
+            foreach (var found in table.Column<DataColumn<string>>(m_keyName).Find(key))
+            {
+                guid = found;
+                return true;
+            }
+
+            guid = Guid.Empty;
+            return false;
         }
 
         /// <summary>
@@ -262,16 +272,7 @@ namespace Bentley.LorneRia.Services.Database
 
             string keyValue = string.IsNullOrEmpty(key) ? GetKeyName(properties) : key;
 
-            bool isNewGuid = true;
-            Guid guid = Guid.Empty;
-            foreach (var found in table.Column<DataColumn<string>>(m_keyName).Find(keyValue))
-            {
-                guid = found;
-                isNewGuid = false;
-                break;
-            }
-
-            if (isNewGuid)
+            if (!TryFindRow(table, keyValue, out Guid guid))
                 return null;            
 
             PropertyList pl = new PropertyList();

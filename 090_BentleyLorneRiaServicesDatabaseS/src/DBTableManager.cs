@@ -161,17 +161,28 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
         /// </summary>
         private Guid GetRow( Table table, string key, out bool isNewGuid )
         {
-            var keyList = table.Column<DataColumn<string>>( m_keyName );
             isNewGuid = false;
-            foreach( var row in keyList.Find( key ) )
+            if( TryFindRow( table, key, out Guid row ) )
             {
                 return row;
             }
 
             isNewGuid = true;
             var newRow = table.Append();
-            keyList[newRow] = key;
+            table.Column<DataColumn<string>>( m_keyName )[newRow] = key;
             return newRow;
+        }
+
+        private bool TryFindRow( Table table, string key, out Guid row )
+        {
+            foreach( var found in table.Column<DataColumn<string>>( m_keyName ).Find( key ) )
+            {
+                row = found;
+                return true;
+            }
+
+            row = Guid.Empty;
+            return false;
         }
 
         private readonly Dictionary<string, Table> m_tables = new Dictionary<string, Table>();
@@ -439,16 +450,7 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
             }
 
             // Find record
-            Guid row = Guid.Empty;
-            bool isNewGuid = true;
-            foreach( var found in table.Column<DataColumn<string>>( m_keyName )
-                                       .Find( string.IsNullOrEmpty( key ) ? GetKeyName( properties ) : key ) )
-            {
-                row = found;
-                isNewGuid = false;
-                break;
-            }
-            if ( isNewGuid )
+            if( !TryFindRow( table, string.IsNullOrEmpty( key ) ? GetKeyName( properties ) : key, out Guid row ) )
             {
                 return null; // no record in the table!
             }
