@@ -526,28 +526,18 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_05
                     var designResults =
                         member.Value.Design(m_Forces, MaxAllowableRatio, sectionProfile);
 
-                    if (designResults != null)
+                    // A result with a missing section or missing design data records nothing
+                    // and marks an error.
+                    if (designResults != null && designResults.Item1 != null && designResults.Item2 != null)
                     {
-                        // A result with a missing section or missing design data records nothing
-                        // and marks an error.
-                        if (designResults.Item1 != null && designResults.Item2 != null)
-                        {
-                            var resultInfo = new AISC36005MemberDesignResultInfo(this, AISC36005Driver)
-                                             {
-                                                 DesignSectionName = designResults.Item1.Name,
-                                                 SelectedSection = designResults.Item1
-                                             };
-                            resultInfo.ExtractResults(designResults.Item2, member.Value.Criteria);
+                        var resultInfo = new AISC36005MemberDesignResultInfo(this, AISC36005Driver)
+                                         {
+                                             DesignSectionName = designResults.Item1.Name,
+                                             SelectedSection = designResults.Item1
+                                         };
+                        resultInfo.ExtractResults(designResults.Item2, member.Value.Criteria);
 
-                            MemberResultInfoList.Add(member.Key, resultInfo);
-                        }
-                        else
-                        {
-                            AISC36005Driver.LogErrorMessage(
-                                                      $"Unable to extract design results for " +
-                                                      $"member at {MemberNo} for profile {member.Key}");
-                            encounteredError = true;
-                        }
+                        MemberResultInfoList.Add(member.Key, resultInfo);
                     }
                     else
                     {

@@ -503,26 +503,18 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     // MaxAllowableRatio.
                     var memberSelectRslt = member.Value.Design(m_Forces, MaxAllowableRatio, designSections);
 
-                    if (memberSelectRslt != null)
+                    // A selection result with a missing section or missing result is skipped
+                    // and marks an error, so IsDesignCompleted stays false.
+                    if (memberSelectRslt != null && memberSelectRslt.Item1 != null && memberSelectRslt.Item2 != null)
                     {
-                        // A selection result with a missing section or missing result is skipped
-                        // and marks an error, so IsDesignCompleted stays false.
-                        if (memberSelectRslt.Item1 != null && memberSelectRslt.Item2 != null)
+                        //EXTRACT DATA FROM DESIGN RESULTS
+                        var memberResultInfo = new NZS3404MemberDesignResultInfo(this, NZS340497Driver)
                         {
-                            //EXTRACT DATA FROM DESIGN RESULTS
-                            var memberResultInfo = new NZS3404MemberDesignResultInfo(this, NZS340497Driver)
-                            {
-                                DesignSectionName = memberSelectRslt.Item1.Name,
-                                SelectedSection = memberSelectRslt.Item1
-                            };
-                            memberResultInfo.ExtractResults(memberSelectRslt.Item2, member.Value.Criteria);
-                            MemberResultInfoList.Add(member.Key, memberResultInfo);
-                        }
-                        else
-                        {
-                            NZS340497Driver.LogErrorMessage($"Unable to extract design results for member at {MemberNo} for profile {member.Key}");
-                            designError = true;
-                        }
+                            DesignSectionName = memberSelectRslt.Item1.Name,
+                            SelectedSection = memberSelectRslt.Item1
+                        };
+                        memberResultInfo.ExtractResults(memberSelectRslt.Item2, member.Value.Criteria);
+                        MemberResultInfoList.Add(member.Key, memberResultInfo);
                     }
                     else
                     {

@@ -712,25 +712,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                             // results as a pair.
                             Tuple<ISection, IMemberDesignResults97> Results = kvpInnerDict.Value.Design(m_Forces, this.MaxAllowableRatio, SecList);
 
-                            if (Results != null)
+                            if (Results != null && Results.Item1 != null && Results.Item2 != null)
                             {
-                                if (Results.Item1 != null && Results.Item2 != null)
-                                {
-                                    NZS3404MemberDesignResultInfo resultInfo = new NZS3404MemberDesignResultInfo(this, NZS340497Driver);
-                                    resultInfo.DesignSectionName = Results.Item1.Name;
-                                    resultInfo.SelectedSection = Results.Item1;
-                                    resultInfo.ExtractResults(Results.Item2, kvpInnerDict.Value.Criteria);
-                                    resultInfo.SetLoadAndSectionForPhysicalMembResult(iLoadindex, iSectIndex);
-                                    m_resultinfo.Add(resultInfo);
-                                }
-                                else
-                                {
-                                    this.NZS340497Driver.LogErrorMessage(string.Format(
-                                    "Unable to extract design results for member at {0} for profile {1}"
-                                    , this.MemberNo
-                                    , kvpInnerDict.Key));
-                                    performedCodeCheck = true;
-                                }
+                                NZS3404MemberDesignResultInfo resultInfo = new NZS3404MemberDesignResultInfo(this, NZS340497Driver);
+                                resultInfo.DesignSectionName = Results.Item1.Name;
+                                resultInfo.SelectedSection = Results.Item1;
+                                resultInfo.ExtractResults(Results.Item2, kvpInnerDict.Value.Criteria);
+                                resultInfo.SetLoadAndSectionForPhysicalMembResult(iLoadindex, iSectIndex);
+                                m_resultinfo.Add(resultInfo);
                             }
                             else
                             {
