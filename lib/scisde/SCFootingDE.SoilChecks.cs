@@ -106,7 +106,7 @@ namespace scisde
         protected clswCheckLoadTransferparm CheckLoadTransfer(double[] wData, DataTable wColForcesDt, double[] wValues)
         {
             double wColL = wData[2], wColB = wData[3] > 0d ? wData[3] : wData[2];
-            double wA1 = wData[44] > 0d ? wData[44] : wColL * wColB;
+            double wA1 = ColumnArea(wData);
             double wA2 = (wColL + 4d * wValues[2]) * (wColB + 4d * wValues[2]);
             double wStress = Math.Min(0.54d * wData[21] * Math.Sqrt(wA2 / wA1), 1.08d * wData[21]);
             double wAxial = 0d;
@@ -267,11 +267,20 @@ namespace scisde
             double wSoilVolume = 0d;
             if (bSoil)
             {
-                double wColumnArea = m_iTotalSoilWt == 1 ? 0d : m_FootingOptions[44] > 0d ? m_FootingOptions[44] : m_FootingOptions[2] * (m_FootingOptions[3] > 0d ? m_FootingOptions[3] : m_FootingOptions[2]);
+                double wColumnArea = m_iTotalSoilWt == 1 ? 0d : ColumnArea(m_FootingOptions);
                 double wAbove = Math.Max(0d, wDf * 1000d - wStepData[3, iSteps]);
                 wSoilVolume = Math.Max(0d, (wStepData[1, 1] * wStepData[2, 1] * wDf * 1000d - wColumnArea * wAbove) / 1e9 - wVolume);
             }
             return new[] { wConcUnitWt * wVolume, wSoilUnitWt * wSoilVolume, wVolume };
+        }
+
+        /// <summary>
+        /// The column's area (mm²): wData[44], else its length × breadth (the length again where no
+        /// breadth is given).
+        /// </summary>
+        private static double ColumnArea(double[] wData)
+        {
+            return wData[44] > 0d ? wData[44] : wData[2] * (wData[3] > 0d ? wData[3] : wData[2]);
         }
 
         /// <summary>
