@@ -215,10 +215,20 @@ namespace scisde
         public clswRtnAreaReCalcCollparm AreaReCalc(clswAssignCalValparm wAreaReCalc)
         {
             m_FootingOptions = wAreaReCalc.FootingOptionArray;
-            int wSteps = DeepestStep(wAreaReCalc.Stepdata);
-            double[] wOverBurden = (double[])CheckOverBurdenPressure(OverBurdenInput(wAreaReCalc.FootingOptionArray, wAreaReCalc.Stepdata, wSteps), (int)wAreaReCalc.FootingOptionArray[1]);
-            clswRtnCheckPlanCollparm plan = CheckPlanArea(wAreaReCalc.FootingOptionArray, wAreaReCalc.DsgnLcForce, new double[] { wAreaReCalc.Stepdata[2, 1], wAreaReCalc.Stepdata[1, 1], wSteps }, wAreaReCalc.Stepdata, wOverBurden[1], null, wOverBurden[5]);
-            return new clswRtnAreaReCalcCollparm { SizFail = plan.SizFail, ActualLOC = plan.ActualLOC, FootingLOCDescp = plan.FootingLOCDescp, LoadLocHash = plan.LoadLocHash, BearingCapacity = wOverBurden[1] };
+            double wCapacity;
+            clswRtnCheckPlanCollparm plan = CheckPlan(wAreaReCalc.FootingOptionArray, wAreaReCalc.DsgnLcForce, wAreaReCalc.Stepdata, DeepestStep(wAreaReCalc.Stepdata), null, out wCapacity);
+            return new clswRtnAreaReCalcCollparm { SizFail = plan.SizFail, ActualLOC = plan.ActualLOC, FootingLOCDescp = plan.FootingLOCDescp, LoadLocHash = plan.LoadLocHash, BearingCapacity = wCapacity };
+        }
+
+        /// <summary>
+        /// The plan check (CheckPlanArea) of the steps, B and L those of the first, against the
+        /// capacity their overburden gives (CheckOverBurdenPressure); wCapacity is that capacity.
+        /// </summary>
+        private clswRtnCheckPlanCollparm CheckPlan(double[] wData, DataTable wColForcesDt, double[,] wStepData, int iSteps, Hashtable wDLFactor, out double wCapacity)
+        {
+            double[] wOverBurden = (double[])CheckOverBurdenPressure(OverBurdenInput(wData, wStepData, iSteps), (int)wData[1]);
+            wCapacity = wOverBurden[1];
+            return CheckPlanArea(wData, wColForcesDt, new double[] { wStepData[2, 1], wStepData[1, 1], iSteps }, wStepData, wOverBurden[1], wDLFactor, wOverBurden[5]);
         }
 
         /// <summary>

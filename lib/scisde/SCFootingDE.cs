@@ -411,9 +411,7 @@ namespace scisde
         {
             for (int iTrial = 0; iTrial < 1000; iTrial++)
             {
-                double[,] wSteps = PadSteps(wB, wL, wDepth);
-                double[] wOverBurden = (double[])CheckOverBurdenPressure(OverBurdenInput(m_FootingOptions, wSteps, 1), (int)m_FootingOptions[1]);
-                if (!CheckPlanArea(m_FootingOptions, wColl.ServiceLcForce, new[] { wB, wL, 1d }, wSteps, wOverBurden[1], wColl.DLFactor, wOverBurden[5]).SizFail)
+                if (!CheckPlan(m_FootingOptions, wColl.ServiceLcForce, PadSteps(wB, wL, wDepth), 1, wColl.DLFactor, out _).SizFail)
                 {
                     break;
                 }
@@ -441,14 +439,14 @@ namespace scisde
                 SlidingFactor = double.PositiveInfinity, SlidingLimit = wData[29], UpliftFactor = double.PositiveInfinity, UpliftLimit = wData[30]
             };
 
-            double[] wOverBurden = (double[])CheckOverBurdenPressure(OverBurdenInput(wData, wSteps, iSteps), (int)wData[1]);
-            clswRtnCheckPlanCollparm plan = CheckPlanArea(wData, wColl.ServiceLcForce, new[] { wB, wL, iSteps }, wSteps, wOverBurden[1], wColl.DLFactor, wOverBurden[5]);
+            double wCapacity;
+            clswRtnCheckPlanCollparm plan = CheckPlan(wData, wColl.ServiceLcForce, wSteps, iSteps, wColl.DLFactor, out wCapacity);
             wData[40] = plan.ActualLOC;
             result.ActualLOC = plan.ActualLOC;
             result.FootingLOCDescp = plan.FootingLOCDescp;
             result.LoadLocHash = plan.LoadLocHash;
             result.MaxPressure = plan.FootingLOCDescp[1];
-            result.BearingCapacity = wOverBurden[1];
+            result.BearingCapacity = wCapacity;
             if (plan.SizFail)
             {
                 return Fail(result, "Bearing pressure");
