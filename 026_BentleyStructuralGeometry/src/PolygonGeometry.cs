@@ -325,7 +325,7 @@ namespace Bentley.Structural.Geometry
                 }
                 else // point not on the plane of the polygon
                 {
-                    return angle <= normalTolerance;
+                    return false;
                 }
             }
             catch
