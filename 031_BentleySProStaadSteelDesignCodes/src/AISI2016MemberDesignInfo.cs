@@ -439,21 +439,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
                     //Perform selection based on given forces
                     var designResult = item.Value.Design(m_Forces, MaxAllowableRatio, sectionList);
 
-                    if (designResult != null)
+                    // A result that lacks either the section or the check data is logged and
+                    // sets the error flag, as no result does.
+                    if (designResult != null && designResult.Item1 != null && designResult.Item2 != null)
                     {
-                        // A result that lacks either the section or the check data is logged and
-                        // sets the error flag.
-                        if (designResult.Item1 != null && designResult.Item2 != null)
-                        {
-                            var resultInfo = new AISI2016MemberDesignResultInfo(this, AISI2016Driver) { DesignSectionName = designResult.Item1.Name, SelectedSection = designResult.Item1 };
-                            resultInfo.ExtractResults(designResult.Item2, item.Value.Criteria);
-                            MemberResultInfoList.Add(item.Key, resultInfo);
-                        }
-                        else
-                        {
-                            AISI2016Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", MemberNo, item.Key));
-                            isAtLeastOneError = true;
-                        }
+                        var resultInfo = new AISI2016MemberDesignResultInfo(this, AISI2016Driver) { DesignSectionName = designResult.Item1.Name, SelectedSection = designResult.Item1 };
+                        resultInfo.ExtractResults(designResult.Item2, item.Value.Criteria);
+                        MemberResultInfoList.Add(item.Key, resultInfo);
                     }
                     else
                     {

@@ -663,28 +663,18 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
                     // perform section selection
                     var result = kvpMemberObjects.Value.Design(m_Forces, MaxAllowableRatio,
                                                                sectionList);
-                    if (result != null)
+                    // A non-null result with no selected section or no check result adds
+                    // nothing to MemberResultInfoList and, like no result, marks the design failed.
+                    if (result != null && result.Item1 != null && result.Item2 != null)
                     {
-                        // A non-null result with no selected section or no check result adds
-                        // nothing to MemberResultInfoList and marks the design failed.
-                        if (result.Item1 != null && result.Item2 != null)
+                        var resultInfo = new CSAS1609MemberDesignResultInfo(this, canS16_09Driver)
                         {
-                            var resultInfo = new CSAS1609MemberDesignResultInfo(this, canS16_09Driver)
-                            {
-                                DesignSectionName = result.Item1.Name,
-                                SelectedSection = result.Item1
-                            };
-                            resultInfo.ExtractResults(result.Item2, kvpMemberObjects.Value.Criteria);
+                            DesignSectionName = result.Item1.Name,
+                            SelectedSection = result.Item1
+                        };
+                        resultInfo.ExtractResults(result.Item2, kvpMemberObjects.Value.Criteria);
 
-                            MemberResultInfoList.Add(kvpMemberObjects.Key, resultInfo);
-                        }
-                        else
-                        {
-                            canS16_09Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}",
-                                                                          MemberNo,
-                                                                          kvpMemberObjects.Key));
-                            isDesignFailed = true;
-                        }
+                        MemberResultInfoList.Add(kvpMemberObjects.Key, resultInfo);
                     }
                     else
                     {

@@ -508,29 +508,21 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
                     var memberResult = item.Value.Design(m_Forces,MaxAllowableRatio, profileSectionList);
 
                     // Do Design computations and store result
-                    if (memberResult != null)
+                    // If either part of the result is null, no entry is added and the profile
+                    // is counted as a failure, as with no result.
+                    if (memberResult != null && memberResult.Item1 != null && memberResult.Item2 != null)
                     {
                         var selectedSection = memberResult.Item1;
                         var designInfoData = memberResult.Item2;
 
-                        // If either part of the result is null, no entry is added and the profile
-                        // is counted as a failure.
-                        if (selectedSection != null && designInfoData != null)
+                        var designResultInfo = new CSAS1614MemberDesignResultInfo(this, canS16_14Driver)
                         {
-                            var designResultInfo = new CSAS1614MemberDesignResultInfo(this, canS16_14Driver)
-                            {
-                                DesignSectionName = selectedSection.Name,
-                                SelectedSection = selectedSection
-                            };
-                            designResultInfo.ExtractResults(designInfoData, item.Value.Criteria);
+                            DesignSectionName = selectedSection.Name,
+                            SelectedSection = selectedSection
+                        };
+                        designResultInfo.ExtractResults(designInfoData, item.Value.Criteria);
 
-                            MemberResultInfoList.Add(item.Key, designResultInfo);
-                        }
-                        else
-                        {
-                            canS16_14Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", MemberNo, item.Key));
-                            isLogged = true;
-                        }
+                        MemberResultInfoList.Add(item.Key, designResultInfo);
                     }
                     else
                     {

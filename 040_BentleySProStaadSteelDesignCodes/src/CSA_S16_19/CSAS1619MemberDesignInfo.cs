@@ -629,32 +629,22 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
 
                     var result = memberPair.Value.Design(this.m_Forces, this.MaxAllowableRatio, sections);
 
-                    if (result != null)
+                    // If either the section or the result is missing, nothing is recorded and
+                    // an error is flagged, as for no result.
+                    if (result != null && result.Item1 != null && result.Item2 != null)
                     {
-                        // If either the section or the result is missing, nothing is recorded and
-                        // an error is flagged.
-                        if (result.Item1 != null && result.Item2 != null)
+                        CSAS1619MemberDesignResultInfo resultInfo = new CSAS1619MemberDesignResultInfo(this, this.canS16_19Driver)
                         {
-                            CSAS1619MemberDesignResultInfo resultInfo = new CSAS1619MemberDesignResultInfo(this, this.canS16_19Driver)
-                            {
-                                DesignSectionName = result.Item1.Name,
-                                SelectedSection = result.Item1
-                            };
+                            DesignSectionName = result.Item1.Name,
+                            SelectedSection = result.Item1
+                        };
 
-                            resultInfo.ExtractResults(result.Item2, memberPair.Value.Criteria);
+                        resultInfo.ExtractResults(result.Item2, memberPair.Value.Criteria);
 
-                            this.MemberResultInfoList.Add(memberPair.Key, resultInfo);
-                        }
-                        else
-                        {
-                            this.canS16_19Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", this.MemberNo, memberPair.Key));
-                            isCodeCheckStatusError = true;
-                        }
+                        this.MemberResultInfoList.Add(memberPair.Key, resultInfo);
                     }
                     else
                     {
-                        // Only a null result from Design counts as a failure for
-                        // IsDesignCompleted.
                         this.canS16_19Driver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}", this.MemberNo, memberPair.Key));
 
                         if (!isCodeCheckStatusError)
