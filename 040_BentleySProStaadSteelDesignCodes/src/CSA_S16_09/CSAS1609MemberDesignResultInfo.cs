@@ -261,15 +261,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
         {
 
             CCapacityList capacityRatios = results.Critical;
-            int critical = 0;
-            if (capacityRatios != null)
-            {
-                critical = capacityRatios.CriticalForce;
-            }
-            else
+            if (capacityRatios == null)
             {
                 return;
             }
+            int critical = capacityRatios.CriticalForce;
             _criticalResults.Capacity = capacityRatios[critical].Capacity;
             _criticalResults.Ratio = capacityRatios[critical].Ratio;
             _criticalResults.Force = capacityRatios[critical].Demand;

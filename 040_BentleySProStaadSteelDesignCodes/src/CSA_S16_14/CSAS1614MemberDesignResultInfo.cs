@@ -308,16 +308,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 		private void _ExtractCriticalResultDataStruct(IMemberDesignResults14 results)
 		{
 			CCapacityList critical = results.Critical;
-			int num;
-			if (critical != null)
-			{
-				num = critical.CriticalForce;
-			}
-			else
+			if (critical == null)
 			{
 				return;
 			}
-			int index = num;
+			int index = critical.CriticalForce;
 			_criticalResults.Capacity = critical[index].Capacity;
 			_criticalResults.Ratio = critical[index].Ratio;
 			_criticalResults.Force = critical[index].Demand;
