@@ -532,28 +532,17 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
                     var result = (entry.Value as Structural.IS800SteelDesignLibrary.IS_800_07LSD.IMemberDesign07LSD)
                         .Design(m_Forces, MaxAllowableRatio, sectionList);
 
-                    if (result != null)
+                    // A result whose section or result part is missing stores nothing. It also
+                    // marks the selection as failed, so IsDesignCompleted becomes false.
+                    if (result != null && result.Item1 != null && result.Item2 != null)
                     {
-                        // A result whose section or result part is missing stores nothing. It also
-                        // marks the selection as failed, so IsDesignCompleted becomes false.
-                        if (result.Item1 != null && result.Item2 != null)
+                        IS800LSDMemberDesignResultInfo memberResultInfo = new IS800LSDMemberDesignResultInfo(this, IS800LSDDriver)
                         {
-                            IS800LSDMemberDesignResultInfo memberResultInfo = new IS800LSDMemberDesignResultInfo(this, IS800LSDDriver)
-                            {
-                                DesignSectionName = result.Item1.Name,
-                                SelectedSection = result.Item1
-                            };
-                            memberResultInfo.ExtractResults(result.Item2, (entry.Value as Structural.IS800SteelDesignLibrary.IS_800_07LSD.IMemberDesign07LSD).Criteria);
-                            MemberResultInfoList.Add(entry.Key, memberResultInfo);
-                        }
-                        else
-                        {
-                            IS800LSDDriver.LogErrorMessage(
-                                $"Unable to extract design results for member at {MemberNo} for profile {entry.Key}"
-                                );
-
-                            selectionFailed = true;
-                        }
+                            DesignSectionName = result.Item1.Name,
+                            SelectedSection = result.Item1
+                        };
+                        memberResultInfo.ExtractResults(result.Item2, (entry.Value as Structural.IS800SteelDesignLibrary.IS_800_07LSD.IMemberDesign07LSD).Criteria);
+                        MemberResultInfoList.Add(entry.Key, memberResultInfo);
                     }
                     else
                     {

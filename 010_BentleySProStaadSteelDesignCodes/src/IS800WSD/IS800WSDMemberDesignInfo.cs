@@ -495,29 +495,20 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                     //Section Selection
                     Tuple<ISection, IMemberDesignResults07WSD> resultTuple = 
                                             entry.Value.Design(m_Forces, MaxAllowableRatio, currList);
-                    if (null != resultTuple)
+                    //store the design result in the MemberProperty DesignResultStructure.
+                    // When Design returns a tuple with either item null, nothing is stored and the
+                    // member is marked failed.
+                    if (null != resultTuple && null != resultTuple.Item1 && null != resultTuple.Item2)
                     {
                         ISection selectedSection = resultTuple.Item1;
                         IMemberDesignResults07WSD desResult = resultTuple.Item2;
-                        //store the design result in the MemberProperty DesignResultStructure.
-                        if (null != selectedSection && null != desResult)
-                        {
-                            // When Design returns a tuple with either item null, nothing is stored
-                            // and the member is marked failed.
-                            var designResultInfo = new IS800WSDMemberDesignResultInfo(this, IS800WSDDriver)
-                            {                                
-                                DesignSectionName = selectedSection.Name,
-                                SelectedSection = selectedSection
-                            };
-                            designResultInfo.ExtractResults(desResult, entry.Value.Criteria);
-                            MemberResultInfoList.Add(entry.Key, designResultInfo);
-                        }
-                        else
-                        {
-                            IS800WSDDriver.LogErrorMessage(string.Format("Unable to extract design results for member at {0} for profile {1}",
-                            MemberNo, entry.Key));
-                            bFailed = true;
-                        }
+                        var designResultInfo = new IS800WSDMemberDesignResultInfo(this, IS800WSDDriver)
+                        {                                
+                            DesignSectionName = selectedSection.Name,
+                            SelectedSection = selectedSection
+                        };
+                        designResultInfo.ExtractResults(desResult, entry.Value.Criteria);
+                        MemberResultInfoList.Add(entry.Key, designResultInfo);
                     }
                     else
                     {
