@@ -174,11 +174,7 @@ namespace Bentley.Staad.Utils.Helpers
                         }
                         else
                         {
-                            // Overwrites existing files. ExtractToFile needs the parent folder, so
-                            // it is created first for entries with no directory entry before them.
-                            var parentFolder = Path.GetDirectoryName(fullPath);
-                            if (parentFolder != null) Directory.CreateDirectory(parentFolder);
-                            entry.ExtractToFile(fullPath, true);
+                            ExtractEntry(entry, fullPath);
                         }
                     }
                 }
@@ -225,9 +221,7 @@ namespace Bentley.Staad.Utils.Helpers
                                 // rest continue.
                                 if (ContainsFile(files, entry.Name))
                                 {
-                                    var parentFolder = Path.GetDirectoryName(fullPath);
-                                    if (parentFolder != null) Directory.CreateDirectory(parentFolder);
-                                    entry.ExtractToFile(fullPath, true);
+                                    ExtractEntry(entry, fullPath);
                                 }
 
                             }
@@ -281,9 +275,7 @@ namespace Bentley.Staad.Utils.Helpers
                             // skip every new file. Existing files that are locked are kept, not
                             // overwritten.
                             if (fileToCompress.Exists && IsFileLocked(fileToCompress)) continue;
-                            var parentFolder = Path.GetDirectoryName(fullPath);
-                            if (parentFolder != null) Directory.CreateDirectory(parentFolder);
-                            entry.ExtractToFile(fullPath, true);
+                            ExtractEntry(entry, fullPath);
                         }
                     }
                 }
@@ -340,6 +332,17 @@ namespace Bentley.Staad.Utils.Helpers
                     stream.Close();
             }
             return false;
+        }
+
+        /// <summary>
+        /// Overwrites an existing file. ExtractToFile needs the parent folder, so it is created
+        /// first for entries with no directory entry before them.
+        /// </summary>
+        private static void ExtractEntry(ZipArchiveEntry entry, string fullPath)
+        {
+            var parentFolder = Path.GetDirectoryName(fullPath);
+            if (parentFolder != null) Directory.CreateDirectory(parentFolder);
+            entry.ExtractToFile(fullPath, true);
         }
 
         private static bool IsInsideFolder(string folderPath, string fullPath)
