@@ -700,12 +700,8 @@ namespace MiriTia.AS3600_2018
                     }
                 }
 
-                // phi of the accepted trial ku, as McapDesign takes it: the formula above
-                // wkuTemp1 (floored at 0.65), the caller's phi at or below it.
-                if (wKuTrial > wkuTemp1)
-                {
-                    wPhi = Math.Max(Calculate_Ku1(wKuTrial), 0.65);
-                }
+                // phi of the accepted trial ku, as McapDesign takes it.
+                wPhi = PhiAtKu(wKuTrial, wkuTemp1, wPhi);
             }
 
             return new[] { wKuTrial, wPhi, wCapMu, wStreBlk, wUsedKu };
@@ -723,24 +719,27 @@ namespace MiriTia.AS3600_2018
         /// <returns></returns>
         private double McapDesign(double wTrialKu, double wkuTemp1, double wPhi, double wfca2, double wDeff, double wY, double wWidth)
         {
-            double WPhiTemp = 0;
             double wUsedKu = wTrialKu * wDeff;
             double wStreBlk = wY * wUsedKu * wfca2 * wWidth / 1000;
             double wMsect2 = wStreBlk * (wDeff - (0.5 * wY * wUsedKu)) / 1000;
-            if (wTrialKu > wkuTemp1)
-            {
-                // Above wkuTemp1, phi follows the ku-dependent formula with a floor of 0.65. At or
-                // below it, the caller's phi is used unchanged.
-                WPhiTemp = Math.Max(Calculate_Ku1(wTrialKu), 0.65);
-            }
-            else
-            {
-                WPhiTemp = wPhi;
-            }
+            double WPhiTemp = PhiAtKu(wTrialKu, wkuTemp1, wPhi);
 
             // Returns phi times the stress block force times its lever arm (d - gamma*ku*d/2),
             // converted to N·mm.
             return (WPhiTemp * wMsect2) * (m_KnmFactor * mMuTuFactor);
+        }
+        /// <summary>
+        ///     phi at a trial ku
+        /// </summary>
+        private double PhiAtKu(double wTrialKu, double wkuTemp1, double wPhi)
+        {
+            if (wTrialKu > wkuTemp1)
+            {
+                // Above wkuTemp1, phi follows the ku-dependent formula with a floor of 0.65. At or
+                // below it, the caller's phi is used unchanged.
+                return Math.Max(Calculate_Ku1(wTrialKu), 0.65);
+            }
+            return wPhi;
         }
         /// <summary>
         ///     Torsion calculation using As+Av/s results
