@@ -246,20 +246,15 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
 
             // The section class is the larger enum value of the flange and web classes; on a tie
             // the web class is used. When only one classification exists, its class is used.
-            if (m_flangeElementClassification == null || m_webElementClassification == null)
-            {
-                if (m_flangeElementClassification != null)
-                    secClass = m_flangeElementClassification.SlendernessClassification;
-                else if (m_webElementClassification != null)
-                    secClass = m_webElementClassification.SlendernessClassification;
-                return;
-            }
-            if (m_flangeElementClassification.SlendernessClassification > m_webElementClassification.SlendernessClassification)
+            if (m_flangeElementClassification != null && (m_webElementClassification == null || m_flangeElementClassification.SlendernessClassification > m_webElementClassification.SlendernessClassification))
             {
                 secClass = m_flangeElementClassification.SlendernessClassification;
                 return;
             }
-            secClass = m_webElementClassification.SlendernessClassification;
+            if (m_webElementClassification != null)
+            {
+                secClass = m_webElementClassification.SlendernessClassification;
+            }
         }
 
         private double? GetZerEffective()

@@ -393,15 +393,10 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
             // Takes whichever of flange and web has the greater enum value. This relies on a
             // greater ESlendernessClassification value being the more slender class. When only
             // one classification exists, its class is used.
-            if (m_sectionClassification.FlangeClassification == null || m_sectionClassification.WebClassification == null)
-            {
-                if (m_sectionClassification.FlangeClassification != null)
-                    secClass = m_sectionClassification.FlangeClassification.SlendernessClassification;
-                else if (m_sectionClassification.WebClassification != null)
-                    secClass = m_sectionClassification.WebClassification.SlendernessClassification;
-                return;
-            }
-            secClass = (m_sectionClassification.FlangeClassification.SlendernessClassification > m_sectionClassification.WebClassification.SlendernessClassification) ? m_sectionClassification.FlangeClassification.SlendernessClassification : m_sectionClassification.WebClassification.SlendernessClassification;
+            if (m_sectionClassification.FlangeClassification != null && (m_sectionClassification.WebClassification == null || m_sectionClassification.FlangeClassification.SlendernessClassification > m_sectionClassification.WebClassification.SlendernessClassification))
+                secClass = m_sectionClassification.FlangeClassification.SlendernessClassification;
+            else if (m_sectionClassification.WebClassification != null)
+                secClass = m_sectionClassification.WebClassification.SlendernessClassification;
         }
 
         protected override void InternalDesign()
