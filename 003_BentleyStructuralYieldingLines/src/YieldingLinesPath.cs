@@ -1039,7 +1039,6 @@ namespace Bentley.Structural.YieldingLines
 		public YieldingLinesPath()
 		{
 			m_yieldingLines = new List<Line>();
-			m_slab = new Tcol(m_tolerances);
 			m_calculated = false;
 		}
 
