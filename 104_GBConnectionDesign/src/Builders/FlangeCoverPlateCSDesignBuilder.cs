@@ -98,7 +98,7 @@ namespace GBConnectionDesign.Builders
         }
         private double GetBottomInteriorFlangePlateWidth()
         {
-            return 0.5 * (GetBottomFlangePlateWidth() - 2 * m_joint.TopColumnSection.kBot);
+            return 0.5 * (GetBottomFlangePlateWidth() - 2 * m_joint.BottomColumnSection.kBot);
         }
         private BoltGroupDesignInfo CreateTopBoltGroupDesignInfo()
         {
