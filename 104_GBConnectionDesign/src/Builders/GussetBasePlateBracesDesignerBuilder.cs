@@ -85,9 +85,9 @@ namespace GBConnectionDesign.Builders
             GussetLoads = new GussetCBBDesignLoadsGB(LoadsCursor);
             // Each cursor position maps to a stored load record through its ID, so the order of
             // GussetLoads follows the cursor rather than the storage order of m_loads.
-            for (int count = 0; count < m_loadsCursor.Count; count++)
+            for (int count = 0; count < LoadsCursor.Count; count++)
             {
-                int selectedID = m_loadsCursor.ID(count);
+                int selectedID = LoadsCursor.ID(count);
                 GussetLoads.Assign(count, m_loads.Description[selectedID], 0, 0, 0, 0, 0, 0,
                                    m_loads.ColAxial[selectedID].ToDouble(), m_loads.ColV2[selectedID].ToDouble(), m_loads.Brace1Axial[selectedID].ToDouble(), m_loads.Brace2Axial[selectedID].ToDouble(), 0, 0, DesignLoadType.Design);
             }
