@@ -118,6 +118,18 @@ namespace ConnectionDesign.Tests.K3
         }
 
         [Fact]
+        public void AClipAngleOnAColumnFlangeGripsTheFlangeAndEndsAtItsTips()
+        {
+            var joint = new ClipAngleJoint();
+            ClipAngle(Catalogue(), 3, 90000).AssingData(joint, new DesignParametersGB());
+
+            // The support bolts grip the angle (10) and the column's flange (15), and the flange's
+            // tips give the support's horizontal edge distance.
+            Assert.Equal(25.0, joint.BoltLengthSupport, 6);
+            Assert.True(joint.SupportLeH < 300.0);
+        }
+
+        [Fact]
         public void OneBoltRowFailsOnBoltShearNamingItsClause()
         {
             var report = new Report();

@@ -46,6 +46,13 @@ namespace ConnectionDesignFramework.Joint
         public bool IsBeamToColumnFlange => SupportPositionType == JointType.BeamToColumnFlange;
 
         /// <summary>
+        /// The angles sit on a column's flange. The clip angle connections set BeamToColumnWeb
+        /// there (CAngleBCF) and BeamToColumnFlange at a column's web (CAngleBCW), as their design
+        /// reads the support's thickness.
+        /// </summary>
+        private bool OnColumnFlange => SupportPositionType == JointType.BeamToColumnWeb;
+
+        /// <summary>
         /// Each side's angle length is its bolt rows' spread plus an edge distance at each end; the
         /// angle takes the longer side. Two rows at 70 with edge distances of 35 give 140.
         /// </summary>
@@ -140,7 +147,7 @@ namespace ConnectionDesignFramework.Joint
             }
             double left, right, bottom, top, constructionLeft, constructionRight;
             GetLimits(out left, out right, out bottom, out top, out constructionLeft, out constructionRight);
-            double width = SupportPositionType == JointType.BeamToColumnFlange ? SupportSection.bf : SupportSection.d - 2.0 * SupportSection.k;
+            double width = OnColumnFlange ? SupportSection.bf : SupportSection.d - 2.0 * SupportSection.k;
             return Math.Max(right, constructionRight) - Math.Min(left, constructionLeft) <= width + MathExtensions.MathEx.ZERO;
         }
         /// <summary>
@@ -169,7 +176,7 @@ namespace ConnectionDesignFramework.Joint
         {
             get
             {
-                if (SupportSection == null || SupportPositionType != JointType.BeamToColumnFlange)
+                if (SupportSection == null || !OnColumnFlange)
                 {
                     return MathExtensions.MathEx.INFINITE;
                 }
@@ -193,6 +200,6 @@ namespace ConnectionDesignFramework.Joint
         /// </summary>
         public double BoltLengthBeam => (BeamSection == null ? 0.0 : BeamSection.tw) + (DoubleAngle ? 2.0 : 1.0) * AngleThickness;
 
-        public double BoltLengthSupport => AngleThickness + (SupportSection == null ? 0.0 : (SupportPositionType == JointType.BeamToColumnFlange ? SupportSection.tf : SupportSection.tw));
+        public double BoltLengthSupport => AngleThickness + (SupportSection == null ? 0.0 : (OnColumnFlange ? SupportSection.tf : SupportSection.tw));
     }
 }
