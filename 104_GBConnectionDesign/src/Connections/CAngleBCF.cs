@@ -1187,7 +1187,7 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public bool DistTopEdge_Visible()
 		{
-			return PosC != SteelFrameConnectionElements.ConnectionPosition.Top;
+			return PosC == SteelFrameConnectionElements.ConnectionPosition.Top;
         }
 
         /// <summary>

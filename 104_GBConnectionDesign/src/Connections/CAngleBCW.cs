@@ -1025,7 +1025,7 @@ namespace GBConnectionDesign.Connections
         /// <inheritdoc />
         public bool DistTopEdge_Visible()
         {
-            return PosC != ConnectionPosition.Top;
+            return PosC == ConnectionPosition.Top;
         }
         /// <inheritdoc />
         public override bool CanAssignModelJoint(IModelJoint ModelJoint, out int[] Errors)

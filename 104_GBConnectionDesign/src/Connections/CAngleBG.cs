@@ -838,7 +838,7 @@ namespace GBConnectionDesign.Connections
 
     public bool DistTopEdge_Visible()
     {
-      return PosC != ConnectionPosition.Top;
+      return PosC == ConnectionPosition.Top;
     }
     /// <summary>
     /// Every failure is collected rather than stopping at the first: 11 for members that are not
