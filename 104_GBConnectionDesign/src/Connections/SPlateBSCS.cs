@@ -393,7 +393,7 @@ namespace GBConnectionDesign.Connections
                     if (!ValidMaterial(LPlateMaterial))
                         return 32;
                     break;
-                case 12:
+                case 14:
                     // The negated form also rejects NaN, since every comparison with NaN is false;
                     // a plain "< 0" would let it through. Zero stays allowed, unlike the lengths
                     // below, which must be strictly positive.
