@@ -707,11 +707,11 @@ namespace GBConnectionDesign.Connections
             joint.BottomColumnPlateNcol = RMemberPlateBoltsNrow;
             joint.BottomColumnPlateSpaH = RMemberPlateBoltsSpaH.ToDouble();
             joint.BottomColumnPlateSpaV = RMemberPlateBoltsSpaV.ToDouble();
-            // RPlateLev feeds BottomColumnPlateLeV and RPlateLeh feeds BottomColumnPlateLeH.
+            // RPlateLev feeds BottomColumnPlateLeH and RPlateLeh feeds BottomColumnPlateLeV.
             // AcquireData reads them back through these same pairs, so any change here must be
             // made there as well.
-            joint.BottomColumnPlateLeV = RPlateLev.ToDouble();
-            joint.BottomColumnPlateLeH = RPlateLeh.ToDouble();
+            joint.BottomColumnPlateLeH = RPlateLev.ToDouble();
+            joint.BottomColumnPlateLeV = RPlateLeh.ToDouble();
             joint.BottomLongDistToEdge = efR.ToDouble();
             joint.BottomColumnBolts = mDatabase.Bolts[RMemberPlateBoltsBolt];
             joint.BottomPlateHoleType = RPlateBoltsBoltHT;
@@ -810,12 +810,12 @@ namespace GBConnectionDesign.Connections
                 RMemberPlateBoltsSpaH = Quantity.FromSample(joint.BottomColumnPlateSpaH, RMemberPlateBoltsSpaH);
             if (IsActive(31))
                 RMemberPlateBoltsSpaV = Quantity.FromSample(joint.BottomColumnPlateSpaV, RMemberPlateBoltsSpaV);
-            // Reads back through the bottom pairs used in AssingData: BottomColumnPlateLeV into
-            // RPlateLev and BottomColumnPlateLeH into RPlateLeh.
+            // Reads back through the bottom pairs used in AssingData: BottomColumnPlateLeH into
+            // RPlateLev and BottomColumnPlateLeV into RPlateLeh.
             if (IsActive(32))
-                RPlateLev = Quantity.FromSample(joint.BottomColumnPlateLeV, RPlateLev);
+                RPlateLev = Quantity.FromSample(joint.BottomColumnPlateLeH, RPlateLev);
             if (IsActive(33))
-                RPlateLeh = Quantity.FromSample(joint.BottomColumnPlateLeH, RPlateLeh);
+                RPlateLeh = Quantity.FromSample(joint.BottomColumnPlateLeV, RPlateLeh);
             if (IsActive(34))
                 efR = Quantity.FromSample(joint.BottomLongDistToEdge, efR);
             if (IsActive(35))
