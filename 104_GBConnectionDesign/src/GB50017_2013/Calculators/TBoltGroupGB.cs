@@ -229,6 +229,7 @@ namespace GBConnectionDesign.GB50017_2013.Calculators
 			double ft;
 
 			// Calculate some terms
+			UpdateEngineData();
 			FBoltGroupEngine.GetBoltGroupProperties( out n, out b, out ImaxBolt, out Isum  );
 
 			// Elastic uses the group inertia: P 100, DistOutOfPlane 60, b 150 and Isum 90000 give
