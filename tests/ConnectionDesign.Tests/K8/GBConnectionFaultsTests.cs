@@ -188,7 +188,8 @@ namespace ConnectionDesign.Tests.K8
             };
             int row = connection.Loads.Append();
             connection.Loads.Description[row] = "LC1";
-            connection.Loads.Axial[row] = Value("200 kN");
+            // 200 kN of compression: the loads take tension as positive.
+            connection.Loads.Axial[row] = Value("-200 kN");
             connection.Loads.M33[row] = Value("80 kN*m");
 
             // The default support, C30 concrete, is a valid support material.

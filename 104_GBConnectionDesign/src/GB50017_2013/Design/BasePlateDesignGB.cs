@@ -212,7 +212,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
             m_anchor = AnchorGeometry;
             m_loads = Loads;
             // One entry is kept per load case.
-            m_boltsInTension = new string[m_loads.Count];
+            m_boltsInTension = new string[m_loads?.Count ?? 0];
             m_overrideConcreteAreaPlateAreaRatio = OverrideConcreteAreaPlateAreaRatio;
             m_concreteAreaPlateAreaRatio = ConcreteAreaPlateAreaRatio;
             m_designParameters = DesignParameters;
@@ -1258,9 +1258,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
             double u1 = EdgeDistance.LeftEdgeDistance(0);
 
             double Mc = m_loads.ColM33;
-            // Here the axial force keeps its sign, whereas GetBPMaxConcreteCompressionSigmaC
-            // negates it before taking the eccentricity.
-            double Pu = m_loads.ColAxial;
+            // As in GetBPMaxConcreteCompressionSigmaC, the axial force is negated before taking
+            // the eccentricity.
+            double Pu = -m_loads.ColAxial;
             double Vu = m_loads.ColV2;
 
             // Zero axial force is treated as infinite eccentricity, which always lands in the
@@ -1388,7 +1388,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
 
             double Mu = m_loads.ColM33;
-            double Pu = m_loads.ColAxial;
+            double Pu = -m_loads.ColAxial;
 
             double E = Pu.IsZero() ? MathEx.INFINITE : m_designCode.Eccentricity(Mu, Pu);
             double Emax = m_designCode.EccDiscriminantMax(N, u1);
