@@ -643,11 +643,11 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 return null;
             }
             double Ae = GetBraceEffectiveArea();
-            // The column count sums both plates, and each plate's rows are multiplied by that sum.
+            // The column count sums both plates, and each plate's rows are multiplied by its own columns.
             // For example, a splice with 3 rows and 2 columns plus claws with 2 rows and 2 columns
-            // gives nCol 4 and 3·4 + 2·4 = 20 bolts.
+            // gives nCol 4 and 3·2 + 2·2 = 10 bolts.
             int nCol = supportPlate.ncol + beamPlate.ncol;
-            int nBoltTot = supportPlate.nrow* nCol + beamPlate.nrow* nCol;
+            int nBoltTot = supportPlate.nrow* supportPlate.ncol + beamPlate.nrow* beamPlate.ncol;
 
             // Only the splice plate bolt's slip class selects the formula. Class A uses plain
             // net-section rupture, and any other class uses the friction-connection form, which
