@@ -302,7 +302,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 usedDimension = this.m_designCode.BoltHoleDimension(this.m_connector.Bolt.Diameter, this.m_connector.HoleType, false, this.m_connector.AngleSupport.VertSlot, false);
                 // Length is measured between the outer bolt columns. A single column gives 0,
                 // which never triggers the reduction.
-                num_angle = GetEffctiveLength();
+                num_angle = (ncol - 1) * this.m_connector.AngleBeam.SpaH;
                 // Long-joint reduction applies only when the joint length exceeds 15 hole
                 // dimensions. Example: a 22 hole gives a limit of 330, so 6 columns at 70 (length
                 // 350) are reduced and 5 columns (280) are not.
