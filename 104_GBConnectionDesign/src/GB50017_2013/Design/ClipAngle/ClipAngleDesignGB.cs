@@ -416,9 +416,9 @@ namespace GBConnectionDesign.GB50017_2013.Design.ClipAngle
         {
             int n = 1;
             Bolt fNvb = m_supportBolts.Bolt;
-            double K = m_designCode.GetHoleFactorK(m_beamInfo.HoleType, m_beamInfo.SlotDirection);
+            double K = m_designCode.GetHoleFactorK(m_supportInfo.HoleType, m_supportInfo.SlotDirection);
             double Nvb = m_designCode.GetBoltNvb(fNvb, n, K);
-            double holeMax = m_designCode.BoltHoleDimension(m_supportBolts.Bolt.Diameter, m_beamInfo.HoleType, false, m_beamInfo.SlotDirection, false);
+            double holeMax = m_designCode.BoltHoleDimension(m_supportBolts.Bolt.Diameter, m_supportInfo.HoleType, false, m_supportInfo.SlotDirection, false);
             double L = GetMaxBoltDistance();
             // Same 15-hole-size threshold as the beam side, using the same two-sided spread from
             // GetMaxBoltDistance.
