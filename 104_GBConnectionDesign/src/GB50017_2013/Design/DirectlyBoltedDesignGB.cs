@@ -191,7 +191,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private double GetMaximumTabPlateThickness()
         {
-            return 4.0 * GlobalUnitSystem.Length.mm;
+            return 4.0 * GlobalUnitSystem.Length.In;
         }
 
         /// <summary>
