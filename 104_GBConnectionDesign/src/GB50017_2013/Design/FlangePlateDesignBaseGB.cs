@@ -112,6 +112,8 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         protected RCapacity ReportBottomFlangePlateWeldCapacity()
         {
+            if(!m_connector.IsSupportSideWelded())return null;
+
             return m_designer.ReportCapacity(
                 new CapacityValueDelegate(GetBottomFlangePlateWeldFfwCapacity),
                 new SimpleFunctionDelegate(GetBottomPlateSupportWeldShearStress),
@@ -1430,9 +1432,9 @@ namespace GBConnectionDesign.GB50017_2013.Design
                 Math.Ceiling(m_connector.TopFlangePlate.WeldSize),
                 (m_connector.TopFlangePlate.tp < m_connector.BeamPlate.tp) ?
                     m_designCode.MinimumWeldSize(m_connector.TopFlangePlate.tp) :
-                    m_designCode.MaximumWeldSize(m_connector.TopFlangePlate.tp),
+                    m_designCode.MinimumWeldSize(m_connector.BeamPlate.tp),
                 (m_connector.TopFlangePlate.tp < m_connector.BeamPlate.tp) ?
-                    m_designCode.MinimumWeldSize(m_connector.BeamPlate.tp) :
+                    m_designCode.MaximumWeldSize(m_connector.TopFlangePlate.tp) :
                     m_designCode.MaximumWeldSize(m_connector.BeamPlate.tp));
         }
 
