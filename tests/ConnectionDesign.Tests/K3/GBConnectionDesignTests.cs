@@ -177,6 +177,37 @@ namespace ConnectionDesign.Tests.K3
         }
 
         [Fact]
+        public void BraceSplicePlateRuptureIsOnOnePlatesNetSection()
+        {
+            var registry = new Registry();
+            ((IConnectionDesignComponent)new GBConnectionDesign.GBConnectionDesign()).RegisterTypes(registry);
+            var design = (Func<DesignConfiguration, LoadsCBB, GussetBeamBracesJoint, DesignParametersGB, IDesign>)registry.Designs[typeof(GBConnectionDesign.Connections.GPlateCBB)];
+            TestDatabase database = Catalogue();
+            database.Sections.Add(new Section("HW200X200X8X12", SectionShapes.IBeam) { d = 200, bf = 200, tf = 12, tw = 8, k = 26, Area = 6353 });
+            database.Sections.Add(new Section("T100X200", SectionShapes.Tee) { d = 100, bf = 200, tf = 12, tw = 8, Area = 3177 });
+            var connection = new GBConnectionDesign.Connections.GPlateCBB(Guid.NewGuid(), database)
+            {
+                Column_Section = "HW300X300X10X15", RightBeam_Section = "HN400X200X8X13", LeftBeam_Section = "HN400X200X8X13", URBrace_Section = "HW200X200X8X12",
+                URBrace_Splice_Material = "Q235", URBrace_Splice_t = Quantity.Parse("10 mm"), URBrace_Splice_Double = false, URBrace_Splice_Bolts_bolt = "M20",
+                URBrace_Splice_Bolts_nrow = 3, URBrace_Splice_Bolts_ncol = 3, URBrace_Splice_Bolts_spaV = Quantity.Parse("70 mm"), URBrace_Splice_Bolts_spaH = Quantity.Parse("70 mm"),
+                URBrace_Splice_Lev = Quantity.Parse("40 mm"), URBrace_Splice_Leh = Quantity.Parse("40 mm")
+            };
+            int row = connection.Loads.Append();
+            connection.Loads.Description[row] = "LC1";
+            connection.Loads.Brace1Axial[row] = Quantity.Parse("300000 N");
+            var joint = new GussetBeamBracesJointDXF();
+            var parameters = new DesignParametersGB();
+            connection.AssingData(joint, parameters);
+            var results = new Results();
+            design(new DesignConfiguration { ResultsCollector = results }, connection.Loads, joint, parameters).Report();
+
+            // One 10 mm plate, 2·40 + 2·70 = 220 wide, less its three M20 holes (d_h = d + 4 mm):
+            // A_n = 220·10 − 3·10·24, against N = 0.7 f_u A_n (GB 50017-2013 7.1.1-2).
+            RCapacity rupture = results.Capacities[GBConnectionDesign.LanguageStrings.CapacityDescriptors.ConnectorBeamTensileRupture];
+            Assert.Equal(0.7 * 370 * (220 * 10 - 3 * 10 * 24), rupture.Capacity, 3);
+        }
+
+        [Fact]
         public void ConversorFillsTheLoadsFromTheModelJoint()
         {
             var component = new GBConnectionDesign.GBConnectionDesign();

@@ -83,7 +83,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
 			double d = m_designCode.BoltHoleDimension(m_connector.SplicePlate.Bolt.Diameter, m_connector.SplicePlate.HoleType, false, m_connector.SplicePlate.VertSlot, true);
 			// The net area deducts GetNofHoles() holes, so a double connector removes twice as
 			// many holes from the gross area passed in.
-			return m_designCode.GetSectionNetArea(m_connector.SplicePlate.tp* m_connector.SplicePlate.Width * m_connector.SplicePlate.nrow, m_connector.SplicePlate.tp, d, GetNofHoles());
+			return m_designCode.GetSectionNetArea(m_connector.SplicePlate.tp* m_connector.SplicePlate.Width * GetConnectorNumber(), m_connector.SplicePlate.tp, d, GetNofHoles());
 		}
 
 		private SmallDimensionCheckConstrains CheckPlateLeH()
