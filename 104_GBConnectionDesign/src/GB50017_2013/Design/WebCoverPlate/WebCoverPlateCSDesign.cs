@@ -70,17 +70,17 @@ namespace GBConnectionDesign.GB50017_2013.Design.WebCoverPlate
         }
 
         /// <summary>
-        /// The cover plate is shared, so its length is the smaller of the lengths each half's rows,
+        /// The cover plate is shared, so its length is the larger of the lengths each half's rows,
         /// edges and spacing would need.
         /// </summary>
         private double GetPlateLength()
         {
-            return System.Math.Min(GetCalculatedPlateLength(m_topLeftLev, m_topRightLev, m_topSpaV, TopBoltsRows), GetCalculatedPlateLength(m_bottomLeftLev, m_bottomRightLev, m_bottomSpaV, BottomBoltsRows));
+            return System.Math.Max(GetCalculatedPlateLength(m_topLeftLev, m_topRightLev, m_topSpaV, TopBoltsRows), GetCalculatedPlateLength(m_bottomLeftLev, m_bottomRightLev, m_bottomSpaV, BottomBoltsRows));
         }
 
         /// <summary>
         /// Passed to bolt row optimization. Changing rows on either half can change the shared
-        /// minimum, so both halves are rewritten after each change.
+        /// maximum, so both halves are rewritten after each change.
         /// </summary>
         private void OptimizationSynchronizerHandler()
         {
