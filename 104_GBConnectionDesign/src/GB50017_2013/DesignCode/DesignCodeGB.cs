@@ -66,6 +66,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
                     if (a > 0.0D)
                     {
                         a = -d;
+                        b = f / a;
                     }
                     else
                     {
@@ -512,7 +513,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             Mb = Math.Sign(Fx) * EqUFMMb.Calc(Vb, AlphaE, AlphaBar, VectorSign);
             if (Math.Abs(AlphaE - AlphaBar) > DesignTolerances.Length) Mb *= Math.Sign(AlphaE - AlphaBar);
 
-            Mc = Math.Sign(Fx) * Math.Sign(BetaE - BetaBar) * EqUFMMc.Calc(Hc, BetaE, BetaBar);
+            Mc = Math.Sign(Fx) * EqUFMMc.Calc(Hc, BetaE, BetaBar);
             if (Math.Abs(BetaE - BetaBar) > DesignTolerances.Length) Mc *= Math.Sign(BetaE - BetaBar);
         }
 
@@ -1847,7 +1848,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         public double BoltEdgeDistanceForSlottedHoles(double boltDiameter, HoleTypes holeType, double e_1)
         {
             double d_Hole = BoltHoleDimension(boltDiameter, holeType, false, SlotDirection.Horizontal, false);
-            double L_Hole = BoltHoleDimension(boltDiameter, holeType, false, SlotDirection.Vertical, false);
+            double L_Hole = BoltHoleDimension(boltDiameter, holeType, true, SlotDirection.Vertical, false);
             //短槽孔 e = e1 + d / 2
             //长槽孔 e = e1 + l / 2
             return (L_Hole / 2) + e_1;
@@ -2369,7 +2370,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
         {
             if (Plate.Weld == null)
             {
-                double Fy = GetSteelStrengthF(Plate.Section.tf, Plate.Material.Fy);
+                double Fy = GetSteelStrengthF(Plate.Section.tf, Plate.Material.Fu);
                 return FullPenetrationWeldStrength(Plate.Section.bf, Plate.Section.tf, Fy);//related to Fy
             }
             return FullPenetrationWeldStrength(Plate.Section.bf, Plate.Section.tf, ((Article)Plate.Weld).Name);
@@ -3555,7 +3556,7 @@ namespace GBConnectionDesign.GB50017_2013.DesignCode
             switch (MemberSection.Shape)
             {
                 case SectionShapes.BuiltUpI:
-                    return flangePosition == BuiltUpIFlangePosition.Bottom ? MemberSection.tfTop : MemberSection.tfBot;
+                    return flangePosition == BuiltUpIFlangePosition.Bottom ? MemberSection.tfBot : MemberSection.tfTop;
                 case SectionShapes.IBeam:
                     return MemberSection.tf;
                 case SectionShapes.Pipe:
