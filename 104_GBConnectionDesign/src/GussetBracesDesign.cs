@@ -79,7 +79,7 @@ namespace GBConnectionDesign
                 case BracePosition.Right: return BracePosition.Top;
                 case BracePosition.Left: return BracePosition.Beam;
                 case BracePosition.Top: return BracePosition.Right;
-                case BracePosition.Beam: return BracePosition.Right;
+                case BracePosition.Beam: return BracePosition.Left;
 
                 default: throw new ArgumentException();
             }
