@@ -328,8 +328,8 @@ namespace GBConnectionDesign.LanguageStrings
                 case ConnectorBoltShear: return DataType.Check;
                 case ConnectorSupportBoltShear: return DataType.Check;
                 case ConnectorSupportBoltTensile: return DataType.Check;
-                // default(DataType) is the same value as the 0 returned below for unknown indices.
-                case ConnectorSupportBoltShearTensile: return default(DataType);
+                // Combined shear and tension check, of the same kind as the two separate bolt checks above.
+                case ConnectorSupportBoltShearTensile: return DataType.Check;
                 case ConnectorSupportWeldShear: return DataType.Result;
                 case ConnectorSupportWeldShearMoment: return DataType.Result;
                 case GussetBearing: return DataType.Check;
