@@ -266,7 +266,7 @@ namespace GBConnectionDesign.Loads
 		}
 		public double MaxPufCompression()
 		{
-			return Math.Max(GetCompression(mLoads[mLoadsCursor.Current].PufTop), GetCompression(mLoads[mLoadsCursor.Current].PufBottom));
+			return Math.Min(GetCompression(mLoads[mLoadsCursor.Current].PufTop), GetCompression(mLoads[mLoadsCursor.Current].PufBottom));
 		}
 		/// <summary>
 		/// Left-side flange forces are always 0, so every Left variant and MaxPufLeft also return
