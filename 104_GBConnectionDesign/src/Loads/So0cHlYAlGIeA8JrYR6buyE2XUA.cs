@@ -60,11 +60,11 @@ namespace GBConnectionDesign.Loads {
                        m_braces[BraceIndex].Alpha < m_braces[BraceIndex].GussetSetBackColumn + DesignTolerances.Length) { // connector to column
                 Hc = m_designCode.ColumnConnectorEdgeForceHc(m_loads.BraceAxial(BraceIndex), m_braces[BraceIndex].CosAngle);
                 Vc = m_designCode.ColumnConnectorEdgeForceVc(m_loads.BraceAxial(BraceIndex), m_braces[BraceIndex].SinAngle);
-                // This is the vertical offset for the column-only case. For example, ec = 100 and
-                // TanAngle = 2 give 200.
-                double BraceWorkingPointToWorkingLine = m_braces[BraceIndex].ec * m_braces[BraceIndex].TanAngle;
-                // The column moment arm subtracts BetaBar from that offset. With the offset of 200
-                // and BetaBar = 150, Hc acts over an arm of 50.
+                // This is the vertical offset for the column-only case. For example, ec = 100,
+                // TanAngle = 2 and eb = 50 give 100 * 2 - 50 = 150.
+                double BraceWorkingPointToWorkingLine = m_braces[BraceIndex].ec * m_braces[BraceIndex].TanAngle - m_braces[BraceIndex].eb;
+                // The column moment arm subtracts BetaBar from that offset. With the offset of 150
+                // and BetaBar = 100, Hc acts over an arm of 50.
                 Mc = m_designCode.ColumnConnectorEdgeForceMc(Hc, BraceWorkingPointToWorkingLine - m_braces[BraceIndex].BetaBar);
             }
         }
