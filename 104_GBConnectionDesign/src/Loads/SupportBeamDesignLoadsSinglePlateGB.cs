@@ -294,7 +294,7 @@ namespace GBConnectionDesign.Loads
 
         public double ColumnAxial()
         {
-            return this.mLoads[this.mLoadsCursor.Current].ColumnAxial;
+            return this.NonAmplifiedLoad( this.mLoads[this.mLoadsCursor.Current].ColumnAxial );
         }
 
         public double ColumnM22()
