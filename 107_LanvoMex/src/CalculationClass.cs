@@ -74,9 +74,9 @@ namespace LanvoMex
             wInputRowIndex = Conversions.ToInteger(NewLateBinding.LateGet(wCollectionSet, null, "Item", new object[] { "InputRow" }, null, null, null));
             wEndCondition = Conversions.ToInteger(NewLateBinding.LateGet(wCollectionSet, null, "Item", new object[] { "EndCondition" }, null, null, null));
             wContactWidth = Conversions.ToDouble(NewLateBinding.LateGet(wCollectionSet, null, "Item", new object[] { "ContactWidth" }, null, null, null));
-            // Width goes through ToInteger, so a fractional slab width is rounded to a whole
-            // number before the width-to-span ratio is taken.
-            width = Conversions.ToInteger(NewLateBinding.LateGet(wCollectionSet, null, "Item", new object[] { "Width" }, null, null, null));
+            // Width goes through ToDouble, so a fractional slab width is kept as given
+            // when the width-to-span ratio is taken.
+            width = Conversions.ToDouble(NewLateBinding.LateGet(wCollectionSet, null, "Item", new object[] { "Width" }, null, null, null));
 
             // ==================  Find Effective Width of Load ================================
 
