@@ -370,7 +370,7 @@ namespace LanvoMex
                                 DataTable wBarDiaTable, int wgrpMaxNoOfBar,
                                 double wm2, double wcover, double wHSpc)
         {
-            string[] wReinMaxAstCat = null;
+            string[] wReinMaxAstCat = new string[1];
             double wCurrAst = 0;
             try
             {
@@ -422,7 +422,7 @@ namespace LanvoMex
                                 }
                                 else
                                 {
-                                    wCurrAst = wCurrAst + Convert.ToDouble(dr["BarArea"]);
+                                    wCurrAst = j * Convert.ToDouble(dr["BarArea"]);
                                     if (wCurrAst > wAstCal)
                                     {
                                         wReinMaxAstCat[0] = wCurrAst.ToString();
@@ -557,6 +557,7 @@ namespace LanvoMex
                                             }
                                         }
                                     }
+                                    wReinMaxAstCat[0] = wCurrAst.ToString();
                                 }
                             }
                         }
