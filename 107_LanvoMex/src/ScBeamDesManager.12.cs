@@ -74,10 +74,9 @@ namespace LanvoMex
                                 }
                                 else
                                 {
-                                    // This adds one bar to the area of the previous count. That
-                                    // equals endBarNo * BarArea only while every count since 2 has
-                                    // passed the spacing checks.
-                                    computedArea = Convert.ToDouble(computedArea + Convert.ToDouble(row["BarArea"]));
+                                    // The area is priced in full from the bar count, so counts
+                                    // that failed the spacing checks do not affect it.
+                                    computedArea = Convert.ToDouble(endBarNo * Convert.ToDouble(row["BarArea"]));
                                     if (computedArea > wAstCal)
                                     {
                                         result[0] = Convert.ToString(computedArea);
@@ -224,9 +223,9 @@ namespace LanvoMex
                                         /// Bar Diameter will not be greater then the layer 1 dia.
                                         if (Convert.ToDouble(barDiaRow["BarDia"]) > prevLayerDia)
                                         {
-                                            // result[0] takes the accumulated area only when the
-                                            // scan stops at a larger diameter. The next layer then
-                                            // adds on top of this.
+                                            // result[0] takes the accumulated area when the scan
+                                            // ends, whether it stops at a larger diameter or runs
+                                            // out of rows. The next layer then adds on top of this.
                                             if (endLayerNo != wNoOfLayers)
                                                 result[0] = Convert.ToString(computedArea);
                                             break;
@@ -262,6 +261,7 @@ namespace LanvoMex
                                             }
                                         }
                                     }
+                                    result[0] = Convert.ToString(computedArea);
                                 }
                             }
                         }
@@ -281,6 +281,8 @@ namespace LanvoMex
             }
             // An area still below wAstCal is reported as "0" while the marks are left in place.
             // Callers must test element 0 before using the marks.
+            if (result.Length == 0)
+                result = new string[1];
             if (Convert.ToDouble(result[0]) < wAstCal)
                 result[0] = Convert.ToString(0);
             return result;
@@ -436,8 +438,9 @@ namespace LanvoMex
                                         /// Bar Diameter will not be greater then the layer 1 dia.
                                         if (Convert.ToDouble(barDiaRow["BarDia"]) > prevLayerDia)
                                         {
-                                            // The accumulated area is carried into result[0] only
-                                            // when the scan stops at a larger diameter.
+                                            // The accumulated area is carried into result[0] when
+                                            // the scan ends, whether it stops at a larger diameter
+                                            // or runs out of rows.
                                             if (endLayerNo != wNoOfLayers)
                                                 result[0] = Convert.ToString(computedArea);
 
@@ -475,6 +478,7 @@ namespace LanvoMex
                                             }
                                         }
                                     }
+                                    result[0] = Convert.ToString(computedArea);
                                 }
                             }
                         }
@@ -489,6 +493,8 @@ namespace LanvoMex
                 ProjectData.ClearProjectError();
             }
             // An area still below wAstCal is reported as "0" while the marks remain.
+            if (result.Length == 0)
+                result = new string[1];
             if (Convert.ToDouble(result[0]) < wAstCal)
                 result[0] = Convert.ToString(0);
             return result;
