@@ -95,11 +95,9 @@ namespace LanvoMex
                                     }
                                     else
                                     {
-                                        // Past the first passing count, one bar area is added per
-                                        // step. This relies on zTempAStore already holding the
-                                        // area of one bar fewer of this same row, and counts that
-                                        // fail a spacing check skip the add.
-                                        zTempAStore = Conversions.ToDouble(Operators.AddObject(zTempAStore, ZGrw["BarArea"]));
+                                        // Past the first count, the area is the current count
+                                        // times one bar area of this row.
+                                        zTempAStore = Conversions.ToDouble(Operators.MultiplyObject(ZGBardia, ZGrw["BarArea"]));
                                         if (zTempAStore > wAstCal)
                                         {
                                             ZBarMarkFinalAry[0] = Conversions.ToString(zTempAStore);
@@ -276,6 +274,7 @@ namespace LanvoMex
                                                     else
                                                     {
                                                         zTempAStore = Conversions.ToDouble(Operators.AddObject(Conversions.ToDouble(ZBarMarkFinalAry[0]), Operators.MultiplyObject(ZGBardia, ZGrw2["BarArea"])));
+                                                        ZBarMarkFinalAry[ZGLyrI] = Conversions.ToString(Conversions.ToString(ZGBardia) + "T" + ZGrw2["BarMark"]);
                                                         if (zTempAStore > wAstCal)
                                                         {
                                                             ZBarMarkFinalAry[0] = Conversions.ToString(zTempAStore);
@@ -408,7 +407,7 @@ namespace LanvoMex
                                         }
                                         else
                                         {
-                                            zTempAStore = Conversions.ToDouble(Operators.AddObject(zTempAStore, ZGrw["BarArea"]));
+                                            zTempAStore = Conversions.ToDouble(Operators.MultiplyObject(ZGBardia, ZGrw["BarArea"]));
                                             if (zTempAStore > wAstCal)
                                             {
                                                 ZBarMarkFinalAry[0] = Conversions.ToString(zTempAStore);
@@ -573,7 +572,7 @@ namespace LanvoMex
                                         {
                                             // Intermediate layers here use 12 as the smallest
                                             // diameter, and there is no fallback mark if the table
-                                            // runs out.
+                                            // runs out; element 0 then takes the last trial's total.
                                             if (!Operators.ConditionalCompareObjectLess(ZGrw2["BarDia"], (double)12, false))
                                             {
                                                 if (Operators.ConditionalCompareObjectGreater(ZGrw2["BarDia"], zTempDiaStore, false))
@@ -617,6 +616,7 @@ namespace LanvoMex
                                                 }
                                             }
                                         }
+                                        ZBarMarkFinalAry[0] = Conversions.ToString(zTempAStore);
                                     }
                                 }
 
