@@ -58,7 +58,7 @@ namespace LanvoMex
 								}
 								else
 								{
-									totalArea += Conversions.ToDouble(row["BarArea"]);
+									totalArea = barCount * Conversions.ToDouble(row["BarArea"]);
 								}
 								// The test is strict: an area exactly equal to wAstCal is not
 								// enough.
@@ -96,7 +96,7 @@ namespace LanvoMex
 										}
 										else
 										{
-											totalArea += Conversions.ToDouble(row["BarArea"]);
+											totalArea = barCount * Conversions.ToDouble(row["BarArea"]);
 										}
 										// The running total is kept even when it falls short. This
 										// lets later layers add to the full first layer, whose
@@ -128,10 +128,6 @@ namespace LanvoMex
 											result[0] = Conversions.ToString(totalArea);
 											result[layer] = barCount + "T" + lastRow["BarMark"];
 											return result;
-										}
-										if (barCount == minBars)
-										{
-											result[0] = Conversions.ToString(totalArea);
 										}
 									}
 								}
@@ -165,12 +161,9 @@ namespace LanvoMex
 											result[0] = Conversions.ToString(totalArea);
 											return result;
 										}
-										if (barCount == minBars)
-										{
-											result[0] = Conversions.ToString(totalArea);
-										}
 									}
 								}
+								result[0] = Conversions.ToString(totalArea);
 							}
 						}
 					}
@@ -311,6 +304,7 @@ namespace LanvoMex
 										}
 									}
 								}
+								result[0] = Conversions.ToString(totalArea);
 							}
 						}
 					}

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using ConcreteElementDesignHost;
 using LanvoMex;
 using Xunit;
@@ -119,6 +120,33 @@ namespace ConcreteDesign.Tests.AS3600
             double mu = new MiriTia.AS3600_2018.Beam.ScBeamDEAS3600_2018().MomentResistance(0, 300, 500, 0, 32, 500, 1);
 
             Assert.Equal(1500 * 500 * (500 - a / 2) / 1e6, mu, 6);
+        }
+
+        /// <summary>
+        /// N12, N16 and N20 main bars, smallest first.
+        /// </summary>
+        private static DataTable MainBars()
+        {
+            var bars = new DataTable();
+            bars.Columns.Add("BarDia", typeof(double));
+            bars.Columns.Add("BarMark", typeof(string));
+            bars.Columns.Add("BarArea", typeof(double));
+            bars.Rows.Add(12, "12", 113);
+            bars.Rows.Add(16, "16", 201);
+            bars.Rows.Add(20, "20", 314);
+            return bars;
+        }
+
+        [Fact]
+        public void ASecondTopLayerAddsItsBarsOnceToTheFullFirstLayer()
+        {
+            modGeneral.CodeID = 15;
+            // 300 wide, cover 40, aggregate 20: five N16 fit a layer, and with gaps of at most 100
+            // two N16 (188 apart) are too few, three (86 apart) are not. 5 N16 = 1005 is short of
+            // 1400, so a second layer of N12 follows: 1005 + 4 × 113 = 1457.
+            string[] bars = new ScBeamDesManager().getFlexureReinforcementMaxTop(1400, 2, 300, MainBars(), "16", 20, 40, 100);
+
+            Assert.Equal(new[] { "1457", "5T16", "4T12" }, bars);
         }
 
         [Fact]
