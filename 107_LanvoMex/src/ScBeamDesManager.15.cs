@@ -205,6 +205,7 @@ namespace LanvoMex
                                 else
                                 {
                                     int iLayerBarDia = Conversions.ToInteger(GetDiaAndBarNo(oFlexRet[iLayerNo - 1])[1]);
+                                    double dLayerBaseArea = Conversions.ToDouble(oFlexRet[0]);
                                     foreach (DataRow wBarDiaRow1 in wBarDiaTable.Rows)
                                     {
                                         if (Operators.ConditionalCompareObjectLess(wBarDiaRow1["BarDia"], zISBDE.MinDia, false))
@@ -229,7 +230,7 @@ namespace LanvoMex
                                             {
                                                 if (iBarNo == wDefaultwMaxNoOfBar)
                                                 {
-                                                    wBarNoEval = Conversions.ToDouble(Operators.AddObject(Conversions.ToDouble(oFlexRet[0]), Operators.MultiplyObject(iBarNo, wBarDiaRow1["BarArea"])));
+                                                    wBarNoEval = Conversions.ToDouble(Operators.AddObject(dLayerBaseArea, Operators.MultiplyObject(iBarNo, wBarDiaRow1["BarArea"])));
                                                     oFlexRet[iLayerNo] = Conversions.ToString(Operators.ConcatenateObject(Conversions.ToString(iBarNo) + "T", wBarDiaRow1["BarMark"]));
                                                     if (wBarNoEval > wAstCal )
                                                     {
@@ -243,7 +244,7 @@ namespace LanvoMex
                                                 }
                                                 else
                                                 {
-                                                    wBarNoEval = Conversions.ToDouble(Operators.AddObject(Conversions.ToDouble(oFlexRet[0]), Operators.MultiplyObject(iBarNo, wBarDiaRow1["BarArea"])));
+                                                    wBarNoEval = Conversions.ToDouble(Operators.AddObject(dLayerBaseArea, Operators.MultiplyObject(iBarNo, wBarDiaRow1["BarArea"])));
                                                     oFlexRet[iLayerNo] = Conversions.ToString(Operators.ConcatenateObject(Conversions.ToString(iBarNo) + "T", wBarDiaRow1["BarMark"]));
                                                     if (wBarNoEval > wAstCal)
                                                     {

@@ -150,6 +150,17 @@ namespace ConcreteDesign.Tests.AS3600
         }
 
         [Fact]
+        public void EachTrialOfAMiddleTopLayerStandsOnTheLayersBelowIt()
+        {
+            modGeneral.CodeID = 15;
+            // Four bars a layer: 4 N16 = 804 below; the middle layer, tried up to N16, keeps 4 N16
+            // (804 + 804 = 1608), and the third layer takes 4 N12: 1608 + 452 = 2060 > 2000.
+            string[] bars = new ScBeamDesManager().getFlexureReinforcementTop(2000, 3, 300, MainBars(), 4, 20, 40, 100);
+
+            Assert.Equal(new[] { "2060", "4T16", "4T16", "4T12" }, bars);
+        }
+
+        [Fact]
         public void AnotherCodeIsRefusedWhenTheManagerIsCreated()
         {
             modGeneral.CodeID = 2;
