@@ -77,8 +77,8 @@ namespace LanvoMex
                         case (int)modGeneral.DesignCode.Singapore:
                         case (int)modGeneral.DesignCode.Brazil:
                         case (int)modGeneral.DesignCode.indonisea:
-                            // fck 25 and fy 415 give max(0.00301, 0.00337) = 0.00337.
-                            Ptmin = Math.Max(0.25 * Math.Pow(wConcreteGrade, 0.5) / wSteelGrade, 1.4 / wSteelGrade);
+                            // fck 25 and fy 415 give max(0.301, 0.337) = 0.337 percent.
+                            Ptmin = Math.Max(0.25 * Math.Pow(wConcreteGrade, 0.5) / wSteelGrade, 1.4 / wSteelGrade) * 100.0;
                             maxpt = 2.5;
                             break;
 
@@ -91,8 +91,8 @@ namespace LanvoMex
                         default:
                             if (modGeneral.GetDesignCodeType() == modGeneral.DesignCodeType.Euro2004)
                             {
-                                // fck 30 and fy 500 give 0.5 * 0.3 * 9.655 / 500, about 0.0029.
-                                Ptmin = 0.50 * (0.3 * Math.Pow(wConcreteGrade, 2 / 3.0) / wSteelGrade);
+                                // fck 30 and fy 500 give 0.5 * 0.3 * 9.655 / 500 * 100, about 0.29 percent.
+                                Ptmin = 0.50 * (0.3 * Math.Pow(wConcreteGrade, 2 / 3.0) / wSteelGrade) * 100.0;
                                 dmupi = getMupi();
                             }
                             break;
@@ -128,7 +128,7 @@ namespace LanvoMex
 
                 // The largest top demand fixes BarMark, the first value GetDiaAndBarNo returns for
                 // its bar set. The later top-steel selections pass it on.
-                maxv = Conversions.ToDouble(wFlexureTable.Compute("Max(AstTop)", null));
+                maxv = Conversions.ToDouble(wFlexureTable.Compute("Max(AstTop)", "BeamMemGroupNo = " + Conversions.ToString(wBeamNo)));
 
                 //calculate max reinforcement of this beam level
                 ReinfArray = getFlexureReinforcement(maxv, wTopNoOfLayers, wBreadth, wBarDiaTable, Conversions.ToString(0), 0, wm2, wcover, wHSpc, wSteelGrade, wBarDia);
@@ -139,7 +139,7 @@ namespace LanvoMex
                 else
                     BarMark = Conversions.ToInteger(GetDiaAndBarNo(ReinfArray[1])[0]);
                 // get support and max span reinforcement based on 4.2.1.2
-                Rows = wFlexureTable.Select("Location <= " + Conversions.ToString(Val) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
+                Rows = wFlexureTable.Select("Location <= " + Val.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
                 // If rounding put Val below every location, the first row of the whole table is
                 // used, without the group filter. The two-element array only keeps Rows[0] valid.
                 if (Rows.GetLength(0) > 0)
@@ -150,7 +150,7 @@ namespace LanvoMex
                     Rows[0] = wFlexureTable.Rows[0];
                     minv = Conversions.ToDouble(Rows[0]["AstTop"]);
                 }
-                Rows1 = wFlexureTable.Select("Location >= " + Conversions.ToString(Val1) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
+                Rows1 = wFlexureTable.Select("Location >= " + Val1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
                 if (Rows1.GetLength(0) > 0)
                     endv = Conversions.ToDouble(Rows1[0]["AstTop"]);
                 else
@@ -255,7 +255,7 @@ namespace LanvoMex
                 }
 
                 // ******* Bottom Steel Design    
-                Rows = wFlexureTable.Select("Location <= " + Conversions.ToString(Val) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
+                Rows = wFlexureTable.Select("Location <= " + Val.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
                 if (Rows.GetLength(0) > 0)
                 {
                     if (Conversions.ToBoolean(Operators.ConditionalCompareObjectLess(Rows[0]["AstBottom"], Operators.MultiplyObject(Rows[0]["AstTopProv"], xx), false)))
@@ -275,7 +275,7 @@ namespace LanvoMex
                     }
                 }
 
-                Rows1 = wFlexureTable.Select("Location >= " + Conversions.ToString(Val1) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
+                Rows1 = wFlexureTable.Select("Location >= " + Val1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo));
                 if (Rows1.GetLength(0) > 0)
                 {
                     if (Conversions.ToBoolean(Operators.ConditionalCompareObjectLess(Rows1[0]["AstBottom"], Operators.MultiplyObject(Rows1[0]["AstTopProv"], xx), false)))
@@ -314,7 +314,7 @@ namespace LanvoMex
                     val0 = val2 - 0.01;
                     val1 += 0.01;
 
-                    maxv = Conversions.ToDouble(wFlexureTable.Compute("Max(AstBottom)", "Location >= " + Conversions.ToString(val0) + " and Location <= " + Conversions.ToString(val1) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo)));
+                    maxv = Conversions.ToDouble(wFlexureTable.Compute("Max(AstBottom)", "Location >= " + val0.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and Location <= " + val1.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and BeamMemGroupNo = " + Conversions.ToString(wBeamNo)));
                     if (n == 1)
                         xx = 0.25;
                     maxv = maxv * xx;

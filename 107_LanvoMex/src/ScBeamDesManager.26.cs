@@ -35,7 +35,7 @@ namespace LanvoMex
             return DesignShearStations(wMaxPt, pDsBeam, wBeamColl, (param, wRow) =>
             {
                 var forces = new List<ModGeneral.StructForce>();
-                foreach (DataRow wR in wDtDsgn.Select($"GR_BeamNo = {wRow["BeamMemGroupNo"]} AND Location = {Conversions.ToDouble(wRow["Location"])}"))
+                foreach (DataRow wR in wDtDsgn.Select($"GR_BeamNo = {wRow["BeamMemGroupNo"]} AND Location = {Conversions.ToDouble(wRow["Location"]).ToString(System.Globalization.CultureInfo.InvariantCulture)}"))
                 {
                     var force = new ModGeneral.StructForce();
                     double torsion = Math.Abs(Conversions.ToDouble(wR["Torsion"]));

@@ -92,7 +92,7 @@ namespace LanvoMex
             }
 
             // Find the top bar diameter from the maximum top steel
-            double maxAstTop = Convert.ToDouble(wFlexureTable.Compute("Max(StAstTop)", null));
+            double maxAstTop = Convert.ToDouble(wFlexureTable.Compute("Max(StAstTop)", $"BeamMemGroupNo = {wBeamNo}"));
             double maxDia = Convert.ToDouble(wFlexureTable.Compute("Max(Dia)", null));
             
             // The arrangement for the largest top area fixes the top diameter that is passed to
@@ -109,7 +109,7 @@ namespace LanvoMex
                 idiatop = Convert.ToInt32(GetDiaAndBarNo(pReinf[1])[0]);
 
             // Get rows for extreme locations
-            DataRow[] aend1Rows = wFlexureTable.Select($"EndLocation <= {span2} and BeamMemGroupNo = {wBeamNo}");
+            DataRow[] aend1Rows = wFlexureTable.Select($"EndLocation <= {span2.ToString(System.Globalization.CultureInfo.InvariantCulture)} and BeamMemGroupNo = {wBeamNo}");
             double astend1;
             if (aend1Rows.Length > 0)
                 astend1 = Convert.ToDouble(aend1Rows[0]["StAstTop"]);
@@ -122,7 +122,7 @@ namespace LanvoMex
 
             // Rows starting at or after the group's last end form the right support section. When
             // there are none, the last row of the whole table stands in.
-            DataRow[] aend2Rows = wFlexureTable.Select($"StLocation >= {span1} and BeamMemGroupNo = {wBeamNo}");
+            DataRow[] aend2Rows = wFlexureTable.Select($"StLocation >= {span1.ToString(System.Globalization.CultureInfo.InvariantCulture)} and BeamMemGroupNo = {wBeamNo}");
             double astend2;
             if (aend2Rows.Length > 0)
                 astend2 = Convert.ToDouble(aend2Rows[0]["StAstTop"]);
@@ -212,7 +212,7 @@ namespace LanvoMex
             }
 
             // Adjust bottom reinforcement at extreme locations
-            DataRow[] astp1Rows = wFlexureTable.Select($"EndLocation <= {span2} and BeamMemGroupNo = {wBeamNo}");
+            DataRow[] astp1Rows = wFlexureTable.Select($"EndLocation <= {span2.ToString(System.Globalization.CultureInfo.InvariantCulture)} and BeamMemGroupNo = {wBeamNo}");
             if (astp1Rows.Length > 0)
             {
                 if (Convert.ToDouble(astp1Rows[0]["AstBottom"]) < Convert.ToDouble(astp1Rows[0]["StAstTop"]) * 0.5)
@@ -233,7 +233,7 @@ namespace LanvoMex
                 }
             }
 
-            DataRow[] astp2Rows = wFlexureTable.Select($"StLocation >= {span1} and BeamMemGroupNo = {wBeamNo}");
+            DataRow[] astp2Rows = wFlexureTable.Select($"StLocation >= {span1.ToString(System.Globalization.CultureInfo.InvariantCulture)} and BeamMemGroupNo = {wBeamNo}");
             if (astp2Rows.Length > 0)
             {
                 if (Convert.ToDouble(astp2Rows[0]["StAstBottom"]) < Convert.ToDouble(astp2Rows[0]["StAstTop"]) * 0.5)
