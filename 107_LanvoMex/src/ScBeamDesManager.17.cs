@@ -17,6 +17,8 @@ namespace LanvoMex
                 // Because the schema is set before the loop, a failure still returns a table with
                 // all the flexure columns rather than an empty, column-less one.
                 wReinfDT = GetFlexureReinfSchema();
+                wReinfDT.Columns.Add("Location", typeof(Double)).DefaultValue = 0;
+                wReinfDT.Columns.Add("Moment", typeof(Double)).DefaultValue = 0;
                 int i;
                 // The first dimension holds fields and the second holds one bar entry each, so
                 // GetLength(1) is the entry count. Field indices 0, 1, 2, 4, 5, 6 and 7 are read,
@@ -30,11 +32,11 @@ namespace LanvoMex
                     // "12" becomes the short 12, while text that is not a number, or a value past
                     // the short range such as "40000", throws.
                     wReinfDR["BS_BeamNo"] = wReinfArray[0, i];
-                    wReinfDR["ReinfType"] = wReinfArray[1, i];
+                    wReinfDR["ReinfTypeID"] = wReinfArray[1, i];
                     wReinfDR["LayerNo"] = wReinfArray[2, i];
                     wReinfDR["Location"] = wReinfArray[4, i];
-                    wReinfDR["NoOfBars"] = wReinfArray[5, i];
-                    wReinfDR["BarDia"] = wReinfArray[6, i];
+                    wReinfDR["NoOfBar"] = wReinfArray[5, i];
+                    wReinfDR["DiaID"] = wReinfArray[6, i];
                     wReinfDR["Moment"] = wReinfArray[7, i];
                     wReinfDT.Rows.Add(wReinfDR);
                 }
@@ -60,6 +62,8 @@ namespace LanvoMex
             try
             {
                 wReinfDT = GetFlexureReinfSchema();
+                wReinfDT.Columns.Add("Location", typeof(Double)).DefaultValue = 0;
+                wReinfDT.Columns.Add("Moment", typeof(Double)).DefaultValue = 0;
                 int i;
                 for (i = 0; i <= wReinfArray.GetLength(1) - 1; i += 1)
                 {
@@ -71,11 +75,11 @@ namespace LanvoMex
                     wReinfDR["CL_BeamNo"] = wCBNo;
                     wReinfDR["GR_BeamNo"] = wGbNo;
                     wReinfDR["BS_BeamNo"] = wReinfArray[0, i];
-                    wReinfDR["ReinfType"] = wReinfArray[1, i];
+                    wReinfDR["ReinfTypeID"] = wReinfArray[1, i];
                     wReinfDR["LayerNo"] = wReinfArray[2, i];
                     wReinfDR["Location"] = wReinfArray[4, i];
-                    wReinfDR["NoOfBars"] = wReinfArray[5, i];
-                    wReinfDR["BarDia"] = wReinfArray[6, i];
+                    wReinfDR["NoOfBar"] = wReinfArray[5, i];
+                    wReinfDR["DiaID"] = wReinfArray[6, i];
                     wReinfDR["Moment"] = wReinfArray[7, i];
                     wReinfDT.Rows.Add(wReinfDR);
                 }
