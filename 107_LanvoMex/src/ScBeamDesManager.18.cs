@@ -125,7 +125,7 @@ namespace LanvoMex
                                         oDrow["MomentTop"] = oTemp["Moment"];
                                         oDrow["AscTopCal"] = oTemp["Asc"];
                                         oDrow["PcTop"] = oTemp["Pc"];
-                                        oDrow["FlexureDesignFlag"] = oTemp["DesignFlag"];
+                                        oDrow["DesignFlagTop"] = oTemp["DesignFlag"];
                                         oDrow["TopLoadID"] = oTemp["AstLoadID"];
                                     }
                                 }
@@ -187,7 +187,7 @@ namespace LanvoMex
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return oAuoDesigntable;
