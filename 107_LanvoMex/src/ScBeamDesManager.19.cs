@@ -170,9 +170,9 @@ namespace LanvoMex
 
                         if (SCMERGED)
                         {
-                            // Here the end bound is strict and not widened by wTolerance, so a row
-                            // ending exactly at the zone end is not selected.
-                            wrowbeam1 = wAutoDesignTable.Select("BeamMemGroupNo= " + Conversions.ToString(wstartsteelzone) + " AND " + wlocationstart + " >= " + Conversions.ToString(wfirstzonelength[0, 0] - wTolerance) + " AND " + wlocationend + " < " + Conversions.ToString(wfirstzonelength[1, 0]));
+                            // The range is widened by wTolerance at both ends, as for the previous
+                            // group's last zone.
+                            wrowbeam1 = wAutoDesignTable.Select("BeamMemGroupNo= " + Conversions.ToString(wstartsteelzone) + " AND " + wlocationstart + " >= " + Conversions.ToString(wfirstzonelength[0, 0] - wTolerance) + " AND " + wlocationend + " <= " + Conversions.ToString(wfirstzonelength[1, 0] + wTolerance));
                         }
 
                         else
@@ -327,6 +327,7 @@ namespace LanvoMex
                         // The current group's last zone becomes the left side of the next
                         // junction.
                         wlastzonelength = getLastZoneLenght(ZoneLengths);
+                        wlastzoneno = ZoneLengths.GetLength(0) + 1;
                         wfirstzoneno = wstartsteelzone;
                     }
 
