@@ -77,7 +77,7 @@ namespace LanvoMex
 			// and MaxCriticalID always describe the most recent PerFormDesign. Before any call,
 			// they read the manager built in the constructor.
 			oDesign3Dcurve = new scisde.clsDsgManager(LanvoMex.modGeneral.CodeID, o_Methode, 5);
-			return oDesign3Dcurve.PerformDesign(interactionR, p_iShapeCode, p_oShapePoints, p_oBarPt, p_dBarArea, p_dConcGrade, p_dSteelgrade, p_dAngle, p_oLstforces, p_ConcGammaFac1, p_ConcGammaFac2, p_SteelGammaFac1, p_SteelGammaFac2, p_ConcAlfaFac, oPtsCurveInfo, 1, false, null);
+			return oDesign3Dcurve.PerformDesign(interactionR, p_iShapeCode, p_oShapePoints, p_oBarPt, p_dBarArea, p_dConcGrade, p_dSteelgrade, p_dAngle, p_oLstforces, p_ConcGammaFac1, p_ConcGammaFac2, p_SteelGammaFac1, p_SteelGammaFac2, p_ConcAlfaFac, oPtsCurveInfo, 1, false, p_LstInnerPoints);
 		}
 
 		public double MaxCapacityRatio
@@ -452,7 +452,7 @@ namespace LanvoMex
 				// Only the AS3600-2018 path uses concrete ages, the environment condition and the
 				// 28-day property table. environmentCondition is cast straight to the enum, so it
 				// must hold one of its defined values.
-				WorkingStressCheck = new MiriTia.AS3600_2018.clsAS3600_2018BaseDSG().CrackWidthCalcAUS(Width, Depth, BMUnfactored, Cover, NoOfBarBot, DiaOfBarBot, AstCompression, ConcreteGrade, ReinfoGrade, EffectiveDepth, PermissibleCrack, ConcreteGradeSigma, AstRequired, EDepthDash, AstMaxPt, NoOfBarBot, DiaOfBarBot, ConcreteAgeAtMoment, concreteAgeAtLoading, (clsAS3600_2018BaseDSG.EnvirionmentCondition)environmentCondition, concretePropertiesAt28Days, wTempReinfArray, 0.0);
+				WorkingStressCheck = new MiriTia.AS3600_2018.clsAS3600_2018BaseDSG().CrackWidthCalcAUS(Width, Depth, BMUnfactored, Cover, NoOfBarBot, DiaOfBarBot, AstCompression, ConcreteGrade, ReinfoGrade, EffectiveDepth, PermissibleCrack, ConcreteGradeSigma, AstRequired, EDepthDash, AstMaxPt, TNoOfBarBot, TDiaOfBarBot, ConcreteAgeAtMoment, concreteAgeAtLoading, (clsAS3600_2018BaseDSG.EnvirionmentCondition)environmentCondition, concretePropertiesAt28Days, wTempReinfArray, 0.0);
 			}
 			else
 			{
@@ -483,7 +483,7 @@ namespace LanvoMex
 			}
 			else if (modGeneral.CodeID == 15)
 			{
-				StressIRSCalc = new MiriTia.AS3600_2018.clsAS3600_2018BaseDSG().StressCrackWidthCalcAUS(Width, Depth, BMUnfactored, Cover, NoOfBarBot, DiaOfBarBot, AstCompression, ConcreteGrade, ReinfoGrade, EffectiveDepth, PermissibleCrack, ConcreteGradeSigma, AstRequired, EDepthDash, AstMaxPt, NoOfBarBot, DiaOfBarBot, ConcreteAgeAtMoment, concreteAgeAtLoading, (clsAS3600_2018BaseDSG.EnvirionmentCondition)environmentCondition, concretePropertiesAt28Days, wTempReinfArray, 0.0, Stress_LoadCombId);
+				StressIRSCalc = new MiriTia.AS3600_2018.clsAS3600_2018BaseDSG().StressCrackWidthCalcAUS(Width, Depth, BMUnfactored, Cover, NoOfBarBot, DiaOfBarBot, AstCompression, ConcreteGrade, ReinfoGrade, EffectiveDepth, PermissibleCrack, ConcreteGradeSigma, AstRequired, EDepthDash, AstMaxPt, TNoOfBarBot, TDiaOfBarBot, ConcreteAgeAtMoment, concreteAgeAtLoading, (clsAS3600_2018BaseDSG.EnvirionmentCondition)environmentCondition, concretePropertiesAt28Days, wTempReinfArray, 0.0, Stress_LoadCombId);
 			}
 			else
 			{
@@ -642,7 +642,7 @@ namespace LanvoMex
 					// Not required as of now
 					break;
 				default:
-					zISBDE.GetCouplerBeamDiagonalLinksDesign(wCoupReinColl);
+					ISCouplerBeamDiagonalLinkDesignResult = zISBDE.GetCouplerBeamDiagonalLinksDesign(wCoupReinColl);
 					break;
 			}
 			return ISCouplerBeamDiagonalLinkDesignResult;

@@ -351,7 +351,7 @@ namespace scisde
             throw OtherCode("ACI 318");
         }
 
-        public void GetCouplerBeamDiagonalLinksDesign(clsBeamDesignParameter wCoupReinColl)
+        public clsCouplerBeamDiagonalLinkDesignResult GetCouplerBeamDiagonalLinksDesign(clsBeamDesignParameter wCoupReinColl)
         {
             throw OtherCode("IS 13920");
         }
