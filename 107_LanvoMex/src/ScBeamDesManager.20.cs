@@ -286,7 +286,7 @@ namespace LanvoMex
                       
                         // Every zone number from MinZone to maxZone is expected to have
                         // reinforcement rows, matching design rows and a dictionary entry.
-                        // Otherwise the indexing below throws and the catch ends the method.
+                        // Otherwise the indexing below throws to the caller.
                         for (int k = MinZone; k <= maxZone; k++)
                         {
                             DataRow[] drInnerFlex;
@@ -498,11 +498,12 @@ namespace LanvoMex
             catch (Exception ex)
             {
 
-                // Any exception ends the method here, and oDtReinf is returned as it stands. Zones
-                // already rewritten before the failure stay rewritten.
+                // Any exception is passed on to the caller. Zones already rewritten before the
+                // failure stay rewritten.
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
                 ProjectData.ClearProjectError();
+                throw;
             }
 
             return oDtReinf;
