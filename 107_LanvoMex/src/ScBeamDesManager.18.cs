@@ -517,15 +517,15 @@ namespace LanvoMex
                     // BeamLength is in metres. The anchorage lengths and mid zone are compared in
                     // millimetres.
                     wTotalSpan = Conversions.ToDouble(Operators.MultiplyObject(odtBeamDia.Rows[i]["BeamLength"], 1000));
-                    ModGeneral.BeamDetailing oSB, oEB;
                         double l2DefineDia=0, l1DefineDia=0;
                         // The defined diameters stay 0 when oHashSupport is null.
                         if (!Information.IsNothing(oHashSupport)){
-                    oSB = (ModGeneral.BeamDetailing)oHashSupport[Conversions.ToDouble(odtBeamDia.Rows[i - 1]["GR_BeamNo"])];
-                    oEB = (ModGeneral.BeamDetailing)oHashSupport[Conversions.ToDouble(odtBeamDia.Rows[i + 1]["GR_BeamNo"])];
+                    object oSupportS = oHashSupport[Conversions.ToDouble(odtBeamDia.Rows[i - 1]["GR_BeamNo"])];
+                    object oSupportE = oHashSupport[Conversions.ToDouble(odtBeamDia.Rows[i + 1]["GR_BeamNo"])];
 
-                    l2DefineDia= oSB.retDia[3];
-                    l1DefineDia = oEB.retDia[3];
+                    // A beam with no support entry counts as 0.
+                    l2DefineDia = oSupportS == null ? 0.0 : ((ModGeneral.BeamDetailing)oSupportS).retDia[3];
+                    l1DefineDia = oSupportE == null ? 0.0 : ((ModGeneral.BeamDetailing)oSupportE).retDia[3];
                     }
                     wMidZoneLength = zISBDE.MidZoneLength * 1000;
                     // A beam takes the smaller of its two larger neighbour diameters when the span

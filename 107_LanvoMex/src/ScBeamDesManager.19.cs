@@ -492,9 +492,9 @@ namespace LanvoMex
                         strPlace = "M";
                     }
                     ZoneLengths = TopSteelZone(widthmg, (int)Math.Round(wTopZoneFactor), (int)Math.Round(wCZoneFactor), (int)Math.Round(wTopNoOfZone), (int)Math.Round(wRoundFactor), (int)Math.Round(wTolerance), strPlace);
-                    // Without oHashSupport, wDepth and wFeetHeight keep the values of the previous
-                    // group, or 0 for the first group.
-                    if (!Information.IsNothing(oHashSupport))
+                    // Without oHashSupport, or without an entry for this group, wDepth and
+                    // wFeetHeight keep the values of the previous group, or 0 for the first group.
+                    if (!Information.IsNothing(oHashSupport) && oHashSupport[Conversions.ToDouble(wGroupNo)] != null)
                     {
                         object wSupport = oHashSupport[Conversions.ToDouble(wGroupNo)];
                         scisde.ModGeneral.BeamDetailing BeamCalcs = wSupport == null ? default(scisde.ModGeneral.BeamDetailing) : (scisde.ModGeneral.BeamDetailing)wSupport;

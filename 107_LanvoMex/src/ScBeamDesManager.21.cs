@@ -58,7 +58,7 @@ namespace LanvoMex
                         ? default(ModGeneral.BeamDetailing)
                         : (ModGeneral.BeamDetailing)supportEntry;
 
-                    zIntSupportDia = ScBmDetNew.retDia[3];
+                    zIntSupportDia = supportEntry == null ? 0.0 : ScBmDetNew.retDia[3];
                 }
 
                 if (iTrialNo == 1)
@@ -244,7 +244,7 @@ namespace LanvoMex
                         {
                             // In edit mode the count comes from getMaxBar and the array is not
                             // rewritten at this point.
-                            nBarCount = getMaxBar(Conversions.ToInteger(DiaMark[0]), (int)Math.Round(wBreadth), wCover, wM2, false);
+                            nBarCount = getMaxBar((int)Math.Round(zBarMarkDiadic[Conversions.ToString(Conversions.ToDouble(DiaMark[1]))]), (int)Math.Round(wBreadth), wCover, wM2, false);
                         }
                         else
                         {
@@ -371,7 +371,7 @@ namespace LanvoMex
                                 string[] TempMark = wTempReinfArray[1].Split('T');
                                 if (bEditCWFlag)
                                 {
-                                    nBarCount = getMaxBar(Conversions.ToInteger(TempMark[0]), (int)Math.Round(wBreadth), wCover, wM2, false);
+                                    nBarCount = getMaxBar((int)Math.Round(zBarMarkDiadic[Conversions.ToString(Conversions.ToDouble(TempMark[1]))]), (int)Math.Round(wBreadth), wCover, wM2, false);
                                 }
                                 else
                                 {
@@ -416,8 +416,15 @@ namespace LanvoMex
                             }
 
                             // nBarCount and dblBarDiameter hold the values from the last
-                            // crack-width step. In a zone with zero combined IRS moment they come
-                            // from an earlier zone, or stay at zero in the first zone.
+                            // crack-width step. In a zone with zero combined IRS moment they are
+                            // read from the current reinforcement array.
+                            if (wMqps == 0.0)
+                            {
+                                string[] StressMark = wTempReinfArray[1].Split('T');
+                                nBarCount = Conversions.ToInteger(StressMark[0]);
+                                dblBarDiameter = Conversions.ToDouble(StressMark[1]);
+                            }
+
                             double wMfsStress = Conversions.ToDouble(drAst["BMStressBottom"]);
 
                             var oStress = new clsOutputCrackWidth();

@@ -98,8 +98,9 @@ namespace LanvoMex
                    // The keys must be stored as boxed doubles, since a boxed double never equals a
                    // boxed int key.
                    object wSupport = oHashSupport[Conversions.ToDouble(BeamMemGroupTable.Rows[i]["BeamMemGroupNo"])];
-                   // Each support's retDia needs at least four entries.
-                   wC49[i] = (wSupport == null ? default(BeamDetailing) : (BeamDetailing)wSupport).retDia[3];
+                   // Each support's retDia needs at least four entries. A group with no support
+                   // entry counts as 0.
+                   wC49[i] = wSupport == null ? 0.0 : ((BeamDetailing)wSupport).retDia[3];
                 }
                 wDia = wC49.Min();
 
