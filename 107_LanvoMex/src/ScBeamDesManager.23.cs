@@ -85,7 +85,8 @@ namespace LanvoMex
             }
             // The distinct group numbers keep their order of first appearance in the default view.
             // Positions j-1 and j+1 are read as the neighbouring spans.
-            var BeamMemGroupTable = wAutoDesignTable.DefaultView.ToTable(true, "BeamMemGroupNo");
+            var BeamMemGroupTable = wAutoDesignTable.DefaultView.ToTable(true, BeamMemGroup);
+            BeamMemGroupTable.Columns[0].ColumnName = "BeamMemGroupNo";
             int BeamMemGroupIndex = 0;
             // When oHashSupport is absent, wDia stays 0, and style 3 then passes 0 as the
             // diameter.
@@ -124,11 +125,11 @@ namespace LanvoMex
                     {
                         wBeamLoc = "S";
                     }
-                    else if (BeamMemGroupIndex == 0)
+                    else if (j == 0)
                     {
                         wBeamLoc = "F";
                     }
-                    else if (BeamMemGroupIndex == BeamMemGroupTable.Rows.Count - 1)
+                    else if (j == BeamMemGroupTable.Rows.Count - 1)
                     {
                         wBeamLoc = "L";
                     }
@@ -404,8 +405,8 @@ namespace LanvoMex
                             }
                         }
                     }
-                    // Advanced only for groups that are not cantilevers. Cantilever groups
-                    // therefore do not take a position when F, M or L is decided.
+                    // Advanced only for groups that are not cantilevers. F, M and L are decided
+                    // from the table position j instead.
                     BeamMemGroupIndex += 1;
                 }
             }
