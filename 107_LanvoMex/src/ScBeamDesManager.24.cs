@@ -142,8 +142,11 @@ namespace LanvoMex
 						designParameter.BeamLength = beamLength;
 						designParameter.MinPt = minPt;
 						designParameter.MaxPt = maxPt;
+						beamParameter.MinPt = minPt;
+						beamParameter.MaxPt = maxPt;
 					}
 					designParameter.NominalPt = nominalSteel;
+					beamParameter.NominalPt = nominalSteel;
 					int minLayer = pBeam[i].MinLayer;
 					int maxLayer = pBeam[i].MaxLayer;
 					for (int j = minLayer; j <= maxLayer; j++)
@@ -185,7 +188,7 @@ namespace LanvoMex
 							}
 							else
 							{
-								flexureResult = zISBDE.GetFlexureAst(designParameter, forceParameter);
+								flexureResult = zISBDE.GetFlexureAst(beamParameter, forceParameter);
 							}
 						}
 						// For BNCP-type codes and codes 14 and 15, the single force keeps the
