@@ -240,12 +240,15 @@ namespace LanvoMex
             }
             wBiaxialBeamDesignFlag = wBeamParam.BeamBiaxialFlag;
 
-            // This writes shared state that the 18/19 branch reads. This method only sets it and
-            // never clears it, so with DuctileFlag false the value from an earlier call still
-            // applies.
+            // This writes shared state that the 18/19 branch reads. With DuctileFlag false it is
+            // cleared, so the value from an earlier call does not apply.
             if (wBeamParam.DuctileFlag)
             {
                 scisde.ModGeneral.DuctileHighCodeACI = zISBDE.zDuctileHighCode;
+            }
+            else
+            {
+                scisde.ModGeneral.DuctileHighCodeACI = 0;
             }
 
             // true maps to −1 and false to 0.
