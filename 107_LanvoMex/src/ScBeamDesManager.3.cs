@@ -11,6 +11,7 @@ namespace LanvoMex
     using System;
     using System.Data;
     using System.Collections.Generic;
+    using System.Globalization;
     using TorviRel;
     using MiriTia;
 
@@ -73,7 +74,7 @@ namespace LanvoMex
                     oMomentTop = 0;
                     oMomentBottom = 0;
                     oShear = 0;
-                    if (oRowsTop.GetLength(0) > 1)
+                    if (oRowsTop.GetLength(0) > 0)
                     {
                         foreach (DataRow oRow in oRowsTop)
                         {
@@ -93,7 +94,7 @@ namespace LanvoMex
                         oDesignRow["MomentTop"] = oMomentTop;
                         oDesignRow["TopLoadID"] = 0;
                     }
-                    if (oRowsBottom.GetLength(0) > 1)
+                    if (oRowsBottom.GetLength(0) > 0)
                     {
                         foreach (DataRow oRow in oRowsBottom)
                         {
@@ -111,7 +112,7 @@ namespace LanvoMex
                         oDesignRow["BottomLoadID"] = 0;
 
                     }
-                    if (oRows.GetLength(0) > 1)
+                    if (oRows.GetLength(0) > 0)
                     {
                         // Shear is searched over all rows of the location, whatever the moment
                         // sign. Torsion, axial force and load ID all come from that same row.
@@ -197,8 +198,8 @@ namespace LanvoMex
                         // These are the nearest row at or before the point and the nearest row at
                         // or after it. When a point falls exactly on a Location, both start with
                         // that row.
-                        oRowSingle = pDataTable.Select("GR_BeamNo =" + Convert.ToString(pBeamNo) + " And Location <= " + Convert.ToString(points[i]), " Location Desc");
-                        oRowSingleA = pDataTable.Select("GR_BeamNo =" + Convert.ToString(pBeamNo) + " And Location >= " + Convert.ToString(points[i]), " Location Asc");
+                        oRowSingle = pDataTable.Select("GR_BeamNo =" + Convert.ToString(pBeamNo) + " And Location <= " + Convert.ToString(points[i], CultureInfo.InvariantCulture), " Location Desc");
+                        oRowSingleA = pDataTable.Select("GR_BeamNo =" + Convert.ToString(pBeamNo) + " And Location >= " + Convert.ToString(points[i], CultureInfo.InvariantCulture), " Location Asc");
                         // The row with the larger magnitude plus torsion governs. On a tie, the
                         // else branch picks the row after the point.
                         if (Math.Abs(Convert.ToDouble(oRowSingle[0]["MomentBottom"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["TorsionBottom"])) <
