@@ -387,6 +387,7 @@ namespace LanvoMex
             DesignDataColl.Add(EDepth, "EffectiveDepth");
             DesignDataColl.Add(EDepthDash, "EDDash");
             DesignDataColl.Add(DtDesignData, "DesignData");
+            DesignDataColl.Add(DtDesignData, "AutoDesignDt");
             DesignDataColl.Add(SectionDic, "SectionDic");
             return DesignDataColl;
         }
