@@ -180,8 +180,8 @@ namespace LanvoMex
                     double tempShear = 0;
                     LastTorsion = Conversions.ToDouble(rows[j]["Torsion"]);
                     if (Torsion_Flag)
-                        LastTorsion = LastTorsion < Ignorable_Torsion ? 0 : LastTorsion;
-                    if (Operators.ConditionalCompareObjectGreater(rows[j]["Torsion"], 0, false))
+                        LastTorsion = Math.Abs(LastTorsion) < Ignorable_Torsion ? 0 : LastTorsion;
+                    if (Math.Abs(Conversions.ToDouble(rows[j]["Torsion"])) > 0)
                     {
                         // This is the equivalent shear from torsion, 1.6 * T * 1000 / b, added to
                         // |ShearY|. For example, T = 10 and b = 300 give 53.33. The recorded Shear
