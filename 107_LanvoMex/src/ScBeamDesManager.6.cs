@@ -287,10 +287,7 @@ namespace LanvoMex
                     }
 
                     ocBeam.Location = wLocation;
-                    if ((wBeamType == 1 | wBeamType == 2) && wLocation >= wFlangePosition[0] && wLocation <= wFlangePosition[1])
-                    {
-                        ocBeam.FlangeBeamSec = true;
-                    }
+                    ocBeam.FlangeBeamSec = (wBeamType == 1 | wBeamType == 2) && wLocation >= wFlangePosition[0] && wLocation <= wFlangePosition[1];
                     oAsArr = GetFlexureAstALLLC(ocBeam, zStructForce.ToArray());
                     wDR["AstBottom"] = Math.Round(oAsArr.Ast, numDigit);
                     wDR["PtBottom"] = Math.Round(oAsArr.PT, numDigit);
