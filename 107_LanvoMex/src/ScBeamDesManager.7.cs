@@ -215,7 +215,7 @@ namespace LanvoMex
             DataRow[] astp1Rows = wFlexureTable.Select($"EndLocation <= {span2.ToString(System.Globalization.CultureInfo.InvariantCulture)} and BeamMemGroupNo = {wBeamNo}");
             if (astp1Rows.Length > 0)
             {
-                if (Convert.ToDouble(astp1Rows[0]["AstBottom"]) < Convert.ToDouble(astp1Rows[0]["StAstTop"]) * 0.5)
+                if (Convert.ToDouble(astp1Rows[0]["StAstBottom"]) < Convert.ToDouble(astp1Rows[0]["StAstTop"]) * 0.5)
                 {
                     astp1Rows[0]["StAstBottom"] = Convert.ToDouble(astp1Rows[0]["StAstTop"]) * 0.5;
                     astp1Rows[0]["PtBottom"] = Convert.ToDouble(astp1Rows[0]["StAstBottom"]) / (wBreadth * wEffectiveDepth) * 100;
@@ -268,7 +268,7 @@ namespace LanvoMex
                 idiabottom = Convert.ToInt32(GetDiaAndBarNo(pReinfBottom[1])[1]);
 
             // Update reinforcement for cases where Ast(min) > Ast(calc)
-            foreach (DataRow row in wFlexureTable.Rows)
+            foreach (DataRow row in wFlexureTable.Select($"BeamMemGroupNo = {wBeamNo}"))
             {
                 // Top reinforcement adjustments
                 if (Convert.ToDouble(row["StAstTop"]) <= stasttop * 0.25)
