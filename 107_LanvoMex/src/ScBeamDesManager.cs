@@ -381,7 +381,7 @@ namespace LanvoMex
             ///Bar area
             barStorage[1, cBarX] = iCov + iWbarDia / 2.0;
             ///x-dir
-            barStorage[2, cBarX] = iHeight - iWbarDia / 2.0;
+            barStorage[2, cBarX] = iHeight - iCov - iWbarDia / 2.0;
             ///z-dir
             barStorage[3, cBarX] = iWbarDia;
             ///bar dia
@@ -396,7 +396,7 @@ namespace LanvoMex
                 ///Bar area
                 barStorage[1, iLa] = barStorage[1, cBarX] + i * barSpacingY;
                 ///x-dir
-                barStorage[2, iLa] = iHeight - iWbarDia / 2.0;
+                barStorage[2, iLa] = iHeight - iCov - iWbarDia / 2.0;
                 ///z-dir
                 barStorage[3, iLa] = iWbarDia;
                 ///bar dia
@@ -417,7 +417,7 @@ namespace LanvoMex
                     ///Bar area
                     barStorage[1, iLa] = barStorage[1, cBarX] + i * barSpacingY;
                     ///x-dir
-                    barStorage[2, iLa] = iHeight - iCov - iWbarDia / 2.0;
+                    barStorage[2, iLa] = iHeight - iCov - iCov - iWbarDia / 2.0;
                     ///z-dir
                     barStorage[3, iLa] = iWbarDia;
                     ///bar dia
@@ -461,7 +461,7 @@ namespace LanvoMex
                 //add the content for each index
                 barStorage[0, iLa] = 0.7853981633974483 * System.Math.Pow(iHbarDia, 2);
                 ///Bar area
-                barStorage[1, iLa] = iWidth - iHbarDia / 2.0;
+                barStorage[1, iLa] = iWidth - iCov - iHbarDia / 2.0;
                 ///x-dir
                 barStorage[2, iLa] = iCov + iHbarDia / 2.0 + i * barSpacingZ;
                 ///z-dir

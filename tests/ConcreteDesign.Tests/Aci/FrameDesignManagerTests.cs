@@ -1,6 +1,8 @@
 using Bentley.SProStaad.ConcreteDesign;
 using Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14;
 using Bentley.SProStaad.ConcreteDesign.Common;
+using System.Collections.Generic;
+using LanvoMex;
 using Xunit;
 
 namespace ConcreteDesign.Tests.Aci
@@ -42,6 +44,23 @@ namespace ConcreteDesign.Tests.Aci
                 Assert.Equal(0, manager.CreateFrameDesignDriver((int)FrameDesignEnums.DesignCodeTypes.CSA_A23_3_14, (int)FrameDesignEnums.UnitSystem.MetricSystem));
                 Assert.Null(manager.DesignDriver);
             }
+        }
+
+        [Fact]
+        public void BeamBarsSitInsideTheCoverOnEveryFace()
+        {
+            // 300 wide, 500 high, cover 40, 20 mm bars: two bars at the bottom, two top rows of
+            // two, one side bar each side. Bar centres lie cover + 10 in from each face, and the
+            // second top row one cover lower, as the second bottom row is one cover higher.
+            modGeneral.CodeID = 15;
+            var bars = (double[,])new ScBeamDesManager().populateBarArray(new List<double> { 2, 1, 20, 20, 20, 40, 300, 500, 300, 2, 1, 2 });
+
+            Assert.Equal(50, bars[2, 0]);
+            Assert.Equal(450, bars[2, 2]);
+            Assert.Equal(450, bars[2, 3]);
+            Assert.Equal(410, bars[2, 4]);
+            Assert.Equal(50, bars[1, 6]);
+            Assert.Equal(250, bars[1, 7]);
         }
     }
 }
