@@ -345,30 +345,33 @@ namespace LanvoMex
                     var loopTo8 = (short)(Slabs - 1);
                     for (o = 0; o <= loopTo8; o++)
                     {
+                        slabDimensions = new double[6];
                         var loopTo9 = (short)5;
                         for (r = 0; r <= loopTo9; r++)
-                            slabForceData[r] = SlabData[o, r];
+                            slabDimensions[r] = SlabData[r, o];
                         designOptions[0] = maxThickness;
                         inputData = new Collection();
                         inputData.Add(SlabGenData);
                         inputData.Add(slabForceData);
                         inputData.Add(designOptions);
+                        inputData.Add(wMx);
+                        inputData.Add(slabDimensions);
                         if (Conversions.ToDouble(SlabGenData[0]) == 1d)
                         {
                             ISDE.SurroundingData = SlabSurrounding;
                             ISDE.DesignSlab(inputData);
                             outputData = new Collection();
                             outputData = ISDE.GetDesignValues;
-                            slabFailFlags = (bool[])outputData[0];
-                            designResult = (double[])outputData[1];
-                            thickness = Conversions.ToDouble(outputData[2]);
+                            slabFailFlags = (bool[])outputData[1];
+                            designResult = (double[])outputData[2];
+                            thickness = Conversions.ToDouble(outputData[3]);
                             zMomentCoeff = (double[])outputData[4];
                             zShearData = (double[])outputData[5];
                             zBotCurtLoc = (double[])outputData[6];
                             zAllowPtIncrFlag = Conversions.ToBoolean(outputData[7]);
                             zMomentCoeff_DL = (double[])outputData[8];
                             zMomentCoeff_LL = (double[])outputData[9];
-                            zwTwowayACIInfo = (Hashtable)inputData["TWOWAYACI"];
+                            zwTwowayACIInfo = (Hashtable)outputData["TWOWAYACI"];
                             var loopTo10 = (short)3;
                             for (r = 0; r <= loopTo10; r++)
                                 failureFlags[j, o, r] = slabFailFlags[r];
@@ -505,11 +508,11 @@ namespace LanvoMex
                                 double dSlabWdth = withBlock[9, j];
                                 if (dSlabWdth == 1d)
                                 {
-                                    dWidth = SlabData[1, j];
+                                    dWidth = SlabData[1, 0];
                                 }
                                 else if (dSlabWdth == 2d)
                                 {
-                                    dWidth = SlabData[0, j];
+                                    dWidth = SlabData[0, 0];
                                 }
                                 ColPtLoad.Add(dLoadIntense, "PointLoad");
                                 ColPtLoad.Add(LoadIntense, "Location");
@@ -1028,6 +1031,7 @@ namespace LanvoMex
                     if (SlabLoads[2, j] == SlabLoads[8, j])
                     {
                         ColPtLoad.Clear();
+                        MemberID = 3;
                         LoadIntense = SlabLoads[6, j];
                         LoadLen = LoadingLocation - SlabLoads[3, j]; // Original Loading Length
                         ColPtLoad.Add(EndCondition, "EndCondition");

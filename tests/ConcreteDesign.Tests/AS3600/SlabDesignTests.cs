@@ -59,5 +59,28 @@ namespace ConcreteDesign.Tests.AS3600
             Assert.InRange(automatic[0], 150, 250);
             Assert.Equal(3, thinnerFailures[0, 0]);
         }
+
+        [Fact]
+        public void TwoSlabsAreDesignedAgainAtTheThicknessTheLongerSpanNeeds()
+        {
+            Design(0, out double[] fourMetres, out double[,] _);
+            modGeneral.CodeID = 15;
+            var manager = new ScSlabDesManager(1, 1, 1, 1, 1, 1);
+            var data = new Collection();
+            data.Add(new[] { "1", "1", "1", "0", "0", "0" }, "SlabGenDataArray");
+            // Spans of 4 and 6 m, otherwise as above: the second slab raises the automatic
+            // thickness, so both are designed again at it.
+            data.Add(new double[,] { { 4, 6 }, { 6, 6 }, { 1, 1 }, { 1, 1 }, { 1, 1 }, { 3, 3 } }, "SlabDataArray");
+            data.Add(new double[,] { { 0 }, { 20 }, { 32 }, { 500 }, { 100 }, { 0 }, { 0 } }, "SlabDesOptArray");
+            data.Add(new double[8, 2], "SlabForcesArray");
+            data.Add(new double[10, 1], "SlabDiffLoadingArray");
+            manager.DesignSlabs(data);
+            var output = (Collection)manager.GetDesignData;
+
+            double thickness = ((double[])output["2"])[0];
+            Assert.True(thickness > fourMetres[0]);
+            Assert.Equal(0, ((double[,])output["0"])[0, 0]);
+            Assert.True(((double[,,])output["1"])[0, 0, 1] > 0);
+        }
     }
 }
