@@ -197,6 +197,10 @@ namespace LanvoMex
             dI_Conc = System.Math.PI * System.Math.Pow(p_dD, 3) / 32;// Section modulus of concrete
 
             dResultant = System.Math.Sqrt(System.Math.Pow(p_dMy, 2) + System.Math.Pow(p_dMx, 2));// Resultant moment
+            if ((p_dP == 0))
+            {
+                p_dP = .0001;
+            }
             dProOf_M = dResultant / p_dP * 1000;// Eccentricity of load
             // Calculate maximum and minimum resultant stresses
             dM_Res_Max = p_dP * 1000 / dA_Conc + dResultant * 1000000 / dI_Conc;
@@ -903,6 +907,7 @@ namespace LanvoMex
             else if (dY < (-50) * dDia)
             {
                 // Tension- Un cracked- fully tension
+                m_Fst = dCap_SecSteel[2] * dInterAnsr;
                 dInterAnsr = 0;
                 double d_Acr = dDia;
                 double dLargestStr = dNewLocArryCal.Max();
@@ -913,7 +918,7 @@ namespace LanvoMex
                 // is dMaxY·√2, less the bar radius. Example: dMaxY 50 with a 20 mm bar gives 70.71
                 // - 10 = 60.71.
                 m_Acr = Math.Sqrt(Math.Pow(dMaxY, 2) * 2) - (iMaxiDia / 2d);
-                m_Epsilon = (m_Fst / m_dEValue) * d_Acr / dLargestStr;
+                m_Epsilon = (Math.Abs(m_Fst) / m_dEValue) * d_Acr / dLargestStr;
                 m_Wcr = 2.3d * m_Epsilon * m_Acr;
                 m_Status = eColumnCrackWidthStatus.Uncracked;
                 return;
