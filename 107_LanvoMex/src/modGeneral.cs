@@ -1164,7 +1164,7 @@ namespace LanvoMex
                                         var drBarDia = wBarDiaDT.Select("BarDiaId >" + Conversions.ToString(wMinDiaID), "BarDIaID asc");
                                         if (drBarDia.Length == 0)
                                         {
-                                            if (!isBarDiaDifferent)
+                                            if (isBarDiaDifferent)
                                             {
                                                 tRetVal[0] = Conversions.ToString(2);
                                                 tRetVal[1] = Conversions.ToString(wMinDiaID);
@@ -1748,7 +1748,7 @@ namespace LanvoMex
             {
                 // Circle of diameter D, area πD²/4, e.g. D 500 gives about 196350.
                 v = 0.7853981633974483d * Math.Pow(D, 2d);
-                p = 6.283185307179586d * D;
+                p = 3.141592653589793d * D;
             }
             else if (iShapeID == 14)
             {
