@@ -452,7 +452,7 @@ namespace ELLATRO
 			}
 
 			IIsmAxesOrientation3D axes = m_ismApi.GeometryApi.NewAxesOrientation3D(Math.Cos(zRotation), Math.Sin(zRotation), 0,
-				Math.Sin(zRotation), Math.Cos(zRotation), 0);			
+				-Math.Sin(zRotation), Math.Cos(zRotation), 0);			
 
 			IIsmCoordinateSystem3D newOrigin;
 

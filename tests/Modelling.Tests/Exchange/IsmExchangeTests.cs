@@ -38,7 +38,7 @@ namespace Modelling.Tests.Exchange
             get { return IsmEntryPoint.GetIsmApi(); }
         }
 
-        private static bool[] Write(OperationType operation, string repository, RModel model = null)
+        private static bool[] Write(OperationType operation, string repository, RModel model = null, double rotation = 0)
         {
             if (model == null)
             {
@@ -51,7 +51,7 @@ namespace Modelling.Tests.Exchange
             {
                 OperationType = operation,
                 RModel = model,
-                ModelOffset = new Bentley.iTwinServicesAddIn.DataModels.ModelOffset { X = 10, Y = 20 },
+                ModelOffset = new Bentley.iTwinServicesAddIn.DataModels.ModelOffset { X = 10, Y = 20, Rotation = rotation },
                 UseChangeManagementUi = false,
             };
             return writer.WriteData(repository);
@@ -122,6 +122,23 @@ namespace Modelling.Tests.Exchange
             Assert.Equal(11.0, updated.FindNode("Node7").Location.X, 9);
             Assert.Same(updated.FindParametricSection("ParametricSection1"), member13.Section);
             Assert.Equal(2, File.ReadAllText(repository).Split(new[] { "<Revision " }, StringSplitOptions.None).Length - 1);
+        }
+
+        /// <summary>
+        /// An offset turned 90 degrees about Z takes the model's X axis to global Y and its Y axis
+        /// to global -X: node 7 at (1, 1, 1) lands at (10 - 1, 20 + 1, 1).
+        /// </summary>
+        [Fact]
+        public void OffsetRotationTurnsTheModelAboutZ()
+        {
+            string repository = Path.Combine(m_folder, "turned.xml");
+
+            Assert.Equal(new[] { true, true }, Write(OperationType.CreateRepo, repository, null, 90));
+
+            IIsmPoint3D node7 = Api.ReadRepository(repository, null, null, null).FindNode("Node7").Location;
+            Assert.Equal(9.0, node7.X, 9);
+            Assert.Equal(21.0, node7.Y, 9);
+            Assert.Equal(1.0, node7.Z, 9);
         }
 
         /// <summary>
