@@ -80,9 +80,17 @@ namespace ELLATRO.RCDC.Interface
             catch (Exception)
             {
                 // On any login failure both authenticators are rebuilt, not only the one that
-                // failed, and the login is retried.
+                // failed, and the login is retried once. A second failure gives no token, which
+                // the local server answers as a failed token request.
                 InitializeAuthenticator();
-                return Login(authority);
+                try
+                {
+                    return m_backendAuthority.Equals(authority) ? m_backendAuthenticator.Login() : m_frontendAuthenticator.Login();
+                }
+                catch (Exception)
+                {
+                    return null;
+                }
             }
         }
 
@@ -266,6 +274,8 @@ namespace ELLATRO.RCDC.Interface
 
         private List<IDesignRevisionHistory> WorkFlowOnOnGetDesignRevisionHistory()
         {
+            if (m_ismApi == null)
+                return new List<IDesignRevisionHistory>();
             return m_ismApi.GetDesignHistory(m_localRepositoryHandler.RepositoryPath).Select(h =>
                 m_localRepositoryHandler.CreateDesignRevisionHistory(h.MajorVersion, h.MinorVersion, h.Author,
                     h.Description)).ToList();
@@ -370,7 +380,7 @@ namespace ELLATRO.RCDC.Interface
             var rotD = modelOffset.Rotation * Math.PI / 180;
             // Only the X and Y axis components vary, so the rotation stays in the XY plane about
             // Z.
-            var orientation = m_ismApi.GeometryApi.NewAxesOrientation3D(Math.Cos(rotD), Math.Sin(rotD), 0, Math.Sin(rotD), Math.Cos(rotD), 0);
+            var orientation = m_ismApi.GeometryApi.NewAxesOrientation3D(Math.Cos(rotD), Math.Sin(rotD), 0, -Math.Sin(rotD), Math.Cos(rotD), 0);
 
             IIsmCoordinateSystem3D coordinateSystem;
             if (p_inverted)
