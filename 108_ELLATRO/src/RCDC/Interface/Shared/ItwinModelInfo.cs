@@ -60,7 +60,7 @@ namespace ELLATRO.RCDC.Interface.Shared
                     Array.Resize(ref split, 4);
                 }
                 Array.Resize(ref m_modelOffset, 4);
-                for (int i = 0; i < split.Length; i++)
+                for (int i = 0; i < m_modelOffset.Length; i++)
                 {
                     // Val reads only leading numeric text: "12abc" gives 12 and non-numeric text
                     // gives 0.
