@@ -59,7 +59,7 @@ namespace QuavoTia
 
             // The guard above lets execution reach here when only the internet check passed, so
             // the client state is checked again before the chooser is used.
-            if (m_conClientAPI.IsDesktopClientApiInstalled() && m_conClientAPI.IsRunning())
+            if (IsConnectionClientRunningOK())
             {
                 try
                 {
