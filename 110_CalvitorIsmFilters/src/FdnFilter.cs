@@ -81,6 +81,7 @@ namespace CalvitorIsmFilters
             AddKeeperProperty(IsmObjectType.SurfaceMember, "SystemKind");
             AddKeeperProperty(IsmObjectType.SurfaceMember, "Thickness");
             AddKeeperProperty(IsmObjectType.SurfaceMember, "Use");
+            AddKeeperProperty(IsmObjectType.SurfaceMember, "Rebars");
 
             // 700 = CurveMember
             AddKeeperObjectType(IsmObjectType.CurveMember);
