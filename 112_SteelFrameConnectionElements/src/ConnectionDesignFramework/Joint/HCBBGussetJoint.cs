@@ -765,12 +765,12 @@ namespace ConnectionDesignFramework.Joint
 
         /// <summary>
         /// Front-beam test used alongside CanBeDiagonalCutRightBeamSide in the outline. It divides
-        /// the y difference, edge minus inner, by sin(skew), so a skew of 0 gives an infinite or
+        /// the y difference, inner minus edge, by cos(skew), so a skew of 90 gives an infinite or
         /// NaN k0.
         /// </summary>
         private bool CanBeDiagonalCutFrontBeamSide(xyz innerCutCoord, xyz edgeCoordinate)
         {
-            double k0 = (edgeCoordinate.y - innerCutCoord.y) / MathEx.SinDeg(this.BraceConnectorSkewAngle());
+            double k0 = (-edgeCoordinate.y + innerCutCoord.y) / MathEx.CosDeg(this.BraceConnectorSkewAngle());
             return (k0 > BraceConnectorLongitudinalTotalDistance());
         }
 
