@@ -1,5 +1,6 @@
 using MathExtensions.XYZ;
 using SteelFrameConnectionElements.BasePlate;
+using SteelFrameConnectionElements.Calculators;
 using Xunit;
 
 namespace ConnectionDesign.Tests.Elements
@@ -74,6 +75,20 @@ namespace ConnectionDesign.Tests.Elements
             Assert.Equal(2, blowout.Count);
             Assert.Equal(1.0, blowout[0].LimitingDistance, 9);
             Assert.Equal(6.0 * 4.0, blowout[0].Area, 6);
+        }
+
+        /// <summary>
+        /// A plate's bend line from 0 to 4, joined with a collinear one from -2 to 1, covers -2 to 4.
+        /// </summary>
+        [Fact]
+        public void JoinedBendLineCoversBothLines()
+        {
+            var line = new BendLine(new xyz(0, 0), new xyz(4, 0), 1.0);
+
+            Assert.True(line.Join(new BendLine(new xyz(-2, 0), new xyz(1, 0), 1.0)));
+
+            Assert.Equal(-2.0, line.P1.x, 9);
+            Assert.Equal(4.0, line.P2.x, 9);
         }
     }
 }

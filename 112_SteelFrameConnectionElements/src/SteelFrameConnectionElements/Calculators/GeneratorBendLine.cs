@@ -141,7 +141,7 @@ namespace SteelFrameConnectionElements.Calculators
             // Example: this line spans 0..4 and the other spans 3..6. P1 stays put and P2 moves to
             // x=6.
             m_p1 = axis.ToGlobal(new xyz(MathEx.Min(new double[] { 0, newP1.x, newP2.x }), 0));
-            m_p2 = axis.ToGlobal(new xyz(MathEx.Max(new double[] { Length, newP1.x, newP2.x }), 0));
+            m_p2 = axis.ToGlobal(new xyz(MathEx.Max(new double[] { length, newP1.x, newP2.x }), 0));
 
             return true;
         }
