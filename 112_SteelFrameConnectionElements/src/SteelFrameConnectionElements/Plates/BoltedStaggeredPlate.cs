@@ -171,8 +171,8 @@ namespace SteelFrameConnectionElements.Plates
         }
 
         /// <summary>
-        /// The array is sized for half the grid, rounded up. A 3 x 3 grid gives 9 / 2 = 4, plus 1,
-        /// so 5.
+        /// The array is sized for half the grid, rounded up (down when flipped). A 3 x 3 grid gives
+        /// 9 / 2 = 4, plus 1, so 5; flipped, 4.
         /// </summary>
         private int GetNumberOfPositions()
         {
@@ -182,7 +182,7 @@ namespace SteelFrameConnectionElements.Plates
             }
             else
             {
-                return MathEx.Trunc(m_rowCount * m_columnCount / 2) + 1;
+                return MathEx.Trunc(m_rowCount * m_columnCount / 2) + (m_flip ? 0 : 1);
             }
         }
 
