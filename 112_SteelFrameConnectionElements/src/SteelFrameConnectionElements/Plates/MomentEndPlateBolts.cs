@@ -194,7 +194,7 @@ namespace SteelFrameConnectionElements.Plates
                 int RowCount = m_boltsGroupInfo.OuterHaunchBoltGroupInfo.RowCount;
                 double VerticalSpacing = m_boltsGroupInfo.OuterHaunchBoltGroupInfo.VerticalSpacing;
                 double DistanceToBeamFlange = m_boltsGroupInfo.OuterHaunchBoltGroupInfo.DistanceToBeamFlange;
-                double BoltGroupInsertionOnY = m_plateDrawingInfo.BeamPositionFromPlateLowerBorder - m_haunchInfo.TaperInitialDepth - DistanceToBeamFlange;
+                double BoltGroupInsertionOnY = m_plateDrawingInfo.BeamPositionFromPlateLowerBorder - m_haunchInfo.TaperInitialDepth - DistanceToBeamFlange - (RowCount - 1) * VerticalSpacing;
                 double BoltLength = m_boltsGroupInfo.OuterHaunchBoltGroupInfo.BoltLength;
                 AssignBoltGroup(RowCount, VerticalSpacing, DistanceToBeamFlange, BoltGroupInsertionOnY, BoltLength);
             }
