@@ -253,9 +253,11 @@ namespace AltaRel.DrawingControl2d
       if (m_feedback != null)
       {
         m_feedback.DeActivate();
-        // Needs m_drawingActiveIn whenever a feedback is set, so call this only while the mode is
-        // active in a drawing.
-        m_drawingActiveIn.InvalidateTempItems();
+        // The drawing's temporary items are invalidated only while the mode is active in a drawing.
+        if (m_drawingActiveIn != null)
+        {
+          m_drawingActiveIn.InvalidateTempItems();
+        }
       }
     }
     //------------------------------------------------------------------------
@@ -413,9 +415,9 @@ namespace AltaRel.DrawingControl2d
     {
       // Feedback is restored first. ProcessMouseArea then runs while m_mouseArea is still set,
       // since it reads the box through MouseBox.
-      this.RestoreUsurpedFeedback();
       if (m_mouseArea != null)
       {
+        this.RestoreUsurpedFeedback();
         if (process)
         {
           this.ProcessMouseArea( keys );
@@ -916,7 +918,7 @@ namespace AltaRel.DrawingControl2d
         // must run before the loop below clears that slot's Guides. It is skipped when only the
         // last point is dropped (iPtNewTop == m_actualPoints - 2), so the current active guides
         // stay.
-        this.m_activeGuides = new List<Guide>( m_addItemPoint[iPtNewTop + 1].Guides );
+        this.m_activeGuides = new List<Guide>( m_addItemPoint[iPtNewTop + 1].Guides ?? new List<Guide>() );
       }
       for( int ix = iPtNewTop + 1; ix < m_actualPoints; ++ix)
       {
@@ -1698,7 +1700,7 @@ namespace AltaRel.DrawingControl2d
       {
         return;
       }
-      BasicDraw( layer );
+      m_drawOverride( layer );
     }
     //------------------------------------------------------------------------
     /// <remarks>NOTE: NOT MANAGED</remarks>
