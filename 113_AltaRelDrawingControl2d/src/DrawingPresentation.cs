@@ -842,6 +842,7 @@ namespace AltaRel.DrawingControl2d
             m_windowCentre.X = m_windowSize.Width * 0.5f;
             m_windowCentre.Y = m_windowSize.Height * 0.5f;
             InvalidateUnZoomedScale();
+            InvalidateMatrix();
             CheckForZoomPopOut();
             InvalidateBackBuffer(false);
         }

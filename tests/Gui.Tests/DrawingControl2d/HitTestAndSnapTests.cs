@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using AltaRel.DrawingControl2d;
 using Xunit;
 
@@ -74,6 +75,32 @@ namespace Gui.Tests.DrawingControl2d
             _grid.MakeGuide().FindPoint(finder);
             Assert.NotNull(finder.Result);
             return finder.Result.Point;
+        }
+
+        [Fact]
+        public void AZoomedViewStaysOnTheWindowCentreWhenTheControlIsResized()
+        {
+            Drawing drawing = new Drawing();
+            drawing.DrawingAxes = DrawingAxes.YUp;
+            Layer model = drawing.Layers.Add("Model", layer => layer.AddLine("diagonal", 0, new PointF(0, 0), new PointF(10, 10)));
+            using (KeyedControl control = new KeyedControl())
+            {
+                control.ClientSize = new Size(220, 220);
+                control.Drawing = drawing;
+                control.CreateControl();
+                control.Press(Keys.Add);
+                control.ClientSize = new Size(320, 320);
+                // The drawing's centre (5, 5), on the diagonal, is now at the new window's centre.
+                Assert.Equal("diagonal", drawing.FindItemAtPoint(new Point(160, 160), new[] { model }).Item);
+            }
+        }
+
+        private sealed class KeyedControl : AltaRel.DrawingControl2d.DrawingControl2d
+        {
+            public void Press(Keys key)
+            {
+                OnKeyDown(new KeyEventArgs(key));
+            }
         }
     }
 }
