@@ -294,6 +294,7 @@ namespace AltaRel.DrawingControl2d {
 				if ( dy1sq != dy2sq ) {
 					return false;
 				}
+				fAXsq = fAYsq = (float)Math.Sqrt ( (double)( dx1sq + dy1sq ));
 			}
 			else {
 				try {
