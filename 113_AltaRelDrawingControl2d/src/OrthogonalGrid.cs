@@ -30,9 +30,9 @@ namespace AltaRel.DrawingControl2d
             : base(origin)
         {
             this.PrimaryIncrement = primaryIncrement;
-            this.m_pointsNegX = 0;
+            this.m_pointsNegX = pointsX;
             this.m_pointsPosX = pointsX;
-            this.m_pointsNegY = 0;
+            this.m_pointsNegY = pointsY;
             this.m_pointsPosY = pointsY;
         }
         /// <summary>

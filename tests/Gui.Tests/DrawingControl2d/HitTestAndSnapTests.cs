@@ -14,7 +14,7 @@ namespace Gui.Tests.DrawingControl2d
     {
         private readonly AltaRel.DrawingControl2d.DrawingControl2d _control = new AltaRel.DrawingControl2d.DrawingControl2d();
         private readonly Drawing _drawing = new Drawing();
-        private readonly OrthogonalGrid _grid = new OrthogonalGrid(new PointF(0, 0), 2f, 5, 5);
+        private readonly OrthogonalGrid _grid = new OrthogonalGrid(new PointF(0, 0), 2f, 0, 5, 0, 5);
         private readonly Layer _model;
 
         public HitTestAndSnapTests()
@@ -67,6 +67,15 @@ namespace Gui.Tests.DrawingControl2d
             Assert.Equal(new PointF(5, 3), Snap(Window(5.2f, 3.3f)));
             // Beyond the grid's right edge the cell collapses onto the edge line.
             Assert.Equal(new PointF(10, 5), Snap(new Point(218, Window(0, 4.8f).Y)));
+        }
+
+        [Fact]
+        public void AGridGivenOneCountPerAxisReachesAsFarOnTheNegativeSide()
+        {
+            // Origin (5, 5), 1-unit cells, 5 lines each way: the same 0..10 square.
+            GuidedPointFinder finder = new GuidedPointFinder(_drawing, Window(0.8f, 1.2f));
+            new OrthogonalGrid(new PointF(5, 5), 1f, 5, 5).MakeGuide().FindPoint(finder);
+            Assert.Equal(new PointF(1, 1), finder.Result.Point);
         }
 
         private PointF Snap(Point window)
