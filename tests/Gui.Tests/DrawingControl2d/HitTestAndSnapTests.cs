@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using AltaRel.DrawingControl2d;
 using Xunit;
 
@@ -13,7 +14,7 @@ namespace Gui.Tests.DrawingControl2d
     {
         private readonly AltaRel.DrawingControl2d.DrawingControl2d _control = new AltaRel.DrawingControl2d.DrawingControl2d();
         private readonly Drawing _drawing = new Drawing();
-        private readonly OrthogonalGrid _grid = new OrthogonalGrid(new PointF(0, 0), 2f, 5, 5);
+        private readonly OrthogonalGrid _grid = new OrthogonalGrid(new PointF(0, 0), 2f, 0, 5, 0, 5);
         private readonly Layer _model;
 
         public HitTestAndSnapTests()
@@ -68,12 +69,47 @@ namespace Gui.Tests.DrawingControl2d
             Assert.Equal(new PointF(10, 5), Snap(new Point(218, Window(0, 4.8f).Y)));
         }
 
+        [Fact]
+        public void AGridGivenOneCountPerAxisReachesAsFarOnTheNegativeSide()
+        {
+            // Origin (5, 5), 1-unit cells, 5 lines each way: the same 0..10 square.
+            GuidedPointFinder finder = new GuidedPointFinder(_drawing, Window(0.8f, 1.2f));
+            new OrthogonalGrid(new PointF(5, 5), 1f, 5, 5).MakeGuide().FindPoint(finder);
+            Assert.Equal(new PointF(1, 1), finder.Result.Point);
+        }
+
         private PointF Snap(Point window)
         {
             GuidedPointFinder finder = new GuidedPointFinder(_drawing, window);
             _grid.MakeGuide().FindPoint(finder);
             Assert.NotNull(finder.Result);
             return finder.Result.Point;
+        }
+
+        [Fact]
+        public void AZoomedViewStaysOnTheWindowCentreWhenTheControlIsResized()
+        {
+            Drawing drawing = new Drawing();
+            drawing.DrawingAxes = DrawingAxes.YUp;
+            Layer model = drawing.Layers.Add("Model", layer => layer.AddLine("diagonal", 0, new PointF(0, 0), new PointF(10, 10)));
+            using (KeyedControl control = new KeyedControl())
+            {
+                control.ClientSize = new Size(220, 220);
+                control.Drawing = drawing;
+                control.CreateControl();
+                control.Press(Keys.Add);
+                control.ClientSize = new Size(320, 320);
+                // The drawing's centre (5, 5), on the diagonal, is now at the new window's centre.
+                Assert.Equal("diagonal", drawing.FindItemAtPoint(new Point(160, 160), new[] { model }).Item);
+            }
+        }
+
+        private sealed class KeyedControl : AltaRel.DrawingControl2d.DrawingControl2d
+        {
+            public void Press(Keys key)
+            {
+                OnKeyDown(new KeyEventArgs(key));
+            }
         }
     }
 }
