@@ -494,10 +494,10 @@ namespace LanvoMex
                     ZoneLengths = TopSteelZone(widthmg, (int)Math.Round(wTopZoneFactor), (int)Math.Round(wCZoneFactor), (int)Math.Round(wTopNoOfZone), (int)Math.Round(wRoundFactor), (int)Math.Round(wTolerance), strPlace);
                     // Without oHashSupport, or without an entry for this group, wDepth and
                     // wFeetHeight keep the values of the previous group, or 0 for the first group.
-                    if (!Information.IsNothing(oHashSupport) && oHashSupport[Conversions.ToDouble(wGroupNo)] != null)
+                    object wSupport = Information.IsNothing(oHashSupport) ? null : oHashSupport[Conversions.ToDouble(wGroupNo)];
+                    if (wSupport != null)
                     {
-                        object wSupport = oHashSupport[Conversions.ToDouble(wGroupNo)];
-                        scisde.ModGeneral.BeamDetailing BeamCalcs = wSupport == null ? default(scisde.ModGeneral.BeamDetailing) : (scisde.ModGeneral.BeamDetailing)wSupport;
+                        scisde.ModGeneral.BeamDetailing BeamCalcs = (scisde.ModGeneral.BeamDetailing)wSupport;
                         wDepth = BeamCalcs.retDia[0];
                         wFeetHeight = BeamCalcs.retDia[2];
                     }
