@@ -135,17 +135,6 @@ namespace GBConnectionDesign.GB50017_2013.Design
             return correspLength;
         }
 
-        private double GetEffctiveLength()
-        {
-            double correspLength = 0.0;
-            if (this == null)
-            {
-                return correspLength;
-            }
-            correspLength = (m_connector.AngleSupport.ncol - 1) * m_connector.AngleSupport.SpaH;
-            return correspLength;
-        }
-
         private int GetNofHoles()
         {
             // A double connector counts two holes in the net section.
