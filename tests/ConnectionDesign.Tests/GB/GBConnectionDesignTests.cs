@@ -15,7 +15,7 @@ using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using Xunit;
 
-namespace ConnectionDesign.Tests.K3
+namespace ConnectionDesign.Tests.GB
 {
     /// <summary>
     /// Part 104 (GB 50017-2013) as the program runs it: the component registers its connections

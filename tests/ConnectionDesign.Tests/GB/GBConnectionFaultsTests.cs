@@ -12,11 +12,10 @@ using ConnectionDesignFramework.Joint;
 using ConnectionDesignFramework.Registry;
 using ConnectionDesignFramework.Reports;
 using GBConnectionDesign.Connections;
-using ConnectionDesign.Tests.K3;
 using Xunit;
 using Capacity = GBConnectionDesign.LanguageStrings.CapacityDescriptors;
 
-namespace ConnectionDesign.Tests.K8
+namespace ConnectionDesign.Tests.GB
 {
     /// <summary>
     /// GB 50017-2013 (104) connections as the program designs them: the joint the connection's

@@ -15,7 +15,7 @@ using General.Core;
 using SteelFrameConnectionElements;
 using Xunit;
 
-namespace ConnectionDesign.Tests.K6
+namespace ConnectionDesign.Tests.ViewModels
 {
     /// <summary>
     /// The AISC editors' view models of part 001 over connections from the components' stand-in,

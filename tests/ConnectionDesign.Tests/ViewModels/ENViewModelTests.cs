@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Resources;
 using Bentley.LorneRia.DesktopControls.RegionZonesControl;
-using ConnectionDesign.Tests.ViewModels;
 using ConnectionDesignComponents;
 using ENConnectionDesign.Connections;
 using ENConnectionDesign.Connections.BasePlate;
@@ -13,7 +12,7 @@ using ENConnectionDesign.LanguageStrings;
 using ENConnectionDesignVM.Connections;
 using Xunit;
 
-namespace ConnectionDesign.Tests.K5EN
+namespace ConnectionDesign.Tests.ViewModels
 {
     /// <summary>
     /// The EN 1993-1-8 editors' view models of part 102 over connections from the components'

@@ -14,7 +14,7 @@ using CSAConnectionDesignVM.Connections;
 using General.Core;
 using Xunit;
 
-namespace ConnectionDesign.Tests.K5CSA
+namespace ConnectionDesign.Tests.ViewModels
 {
     /// <summary>
     /// The CSA S16 editors' view models of part 099 over connections from the components'

@@ -16,7 +16,7 @@ using ConnectionDesignFramework.Registry;
 using SteelTrussConnectionElements;
 using Xunit;
 
-namespace ConnectionDesign.Tests.K2
+namespace ConnectionDesign.Tests.Truss
 {
     /// <summary>
     /// Part 060 (AISC 360-16 Chapter K truss joints) as the program runs it: the component

@@ -3,7 +3,7 @@ using SteelConnectionElements.Optimization;
 using SteelFrameConnectionElements.Optimization;
 using Xunit;
 
-namespace ConnectionDesign.Tests.K3
+namespace ConnectionDesign.Tests.Elements
 {
     /// <summary>
     /// The frame designs' optimizer: a bolt-row search adds rows from the current count until the
