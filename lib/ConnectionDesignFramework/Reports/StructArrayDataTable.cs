@@ -26,7 +26,7 @@ namespace ConnectionDesignFramework.Reports
         }
 
         /// <summary>
-        /// K3 (104): a title read from the resources and the kind of the column's values.
+        /// A title read from the resources and the kind of the column's values.
         /// </summary>
         public DataTableColumnAttribute(int Order, string TitleKey, Type ResourceType, DataType DataType)
             : this(Order, TitleKey, ResourceType)
@@ -53,7 +53,7 @@ namespace ConnectionDesignFramework.Reports
         }
 
         /// <summary>
-        /// K3 (104): a heading given as its text (a symbol such as "Pu").
+        /// A heading given as its text (a symbol such as "Pu").
         /// </summary>
         public DataTableColumnTopHeadingAttribute(string Title)
         {
