@@ -221,8 +221,8 @@ namespace AISCConnectionDesignVM.Connections
         /// </summary>
         public string Name
         {
-            get { return ((IConnection)mConnection).Name; }
-            set { ((IConnection)mConnection).Name = value; }
+            get { return mConnection.Name; }
+            set { mConnection.Name = value; }
         }
 
         /// <summary>
@@ -230,8 +230,8 @@ namespace AISCConnectionDesignVM.Connections
         /// </summary>
         public bool Optimize
         {
-            get { return ((IConnection)mConnection).Optimize; }
-            set { ((IConnection)mConnection).Optimize = value; }
+            get { return mConnection.Optimize; }
+            set { mConnection.Optimize = value; }
         }
 
         #endregion

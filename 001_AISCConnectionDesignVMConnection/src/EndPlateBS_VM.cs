@@ -94,14 +94,14 @@ namespace AISCConnectionDesignVM.Connections
         {
             // Name and Optimize belong to IConnection, so the connection is cast to it. An object
             // that does not implement IConnection throws InvalidCastException here.
-            get { return ((IConnection)mConnection).Name; }
-            set { ((IConnection)mConnection).Name = value; }
+            get { return mConnection.Name; }
+            set { mConnection.Name = value; }
         }
 
         public bool Optimize
         {
-            get { return ((IConnection)mConnection).Optimize; }
-            set { ((IConnection)mConnection).Optimize = value; }
+            get { return mConnection.Optimize; }
+            set { mConnection.Optimize = value; }
         }
 
         /// <summary>

@@ -432,14 +432,14 @@ namespace AISCConnectionDesignVM.Connections
 
         public string Name
         {
-            get { return ((IConnection)mConnection).Name; }
-            set { ((IConnection)mConnection).Name = value; }
+            get { return mConnection.Name; }
+            set { mConnection.Name = value; }
         }
 
         public bool Optimize
         {
-            get { return ((IConnection)mConnection).Optimize; }
-            set { ((IConnection)mConnection).Optimize = value; }
+            get { return mConnection.Optimize; }
+            set { mConnection.Optimize = value; }
         }
 
         public IRegion[] Assemble()

@@ -46,7 +46,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The id passed to IsActive must match the id in the PropertyVisible attribute and
                 // in the Property attribute it pairs with. If they differ, this flag reports
                 // another input's active state.
-                get { return ((IConnection)mConnection).IsActive(235); }
+                get { return mConnection.IsActive(235); }
             }
 
             /// <summary>
@@ -75,7 +75,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(236)]
             public bool IsVisibleLeftColumnBeamBottomFlangeWeld
             {
-                get { return ((IConnection)mConnection).IsActive(236); }
+                get { return mConnection.IsActive(236); }
             }
 
             [Property(237, "LABEL_SER_00000041", typeof(AISCStrings), OrderIndex = 56, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
@@ -96,7 +96,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(237)]
             public bool IsVisibleLeftColumnBeamBottomFlangeWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(237); }
+                get { return mConnection.IsActive(237); }
             }
 
             [Property(238, "LABEL_SCR_000001D0", typeof(AISCStrings), OrderIndex = 57, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
@@ -115,7 +115,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(238)]
             public bool IsVisibleLeftColumnWebShearWeld
             {
-                get { return ((IConnection)mConnection).IsActive(238); }
+                get { return mConnection.IsActive(238); }
             }
 
             [Property(239, "LABEL_SER_00000042", typeof(AISCStrings), OrderIndex = 58, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
@@ -134,7 +134,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(239)]
             public bool IsVisibleLeftColumnWebShearWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(239); }
+                get { return mConnection.IsActive(239); }
             }
 
             [Property(240, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 59, Html = "Bolt", IsLeading = false)]
@@ -153,7 +153,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(240)]
             public bool IsVisibleLeftColumnBolt
             {
-                get { return ((IConnection)mConnection).IsActive(240); }
+                get { return mConnection.IsActive(240); }
             }
 
             [Property(241, "LABEL_SCR_00000091", typeof(AISCStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -194,7 +194,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(241)]
             public bool IsVisibleLeftColumnColumnPlateBoltsBoltHT
             {
-                get { return ((IConnection)mConnection).IsActive(241); }
+                get { return mConnection.IsActive(241); }
             }
 
             [Property(242, "LABEL_SCR_00000092", typeof(AISCStrings), OrderIndex = 61, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -229,7 +229,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(242)]
             public bool IsVisibleLeftColumnColumnPlateBoltsBoltVertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(242); }
+                get { return mConnection.IsActive(242); }
             }
 
             [Property(243, "LABEL_SCR_0000008A", typeof(AISCStrings), OrderIndex = 62, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -266,7 +266,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(243)]
             public bool IsVisibleLeftColumnEndPlateBoltsBoltHT
             {
-                get { return ((IConnection)mConnection).IsActive(243); }
+                get { return mConnection.IsActive(243); }
             }
 
             [Property(244, "LABEL_SCR_000000D1", typeof(AISCStrings), OrderIndex = 63, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(244)]
             public bool IsVisibleLeftColumnEndPlateBoltsBoltVertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(244); }
+                get { return mConnection.IsActive(244); }
             }
 
             /// <summary>
@@ -326,7 +326,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(245)]
             public bool IsVisibleLeftColumnSpaH
             {
-                get { return ((IConnection)mConnection).IsActive(245); }
+                get { return mConnection.IsActive(245); }
             }
 
             /// <summary>
@@ -349,7 +349,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(246)]
             public bool IsVisibleLeftColumnLev
             {
-                get { return ((IConnection)mConnection).IsActive(246); }
+                get { return mConnection.IsActive(246); }
             }
 
             [Property(247, "LABEL_SER_00000045", typeof(AISCStrings), OrderIndex = 66, Html = "BoltedEndPlateAISC", IsLeading = false)]
@@ -369,7 +369,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(247)]
             public bool IsVisibleLeftColumnLeh
             {
-                get { return ((IConnection)mConnection).IsActive(247); }
+                get { return mConnection.IsActive(247); }
             }
 
             /// <summary>
@@ -392,7 +392,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(248)]
             public bool IsVisibleLeftColumnOuterTopBoltRow
             {
-                get { return ((IConnection)mConnection).IsActive(248); }
+                get { return mConnection.IsActive(248); }
             }
 
             /// <summary>
@@ -416,7 +416,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(249)]
             public bool IsVisibleLeftColumnOuterTopBoltSpaV
             {
-                get { return ((IConnection)mConnection).IsActive(249); }
+                get { return mConnection.IsActive(249); }
             }
 
             [Property(250, "LABEL_SER_00000048", typeof(AISCStrings), OrderIndex = 69, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -436,7 +436,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(250)]
             public bool IsVisibleLeftColumnOuterTopBoltBeamFlangeDistance
             {
-                get { return ((IConnection)mConnection).IsActive(250); }
+                get { return mConnection.IsActive(250); }
             }
 
             [Property(251, "LABEL_SER_00000049", typeof(AISCStrings), OrderIndex = 70, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -455,7 +455,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(251)]
             public bool IsVisibleLeftColumnInnerTopBoltRow
             {
-                get { return ((IConnection)mConnection).IsActive(251); }
+                get { return mConnection.IsActive(251); }
             }
 
             [Property(252, "LABEL_SER_0000004A", typeof(AISCStrings), OrderIndex = 71, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -475,7 +475,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(252)]
             public bool IsVisibleLeftColumnInnerTopBoltBeamFlangeDistance
             {
-                get { return ((IConnection)mConnection).IsActive(252); }
+                get { return mConnection.IsActive(252); }
             }
 
             [Property(253, "LABEL_SER_0000004B", typeof(AISCStrings), OrderIndex = 72, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -495,7 +495,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(253)]
             public bool IsVisibleLeftColumnInnerTopBoltSpaV
             {
-                get { return ((IConnection)mConnection).IsActive(253); }
+                get { return mConnection.IsActive(253); }
             }
 
             [Property(254, "LABEL_SER_0000004C", typeof(AISCStrings), OrderIndex = 73, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -514,7 +514,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(254)]
             public bool IsVisibleLeftColumnInnerBottomBoltRow
             {
-                get { return ((IConnection)mConnection).IsActive(254); }
+                get { return mConnection.IsActive(254); }
             }
 
             [Property(255, "LABEL_SER_0000004D", typeof(AISCStrings), OrderIndex = 74, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -534,7 +534,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(255)]
             public bool IsVisibleLeftColumnInnerBottomBoltBeamFlangeDistance
             {
-                get { return ((IConnection)mConnection).IsActive(255); }
+                get { return mConnection.IsActive(255); }
             }
 
             [Property(256, "LABEL_SER_0000004E", typeof(AISCStrings), OrderIndex = 75, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -554,7 +554,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(256)]
             public bool IsVisibleLeftColumnInnerBottomBoltSpaV
             {
-                get { return ((IConnection)mConnection).IsActive(256); }
+                get { return mConnection.IsActive(256); }
             }
 
             [Property(257, "LABEL_SER_0000004F", typeof(AISCStrings), OrderIndex = 76, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -573,7 +573,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(257)]
             public bool IsVisibleLeftColumnOuterBottomBoltRow
             {
-                get { return ((IConnection)mConnection).IsActive(257); }
+                get { return mConnection.IsActive(257); }
             }
 
             [Property(258, "LABEL_SER_00000050", typeof(AISCStrings), OrderIndex = 77, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -593,7 +593,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(258)]
             public bool IsVisibleLeftColumnOuterBottomBoltSpaV
             {
-                get { return ((IConnection)mConnection).IsActive(258); }
+                get { return mConnection.IsActive(258); }
             }
 
             [Property(259, "LABEL_SER_00000051", typeof(AISCStrings), OrderIndex = 78, Html = "GussetBoltedEndPlateBoltsAISC", IsLeading = false)]
@@ -613,7 +613,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(259)]
             public bool IsVisibleLeftColumnOuterBottomBeamFlangeDistance
             {
-                get { return ((IConnection)mConnection).IsActive(259); }
+                get { return mConnection.IsActive(259); }
             }
         }
 

@@ -171,7 +171,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // IsActive is called through the IConnection interface. The flag is not cached
                 // here, so every read reflects the model's current state.
-                get { return ((IConnection)mConnection).IsActive(270); }
+                get { return mConnection.IsActive(270); }
             }
 
             /// <summary>
@@ -199,7 +199,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(271)]
             public Boolean IsVisibleURBraceDirectlyBoltedEndPlateBraceSetback
             {
-                get { return ((IConnection)mConnection).IsActive(271); }
+                get { return mConnection.IsActive(271); }
             }
 
             /// <summary>
@@ -229,7 +229,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(272)]
             public Boolean IsVisibleURBrace_WithAngles
             {
-                get { return ((IConnection)mConnection).IsActive(272); }
+                get { return mConnection.IsActive(272); }
             }
 
             [Property(273, "LABEL_SCR_0000016C", typeof(AISCStrings), OrderIndex = 3,
@@ -255,7 +255,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(273)]
             public Boolean IsVisibleURBrace_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive(273); }
+                get { return mConnection.IsActive(273); }
             }
 
             [Property(274, "LABEL_SCR_00000030", typeof(AISCStrings), OrderIndex = 4,
@@ -299,7 +299,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(274)]
             public Boolean IsVisibleURBrace_DC_Welded
             {
-                get { return ((IConnection)mConnection).IsActive(274); }
+                get { return mConnection.IsActive(274); }
             }
 
             [Property(275, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 5,
@@ -322,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(275)]
             public Boolean IsVisibleURBrace_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(275); }
+                get { return mConnection.IsActive(275); }
             }
 
             [Property(276, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 6,
@@ -365,7 +365,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(276)]
             public Boolean IsVisibleURBrace_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(276); }
+                get { return mConnection.IsActive(276); }
             }
 
             [Property(277, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 7,
@@ -407,7 +407,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(277)]
             public Boolean IsVisibleURBrace_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(277); }
+                get { return mConnection.IsActive(277); }
             }
 
             /// <summary>
@@ -451,7 +451,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(278)]
             public Boolean IsVisibleURGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(278); }
+                get { return mConnection.IsActive(278); }
             }
 
             [Property(279, "LABEL_MAR_0000003D", typeof(AISCStrings), OrderIndex = 9,
@@ -489,7 +489,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(279)]
             public Boolean IsVisibleURGusset_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(279); }
+                get { return mConnection.IsActive(279); }
             }
 
             /// <summary>
@@ -516,7 +516,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(280)]
             public Boolean IsVisibleURBrace_DC_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(280); }
+                get { return mConnection.IsActive(280); }
             }
 
             [Property(281, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 11,
@@ -539,7 +539,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(281)]
             public Boolean IsVisibleURBrace_DC_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(281); }
+                get { return mConnection.IsActive(281); }
             }
 
 
@@ -569,7 +569,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(282)]
             public Boolean IsVisibleURBrace_DC_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(282); }
+                get { return mConnection.IsActive(282); }
             }
 
             [Property(283, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 13,
@@ -593,7 +593,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(283)]
             public Boolean IsVisibleURBrace_DC_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(283); }
+                get { return mConnection.IsActive(283); }
             }
 
             /// <summary>
@@ -621,7 +621,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(284)]
             public Boolean IsVisibleURBrace_DC_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(284); }
+                get { return mConnection.IsActive(284); }
             }
 
             [Property(285, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 15,
@@ -645,7 +645,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(285)]
             public Boolean IsVisibleURBrace_DC_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(285); }
+                get { return mConnection.IsActive(285); }
             }
 
 
@@ -673,7 +673,7 @@ Html = "TieRodBrace", IsLeading = false)]
             [PropertyVisible(286)]
             public Boolean IsVisibleURBrace_DC_TieRod_PlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(286); }
+                get { return mConnection.IsActive(286); }
             }
 
             /// <summary>
@@ -701,7 +701,7 @@ Html = "TieRodBrace", IsLeading = false)]
             [PropertyVisible(287)]
             public Boolean IsVisibleURBrace_DC_TieRod_PlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(287); }
+                get { return mConnection.IsActive(287); }
             }
 
             [Property(288, "LABEL_SER_00000001", typeof(AISCStrings), OrderIndex = 18,
@@ -725,7 +725,7 @@ Html = "TieRodBrace", IsLeading = false)]
             [PropertyVisible(288)]
             public Boolean IsVisibleURBrace_DC_TieRod_Setback
             {
-                get { return ((IConnection)mConnection).IsActive(288); }
+                get { return mConnection.IsActive(288); }
             }
 
             /// <summary>
@@ -751,7 +751,7 @@ Html = "TieRodBrace", IsLeading = false)]
             [PropertyVisible(289)]
             public Boolean IsVisibleURBrace_DC_TieRod_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(289); }
+                get { return mConnection.IsActive(289); }
             }
 
             /// <summary>
@@ -778,7 +778,7 @@ Html = "TieRodBrace", IsLeading = false)]
             [PropertyVisible(290)]
             public Boolean IsVisibleURBrace_DC_TieRod_WeldD
             {
-                get { return ((IConnection)mConnection).IsActive(290); }
+                get { return mConnection.IsActive(290); }
             }
 
 

@@ -20,7 +20,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// so change all of them together.
 			/// </summary>
 			[PropertyVisible(354)]
-			public bool IsVisibleURColCnx_SP_a => ((IConnection)mConnection).IsActive(354);
+			public bool IsVisibleURColCnx_SP_a => mConnection.IsActive(354);
 
 			/// <summary>
 			/// Every setter here keeps the same order: compare, write to the model, then notify.
@@ -45,7 +45,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(355)]
-			public bool IsVisibleURColCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(355);
+			public bool IsVisibleURColCnx_SP_SP_welds_Weld => mConnection.IsActive(355);
 
 			/// <summary>
 			/// OrderIndex sets the position in the panel. In this zone it runs from 14 to 40
@@ -69,7 +69,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(356)]
-			public bool IsVisibleURColCnx_SP_SP_welds_Weld_D => ((IConnection)mConnection).IsActive(356);
+			public bool IsVisibleURColCnx_SP_SP_welds_Weld_D => mConnection.IsActive(356);
 
 			/// <summary>
 			/// This label also appears on the angle eccentricity at 184. The two fields differ only
@@ -94,7 +94,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(357)]
-			public bool IsVisibleURColCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(357);
+			public bool IsVisibleURColCnx_SP_Eccentricity => mConnection.IsActive(357);
 
 			[PropertyAttribute(358, "LABEL_SCR_00000038", typeof(AISCStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
 			public string URColCnx_DW_BP_welds_Weld
@@ -114,7 +114,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(358)]
-			public bool IsVisibleURColCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(358);
+			public bool IsVisibleURColCnx_DW_BP_welds_Weld => mConnection.IsActive(358);
 
 			[PropertyAttribute(359, "LABEL_SCR_0000017E", typeof(AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
 			public int URColCnx_DW_BP_welds_Weld_D
@@ -134,7 +134,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(359)]
-			public bool IsVisibleURColCnx_DW_BP_welds_Weld_D => ((IConnection)mConnection).IsActive(359);
+			public bool IsVisibleURColCnx_DW_BP_welds_Weld_D => mConnection.IsActive(359);
 
 			[PropertyAttribute(360, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
 			public string URColCnx_CA_Angle
@@ -154,7 +154,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(360)]
-			public bool IsVisibleURColCnx_CA_Angle => ((IConnection)mConnection).IsActive(360);
+			public bool IsVisibleURColCnx_CA_Angle => mConnection.IsActive(360);
 
 			[PropertyAttribute(361, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 20, Html = "Material", IsLeading = false)]
 			public string URColCnx_CA_Material
@@ -174,7 +174,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(361)]
-			public bool IsVisibleURColCnx_CA_Material => ((IConnection)mConnection).IsActive(361);
+			public bool IsVisibleURColCnx_CA_Material => mConnection.IsActive(361);
 
 			[PropertyAttribute(362, "LABEL_SCR_0000017F", typeof(AISCStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
 			public bool URColCnx_CA_LongSideOnSupport
@@ -194,7 +194,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(362)]
-			public bool IsVisibleURColCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(362);
+			public bool IsVisibleURColCnx_CA_LongSideOnSupport => mConnection.IsActive(362);
 
 			[PropertyAttribute(363, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
 			[QuantitySpecifications("0.0 in")]
@@ -215,7 +215,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(363)]
-			public bool IsVisibleURColCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(363);
+			public bool IsVisibleURColCnx_CA_Eccentricity => mConnection.IsActive(363);
 
 			/// <summary>
 			/// The model stores a ConnectionTypes value but the editor binds an int. The getter
@@ -252,7 +252,7 @@ namespace AISCConnectionDesignVM.Connections
 			};
 
 			[PropertyVisible(364)]
-			public bool IsVisibleURColCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(364);
+			public bool IsVisibleURColCnx_CA_WeldedToSupport => mConnection.IsActive(364);
 
 			/// <summary>
 			/// Gage, spacing, edge distance and eccentricity are Quantity values compared with the
@@ -278,7 +278,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(365)]
-			public bool IsVisibleURColCnx_CA_Gage => ((IConnection)mConnection).IsActive(365);
+			public bool IsVisibleURColCnx_CA_Gage => mConnection.IsActive(365);
 
 			[PropertyAttribute(366, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 25, Html = "Bolt", IsLeading = false)]
 			public string URColCnx_CA_SP_bolts_bolt
@@ -298,7 +298,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(366)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(366);
+			public bool IsVisibleURColCnx_CA_SP_bolts_bolt => mConnection.IsActive(366);
 
 			/// <summary>
 			/// Hole type uses the same int-to-enum round trip with HoleTypes. Keys 0 to 3 in the
@@ -332,7 +332,7 @@ namespace AISCConnectionDesignVM.Connections
 			};
 
 			[PropertyVisible(367)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(367);
+			public bool IsVisibleURColCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(367);
 
 			/// <summary>
 			/// The value is stored as SlotDirection. Keys 0 and 1 in the list at 319 are cast
@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
 			};
 
 			[PropertyVisible(368)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(368);
+			public bool IsVisibleURColCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(368);
 
 			/// <summary>
 			/// Row and column counts are passed on as entered. Nothing here rejects zero or
@@ -387,7 +387,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(369)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(369);
+			public bool IsVisibleURColCnx_CA_SP_bolts_nrow => mConnection.IsActive(369);
 
 			[PropertyAttribute(370, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 29, Html = "BoltsGroup", IsLeading = false)]
 			public int URColCnx_CA_SP_bolts_ncol
@@ -407,7 +407,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(370)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(370);
+			public bool IsVisibleURColCnx_CA_SP_bolts_ncol => mConnection.IsActive(370);
 
 			[PropertyAttribute(371, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 30, Html = "BoltsGroup", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
@@ -428,7 +428,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(371)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_spaH => ((IConnection)mConnection).IsActive(371);
+			public bool IsVisibleURColCnx_CA_SP_bolts_spaH => mConnection.IsActive(371);
 
 			[PropertyAttribute(372, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 31, Html = "BoltsGroup", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
@@ -449,7 +449,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(372)]
-			public bool IsVisibleURColCnx_CA_SP_bolts_spaV => ((IConnection)mConnection).IsActive(372);
+			public bool IsVisibleURColCnx_CA_SP_bolts_spaV => mConnection.IsActive(372);
 
 			[PropertyAttribute(373, "LABEL_SCR_00000182", typeof(AISCStrings), OrderIndex = 32, Html = "BoltsGroup", IsLeading = false)]
 			[QuantitySpecifications("1.5 in")]
@@ -470,7 +470,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(373)]
-			public bool IsVisibleURColCnx_CA_SP_Leh => ((IConnection)mConnection).IsActive(373);
+			public bool IsVisibleURColCnx_CA_SP_Leh => mConnection.IsActive(373);
 
 			[PropertyAttribute(374, "LABEL_SCR_00000183", typeof(AISCStrings), OrderIndex = 33, Html = "BoltsGroup", IsLeading = false)]
 			[QuantitySpecifications("1.5 in")]
@@ -491,7 +491,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(374)]
-			public bool IsVisibleURColCnx_CA_SP_Lev => ((IConnection)mConnection).IsActive(374);
+			public bool IsVisibleURColCnx_CA_SP_Lev => mConnection.IsActive(374);
 
 			/// <summary>
 			/// This shares its label with the field at 23. The number 375 is all that separates the
@@ -515,7 +515,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(375)]
-			public bool IsVisibleURColCnx_CA_SP_welds_Weld => ((IConnection)mConnection).IsActive(375);
+			public bool IsVisibleURColCnx_CA_SP_welds_Weld => mConnection.IsActive(375);
 
 			/// <summary>
 			/// This shares its label with the field at 43. The numbers 356 and 376 are what keep
@@ -539,7 +539,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(376)]
-			public bool IsVisibleURColCnx_CA_SP_welds_Weld_D => ((IConnection)mConnection).IsActive(376);
+			public bool IsVisibleURColCnx_CA_SP_welds_Weld_D => mConnection.IsActive(376);
 
 			/// <summary>
 			/// This uses the same ConnectionTypes round trip and the same two keys, 1 and 2, as the
@@ -570,7 +570,7 @@ namespace AISCConnectionDesignVM.Connections
 			};
 
 			[PropertyVisible(377)]
-			public bool IsVisibleURColCnx_CA_WeldedToBeam => ((IConnection)mConnection).IsActive(377);
+			public bool IsVisibleURColCnx_CA_WeldedToBeam => mConnection.IsActive(377);
 
 			[PropertyAttribute(378, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 37, Html = "Bolt", IsLeading = false)]
 			public string URColCnx_CA_BP_bolts_bolt
@@ -590,7 +590,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(378)]
-			public bool IsVisibleURColCnx_CA_BP_bolts_bolt => ((IConnection)mConnection).IsActive(378);
+			public bool IsVisibleURColCnx_CA_BP_bolts_bolt => mConnection.IsActive(378);
 
 			[PropertyAttribute(379, "LABEL_SCR_0000016D", typeof(AISCStrings), OrderIndex = 38, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int URColCnx_CA_BP_bolts_bolt_HT
@@ -623,7 +623,7 @@ namespace AISCConnectionDesignVM.Connections
 			};
 
 			[PropertyVisible(379)]
-			public bool IsVisibleURColCnx_CA_BP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(379);
+			public bool IsVisibleURColCnx_CA_BP_bolts_bolt_HT => mConnection.IsActive(379);
 
 			[PropertyAttribute(380, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 39, Html = "HoleSlotAllCodes", IsLeading = false)]
 			public int URColCnx_CA_BP_bolts_bolt_VertSlot
@@ -653,7 +653,7 @@ namespace AISCConnectionDesignVM.Connections
 			};
 
 			[PropertyVisible(380)]
-			public bool IsVisibleURColCnx_CA_BP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(380);
+			public bool IsVisibleURColCnx_CA_BP_bolts_bolt_VertSlot => mConnection.IsActive(380);
 
 			[PropertyAttribute(381, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 40, Html = "BoltsGroup", IsLeading = false)]
 			public int URColCnx_CA_BP_bolts_nrow
@@ -673,7 +673,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(381)]
-			public bool IsVisibleURColCnx_CA_BP_bolts_nrow => ((IConnection)mConnection).IsActive(381);
+			public bool IsVisibleURColCnx_CA_BP_bolts_nrow => mConnection.IsActive(381);
 		}
 	}
 }

@@ -44,7 +44,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(382)]
                 public bool IsVisibleURColCnx_CA_BP_bolts_ncol
                 {
-                    get { return ((IConnection)mConnection).IsActive(382); }
+                    get { return mConnection.IsActive(382); }
                 }
 
 
@@ -68,7 +68,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(383)]
                 public bool IsVisibleURColCnx_CA_BP_bolts_spaH
                 {
-                    get { return ((IConnection)mConnection).IsActive(383); }
+                    get { return mConnection.IsActive(383); }
                 }
 
 
@@ -89,7 +89,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(384)]
                 public bool IsVisibleURColCnx_CA_BP_bolts_spaV
                 {
-                    get { return ((IConnection)mConnection).IsActive(384); }
+                    get { return mConnection.IsActive(384); }
                 }
 
 
@@ -114,7 +114,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(385)]
                 public bool IsVisibleURColCnx_CA_BP_Leh
                 {
-                    get { return ((IConnection)mConnection).IsActive(385); }
+                    get { return mConnection.IsActive(385); }
                 }
 
 
@@ -135,7 +135,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(386)]
                 public bool IsVisibleURColCnx_CA_BP_Lev
                 {
-                    get { return ((IConnection)mConnection).IsActive(386); }
+                    get { return mConnection.IsActive(386); }
                 }
 
 
@@ -159,7 +159,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(387)]
                 public bool IsVisibleURColCnx_CA_BP_welds_Weld
                 {
-                    get { return ((IConnection)mConnection).IsActive(387); }
+                    get { return mConnection.IsActive(387); }
                 }
 
 
@@ -179,7 +179,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(388)]
                 public bool IsVisibleURColCnx_CA_BP_welds_Weld_D
                 {
-                    get { return ((IConnection)mConnection).IsActive(388); }
+                    get { return mConnection.IsActive(388); }
                 }
 
 
@@ -204,7 +204,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(389)]
                 public bool IsVisibleURColCnx_CA_SP_L
                 {
-                    get { return ((IConnection)mConnection).IsActive(389); }
+                    get { return mConnection.IsActive(389); }
                 }
           }
 
@@ -299,7 +299,7 @@ namespace AISCConnectionDesignVM.Connections
                           420, 421, 422, 423, 424, 425, 426, 427, 428, 429,
                           430, 431, 432, 433, 434, 435, 436, 437, 438  })
                      {
-                          if (((IConnection)mConnection).IsActive(id))
+                          if (mConnection.IsActive(id))
                                return true;
                      }
 
@@ -506,7 +506,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(390)]
                 public bool IsVisibleURBeamCnx_ClipType
                 {
-                    get { return ((IConnection)mConnection).IsActive(390); }
+                    get { return mConnection.IsActive(390); }
                 }
 
 
@@ -530,7 +530,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(391)]
                 public bool IsVisibleURBrace_GussetPlate_sB
                 {
-                    get { return ((IConnection)mConnection).IsActive(391); }
+                    get { return mConnection.IsActive(391); }
                 }
 
 
@@ -555,7 +555,7 @@ namespace AISCConnectionDesignVM.Connections
                 [PropertyVisible(392)]
                 public bool IsVisibleURBeamCnx_SP_tp
                 {
-                    get { return ((IConnection)mConnection).IsActive(392); }
+                    get { return mConnection.IsActive(392); }
                 }
           }
           #endregion

@@ -94,7 +94,7 @@ namespace AISCConnectionDesignVM.Connections
                     // The connection is held as IGPlateCBB, and IsActive is reached through
                     // IConnection. The object passed in must therefore implement both, or this
                     // cast throws InvalidCastException.
-                    if (((IConnection)mConnection).IsActive(bs))
+                    if (mConnection.IsActive(bs))
                         return true;
                 }
                 // The zone counts as inactive only when every number in the list is inactive.
@@ -139,7 +139,7 @@ namespace AISCConnectionDesignVM.Connections
                 {
                     // Visibility is not cached. It is asked of the connection on every read, so it
                     // follows the connection's current state.
-                    return ((IConnection)mConnection).IsActive(628);
+                    return mConnection.IsActive(628);
                 }
             }
 
@@ -165,7 +165,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(629);
+                    return mConnection.IsActive(629);
                 }
             }
             /// <summary>
@@ -194,7 +194,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(630);
+                    return mConnection.IsActive(630);
                 }
             }
             [PropertyAttribute(631, "LABEL_SCR_0000016C", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 3, Html = "CnxType")]
@@ -219,7 +219,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(631);
+                    return mConnection.IsActive(631);
                 }
             }
             /// <summary>
@@ -266,7 +266,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(632);
+                    return mConnection.IsActive(632);
                 }
             }
             [PropertyAttribute(633, "LABEL_SCR_0000007F", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings), OrderIndex = 5, Html = "Bolt")]
@@ -315,7 +315,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(633);
+                    return mConnection.IsActive(633);
                 }
             }
             /// <summary>
@@ -362,7 +362,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(634);
+                    return mConnection.IsActive(634);
                 }
             }
             /// <summary>
@@ -406,7 +406,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(635);
+                    return mConnection.IsActive(635);
                 }
             }
             /// <summary>

@@ -117,33 +117,33 @@ namespace AISCConnectionDesignVM.Connections
 			/// result follows the connection's state at that moment.
 			/// </summary>
 			[PropertyVisible(748)]
-			public bool IsVisibleLLBeamCnx_ClipType { get { return ((IConnection)mConnection).IsActive(748); } }
+			public bool IsVisibleLLBeamCnx_ClipType { get { return mConnection.IsActive(748); } }
 
 			[Property(749, "LABEL_SCR_000001AD", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
 			[QuantitySpecifications("0.5 in")]
 			public Quantity LLBrace_GussetPlate_sB { get { return mConnection.LLBrace_GussetPlate_sB; } set { if (mConnection.LLBrace_GussetPlate_sB == value) return; mConnection.LLBrace_GussetPlate_sB = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(749)]
-			public bool IsVisibleLLBrace_GussetPlate_sB { get { return ((IConnection)mConnection).IsActive(749); } }
+			public bool IsVisibleLLBrace_GussetPlate_sB { get { return mConnection.IsActive(749); } }
 
 			[Property(750, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("0.25 in")]
 			public Quantity LLBeamCnx_SP_tp { get { return mConnection.LLBeamCnx_SP_tp; } set { if (mConnection.LLBeamCnx_SP_tp == value) return; mConnection.LLBeamCnx_SP_tp = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(750)]
-			public bool IsVisibleLLBeamCnx_SP_tp { get { return ((IConnection)mConnection).IsActive(750); } }
+			public bool IsVisibleLLBeamCnx_SP_tp { get { return mConnection.IsActive(750); } }
 
 			[Property(751, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
 			public string LLBeamCnx_SP_Material { get { return mConnection.LLBeamCnx_SP_Material; } set { if (mConnection.LLBeamCnx_SP_Material == value) return; mConnection.LLBeamCnx_SP_Material = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(751)]
-			public bool IsVisibleLLBeamCnx_SP_Material { get { return ((IConnection)mConnection).IsActive(751); } }
+			public bool IsVisibleLLBeamCnx_SP_Material { get { return mConnection.IsActive(751); } }
 
 			[Property(752, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
 			public string LLBeamCnx_SP_BP_bolts_bolt { get { return mConnection.LLBeamCnx_SP_BP_bolts_bolt; } set { if (mConnection.LLBeamCnx_SP_BP_bolts_bolt == value) return; mConnection.LLBeamCnx_SP_BP_bolts_bolt = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(752)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt { get { return ((IConnection)mConnection).IsActive(752); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt { get { return mConnection.IsActive(752); } }
 
 			/// <summary>
 			/// The model stores a HoleTypes value, exposed as an int; the list with id 753 supplies
@@ -160,7 +160,7 @@ namespace AISCConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] LLBeamCnx_SP_BP_bolts_bolt_HTList { get { return new DisplayedKeyValuePair<int>[4] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_0000009C), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_0000009D), new DisplayedKeyValuePair<int>(2, AISCStrings.DROPDOWN_JOA_0000009E), new DisplayedKeyValuePair<int>(3, AISCStrings.DROPDOWN_JOA_0000009F) }; } }
 
 			[PropertyVisible(753)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(753); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_HT { get { return mConnection.IsActive(753); } }
 
 			/// <summary>
 			/// The model stores a SlotDirection value, exposed as an int. It shares its Html key
@@ -177,7 +177,7 @@ namespace AISCConnectionDesignVM.Connections
 			public DisplayedKeyValuePair<int>[] LLBeamCnx_SP_BP_bolts_bolt_VertSlotList { get { return new DisplayedKeyValuePair<int>[2] { new DisplayedKeyValuePair<int>(0, AISCStrings.DROPDOWN_JOA_00000082), new DisplayedKeyValuePair<int>(1, AISCStrings.DROPDOWN_JOA_00000083) }; } }
 
 			[PropertyVisible(754)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(754); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(754); } }
 
 			/// <summary>
 			/// Row and column counts are plain ints in the model, so no enum conversion happens
@@ -187,48 +187,48 @@ namespace AISCConnectionDesignVM.Connections
 			public int LLBeamCnx_SP_BP_bolts_nrow { get { return mConnection.LLBeamCnx_SP_BP_bolts_nrow; } set { if (mConnection.LLBeamCnx_SP_BP_bolts_nrow == value) return; mConnection.LLBeamCnx_SP_BP_bolts_nrow = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(755)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_nrow { get { return ((IConnection)mConnection).IsActive(755); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_nrow { get { return mConnection.IsActive(755); } }
 
 			[Property(756, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 8, Html = "Single_plate", IsLeading = false)]
 			public int LLBeamCnx_SP_BP_bolts_ncol { get { return mConnection.LLBeamCnx_SP_BP_bolts_ncol; } set { if (mConnection.LLBeamCnx_SP_BP_bolts_ncol == value) return; mConnection.LLBeamCnx_SP_BP_bolts_ncol = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(756)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_ncol { get { return ((IConnection)mConnection).IsActive(756); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_ncol { get { return mConnection.IsActive(756); } }
 
 			[Property(757, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 9, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
 			public Quantity LLBeamCnx_SP_BP_bolts_spaH { get { return mConnection.LLBeamCnx_SP_BP_bolts_spaH; } set { if (mConnection.LLBeamCnx_SP_BP_bolts_spaH == value) return; mConnection.LLBeamCnx_SP_BP_bolts_spaH = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(757)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaH { get { return ((IConnection)mConnection).IsActive(757); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaH { get { return mConnection.IsActive(757); } }
 
 			[Property(758, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 10, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
 			public Quantity LLBeamCnx_SP_BP_bolts_spaV { get { return mConnection.LLBeamCnx_SP_BP_bolts_spaV; } set { if (mConnection.LLBeamCnx_SP_BP_bolts_spaV == value) return; mConnection.LLBeamCnx_SP_BP_bolts_spaV = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(758)]
-			public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaV { get { return ((IConnection)mConnection).IsActive(758); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_bolts_spaV { get { return mConnection.IsActive(758); } }
 
 			[Property(759, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 11, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("2.0 in")]
 			public Quantity LLBeamCnx_SP_BP_Lev { get { return mConnection.LLBeamCnx_SP_BP_Lev; } set { if (mConnection.LLBeamCnx_SP_BP_Lev == value) return; mConnection.LLBeamCnx_SP_BP_Lev = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(759)]
-			public bool IsVisibleLLBeamCnx_SP_BP_Lev { get { return ((IConnection)mConnection).IsActive(759); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_Lev { get { return mConnection.IsActive(759); } }
 
 			[Property(760, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 12, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("2.0 in")]
 			public Quantity LLBeamCnx_SP_BP_Leh { get { return mConnection.LLBeamCnx_SP_BP_Leh; } set { if (mConnection.LLBeamCnx_SP_BP_Leh == value) return; mConnection.LLBeamCnx_SP_BP_Leh = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(760)]
-			public bool IsVisibleLLBeamCnx_SP_BP_Leh { get { return ((IConnection)mConnection).IsActive(760); } }
+			public bool IsVisibleLLBeamCnx_SP_BP_Leh { get { return mConnection.IsActive(760); } }
 
 			[Property(761, "LABEL_SCR_0000017C", typeof(AISCStrings), OrderIndex = 13, Html = "Single_plate", IsLeading = false)]
 			[QuantitySpecifications("3.0 in")]
 			public Quantity LLBeamCnx_SP_a { get { return mConnection.LLBeamCnx_SP_a; } set { if (mConnection.LLBeamCnx_SP_a == value) return; mConnection.LLBeamCnx_SP_a = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(761)]
-			public bool IsVisibleLLBeamCnx_SP_a { get { return ((IConnection)mConnection).IsActive(761); } }
+			public bool IsVisibleLLBeamCnx_SP_a { get { return mConnection.IsActive(761); } }
 
 			/// <summary>
 			/// This field shares label LABEL_SCR_0000008D with the weld at id 765. The distinct ids
@@ -238,7 +238,7 @@ namespace AISCConnectionDesignVM.Connections
 			public string LLBeamCnx_SP_SP_welds_Weld { get { return mConnection.LLBeamCnx_SP_SP_welds_Weld; } set { if (mConnection.LLBeamCnx_SP_SP_welds_Weld == value) return; mConnection.LLBeamCnx_SP_SP_welds_Weld = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(762)]
-			public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld { get { return ((IConnection)mConnection).IsActive(762); } }
+			public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld { get { return mConnection.IsActive(762); } }
 
 			/// <summary>
 			/// A plain int passed through unchanged, unlike the enum-backed int fields above.
@@ -247,14 +247,14 @@ namespace AISCConnectionDesignVM.Connections
 			public int LLBeamCnx_SP_SP_welds_Weld_D { get { return mConnection.LLBeamCnx_SP_SP_welds_Weld_D; } set { if (mConnection.LLBeamCnx_SP_SP_welds_Weld_D == value) return; mConnection.LLBeamCnx_SP_SP_welds_Weld_D = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(763)]
-			public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld_D { get { return ((IConnection)mConnection).IsActive(763); } }
+			public bool IsVisibleLLBeamCnx_SP_SP_welds_Weld_D { get { return mConnection.IsActive(763); } }
 
 			[Property(764, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 16, Html = "ConnEccCBB", IsLeading = false)]
 			[QuantitySpecifications("0.0 in")]
 			public Quantity LLBeamCnx_SP_Eccentricity { get { return mConnection.LLBeamCnx_SP_Eccentricity; } set { if (mConnection.LLBeamCnx_SP_Eccentricity == value) return; mConnection.LLBeamCnx_SP_Eccentricity = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(764)]
-			public bool IsVisibleLLBeamCnx_SP_Eccentricity { get { return ((IConnection)mConnection).IsActive(764); } }
+			public bool IsVisibleLLBeamCnx_SP_Eccentricity { get { return mConnection.IsActive(764); } }
 
 			/// <summary>
 			/// Same label as the field with id 762 but a separate model member and id; see the
@@ -264,19 +264,19 @@ namespace AISCConnectionDesignVM.Connections
 			public string LLBeamCnx_DW_BP_welds_Weld { get { return mConnection.LLBeamCnx_DW_BP_welds_Weld; } set { if (mConnection.LLBeamCnx_DW_BP_welds_Weld == value) return; mConnection.LLBeamCnx_DW_BP_welds_Weld = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(765)]
-			public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld { get { return ((IConnection)mConnection).IsActive(765); } }
+			public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld { get { return mConnection.IsActive(765); } }
 
 			[Property(766, "LABEL_SCR_000000C8", typeof(AISCStrings), OrderIndex = 18, Html = "FilletWeld", IsLeading = false)]
 			public int LLBeamCnx_DW_BP_welds_Weld_D { get { return mConnection.LLBeamCnx_DW_BP_welds_Weld_D; } set { if (mConnection.LLBeamCnx_DW_BP_welds_Weld_D == value) return; mConnection.LLBeamCnx_DW_BP_welds_Weld_D = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(766)]
-			public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld_D { get { return ((IConnection)mConnection).IsActive(766); } }
+			public bool IsVisibleLLBeamCnx_DW_BP_welds_Weld_D { get { return mConnection.IsActive(766); } }
 
 			[Property(767, "LABEL_SCR_000000EA", typeof(AISCStrings), OrderIndex = 19, Html = "AnglesG", IsLeading = false)]
 			public string LLBeamCnx_CA_Angle { get { return mConnection.LLBeamCnx_CA_Angle; } set { if (mConnection.LLBeamCnx_CA_Angle == value) return; mConnection.LLBeamCnx_CA_Angle = value; NotifyPropertiesChanged(); } }
 
 			[PropertyVisible(767)]
-			public bool IsVisibleLLBeamCnx_CA_Angle { get { return ((IConnection)mConnection).IsActive(767); } }
+			public bool IsVisibleLLBeamCnx_CA_Angle { get { return mConnection.IsActive(767); } }
 
 			/// <summary>
 			/// This field shares label LABEL_SCR_0000002D with the single plate material at id 751.

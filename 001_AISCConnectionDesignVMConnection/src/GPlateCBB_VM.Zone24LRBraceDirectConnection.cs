@@ -35,7 +35,7 @@ namespace AISCConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<Int32>(3, AISCStrings.DROPDOWN_JOA_0000009F)
             };
             [PropertyVisible(815)]
-            public Boolean IsVisibleLRGusset_DC_Bolts_bolt_HT => ((IConnection)mConnection).IsActive(815);
+            public Boolean IsVisibleLRGusset_DC_Bolts_bolt_HT => mConnection.IsActive(815);
 
             [Property(816, "LABEL_MAR_0000003D", typeof(AISCStrings), OrderIndex = 9, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 LRGusset_DC_Bolts_bolt_VertSlot
@@ -56,7 +56,7 @@ namespace AISCConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<Int32>(1, AISCStrings.DROPDOWN_JOA_00000082)
             };
             [PropertyVisible(816)]
-            public Boolean IsVisibleLRGusset_DC_Bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(816);
+            public Boolean IsVisibleLRGusset_DC_Bolts_bolt_VertSlot => mConnection.IsActive(816);
 
             [Property(817, "LABEL_SCR_00000080", typeof(AISCStrings), OrderIndex = 10, Html = "BoltsGroup", IsLeading = false)]
             public Int32 LRBrace_DC_Bolts_ncol
@@ -71,7 +71,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(817)]
-            public Boolean IsVisibleLRBrace_DC_Bolts_ncol => ((IConnection)mConnection).IsActive(817);
+            public Boolean IsVisibleLRBrace_DC_Bolts_ncol => mConnection.IsActive(817);
 
             [Property(818, "LABEL_SCR_00000081", typeof(AISCStrings), OrderIndex = 11, Html = "BoltsGroup", IsLeading = false)]
             public Int32 LRBrace_DC_Bolts_nrow
@@ -86,7 +86,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(818)]
-            public Boolean IsVisibleLRBrace_DC_Bolts_nrow => ((IConnection)mConnection).IsActive(818);
+            public Boolean IsVisibleLRBrace_DC_Bolts_nrow => mConnection.IsActive(818);
 
             [Property(819, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 12, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("3.0 in")]
@@ -102,7 +102,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(819)]
-            public Boolean IsVisibleLRBrace_DC_Bolts_spaH => ((IConnection)mConnection).IsActive(819);
+            public Boolean IsVisibleLRBrace_DC_Bolts_spaH => mConnection.IsActive(819);
 
             [Property(820, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 13, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("3.0 in")]
@@ -118,7 +118,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(820)]
-            public Boolean IsVisibleLRBrace_DC_Bolts_spaV => ((IConnection)mConnection).IsActive(820);
+            public Boolean IsVisibleLRBrace_DC_Bolts_spaV => mConnection.IsActive(820);
 
             [Property(821, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 14, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.5 in")]
@@ -134,7 +134,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(821)]
-            public Boolean IsVisibleLRBrace_DC_Leh => ((IConnection)mConnection).IsActive(821);
+            public Boolean IsVisibleLRBrace_DC_Leh => mConnection.IsActive(821);
 
             [Property(822, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 15, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.5 in")]
@@ -150,7 +150,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(822)]
-            public Boolean IsVisibleLRBrace_DC_Lev => ((IConnection)mConnection).IsActive(822);
+            public Boolean IsVisibleLRBrace_DC_Lev => mConnection.IsActive(822);
 
             [Property(823, "LABEL_SCR_000000A6", typeof(AISCStrings), OrderIndex = 16, Html = "TieRodBrace", IsLeading = false)]
             public String LRBrace_DC_TieRod_PlateMaterial
@@ -165,7 +165,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(823)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_PlateMaterial => ((IConnection)mConnection).IsActive(823);
+            public Boolean IsVisibleLRBrace_DC_TieRod_PlateMaterial => mConnection.IsActive(823);
 
             [Property(824, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 17, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("0.5 in")]
@@ -181,7 +181,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(824)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_PlateThickness => ((IConnection)mConnection).IsActive(824);
+            public Boolean IsVisibleLRBrace_DC_TieRod_PlateThickness => mConnection.IsActive(824);
 
             [Property(825, "LABEL_SER_00000001", typeof(AISCStrings), OrderIndex = 18, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
@@ -197,7 +197,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(825)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_Setback => ((IConnection)mConnection).IsActive(825);
+            public Boolean IsVisibleLRBrace_DC_TieRod_Setback => mConnection.IsActive(825);
             [Property(826, "LABEL_SCR_00000153", typeof(AISCStrings), OrderIndex = 19, Html = "TieRodBrace", IsLeading = false)]
             public String LRBrace_DC_TieRod_Weld
             {
@@ -211,7 +211,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(826)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_Weld => ((IConnection)mConnection).IsActive(826);
+            public Boolean IsVisibleLRBrace_DC_TieRod_Weld => mConnection.IsActive(826);
 
             [Property(827, "LABEL_SER_00000030", typeof(AISCStrings), OrderIndex = 20, Html = "TieRodBrace", IsLeading = false)]
             public Int32 LRBrace_DC_TieRod_WeldD
@@ -226,7 +226,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(827)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_WeldD => ((IConnection)mConnection).IsActive(827);
+            public Boolean IsVisibleLRBrace_DC_TieRod_WeldD => mConnection.IsActive(827);
             [Property(828, "LABEL_SER_00000031", typeof(AISCStrings), OrderIndex = 21, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("8 in")]
             public Quantity LRBrace_DC_TieRod_WeldLength
@@ -241,7 +241,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(828)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_WeldLength => ((IConnection)mConnection).IsActive(828);
+            public Boolean IsVisibleLRBrace_DC_TieRod_WeldLength => mConnection.IsActive(828);
 
             [Property(829, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 22, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("0.25 in")]
@@ -257,7 +257,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(829)]
-            public Boolean IsVisibleLRBrace_DC_TieRod_WeldClearance => ((IConnection)mConnection).IsActive(829);
+            public Boolean IsVisibleLRBrace_DC_TieRod_WeldClearance => mConnection.IsActive(829);
 
             [Property(830, "LABEL_SCR_0000016F", typeof(AISCStrings), OrderIndex = 23, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecifications("10.0 in")]
@@ -273,7 +273,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(830)]
-            public Boolean IsVisibleLRBrace_DC_Toe_L => ((IConnection)mConnection).IsActive(830);
+            public Boolean IsVisibleLRBrace_DC_Toe_L => mConnection.IsActive(830);
 
             [Property(831, "LABEL_SCR_00000170", typeof(AISCStrings), OrderIndex = 24, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecifications("10.0 in")]
@@ -289,7 +289,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(831)]
-            public Boolean IsVisibleLRBrace_DC_Heel_L => ((IConnection)mConnection).IsActive(831);
+            public Boolean IsVisibleLRBrace_DC_Heel_L => mConnection.IsActive(831);
             [Property(832, "LABEL_SCR_00000171", typeof(AISCStrings), OrderIndex = 25, Html = "FilletWeld", IsLeading = false)]
             public String LRBrace_DC_Weld
             {
@@ -303,7 +303,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(832)]
-            public Boolean IsVisibleLRBrace_DC_Weld => ((IConnection)mConnection).IsActive(832);
+            public Boolean IsVisibleLRBrace_DC_Weld => mConnection.IsActive(832);
 
             [Property(833, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 26, Html = "FilletWeld", IsLeading = false)]
             public Int32 LRBrace_DC_Weld_D
@@ -318,7 +318,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(833)]
-            public Boolean IsVisibleLRBrace_DC_Weld_D => ((IConnection)mConnection).IsActive(833);
+            public Boolean IsVisibleLRBrace_DC_Weld_D => mConnection.IsActive(833);
             [Property(834, "LABEL_SCR_00000173", typeof(AISCStrings), OrderIndex = 27, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false)]
             [QuantitySpecifications("1.0 in")]
             public Quantity LRBrace_DC_s
@@ -333,7 +333,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(834)]
-            public Boolean IsVisibleLRBrace_DC_s => ((IConnection)mConnection).IsActive(834);
+            public Boolean IsVisibleLRBrace_DC_s => mConnection.IsActive(834);
             [Property(835, "LABEL_JOA_0000001E", typeof(AISCStrings), OrderIndex = 28, Html = "TeeSlottedAISC", IsLeading = false)]
             public Int32 LRBrace_DC_EndConnectionType
             {
@@ -358,7 +358,7 @@ namespace AISCConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<Int32>(6, AISCStrings.DROPDOWN_SER_00000007)
             };
             [PropertyVisible(835)]
-            public Boolean IsVisibleLRBrace_DC_EndConnectionType => ((IConnection)mConnection).IsActive(835);
+            public Boolean IsVisibleLRBrace_DC_EndConnectionType => mConnection.IsActive(835);
 
             [Property(836, "LABEL_JOA_0000001F", typeof(AISCStrings), OrderIndex = 29, Html = "TeeSlottedAISC", IsLeading = false)]
             public Int32 LRBrace_DC_EndTeeConnectorType
@@ -379,7 +379,7 @@ namespace AISCConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<Int32>(1, AISCStrings.DROPDOWN_JOA_000000B7)
             };
             [PropertyVisible(836)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorType => ((IConnection)mConnection).IsActive(836);
+            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorType => mConnection.IsActive(836);
 
             [Property(837, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 30, Html = "Material", IsLeading = false)]
             public String LRBrace_DC_EndTeeConnectorMaterial
@@ -394,7 +394,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(837)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorMaterial => ((IConnection)mConnection).IsActive(837);
+            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorMaterial => mConnection.IsActive(837);
             [Property(838, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 31, Html = "SectionT", IsLeading = false)]
             public String LRBrace_DC_EndTeeSection
             {
@@ -408,7 +408,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(838)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeSection => ((IConnection)mConnection).IsActive(838);
+            public Boolean IsVisibleLRBrace_DC_EndTeeSection => mConnection.IsActive(838);
             [Property(839, "LABEL_JOA_00000020", typeof(AISCStrings), OrderIndex = 32, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
             public Quantity LRBrace_DC_EndTeePlateThickness
@@ -423,7 +423,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(839)]
-            public Boolean IsVisibleLRBrace_DC_EndTeePlateThickness => ((IConnection)mConnection).IsActive(839);
+            public Boolean IsVisibleLRBrace_DC_EndTeePlateThickness => mConnection.IsActive(839);
 
             [Property(840, "LABEL_SER_00000034", typeof(AISCStrings), OrderIndex = 33, Html = "TeeSlottedAISC", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
@@ -439,7 +439,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(840)]
-            public Boolean IsVisibleLRBrace_DC_EndFlangePlateThickness => ((IConnection)mConnection).IsActive(840);
+            public Boolean IsVisibleLRBrace_DC_EndFlangePlateThickness => mConnection.IsActive(840);
 
             [Property(841, "LABEL_SER_00000033", typeof(AISCStrings), OrderIndex = 34, IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
@@ -455,7 +455,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(841)]
-            public Boolean IsVisibleLRBrace_FlattenedEndClearance => ((IConnection)mConnection).IsActive(841);
+            public Boolean IsVisibleLRBrace_FlattenedEndClearance => mConnection.IsActive(841);
             [Property(842, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 35, Html = "Material", IsLeading = false)]
             public String LRBrace_DC_EndPlateMaterial
             {
@@ -469,7 +469,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(842)]
-            public Boolean IsVisibleLRBrace_DC_EndPlateMaterial => ((IConnection)mConnection).IsActive(842);
+            public Boolean IsVisibleLRBrace_DC_EndPlateMaterial => mConnection.IsActive(842);
         }
         #endregion
     }

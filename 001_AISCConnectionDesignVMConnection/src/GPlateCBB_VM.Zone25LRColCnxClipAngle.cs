@@ -69,7 +69,7 @@ namespace AISCConnectionDesignVM.Connections
                 // Visibility is asked of the connection using the same id, 883. Whether the row
                 // shows therefore follows the design model's active state, and this view model
                 // keeps no state of its own for it.
-                get { return ((IConnection)mConnection).IsActive(883); }
+                get { return mConnection.IsActive(883); }
             }
             
             [Property(884, nameof(LANG.LABEL_SCR_0000016E), typeof(LANG), OrderIndex = 6, Html = nameof(LANG.HoleSlotAllCodes), IsLeading = false)]
@@ -102,7 +102,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(884)]
             public bool IsVisibleLRColCnx_SP_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(884); }
+                get { return mConnection.IsActive(884); }
             }
             
             /// <summary>
@@ -126,7 +126,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(885)]
             public bool IsVisibleLRColCnx_SP_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(885); }
+                get { return mConnection.IsActive(885); }
             }
             
             [Property(886, nameof(LANG.LABEL_SCR_00000080), typeof(LANG), OrderIndex = 8, Html = nameof(LANG.Single_plate), IsLeading = false)]
@@ -145,7 +145,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(886)]
             public bool IsVisibleLRColCnx_SP_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(886); }
+                get { return mConnection.IsActive(886); }
             }
             
             /// <summary>
@@ -169,7 +169,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(887)]
             public bool IsVisibleLRColCnx_SP_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(887); }
+                get { return mConnection.IsActive(887); }
             }
             
             [Property(888, nameof(LANG.LABEL_SCR_00000083), typeof(LANG), OrderIndex = 10, Html = nameof(LANG.Single_plate), IsLeading = false)]
@@ -189,7 +189,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(888)]
             public bool IsVisibleLRColCnx_SP_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(888); }
+                get { return mConnection.IsActive(888); }
             }
             
             /// <summary>
@@ -213,7 +213,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(889)]
             public bool IsVisibleLRColCnx_SP_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(889); }
+                get { return mConnection.IsActive(889); }
             }
             
             [Property(890, nameof(LANG.LABEL_SCR_00000085), typeof(LANG), OrderIndex = 12, Html = nameof(LANG.Single_plate), IsLeading = false)]
@@ -233,7 +233,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(890)]
             public bool IsVisibleLRColCnx_SP_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(890); }
+                get { return mConnection.IsActive(890); }
             }
             
             /// <summary>
@@ -256,7 +256,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(891)]
             public bool IsVisibleLRColCnx_SP_a
             {
-                get { return ((IConnection)mConnection).IsActive(891); }
+                get { return mConnection.IsActive(891); }
             }
             
             /// <summary>
@@ -280,7 +280,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(892)]
             public bool IsVisibleLRColCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(892); }
+                get { return mConnection.IsActive(892); }
             }
             
             /// <summary>
@@ -303,7 +303,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(893)]
             public bool IsVisibleLRColCnx_SP_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(893); }
+                get { return mConnection.IsActive(893); }
             }
             
             /// <summary>
@@ -328,7 +328,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(894)]
             public bool IsVisibleLRColCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(894); }
+                get { return mConnection.IsActive(894); }
             }
             
             /// <summary>
@@ -351,7 +351,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(895)]
             public bool IsVisibleLRColCnx_DW_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(895); }
+                get { return mConnection.IsActive(895); }
             }
             
             [Property(896, nameof(LANG.LABEL_SCR_0000017E), typeof(LANG), OrderIndex = 18, Html = nameof(LANG.FilletWeld), IsLeading = false)]
@@ -370,7 +370,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(896)]
             public bool IsVisibleLRColCnx_DW_BP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(896); }
+                get { return mConnection.IsActive(896); }
             }
             
             [Property(897, nameof(LANG.LABEL_SCR_000000EA), typeof(LANG), OrderIndex = 19, Html = nameof(LANG.AnglesG), IsLeading = false)]
@@ -389,7 +389,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(897)]
             public bool IsVisibleLRColCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(897); }
+                get { return mConnection.IsActive(897); }
             }
             
             /// <summary>
@@ -411,7 +411,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(898)]
             public bool IsVisibleLRColCnx_CA_Material
             {
-                get { return ((IConnection)mConnection).IsActive(898); }
+                get { return mConnection.IsActive(898); }
             }
             
             /// <summary>
@@ -434,7 +434,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(899)]
             public bool IsVisibleLRColCnx_CA_LongSideOnSupport
             {
-                get { return ((IConnection)mConnection).IsActive(899); }
+                get { return mConnection.IsActive(899); }
             }
             
             /// <summary>
@@ -458,7 +458,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(900)]
             public bool IsVisibleLRColCnx_CA_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(900); }
+                get { return mConnection.IsActive(900); }
             }
             
             [Property(901, nameof(LANG.LABEL_SCR_00000180), typeof(LANG), OrderIndex = 23, Html = nameof(LANG.boltedWelded), IsLeading = false)]
@@ -493,7 +493,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(901)]
             public bool IsVisibleLRColCnx_CA_WeldedToSupport
             {
-                get { return ((IConnection)mConnection).IsActive(901); }
+                get { return mConnection.IsActive(901); }
             }
             
             /// <summary>
@@ -517,7 +517,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(902)]
             public bool IsVisibleLRColCnx_CA_Gage
             {
-                get { return ((IConnection)mConnection).IsActive(902); }
+                get { return mConnection.IsActive(902); }
             }
             
             [Property(903, nameof(LANG.LABEL_SCR_0000007F), typeof(LANG), OrderIndex = 25, Html = nameof(LANG.Bolt), IsLeading = false)]
@@ -536,7 +536,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(903)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(903); }
+                get { return mConnection.IsActive(903); }
             }
             
             /// <summary>
@@ -576,7 +576,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(904)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(904); }
+                get { return mConnection.IsActive(904); }
             }
             
             [Property(905, nameof(LANG.LABEL_SCR_0000016E), typeof(LANG), OrderIndex = 27, Html = nameof(LANG.HoleSlotAllCodes), IsLeading = false)]
@@ -609,7 +609,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(905)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(905); }
+                get { return mConnection.IsActive(905); }
             }
             
             /// <summary>
@@ -632,7 +632,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(906)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(906); }
+                get { return mConnection.IsActive(906); }
             }
             
             [Property(907, nameof(LANG.LABEL_SCR_00000080), typeof(LANG), OrderIndex = 29, Html = nameof(LANG.BoltsGroup), IsLeading = false)]
@@ -651,7 +651,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(907)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(907); }
+                get { return mConnection.IsActive(907); }
             }
             
             /// <summary>
@@ -675,7 +675,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(908)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(908); }
+                get { return mConnection.IsActive(908); }
             }
             
             [Property(909, nameof(LANG.LABEL_SCR_00000083), typeof(LANG), OrderIndex = 31, Html = nameof(LANG.BoltsGroup), IsLeading = false)]
@@ -695,7 +695,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(909)]
             public bool IsVisibleLRColCnx_CA_SP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(909); }
+                get { return mConnection.IsActive(909); }
             }
             #endregion
         }

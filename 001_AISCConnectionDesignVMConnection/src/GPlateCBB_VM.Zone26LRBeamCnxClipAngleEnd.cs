@@ -41,7 +41,7 @@ namespace AISCConnectionDesignVM.Connections
             /// <summary>
             /// The connection is asked on every read and nothing is cached here.
             /// </summary>
-            [PropertyVisible(973)] public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld => ((IConnection)mConnection).IsActive(973);
+            [PropertyVisible(973)] public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld => mConnection.IsActive(973);
 
             [Property(974, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 47, Html = "FilletWeld", IsLeading = false)]
             public int LRBeamCnx_CA_BP_welds_Weld_D
@@ -57,7 +57,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(974)] public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld_D => ((IConnection)mConnection).IsActive(974);
+            [PropertyVisible(974)] public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld_D => mConnection.IsActive(974);
 
             [Property(975, "LABEL_SCR_00000186", typeof(AISCStrings), OrderIndex = 48, Html = "LengthCnx", IsLeading = false), QuantitySpecifications("10.0 in")]
             public Bentley.Structural.Units.Quantity LRBeamCnx_CA_SP_L
@@ -75,7 +75,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
 
-            [PropertyVisible(975)] public bool IsVisibleLRBeamCnx_CA_SP_L => ((IConnection)mConnection).IsActive(975);
+            [PropertyVisible(975)] public bool IsVisibleLRBeamCnx_CA_SP_L => mConnection.IsActive(975);
             #endregion
         }
     }

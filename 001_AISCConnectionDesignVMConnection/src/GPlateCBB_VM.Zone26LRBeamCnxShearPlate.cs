@@ -71,7 +71,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // Visibility is read from the connection's active state for id 927 on every get
                 // and is not cached here.
-                get { return ((IConnection)mConnection).IsActive(927); }
+                get { return mConnection.IsActive(927); }
             }
 
             /// <summary>
@@ -96,7 +96,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(928)]
             public bool IsVisibleLRBrace_GussetPlate_sB
             {
-                get { return ((IConnection)mConnection).IsActive(928); }
+                get { return mConnection.IsActive(928); }
             }
 
             [PropertyAttribute(929, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
@@ -116,7 +116,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(929)]
             public bool IsVisibleLRBeamCnx_SP_tp
             {
-                get { return ((IConnection)mConnection).IsActive(929); }
+                get { return mConnection.IsActive(929); }
             }
 
             /// <summary>
@@ -140,7 +140,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(930)]
             public bool IsVisibleLRBeamCnx_SP_Material
             {
-                get { return ((IConnection)mConnection).IsActive(930); }
+                get { return mConnection.IsActive(930); }
             }
 
             /// <summary>
@@ -179,7 +179,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(931)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(931); }
+                get { return mConnection.IsActive(931); }
             }
 
             /// <summary>
@@ -237,7 +237,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(932)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(932); }
+                get { return mConnection.IsActive(932); }
             }
 
             /// <summary>
@@ -277,7 +277,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(933)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(933); }
+                get { return mConnection.IsActive(933); }
             }
 
             /// <summary>
@@ -300,7 +300,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(934)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(934); }
+                get { return mConnection.IsActive(934); }
             }
 
             /// <summary>
@@ -323,7 +323,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(935)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(935); }
+                get { return mConnection.IsActive(935); }
             }
 
             /// <summary>
@@ -347,7 +347,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(936)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(936); }
+                get { return mConnection.IsActive(936); }
             }
 
             [PropertyAttribute(937, "LABEL_SCR_00000083", typeof(AISCStrings), OrderIndex = 10, Html = "Single_plate", IsLeading = false)]
@@ -367,7 +367,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(937)]
             public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(937); }
+                get { return mConnection.IsActive(937); }
             }
 
             /// <summary>
@@ -391,7 +391,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(938)]
             public bool IsVisibleLRBeamCnx_SP_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(938); }
+                get { return mConnection.IsActive(938); }
             }
 
             [PropertyAttribute(939, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 12, Html = "Single_plate", IsLeading = false)]
@@ -411,7 +411,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(939)]
             public bool IsVisibleLRBeamCnx_SP_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(939); }
+                get { return mConnection.IsActive(939); }
             }
 
             [PropertyAttribute(940, "LABEL_SCR_0000017C", typeof(AISCStrings), OrderIndex = 13, Html = "Single_plate", IsLeading = false)]
@@ -431,7 +431,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(940)]
             public bool IsVisibleLRBeamCnx_SP_a
             {
-                get { return ((IConnection)mConnection).IsActive(940); }
+                get { return mConnection.IsActive(940); }
             }
 
             /// <summary>
@@ -454,7 +454,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(941)]
             public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(941); }
+                get { return mConnection.IsActive(941); }
             }
 
             /// <summary>
@@ -492,7 +492,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(942)]
             public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(942); }
+                get { return mConnection.IsActive(942); }
             }
 
             /// <summary>
@@ -516,7 +516,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(943)]
             public bool IsVisibleLRBeamCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(943); }
+                get { return mConnection.IsActive(943); }
             }
 
             [PropertyAttribute(944, "LABEL_SCR_0000008D", typeof(AISCStrings), OrderIndex = 17, Html = "FilletWeld", IsLeading = false)]
@@ -535,7 +535,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(944)]
             public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(944); }
+                get { return mConnection.IsActive(944); }
             }
 
             [PropertyArticleItemsValues(944, "LABEL_SCR_00000277", typeof(AISCStrings))]
@@ -569,7 +569,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(945)]
             public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(945); }
+                get { return mConnection.IsActive(945); }
             }
 
             /// <summary>
@@ -592,7 +592,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(946)]
             public bool IsVisibleLRBeamCnx_CA_Angle
             {
-                get { return ((IConnection)mConnection).IsActive(946); }
+                get { return mConnection.IsActive(946); }
             }
 
             [PropertyArticleItemsValues(946, "LABEL_SCR_00000275", typeof(AISCStrings))]

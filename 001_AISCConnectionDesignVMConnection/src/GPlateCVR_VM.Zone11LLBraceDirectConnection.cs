@@ -25,7 +25,7 @@ namespace AISCConnectionDesignVM.Connections
             /// another field's visibility rule or shows another field's choices.
             /// </summary>
             [PropertyVisible(348)]
-            public bool IsVisibleLLBrace_WithAngles { get { return ((IConnection)mConnection).IsActive(348); } }
+            public bool IsVisibleLLBrace_WithAngles { get { return mConnection.IsActive(348); } }
 
             /// <summary>
             /// Through this zone, OrderIndex is always the id minus 340. For example, 349 gives 9
@@ -50,7 +50,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(349)]
-            public bool IsVisibleLLBrace_WithPlates { get { return ((IConnection)mConnection).IsActive(349); } }
+            public bool IsVisibleLLBrace_WithPlates { get { return mConnection.IsActive(349); } }
 
             [PropertyAttribute(350, nameof(AISCStrings.LABEL_SCR_00000030), typeof(AISCStrings), OrderIndex = 10, Html = "boltedWeldedDC", IsLeading = false)]
             public int LLBrace_DC_Welded
@@ -88,7 +88,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(350)]
-            public bool IsVisibleLLBrace_DC_Welded { get { return ((IConnection)mConnection).IsActive(350); } }
+            public bool IsVisibleLLBrace_DC_Welded { get { return mConnection.IsActive(350); } }
 
             /// <summary>
             /// The bolt is kept as a plain string. The string == check is ordinal and case
@@ -107,7 +107,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(351)]
-            public bool IsVisibleLLBrace_DC_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(351); } }
+            public bool IsVisibleLLBrace_DC_Bolts_bolt { get { return mConnection.IsActive(351); } }
 
             [PropertyAttribute(352, nameof(AISCStrings.LABEL_SCR_0000016D), typeof(AISCStrings), OrderIndex = 12, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBrace_DC_Bolts_bolt_HT
@@ -143,7 +143,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(352)]
-            public bool IsVisibleLLBrace_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(352); } }
+            public bool IsVisibleLLBrace_DC_Bolts_bolt_HT { get { return mConnection.IsActive(352); } }
 
             /// <summary>
             /// This is the slot direction for the brace holes. The gusset keeps its own direction
@@ -177,7 +177,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(353)]
-            public bool IsVisibleLLBrace_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(353); } }
+            public bool IsVisibleLLBrace_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(353); } }
 
             /// <summary>
             /// This is the hole type on the gusset side. It is stored apart from the brace hole
@@ -211,7 +211,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(354)]
-            public bool IsVisibleLLGusset_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(354); } }
+            public bool IsVisibleLLGusset_DC_Bolts_bolt_HT { get { return mConnection.IsActive(354); } }
 
             [PropertyAttribute(355, nameof(AISCStrings.LABEL_MAR_0000003D), typeof(AISCStrings), OrderIndex = 15, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLGusset_DC_Bolts_bolt_VertSlot
@@ -239,7 +239,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(355)]
-            public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(355); } }
+            public bool IsVisibleLLGusset_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(355); } }
 
             [PropertyAttribute(356, nameof(AISCStrings.LABEL_SCR_00000080), typeof(AISCStrings), OrderIndex = 16, Html = "BoltsGroup", IsLeading = false)]
             public int LLBrace_DC_Bolts_ncol
@@ -257,7 +257,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(356)]
-            public bool IsVisibleLLBrace_DC_Bolts_ncol { get { return ((IConnection)mConnection).IsActive(356); } }
+            public bool IsVisibleLLBrace_DC_Bolts_ncol { get { return mConnection.IsActive(356); } }
 
             /// <summary>
             /// The row count pairs with the column count under id 356. Each has its own IsActive
@@ -276,7 +276,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(357)]
-            public bool IsVisibleLLBrace_DC_Bolts_nrow { get { return ((IConnection)mConnection).IsActive(357); } }
+            public bool IsVisibleLLBrace_DC_Bolts_nrow { get { return mConnection.IsActive(357); } }
 
             /// <summary>
             /// Horizontal spacing is id 358 and vertical spacing is id 359. The two are kept in
@@ -296,7 +296,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(358)]
-            public bool IsVisibleLLBrace_DC_Bolts_spaH { get { return ((IConnection)mConnection).IsActive(358); } }
+            public bool IsVisibleLLBrace_DC_Bolts_spaH { get { return mConnection.IsActive(358); } }
 
             [PropertyAttribute(359, nameof(AISCStrings.LABEL_SCR_00000082), typeof(AISCStrings), OrderIndex = 19, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("3.0 in")]
@@ -312,7 +312,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(359)]
-            public bool IsVisibleLLBrace_DC_Bolts_spaV { get { return ((IConnection)mConnection).IsActive(359); } }
+            public bool IsVisibleLLBrace_DC_Bolts_spaV { get { return mConnection.IsActive(359); } }
 
             /// <summary>
             /// Edge distances are ids 360 and 361. Each has its own IsActive check, and the two
@@ -332,7 +332,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(360)]
-            public bool IsVisibleLLBrace_DC_Leh { get { return ((IConnection)mConnection).IsActive(360); } }
+            public bool IsVisibleLLBrace_DC_Leh { get { return mConnection.IsActive(360); } }
 
             [PropertyAttribute(361, nameof(AISCStrings.LABEL_SCR_000000D9), typeof(AISCStrings), OrderIndex = 21, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.5 in")]
@@ -348,7 +348,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(361)]
-            public bool IsVisibleLLBrace_DC_Lev { get { return ((IConnection)mConnection).IsActive(361); } }
+            public bool IsVisibleLLBrace_DC_Lev { get { return mConnection.IsActive(361); } }
 
             /// <summary>
             /// Ids 362 to 368 make up the tie-rod fields. Each one asks IsActive on its own, so the
@@ -369,7 +369,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(362)]
-            public bool IsVisibleLLBrace_DC_TieRod_PlateMaterial { get { return ((IConnection)mConnection).IsActive(362); } }
+            public bool IsVisibleLLBrace_DC_TieRod_PlateMaterial { get { return mConnection.IsActive(362); } }
 
             /// <summary>
             /// The plate thickness follows the same pattern as the other Quantity setters: compare,
@@ -389,7 +389,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(363)]
-            public bool IsVisibleLLBrace_DC_TieRod_PlateThickness { get { return ((IConnection)mConnection).IsActive(363); } }
+            public bool IsVisibleLLBrace_DC_TieRod_PlateThickness { get { return mConnection.IsActive(363); } }
 
             [PropertyAttribute(364, nameof(AISCStrings.LABEL_SER_00000001), typeof(AISCStrings), OrderIndex = 24, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("0.75 in")]
@@ -405,7 +405,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(364)]
-            public bool IsVisibleLLBrace_DC_TieRod_Setback { get { return ((IConnection)mConnection).IsActive(364); } }
+            public bool IsVisibleLLBrace_DC_TieRod_Setback { get { return mConnection.IsActive(364); } }
 
             /// <summary>
             /// The tie-rod weld is a string, like the fillet weld under id 371, so it follows the
@@ -424,7 +424,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(365)]
-            public bool IsVisibleLLBrace_DC_TieRod_Weld { get { return ((IConnection)mConnection).IsActive(365); } }
+            public bool IsVisibleLLBrace_DC_TieRod_Weld { get { return mConnection.IsActive(365); } }
 
             /// <summary>
             /// The weld size is an int. The getter cast and the early return work as they do for
@@ -443,7 +443,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(366)]
-            public bool IsVisibleLLBrace_DC_TieRod_WeldD { get { return ((IConnection)mConnection).IsActive(366); } }
+            public bool IsVisibleLLBrace_DC_TieRod_WeldD { get { return mConnection.IsActive(366); } }
 
             [PropertyAttribute(367, nameof(AISCStrings.LABEL_SER_00000031), typeof(AISCStrings), OrderIndex = 27, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("8 in")]
@@ -459,7 +459,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(367)]
-            public bool IsVisibleLLBrace_DC_TieRod_WeldLength { get { return ((IConnection)mConnection).IsActive(367); } }
+            public bool IsVisibleLLBrace_DC_TieRod_WeldLength { get { return mConnection.IsActive(367); } }
 
             [PropertyAttribute(368, nameof(AISCStrings.LABEL_SER_00000032), typeof(AISCStrings), OrderIndex = 28, Html = "TieRodBrace", IsLeading = false)]
             [QuantitySpecifications("0.25 in")]
@@ -475,7 +475,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(368)]
-            public bool IsVisibleLLBrace_DC_TieRod_WeldClearance { get { return ((IConnection)mConnection).IsActive(368); } }
+            public bool IsVisibleLLBrace_DC_TieRod_WeldClearance { get { return mConnection.IsActive(368); } }
 
             /// <summary>
             /// Toe and heel weld lengths are separate members with separate ids, 369 and 370. Each
@@ -495,7 +495,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(369)]
-            public bool IsVisibleLLBrace_DC_Toe_L { get { return ((IConnection)mConnection).IsActive(369); } }
+            public bool IsVisibleLLBrace_DC_Toe_L { get { return mConnection.IsActive(369); } }
 
             [PropertyAttribute(370, nameof(AISCStrings.LABEL_SCR_00000170), typeof(AISCStrings), OrderIndex = 30, Html = "FilletWeld", IsLeading = false)]
             [QuantitySpecifications("10.0 in")]
@@ -511,7 +511,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(370)]
-            public bool IsVisibleLLBrace_DC_Heel_L { get { return ((IConnection)mConnection).IsActive(370); } }
+            public bool IsVisibleLLBrace_DC_Heel_L { get { return mConnection.IsActive(370); } }
 
             /// <summary>
             /// Equal strings return early here as well. A value that differs only in case is
@@ -530,7 +530,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(371)]
-            public bool IsVisibleLLBrace_DC_Weld { get { return ((IConnection)mConnection).IsActive(371); } }
+            public bool IsVisibleLLBrace_DC_Weld { get { return mConnection.IsActive(371); } }
 
             /// <summary>
             /// This int field follows the pattern of id 366, but for the fillet weld rather than
@@ -549,7 +549,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(372)]
-            public bool IsVisibleLLBrace_DC_Weld_D { get { return ((IConnection)mConnection).IsActive(372); } }
+            public bool IsVisibleLLBrace_DC_Weld_D { get { return mConnection.IsActive(372); } }
 
             /// <summary>
             /// This Quantity field is the only one in this zone with its own Html grouping. It
@@ -569,7 +569,7 @@ namespace AISCConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(373)]
-            public bool IsVisibleLLBrace_DC_s { get { return ((IConnection)mConnection).IsActive(373); } }
+            public bool IsVisibleLLBrace_DC_s { get { return mConnection.IsActive(373); } }
 
             [PropertyAttribute(374, nameof(AISCStrings.LABEL_JOA_0000001E), typeof(AISCStrings), OrderIndex = 34, Html = "TeeSlottedAISC", IsLeading = false)]
             public int LLBrace_DC_EndConnectionType
@@ -614,7 +614,7 @@ namespace AISCConnectionDesignVM.Connections
             /// no state of its own.
             /// </summary>
             [PropertyVisible(374)]
-            public bool IsVisibleLLBrace_DC_EndConnectionType { get { return ((IConnection)mConnection).IsActive(374); } }
+            public bool IsVisibleLLBrace_DC_EndConnectionType { get { return mConnection.IsActive(374); } }
         }
     }
 }

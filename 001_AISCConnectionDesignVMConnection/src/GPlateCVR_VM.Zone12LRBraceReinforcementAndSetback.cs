@@ -267,7 +267,7 @@ namespace AISCConnectionDesignVM.Connections
         /// in this view model. The cast reaches IsActive through the IConnection interface.
         /// </summary>
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_WithReinforcementArea)]
-        public bool IsVisibleLRBrace_WithReinforcementArea { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_WithReinforcementArea); } }
+        public bool IsVisibleLRBrace_WithReinforcementArea { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_WithReinforcementArea); } }
         #endregion
         #region LRBrace_ReinforcementThickness
         /// <summary>
@@ -295,7 +295,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_ReinforcementThickness)]
-        public bool IsVisibleLRBrace_ReinforcementThickness { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementThickness); } }
+        public bool IsVisibleLRBrace_ReinforcementThickness { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementThickness); } }
         #endregion
         #region LRBrace_ReinforcementHeight
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementHeight,
@@ -318,7 +318,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_ReinforcementHeight)]
-        public bool IsVisibleLRBrace_ReinforcementHeight { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementHeight); } }
+        public bool IsVisibleLRBrace_ReinforcementHeight { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementHeight); } }
         #endregion
         #region LRBrace_ReinforcementLength
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementLength,
@@ -341,7 +341,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_ReinforcementLength)]
-        public bool IsVisibleLRBrace_ReinforcementLength { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementLength); } }
+        public bool IsVisibleLRBrace_ReinforcementLength { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementLength); } }
         #endregion
         #region LRBrace_ReinforcementWeld
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeld,
@@ -367,7 +367,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeld)]
-        public bool IsVisibleLRBrace_ReinforcementWeld { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeld); } }
+        public bool IsVisibleLRBrace_ReinforcementWeld { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeld); } }
         #endregion
         #region LRBrace_ReinforcementWeldD
         [Property(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeldD,
@@ -392,7 +392,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeldD)]
-        public bool IsVisibleLRBrace_ReinforcementWeldD { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeldD); } }
+        public bool IsVisibleLRBrace_ReinforcementWeldD { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_ReinforcementWeldD); } }
         #endregion
         #region LRBrace_s
         /// <summary>
@@ -418,7 +418,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_s)]
-        public bool IsVisibleLRBrace_s { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_s); } }
+        public bool IsVisibleLRBrace_s { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_s); } }
         #endregion
         #region LRBraceDirectlyBoltedEndPlateBraceSetback
         /// <summary>
@@ -445,7 +445,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBraceDirectlyBoltedEndPlateBraceSetback)]
-        public bool IsVisibleLRBraceDirectlyBoltedEndPlateBraceSetback { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBraceDirectlyBoltedEndPlateBraceSetback); } }
+        public bool IsVisibleLRBraceDirectlyBoltedEndPlateBraceSetback { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBraceDirectlyBoltedEndPlateBraceSetback); } }
         #endregion
         #region LRBrace_WithAngles
         /// <summary>
@@ -473,7 +473,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_WithAngles)]
-        public bool IsVisibleLRBrace_WithAngles { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_WithAngles); } }
+        public bool IsVisibleLRBrace_WithAngles { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_WithAngles); } }
         #endregion
         #region LRBrace_WithPlates
         /// <summary>
@@ -500,7 +500,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_WithPlates)]
-        public bool IsVisibleLRBrace_WithPlates { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_WithPlates); } }
+        public bool IsVisibleLRBrace_WithPlates { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_WithPlates); } }
         #endregion
         #region LRBrace_DC_Welded
         /// <summary>
@@ -553,7 +553,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_DC_Welded)]
-        public bool IsVisibleLRBrace_DC_Welded { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Welded); } }
+        public bool IsVisibleLRBrace_DC_Welded { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Welded); } }
         #endregion
         #region LRBrace_DC_Bolts_bolt
         /// <summary>
@@ -581,7 +581,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt)]
-        public bool IsVisibleLRBrace_DC_Bolts_bolt { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt); } }
+        public bool IsVisibleLRBrace_DC_Bolts_bolt { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt); } }
         #endregion
         #region LRBrace_DC_Bolts_bolt_HT
         /// <summary>
@@ -629,7 +629,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_HT)]
-        public bool IsVisibleLRBrace_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_HT); } }
+        public bool IsVisibleLRBrace_DC_Bolts_bolt_HT { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_HT); } }
         #endregion
         #region LRBrace_DC_Bolts_bolt_VertSlot
         [Property(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_VertSlot,
@@ -671,7 +671,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_VertSlot)]
-        public bool IsVisibleLRBrace_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_VertSlot); } }
+        public bool IsVisibleLRBrace_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRBrace_DC_Bolts_bolt_VertSlot); } }
         #endregion
         #region LRGusset_DC_Bolts_bolt_HT
         /// <summary>
@@ -716,7 +716,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_HT)]
-        public bool IsVisibleLRGusset_DC_Bolts_bolt_HT { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_HT); } }
+        public bool IsVisibleLRGusset_DC_Bolts_bolt_HT { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_HT); } }
         #endregion
         #region LRGusset_DC_Bolts_bolt_VertSlot
         /// <summary>
@@ -759,7 +759,7 @@ namespace AISCConnectionDesignVM.Connections
         }
 
         [PropertyVisible(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_VertSlot)]
-        public bool IsVisibleLRGusset_DC_Bolts_bolt_VertSlot { get { return ((IConnection)mConnection).IsActive(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_VertSlot); } }
+        public bool IsVisibleLRGusset_DC_Bolts_bolt_VertSlot { get { return mConnection.IsActive(ConstantForPropertyDefinition_12.LRGusset_DC_Bolts_bolt_VertSlot); } }
         #endregion
 
         #endregion

@@ -208,7 +208,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The id passed to IsActive must equal the PropertyAttribute id of the property it
                 // belongs to, here 212. Otherwise the field would show or hide according to a
                 // different setting.
-                get { return ((IConnection)mConnection).IsActive(212); }
+                get { return mConnection.IsActive(212); }
             }
 
             /// <summary>
@@ -234,7 +234,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(213)]
             public bool IsVisibleULBrace_ReinforcementThickness
             {
-                get { return ((IConnection)mConnection).IsActive(213); }
+                get { return mConnection.IsActive(213); }
             }
             /// <summary>
             /// Reinforcement Weld
@@ -260,7 +260,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(216)]
             public bool IsVisibleULBrace_ReinforcementWeld
             {
-                get { return ((IConnection)mConnection).IsActive(216); }
+                get { return mConnection.IsActive(216); }
             }
             /// <summary>
             /// Height Brace Reinforcement
@@ -283,7 +283,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(214)]
             public bool IsVisibleULBrace_ReinforcementHeight
             {
-                get { return ((IConnection)mConnection).IsActive(214); }
+                get { return mConnection.IsActive(214); }
             }
             /// <summary>
             /// Reinforcement Length
@@ -306,7 +306,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(215)]
             public bool IsVisibleULBrace_ReinforcementLength
             {
-                get { return ((IConnection)mConnection).IsActive(215); }
+                get { return mConnection.IsActive(215); }
             }
             /// <summary>
             /// Weld D
@@ -329,7 +329,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(217)]
             public bool IsVisibleULBrace_ReinforcementWeldD
             {
-                get { return ((IConnection)mConnection).IsActive(217); }
+                get { return mConnection.IsActive(217); }
             }
             /// <summary>
             /// Setback
@@ -353,7 +353,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(218)]
             public bool IsVisibleULBrace_s
             {
-                get { return ((IConnection)mConnection).IsActive(218); }
+                get { return mConnection.IsActive(218); }
             }
 
             /// <summary>
@@ -379,7 +379,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(219)]
             public bool IsVisibleULBraceDirectlyBoltedEndPlateBraceSetback
             {
-                get { return ((IConnection)mConnection).IsActive(219); }
+                get { return mConnection.IsActive(219); }
             }
             /// <summary>
             /// Angles
@@ -404,7 +404,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(220)]
             public bool IsVisibleULBrace_WithAngles
             {
-                get { return ((IConnection)mConnection).IsActive(220); }
+                get { return mConnection.IsActive(220); }
             }
             /// <summary>
             /// Plates
@@ -428,7 +428,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(221)]
             public bool IsVisibleULBrace_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive(221); }
+                get { return mConnection.IsActive(221); }
             }
             /// <summary>
             /// Bolted or welded
@@ -472,7 +472,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(222)]
             public bool IsVisibleULBrace_DC_Welded
             {
-                get { return ((IConnection)mConnection).IsActive(222); }
+                get { return mConnection.IsActive(222); }
             }
             /// <summary>
             /// Bolt Size(Front Plate)
@@ -496,7 +496,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(223)]
             public bool IsVisibleULBrace_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(223); }
+                get { return mConnection.IsActive(223); }
             }
 
             /// <summary>
@@ -539,7 +539,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(224)]
             public bool IsVisibleULBrace_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(224); }
+                get { return mConnection.IsActive(224); }
             }
             /// <summary>
             /// Direction of Slot(Front Plate)
@@ -577,7 +577,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(225)]
             public bool IsVisibleULBrace_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(225); }
+                get { return mConnection.IsActive(225); }
             }
             /// <summary>
             /// Hole Type(Back Plate)
@@ -617,7 +617,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(226)]
             public bool IsVisibleULGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(226); }
+                get { return mConnection.IsActive(226); }
             }
             /// <summary>
             /// Direction of Slot(Back Plate)
@@ -656,7 +656,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(227)]
             public bool IsVisibleULGusset_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(227); }
+                get { return mConnection.IsActive(227); }
             }
             /// <summary>
             /// Bolts group(Number of rows)
@@ -682,7 +682,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(228)]
             public bool IsVisibleULBrace_DC_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(228); }
+                get { return mConnection.IsActive(228); }
             }
             /// <summary>
             /// Bolts group(Number of columns)
@@ -706,7 +706,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisibleAttribute(229)]
             public bool IsVisibleULBrace_DC_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(229); }
+                get { return mConnection.IsActive(229); }
             }
         }
     }

@@ -88,7 +88,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(266)]
             public bool IsVisibleLRBrace_s
             {
-                get { return ((IConnection)mConnection).IsActive(266); }
+                get { return mConnection.IsActive(266); }
             }
 
 
@@ -113,7 +113,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(267)]
             public bool IsVisibleLRBraceDirectlyBoltedEndPlateBraceSetback
             {
-                get { return ((IConnection)mConnection).IsActive(267); }
+                get { return mConnection.IsActive(267); }
             }
 
 
@@ -138,7 +138,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(268)]
             public bool IsVisibleLRBrace_WithAngles
             {
-                get { return ((IConnection)mConnection).IsActive(268); }
+                get { return mConnection.IsActive(268); }
             }
 
 
@@ -163,7 +163,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(269)]
             public bool IsVisibleLRBrace_WithPlates
             {
-                get { return ((IConnection)mConnection).IsActive(269); }
+                get { return mConnection.IsActive(269); }
             }
 
 
@@ -207,7 +207,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(270)]
             public bool IsVisibleLRBrace_DC_Welded
             {
-                get { return ((IConnection)mConnection).IsActive(270); }
+                get { return mConnection.IsActive(270); }
             }
 
 
@@ -231,7 +231,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(271)]
             public bool IsVisibleLRBrace_DC_Bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(271); }
+                get { return mConnection.IsActive(271); }
             }
 
 
@@ -270,7 +270,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(272)]
             public bool IsVisibleLRBrace_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(272); }
+                get { return mConnection.IsActive(272); }
             }
 
 
@@ -308,7 +308,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(273)]
             public bool IsVisibleLRBrace_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(273); }
+                get { return mConnection.IsActive(273); }
             }
 
 
@@ -351,7 +351,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(274)]
             public bool IsVisibleLRGusset_DC_Bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(274); }
+                get { return mConnection.IsActive(274); }
             }
 
 
@@ -387,7 +387,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(275)]
             public bool IsVisibleLRGusset_DC_Bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(275); }
+                get { return mConnection.IsActive(275); }
             }
 
 
@@ -410,7 +410,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(276)]
             public bool IsVisibleLRBrace_DC_Bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(276); }
+                get { return mConnection.IsActive(276); }
             }
 
 
@@ -432,7 +432,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(277)]
             public bool IsVisibleLRBrace_DC_Bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(277); }
+                get { return mConnection.IsActive(277); }
             }
 
             /// <summary>
@@ -456,7 +456,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(278)]
             public bool IsVisibleLRBrace_DC_Bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(278); }
+                get { return mConnection.IsActive(278); }
             }
 
             [Property(279, "LABEL_SCR_00000082", typeof(AISCStrings), OrderIndex = 13, Html = "BoltsGroup", IsLeading = false),
@@ -476,7 +476,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(279)]
             public bool IsVisibleLRBrace_DC_Bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(279); }
+                get { return mConnection.IsActive(279); }
             }
 
             /// <summary>
@@ -500,7 +500,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(280)]
             public bool IsVisibleLRBrace_DC_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(280); }
+                get { return mConnection.IsActive(280); }
             }
 
             [Property(281, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 15, Html = "BoltsGroup", IsLeading = false),
@@ -520,7 +520,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(281)]
             public bool IsVisibleLRBrace_DC_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(281); }
+                get { return mConnection.IsActive(281); }
             }
 
             /// <summary>
@@ -543,7 +543,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(282)]
             public bool IsVisibleLRBrace_DC_TieRod_PlateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(282); }
+                get { return mConnection.IsActive(282); }
             }
 
             [Property(283, "LABEL_SCR_00000037", typeof(AISCStrings), OrderIndex = 17, Html = "TieRodBrace", IsLeading = false),
@@ -563,7 +563,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(283)]
             public bool IsVisibleLRBrace_DC_TieRod_PlateThickness
             {
-                get { return ((IConnection)mConnection).IsActive(283); }
+                get { return mConnection.IsActive(283); }
             }
 
             [Property(284, "LABEL_SER_00000001", typeof(AISCStrings), OrderIndex = 18, Html = "TieRodBrace", IsLeading = false),
@@ -583,7 +583,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(284)]
             public bool IsVisibleLRBrace_DC_TieRod_Setback
             {
-                get { return ((IConnection)mConnection).IsActive(284); }
+                get { return mConnection.IsActive(284); }
             }
 
             /// <summary>
@@ -605,7 +605,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(285)]
             public bool IsVisibleLRBrace_DC_TieRod_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(285); }
+                get { return mConnection.IsActive(285); }
             }
 
             [Property(286, "LABEL_SER_00000030", typeof(AISCStrings), OrderIndex = 20, Html = "TieRodBrace", IsLeading = false)]      //Size of weld to the beam(welding stream is not supported by simple steel  0006)* 
@@ -626,7 +626,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(286)]
             public bool IsVisibleLRBrace_DC_TieRod_WeldD
             {
-                get { return ((IConnection)mConnection).IsActive(286); }
+                get { return mConnection.IsActive(286); }
             }
 
             [Property(287, "LABEL_SER_00000031", typeof(AISCStrings), OrderIndex = 21, Html = "TieRodBrace", IsLeading = false),
@@ -646,7 +646,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(287)]
             public bool IsVisibleLRBrace_DC_TieRod_WeldLength
             {
-                get { return ((IConnection)mConnection).IsActive(287); }
+                get { return mConnection.IsActive(287); }
             }
 
             [Property(288, "LABEL_SER_00000032", typeof(AISCStrings), OrderIndex = 22, Html = "TieRodBrace", IsLeading = false),
@@ -666,7 +666,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(288)]
             public bool IsVisibleLRBrace_DC_TieRod_WeldClearance
             {
-                get { return ((IConnection)mConnection).IsActive(288); }
+                get { return mConnection.IsActive(288); }
             }
 
 
@@ -693,7 +693,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(289)]
             public bool IsVisibleLRBrace_DC_Toe_L
             {
-                get { return ((IConnection)mConnection).IsActive(289); }
+                get { return mConnection.IsActive(289); }
             }
 
 
@@ -714,7 +714,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(290)]
             public bool IsVisibleLRBrace_DC_Heel_L
             {
-                get { return ((IConnection)mConnection).IsActive(290); }
+                get { return mConnection.IsActive(290); }
             }
 
 
@@ -737,7 +737,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(291)]
             public bool IsVisibleLRBrace_DC_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(291); }
+                get { return mConnection.IsActive(291); }
             }
 
             [Property(292, "LABEL_SCR_00000172", typeof(AISCStrings), OrderIndex = 26, Html = "FilletWeld", IsLeading = false)]      //Size of weld(welding stream is not supported by simple steel  0006)* 
@@ -758,7 +758,7 @@ namespace AISCConnectionDesignVM.Connections
             [PropertyVisible(292)]
             public bool IsVisibleLRBrace_DC_Weld_D
             {
-                get { return ((IConnection)mConnection).IsActive(292); }
+                get { return mConnection.IsActive(292); }
             }
 
         }

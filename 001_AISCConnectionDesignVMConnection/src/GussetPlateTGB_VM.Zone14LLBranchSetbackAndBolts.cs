@@ -26,7 +26,7 @@ namespace AISCConnectionDesignVM.Connections
                 // The array is rebuilt on every call and scanned in order, stopping at the first
                 // active id. Order only changes how soon the method returns, never its result.
                 foreach (int input in new int[] { 237, 238, 239, 240, 241, 242, 243, 244, 245, 246, 247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263, 264, 265, 266, 267, 268, 269, 270, 271, 272, 273, 274, 275, 276, 277, 278, 279, 280, 281, 282 })
-                    if (((IConnection)mConnection).IsActive(input))
+                    if (mConnection.IsActive(input))
                         return true;
                 return false;
             }
@@ -269,7 +269,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(237);
+                    return mConnection.IsActive(237);
                 }
             }
             #endregion
@@ -322,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(238);
+                    return mConnection.IsActive(238);
                 }
             }
             #endregion
@@ -356,7 +356,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(239);
+                    return mConnection.IsActive(239);
                 }
             }
             #endregion
@@ -386,7 +386,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(240);
+                    return mConnection.IsActive(240);
                 }
             }
             #endregion
@@ -412,7 +412,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(241);
+                    return mConnection.IsActive(241);
                 }
             }
             #endregion
@@ -461,7 +461,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(242);
+                    return mConnection.IsActive(242);
                 }
             }
             #endregion
@@ -491,7 +491,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(243);
+                    return mConnection.IsActive(243);
                 }
             }
             #endregion
@@ -521,7 +521,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(244);
+                    return mConnection.IsActive(244);
                 }
             }
             #endregion
@@ -548,7 +548,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(245);
+                    return mConnection.IsActive(245);
                 }
             }
             #endregion
@@ -575,7 +575,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(246);
+                    return mConnection.IsActive(246);
                 }
             }
             #endregion
@@ -601,7 +601,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(247);
+                    return mConnection.IsActive(247);
                 }
             }
             #endregion
@@ -628,7 +628,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(248);
+                    return mConnection.IsActive(248);
                 }
             }
             #endregion
@@ -658,7 +658,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(249);
+                    return mConnection.IsActive(249);
                 }
             }
             #endregion
@@ -685,7 +685,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(250);
+                    return mConnection.IsActive(250);
                 }
             }
             #endregion
@@ -712,7 +712,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(251);
+                    return mConnection.IsActive(251);
                 }
             }
             #endregion
@@ -742,7 +742,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(252);
+                    return mConnection.IsActive(252);
                 }
             }
             #endregion
@@ -772,7 +772,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(253);
+                    return mConnection.IsActive(253);
                 }
             }
             #endregion
@@ -819,7 +819,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(254);
+                    return mConnection.IsActive(254);
                 }
             }
             #endregion
@@ -848,7 +848,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(255);
+                    return mConnection.IsActive(255);
                 }
             }
             #endregion
@@ -875,7 +875,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(256);
+                    return mConnection.IsActive(256);
                 }
             }
             #endregion
@@ -908,7 +908,7 @@ namespace AISCConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(257);
+                    return mConnection.IsActive(257);
                 }
             }
             #endregion

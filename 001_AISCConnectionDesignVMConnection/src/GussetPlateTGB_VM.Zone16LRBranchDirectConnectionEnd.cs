@@ -47,7 +47,7 @@ namespace AISCConnectionDesignVM.Connections
 			/// IConnection interface.
 			/// </summary>
 			[PropertyVisible(369)]
-			public bool IsVisibleLRBranch_FlattenedEndClearance => ((IConnection)mConnection).IsActive(369);
+			public bool IsVisibleLRBranch_FlattenedEndClearance => mConnection.IsActive(369);
 
 			[Property(370, "LABEL_SER_0000007A", typeof(AISCStrings), OrderIndex = 41, Html = "FilletWeld", IsLeading = false)]
 			[QuantitySpecifications("8 in")]
@@ -68,7 +68,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(370)]
-			public bool IsVisibleLRBranch_DC_Toe_L => ((IConnection)mConnection).IsActive(370);
+			public bool IsVisibleLRBranch_DC_Toe_L => mConnection.IsActive(370);
 
 			[Property(371, "LABEL_SER_0000007B", typeof(AISCStrings), OrderIndex = 42, Html = "FilletWeld", IsLeading = false)]
 			[QuantitySpecifications("8 in")]
@@ -89,7 +89,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(371)]
-			public bool IsVisibleLRBranch_DC_Heel_L => ((IConnection)mConnection).IsActive(371);
+			public bool IsVisibleLRBranch_DC_Heel_L => mConnection.IsActive(371);
 
 			[Property(372, "LABEL_SER_0000007C", typeof(AISCStrings), OrderIndex = 43, Html = "FilletWeld", IsLeading = false)]
 			public string LRBranch_DC_Weld
@@ -109,7 +109,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(372)]
-			public bool IsVisibleLRBranch_DC_Weld => ((IConnection)mConnection).IsActive(372);
+			public bool IsVisibleLRBranch_DC_Weld => mConnection.IsActive(372);
 
 			[Property(373, "LABEL_SER_00000079", typeof(AISCStrings), OrderIndex = 44, Html = "FilletWeld", IsLeading = false)]
 			public int LRBranch_DC_Weld_D
@@ -129,7 +129,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(373)]
-			public bool IsVisibleLRBranch_DC_Weld_D => ((IConnection)mConnection).IsActive(373);
+			public bool IsVisibleLRBranch_DC_Weld_D => mConnection.IsActive(373);
 
 			[Property(374, "LABEL_SER_0000007D", typeof(AISCStrings), OrderIndex = 45, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false)]
 			[QuantitySpecifications("1 in")]
@@ -150,7 +150,7 @@ namespace AISCConnectionDesignVM.Connections
 			}
 
 			[PropertyVisible(374)]
-			public bool IsVisibleLRBranch_DC_s => ((IConnection)mConnection).IsActive(374);
+			public bool IsVisibleLRBranch_DC_s => mConnection.IsActive(374);
 		}
 	}
 }

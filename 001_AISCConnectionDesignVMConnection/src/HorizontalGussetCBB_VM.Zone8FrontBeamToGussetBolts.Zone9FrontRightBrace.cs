@@ -53,7 +53,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(111)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsSpaV {
 				get {
-					return ((IConnection)mConnection).IsActive(111);
+					return mConnection.IsActive(111);
 				}
 			}
 
@@ -74,7 +74,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(112)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsAngleLeV {
 				get {
-					return ((IConnection)mConnection).IsActive(112);
+					return mConnection.IsActive(112);
 				}
 			}
 
@@ -95,7 +95,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(113)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsAngleLeH {
 				get {
-					return ((IConnection)mConnection).IsActive(113);
+					return mConnection.IsActive(113);
 				}
 			}
 
@@ -137,7 +137,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(114)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsMemberHoleType {
 				get {
-					return ((IConnection)mConnection).IsActive(114);
+					return mConnection.IsActive(114);
 				}
 			}
 
@@ -168,7 +168,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(115)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsMemberSlotDirection {
 				get {
-					return ((IConnection)mConnection).IsActive(115);
+					return mConnection.IsActive(115);
 				}
 			}
 
@@ -199,7 +199,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(116)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsAngleHoleType {
 				get {
-					return ((IConnection)mConnection).IsActive(116);
+					return mConnection.IsActive(116);
 				}
 			}
 
@@ -228,7 +228,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(117)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideBoltsAngleSlotDirection {
 				get {
-					return ((IConnection)mConnection).IsActive(117);
+					return mConnection.IsActive(117);
 				}
 			}
 
@@ -248,7 +248,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(118)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideWeld {
 				get {
-					return ((IConnection)mConnection).IsActive(118);
+					return mConnection.IsActive(118);
 				}
 			}
 
@@ -268,7 +268,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(119)]
 			public bool IsVisibleFrontBeamToGussetAngleSupportSideWeldD {
 				get {
-					return ((IConnection)mConnection).IsActive(119);
+					return mConnection.IsActive(119);
 				}
 			}
 
@@ -294,7 +294,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(120)]
 			public bool IsVisibleFrontBeamToGussetBolts {
 				get {
-					return ((IConnection)mConnection).IsActive(120);
+					return mConnection.IsActive(120);
 				}
 			}
 
@@ -325,7 +325,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(121)]
 			public bool IsVisibleFrontBeamToGussetGussetHoleType {
 				get {
-					return ((IConnection)mConnection).IsActive(121);
+					return mConnection.IsActive(121);
 				}
 			}
 
@@ -356,7 +356,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(122)]
 			public bool IsVisibleFrontBeamToGussetGussetSlotDirection {
 				get {
-					return ((IConnection)mConnection).IsActive(122);
+					return mConnection.IsActive(122);
 				}
 			}
 
@@ -387,7 +387,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(123)]
 			public bool IsVisibleFrontBeamToGussetHoleType {
 				get {
-					return ((IConnection)mConnection).IsActive(123);
+					return mConnection.IsActive(123);
 				}
 			}
 
@@ -416,7 +416,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(124)]
 			public bool IsVisibleFrontBeamToGussetSlotDirection {
 				get {
-					return ((IConnection)mConnection).IsActive(124);
+					return mConnection.IsActive(124);
 				}
 			}
 
@@ -436,7 +436,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(125)]
 			public bool IsVisibleFrontBeamToGussetNcols {
 				get {
-					return ((IConnection)mConnection).IsActive(125);
+					return mConnection.IsActive(125);
 				}
 			}
 
@@ -456,7 +456,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(126)]
 			public bool IsVisibleFrontBeamToGussetNrows {
 				get {
-					return ((IConnection)mConnection).IsActive(126);
+					return mConnection.IsActive(126);
 				}
 			}
 
@@ -481,7 +481,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(127)]
 			public bool IsVisibleFrontBeamToGussetSpaV {
 				get {
-					return ((IConnection)mConnection).IsActive(127);
+					return mConnection.IsActive(127);
 				}
 			}
 
@@ -502,7 +502,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(128)]
 			public bool IsVisibleFrontBeamToGussetSpaH {
 				get {
-					return ((IConnection)mConnection).IsActive(128);
+					return mConnection.IsActive(128);
 				}
 			}
 
@@ -525,7 +525,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(129)]
 			public bool IsVisibleFrontBeamToGussetLeV {
 				get {
-					return ((IConnection)mConnection).IsActive(129);
+					return mConnection.IsActive(129);
 				}
 			}
 
@@ -546,7 +546,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(130)]
 			public bool IsVisibleFrontBeamToGussetLeH {
 				get {
-					return ((IConnection)mConnection).IsActive(130);
+					return mConnection.IsActive(130);
 				}
 			}
 
@@ -594,7 +594,7 @@ namespace AISCConnectionDesignVM.Connections {
 				// Stops at the first active id, so the order of the list does not change the
 				// result.
 				foreach (var ID in IDs)
-					if (((IConnection)mConnection).IsActive(ID))
+					if (mConnection.IsActive(ID))
 						return true;
 
 				return false;
@@ -631,7 +631,7 @@ namespace AISCConnectionDesignVM.Connections {
 			[PropertyVisible(131)]
 			public bool IsVisibleFrontRightBraceBolts {
 				get {
-					return ((IConnection)mConnection).IsActive(131);
+					return mConnection.IsActive(131);
 				}
 			}
 
