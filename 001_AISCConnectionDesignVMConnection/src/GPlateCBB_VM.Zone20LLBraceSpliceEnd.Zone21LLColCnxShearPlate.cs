@@ -26,7 +26,7 @@ namespace AISCConnectionDesignVM.Connections
             /// different labels but share the BoltsGroup Html key and the same 1.25 in quantity
             /// spec.
             /// </summary>
-            [Property(IsoderPropertyId.LLBrace_Splice_Leh, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 65, Html = "BoltsGroup", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_Splice_Leh, "LABEL_SCR_000000DA", typeof(AISCStrings), OrderIndex = 65, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.25 in")]
             public Quantity LLBrace_Splice_Leh
             {
@@ -50,10 +50,10 @@ namespace AISCConnectionDesignVM.Connections
             /// always tracks the connection's current state and nothing is cached in the view
             /// model.
             /// </summary>
-            [PropertyVisible(IsoderPropertyId.LLBrace_Splice_Leh)]
-            public bool IsVisibleLLBrace_Splice_Leh { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_Splice_Leh); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_Splice_Leh)]
+            public bool IsVisibleLLBrace_Splice_Leh { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_Splice_Leh); } }
 
-            [Property(IsoderPropertyId.LLBrace_Splice_Lev, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 66, Html = "BoltsGroup", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_Splice_Lev, "LABEL_SCR_000000D9", typeof(AISCStrings), OrderIndex = 66, Html = "BoltsGroup", IsLeading = false)]
             [QuantitySpecifications("1.25 in")]
             public Quantity LLBrace_Splice_Lev
             {
@@ -69,10 +69,10 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLBrace_Splice_Lev)]
-            public bool IsVisibleLLBrace_Splice_Lev { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_Splice_Lev); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_Splice_Lev)]
+            public bool IsVisibleLLBrace_Splice_Lev { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_Splice_Lev); } }
 
-            [Property(IsoderPropertyId.LLBrace_Splice_t, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 67, Html = "splatebs", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_Splice_t, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 67, Html = "splatebs", IsLeading = false)]
             [QuantitySpecifications("0.375 in")]
             public Quantity LLBrace_Splice_t
             {
@@ -88,10 +88,10 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLBrace_Splice_t)]
-            public bool IsVisibleLLBrace_Splice_t { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_Splice_t); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_Splice_t)]
+            public bool IsVisibleLLBrace_Splice_t { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_Splice_t); } }
 
-            [Property(IsoderPropertyId.LLBrace_Splice_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 68, Html = "HoleSlotAllCodes", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_Splice_Bolts_bolt_VertSlot, "LABEL_SCR_0000016E", typeof(AISCStrings), OrderIndex = 68, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int LLBrace_Splice_Bolts_bolt_VertSlot
             {
                 get
@@ -114,7 +114,7 @@ namespace AISCConnectionDesignVM.Connections
             /// value cast to int, the same form the getter returns, and paired with its localized
             /// text.
             /// </summary>
-            [PropertyValues(IsoderPropertyId.LLBrace_Splice_Bolts_bolt_VertSlot)]
+            [PropertyValues(LowerLeftPropertyIds.LLBrace_Splice_Bolts_bolt_VertSlot)]
             public DisplayedKeyValuePair<int>[] LLBrace_Splice_Bolts_bolt_VertSlotList
             {
                 get
@@ -126,13 +126,13 @@ namespace AISCConnectionDesignVM.Connections
                     };
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLBrace_Splice_Bolts_bolt_VertSlot)]
-            public bool IsVisibleLLBrace_Splice_Bolts_bolt_VertSlot { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_Splice_Bolts_bolt_VertSlot); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_Splice_Bolts_bolt_VertSlot)]
+            public bool IsVisibleLLBrace_Splice_Bolts_bolt_VertSlot { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_Splice_Bolts_bolt_VertSlot); } }
 
             /// <summary>
             /// A plain bool with no value list. The same equality guard applies before notifying.
             /// </summary>
-            [Property(IsoderPropertyId.LLBrace_Splice_Double, "LABEL_SCR_000000CF", typeof(AISCStrings), OrderIndex = 69, Html = "splatebs", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_Splice_Double, "LABEL_SCR_000000CF", typeof(AISCStrings), OrderIndex = 69, Html = "splatebs", IsLeading = false)]
             public bool LLBrace_Splice_Double
             {
                 get
@@ -147,14 +147,14 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLBrace_Splice_Double)]
-            public bool IsVisibleLLBrace_Splice_Double { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_Splice_Double); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_Splice_Double)]
+            public bool IsVisibleLLBrace_Splice_Double { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_Splice_Double); } }
 
             /// <summary>
             /// The eccentricity's quantity spec is 0.0 in, where the other splice lengths start
             /// from nonzero values.
             /// </summary>
-            [Property(IsoderPropertyId.LLBrace_Splice_Ecc, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 70, Html = "ConnEccCBB", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_Splice_Ecc, "LABEL_SCR_00000177", typeof(AISCStrings), OrderIndex = 70, Html = "ConnEccCBB", IsLeading = false)]
             [QuantitySpecifications("0.0 in")]
             public Quantity LLBrace_Splice_Ecc
             {
@@ -170,8 +170,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLBrace_Splice_Ecc)]
-            public bool IsVisibleLLBrace_Splice_Ecc { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_Splice_Ecc); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_Splice_Ecc)]
+            public bool IsVisibleLLBrace_Splice_Ecc { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_Splice_Ecc); } }
 
             #endregion
         }
@@ -244,11 +244,11 @@ namespace AISCConnectionDesignVM.Connections
             {
                 // The array mixes named ids with raw numbers and is rebuilt on every call. Its
                 // order only decides how soon the loop can stop.
-                int[] PropertyIds = new int[]{  IsoderPropertyId.LLColCnx_ClipType,
-                                                IsoderPropertyId.LLBrace_GussetPlate_sC,
-                                                IsoderPropertyId.LLColCnx_SP_tp,
-                                                IsoderPropertyId.LLColCnx_SP_Material,
-                                                IsoderPropertyId.LLColCnx_SP_BP_bolts_bolt,
+                int[] PropertyIds = new int[]{  LowerLeftPropertyIds.LLColCnx_ClipType,
+                                                LowerLeftPropertyIds.LLBrace_GussetPlate_sC,
+                                                LowerLeftPropertyIds.LLColCnx_SP_tp,
+                                                LowerLeftPropertyIds.LLColCnx_SP_Material,
+                                                LowerLeftPropertyIds.LLColCnx_SP_BP_bolts_bolt,
                                                 704,
                                                 705,
                                                 706,
@@ -258,18 +258,18 @@ namespace AISCConnectionDesignVM.Connections
                                                 710,
                                                 711,
                                                 712,
-                                                IsoderPropertyId.LLColCnx_SP_SP_welds_Weld,
+                                                LowerLeftPropertyIds.LLColCnx_SP_SP_welds_Weld,
                                                 714,
                                                 715,
-                                                IsoderPropertyId.LLColCnx_DW_BP_welds_Weld,
+                                                LowerLeftPropertyIds.LLColCnx_DW_BP_welds_Weld,
                                                 717,
-                                                IsoderPropertyId.LLColCnx_CA_Angle,
-                                                IsoderPropertyId.LLColCnx_CA_Material,
+                                                LowerLeftPropertyIds.LLColCnx_CA_Angle,
+                                                LowerLeftPropertyIds.LLColCnx_CA_Material,
                                                 720,
                                                 721,
                                                 722,
                                                 723,
-                                                IsoderPropertyId.LLColCnx_CA_SP_bolts_bolt,
+                                                LowerLeftPropertyIds.LLColCnx_CA_SP_bolts_bolt,
                                                 725,
                                                 726,
                                                 727,
@@ -278,10 +278,10 @@ namespace AISCConnectionDesignVM.Connections
                                                 730,
                                                 731,
                                                 732,
-                                                IsoderPropertyId.LLColCnx_CA_SP_welds_Weld,
+                                                LowerLeftPropertyIds.LLColCnx_CA_SP_welds_Weld,
                                                 734,
                                                 735,
-                                                IsoderPropertyId.LLColCnx_CA_BP_bolts_bolt,
+                                                LowerLeftPropertyIds.LLColCnx_CA_BP_bolts_bolt,
                                                 737,
                                                 738,
                                                 739,
@@ -290,7 +290,7 @@ namespace AISCConnectionDesignVM.Connections
                                                 742,
                                                 743,
                                                 744,
-                                                IsoderPropertyId.LLColCnx_CA_BP_welds_Weld,
+                                                LowerLeftPropertyIds.LLColCnx_CA_BP_welds_Weld,
                                                 746,
                                                 747};
                 foreach (int PropertyId in PropertyIds)
@@ -309,7 +309,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Both material lists share this label and the MT_Structural filter, but each reads
             /// from its own factory.
             /// </summary>
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_SP_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_SP_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_SP_MaterialArticleContent(string[] Criteria)
             {
                 // A null Criteria builds the unfiltered list, one element filters by that element,
@@ -322,7 +322,7 @@ namespace AISCConnectionDesignVM.Connections
                 else
                     return mArticleFactoryLLColCnx_SP_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_SP_BP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_SP_BP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_SP_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -333,7 +333,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLLColCnx_SP_BP_bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_SP_SP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_SP_SP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_SP_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -348,7 +348,7 @@ namespace AISCConnectionDesignVM.Connections
             /// This weld list reuses the single-plate weld label while drawing from a separate
             /// factory.
             /// </summary>
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_DW_BP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_DW_BP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_DW_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -365,7 +365,7 @@ namespace AISCConnectionDesignVM.Connections
             /// The angle list draws only on sections whose shape is ST_AISC_LSL or ST_AISC_TSL, per
             /// the predicate given in the constructor.
             /// </summary>
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_CA_Angle, "LABEL_SCR_00000275", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_CA_Angle, "LABEL_SCR_00000275", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_CA_AngleArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -376,7 +376,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLLColCnx_CA_Angle.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_CA_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_CA_Material, "LABEL_SCR_00000276", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_CA_MaterialArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -387,7 +387,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLLColCnx_CA_Material.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_CA_SP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_CA_SP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_CA_SP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -398,7 +398,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLLColCnx_CA_SP_bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_CA_SP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_CA_SP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_CA_SP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -409,7 +409,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLLColCnx_CA_SP_welds_Weld.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_CA_BP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_CA_BP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_CA_BP_bolts_boltArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -420,7 +420,7 @@ namespace AISCConnectionDesignVM.Connections
                     return mArticleFactoryLLColCnx_CA_BP_bolts_bolt.CreateCollection(Criteria[0], Criteria[1]);
             }
 
-            [PropertyArticleItemsValues(IsoderPropertyId.LLColCnx_CA_BP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
+            [PropertyArticleItemsValues(LowerLeftPropertyIds.LLColCnx_CA_BP_welds_Weld, "LABEL_SCR_00000277", typeof(AISCStrings))]
             public NameImagePair[] LLColCnx_CA_BP_welds_WeldArticleContent(string[] Criteria)
             {
                 if (Criteria == null)
@@ -435,7 +435,7 @@ namespace AISCConnectionDesignVM.Connections
 
             #region Public Location Properties
 
-            [Property(IsoderPropertyId.LLColCnx_ClipType, "LABEL_SCR_0000017A", typeof(AISCStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLColCnx_ClipType, "LABEL_SCR_0000017A", typeof(AISCStrings), OrderIndex = 0, Html = "CnxType", IsLeading = false)]
             public int LLColCnx_ClipType
             {
                 get
@@ -456,7 +456,7 @@ namespace AISCConnectionDesignVM.Connections
             /// Five connector types are offered. Their keys are the enum values cast to int,
             /// matching what the getter returns.
             /// </summary>
-            [PropertyValues(IsoderPropertyId.LLColCnx_ClipType)]
+            [PropertyValues(LowerLeftPropertyIds.LLColCnx_ClipType)]
             public DisplayedKeyValuePair<int>[] LLColCnx_ClipTypeList
             {
                 get
@@ -471,14 +471,14 @@ namespace AISCConnectionDesignVM.Connections
                     };
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLColCnx_ClipType)]
-            public bool IsVisibleLLColCnx_ClipType { get { return mConnection.IsActive(IsoderPropertyId.LLColCnx_ClipType); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLColCnx_ClipType)]
+            public bool IsVisibleLLColCnx_ClipType { get { return mConnection.IsActive(LowerLeftPropertyIds.LLColCnx_ClipType); } }
 
             /// <summary>
             /// The setback carries a gusset-plate id but sits here at OrderIndex 1. It is also
             /// among the ids checked in IsAnyDataActive.
             /// </summary>
-            [Property(IsoderPropertyId.LLBrace_GussetPlate_sC, "LABEL_SCR_0000017B", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLBrace_GussetPlate_sC, "LABEL_SCR_0000017B", typeof(AISCStrings), OrderIndex = 1, Html = "Setback", IsLeading = false)]
             [QuantitySpecifications("1.5 in")]
             public Quantity LLBrace_GussetPlate_sC
             {
@@ -494,14 +494,14 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLBrace_GussetPlate_sC)]
-            public bool IsVisibleLLBrace_GussetPlate_sC { get { return mConnection.IsActive(IsoderPropertyId.LLBrace_GussetPlate_sC); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLBrace_GussetPlate_sC)]
+            public bool IsVisibleLLBrace_GussetPlate_sC { get { return mConnection.IsActive(LowerLeftPropertyIds.LLBrace_GussetPlate_sC); } }
 
             /// <summary>
             /// The single-plate thickness reuses the splice thickness label. Its quantity spec is
             /// 0.25 in, against 0.375 in for the splice plate.
             /// </summary>
-            [Property(IsoderPropertyId.LLColCnx_SP_tp, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLColCnx_SP_tp, "LABEL_SCR_0000007B", typeof(AISCStrings), OrderIndex = 2, Html = "Single_plate", IsLeading = false)]
             [QuantitySpecifications("0.25 in")]
             public Quantity LLColCnx_SP_tp
             {
@@ -517,15 +517,15 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLColCnx_SP_tp)]
-            public bool IsVisibleLLColCnx_SP_tp { get { return mConnection.IsActive(IsoderPropertyId.LLColCnx_SP_tp); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLColCnx_SP_tp)]
+            public bool IsVisibleLLColCnx_SP_tp { get { return mConnection.IsActive(LowerLeftPropertyIds.LLColCnx_SP_tp); } }
 
             /// <summary>
             /// The material is held as a catalog key string. Its pick list comes from
             /// LLColCnx_SP_MaterialArticleContent, tied to this property through the shared
             /// property id.
             /// </summary>
-            [Property(IsoderPropertyId.LLColCnx_SP_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLColCnx_SP_Material, "LABEL_SCR_0000002D", typeof(AISCStrings), OrderIndex = 3, Html = "Material", IsLeading = false)]
             public string LLColCnx_SP_Material
             {
                 get
@@ -542,14 +542,14 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLColCnx_SP_Material)]
-            public bool IsVisibleLLColCnx_SP_Material { get { return mConnection.IsActive(IsoderPropertyId.LLColCnx_SP_Material); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLColCnx_SP_Material)]
+            public bool IsVisibleLLColCnx_SP_Material { get { return mConnection.IsActive(LowerLeftPropertyIds.LLColCnx_SP_Material); } }
 
             /// <summary>
             /// The bolt is likewise a catalog key string. Its list comes from the unfiltered bolt
             /// factory through LLColCnx_SP_BP_bolts_boltArticleContent.
             /// </summary>
-            [Property(IsoderPropertyId.LLColCnx_SP_BP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
+            [Property(LowerLeftPropertyIds.LLColCnx_SP_BP_bolts_bolt, "LABEL_SCR_0000007F", typeof(AISCStrings), OrderIndex = 4, Html = "Bolt", IsLeading = false)]
             public string LLColCnx_SP_BP_bolts_bolt
             {
                 get
@@ -564,8 +564,8 @@ namespace AISCConnectionDesignVM.Connections
                     NotifyPropertiesChanged();
                 }
             }
-            [PropertyVisible(IsoderPropertyId.LLColCnx_SP_BP_bolts_bolt)]
-            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt { get { return mConnection.IsActive(IsoderPropertyId.LLColCnx_SP_BP_bolts_bolt); } }
+            [PropertyVisible(LowerLeftPropertyIds.LLColCnx_SP_BP_bolts_bolt)]
+            public bool IsVisibleLLColCnx_SP_BP_bolts_bolt { get { return mConnection.IsActive(LowerLeftPropertyIds.LLColCnx_SP_BP_bolts_bolt); } }
 
             #endregion
         }

@@ -6,7 +6,7 @@ namespace AISCConnectionDesignVM.Connections
     /// keeps it; else the id follows the zone's numbering (id = OrderIndex + the zone's offset) or its
     /// active-check list; else it is numbered on, so that no two fields of the view model share one.
     /// </summary>
-    internal static class IsoderPropertyId
+    internal static class LowerLeftPropertyIds
     {
         public const int LLColCnx_SP_SP_welds_Weld = 713;
         public const int LLColCnx_DW_BP_welds_Weld = 716;
