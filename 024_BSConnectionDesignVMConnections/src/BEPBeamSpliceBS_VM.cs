@@ -157,7 +157,7 @@ namespace BSConnectionDesignVM.Connections
 		{
 			// The zone is built inside the delegate, not when CreateRegion0 runs. It exists and
 			// joins mZones only once the region invokes the delegate.
-			Region r0 = new Region(BSStrings.LABEL_SCR_0000004B, true, new ZoneListDelegate(
+			return new Region(BSStrings.LABEL_SCR_0000004B, true, new ZoneListDelegate(
 															(ZoneList z0, IRegion Owner0, IZone Parent0) =>
 															{
 																																BEPBeamSpliceBS_VM_Zone0 zone0 = new BEPBeamSpliceBS_VM_Zone0(this.mConnection, this.mDatabase);
@@ -172,7 +172,6 @@ namespace BSConnectionDesignVM.Connections
 																																mZones.Add(zone0);
 																																z0.AddData(Owner0, Parent0, zone0);
 																															}));
-			return r0;
 		}
 		#region Create region 1
 
@@ -588,7 +587,7 @@ namespace BSConnectionDesignVM.Connections
 		#endregion
 		private IRegion CreateRegion1()
 		{
-			Region r1 = new Region(BSStrings.LABEL_SCR_0000004C, true, new ZoneListDelegate(
+			return new Region(BSStrings.LABEL_SCR_0000004C, true, new ZoneListDelegate(
 															(ZoneList z0, IRegion Owner0, IZone Parent0) =>
 															{
 																																BEPBeamSpliceBS_VM_Zone1 zone0 = new BEPBeamSpliceBS_VM_Zone1(this.mConnection, this.mDatabase);
@@ -596,7 +595,6 @@ namespace BSConnectionDesignVM.Connections
 																																mZones.Add(zone0);
 																																z0.AddData(Owner0, Parent0, zone0);
 																															}));
-			return r1;
 		}
 		#region Create region 2
 
@@ -1716,7 +1714,7 @@ namespace BSConnectionDesignVM.Connections
 		#endregion
 		private IRegion CreateRegion2()
 		{
-			Region r2 = new Region(BSStrings.LABEL_SCR_0000004D, true, new ZoneListDelegate(
+			return new Region(BSStrings.LABEL_SCR_0000004D, true, new ZoneListDelegate(
 															(ZoneList z0, IRegion Owner0, IZone Parent0) =>
 															{
 																																BEPBeamSpliceBS_VM_Zone2 zone0 = new BEPBeamSpliceBS_VM_Zone2(this.mConnection, this.mDatabase);
@@ -1724,7 +1722,6 @@ namespace BSConnectionDesignVM.Connections
 																																mZones.Add(zone0);
 																																z0.AddData(Owner0, Parent0, zone0);
 																															}));
-			return r2;
 		}
 		#endregion Create Region
 
