@@ -590,10 +590,10 @@ namespace BSConnectionDesignVM.Connections
 			return new Region(BSStrings.LABEL_SCR_0000004C, true, new ZoneListDelegate(
 															(ZoneList z0, IRegion Owner0, IZone Parent0) =>
 															{
-																																BEPBeamSpliceBS_VM_Zone1 zone0 = new BEPBeamSpliceBS_VM_Zone1(this.mConnection, this.mDatabase);
-																																zone0.DataValueChanged += PonDataValueChanged;
-																																mZones.Add(zone0);
-																																z0.AddData(Owner0, Parent0, zone0);
+																																BEPBeamSpliceBS_VM_Zone1 zone1 = new BEPBeamSpliceBS_VM_Zone1(this.mConnection, this.mDatabase);
+																																zone1.DataValueChanged += PonDataValueChanged;
+																																mZones.Add(zone1);
+																																z0.AddData(Owner0, Parent0, zone1);
 																															}));
 		}
 		#region Create region 2
@@ -1717,10 +1717,10 @@ namespace BSConnectionDesignVM.Connections
 			return new Region(BSStrings.LABEL_SCR_0000004D, true, new ZoneListDelegate(
 															(ZoneList z0, IRegion Owner0, IZone Parent0) =>
 															{
-																																BEPBeamSpliceBS_VM_Zone2 zone0 = new BEPBeamSpliceBS_VM_Zone2(this.mConnection, this.mDatabase);
-																																zone0.DataValueChanged += PonDataValueChanged;
-																																mZones.Add(zone0);
-																																z0.AddData(Owner0, Parent0, zone0);
+																																BEPBeamSpliceBS_VM_Zone2 zone2 = new BEPBeamSpliceBS_VM_Zone2(this.mConnection, this.mDatabase);
+																																zone2.DataValueChanged += PonDataValueChanged;
+																																mZones.Add(zone2);
+																																z0.AddData(Owner0, Parent0, zone2);
 																															}));
 		}
 		#endregion Create Region
