@@ -5,7 +5,7 @@ using ConnectionDesignFramework.Model;
 using ConnectionDesignFramework.Registry;
 using System.Collections.Generic;
 using System.Linq;
-using Dnv = Bentley.Structural.Units.Quantity;
+using Bentley.Structural.Units;
 using ConnectionDesignFramework.Framework;
 using SteelFrameConnectionElements;
 using SteelConnectionElements;
@@ -87,7 +87,7 @@ namespace GBConnectionDesign.Connections
             // The current property value is passed as the sample for the new quantity, so it is
             // read before being replaced.
             if (PrimaryModelJoint.Brace1 != null)
-                URBrace_Length = Dnv.FromSample(PrimaryModelJoint.Brace1.Length, URBrace_Length);
+                URBrace_Length = Quantity.FromSample(PrimaryModelJoint.Brace1.Length, URBrace_Length);
 
             if (PrimaryModelJoint.Brace2 != null)
                 ULBrace_Section = PrimaryModelJoint.Brace2.Section;
@@ -104,7 +104,7 @@ namespace GBConnectionDesign.Connections
             if (PrimaryModelJoint.Brace2 != null)
                 ULBrace_Invert = PrimaryModelJoint.Brace2.InvertedLongitudinalAxis;
             if (PrimaryModelJoint.Brace2 != null)
-                ULBrace_Length = Dnv.FromSample(PrimaryModelJoint.Brace2.Length, ULBrace_Length);
+                ULBrace_Length = Quantity.FromSample(PrimaryModelJoint.Brace2.Length, ULBrace_Length);
 
             if (PrimaryModelJoint.Brace3 != null)
                 LLBrace_Section = PrimaryModelJoint.Brace3.Section;
@@ -121,7 +121,7 @@ namespace GBConnectionDesign.Connections
             if (PrimaryModelJoint.Brace3 != null)
                 LLBrace_Invert = PrimaryModelJoint.Brace3.InvertedLongitudinalAxis;
             if (PrimaryModelJoint.Brace3 != null)
-                LLBrace_Length = Dnv.FromSample(PrimaryModelJoint.Brace3.Length, LLBrace_Length);
+                LLBrace_Length = Quantity.FromSample(PrimaryModelJoint.Brace3.Length, LLBrace_Length);
 
             if (PrimaryModelJoint.Brace4 != null)
                 LRBrace_Section = PrimaryModelJoint.Brace4.Section;
@@ -138,21 +138,21 @@ namespace GBConnectionDesign.Connections
             if (PrimaryModelJoint.Brace4 != null)
                 LRBrace_Invert = PrimaryModelJoint.Brace4.InvertedLongitudinalAxis;
             if (PrimaryModelJoint.Brace4 != null)
-                LRBrace_Length = Dnv.FromSample(PrimaryModelJoint.Brace4.Length, LRBrace_Length);
+                LRBrace_Length = Quantity.FromSample(PrimaryModelJoint.Brace4.Length, LRBrace_Length);
 
             // Setbacks are copied after all other member data, under the same null checks.
             if (PrimaryModelJoint.RightBeam != null)
-                RightBeam_s = Dnv.FromSample(PrimaryModelJoint.RightBeam.SetBack, RightBeam_s);
+                RightBeam_s = Quantity.FromSample(PrimaryModelJoint.RightBeam.SetBack, RightBeam_s);
             if (PrimaryModelJoint.LeftBeam != null)
-                LeftBeam_s = Dnv.FromSample(PrimaryModelJoint.LeftBeam.SetBack, LeftBeam_s);
+                LeftBeam_s = Quantity.FromSample(PrimaryModelJoint.LeftBeam.SetBack, LeftBeam_s);
             if (PrimaryModelJoint.Brace1 != null)
-                URBrace_s = Dnv.FromSample(PrimaryModelJoint.Brace1.SetBack, URBrace_s);
+                URBrace_s = Quantity.FromSample(PrimaryModelJoint.Brace1.SetBack, URBrace_s);
             if (PrimaryModelJoint.Brace2 != null)
-                ULBrace_s = Dnv.FromSample(PrimaryModelJoint.Brace2.SetBack, ULBrace_s);
+                ULBrace_s = Quantity.FromSample(PrimaryModelJoint.Brace2.SetBack, ULBrace_s);
             if (PrimaryModelJoint.Brace3 != null)
-                LLBrace_s = Dnv.FromSample(PrimaryModelJoint.Brace3.SetBack, LLBrace_s);
+                LLBrace_s = Quantity.FromSample(PrimaryModelJoint.Brace3.SetBack, LLBrace_s);
             if (PrimaryModelJoint.Brace4 != null)
-                LRBrace_s = Dnv.FromSample(PrimaryModelJoint.Brace4.SetBack, LRBrace_s);
+                LRBrace_s = Quantity.FromSample(PrimaryModelJoint.Brace4.SetBack, LRBrace_s);
 
         }
         /// <summary>
@@ -862,7 +862,7 @@ namespace GBConnectionDesign.Connections
         /// The right beam coped     dc1.
         /// </value>
         [Descriptor]
-        public Dnv RightBeam_Coped_dc1 { get; set; }
+        public Quantity RightBeam_Coped_dc1 { get; set; }
 
         /// <summary>
         /// Length of a coped beam.
@@ -872,7 +872,7 @@ namespace GBConnectionDesign.Connections
         /// The right beam coped     ct.
         /// </value>
         [Descriptor]
-        public Dnv RightBeam_Coped_ct { get; set; }
+        public Quantity RightBeam_Coped_ct { get; set; }
 
 
         /// <summary>
@@ -883,7 +883,7 @@ namespace GBConnectionDesign.Connections
         /// The right beam coped     dc2.
         /// </value>
         [Descriptor]
-        public Dnv RightBeam_Coped_dc2 { get; set; }
+        public Quantity RightBeam_Coped_dc2 { get; set; }
         /// <summary>
         /// Width of a coped beam.
         /// All -> NoW
@@ -892,7 +892,7 @@ namespace GBConnectionDesign.Connections
         /// The right beam coped     CB.
         /// </value>
         [Descriptor]
-        public Dnv RightBeam_Coped_cb { get; set; }
+        public Quantity RightBeam_Coped_cb { get; set; }
 
         /// <summary>
         /// Section of the Left beam
@@ -928,7 +928,7 @@ namespace GBConnectionDesign.Connections
         /// The left beam coped     dc1.
         /// </value>
         [Descriptor]
-        public Dnv LeftBeam_Coped_dc1 { get; set; }
+        public Quantity LeftBeam_Coped_dc1 { get; set; }
         /// <summary>
         /// Length of a coped beam.
         /// All -> NoW
@@ -937,7 +937,7 @@ namespace GBConnectionDesign.Connections
         /// The left beam coped     ct.
         /// </value>
         [Descriptor]
-        public Dnv LeftBeam_Coped_ct { get; set; }
+        public Quantity LeftBeam_Coped_ct { get; set; }
 
         /// <summary>
         /// Height of a coped bottom flange or if it is not a coped beam for a copedWeb.
@@ -947,7 +947,7 @@ namespace GBConnectionDesign.Connections
         /// The left beam coped     dc2.
         /// </value>
         [Descriptor]
-        public Dnv LeftBeam_Coped_dc2 { get; set; }
+        public Quantity LeftBeam_Coped_dc2 { get; set; }
         /// <summary>
         /// Width of a coped beam.
         /// All -> NoW
@@ -956,7 +956,7 @@ namespace GBConnectionDesign.Connections
         /// The left beam coped     CB.
         /// </value>
         [Descriptor]
-        public Dnv LeftBeam_Coped_cb { get; set; }
+        public Quantity LeftBeam_Coped_cb { get; set; }
 
         /// <summary>
         /// Section of  the upper right brace
@@ -1035,7 +1035,7 @@ namespace GBConnectionDesign.Connections
         /// The upper right brace dv.
         /// </value>
         [Descriptor]
-        public Dnv URBrace_dV { get; set; }
+        public Quantity URBrace_dV { get; set; }
 
         /// <summary>
         /// Length of the upper right brace
@@ -1044,7 +1044,7 @@ namespace GBConnectionDesign.Connections
         /// The upper right brace length.
         /// </value>
         [Descriptor]
-        public Dnv URBrace_Length { get; set; }
+        public Quantity URBrace_Length { get; set; }
 
         /// <summary>
         /// Gets or sets the UR Brace Working Point in X.
@@ -1053,7 +1053,7 @@ namespace GBConnectionDesign.Connections
         /// The ur brace wp x.
         /// </value>
         [Descriptor]
-        public Dnv URBrace_WP_x { get; set; }
+        public Quantity URBrace_WP_x { get; set; }
 
         /// <summary>
         /// Gets or sets the UR Brace Working Point in y.
@@ -1062,7 +1062,7 @@ namespace GBConnectionDesign.Connections
         /// The ur brace wp y.
         /// </value>
         [Descriptor]
-        public Dnv URBrace_WP_y { get; set; }
+        public Quantity URBrace_WP_y { get; set; }
 
         /// <summary>
         /// Gusset plate extends to the right of the neutral axis of the column.
@@ -1071,7 +1071,7 @@ namespace GBConnectionDesign.Connections
         /// The ur brace gusset plate le.
         /// </value>
         [Descriptor]
-        public Dnv URBrace_GussetPlate_Le { get; set; }
+        public Quantity URBrace_GussetPlate_Le { get; set; }
 
         /// <summary>
         /// Gusset plate extends to the left of the neutral axis of the column.
@@ -1080,7 +1080,7 @@ namespace GBConnectionDesign.Connections
         /// The ur brace gusset plate le s.
         /// </value>
         [Descriptor]
-        public Dnv URBrace_GussetPlate_LeS { get; set; }
+        public Quantity URBrace_GussetPlate_LeS { get; set; }
         #endregion
 
 
