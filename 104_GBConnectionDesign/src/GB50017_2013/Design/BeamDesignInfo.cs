@@ -1,7 +1,6 @@
 using MathExtensions;
 using SteelFrameConnectionElements;
 using ConnectionDesignFramework.Database;
-using SFGb = ConnectionDesignFramework.Database;
 
 namespace GBConnectionDesign.GB50017_2013.Design
 {
@@ -255,7 +254,7 @@ namespace GBConnectionDesign.GB50017_2013.Design
         /// <summary>
         /// Section shape is copied from the section properties, not the dimensions.
         /// </summary>
-        public SFGb.SectionShapes Shape { get; private set; }
+        public SectionShapes Shape { get; private set; }
 
         /// <summary>
         ///     Beam yield strength

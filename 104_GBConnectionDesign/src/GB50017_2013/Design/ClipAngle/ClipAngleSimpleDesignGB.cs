@@ -1,6 +1,5 @@
 using ConnectionDesignFramework;
 using ConnectionDesignFramework.Database;
-using SupportDesingInfo = GBConnectionDesign.GB50017_2013.Design.ClipAngle.SupportDesignInfo;
 using ConnectionDesignFramework.Design;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Optimization;

@@ -1,5 +1,4 @@
 using ConnectionDesignFramework.Database;
-using SupportDesingInfo = GBConnectionDesign.GB50017_2013.Design.ClipAngle.SupportDesignInfo;
 using SteelFrameConnectionElements.Design;
 using SteelFrameConnectionElements;
 
