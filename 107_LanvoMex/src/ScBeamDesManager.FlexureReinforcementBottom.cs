@@ -423,7 +423,7 @@ namespace LanvoMex
                                         // the method returns at once instead of moving on to
                                         // larger diameters. A preferred diameter of 0 turns this
                                         // off.
-                                        if (Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, (int)0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false))
+                                        if (Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, 0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false))
                                         {
                                             ZGetBarMarkOtptAry = ZBarMarkFinalAry;
                                             goto GetBarMarkOtpt;
@@ -433,7 +433,7 @@ namespace LanvoMex
                                     {
                                         // The same early return applies when the preferred
                                         // diameter fails the maximum-spacing check.
-                                        if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, (int)0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
+                                        if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, 0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
                                             continue;
                                         ZGetBarMarkOtptAry = ZBarMarkFinalAry;
                                         goto GetBarMarkOtpt;
@@ -443,7 +443,7 @@ namespace LanvoMex
                                 {
                                     // The same early return applies when the preferred diameter
                                     // fails the minimum-spacing check.
-                                    if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, (int)0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
+                                    if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, 0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
                                         continue;
                                     ZGetBarMarkOtptAry = ZBarMarkFinalAry;
                                     goto GetBarMarkOtpt;
@@ -504,7 +504,7 @@ namespace LanvoMex
                                             {
                                                 // Layer one stops early in the same way when the
                                                 // preferred diameter fails a spacing check.
-                                                if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, (int)0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
+                                                if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, 0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
                                                     continue;
                                                 ZGetBarMarkOtptAry = ZBarMarkFinalAry;
                                                 goto GetBarMarkOtpt;
@@ -512,7 +512,7 @@ namespace LanvoMex
                                         }
                                         else
                                         {
-                                            if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, (int)0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
+                                            if (!(Operators.ConditionalCompareObjectNotEqual(zDiaFromHch, 0, false) && Operators.ConditionalCompareObjectEqual(zDiaFromHch, ZGrw["BarDia"], false)))
                                                 continue;
                                             ZGetBarMarkOtptAry = ZBarMarkFinalAry;
                                             goto GetBarMarkOtpt;
