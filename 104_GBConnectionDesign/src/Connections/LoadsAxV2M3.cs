@@ -90,11 +90,11 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsAxV2M3Record record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].Axial = record.Axial;
-                    target[num].V2 = record.V2;
-                    target[num].M33 = record.M33;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].Axial = record.Axial;
+                    target[row].V2 = record.V2;
+                    target[row].M33 = record.M33;
                 }
             }
         }

@@ -114,13 +114,13 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsAxV2V3M2M3Record record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].ColAxial = record.ColAxial;
-                    target[num].ColV2 = record.ColV2;
-                    target[num].ColV3 = record.ColV3;
-                    target[num].ColM22 = record.ColM22;
-                    target[num].ColM33 = record.ColM33;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].ColAxial = record.ColAxial;
+                    target[row].ColV2 = record.ColV2;
+                    target[row].ColV3 = record.ColV3;
+                    target[row].ColM22 = record.ColM22;
+                    target[row].ColM33 = record.ColM33;
                 }
             }
         }

@@ -138,15 +138,15 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsCAxCV2CV3CM2CM3BrAx1BrAx2Record record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].ColAxial = record.ColAxial;
-                    target[num].ColV2 = record.ColV2;
-                    target[num].ColV3 = record.ColV3;
-                    target[num].ColM22 = record.ColM22;
-                    target[num].ColM33 = record.ColM33;
-                    target[num].Brace1Axial = record.Brace1Axial;
-                    target[num].Brace2Axial = record.Brace2Axial;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].ColAxial = record.ColAxial;
+                    target[row].ColV2 = record.ColV2;
+                    target[row].ColV3 = record.ColV3;
+                    target[row].ColM22 = record.ColM22;
+                    target[row].ColM33 = record.ColM33;
+                    target[row].Brace1Axial = record.Brace1Axial;
+                    target[row].Brace2Axial = record.Brace2Axial;
                 }
             }
         }

@@ -198,20 +198,20 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsCBBRecord record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].Axial = record.Axial;
-                    target[num].V2 = record.V2;
-                    target[num].M33 = record.M33;
-                    target[num].LeftBeamAxial = record.LeftBeamAxial;
-                    target[num].LeftBeamV2 = record.LeftBeamV2;
-                    target[num].LeftBeamM3 = record.LeftBeamM3;
-                    target[num].ColAxial = record.ColAxial;
-                    target[num].ColV2 = record.ColV2;
-                    target[num].Brace1Axial = record.Brace1Axial;
-                    target[num].Brace2Axial = record.Brace2Axial;
-                    target[num].Brace3Axial = record.Brace3Axial;
-                    target[num].Brace4Axial = record.Brace4Axial;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].Axial = record.Axial;
+                    target[row].V2 = record.V2;
+                    target[row].M33 = record.M33;
+                    target[row].LeftBeamAxial = record.LeftBeamAxial;
+                    target[row].LeftBeamV2 = record.LeftBeamV2;
+                    target[row].LeftBeamM3 = record.LeftBeamM3;
+                    target[row].ColAxial = record.ColAxial;
+                    target[row].ColV2 = record.ColV2;
+                    target[row].Brace1Axial = record.Brace1Axial;
+                    target[row].Brace2Axial = record.Brace2Axial;
+                    target[row].Brace3Axial = record.Brace3Axial;
+                    target[row].Brace4Axial = record.Brace4Axial;
                 }
             }
         }

@@ -90,11 +90,11 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsCM3M2AxRecord record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].Axial = record.Axial;
-                    target[num].M33 = record.M33;
-                    target[num].M22 = record.M22;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].Axial = record.Axial;
+                    target[row].M33 = record.M33;
+                    target[row].M22 = record.M22;
                 }
             }
         }

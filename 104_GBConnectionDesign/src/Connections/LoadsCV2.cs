@@ -66,9 +66,9 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsCV2Record record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].V2 = record.V2;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].V2 = record.V2;
                 }
             }
         }

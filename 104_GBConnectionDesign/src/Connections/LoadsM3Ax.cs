@@ -78,10 +78,10 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsM3AxRecord record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].Axial = record.Axial;
-                    target[num].M33 = record.M33;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].Axial = record.Axial;
+                    target[row].M33 = record.M33;
                 }
             }
         }

@@ -138,15 +138,15 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsStiffenerERecord record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].Axial = record.Axial;
-                    target[num].V2 = record.V2;
-                    target[num].M33 = record.M33;
-                    target[num].LeftBeamAxial = record.LeftBeamAxial;
-                    target[num].LeftBeamM3 = record.LeftBeamM3;
-                    target[num].ColAxial = record.ColAxial;
-                    target[num].ColV2 = record.ColV2;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].Axial = record.Axial;
+                    target[row].V2 = record.V2;
+                    target[row].M33 = record.M33;
+                    target[row].LeftBeamAxial = record.LeftBeamAxial;
+                    target[row].LeftBeamM3 = record.LeftBeamM3;
+                    target[row].ColAxial = record.ColAxial;
+                    target[row].ColV2 = record.ColV2;
                 }
             }
         }

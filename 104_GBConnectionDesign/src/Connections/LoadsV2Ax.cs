@@ -78,10 +78,10 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsV2AxRecord record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].Axial = record.Axial;
-                    target[num].V2 = record.V2;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].Axial = record.Axial;
+                    target[row].V2 = record.V2;
                 }
             }
         }

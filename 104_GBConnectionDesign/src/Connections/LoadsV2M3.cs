@@ -78,10 +78,10 @@ namespace GBConnectionDesign.Connections
                 target.Clear();
                 foreach (LoadsV2M3Record record in this)
                 {
-                    int num = target.Append();
-                    target[num].Description = record.Description;
-                    target[num].V2 = record.V2;
-                    target[num].M33 = record.M33;
+                    int row = target.Append();
+                    target[row].Description = record.Description;
+                    target[row].V2 = record.V2;
+                    target[row].M33 = record.M33;
                 }
             }
         }

@@ -121,11 +121,11 @@ namespace GBConnectionDesign.Connections
                     while (enumerator.MoveNext())
                     {
                         ILoadsV2M3AxRecord iLoadsV2M3AxRecord = (ILoadsV2M3AxRecord)enumerator.Current;
-                        int num = target.Append();
-                        target[num].Description = iLoadsV2M3AxRecord.Description;
-                        target[num].Axial = iLoadsV2M3AxRecord.Axial;
-                        target[num].V2 = iLoadsV2M3AxRecord.V2;
-                        target[num].M33 = iLoadsV2M3AxRecord.M33;
+                        int row = target.Append();
+                        target[row].Description = iLoadsV2M3AxRecord.Description;
+                        target[row].Axial = iLoadsV2M3AxRecord.Axial;
+                        target[row].V2 = iLoadsV2M3AxRecord.V2;
+                        target[row].M33 = iLoadsV2M3AxRecord.M33;
                     }
                 }
                 finally

@@ -311,18 +311,18 @@ namespace GBConnectionDesign.GB50017_2013.Design
         {
             // Hollow sections always count one connector. Other shapes count two when
             // DoubleConnector is set.
-            int num = 1;
+            int connectorCount = 1;
             switch (this.m_braceGeometricInfo.Shape)
             {
                 case SectionShapes.Pipe:
                 case SectionShapes.Rectangular:
-                    num = 1;
+                    connectorCount = 1;
                     break;
                 default:
-                    num = ((TConnector)this.m_connector).DoubleConnector ? 2 : 1;
+                    connectorCount = ((TConnector)this.m_connector).DoubleConnector ? 2 : 1;
                     break;
             }
-            return num;
+            return connectorCount;
         }
 
         protected bool IsBlockShearCalculationApplicableForBrace()
@@ -449,18 +449,18 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         private double? GetTeeFlangeShearRupture()
         {
-            double num;
+            double thickness;
             // A built-up tee uses the tab plate thickness and a rolled tee uses its stem
             // thickness.
             if (this.m_braceGeometricInfo.TeeConnectorType == EndTeeConnectorType.BuiltUp)
             {
-                num = this.m_tabPlateThickness;
+                thickness = this.m_tabPlateThickness;
             }
             else
             {
-                num = this.m_braceGeometricInfo.TeeConnectorSectionStemThickness.Value;
+                thickness = this.m_braceGeometricInfo.TeeConnectorSectionStemThickness.Value;
             }
-            return new double?(this.m_designCode.ShearRupture(this.m_braceGeometricInfo.fun, num, this.m_braceGeometricInfo.MemberConnectedLength, 2));
+            return new double?(this.m_designCode.ShearRupture(this.m_braceGeometricInfo.fun, thickness, this.m_braceGeometricInfo.MemberConnectedLength, 2));
         }
 
         private double? GetHSSConnectorBoltCapacity()
