@@ -70,7 +70,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
         {
             // The factor scales the finished modulus, so TimesFactor = 2 doubles the example
             // below.
-            var Result = TimesFactor * (3.141592653589793 * Math.Pow(D, 3) / 32 * (1 - Math.Pow(d_in / D, 4)));
+            var Result = TimesFactor * (Math.PI * Math.Pow(D, 3) / 32 * (1 - Math.Pow(d_in / D, 4)));
             if (IsLogginActive())
             {
                 WriteToLog(TimesFactor, D, d_in,Result);
@@ -92,7 +92,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
             // Computes π·D³/32·(1 − (d_in/D)⁴). Example: D = 100, d_in = 80 gives 98174.8 · (1 −
             // 0.4096) ≈ 57962. d_in = 0 gives the solid value π·D³/32, and d_in = D gives 0. D = 0
             // gives NaN. The literal equals Math.PI.
-            var Result = 3.141592653589793 * Math.Pow(D, 3) / 32 * (1 - Math.Pow(d_in / D, 4));
+            var Result = Math.PI * Math.Pow(D, 3) / 32 * (1 - Math.Pow(d_in / D, 4));
             if (IsLogginActive())
             {
                 WriteToLog(1, D, d_in, Result);

@@ -37,7 +37,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 		{
 		// Weld length is the full circumference of the tube, π·D. Example: D 219 mm gives about
 		// 688 mm, and a factor scales the whole circumference.
-		double L = TimesFactor*(3.141592653589793*D);
+		double L = TimesFactor*(System.Math.PI*D);
 			if (IsLogginActive())
 			{
 				WriteToLog(TimesFactor, D, L);
@@ -52,7 +52,7 @@ namespace GBConnectionDesign.GB50017_2013.Equations
 		public static double Calc(double D)
 		{
 		// The literal is the same double as Math.PI, so results match either way.
-		double L = 3.141592653589793*D;
+		double L = System.Math.PI*D;
 			if (IsLogginActive())
 			{
 				WriteToLog(1.0, D, L);
