@@ -1748,14 +1748,14 @@ namespace LanvoMex
             {
                 // Circle of diameter D, area πD²/4, e.g. D 500 gives about 196350.
                 v = 0.7853981633974483d * Math.Pow(D, 2d);
-                p = 3.141592653589793d * D;
+                p = Math.PI * D;
             }
             else if (iShapeID == 14)
             {
                 // A straight-sided section with semicircular ends: a (D - B) by B rectangle plus a
                 // full circle of diameter B. For example, D 600 and B 300 give 90000 + 70686 =
                 // 160686, with perimeter 600 + 942.5 = 1542.5. D is expected to be at least B.
-                v = (D - B) * B + 3.141592653589793d * Math.Pow(B, 2d) / 4d;
+                v = (D - B) * B + Math.PI * Math.Pow(B, 2d) / 4d;
                 p = 2d * (D - B) + 6.283185307179586d * B / 2d;
             }
             else if (iShapeID == 17)
