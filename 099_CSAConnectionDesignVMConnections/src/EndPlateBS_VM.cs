@@ -68,16 +68,16 @@ namespace CSAConnectionDesignVM.Connections
         {
             // The connection is read and written through IConnection. Name and Optimize are not
             // shown in any zone, so they are set directly on the connection.
-            get { return ((IConnection)mConnection).Name; }
-            set { ((IConnection)mConnection).Name = value; }
+            get { return mConnection.Name; }
+            set { mConnection.Name = value; }
         }
         /// <summary>
         /// Optimize
         /// </summary>
         public bool Optimize
         {
-            get { return ((IConnection)mConnection).Optimize; }
-            set { ((IConnection)mConnection).Optimize = value; }
+            get { return mConnection.Optimize; }
+            set { mConnection.Optimize = value; }
         }
         /// <summary>
         /// The group bounds line up with the OrderIndex values below: Loads is at 0, and

@@ -54,7 +54,7 @@ namespace CSAConnectionDesignVM.Connections
                 // The number passed to IsActive must equal the id in this property's Property and
                 // PropertyVisible attributes (182 here). A mismatch would show or hide the field
                 // based on another input's state.
-                get { return ((IConnection)mConnection).IsActive(182); }
+                get { return mConnection.IsActive(182); }
             }
 
             /// <summary>
@@ -77,7 +77,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(183)]
             public bool IsVisibleLColCnx_CA_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(183); }
+                get { return mConnection.IsActive(183); }
             }
 
             /// <summary>
@@ -104,7 +104,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(184)]
             public bool IsVisibleLColCnx_CA_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(184); }
+                get { return mConnection.IsActive(184); }
             }
 
             /// <summary>
@@ -127,7 +127,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(185)]
             public bool IsVisibleLColCnx_CA_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(185); }
+                get { return mConnection.IsActive(185); }
             }
 
             /// <summary>
@@ -150,7 +150,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(186)]
             public bool IsVisibleLColCnx_CA_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(186); }
+                get { return mConnection.IsActive(186); }
             }
 
             /// <summary>
@@ -173,7 +173,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(187)]
             public bool IsVisibleLColCnx_CA_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(187); }
+                get { return mConnection.IsActive(187); }
             }
 
             /// <summary>
@@ -197,7 +197,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(188)]
             public bool IsVisibleLColCnx_CA_BP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(188); }
+                get { return mConnection.IsActive(188); }
             }
 
             /// <summary>
@@ -222,7 +222,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(189)]
             public bool IsVisibleLColCnx_CA_BP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(189); }
+                get { return mConnection.IsActive(189); }
             }
 
             /// <summary>
@@ -248,7 +248,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(190)]
             public bool IsVisibleLColCnx_CA_SP_L
             {
-                get { return ((IConnection)mConnection).IsActive(190); }
+                get { return mConnection.IsActive(190); }
             }
 
             #endregion Gusset Plate Connection to Column
@@ -273,7 +273,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(191)]
             public bool IsVisibleLColCnx_SP_tp
             {
-                get { return ((IConnection)mConnection).IsActive(191); }
+                get { return mConnection.IsActive(191); }
             }
 
             /// <summary>
@@ -296,7 +296,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(192)]
             public bool IsVisibleLColCnx_SP_Material
             {
-                get { return ((IConnection)mConnection).IsActive(192); }
+                get { return mConnection.IsActive(192); }
             }
 
             /// <summary>
@@ -319,7 +319,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(193)]
             public bool IsVisibleLColCnx_SP_BP_bolts_bolt
             {
-                get { return ((IConnection)mConnection).IsActive(193); }
+                get { return mConnection.IsActive(193); }
             }
 
             /// <summary>
@@ -365,7 +365,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(194)]
             public bool IsVisibleLColCnx_SP_BP_bolts_bolt_HT
             {
-                get { return ((IConnection)mConnection).IsActive(194); }
+                get { return mConnection.IsActive(194); }
             }
 
             /// <summary>
@@ -406,7 +406,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(195)]
             public bool IsVisibleLColCnx_SP_BP_bolts_bolt_VertSlot
             {
-                get { return ((IConnection)mConnection).IsActive(195); }
+                get { return mConnection.IsActive(195); }
             }
 
             /// <summary>
@@ -429,7 +429,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(196)]
             public bool IsVisibleLColCnx_SP_BP_bolts_nrow
             {
-                get { return ((IConnection)mConnection).IsActive(196); }
+                get { return mConnection.IsActive(196); }
             }
 
             /// <summary>
@@ -450,7 +450,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(197)]
             public bool IsVisibleLColCnx_SP_BP_bolts_ncol
             {
-                get { return ((IConnection)mConnection).IsActive(197); }
+                get { return mConnection.IsActive(197); }
             }
 
             /// <summary>
@@ -473,7 +473,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(198)]
             public bool IsVisibleLColCnx_SP_BP_bolts_spaH
             {
-                get { return ((IConnection)mConnection).IsActive(198); }
+                get { return mConnection.IsActive(198); }
             }
 
             /// <summary>
@@ -496,7 +496,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(199)]
             public bool IsVisibleLColCnx_SP_BP_bolts_spaV
             {
-                get { return ((IConnection)mConnection).IsActive(199); }
+                get { return mConnection.IsActive(199); }
             }
 
             /// <summary>
@@ -521,7 +521,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(200)]
             public bool IsVisibleLColCnx_SP_BP_Lev
             {
-                get { return ((IConnection)mConnection).IsActive(200); }
+                get { return mConnection.IsActive(200); }
             }
 
             /// <summary>
@@ -544,7 +544,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(201)]
             public bool IsVisibleLColCnx_SP_BP_Leh
             {
-                get { return ((IConnection)mConnection).IsActive(201); }
+                get { return mConnection.IsActive(201); }
             }
 
             /// <summary>
@@ -570,7 +570,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(202)]
             public bool IsVisibleLColCnx_SP_a
             {
-                get { return ((IConnection)mConnection).IsActive(202); }
+                get { return mConnection.IsActive(202); }
             }
             #endregion Bolts
             #region Shear Plate Column
@@ -592,7 +592,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(203)]
             public bool IsVisibleLColCnx_SP_SP_welds_Weld
             {
-                get { return ((IConnection)mConnection).IsActive(203); }
+                get { return mConnection.IsActive(203); }
             }
 
             /// <summary>
@@ -615,7 +615,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(204)]
             public bool IsVisibleLColCnx_SP_SP_welds_Weld_Size
             {
-                get { return ((IConnection)mConnection).IsActive(204); }
+                get { return mConnection.IsActive(204); }
             }
             #endregion Shear Plate Column
             #region MinorAxisEccentricity
@@ -641,7 +641,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(205)]
             public bool IsVisibleLColCnx_SP_Eccentricity
             {
-                get { return ((IConnection)mConnection).IsActive(205); }
+                get { return mConnection.IsActive(205); }
             }
             #endregion MinorAxisEccentricity
             #region Beam Detail at Connection
@@ -688,7 +688,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(206)]
             public bool IsVisibleLeftColumnBEPlateType
             {
-                get { return ((IConnection)mConnection).IsActive(206); }
+                get { return mConnection.IsActive(206); }
             }
 
             /// <summary>
@@ -711,7 +711,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(207)]
             public bool IsVisibleLeftColumnEndplateMaterial
             {
-                get { return ((IConnection)mConnection).IsActive(207); }
+                get { return mConnection.IsActive(207); }
             }
 
             /// <summary>
@@ -736,7 +736,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(208)]
             public bool IsVisibleLeftColumnTp
             {
-                get { return ((IConnection)mConnection).IsActive(208); }
+                get { return mConnection.IsActive(208); }
             }
 
             /// <summary>
@@ -761,7 +761,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(209)]
             public bool IsVisibleLeftColumnFlushExtensionDistance
             {
-                get { return ((IConnection)mConnection).IsActive(209); }
+                get { return mConnection.IsActive(209); }
             }
             #endregion Beam Detail at Connection
         }  // Close class

@@ -37,7 +37,7 @@ namespace CSAConnectionDesignVM.Connections
             /// flag with the field.
             /// </summary>
             [PropertyVisible(349U)]
-            public bool IsVisibleURBeamCnx_SP_BP_bolts_spaV => ((IConnection)mConnection).IsActive(349U);
+            public bool IsVisibleURBeamCnx_SP_BP_bolts_spaV => mConnection.IsActive(349U);
 
             /// <summary>
             /// OrderIndex 11 to 16 fall inside the 2–16 range of the second PropertyGroup on this
@@ -68,7 +68,7 @@ namespace CSAConnectionDesignVM.Connections
             /// editor to link them.
             /// </summary>
             [PropertyVisible(350U)]
-            public bool IsVisibleURBeamCnx_SP_BP_Lev => ((IConnection)mConnection).IsActive(350U);
+            public bool IsVisibleURBeamCnx_SP_BP_Lev => mConnection.IsActive(350U);
 
             [Property(351U, "LABEL_SER_00000062", typeof(CSAStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -84,7 +84,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(351U)]
-            public bool IsVisibleURBeamCnx_SP_BP_Leh => ((IConnection)mConnection).IsActive(351U);
+            public bool IsVisibleURBeamCnx_SP_BP_Leh => mConnection.IsActive(351U);
 
             [Property(352U, "LABEL_DEP_00000152", typeof(CSAStrings), OrderIndex = 13, Html = "ShearPlateCSA", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -100,7 +100,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(352U)]
-            public bool IsVisibleURBeamCnx_SP_a => ((IConnection)mConnection).IsActive(352U);
+            public bool IsVisibleURBeamCnx_SP_a => mConnection.IsActive(352U);
 
             /// <summary>
             /// The weld is held as a plain string and passed through unchanged. No check is made
@@ -119,7 +119,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(353U)]
-            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld => ((IConnection)mConnection).IsActive(353U);
+            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld => mConnection.IsActive(353U);
 
             [Property(354U, "LABEL_DEP_00000158", typeof(CSAStrings), OrderIndex = 15, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -135,7 +135,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(354U)]
-            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(354U);
+            public bool IsVisibleURBeamCnx_SP_SP_welds_Weld_Size => mConnection.IsActive(354U);
 
             /// <summary>
             /// This shares its label with the connection angle eccentricity further down. The group
@@ -155,7 +155,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(355U)]
-            public bool IsVisibleURBeamCnx_SP_Eccentricity => ((IConnection)mConnection).IsActive(355U);
+            public bool IsVisibleURBeamCnx_SP_Eccentricity => mConnection.IsActive(355U);
             #endregion
 
             #region _URBeamCnx_DW_GroupName
@@ -178,7 +178,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(356U)]
-            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld => ((IConnection)mConnection).IsActive(356U);
+            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld => mConnection.IsActive(356U);
 
             [Property(357U, "LABEL_DEP_0000016A", typeof(CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -194,7 +194,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(357U)]
-            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld_Size => ((IConnection)mConnection).IsActive(357U);
+            public bool IsVisibleURBeamCnx_DW_BP_welds_Weld_Size => mConnection.IsActive(357U);
             #endregion
 
             #region _URBeamCnx_CA_GroupName
@@ -216,7 +216,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(358U)]
-            public bool IsVisibleURBeamCnx_CA_Angle => ((IConnection)mConnection).IsActive(358U);
+            public bool IsVisibleURBeamCnx_CA_Angle => mConnection.IsActive(358U);
 
             [Property(359U, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 20, Html = "MaterialCSA", IsLeading = false)]
             public string URBeamCnx_CA_Material
@@ -231,7 +231,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(359U)]
-            public bool IsVisibleURBeamCnx_CA_Material => ((IConnection)mConnection).IsActive(359U);
+            public bool IsVisibleURBeamCnx_CA_Material => mConnection.IsActive(359U);
 
             [Property(360U, "LABEL_SER_00000065", typeof(CSAStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
             public bool URBeamCnx_CA_LongSideOnSupport
@@ -246,7 +246,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(360U)]
-            public bool IsVisibleURBeamCnx_CA_LongSideOnSupport => ((IConnection)mConnection).IsActive(360U);
+            public bool IsVisibleURBeamCnx_CA_LongSideOnSupport => mConnection.IsActive(360U);
 
             [Property(361U, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)]
             [QuantitySpecifications("0.0 mm")]
@@ -262,7 +262,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(361U)]
-            public bool IsVisibleURBeamCnx_CA_Eccentricity => ((IConnection)mConnection).IsActive(361U);
+            public bool IsVisibleURBeamCnx_CA_Eccentricity => mConnection.IsActive(361U);
 
             /// <summary>
             /// This is OrderIndex 23, the first field under the 23–35 heading. The angle's
@@ -297,7 +297,7 @@ namespace CSAConnectionDesignVM.Connections
             };
 
             [PropertyVisible(362U)]
-            public bool IsVisibleURBeamCnx_CA_WeldedToSupport => ((IConnection)mConnection).IsActive(362U);
+            public bool IsVisibleURBeamCnx_CA_WeldedToSupport => mConnection.IsActive(362U);
 
             /// <summary>
             /// The gage uses the same BoltsGroupAS help page as the other bolt-group spacing
@@ -317,7 +317,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(363U)]
-            public bool IsVisibleURBeamCnx_CA_Gage => ((IConnection)mConnection).IsActive(363U);
+            public bool IsVisibleURBeamCnx_CA_Gage => mConnection.IsActive(363U);
 
             [Property(364U, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 25, Html = "BoltsCSA", IsLeading = false)]
             public string URBeamCnx_CA_SP_bolts_bolt
@@ -332,7 +332,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(364U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt => ((IConnection)mConnection).IsActive(364U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt => mConnection.IsActive(364U);
 
             [Property(365U, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 26, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URBeamCnx_CA_SP_bolts_bolt_HT
@@ -361,7 +361,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3, CSAStrings.DROPDOWN_DEP_0000000F)
             };
             [PropertyVisible(365U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_HT => ((IConnection)mConnection).IsActive(365U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_HT => mConnection.IsActive(365U);
 
             [Property(366U, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 27, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int URBeamCnx_CA_SP_bolts_bolt_VertSlot
@@ -388,7 +388,7 @@ namespace CSAConnectionDesignVM.Connections
             };
 
             [PropertyVisible(366U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_VertSlot => ((IConnection)mConnection).IsActive(366U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_bolt_VertSlot => mConnection.IsActive(366U);
 
             [Property(367U, "LABEL_SER_00000025", typeof(CSAStrings), OrderIndex = 28, Html = "BoltsGroupAS", IsLeading = false)]
             public int URBeamCnx_CA_SP_bolts_nrow
@@ -405,7 +405,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(367U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_nrow => ((IConnection)mConnection).IsActive(367U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_nrow => mConnection.IsActive(367U);
 
             [Property(368U, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 29, Html = "BoltsGroupAS", IsLeading = false)]
             public int URBeamCnx_CA_SP_bolts_ncol
@@ -420,7 +420,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(368U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_ncol => ((IConnection)mConnection).IsActive(368U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_ncol => mConnection.IsActive(368U);
 
             [Property(369U, "LABEL_SER_00000026", typeof(CSAStrings), OrderIndex = 30, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -436,7 +436,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(369U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaH => ((IConnection)mConnection).IsActive(369U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaH => mConnection.IsActive(369U);
 
             [Property(370U, "LABEL_SER_00000027", typeof(CSAStrings), OrderIndex = 31, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("70.0 mm")]
@@ -452,7 +452,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(370U)]
-            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaV => ((IConnection)mConnection).IsActive(370U);
+            public bool IsVisibleURBeamCnx_CA_SP_bolts_spaV => mConnection.IsActive(370U);
 
             [Property(371U, "LABEL_SER_00000028", typeof(CSAStrings), OrderIndex = 32, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -468,7 +468,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(371U)]
-            public bool IsVisibleURBeamCnx_CA_SP_Leh => ((IConnection)mConnection).IsActive(371U);
+            public bool IsVisibleURBeamCnx_CA_SP_Leh => mConnection.IsActive(371U);
 
             [Property(372U, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 33, Html = "BoltsGroupAS", IsLeading = false)]
             [QuantitySpecifications("35.0 mm")]
@@ -484,7 +484,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(372U)]
-            public bool IsVisibleURBeamCnx_CA_SP_Lev => ((IConnection)mConnection).IsActive(372U);
+            public bool IsVisibleURBeamCnx_CA_SP_Lev => mConnection.IsActive(372U);
 
             /// <summary>
             /// This shares its label with the double-angle weld at OrderIndex 17. Only the heading
@@ -503,7 +503,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(373U)]
-            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld => ((IConnection)mConnection).IsActive(373U);
+            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld => mConnection.IsActive(373U);
 
             [Property(374U, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 35, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("3.0 mm")]
@@ -519,7 +519,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(374U)]
-            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld_Size => ((IConnection)mConnection).IsActive(374U);
+            public bool IsVisibleURBeamCnx_CA_SP_welds_Weld_Size => mConnection.IsActive(374U);
 
             /// <summary>
             /// OrderIndex 36 opens the 36–48 heading. The beam-side angle fields start here.
@@ -548,7 +548,7 @@ namespace CSAConnectionDesignVM.Connections
             };
 
             [PropertyVisible(375U)]
-            public bool IsVisibleURBeamCnx_CA_WeldedToBeam => ((IConnection)mConnection).IsActive(375U);
+            public bool IsVisibleURBeamCnx_CA_WeldedToBeam => mConnection.IsActive(375U);
 
             [Property(376U, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 37, Html = "BoltsCSA", IsLeading = false)]
             public string URBeamCnx_CA_BP_bolts_bolt
@@ -563,7 +563,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(376U)]
-            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt => ((IConnection)mConnection).IsActive(376U);
+            public bool IsVisibleURBeamCnx_CA_BP_bolts_bolt => mConnection.IsActive(376U);
             #endregion
             #endregion
         }

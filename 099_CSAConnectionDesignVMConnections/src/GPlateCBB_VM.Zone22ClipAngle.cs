@@ -57,7 +57,7 @@ namespace CSAConnectionDesignVM.Connections
                     // its own, so a field can appear or disappear after any change that alters
                     // what IsActive(652) returns. The number here must match the one in the
                     // Property attribute above.
-                    return ((IConnection)mConnection).IsActive(652);
+                    return mConnection.IsActive(652);
                 }
             }
 
@@ -90,7 +90,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(653);
+                    return mConnection.IsActive(653);
                 }
             }
 
@@ -119,7 +119,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(654);
+                    return mConnection.IsActive(654);
                 }
             }
 
@@ -148,7 +148,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(655);
+                    return mConnection.IsActive(655);
                 }
             }
 
@@ -180,7 +180,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(656);
+                    return mConnection.IsActive(656);
                 }
             }
 
@@ -209,7 +209,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(657);
+                    return mConnection.IsActive(657);
                 }
             }
 
@@ -237,7 +237,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(658);
+                    return mConnection.IsActive(658);
                 }
             }
 
@@ -265,7 +265,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(659);
+                    return mConnection.IsActive(659);
                 }
             }
 
@@ -297,7 +297,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(660);
+                    return mConnection.IsActive(660);
                 }
             }
 
@@ -330,7 +330,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(661);
+                    return mConnection.IsActive(661);
                 }
             }
 
@@ -385,7 +385,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // Whether the weld/bolt choice for the support is shown is controlled entirely
                     // by IsActive(662).
-                    return ((IConnection)mConnection).IsActive(662);
+                    return mConnection.IsActive(662);
                 }
             }
 
@@ -414,7 +414,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(663);
+                    return mConnection.IsActive(663);
                 }
             }
 
@@ -445,7 +445,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(664);
+                    return mConnection.IsActive(664);
                 }
             }
 
@@ -496,7 +496,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(665);
+                    return mConnection.IsActive(665);
                 }
             }
 
@@ -542,7 +542,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(666);
+                    return mConnection.IsActive(666);
                 }
             }
 
@@ -573,7 +573,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(667);
+                    return mConnection.IsActive(667);
                 }
             }
 
@@ -604,7 +604,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(668);
+                    return mConnection.IsActive(668);
                 }
             }
 
@@ -633,7 +633,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(669);
+                    return mConnection.IsActive(669);
                 }
             }
 
@@ -662,7 +662,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(670);
+                    return mConnection.IsActive(670);
                 }
             }
 
@@ -691,7 +691,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(671);
+                    return mConnection.IsActive(671);
                 }
             }
 
@@ -720,7 +720,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(672);
+                    return mConnection.IsActive(672);
                 }
             }
 
@@ -751,7 +751,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(673);
+                    return mConnection.IsActive(673);
                 }
             }
 
@@ -780,7 +780,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(674);
+                    return mConnection.IsActive(674);
                 }
             }
 
@@ -828,7 +828,7 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // Visibility for the beam-side choice comes from IsActive(675) and is separate
                     // from the support-side choice.
-                    return ((IConnection)mConnection).IsActive(675);
+                    return mConnection.IsActive(675);
                 }
             }
 
@@ -860,7 +860,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(676);
+                    return mConnection.IsActive(676);
                 }
             }
 
@@ -910,7 +910,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 get
                 {
-                    return ((IConnection)mConnection).IsActive(677);
+                    return mConnection.IsActive(677);
                 }
             }
 

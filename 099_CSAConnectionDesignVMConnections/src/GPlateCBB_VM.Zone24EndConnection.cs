@@ -95,7 +95,7 @@ namespace CSAConnectionDesignVM.Connections
             /// show or hide this field according to another field's state.
             /// </summary>
             [PropertyVisible(692)]
-            public Boolean IsVisibleLowerRightBraceDirectlyBoltedEndPlateBraceSetback => ((IConnection)mConnection).IsActive(692);
+            public Boolean IsVisibleLowerRightBraceDirectlyBoltedEndPlateBraceSetback => mConnection.IsActive(692);
 
             [Property(693, "LABEL_SER_0000004B", typeof(CSAStrings), OrderIndex = 1, IsLeading = false)]
             public Boolean LRBrace_WithAngles
@@ -111,7 +111,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(693)]
-            public Boolean IsVisibleLRBrace_WithAngles => ((IConnection)mConnection).IsActive(693);
+            public Boolean IsVisibleLRBrace_WithAngles => mConnection.IsActive(693);
 
             [Property(694, "LABEL_SER_0000004C", typeof(CSAStrings), OrderIndex = 2, IsLeading = false)]
             public Boolean LRBrace_WithPlates
@@ -127,7 +127,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(694)]
-            public Boolean IsVisibleLRBrace_WithPlates => ((IConnection)mConnection).IsActive(694);
+            public Boolean IsVisibleLRBrace_WithPlates => mConnection.IsActive(694);
 
             [Property(695, "LABEL_DEP_0000002F", typeof(CSAStrings), OrderIndex = 3, Html = "BoltedWeldedAS-NZS", IsLeading = false)]
             public Int32 LRBrace_DC_Welded
@@ -157,7 +157,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRBrace_DC_WeldedList => new[] { new DisplayedKeyValuePair<Int32>(1, CSAStrings.DROPDOWN_DEP_0000000A), new DisplayedKeyValuePair<Int32>(2, CSAStrings.DROPDOWN_DEP_0000000B) };
 
             [PropertyVisible(695)]
-            public Boolean IsVisibleLRBrace_DC_Welded => ((IConnection)mConnection).IsActive(695);
+            public Boolean IsVisibleLRBrace_DC_Welded => mConnection.IsActive(695);
 
             [Property(696, "LABEL_SER_0000004D", typeof(CSAStrings), OrderIndex = 4, Html = "TeeSlottedAS", IsLeading = false)]
             public Int32 LRBrace_DC_EndConnectionType
@@ -181,7 +181,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRBrace_DC_EndConnectionTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.None, CSAStrings.DROPDOWN_MAR_00000007), new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.Joiner, CSAStrings.DROPDOWN_SER_00000016), new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.TeeSlottedToFlange, CSAStrings.DROPDOWN_SER_00000017), new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.FlangePlate, CSAStrings.DROPDOWN_SER_00000005), new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.TeeWeldedToEndPlateFlanges, CSAStrings.DROPDOWN_SER_00000018), new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.TeeSlottedToEndPlateFlanges, CSAStrings.DROPDOWN_SER_00000019), new DisplayedKeyValuePair<Int32>((Int32)HollowSectionEndConnectionType.TeeWeldedToCoverPlates, CSAStrings.DROPDOWN_SER_0000001A) };
 
             [PropertyVisible(696)]
-            public Boolean IsVisibleLRBrace_DC_EndConnectionType => ((IConnection)mConnection).IsActive(696);
+            public Boolean IsVisibleLRBrace_DC_EndConnectionType => mConnection.IsActive(696);
 
             [Property(697, "LABEL_SER_0000004E", typeof(CSAStrings), OrderIndex = 5, Html = "TeeSlottedAS", IsLeading = false)]
             public Int32 LRBrace_DC_EndTeeConnectorType
@@ -207,7 +207,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRBrace_DC_EndTeeConnectorTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)EndTeeConnectorType.BoltedToSeatedTee, CSAStrings.DROPDOWN_SER_00000006), new DisplayedKeyValuePair<Int32>((Int32)EndTeeConnectorType.SeatedTee, CSAStrings.DROPDOWN_SER_00000007) };
 
             [PropertyVisible(697)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorType => ((IConnection)mConnection).IsActive(697);
+            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorType => mConnection.IsActive(697);
 
             [Property(698, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 6, Html = "MaterialCSA", IsLeading = false)]
             public String LRBrace_DC_EndTeeConnectorMaterial
@@ -225,7 +225,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(698)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorMaterial => ((IConnection)mConnection).IsActive(698);
+            public Boolean IsVisibleLRBrace_DC_EndTeeConnectorMaterial => mConnection.IsActive(698);
 
             [Property(699, "LABEL_DEP_0000006E", typeof(CSAStrings), OrderIndex = 7, Html = "SectionT", IsLeading = false)]
             public String LRBrace_DC_EndTeeSection
@@ -241,7 +241,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(699)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeSection => ((IConnection)mConnection).IsActive(699);
+            public Boolean IsVisibleLRBrace_DC_EndTeeSection => mConnection.IsActive(699);
 
             [Property(700, "LABEL_SER_0000004F", typeof(CSAStrings), OrderIndex = 8, Html = "TeeSlottedAS", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -258,7 +258,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(700)]
-            public Boolean IsVisibleLRBrace_DC_EndTeePlateThickness => ((IConnection)mConnection).IsActive(700);
+            public Boolean IsVisibleLRBrace_DC_EndTeePlateThickness => mConnection.IsActive(700);
 
             [Property(701, "LABEL_SER_00000050", typeof(CSAStrings), OrderIndex = 9, Html = "TeeSlottedAS", IsLeading = false)]
             [QuantitySpecifications("12 mm")]
@@ -275,7 +275,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(701)]
-            public Boolean IsVisibleLRBrace_DC_EndFlangePlateThickness => ((IConnection)mConnection).IsActive(701);
+            public Boolean IsVisibleLRBrace_DC_EndFlangePlateThickness => mConnection.IsActive(701);
 
             /// <summary>
             /// This shares its label with LRBrace_DC_EndTeeConnectorMaterial but is a separate
@@ -295,7 +295,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(702)]
-            public Boolean IsVisibleLRBrace_DC_EndPlateMaterial => ((IConnection)mConnection).IsActive(702);
+            public Boolean IsVisibleLRBrace_DC_EndPlateMaterial => mConnection.IsActive(702);
 
             [Property(703, "LABEL_DEP_00000105", typeof(CSAStrings), OrderIndex = 11, Html = "TeeSlottedAS", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -312,7 +312,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(703)]
-            public Boolean IsVisibleLRBrace_DC_EndPlateThickness => ((IConnection)mConnection).IsActive(703);
+            public Boolean IsVisibleLRBrace_DC_EndPlateThickness => mConnection.IsActive(703);
 
             /// <summary>
             /// Cover plate material is also a plain name, and the same ordinal comparison applies.
@@ -331,7 +331,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(704)]
-            public Boolean IsVisibleLRBrace_DC_CoverPlatesMaterial => ((IConnection)mConnection).IsActive(704);
+            public Boolean IsVisibleLRBrace_DC_CoverPlatesMaterial => mConnection.IsActive(704);
 
             [Property(705, "LABEL_SER_0000007B", typeof(CSAStrings), OrderIndex = 13, Html = "BraceCoverPlates", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -348,7 +348,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(705)]
-            public Boolean IsVisibleLRBrace_DC_CoverPlatesSpliceGap => ((IConnection)mConnection).IsActive(705);
+            public Boolean IsVisibleLRBrace_DC_CoverPlatesSpliceGap => mConnection.IsActive(705);
 
             [Property(706, "LABEL_SER_0000007C", typeof(CSAStrings), OrderIndex = 14, Html = "BraceCoverPlates", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -365,7 +365,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(706)]
-            public Boolean IsVisibleLRBrace_DC_CoverPlatesThickness => ((IConnection)mConnection).IsActive(706);
+            public Boolean IsVisibleLRBrace_DC_CoverPlatesThickness => mConnection.IsActive(706);
 
             [Property(707, "LABEL_SER_0000007D", typeof(CSAStrings), OrderIndex = 15, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 LRBraceDirectlyBoltedCoverPlatesHoleType
@@ -389,7 +389,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRBraceDirectlyBoltedCoverPlatesHoleTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Standard, CSAStrings.DROPDOWN_DEP_0000000C), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.Oversize, CSAStrings.DROPDOWN_DEP_0000000D), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.ShortSlot, CSAStrings.DROPDOWN_DEP_0000000E), new DisplayedKeyValuePair<Int32>((Int32)HoleTypes.LongSlot, CSAStrings.DROPDOWN_DEP_0000000F) };
 
             [PropertyVisible(707)]
-            public Boolean IsVisibleLRBraceDirectlyBoltedCoverPlatesHoleType => ((IConnection)mConnection).IsActive(707);
+            public Boolean IsVisibleLRBraceDirectlyBoltedCoverPlatesHoleType => mConnection.IsActive(707);
 
             [Property(708, "LABEL_SER_0000007E", typeof(CSAStrings), OrderIndex = 16, Html = "HoleSlotAllCodes", IsLeading = false)]
             public Int32 LRDirectlyBoltedCoverPlatesSlotDirection
@@ -413,7 +413,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRDirectlyBoltedCoverPlatesSlotDirectionList => new[] { new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Horizontal, CSAStrings.DROPDOWN_DEP_00000068), new DisplayedKeyValuePair<Int32>((Int32)SlotDirection.Vertical, CSAStrings.DROPDOWN_DEP_00000067) };
 
             [PropertyVisible(708)]
-            public Boolean IsVisibleLRDirectlyBoltedCoverPlatesSlotDirection => ((IConnection)mConnection).IsActive(708);
+            public Boolean IsVisibleLRDirectlyBoltedCoverPlatesSlotDirection => mConnection.IsActive(708);
 
             [Property(709, "LABEL_DEP_00000089", typeof(CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]
             public String LRBrace_DC_EndWeld
@@ -431,7 +431,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(709)]
-            public Boolean IsVisibleLRBrace_DC_EndWeld => ((IConnection)mConnection).IsActive(709);
+            public Boolean IsVisibleLRBrace_DC_EndWeld => mConnection.IsActive(709);
 
             [Property(710, "LABEL_SER_00000051", typeof(CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
             [QuantitySpecifications("6 mm")]
@@ -448,7 +448,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(710)]
-            public Boolean IsVisibleLRBrace_DC_EndWeldSize => ((IConnection)mConnection).IsActive(710);
+            public Boolean IsVisibleLRBrace_DC_EndWeldSize => mConnection.IsActive(710);
 
             [Property(711, "LABEL_SER_0000007F", typeof(CSAStrings), OrderIndex = 19, IsLeading = false)]
             public Int32 LRBrace_DC_EndWeldType
@@ -472,7 +472,7 @@ namespace CSAConnectionDesignVM.Connections
             public DisplayedKeyValuePair<Int32>[] LRBrace_DC_EndWeldTypeList => new[] { new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.Fillet, CSAStrings.DROPDOWN_DEP_00000030), new DisplayedKeyValuePair<Int32>((Int32)WeldTypeDraw.GroovedPartialPenetration, CSAStrings.DROPDOWN_DEP_00000031) };
 
             [PropertyVisible(711)]
-            public Boolean IsVisibleLRBrace_DC_EndWeldType => ((IConnection)mConnection).IsActive(711);
+            public Boolean IsVisibleLRBrace_DC_EndWeldType => mConnection.IsActive(711);
 
             [Property(712, "LABEL_SER_00000052", typeof(CSAStrings), OrderIndex = 20, Html = "FilletWeldsCSAAS", IsLeading = false)]
             [QuantitySpecifications("8 mm")]
@@ -489,7 +489,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(712)]
-            public Boolean IsVisibleLRBrace_DC_EndTeeStemFlangeWeldSize => ((IConnection)mConnection).IsActive(712);
+            public Boolean IsVisibleLRBrace_DC_EndTeeStemFlangeWeldSize => mConnection.IsActive(712);
 
             [Property(713, "LABEL_SER_00000053", typeof(CSAStrings), OrderIndex = 21, Html = "FilletWeldsCSAAS", IsLeading = false)]
             [QuantitySpecifications("5 mm")]
@@ -506,7 +506,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(713)]
-            public Boolean IsVisibleLRBrace_DC_EndPlateBraceWeldClearance => ((IConnection)mConnection).IsActive(713);
+            public Boolean IsVisibleLRBrace_DC_EndPlateBraceWeldClearance => mConnection.IsActive(713);
 
             [Property(714, "LABEL_SER_00000054", typeof(CSAStrings), OrderIndex = 22, IsLeading = false)]
             public Boolean LRWeldReturn
@@ -524,7 +524,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(714)]
-            public Boolean IsVisibleLRWeldReturn => ((IConnection)mConnection).IsActive(714);
+            public Boolean IsVisibleLRWeldReturn => mConnection.IsActive(714);
             #endregion
         }
 

@@ -66,7 +66,7 @@ namespace CSAConnectionDesignVM.Connections
             /// can appear or hide after any change.
             /// </summary>
             [PropertyVisible(789)]
-            public bool IsVisibleLRBeamCnx_ClipType { get { return ((IConnection)(mConnection)).IsActive(789); } }
+            public bool IsVisibleLRBeamCnx_ClipType { get { return mConnection.IsActive(789); } }
 
             /// <summary>
             /// The ids run in sequence from 789 to 815 and OrderIndex runs from 0 to 26, giving
@@ -89,7 +89,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(790)]
-            public bool IsVisibleLRBrace_GussetPlate_sB { get { return ((IConnection)(mConnection)).IsActive(790); } }
+            public bool IsVisibleLRBrace_GussetPlate_sB { get { return mConnection.IsActive(790); } }
 
             [Property(791, "LABEL_SER_00000060", typeof(CSAStrings), OrderIndex = 2, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_tp
             [QuantitySpecifications("6.0 mm")]
@@ -103,7 +103,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(791)]
-            public bool IsVisibleLRBeamCnx_SP_tp { get { return ((IConnection)(mConnection)).IsActive(791); } }
+            public bool IsVisibleLRBeamCnx_SP_tp { get { return mConnection.IsActive(791); } }
 
             /// <summary>
             /// This label is also used by LRBeamCnx_CA_Material. The two fields are told apart only
@@ -122,7 +122,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(792)]
-            public bool IsVisibleLRBeamCnx_SP_Material { get { return ((IConnection)(mConnection)).IsActive(792); } }
+            public bool IsVisibleLRBeamCnx_SP_Material { get { return mConnection.IsActive(792); } }
 
             [Property(793, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 4, Html = "BoltsCSA", IsLeading = false)] //LRBeamCnx_SP_BP_bolts_bolt
             public string LRBeamCnx_SP_BP_bolts_bolt
@@ -135,7 +135,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(793)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt { get { return ((IConnection)(mConnection)).IsActive(793); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt { get { return mConnection.IsActive(793); } }
 
             [Property(794, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)] //LRBeamCnx_SP_BP_bolts_bolt_HT
             public int LRBeamCnx_SP_BP_bolts_bolt_HT
@@ -169,7 +169,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(794)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_HT { get { return ((IConnection)(mConnection)).IsActive(794); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_HT { get { return mConnection.IsActive(794); } }
 
             /// <summary>
             /// This field shares its help page with the hole-type field above it.
@@ -201,7 +201,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(795)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_VertSlot { get { return ((IConnection)(mConnection)).IsActive(795); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_bolt_VertSlot { get { return mConnection.IsActive(795); } }
 
             [Property(796, "LABEL_DEP_00000109", typeof(CSAStrings), OrderIndex = 7, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_BP_bolts_nrow
             public int LRBeamCnx_SP_BP_bolts_nrow
@@ -216,7 +216,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(796)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_nrow { get { return ((IConnection)(mConnection)).IsActive(796); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_nrow { get { return mConnection.IsActive(796); } }
 
             [Property(797, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 8, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_BP_bolts_ncol
             public int LRBeamCnx_SP_BP_bolts_ncol
@@ -230,7 +230,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(797)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_ncol { get { return ((IConnection)(mConnection)).IsActive(797); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_ncol { get { return mConnection.IsActive(797); } }
 
             [Property(798, "LABEL_DEP_00000154", typeof(CSAStrings), OrderIndex = 9, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_BP_bolts_spaH
             [QuantitySpecifications("70.0 mm")]
@@ -246,7 +246,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(798)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaH { get { return ((IConnection)(mConnection)).IsActive(798); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaH { get { return mConnection.IsActive(798); } }
 
             [Property(799, "LABEL_DEP_00000155", typeof(CSAStrings), OrderIndex = 10, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_BP_bolts_spaV
             [QuantitySpecifications("70.0 mm")]
@@ -260,7 +260,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(799)]
-            public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaV { get { return ((IConnection)(mConnection)).IsActive(799); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_bolts_spaV { get { return mConnection.IsActive(799); } }
 
             [Property(800, "LABEL_SER_00000061", typeof(CSAStrings), OrderIndex = 11, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_BP_Lev
             [QuantitySpecifications("35.0 mm")]
@@ -274,7 +274,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(800)]
-            public bool IsVisibleLRBeamCnx_SP_BP_Lev { get { return ((IConnection)(mConnection)).IsActive(800); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_Lev { get { return mConnection.IsActive(800); } }
 
             [Property(801, "LABEL_SER_00000062", typeof(CSAStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_BP_Leh
             [QuantitySpecifications("35.0 mm")]
@@ -288,7 +288,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(801)]
-            public bool IsVisibleLRBeamCnx_SP_BP_Leh { get { return ((IConnection)(mConnection)).IsActive(801); } }
+            public bool IsVisibleLRBeamCnx_SP_BP_Leh { get { return mConnection.IsActive(801); } }
 
             [Property(802, "LABEL_DEP_00000152", typeof(CSAStrings), OrderIndex = 13, Html = "ShearPlateCSA", IsLeading = false)] //LRBeamCnx_SP_a
             [QuantitySpecifications("70.0 mm")]
@@ -302,7 +302,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(802)]
-            public bool IsVisibleLRBeamCnx_SP_a { get { return ((IConnection)(mConnection)).IsActive(802); } }
+            public bool IsVisibleLRBeamCnx_SP_a { get { return mConnection.IsActive(802); } }
 
             [Property(803, "LABEL_DEP_00000045", typeof(CSAStrings), OrderIndex = 14, Html = "FilletWeldsCSA", IsLeading = false)] //LRBeamCnx_SP_SP_welds_Weld
             public string LRBeamCnx_SP_SP_welds_Weld
@@ -315,7 +315,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(803)]
-            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld { get { return ((IConnection)(mConnection)).IsActive(803); } }
+            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld { get { return mConnection.IsActive(803); } }
 
             [Property(804, "LABEL_DEP_00000158", typeof(CSAStrings), OrderIndex = 15, Html = "FilletWeldsCSA", IsLeading = false)] //LRBeamCnx_SP_SP_welds_Weld_Size
             [QuantitySpecifications("3.0 mm")]
@@ -329,7 +329,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(804)]
-            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld_Size { get { return ((IConnection)(mConnection)).IsActive(804); } }
+            public bool IsVisibleLRBeamCnx_SP_SP_welds_Weld_Size { get { return mConnection.IsActive(804); } }
 
             /// <summary>
             /// This label is also used by LRBeamCnx_CA_Eccentricity. The ids 805 and 811 keep the
@@ -347,7 +347,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(805)]
-            public bool IsVisibleLRBeamCnx_SP_Eccentricity { get { return ((IConnection)(mConnection)).IsActive(805); } }
+            public bool IsVisibleLRBeamCnx_SP_Eccentricity { get { return mConnection.IsActive(805); } }
 
             /// <summary>
             /// The weld name is stored as a plain string. A name is not checked against the weld
@@ -364,7 +364,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(806)]
-            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld { get { return ((IConnection)(mConnection)).IsActive(806); } }
+            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld { get { return mConnection.IsActive(806); } }
 
             [Property(807, "LABEL_DEP_0000016A", typeof(CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)] //LRBeamCnx_DW_BP_welds_Weld_Size
             [QuantitySpecifications("3.0 mm")]
@@ -378,7 +378,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(807)]
-            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld_Size { get { return ((IConnection)(mConnection)).IsActive(807); } }
+            public bool IsVisibleLRBeamCnx_DW_BP_welds_Weld_Size { get { return mConnection.IsActive(807); } }
 
             [Property(808, "LABEL_DEP_00000028", typeof(CSAStrings), OrderIndex = 19, Html = "AnglesGussetAS", IsLeading = false)] //LRBeamCnx_CA_Angle
             public string LRBeamCnx_CA_Angle
@@ -391,7 +391,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(808)]
-            public bool IsVisibleLRBeamCnx_CA_Angle { get { return ((IConnection)(mConnection)).IsActive(808); } }
+            public bool IsVisibleLRBeamCnx_CA_Angle { get { return mConnection.IsActive(808); } }
 
             [Property(809, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 20, Html = "MaterialCSA", IsLeading = false)] //LRBeamCnx_CA_Material
             public string LRBeamCnx_CA_Material
@@ -404,7 +404,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(809)]
-            public bool IsVisibleLRBeamCnx_CA_Material { get { return ((IConnection)(mConnection)).IsActive(809); } }
+            public bool IsVisibleLRBeamCnx_CA_Material { get { return mConnection.IsActive(809); } }
 
             [Property(810, "LABEL_SER_00000065", typeof(CSAStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)] //LRBeamCnx_CA_LongSideOnSupport
             public bool LRBeamCnx_CA_LongSideOnSupport
@@ -417,7 +417,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(810)]
-            public bool IsVisibleLRBeamCnx_CA_LongSideOnSupport { get { return ((IConnection)(mConnection)).IsActive(810); } }
+            public bool IsVisibleLRBeamCnx_CA_LongSideOnSupport { get { return mConnection.IsActive(810); } }
 
             [Property(811, "LABEL_SER_00000020", typeof(CSAStrings), OrderIndex = 22, Html = "ConnEccCBB", IsLeading = false)] //LRBeamCnx_CA_Eccentricity
             [QuantitySpecifications("0.0 mm")]
@@ -431,7 +431,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(811)]
-            public bool IsVisibleLRBeamCnx_CA_Eccentricity { get { return ((IConnection)(mConnection)).IsActive(811); } }
+            public bool IsVisibleLRBeamCnx_CA_Eccentricity { get { return mConnection.IsActive(811); } }
 
             [Property(812, "LABEL_SER_0000002B", typeof(CSAStrings), OrderIndex = 23, Html = "BoltedWeldedAS-NZS", IsLeading = false)] //LRBeamCnx_CA_WeldedToSupport
             public int LRBeamCnx_CA_WeldedToSupport
@@ -466,7 +466,7 @@ namespace CSAConnectionDesignVM.Connections
             /// field's rule.
             /// </summary>
             [PropertyVisible(812)]
-            public bool IsVisibleLRBeamCnx_CA_WeldedToSupport { get { return ((IConnection)(mConnection)).IsActive(812); } }
+            public bool IsVisibleLRBeamCnx_CA_WeldedToSupport { get { return mConnection.IsActive(812); } }
 
             [Property(813, "LABEL_SER_00000022", typeof(CSAStrings), OrderIndex = 24, Html = "BoltsGroupAS", IsLeading = false)] //LRBeamCnx_CA_Gage
             [QuantitySpecifications("125.0 mm")]
@@ -480,7 +480,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(813)]
-            public bool IsVisibleLRBeamCnx_CA_Gage { get { return ((IConnection)(mConnection)).IsActive(813); } }
+            public bool IsVisibleLRBeamCnx_CA_Gage { get { return mConnection.IsActive(813); } }
 
             [Property(814, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 25, Html = "BoltsCSA", IsLeading = false)] //LRBeamCnx_CA_SP_bolts_bolt
             public string LRBeamCnx_CA_SP_bolts_bolt
@@ -493,7 +493,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(814)]
-            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt { get { return ((IConnection)(mConnection)).IsActive(814); } }
+            public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt { get { return mConnection.IsActive(814); } }
 
             /// <summary>
             /// This hole-type field uses the same HoleTypes numbering and help page as the one at

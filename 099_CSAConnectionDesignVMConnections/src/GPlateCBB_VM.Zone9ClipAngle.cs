@@ -214,7 +214,7 @@ namespace CSAConnectionDesignVM.Connections
                 // property's attributes. Nothing is cached here, so the flag always reflects the
                 // connection's current state. The cast goes through the framework interface to
                 // reach IsActive.
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(80); }
+                get { return mConnection.IsActive(80); }
             }
 
             /// <summary>
@@ -242,7 +242,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(81)]
             public bool IsVisibleRightBeam_s
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(81); }
+                get { return mConnection.IsActive(81); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(82, @"LABEL_DEP_00000028", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 2, Html = "AnglesGussetAS", IsLeading = false)]
             public string RColCnx_CA_Angle
@@ -265,7 +265,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(82)]
             public bool IsVisibleRColCnx_CA_Angle
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(82); }
+                get { return mConnection.IsActive(82); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(83, @"LABEL_DEP_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 3, Html = "MaterialCSA", IsLeading = false)]
             public string RColCnx_CA_Material
@@ -284,7 +284,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(83)]
             public bool IsVisibleRColCnx_CA_Material
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(83); }
+                get { return mConnection.IsActive(83); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(84, @"LABEL_SER_0000001F", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 4, Html = "AnglesGussetAS", IsLeading = false)]
             public bool RColCnx_CA_LongSideOnSupport
@@ -303,7 +303,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(84)]
             public bool IsVisibleRColCnx_CA_LongSideOnSupport
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(84); }
+                get { return mConnection.IsActive(84); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(85, @"LABEL_SER_00000020", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 5, Html = "ConnEccCBB", IsLeading = false)]
             [General.Core.QuantitySpecifications("0.0 mm")]
@@ -315,7 +315,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(85)]
             public bool IsVisibleRColCnx_CA_Eccentricity
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(85); }
+                get { return mConnection.IsActive(85); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(86, @"LABEL_SER_00000021", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 6, Html = "boltedWelded", IsLeading = false)]
             public int RColCnx_CA_WeldedToSupport
@@ -354,7 +354,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(86)]
             public bool IsVisibleRColCnx_CA_WeldedToSupport
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(86); }
+                get { return mConnection.IsActive(86); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(87, @"LABEL_SER_00000022", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 7, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("125 mm")]
@@ -366,7 +366,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(87)]
             public bool IsVisibleRColCnx_CA_Gage
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(87); }
+                get { return mConnection.IsActive(87); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(88, @"LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 8, Html = "BoltsCSA", IsLeading = false)]
             public string RColCnx_CA_SP_bolts_bolt
@@ -387,7 +387,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(88)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(88); }
+                get { return mConnection.IsActive(88); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(89, @"LABEL_SER_00000023", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 9, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_bolt_HT
@@ -428,7 +428,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(89)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt_HT
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(89); }
+                get { return mConnection.IsActive(89); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(90, @"LABEL_SER_00000024", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 10, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_bolt_VertSlot
@@ -461,7 +461,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(90)]
             public bool IsVisibleRColCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(90); }
+                get { return mConnection.IsActive(90); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(91, @"LABEL_SER_00000025", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 11, Html = "BoltsGroupAS", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_nrow
@@ -474,7 +474,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(91)]
             public bool IsVisibleRColCnx_CA_SP_bolts_nrow
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(91); }
+                get { return mConnection.IsActive(91); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(92, @"LABEL_DEP_00000113", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 12, Html = "BoltsGroupAS", IsLeading = false)]
             public int RColCnx_CA_SP_bolts_ncol
@@ -486,7 +486,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(92)]
             public bool IsVisibleRColCnx_CA_SP_bolts_ncol
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(92); }
+                get { return mConnection.IsActive(92); }
             }
             /// <summary>
             /// Horizontal and vertical spacing are separate Quantity values with the same "70.0 mm"
@@ -502,7 +502,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(93)]
             public bool IsVisibleRColCnx_CA_SP_bolts_spaH
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(93); }
+                get { return mConnection.IsActive(93); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(94, @"LABEL_SER_00000027", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 14, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("70.0 mm")]
@@ -514,7 +514,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(94)]
             public bool IsVisibleRColCnx_CA_SP_bolts_spaV
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(94); }
+                get { return mConnection.IsActive(94); }
             }
             /// <summary>
             /// The edge distances Leh and Lev share the "35.0 mm" specification and are written
@@ -530,7 +530,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(95)]
             public bool IsVisibleRColCnx_CA_SP_Leh
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(95); }
+                get { return mConnection.IsActive(95); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(96, @"LABEL_SER_00000029", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 16, Html = "BoltsGroupAS", IsLeading = false)]
             [General.Core.QuantitySpecifications("35.0 mm")]
@@ -542,7 +542,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(96)]
             public bool IsVisibleRColCnx_CA_SP_Lev
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(96); }
+                get { return mConnection.IsActive(96); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(97, @"LABEL_SER_0000002A", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]
             public string RColCnx_CA_SP_welds_Weld
@@ -563,7 +563,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(97)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(97); }
+                get { return mConnection.IsActive(97); }
             }
             /// <summary>
             /// The weld size carries a finer "3.0 mm" specification than the other lengths. It is
@@ -579,7 +579,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(98)]
             public bool IsVisibleRColCnx_CA_SP_welds_Weld_Size
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(98); }
+                get { return mConnection.IsActive(98); }
             }
             /// <summary>
             /// This setting uses the same ConnectionTypes enum and the same two dropdown labels as
@@ -618,7 +618,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(99)]
             public bool IsVisibleRColCnx_CA_WeldedToBeam
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(99); }
+                get { return mConnection.IsActive(99); }
             }
             [Bentley.LorneRia.DesktopControls.PropertyEditor.Property(100, @"LABEL_DEP_00000030", typeof(CSAConnectionDesign.LanguageStrings.CSAStrings), OrderIndex = 20, Html = "BoltsCSA", IsLeading = false)]
             public string RColCnx_CA_BP_bolts_bolt
@@ -637,7 +637,7 @@ namespace CSAConnectionDesignVM.Connections
             [Bentley.LorneRia.DesktopControls.PropertyEditor.PropertyVisible(100)]
             public bool IsVisibleRColCnx_CA_BP_bolts_bolt
             {
-                get { return ((ConnectionDesignFramework.Framework.IConnection)mConnection).IsActive(100); }
+                get { return mConnection.IsActive(100); }
             }
             #endregion
         }

@@ -29,7 +29,7 @@ namespace CSAConnectionDesignVM.Connections
             /// the number in the attribute, or the field will follow another field's rule.
             /// </summary>
             [PropertyVisible(127)]
-            public bool IsVisibleRightColumnBEPlateType => ((IConnection)mConnection).IsActive(127);          
+            public bool IsVisibleRightColumnBEPlateType => mConnection.IsActive(127);          
 
 
             /// <summary>
@@ -63,7 +63,7 @@ namespace CSAConnectionDesignVM.Connections
             }
 
             [PropertyVisible(128)]
-            public bool IsVisibleRightColumnEndplateMaterial => ((IConnection)mConnection).IsActive(128);
+            public bool IsVisibleRightColumnEndplateMaterial => mConnection.IsActive(128);
 
             [Property(129, "LABEL_DEP_00000105", typeof(CSAStrings), OrderIndex = 49, Html = "BoltedEndPlateCSA", IsLeading = false)]
             [QuantitySpecifications("20 mm")]
@@ -82,7 +82,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(129)]
-            public bool IsVisibleRightColumnTp => ((IConnection)mConnection).IsActive(129);
+            public bool IsVisibleRightColumnTp => mConnection.IsActive(129);
 
             [Property(130, "LABEL_SER_00000030", typeof(CSAStrings), OrderIndex = 50, Html = "BoltedEndPlateCSA", IsLeading = false)]
             [QuantitySpecifications("15 mm")]
@@ -101,7 +101,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(130)]
-            public bool IsVisibleRightColumnFlushExtensionDistance => ((IConnection)mConnection).IsActive(130);
+            public bool IsVisibleRightColumnFlushExtensionDistance => mConnection.IsActive(130);
 
             [Property(131, "LABEL_SER_00000031", typeof(CSAStrings), OrderIndex = 51, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             public int RightColumnBeamTopFlangeWeldType
@@ -139,7 +139,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(2, CSAStrings.DROPDOWN_DEP_0000006D),
             };
             [PropertyVisible(131)]
-            public bool IsVisibleRightColumnBeamTopFlangeWeldType => ((IConnection)mConnection).IsActive(131);
+            public bool IsVisibleRightColumnBeamTopFlangeWeldType => mConnection.IsActive(131);
 
             [Property(132, "LABEL_SER_00000032", typeof(CSAStrings), OrderIndex = 52, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             public string RightColumnBeamTopFlangeWeld
@@ -157,7 +157,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(132)]
-            public bool IsVisibleRightColumnBeamTopFlangeWeld => ((IConnection)mConnection).IsActive(132);
+            public bool IsVisibleRightColumnBeamTopFlangeWeld => mConnection.IsActive(132);
 
             [Property(133, "LABEL_SER_00000033", typeof(CSAStrings), OrderIndex = 53, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -176,7 +176,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(133)]
-            public bool IsVisibleRightColumnBeamTopFlangeWeldSize => ((IConnection)mConnection).IsActive(133);
+            public bool IsVisibleRightColumnBeamTopFlangeWeldSize => mConnection.IsActive(133);
 
             [Property(134, "LABEL_SER_00000034", typeof(CSAStrings), OrderIndex = 54, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             public int RightColumnBeamBottomFlangeWeldType
@@ -201,7 +201,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(2, CSAStrings.DROPDOWN_DEP_0000006D),
             };
             [PropertyVisible(134)]
-            public bool IsVisibleRightColumnBeamBottomFlangeWeldType => ((IConnection)mConnection).IsActive(134);
+            public bool IsVisibleRightColumnBeamBottomFlangeWeldType => mConnection.IsActive(134);
 
             [Property(135, "LABEL_SER_00000035", typeof(CSAStrings), OrderIndex = 55, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             public string RightColumnBeamBottomFlangeWeld
@@ -219,7 +219,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(135)]
-            public bool IsVisibleRightColumnBeamBottomFlangeWeld => ((IConnection)mConnection).IsActive(135);
+            public bool IsVisibleRightColumnBeamBottomFlangeWeld => mConnection.IsActive(135);
 
             [Property(136, "LABEL_SER_00000036", typeof(CSAStrings), OrderIndex = 56, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             [QuantitySpecifications("10 mm")]
@@ -238,7 +238,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(136)]
-            public bool IsVisibleRightColumnBeamBottomFlangeWeldSize => ((IConnection)mConnection).IsActive(136);
+            public bool IsVisibleRightColumnBeamBottomFlangeWeldSize => mConnection.IsActive(136);
 
             [Property(137, "LABEL_DEP_00000193", typeof(CSAStrings), OrderIndex = 57, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             public string RightColumnWebShearWeld
@@ -256,7 +256,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(137)]
-            public bool IsVisibleRightColumnWebShearWeld => ((IConnection)mConnection).IsActive(137);
+            public bool IsVisibleRightColumnWebShearWeld => mConnection.IsActive(137);
 
             [Property(138, "LABEL_SER_00000037", typeof(CSAStrings), OrderIndex = 58, Html = "GussetBoltedEndPlateWeldingNZS", IsLeading = false)]
             [QuantitySpecifications("8 mm")]
@@ -275,7 +275,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(138)]
-            public bool IsVisibleRightColumnWebShearWeldSize => ((IConnection)mConnection).IsActive(138);
+            public bool IsVisibleRightColumnWebShearWeldSize => mConnection.IsActive(138);
 
             #region Bolts
 
@@ -295,7 +295,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(139)]
-            public bool IsVisibleRightColumnBolt => ((IConnection)mConnection).IsActive(139);
+            public bool IsVisibleRightColumnBolt => mConnection.IsActive(139);
 
             [Property(140, "LABEL_DEP_00000043", typeof(CSAStrings), OrderIndex = 60, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightColumnColumnPlateBoltsBoltHT
@@ -327,7 +327,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3, CSAStrings.DROPDOWN_DEP_0000000F),     // Punch and Drill
             };
             [PropertyVisible(140)]
-            public bool IsVisibleRightColumnColumnPlateBoltsBoltHT => ((IConnection)mConnection).IsActive(140);
+            public bool IsVisibleRightColumnColumnPlateBoltsBoltHT => mConnection.IsActive(140);
 
             [Property(141, "LABEL_DEP_00000044", typeof(CSAStrings), OrderIndex = 61, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightColumnColumnPlateBoltsBoltVertSlot
@@ -353,7 +353,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_DEP_00000011),     // Vertical                
             };
             [PropertyVisible(141)]
-            public bool IsVisibleRightColumnColumnPlateBoltsBoltVertSlot => ((IConnection)mConnection).IsActive(141);
+            public bool IsVisibleRightColumnColumnPlateBoltsBoltVertSlot => mConnection.IsActive(141);
 
             [Property(142, "LABEL_DEP_0000010E", typeof(CSAStrings), OrderIndex = 62, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightColumnEndPlateBoltsBoltHT
@@ -381,7 +381,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(3, CSAStrings.DROPDOWN_DEP_0000000F),     // Punch and Drill
             };
             [PropertyVisible(142)]
-            public bool IsVisibleRightColumnEndPlateBoltsBoltHT => ((IConnection)mConnection).IsActive(142);
+            public bool IsVisibleRightColumnEndPlateBoltsBoltHT => mConnection.IsActive(142);
 
             [Property(143, "LABEL_DEP_0000010F", typeof(CSAStrings), OrderIndex = 63, Html = "HoleSlotAllCodes", IsLeading = false)]
             public int RightColumnEndPlateBoltsBoltVertSlot
@@ -407,7 +407,7 @@ namespace CSAConnectionDesignVM.Connections
                 new DisplayedKeyValuePair<int>(1, CSAStrings.DROPDOWN_DEP_00000011),     // Vertical                
             };
             [PropertyVisible(143)]
-            public bool IsVisibleRightColumnEndPlateBoltsBoltVertSlot => ((IConnection)mConnection).IsActive(143);
+            public bool IsVisibleRightColumnEndPlateBoltsBoltVertSlot => mConnection.IsActive(143);
 
             [Property(144, "LABEL_SER_00000038", typeof(CSAStrings), OrderIndex = 64, Html = "BoltedEndPlateNZS", IsLeading = false)]
             [QuantitySpecifications("90 mm")]
@@ -426,7 +426,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(144)]
-            public bool IsVisibleRightColumnSpaH => ((IConnection)mConnection).IsActive(144);
+            public bool IsVisibleRightColumnSpaH => mConnection.IsActive(144);
 
             [Property(145, "LABEL_SER_00000039", typeof(CSAStrings), OrderIndex = 65, Html = "BoltedEndPlateNZS", IsLeading = false)]
             [QuantitySpecifications("50 mm")]
@@ -445,7 +445,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(145)]
-            public bool IsVisibleRightColumnLev => ((IConnection)mConnection).IsActive(145);
+            public bool IsVisibleRightColumnLev => mConnection.IsActive(145);
 
             [Property(146, "LABEL_SER_0000003A", typeof(CSAStrings), OrderIndex = 66, Html = "BoltedEndPlateNZS", IsLeading = false)]
             [QuantitySpecifications("55 mm")]
@@ -464,7 +464,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(146)]
-            public bool IsVisibleRightColumnLeh => ((IConnection)mConnection).IsActive(146);
+            public bool IsVisibleRightColumnLeh => mConnection.IsActive(146);
 
             #endregion
             #region Bolts Gusset plate
@@ -489,7 +489,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(147)]
-            public bool IsVisibleRightColumnOuterTopBoltRow => ((IConnection)mConnection).IsActive(147);
+            public bool IsVisibleRightColumnOuterTopBoltRow => mConnection.IsActive(147);
 
             [Property(148, "LABEL_SER_0000003C", typeof(CSAStrings), OrderIndex = 68, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
             [QuantitySpecifications("90 mm")]
@@ -508,7 +508,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(148)]
-            public bool IsVisibleRightColumnOuterTopBoltSpaV => ((IConnection)mConnection).IsActive(148);
+            public bool IsVisibleRightColumnOuterTopBoltSpaV => mConnection.IsActive(148);
 
             [Property(149, "LABEL_SER_0000003D", typeof(CSAStrings), OrderIndex = 69, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
             [QuantitySpecifications("40 mm")]
@@ -527,7 +527,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(149)]
-            public bool IsVisibleRightColumnOuterTopBoltBeamFlangeDistance => ((IConnection)mConnection).IsActive(149);
+            public bool IsVisibleRightColumnOuterTopBoltBeamFlangeDistance => mConnection.IsActive(149);
 
             /// <summary>
             /// This is the same plain int row count as the outer top row, stored as entered with no
@@ -549,7 +549,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(150)]
-            public bool IsVisibleRightColumnInnerTopBoltRow => ((IConnection)mConnection).IsActive(150);
+            public bool IsVisibleRightColumnInnerTopBoltRow => mConnection.IsActive(150);
 
             [Property(151, "LABEL_SER_0000003F", typeof(CSAStrings), OrderIndex = 71, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
             [QuantitySpecifications("60 mm")]
@@ -568,7 +568,7 @@ namespace CSAConnectionDesignVM.Connections
                 }
             }
             [PropertyVisible(151)]
-            public bool IsVisibleRightColumnInnerTopBoltBeamFlangeDistance => ((IConnection)mConnection).IsActive(151);
+            public bool IsVisibleRightColumnInnerTopBoltBeamFlangeDistance => mConnection.IsActive(151);
 
             [Property(152, "LABEL_SER_00000040", typeof(CSAStrings), OrderIndex = 72, Html = "GussetBoltedEndPlateBoltsNZS", IsLeading = false)]
             [QuantitySpecifications("90 mm")]

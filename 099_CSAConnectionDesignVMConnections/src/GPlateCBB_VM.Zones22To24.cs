@@ -63,7 +63,7 @@ namespace CSAConnectionDesignVM.Connections
 				{
 					// Visibility follows the connection's active flag for the same id, so the
 					// editor hides this input whenever the connection marks it inactive.
-					return ((IConnection)mConnection).IsActive(678);
+					return mConnection.IsActive(678);
 				}
 			}
 			[Property(679, "LABEL_DEP_00000109", typeof(CSAStrings), OrderIndex = 40, Html = "BoltsGroupAS", IsLeading = false)]
@@ -86,7 +86,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(679);
+					return mConnection.IsActive(679);
 				}
 			}
 			[Property(680, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 41, Html = "BoltsGroupAS", IsLeading = false)]
@@ -109,7 +109,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(680);
+					return mConnection.IsActive(680);
 				}
 			}
 			/// <summary>
@@ -138,7 +138,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(681);
+					return mConnection.IsActive(681);
 				}
 			}
 			[Property(682, "LABEL_DEP_0000010B", typeof(CSAStrings), OrderIndex = 43, Html = "BoltsGroupAS", IsLeading = false)]
@@ -163,7 +163,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(682);
+					return mConnection.IsActive(682);
 				}
 			}
 			/// <summary>
@@ -192,7 +192,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(683);
+					return mConnection.IsActive(683);
 				}
 			}
 			[Property(684, "LABEL_SER_00000029", typeof(CSAStrings), OrderIndex = 45, Html = "BoltsGroupAS", IsLeading = false)]
@@ -217,7 +217,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(684);
+					return mConnection.IsActive(684);
 				}
 			}
 			[Property(685, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 46, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -240,7 +240,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(685);
+					return mConnection.IsActive(685);
 				}
 			}
 			/// <summary>
@@ -268,7 +268,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(686);
+					return mConnection.IsActive(686);
 				}
 			}
 			/// <summary>
@@ -297,7 +297,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(687);
+					return mConnection.IsActive(687);
 				}
 			}
 		}
@@ -325,7 +325,7 @@ namespace CSAConnectionDesignVM.Connections
                 // id, so the order of the list does not matter.
                 int[] idlist = new[] { 688, 689, 690, 691 };
                 foreach (int id in idlist)
-                    if (((IConnection)mConnection).IsActive(id))
+                    if (mConnection.IsActive(id))
                         return true;
 				return false;
             }
@@ -372,7 +372,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(688);
+					return mConnection.IsActive(688);
 				}
 			}
 			[Property(689, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 1, Html = "MaterialCSA", IsLeading = false)]
@@ -395,7 +395,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(689);
+					return mConnection.IsActive(689);
 				}
 			}
 			/// <summary>
@@ -424,7 +424,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(690);
+					return mConnection.IsActive(690);
 				}
 			}
 			[Property(691, "LABEL_SER_00000049", typeof(CSAStrings), OrderIndex = 3, Html = "GussetAS", IsLeading = false)]
@@ -449,7 +449,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection)mConnection).IsActive(691);
+					return mConnection.IsActive(691);
 				}
 			}
 		}
@@ -484,7 +484,7 @@ namespace CSAConnectionDesignVM.Connections
                 // one, just as 3 is for the four ids of the previous zone.
                 int[] idlist = new[] { 692, 693, 694, 695, 696, 697, 698, 699, 700, 701, 702, 703, 704, 705, 706, 707, 708, 709, 710, 711, 712, 713, 714, 715, 716, 717, 718, 719, 720, 721, 722, 723, 724, 725, 726, 727, 728, 729, 730, 731, 732, 733, 734, 735, 736, 737, 738, 739 };
                 foreach (int id in idlist)
-                    if (((IConnection)mConnection).IsActive(id))
+                    if (mConnection.IsActive(id))
                         return true;
 				return false;
             }

@@ -72,7 +72,7 @@ namespace CSAConnectionDesignVM.Connections
                 // at another id would tie this row's visibility to a different field. The answer
                 // comes from the connection each time, so it follows the current clip type with no
                 // caching here.
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_ClipType)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_ClipType)); }
             }
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URBrace_GussetPlate_sC, "LABEL_DEP_0000015F", typeof(CSAStrings), OrderIndex = 1, Html = "EndProjectionCSA", IsLeading = false)]
             [QuantitySpecifications("20.0 mm")]
@@ -94,7 +94,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URBrace_GussetPlate_sC)]
             public bool IsVisibleURBrace_GussetPlate_sC
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URBrace_GussetPlate_sC)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URBrace_GussetPlate_sC)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_tp, "LABEL_SER_00000060", typeof(CSAStrings), OrderIndex = 2, Html = "ShearPlateCSA", IsLeading = false)]
@@ -115,7 +115,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_tp)]
             public bool IsVisibleURColCnx_SP_tp
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_tp)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_tp)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Material, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 3, Html = "MaterialCSA", IsLeading = false)]
@@ -137,7 +137,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Material)]
             public bool IsVisibleURColCnx_SP_Material
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Material)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Material)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt, "LABEL_DEP_00000030", typeof(CSAStrings), OrderIndex = 4, Html = "BoltsCSA", IsLeading = false)]
@@ -176,7 +176,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt)]
             public bool IsVisibleURColCnx_SP_BP_bolts_bolt
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_HT, "LABEL_SER_00000023", typeof(CSAStrings), OrderIndex = 5, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -218,7 +218,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_HT)]
             public bool IsVisibleURColCnx_SP_BP_bolts_bolt_HT
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_HT)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_HT)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_VertSlot, "LABEL_SER_00000024", typeof(CSAStrings), OrderIndex = 6, Html = "HoleSlotAllCodes", IsLeading = false)]
@@ -254,7 +254,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_VertSlot)]
             public bool IsVisibleURColCnx_SP_BP_bolts_bolt_VertSlot
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_VertSlot)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_bolt_VertSlot)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_nrow, "LABEL_DEP_00000109", typeof(CSAStrings), OrderIndex = 7, Html = "ShearPlateCSA", IsLeading = false)]
@@ -276,7 +276,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_nrow)]
             public bool IsVisibleURColCnx_SP_BP_bolts_nrow
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_nrow)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_nrow)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_ncol, "LABEL_DEP_00000113", typeof(CSAStrings), OrderIndex = 8, Html = "ShearPlateCSA", IsLeading = false)]
@@ -298,7 +298,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_ncol)]
             public bool IsVisibleURColCnx_SP_BP_bolts_ncol
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_ncol)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_ncol)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaH, "LABEL_DEP_00000154", typeof(CSAStrings), OrderIndex = 9, Html = "ShearPlateCSA", IsLeading = false)]
@@ -319,7 +319,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaH)]
             public bool IsVisibleURColCnx_SP_BP_bolts_spaH
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaH)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaH)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaV, "LABEL_DEP_00000155", typeof(CSAStrings), OrderIndex = 10, Html = "ShearPlateCSA", IsLeading = false)]
@@ -340,7 +340,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaV)]
             public bool IsVisibleURColCnx_SP_BP_bolts_spaV
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaV)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_bolts_spaV)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Lev, "LABEL_SER_00000061", typeof(CSAStrings), OrderIndex = 11, Html = "ShearPlateCSA", IsLeading = false)]
@@ -361,7 +361,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Lev)]
             public bool IsVisibleURColCnx_SP_BP_Lev
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Lev)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Lev)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Leh, "LABEL_SER_00000062", typeof(CSAStrings), OrderIndex = 12, Html = "ShearPlateCSA", IsLeading = false)]
@@ -382,7 +382,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Leh)]
             public bool IsVisibleURColCnx_SP_BP_Leh
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Leh)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_BP_Leh)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_a, "LABEL_DEP_00000152", typeof(CSAStrings), OrderIndex = 13, Html = "ShearPlateCSA", IsLeading = false)]
@@ -403,7 +403,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_a)]
             public bool IsVisibleURColCnx_SP_a
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_a)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_a)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld, "LABEL_DEP_00000045", typeof(CSAStrings), OrderIndex = 14, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -453,7 +453,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld)]
             public bool IsVisibleURColCnx_SP_SP_welds_Weld
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld_Size, "LABEL_DEP_00000158", typeof(CSAStrings), OrderIndex = 15, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -474,7 +474,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld_Size)]
             public bool IsVisibleURColCnx_SP_SP_welds_Weld_Size
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld_Size)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_SP_welds_Weld_Size)); }
             }
 
             /// <summary>
@@ -500,7 +500,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Eccentricity)]
             public bool IsVisibleURColCnx_SP_Eccentricity
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Eccentricity)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_SP_Eccentricity)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld, "LABEL_DEP_0000011F", typeof(CSAStrings), OrderIndex = 17, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -532,7 +532,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld)]
             public bool IsVisibleURColCnx_DW_BP_welds_Weld
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld_Size, "LABEL_DEP_000000C9", typeof(CSAStrings), OrderIndex = 18, Html = "FilletWeldsCSA", IsLeading = false)]
@@ -553,7 +553,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld_Size)]
             public bool IsVisibleURColCnx_DW_BP_welds_Weld_Size
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld_Size)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_DW_BP_welds_Weld_Size)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Angle, "LABEL_DEP_00000028", typeof(CSAStrings), OrderIndex = 19, Html = "AnglesGussetAS", IsLeading = false)]
@@ -588,7 +588,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Angle)]
             public bool IsVisibleURColCnx_CA_Angle
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Angle)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Angle)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Material, "LABEL_DEP_00000029", typeof(CSAStrings), OrderIndex = 20, Html = "MaterialCSA", IsLeading = false)]
@@ -621,7 +621,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Material)]
             public bool IsVisibleURColCnx_CA_Material
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Material)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_Material)); }
             }
 
             [PropertyAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_LongSideOnSupport, "LABEL_SER_0000001F", typeof(CSAStrings), OrderIndex = 21, Html = "BraceLSOS", IsLeading = false)]
@@ -643,7 +643,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisibleAttribute((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_LongSideOnSupport)]
             public bool IsVisibleURColCnx_CA_LongSideOnSupport
             {
-                get { return Convert.ToBoolean(((IConnection)this.mConnection).IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_LongSideOnSupport)); }
+                get { return Convert.ToBoolean(this.mConnection.IsActive((int)SteelFrameConnectionElements.GPlateCBB.PropertyID_enum.URColCnx_CA_LongSideOnSupport)); }
             }
 
             /// <summary>

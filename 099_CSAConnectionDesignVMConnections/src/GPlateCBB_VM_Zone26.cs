@@ -53,7 +53,7 @@ namespace CSAConnectionDesignVM.Connections
                 // follows the connection's current state whenever it is read. The id must equal
                 // the one in the Property and PropertyValues attributes of the same input;
                 // otherwise the input would be shown or hidden by another input's state.
-                get{return ((IConnection)mConnection).IsActive(815);}
+                get{return mConnection.IsActive(815);}
             }
 
             #endregion
@@ -116,7 +116,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(816)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_bolt_VertSlot
             {
-                get{return ((IConnection)mConnection).IsActive(816);}
+                get{return mConnection.IsActive(816);}
             }
 
             #endregion
@@ -152,7 +152,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(817)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_nrow
             {
-                get{return ((IConnection)mConnection).IsActive(817);}
+                get{return mConnection.IsActive(817);}
             }
 
             #endregion
@@ -188,7 +188,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(818)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_ncol
             {
-                get{return ((IConnection)mConnection).IsActive(818);}
+                get{return mConnection.IsActive(818);}
             }
 
             #endregion
@@ -225,7 +225,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(819)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_spaH
             {
-                get{return ((IConnection)mConnection).IsActive(819);}
+                get{return mConnection.IsActive(819);}
             }
 
             #endregion
@@ -260,7 +260,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(820)]
             public bool IsVisibleLRBeamCnx_CA_SP_bolts_spaV
             {
-                get{return ((IConnection)mConnection).IsActive(820);}
+                get{return mConnection.IsActive(820);}
             }
 
             #endregion
@@ -297,7 +297,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(821)]
             public bool IsVisibleLRBeamCnx_CA_SP_Leh
             {
-                get{return ((IConnection)mConnection).IsActive(821);}
+                get{return mConnection.IsActive(821);}
             }
 
             #endregion
@@ -332,7 +332,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(822)]
             public bool IsVisibleLRBeamCnx_CA_SP_Lev
             {
-                get{return ((IConnection)mConnection).IsActive(822);}
+                get{return mConnection.IsActive(822);}
             }
 
             #endregion
@@ -370,7 +370,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(823)]
             public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld
             {
-                get{return ((IConnection)mConnection).IsActive(823);}
+                get{return mConnection.IsActive(823);}
             }
 
             #endregion
@@ -405,7 +405,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(824)]
             public bool IsVisibleLRBeamCnx_CA_SP_welds_Weld_Size
             {
-                get{return ((IConnection)mConnection).IsActive(824);}
+                get{return mConnection.IsActive(824);}
             }
 
             #endregion
@@ -464,7 +464,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(825)]
             public bool IsVisibleLRBeamCnx_CA_WeldedToBeam
             {
-                get{return ((IConnection)mConnection).IsActive(825);}
+                get{return mConnection.IsActive(825);}
             }
 
             #endregion
@@ -500,7 +500,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(826)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt
             {
-                get{return ((IConnection)mConnection).IsActive(826);}
+                get{return mConnection.IsActive(826);}
             }
 
             #endregion
@@ -561,7 +561,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(827)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt_HT
             {
-                get{return ((IConnection)mConnection).IsActive(827);}
+                get{return mConnection.IsActive(827);}
             }
 
             #endregion
@@ -614,7 +614,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(828)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_bolt_VertSlot
             {
-                get{return ((IConnection)mConnection).IsActive(828);}
+                get{return mConnection.IsActive(828);}
             }
 
             #endregion
@@ -650,7 +650,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(829)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_nrow
             {
-                get{return ((IConnection)mConnection).IsActive(829);}
+                get{return mConnection.IsActive(829);}
             }
 
             #endregion
@@ -684,7 +684,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(830)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_ncol
             {
-                get{return ((IConnection)mConnection).IsActive(830);}
+                get{return mConnection.IsActive(830);}
             }
 
             #endregion
@@ -719,7 +719,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(831)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaH
             {
-                get{return ((IConnection)mConnection).IsActive(831);}
+                get{return mConnection.IsActive(831);}
             }
 
             #endregion
@@ -754,7 +754,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(832)]
             public bool IsVisibleLRBeamCnx_CA_BP_bolts_spaV
             {
-                get{return ((IConnection)mConnection).IsActive(832);}
+                get{return mConnection.IsActive(832);}
             }
 
             #endregion
@@ -789,7 +789,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(833)]
             public bool IsVisibleLRBeamCnx_CA_BP_Leh
             {
-                get{return ((IConnection)mConnection).IsActive(833);}
+                get{return mConnection.IsActive(833);}
             }
 
             #endregion
@@ -824,7 +824,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(834)]
             public bool IsVisibleLRBeamCnx_CA_BP_Lev
             {
-                get{return ((IConnection)mConnection).IsActive(834);}
+                get{return mConnection.IsActive(834);}
             }
 
             #endregion
@@ -860,7 +860,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(835)]
             public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld
             {
-                get{return ((IConnection)mConnection).IsActive(835);}
+                get{return mConnection.IsActive(835);}
             }
 
             #endregion
@@ -895,7 +895,7 @@ namespace CSAConnectionDesignVM.Connections
             [PropertyVisible(836)]
             public bool IsVisibleLRBeamCnx_CA_BP_welds_Weld_Size
             {
-                get{return ((IConnection)mConnection).IsActive(836);}
+                get{return mConnection.IsActive(836);}
             }
 
             #endregion
@@ -934,7 +934,7 @@ namespace CSAConnectionDesignVM.Connections
             {
                 // Like every visibility getter here, this one queries the connection again on each
                 // read, using the same id as the Property attribute above it.
-                get{return ((IConnection)mConnection).IsActive(837);}
+                get{return mConnection.IsActive(837);}
             }
 
             #endregion

@@ -77,7 +77,7 @@ namespace CSAConnectionDesignVM.Connections
           40
         })
         {
-          if (((IConnection) this.mConnection).IsActive(Property))
+          if (this.mConnection.IsActive(Property))
             return true;
         }
         return false;
@@ -150,7 +150,7 @@ namespace CSAConnectionDesignVM.Connections
       {
         get
         {
-          return ((IConnection) this.mConnection).IsActive(28);
+          return this.mConnection.IsActive(28);
         }
       }
 
@@ -175,7 +175,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(29);
+					return mConnection.IsActive(29);
 				}
 			}
 
@@ -204,7 +204,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(30);
+					return mConnection.IsActive(30);
 				}
 			}
 
@@ -257,7 +257,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(31);
+					return mConnection.IsActive(31);
 				}
 			}
 
@@ -284,7 +284,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(32);
+					return mConnection.IsActive(32);
 				}
 			}
 
@@ -311,7 +311,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(33);
+					return mConnection.IsActive(33);
 				}
 			}
 
@@ -338,7 +338,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(34);
+					return mConnection.IsActive(34);
 				}
 			}
 
@@ -369,7 +369,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(35);
+					return mConnection.IsActive(35);
 				}
 			}
 
@@ -397,7 +397,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(36);
+					return mConnection.IsActive(36);
 				}
 			}
 
@@ -425,7 +425,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(37);
+					return mConnection.IsActive(37);
 				}
 			}
 
@@ -453,7 +453,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(38);
+					return mConnection.IsActive(38);
 				}
 			}
 
@@ -481,7 +481,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(39);
+					return mConnection.IsActive(39);
 				}
 			}
 
@@ -509,7 +509,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(40);
+					return mConnection.IsActive(40);
 				}
 			}
     }

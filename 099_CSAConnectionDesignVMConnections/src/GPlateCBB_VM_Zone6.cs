@@ -68,7 +68,7 @@ namespace CSAConnectionDesignVM.Connections
           53
         })
         {
-          if (((IConnection) this.mConnection).IsActive(Property))
+          if (this.mConnection.IsActive(Property))
             return true;
         }
         return false;
@@ -136,7 +136,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(41);
+					return mConnection.IsActive(41);
 				}
 			}
 
@@ -161,7 +161,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(42);
+					return mConnection.IsActive(42);
 				}
 			}
 
@@ -189,7 +189,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(43);
+					return mConnection.IsActive(43);
 				}
 			}
 
@@ -238,7 +238,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(44);
+					return mConnection.IsActive(44);
 				}
 			}
 
@@ -265,7 +265,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(45);
+					return mConnection.IsActive(45);
 				}
 			}
 
@@ -292,7 +292,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(46);
+					return mConnection.IsActive(46);
 				}
 			}
 
@@ -319,7 +319,7 @@ namespace CSAConnectionDesignVM.Connections
 			{
 				get
 				{
-					return ((IConnection) mConnection).IsActive(47);
+					return mConnection.IsActive(47);
 				}
 			}
     }

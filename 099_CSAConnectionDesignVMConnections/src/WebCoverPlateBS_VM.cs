@@ -132,13 +132,13 @@ namespace CSAConnectionDesignVM.Connections
     }
     public string Name
     {
-      get { return ((IConnection)mConnection).Name; }
-      set { ((IConnection)mConnection).Name = value; }
+      get { return mConnection.Name; }
+      set { mConnection.Name = value; }
     }
     public bool Optimize
     {
-      get { return ((IConnection)mConnection).Optimize; }
-      set { ((IConnection)mConnection).Optimize = value; }
+      get { return mConnection.Optimize; }
+      set { mConnection.Optimize = value; }
     }
     /// <summary>
     /// Forwards a zone edit in two steps: outside listeners first, through DataValueChanged, then
