@@ -183,14 +183,14 @@ namespace ENConnectionDesignVM.Connections
 		{
 			// mConnection is typed as IBasePlateBiaxial. The cast reaches the IConnection members,
 			// and the zones make every IsActive check the same way.
-			get { return ((IConnection)mConnection).Name; }
-			set { ((IConnection)mConnection).Name = value; }
+			get { return mConnection.Name; }
+			set { mConnection.Name = value; }
 		}
 
 		public bool Optimize
 		{
-			get { return ((IConnection)mConnection).Optimize; }
-			set { ((IConnection)mConnection).Optimize = value; }
+			get { return mConnection.Optimize; }
+			set { mConnection.Optimize = value; }
 		}
 		#endregion
 
@@ -235,7 +235,7 @@ namespace ENConnectionDesignVM.Connections
 				{
 					// IsActive is reached through IConnection, the same cast the IsVisible getters
 					// use.
-					if (((IConnection)mConnection).IsActive(code))
+					if (mConnection.IsActive(code))
 					{
 						return true;
 					}
@@ -274,7 +274,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.loads)]
 			public bool IsVisibleLoads
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.loads); }
+				get { return mConnection.IsActive((int)UINames.loads); }
 			}
 			[Property(2, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000017), typeof(LanguageStrings.ENStrings), OrderIndex = 1, Html = "BPBiaxialDesignProcedure", IsLeading = false)]
 			public bool BiaxialDesignProcedure
@@ -298,7 +298,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.biaxialDesignProcedure)]
 			public bool IsVisibleBiaxialDesignProcedure
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.biaxialDesignProcedure); }
+				get { return mConnection.IsActive((int)UINames.biaxialDesignProcedure); }
 			}
 			[Property(3, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000018), typeof(LanguageStrings.ENStrings), OrderIndex = 2, Html = "BPDesignAxisAllCodes", IsLeading = false)]
 			public int BasePlateDesignAxis
@@ -345,7 +345,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateDesignAxis)]
 			public bool IsVisibleBasePlateDesignAxis
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateDesignAxis); }
+				get { return mConnection.IsActive((int)UINames.basePlateDesignAxis); }
 			}
 			[Property(4, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000019), typeof(LanguageStrings.ENStrings), OrderIndex = 3, Html = "BPPressureDistributionAllCodes", IsLeading = false)]
 			public int PressureDistribution
@@ -380,7 +380,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.pressureDistribution)]
 			public bool IsVisiblePressureDistribution
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.pressureDistribution); }
+				get { return mConnection.IsActive((int)UINames.pressureDistribution); }
 			}
 			[Property(5, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000001A), typeof(LanguageStrings.ENStrings), OrderIndex = 4, Html = "BPStrainCompatibilityAllCodes", IsLeading = false)]
 			public bool ConsiderStrainCompatibility
@@ -402,7 +402,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.considerStrainCompatibility)]
 			public bool IsVisibleConsiderStrainCompatibility
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.considerStrainCompatibility); }
+				get { return mConnection.IsActive((int)UINames.considerStrainCompatibility); }
 			}
 			[Property(6, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000001B), typeof(LanguageStrings.ENStrings), OrderIndex = 5, Html = "BPBearingStressCalculation", IsLeading = false)]
 			public int BearingStressCalculationMethod
@@ -437,7 +437,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.bearingStressCalcMethod)]
 			public bool IsVisibleBearingStressCalculationMethod
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.bearingStressCalcMethod); }
+				get { return mConnection.IsActive((int)UINames.bearingStressCalcMethod); }
 			}
 			[Property(7, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000001C), typeof(LanguageStrings.ENStrings), OrderIndex = 6, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			public bool OptimizePlateThickness
@@ -459,7 +459,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizePlateThickness)]
 			public bool IsVisibleOptimizePlateThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizePlateThickness); }
+				get { return mConnection.IsActive((int)UINames.optimizePlateThickness); }
 			}
 			[Property(8, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000001D), typeof(LanguageStrings.ENStrings), OrderIndex = 7, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("70 mm")]
@@ -482,7 +482,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateMaxThickness)]
 			public bool IsVisibleOptimizationPlateMaxThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateMaxThickness); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateMaxThickness); }
 			}
 			[Property(9, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000001E), typeof(LanguageStrings.ENStrings), OrderIndex = 8, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("20 mm")]
@@ -505,7 +505,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateMinThickness)]
 			public bool IsVisibleOptimizationPlateMinThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateMinThickness); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateMinThickness); }
 			}
 			[Property(10, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000001F), typeof(LanguageStrings.ENStrings), OrderIndex = 9, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("2 mm")]
@@ -528,7 +528,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateThicknessStep)]
 			public bool IsVisibleOptimizationPlateThicknessStep
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateThicknessStep); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateThicknessStep); }
 			}
 			[Property(11, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000020), typeof(LanguageStrings.ENStrings), OrderIndex = 10, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			public bool OptimizeLongDim
@@ -550,7 +550,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizeLongDim)]
 			public bool IsVisibleOptimizeLongDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizeLongDim); }
+				get { return mConnection.IsActive((int)UINames.optimizeLongDim); }
 			}
 			[Property(12, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000021), typeof(LanguageStrings.ENStrings), OrderIndex = 11, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("600 mm")]
@@ -573,7 +573,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateMaxLongDim)]
 			public bool IsVisibleOptimizationPlateMaxLongDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateMaxLongDim); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateMaxLongDim); }
 			}
 			[Property(13, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000022), typeof(LanguageStrings.ENStrings), OrderIndex = 12, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("40 mm")]
@@ -596,7 +596,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateMinLongDim)]
 			public bool IsVisibleOptimizationPlateMinLongDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateMinLongDim); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateMinLongDim); }
 			}
 			[Property(14, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000023), typeof(LanguageStrings.ENStrings), OrderIndex = 13, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			public bool OptimizeTransvDim
@@ -618,7 +618,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizeTransvDim)]
 			public bool IsVisibleOptimizeTransvDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizeTransvDim); }
+				get { return mConnection.IsActive((int)UINames.optimizeTransvDim); }
 			}
 			/// <summary>
 			/// Shares LABEL_SCR_00000021 with OptimizationPlateMaxLongDim, so editing that string
@@ -645,7 +645,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateMaxTransvDim)]
 			public bool IsVisibleOptimizationPlateMaxTransvDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateMaxTransvDim); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateMaxTransvDim); }
 			}
 			/// <summary>
 			/// Shares LABEL_SCR_00000022 with OptimizationPlateMinLongDim, so editing that string
@@ -672,7 +672,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateMinTransvDim)]
 			public bool IsVisibleOptimizationPlateMinTransvDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateMinTransvDim); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateMinTransvDim); }
 			}
 			[Property(17, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000024), typeof(LanguageStrings.ENStrings), OrderIndex = 16, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("2 mm")]
@@ -695,7 +695,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationPlateDimStep)]
 			public bool IsVisibleOptimizationPlateDimStep
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationPlateDimStep); }
+				get { return mConnection.IsActive((int)UINames.optimizationPlateDimStep); }
 			}
 			[Property(18, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000025), typeof(LanguageStrings.ENStrings), OrderIndex = 17, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			public bool OptimizeAnchorsDiameter
@@ -717,7 +717,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizeAnchorsDiameter)]
 			public bool IsVisibleOptimizeAnchorsDiameter
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizeAnchorsDiameter); }
+				get { return mConnection.IsActive((int)UINames.optimizeAnchorsDiameter); }
 			}
 			[Property(19, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000026), typeof(LanguageStrings.ENStrings), OrderIndex = 18, Html = "BPOptimizationCriteriaEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("50 mm")]
@@ -740,7 +740,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.optimizationMinAnchorEffectiveLength)]
 			public bool IsVisibleOptimizationMinAnchorEffectiveLength
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.optimizationMinAnchorEffectiveLength); }
+				get { return mConnection.IsActive((int)UINames.optimizationMinAnchorEffectiveLength); }
 			}
 			[Property(20, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000027), typeof(LanguageStrings.ENStrings), OrderIndex = 19, Html = "BPOptimizationAnchorsEN", IsLeading = false)]
 			public int ConserveDuringOptimization
@@ -775,7 +775,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.conserveDuringOptimization)]
 			public bool IsVisibleConserveDuringOptimization
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.conserveDuringOptimization); }
+				get { return mConnection.IsActive((int)UINames.conserveDuringOptimization); }
 			}
 		}
 		/// <summary>
@@ -807,7 +807,7 @@ namespace ENConnectionDesignVM.Connections
 
 				foreach (int code in new int[] { (int)UINames.nationalAnnexDescription, (int)UINames.allowedBoltGrades, (int)UINames.triangularLimitCalculationMethod, (int)UINames.boltPreloadReductionFactor, (int)UINames.bucklingCurveLimits, (int)UINames.alphaCC, (int)UINames.partialSafetyFactorsGammaM0, (int)UINames.partialSafetyFactorsGammaM1, (int)UINames.partialSafetyFactorsGammaM2, (int)UINames.partialSafetyFactorsGammaM3, (int)UINames.partialSafetyFactorsGammaM3Ser, (int)UINames.partialSafetyFactorsGammaM4, (int)UINames.partialSafetyFactorsGammaM5, (int)UINames.partialSafetyFactorsGammaM6Ser, (int)UINames.partialSafetyFactorsGammaM7, (int)UINames.partialSafetyFactorsGammaM2Section, (int)UINames.partialSafetyFactorsGammaMc, (int)UINames.partialSafetyFactorsGammaMu, (int)UINames.partialSafetyFactorsGammaMsre, (int)UINames.partialSafetyFactorsGammaMp, (int)UINames.fastenersTensionPartialSafetyFactorsType, (int)UINames.fastenersPartialSafetyFactorsGammaMsTension, (int)UINames.fastenersShearPartialSafetyFactorsType, (int)UINames.fastenersPartialSafetyFactorsGammaMsShear, (int)UINames.lateralTorsionBucklingLambdaLT_x1, (int)UINames.lateralTorsionBucklingLambdaLT_x2, (int)UINames.lateralTorsionBucklingAlphaLTFactorType, (int)UINames.lateralTorsionBucklingAlphaLT_x1, (int)UINames.lateralTorsionBucklingAlphaLT_x2, (int)UINames.lateralTorsionBucklingModificationFactorType, (int)UINames.lateralTorsionBucklingModificationFactor, (int)UINames.lateralTorsionBucklingBetaFactor })
 				{
-					if (((IConnection)mConnection).IsActive(code))
+					if (mConnection.IsActive(code))
 					{
 						return true;
 					}
@@ -836,7 +836,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.nationalAnnexDescription)]
 			public bool IsVisibleNationalAnnexDescription
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.nationalAnnexDescription); }
+				get { return mConnection.IsActive((int)UINames.nationalAnnexDescription); }
 			}
 			[Property(22, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000029), typeof(LanguageStrings.ENStrings), OrderIndex = 1, Html = "NationalAnnexParameters", IsLeading = true)]
 			public string AllowedBoltGrades
@@ -858,7 +858,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.allowedBoltGrades)]
 			public bool IsVisibleAllowedBoltGrades
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.allowedBoltGrades); }
+				get { return mConnection.IsActive((int)UINames.allowedBoltGrades); }
 			}
 			[Property(23, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000002A), typeof(LanguageStrings.ENStrings), OrderIndex = 2, Html = "NationalAnnexParameters", IsLeading = true)]
 			public int TriangularLimitCalculationMethod
@@ -894,7 +894,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.triangularLimitCalculationMethod)]
 			public bool IsVisibleTriangularLimitCalculationMethod
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.triangularLimitCalculationMethod); }
+				get { return mConnection.IsActive((int)UINames.triangularLimitCalculationMethod); }
 			}
 			[Property(24, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000002B), typeof(LanguageStrings.ENStrings), OrderIndex = 3, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double BoltPreloadReductionFactor
@@ -918,7 +918,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.boltPreloadReductionFactor)]
 			public bool IsVisibleBoltPreloadReductionFactor
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.boltPreloadReductionFactor); }
+				get { return mConnection.IsActive((int)UINames.boltPreloadReductionFactor); }
 			}
 			[Property(25, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000002C), typeof(LanguageStrings.ENStrings), OrderIndex = 4, Html = "NationalAnnexParameters", IsLeading = true)]
 			public string BucklingCurveLimits
@@ -940,7 +940,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.bucklingCurveLimits)]
 			public bool IsVisibleBucklingCurveLimits
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.bucklingCurveLimits); }
+				get { return mConnection.IsActive((int)UINames.bucklingCurveLimits); }
 			}
 			[Property(26, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000002D), typeof(LanguageStrings.ENStrings), OrderIndex = 5, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double AlphaCCFactor
@@ -962,7 +962,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.alphaCC)]
 			public bool IsVisibleAlphaCCFactor
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.alphaCC); }
+				get { return mConnection.IsActive((int)UINames.alphaCC); }
 			}
 			[Property(27, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000002E), typeof(LanguageStrings.ENStrings), OrderIndex = 6, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM0
@@ -984,7 +984,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM0)]
 			public bool IsVisiblePartialSafetyFactorsGammaM0
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM0); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM0); }
 			}
 			[Property(28, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000002F), typeof(LanguageStrings.ENStrings), OrderIndex = 7, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM1
@@ -1006,7 +1006,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM1)]
 			public bool IsVisiblePartialSafetyFactorsGammaM1
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM1); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM1); }
 			}
 			[Property(29, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000030), typeof(LanguageStrings.ENStrings), OrderIndex = 8, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM2
@@ -1028,7 +1028,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM2)]
 			public bool IsVisiblePartialSafetyFactorsGammaM2
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM2); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM2); }
 			}
 			[Property(30, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000031), typeof(LanguageStrings.ENStrings), OrderIndex = 9, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM3
@@ -1050,7 +1050,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM3)]
 			public bool IsVisiblePartialSafetyFactorsGammaM3
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM3); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM3); }
 			}
 			[Property(31, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000032), typeof(LanguageStrings.ENStrings), OrderIndex = 10, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM3Ser
@@ -1072,7 +1072,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM3Ser)]
 			public bool IsVisiblePartialSafetyFactorsGammaM3Ser
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM3Ser); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM3Ser); }
 			}
 			[Property(32, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000033), typeof(LanguageStrings.ENStrings), OrderIndex = 11, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM4
@@ -1094,7 +1094,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM4)]
 			public bool IsVisiblePartialSafetyFactorsGammaM4
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM4); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM4); }
 			}
 			[Property(33, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000034), typeof(LanguageStrings.ENStrings), OrderIndex = 12, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM5
@@ -1116,7 +1116,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM5)]
 			public bool IsVisiblePartialSafetyFactorsGammaM5
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM5); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM5); }
 			}
 			[Property(34, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000035), typeof(LanguageStrings.ENStrings), OrderIndex = 13, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM6Ser
@@ -1138,7 +1138,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM6Ser)]
 			public bool IsVisiblePartialSafetyFactorsGammaM6Ser
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM6Ser); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM6Ser); }
 			}
 			[Property(35, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000036), typeof(LanguageStrings.ENStrings), OrderIndex = 14, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM7
@@ -1160,7 +1160,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM7)]
 			public bool IsVisiblePartialSafetyFactorsGammaM7
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM7); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM7); }
 			}
 			[Property(36, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000037), typeof(LanguageStrings.ENStrings), OrderIndex = 15, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaM2Section
@@ -1182,7 +1182,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaM2Section)]
 			public bool IsVisiblePartialSafetyFactorsGammaM2Section
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaM2Section); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaM2Section); }
 			}
 			[Property(37, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000038), typeof(LanguageStrings.ENStrings), OrderIndex = 16, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaMc
@@ -1204,7 +1204,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaMc)]
 			public bool IsVisiblePartialSafetyFactorsGammaMc
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaMc); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaMc); }
 			}
 			[Property(38, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000039), typeof(LanguageStrings.ENStrings), OrderIndex = 17, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaMu
@@ -1226,7 +1226,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaMu)]
 			public bool IsVisiblePartialSafetyFactorsGammaMu
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaMu); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaMu); }
 			}
 			[Property(39, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000003A), typeof(LanguageStrings.ENStrings), OrderIndex = 18, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaMsre
@@ -1248,7 +1248,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaMsre)]
 			public bool IsVisiblePartialSafetyFactorsGammaMsre
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaMsre); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaMsre); }
 			}
 			[Property(40, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000003B), typeof(LanguageStrings.ENStrings), OrderIndex = 19, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double PartialSafetyFactorsGammaMp
@@ -1270,7 +1270,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.partialSafetyFactorsGammaMp)]
 			public bool IsVisiblePartialSafetyFactorsGammaMp
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.partialSafetyFactorsGammaMp); }
+				get { return mConnection.IsActive((int)UINames.partialSafetyFactorsGammaMp); }
 			}
 			[Property(41, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000003C), typeof(LanguageStrings.ENStrings), OrderIndex = 20, Html = "NationalAnnexParameters", IsLeading = true)]
 			public int FastenersTensionPartialSafetyFactorsType
@@ -1313,7 +1313,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.fastenersTensionPartialSafetyFactorsType)]
 			public bool IsVisibleFastenersTensionPartialSafetyFactorsType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.fastenersTensionPartialSafetyFactorsType); }
+				get { return mConnection.IsActive((int)UINames.fastenersTensionPartialSafetyFactorsType); }
 			}
 			[Property(42, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000003D), typeof(LanguageStrings.ENStrings), OrderIndex = 21, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double FastenersPartialSafetyFactorsGammaMsTension
@@ -1335,7 +1335,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.fastenersPartialSafetyFactorsGammaMsTension)]
 			public bool IsVisibleFastenersPartialSafetyFactorsGammaMsTension
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.fastenersPartialSafetyFactorsGammaMsTension); }
+				get { return mConnection.IsActive((int)UINames.fastenersPartialSafetyFactorsGammaMsTension); }
 			}
 			[Property(43, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000003E), typeof(LanguageStrings.ENStrings), OrderIndex = 22, Html = "NationalAnnexParameters", IsLeading = true)]
 			public int FastenersShearPartialSafetyFactorsType
@@ -1370,7 +1370,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.fastenersShearPartialSafetyFactorsType)]
 			public bool IsVisibleFastenersShearPartialSafetyFactorsType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.fastenersShearPartialSafetyFactorsType); }
+				get { return mConnection.IsActive((int)UINames.fastenersShearPartialSafetyFactorsType); }
 			}
 			[Property(44, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000003F), typeof(LanguageStrings.ENStrings), OrderIndex = 23, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double FastenersPartialSafetyFactorsGammaMsShear
@@ -1392,7 +1392,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.fastenersPartialSafetyFactorsGammaMsShear)]
 			public bool IsVisibleFastenersPartialSafetyFactorsGammaMsShear
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.fastenersPartialSafetyFactorsGammaMsShear); }
+				get { return mConnection.IsActive((int)UINames.fastenersPartialSafetyFactorsGammaMsShear); }
 			}
 			[Property(45, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000040), typeof(LanguageStrings.ENStrings), OrderIndex = 24, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double LateralTorsionBucklingLambdaLT_x1
@@ -1414,7 +1414,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingLambdaLT_x1)]
 			public bool IsVisibleLateralTorsionBucklingLambdaLT_x1
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingLambdaLT_x1); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingLambdaLT_x1); }
 			}
 			[Property(46, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000041), typeof(LanguageStrings.ENStrings), OrderIndex = 25, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double LateralTorsionBucklingLambdaLT_x2
@@ -1436,7 +1436,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingLambdaLT_x2)]
 			public bool IsVisibleLateralTorsionBucklingLambdaLT_x2
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingLambdaLT_x2); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingLambdaLT_x2); }
 			}
 			[Property(47, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000042), typeof(LanguageStrings.ENStrings), OrderIndex = 26, Html = "NationalAnnexParameters", IsLeading = true)]
 			public int LateralTorsionBucklingAlphaLTFactorType
@@ -1477,7 +1477,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingAlphaLTFactorType)]
 			public bool IsVisibleLateralTorsionBucklingAlphaLTFactorType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingAlphaLTFactorType); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingAlphaLTFactorType); }
 			}
 			[Property(48, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000043), typeof(LanguageStrings.ENStrings), OrderIndex = 27, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double LateralTorsionBucklingAlphaLT_x1
@@ -1499,7 +1499,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingAlphaLT_x1)]
 			public bool IsVisibleLateralTorsionBucklingAlphaLT_x1
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingAlphaLT_x1); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingAlphaLT_x1); }
 			}
 			[Property(49, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000044), typeof(LanguageStrings.ENStrings), OrderIndex = 28, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double LateralTorsionBucklingAlphaLT_x2
@@ -1521,7 +1521,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingAlphaLT_x2)]
 			public bool IsVisibleLateralTorsionBucklingAlphaLT_x2
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingAlphaLT_x2); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingAlphaLT_x2); }
 			}
 			[Property(50, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000045), typeof(LanguageStrings.ENStrings), OrderIndex = 29, Html = "NationalAnnexParameters", IsLeading = true)]
 			public int LateralTorsionBucklingModificationFactorType
@@ -1556,7 +1556,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingModificationFactorType)]
 			public bool IsVisibleLateralTorsionBucklingModificationFactorType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingModificationFactorType); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingModificationFactorType); }
 			}
 			[Property(51, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000046), typeof(LanguageStrings.ENStrings), OrderIndex = 30, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double LateralTorsionBucklingModificationFactor
@@ -1578,7 +1578,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingModificationFactor)]
 			public bool IsVisibleLateralTorsionBucklingModificationFactor
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingModificationFactor); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingModificationFactor); }
 			}
 			[Property(52, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000047), typeof(LanguageStrings.ENStrings), OrderIndex = 31, Html = "NationalAnnexParameters", IsLeading = true)]
 			public double LateralTorsionBucklingBetaFactor
@@ -1600,7 +1600,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.lateralTorsionBucklingBetaFactor)]
 			public bool IsVisibleLateralTorsionBucklingBetaFactor
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.lateralTorsionBucklingBetaFactor); }
+				get { return mConnection.IsActive((int)UINames.lateralTorsionBucklingBetaFactor); }
 			}
 		}
 		/// <summary>
@@ -1635,7 +1635,7 @@ namespace ENConnectionDesignVM.Connections
 
 				foreach (int code in new int[] { (int)UINames.columnSection, (int)UINames.columnMaterial, (int)UINames.columnLongitudinalOffset, (int)UINames.columnTransversalOffset })
 				{
-					if (((IConnection)mConnection).IsActive(code))
+					if (mConnection.IsActive(code))
 					{
 						return true;
 					}
@@ -1690,7 +1690,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.columnSection)]
 			public bool IsVisibleColumnSection
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.columnSection); }
+				get { return mConnection.IsActive((int)UINames.columnSection); }
 			}
 			/// <summary>
 			/// LABEL_SCR_00000049 is the caption of every material field in these zones, so editing
@@ -1716,7 +1716,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.columnMaterial)]
 			public bool IsVisibleColumnMaterial
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.columnMaterial); }
+				get { return mConnection.IsActive((int)UINames.columnMaterial); }
 			}
 			[Property(55, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000004A), typeof(LanguageStrings.ENStrings), OrderIndex = 2, Html = "BPLongitudinalEccentricity", IsLeading = false)]
 			[General.Core.QuantitySpecifications("0 cm")]
@@ -1739,7 +1739,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.columnLongitudinalOffset)]
 			public bool IsVisibleColumnLongitudinalOffset
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.columnLongitudinalOffset); }
+				get { return mConnection.IsActive((int)UINames.columnLongitudinalOffset); }
 			}
 			[Property(56, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000004B), typeof(LanguageStrings.ENStrings), OrderIndex = 3, Html = "BPTransverseEccentricity", IsLeading = false)]
 			[General.Core.QuantitySpecifications("0 cm")]
@@ -1762,7 +1762,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.columnTransversalOffset)]
 			public bool IsVisibleColumnTransversalOffset
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.columnTransversalOffset); }
+				get { return mConnection.IsActive((int)UINames.columnTransversalOffset); }
 			}
 		}
 		/// <summary>
@@ -1832,7 +1832,7 @@ namespace ENConnectionDesignVM.Connections
 
 				foreach (int code in new int[] { (int)UINames.basePlateConnectionType, (int)UINames.stiffenerChannelSection, (int)UINames.basePlateLocation, (int)UINames.basePlateLongitudinalOffset, (int)UINames.basePlateTransversalOffset, (int)UINames.basePlateLongitudinalDim, (int)UINames.basePlateTransversalDim, (int)UINames.basePlateThickness, (int)UINames.basePlateMaterial, (int)UINames.basePlateWeld, (int)UINames.basePlateWeldSize, (int)UINames.overrideConcreteAreaPlateAreaRatio, (int)UINames.concreteAreaPlateAreaRatio, (int)UINames.shearKeyType, (int)UINames.shearLugMaterial, (int)UINames.shearLugOrientation, (int)UINames.considerShearLugWidthAsBasePlate, (int)UINames.shearLugWidth, (int)UINames.shearLugDepth, (int)UINames.shearLugThickness, (int)UINames.shearLugWeldType, (int)UINames.shearLugWeld, (int)UINames.shearLugWeldSize, (int)UINames.stubSection, (int)UINames.stubMaterial, (int)UINames.stubEffectiveDepth, (int)UINames.shearStubWeld, (int)UINames.shearStubWeldSize, (int)UINames.supportWithPedestal, (int)UINames.supportPedestalLongitudinalDim, (int)UINames.supportPedestalTransversalDim, (int)UINames.supportLongitudinalDim, (int)UINames.supportTransversalDim, (int)UINames.supportThickness, (int)UINames.supportMaterial, (int)UINames.supportConsiderGrout, (int)UINames.supportGroutThickness, (int)UINames.supportCover, (int)UINames.anchorGeometry, (int)UINames.anchorCoordinates, (int)UINames.anchorsNrRows, (int)UINames.anchorsNrPerRow, (int)UINames.anchorsLeV, (int)UINames.anchorsLeH, (int)UINames.anchorsSpa, (int)UINames.anchorType, (int)UINames.anchorHeadType, (int)UINames.anchorLockNutProvided, (int)UINames.anchor, (int)UINames.anchorsLength, (int)UINames.anchorMaterial, (int)UINames.splittingFailure, (int)UINames.crackedConcrete, (int)UINames.anchorBrittleSteel, (int)UINames.anchorsWelded, (int)UINames.leverArm, (int)UINames.anchorTensionReinforcement, (int)UINames.anchorTensionReinforcementDiameter, (int)UINames.anchorTensionReinforcementGrade, (int)UINames.anchorTensionReinforcementBarsNumber, (int)UINames.anchorShearReinforcement, (int)UINames.anchorShearReinforcementSurface, (int)UINames.anchorShearReinforcementDiameter, (int)UINames.anchorShearReinforcementGrade, (int)UINames.anchorShearReinforcementBarsNumberMajorAxis, (int)UINames.anchorShearReinforcementBarsNumberMinorAxis })
 				{
-					if (((IConnection)mConnection).IsActive(code))
+					if (mConnection.IsActive(code))
 					{
 						return true;
 					}
@@ -1965,7 +1965,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateConnectionType)]
 			public bool IsVisibleBasePlateConnectionType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateConnectionType); }
+				get { return mConnection.IsActive((int)UINames.basePlateConnectionType); }
 			}
 			[Property(58, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000009C), typeof(LanguageStrings.ENStrings), OrderIndex = 1, IsLeading = false)]
 			public string StiffenerChannelSection
@@ -1987,7 +1987,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.stiffenerChannelSection)]
 			public bool IsVisibleStiffenerChannelSection
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.stiffenerChannelSection); }
+				get { return mConnection.IsActive((int)UINames.stiffenerChannelSection); }
 			}
 			[Property(59, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000004C), typeof(LanguageStrings.ENStrings), OrderIndex = 2, Html = "BPBasePlateLocation", IsLeading = false)]
 			public int BasePlateLocation
@@ -2029,7 +2029,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateLocation)]
 			public bool IsVisibleBasePlateLocation
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateLocation); }
+				get { return mConnection.IsActive((int)UINames.basePlateLocation); }
 			}
 			[Property(60, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000004D), typeof(LanguageStrings.ENStrings), OrderIndex = 3, Html = "BPBasePlateLocation", IsLeading = false)]
 			[General.Core.QuantitySpecifications("25 mm")]
@@ -2052,7 +2052,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateLongitudinalOffset)]
 			public bool IsVisibleBasePlateLongitudinalOffset
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateLongitudinalOffset); }
+				get { return mConnection.IsActive((int)UINames.basePlateLongitudinalOffset); }
 			}
 			[Property(61, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000004E), typeof(LanguageStrings.ENStrings), OrderIndex = 4, Html = "BPBasePlateLocation", IsLeading = false)]
 			[General.Core.QuantitySpecifications("25 mm")]
@@ -2075,7 +2075,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateTransversalOffset)]
 			public bool IsVisibleBasePlateTransversalOffset
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateTransversalOffset); }
+				get { return mConnection.IsActive((int)UINames.basePlateTransversalOffset); }
 			}
 			[Property(62, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000004F), typeof(LanguageStrings.ENStrings), OrderIndex = 5, Html = "BPBasePlate", IsLeading = false)]
 			[General.Core.QuantitySpecifications("750 mm")]
@@ -2098,7 +2098,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateLongitudinalDim)]
 			public bool IsVisibleBasePlateLongitudinalDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateLongitudinalDim); }
+				get { return mConnection.IsActive((int)UINames.basePlateLongitudinalDim); }
 			}
 			[Property(63, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000050), typeof(LanguageStrings.ENStrings), OrderIndex = 6, Html = "BPBasePlate", IsLeading = false)]
 			[General.Core.QuantitySpecifications("500 mm")]
@@ -2121,7 +2121,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateTransversalDim)]
 			public bool IsVisibleBasePlateTransversalDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateTransversalDim); }
+				get { return mConnection.IsActive((int)UINames.basePlateTransversalDim); }
 			}
 			[Property(64, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000051), typeof(LanguageStrings.ENStrings), OrderIndex = 7, Html = "BPBasePlate", IsLeading = false)]
 			[General.Core.QuantitySpecifications("30 mm")]
@@ -2144,7 +2144,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateThickness)]
 			public bool IsVisibleBasePlateThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateThickness); }
+				get { return mConnection.IsActive((int)UINames.basePlateThickness); }
 			}
 			[Property(65, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000049), typeof(LanguageStrings.ENStrings), OrderIndex = 8, Html = "MaterialEN", IsLeading = false)]
 			public string BasePlateMaterial
@@ -2166,7 +2166,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateMaterial)]
 			public bool IsVisibleBasePlateMaterial
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateMaterial); }
+				get { return mConnection.IsActive((int)UINames.basePlateMaterial); }
 			}
 			[Property(66, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000052), typeof(LanguageStrings.ENStrings), OrderIndex = 9, Html = "BPFilletWeldEN", IsLeading = false)]
 			public string BasePlateWeld
@@ -2188,7 +2188,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateWeld)]
 			public bool IsVisibleBasePlateWeld
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateWeld); }
+				get { return mConnection.IsActive((int)UINames.basePlateWeld); }
 			}
 			[Property(67, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000053), typeof(LanguageStrings.ENStrings), OrderIndex = 10, Html = "BPFilletWeldEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("6 mm")]
@@ -2211,7 +2211,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.basePlateWeldSize)]
 			public bool IsVisibleBasePlateWeldSize
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.basePlateWeldSize); }
+				get { return mConnection.IsActive((int)UINames.basePlateWeldSize); }
 			}
 			[Property(68, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000054), typeof(LanguageStrings.ENStrings), OrderIndex = 11, Html = "BPOverrideA2A1RatioAllCodes", IsLeading = false)]
 			public bool OverrideConcreteAreaPlateAreaRatio
@@ -2233,7 +2233,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.overrideConcreteAreaPlateAreaRatio)]
 			public bool IsVisibleOverrideConcreteAreaPlateAreaRatio
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.overrideConcreteAreaPlateAreaRatio); }
+				get { return mConnection.IsActive((int)UINames.overrideConcreteAreaPlateAreaRatio); }
 			}
 			[Property(69, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000055), typeof(LanguageStrings.ENStrings), OrderIndex = 12, Html = "BPOverrideA2A1RatioAllCodes", IsLeading = false)]
 			public double ConcreteAreaPlateAreaRatio
@@ -2255,7 +2255,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.concreteAreaPlateAreaRatio)]
 			public bool IsVisibleConcreteAreaPlateAreaRatio
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.concreteAreaPlateAreaRatio); }
+				get { return mConnection.IsActive((int)UINames.concreteAreaPlateAreaRatio); }
 			}
 			[Property(70, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000056), typeof(LanguageStrings.ENStrings), OrderIndex = 13, Html = "BPShearKeyTypeEN", IsLeading = false)]
 			public int ShearKeyType
@@ -2293,7 +2293,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearKeyType)]
 			public bool IsVisibleShearKeyType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearKeyType); }
+				get { return mConnection.IsActive((int)UINames.shearKeyType); }
 			}
 			[Property(71, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000049), typeof(LanguageStrings.ENStrings), OrderIndex = 14, Html = "MaterialEN", IsLeading = false)]
 			public string ShearLugMaterial
@@ -2315,7 +2315,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugMaterial)]
 			public bool IsVisibleShearLugMaterial
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugMaterial); }
+				get { return mConnection.IsActive((int)UINames.shearLugMaterial); }
 			}
 			[Property(72, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000057), typeof(LanguageStrings.ENStrings), OrderIndex = 15, Html = "BPShearLugEN", IsLeading = false)]
 			public int ShearLugOrientation
@@ -2350,7 +2350,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugOrientation)]
 			public bool IsVisibleShearLugOrientation
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugOrientation); }
+				get { return mConnection.IsActive((int)UINames.shearLugOrientation); }
 			}
 			[Property(73, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000058), typeof(LanguageStrings.ENStrings), OrderIndex = 16, Html = "BPShearLugEN", IsLeading = false)]
 			public bool ConsiderShearLugWidthAsBasePlate
@@ -2372,7 +2372,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.considerShearLugWidthAsBasePlate)]
 			public bool IsVisibleConsiderShearLugWidthAsBasePlate
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.considerShearLugWidthAsBasePlate); }
+				get { return mConnection.IsActive((int)UINames.considerShearLugWidthAsBasePlate); }
 			}
 			[Property(74, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000059), typeof(LanguageStrings.ENStrings), OrderIndex = 17, Html = "BPShearLugEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("100 mm")]
@@ -2395,7 +2395,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugWidth)]
 			public bool IsVisibleShearLugWidth
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugWidth); }
+				get { return mConnection.IsActive((int)UINames.shearLugWidth); }
 			}
 			[Property(75, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005A), typeof(LanguageStrings.ENStrings), OrderIndex = 18, Html = "BPShearLugEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("100 mm")]
@@ -2418,7 +2418,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugDepth)]
 			public bool IsVisibleShearLugDepth
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugDepth); }
+				get { return mConnection.IsActive((int)UINames.shearLugDepth); }
 			}
 			/// <summary>
 			/// Shares LABEL_SCR_0000005B with SupportThickness, so editing that string changes both
@@ -2445,7 +2445,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugThickness)]
 			public bool IsVisibleShearLugThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugThickness); }
+				get { return mConnection.IsActive((int)UINames.shearLugThickness); }
 			}
 			[Property(77, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005C), typeof(LanguageStrings.ENStrings), OrderIndex = 20, Html = "WeldTypeAllCodes", IsLeading = false)]
 			public int ShearLugWeldType
@@ -2480,7 +2480,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugWeldType)]
 			public bool IsVisibleShearLugWeldType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugWeldType); }
+				get { return mConnection.IsActive((int)UINames.shearLugWeldType); }
 			}
 			[Property(78, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005D), typeof(LanguageStrings.ENStrings), OrderIndex = 21, Html = "BPFilletWeldEN", IsLeading = false)]
 			public string ShearLugWeld
@@ -2502,7 +2502,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugWeld)]
 			public bool IsVisibleShearLugWeld
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugWeld); }
+				get { return mConnection.IsActive((int)UINames.shearLugWeld); }
 			}
 			[Property(79, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005E), typeof(LanguageStrings.ENStrings), OrderIndex = 22, Html = "BPFilletWeldEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("6 mm")]
@@ -2525,7 +2525,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearLugWeldSize)]
 			public bool IsVisibleShearLugWeldSize
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearLugWeldSize); }
+				get { return mConnection.IsActive((int)UINames.shearLugWeldSize); }
 			}
 			/// <summary>
 			/// LABEL_SCR_00000048 is also the caption of ColumnSection in the column zone.
@@ -2550,7 +2550,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.stubSection)]
 			public bool IsVisibleStubSection
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.stubSection); }
+				get { return mConnection.IsActive((int)UINames.stubSection); }
 			}
 			[Property(81, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000049), typeof(LanguageStrings.ENStrings), OrderIndex = 24, Html = "MaterialEN", IsLeading = false)]
 			public string StubMaterial
@@ -2572,7 +2572,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.stubMaterial)]
 			public bool IsVisibleStubMaterial
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.stubMaterial); }
+				get { return mConnection.IsActive((int)UINames.stubMaterial); }
 			}
 			[Property(82, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005F), typeof(LanguageStrings.ENStrings), OrderIndex = 25, Html = "BPShearStubEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("60 mm")]
@@ -2595,7 +2595,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.stubEffectiveDepth)]
 			public bool IsVisibleStubEffectiveDepth
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.stubEffectiveDepth); }
+				get { return mConnection.IsActive((int)UINames.stubEffectiveDepth); }
 			}
 			/// <summary>
 			/// Shares LABEL_SCR_0000005D with ShearLugWeld. The two weld sizes likewise share
@@ -2621,7 +2621,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearStubWeld)]
 			public bool IsVisibleShearStubWeld
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearStubWeld); }
+				get { return mConnection.IsActive((int)UINames.shearStubWeld); }
 			}
 			[Property(84, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005E), typeof(LanguageStrings.ENStrings), OrderIndex = 27, Html = "BPFilletWeldEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("6 mm")]
@@ -2644,7 +2644,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.shearStubWeldSize)]
 			public bool IsVisibleShearStubWeldSize
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.shearStubWeldSize); }
+				get { return mConnection.IsActive((int)UINames.shearStubWeldSize); }
 			}
 			[Property(85, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000060), typeof(LanguageStrings.ENStrings), OrderIndex = 28, Html = "BPFootingEN", IsLeading = false)]
 			public bool SupportWithPedestal
@@ -2666,7 +2666,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportWithPedestal)]
 			public bool IsVisibleSupportWithPedestal
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportWithPedestal); }
+				get { return mConnection.IsActive((int)UINames.supportWithPedestal); }
 			}
 			[Property(86, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000061), typeof(LanguageStrings.ENStrings), OrderIndex = 29, Html = "BPFootingEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("1200 mm")]
@@ -2689,7 +2689,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportPedestalLongitudinalDim)]
 			public bool IsVisibleSupportPedestalLongitudinalDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportPedestalLongitudinalDim); }
+				get { return mConnection.IsActive((int)UINames.supportPedestalLongitudinalDim); }
 			}
 			[Property(87, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000062), typeof(LanguageStrings.ENStrings), OrderIndex = 30, Html = "BPFootingEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("800 mm")]
@@ -2712,7 +2712,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportPedestalTransversalDim)]
 			public bool IsVisibleSupportPedestalTransversalDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportPedestalTransversalDim); }
+				get { return mConnection.IsActive((int)UINames.supportPedestalTransversalDim); }
 			}
 			[Property(88, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000063), typeof(LanguageStrings.ENStrings), OrderIndex = 31, Html = "BPFootingEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("1200 mm")]
@@ -2735,7 +2735,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportLongitudinalDim)]
 			public bool IsVisibleSupportLongitudinalDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportLongitudinalDim); }
+				get { return mConnection.IsActive((int)UINames.supportLongitudinalDim); }
 			}
 			[Property(89, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000064), typeof(LanguageStrings.ENStrings), OrderIndex = 32, Html = "BPFootingEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("800 mm")]
@@ -2758,7 +2758,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportTransversalDim)]
 			public bool IsVisibleSupportTransversalDim
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportTransversalDim); }
+				get { return mConnection.IsActive((int)UINames.supportTransversalDim); }
 			}
 			[Property(90, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000005B), typeof(LanguageStrings.ENStrings), OrderIndex = 33, Html = "BPFootingEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("400 mm")]
@@ -2781,7 +2781,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportThickness)]
 			public bool IsVisibleSupportThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportThickness); }
+				get { return mConnection.IsActive((int)UINames.supportThickness); }
 			}
 			[Property(91, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000049), typeof(LanguageStrings.ENStrings), OrderIndex = 34, Html = "BPFootingMaterialEN", IsLeading = false)]
 			public string SupportMaterial
@@ -2803,7 +2803,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportMaterial)]
 			public bool IsVisibleSupportMaterial
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportMaterial); }
+				get { return mConnection.IsActive((int)UINames.supportMaterial); }
 			}
 			[Property(92, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000065), typeof(LanguageStrings.ENStrings), OrderIndex = 35, Html = "BPSupportConsiderGroutAllCodes", IsLeading = false)]
 			public bool SupportConsiderGrout
@@ -2825,7 +2825,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportConsiderGrout)]
 			public bool IsVisibleSupportConsiderGrout
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportConsiderGrout); }
+				get { return mConnection.IsActive((int)UINames.supportConsiderGrout); }
 			}
 			[Property(93, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000066), typeof(LanguageStrings.ENStrings), OrderIndex = 36, Html = "BPSupportGroutThicknessEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("50 mm")]
@@ -2848,7 +2848,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportGroutThickness)]
 			public bool IsVisibleSupportGroutThickness
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportGroutThickness); }
+				get { return mConnection.IsActive((int)UINames.supportGroutThickness); }
 			}
 			[Property(94, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000067), typeof(LanguageStrings.ENStrings), OrderIndex = 37, Html = "BPSupportCoverEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("70 mm")]
@@ -2871,7 +2871,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.supportCover)]
 			public bool IsVisibleSupportCover
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.supportCover); }
+				get { return mConnection.IsActive((int)UINames.supportCover); }
 			}
 			[Property(95, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000068), typeof(LanguageStrings.ENStrings), OrderIndex = 38, Html = "BPAnchorsPlacement", IsLeading = false)]
 			public int AnchorGeometry
@@ -2911,7 +2911,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorGeometry)]
 			public bool IsVisibleAnchorGeometry
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorGeometry); }
+				get { return mConnection.IsActive((int)UINames.anchorGeometry); }
 			}
 			[Property(96, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000069), typeof(LanguageStrings.ENStrings), OrderIndex = 39, Html = "BPAnchorsPlacement", IsLeading = false)]
 			[PropertyWorksheet(nameof(LanguageStrings.ENStrings.LABEL_SCR_00000093), typeof(LanguageStrings.ENStrings))]
@@ -2933,7 +2933,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorCoordinates)]
 			public bool IsVisibleAnchorCoordinates
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorCoordinates); }
+				get { return mConnection.IsActive((int)UINames.anchorCoordinates); }
 			}
 			[Property(97, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000006A), typeof(LanguageStrings.ENStrings), OrderIndex = 40, Html = "BPAnchorsPlacement", IsLeading = false)]
 			public int AnchorsNrRows
@@ -2957,7 +2957,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsNrRows)]
 			public bool IsVisibleAnchorsNrRows
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsNrRows); }
+				get { return mConnection.IsActive((int)UINames.anchorsNrRows); }
 			}
 			[Property(98, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000006B), typeof(LanguageStrings.ENStrings), OrderIndex = 41, Html = "BPAnchorsPlacement", IsLeading = false)]
 			public int AnchorsNrPerRow
@@ -2979,7 +2979,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsNrPerRow)]
 			public bool IsVisibleAnchorsNrPerRow
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsNrPerRow); }
+				get { return mConnection.IsActive((int)UINames.anchorsNrPerRow); }
 			}
 			[Property(99, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000006C), typeof(LanguageStrings.ENStrings), OrderIndex = 42, Html = "BPAnchorsPlacement", IsLeading = false)]
 			[General.Core.QuantitySpecifications("50 mm")]
@@ -3002,7 +3002,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsLeV)]
 			public bool IsVisibleAnchorsLeV
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsLeV); }
+				get { return mConnection.IsActive((int)UINames.anchorsLeV); }
 			}
 			[Property(100, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000006D), typeof(LanguageStrings.ENStrings), OrderIndex = 43, Html = "BPAnchorsPlacement", IsLeading = false)]
 			[General.Core.QuantitySpecifications("50 mm")]
@@ -3025,7 +3025,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsLeH)]
 			public bool IsVisibleAnchorsLeH
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsLeH); }
+				get { return mConnection.IsActive((int)UINames.anchorsLeH); }
 			}
 			[Property(101, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000006E), typeof(LanguageStrings.ENStrings), OrderIndex = 44, Html = "BPAnchorsPlacement", IsLeading = false)]
 			[General.Core.QuantitySpecifications("75 mm")]
@@ -3048,7 +3048,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsSpa)]
 			public bool IsVisibleAnchorsSpa
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsSpa); }
+				get { return mConnection.IsActive((int)UINames.anchorsSpa); }
 			}
 			[Property(102, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000006F), typeof(LanguageStrings.ENStrings), OrderIndex = 45, Html = "BPAnchorsAllCodes", IsLeading = false)]
 			public int AnchorType
@@ -3084,7 +3084,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorType)]
 			public bool IsVisibleAnchorType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorType); }
+				get { return mConnection.IsActive((int)UINames.anchorType); }
 			}
 			[Property(103, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000070), typeof(LanguageStrings.ENStrings), OrderIndex = 46, Html = "BPAnchorsAllCodes", IsLeading = false)]
 			public int AnchorHeadType
@@ -3121,7 +3121,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorHeadType)]
 			public bool IsVisibleAnchorHeadType
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorHeadType); }
+				get { return mConnection.IsActive((int)UINames.anchorHeadType); }
 			}
 			[Property(104, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000071), typeof(LanguageStrings.ENStrings), OrderIndex = 47, Html = "BPAnchorsAllCodes", IsLeading = false)]
 			public bool AnchorLockNutProvided
@@ -3143,7 +3143,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorLockNutProvided)]
 			public bool IsVisibleAnchorLockNutProvided
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorLockNutProvided); }
+				get { return mConnection.IsActive((int)UINames.anchorLockNutProvided); }
 			}
 			[Property(105, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000072), typeof(LanguageStrings.ENStrings), OrderIndex = 48, Html = "AnchorParameters", IsLeading = false)]
 			public string Anchor
@@ -3165,7 +3165,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchor)]
 			public bool IsVisibleAnchor
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchor); }
+				get { return mConnection.IsActive((int)UINames.anchor); }
 			}
 			[Property(106, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000073), typeof(LanguageStrings.ENStrings), OrderIndex = 49, Html = "BPAnchorsAllCodes", IsLeading = false)]
 			[General.Core.QuantitySpecifications("25 mm")]
@@ -3188,7 +3188,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsLength)]
 			public bool IsVisibleAnchorsLength
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsLength); }
+				get { return mConnection.IsActive((int)UINames.anchorsLength); }
 			}
 			[Property(107, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000049), typeof(LanguageStrings.ENStrings), OrderIndex = 50, Html = "MaterialEN", IsLeading = false)]
 			public string AnchorMaterial
@@ -3210,7 +3210,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorMaterial)]
 			public bool IsVisibleAnchorMaterial
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorMaterial); }
+				get { return mConnection.IsActive((int)UINames.anchorMaterial); }
 			}
 			[Property(108, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000074), typeof(LanguageStrings.ENStrings), OrderIndex = 51, Html = "BPAnchorsSplittingFailure", IsLeading = false)]
 			public bool SplittingFailure
@@ -3232,7 +3232,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.splittingFailure)]
 			public bool IsVisibleSplittingFailure
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.splittingFailure); }
+				get { return mConnection.IsActive((int)UINames.splittingFailure); }
 			}
 			[Property(109, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000075), typeof(LanguageStrings.ENStrings), OrderIndex = 52, Html = "BPAnchorsCrackedConcrete", IsLeading = false)]
 			public bool CrackedConcrete
@@ -3254,7 +3254,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.crackedConcrete)]
 			public bool IsVisibleCrackedConcrete
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.crackedConcrete); }
+				get { return mConnection.IsActive((int)UINames.crackedConcrete); }
 			}
 			[Property(110, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000076), typeof(LanguageStrings.ENStrings), OrderIndex = 53, Html = "BPAnchorBrittleSteelAllCodes", IsLeading = false)]
 			public bool AnchorBrittleSteel
@@ -3276,7 +3276,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorBrittleSteel)]
 			public bool IsVisibleAnchorBrittleSteel
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorBrittleSteel); }
+				get { return mConnection.IsActive((int)UINames.anchorBrittleSteel); }
 			}
 			[Property(111, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000077), typeof(LanguageStrings.ENStrings), OrderIndex = 54, Html = "BPAnchorsWeldedAllCodes", IsLeading = false)]
 			public bool AnchorsWelded
@@ -3298,7 +3298,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorsWelded)]
 			public bool IsVisibleAnchorsWelded
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorsWelded); }
+				get { return mConnection.IsActive((int)UINames.anchorsWelded); }
 			}
 			[Property(112, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000078), typeof(LanguageStrings.ENStrings), OrderIndex = 55, Html = "BPAnchorsLeverArm", IsLeading = false)]
 			public bool LeverArm
@@ -3320,7 +3320,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.leverArm)]
 			public bool IsVisibleLeverArm
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.leverArm); }
+				get { return mConnection.IsActive((int)UINames.leverArm); }
 			}
 			[Property(113, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000079), typeof(LanguageStrings.ENStrings), OrderIndex = 56, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public bool AnchorTensionReinforcement
@@ -3342,7 +3342,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorTensionReinforcement)]
 			public bool IsVisibleAnchorTensionReinforcement
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorTensionReinforcement); }
+				get { return mConnection.IsActive((int)UINames.anchorTensionReinforcement); }
 			}
 			[Property(114, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000007A), typeof(LanguageStrings.ENStrings), OrderIndex = 57, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public int AnchorTensionReinforcementDiameter
@@ -3388,7 +3388,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorTensionReinforcementDiameter)]
 			public bool IsVisibleAnchorTensionReinforcementDiameter
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorTensionReinforcementDiameter); }
+				get { return mConnection.IsActive((int)UINames.anchorTensionReinforcementDiameter); }
 			}
 			[Property(115, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000007B), typeof(LanguageStrings.ENStrings), OrderIndex = 58, Html = "AnchorReinforcementEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("500 nw mm-2")]
@@ -3411,7 +3411,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorTensionReinforcementGrade)]
 			public bool IsVisibleAnchorTensionReinforcementGrade
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorTensionReinforcementGrade); }
+				get { return mConnection.IsActive((int)UINames.anchorTensionReinforcementGrade); }
 			}
 			[Property(116, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000007C), typeof(LanguageStrings.ENStrings), OrderIndex = 59, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public int AnchorTensionReinforcementBarsNumber
@@ -3433,7 +3433,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorTensionReinforcementBarsNumber)]
 			public bool IsVisibleAnchorTensionReinforcementBarsNumber
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorTensionReinforcementBarsNumber); }
+				get { return mConnection.IsActive((int)UINames.anchorTensionReinforcementBarsNumber); }
 			}
 			[Property(117, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000007D), typeof(LanguageStrings.ENStrings), OrderIndex = 60, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public bool AnchorShearReinforcement
@@ -3455,7 +3455,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorShearReinforcement)]
 			public bool IsVisibleAnchorShearReinforcement
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorShearReinforcement); }
+				get { return mConnection.IsActive((int)UINames.anchorShearReinforcement); }
 			}
 			[Property(118, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000007E), typeof(LanguageStrings.ENStrings), OrderIndex = 61, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public bool AnchorShearReinforcementSurface
@@ -3477,7 +3477,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorShearReinforcementSurface)]
 			public bool IsVisibleAnchorShearReinforcementSurface
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorShearReinforcementSurface); }
+				get { return mConnection.IsActive((int)UINames.anchorShearReinforcementSurface); }
 			}
 			[Property(119, nameof(LanguageStrings.ENStrings.LABEL_SCR_0000007F), typeof(LanguageStrings.ENStrings), OrderIndex = 62, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public int AnchorShearReinforcementDiameter
@@ -3522,7 +3522,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorShearReinforcementDiameter)]
 			public bool IsVisibleAnchorShearReinforcementDiameter
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorShearReinforcementDiameter); }
+				get { return mConnection.IsActive((int)UINames.anchorShearReinforcementDiameter); }
 			}
 			[Property(120, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000080), typeof(LanguageStrings.ENStrings), OrderIndex = 63, Html = "AnchorReinforcementEN", IsLeading = false)]
 			[General.Core.QuantitySpecifications("500 nw mm-2")]
@@ -3545,7 +3545,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorShearReinforcementGrade)]
 			public bool IsVisibleAnchorShearReinforcementGrade
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorShearReinforcementGrade); }
+				get { return mConnection.IsActive((int)UINames.anchorShearReinforcementGrade); }
 			}
 			/// <summary>
 			/// Bar counts for the major and minor axes are set separately. Like the other int
@@ -3571,7 +3571,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorShearReinforcementBarsNumberMajorAxis)]
 			public bool IsVisibleAnchorShearReinforcementBarsNumberMajorAxis
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorShearReinforcementBarsNumberMajorAxis); }
+				get { return mConnection.IsActive((int)UINames.anchorShearReinforcementBarsNumberMajorAxis); }
 			}
 			[Property(122, nameof(LanguageStrings.ENStrings.LABEL_SCR_00000082), typeof(LanguageStrings.ENStrings), OrderIndex = 65, Html = "AnchorReinforcementEN", IsLeading = false)]
 			public int AnchorShearReinforcementBarsNumberMinorAxis
@@ -3593,7 +3593,7 @@ namespace ENConnectionDesignVM.Connections
 			[PropertyVisible((int)UINames.anchorShearReinforcementBarsNumberMinorAxis)]
 			public bool IsVisibleAnchorShearReinforcementBarsNumberMinorAxis
 			{
-				get { return ((IConnection)mConnection).IsActive((int)UINames.anchorShearReinforcementBarsNumberMinorAxis); }
+				get { return mConnection.IsActive((int)UINames.anchorShearReinforcementBarsNumberMinorAxis); }
 			}
 		}
 		#endregion

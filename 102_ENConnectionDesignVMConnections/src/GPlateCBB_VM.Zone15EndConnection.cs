@@ -106,7 +106,7 @@ namespace ENConnectionDesignVM.Connections
 		    /// </summary>
 		    [PropertyVisible(213)]
 		    public bool IsVisibleUpperLeftBraceDirectlyBoltedEndPlateBraceSetback {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.UpperLeftBraceDirectlyBoltedEndPlateBraceSetback); }
+            { return mConnection.IsActive((int)ENStringIDs.UpperLeftBraceDirectlyBoltedEndPlateBraceSetback); }
         }
             
             /// <summary>
@@ -131,7 +131,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(214)]
 		    public bool IsVisibleULBrace_WithAngles {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_WithAngles); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_WithAngles); }
         }
             
             /// <summary>
@@ -156,7 +156,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(215)]
 		    public bool IsVisibleULBrace_WithPlates {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_WithPlates); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_WithPlates); }
         }
             
             [Property(216, "LABEL_SCR_0000009B", typeof(ENStrings), OrderIndex = 3, Html = "BoltedWeldedEN", IsLeading = false)]
@@ -201,7 +201,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(216)]
 		    public bool IsVisibleULBrace_DC_Welded {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Welded); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Welded); }
         }
             
             [Property(217, "LABEL_SCR_000001B3", typeof(ENStrings), OrderIndex = 4, Html = "TeeSlottedEN", IsLeading = false)]
@@ -237,7 +237,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(217)]
 		    public bool IsVisibleULBrace_DC_EndConnectionType {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndConnectionType); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndConnectionType); }
         }
             
             [Property(218, "LABEL_SCR_000001B4", typeof(ENStrings), OrderIndex = 5, Html = "TeeSlottedEN", IsLeading = false)]
@@ -272,7 +272,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(218)]
 		    public bool IsVisibleULBrace_DC_EndTeeConnectorType {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndTeeConnectorType); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndTeeConnectorType); }
         }
             
             /// <summary>
@@ -296,7 +296,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(219)]
 		    public bool IsVisibleULBrace_DC_EndTeeConnectorMaterial {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndTeeConnectorMaterial); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndTeeConnectorMaterial); }
         }
             
             [Property(220, "LABEL_SCR_00000048", typeof(ENStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
@@ -316,7 +316,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(220)]
 		    public bool IsVisibleULBrace_DC_EndTeeSection {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndTeeSection); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndTeeSection); }
         }
             
             /// <summary>
@@ -341,7 +341,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(221)]
 		    public bool IsVisibleULBrace_DC_EndTeePlateThickness {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndTeePlateThickness); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndTeePlateThickness); }
         }
             
             [Property(222, "LABEL_SCR_00000049", typeof(ENStrings), OrderIndex = 9, Html = "MaterialEN", IsLeading = false)]
@@ -361,7 +361,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(222)]
 		    public bool IsVisibleULBrace_DC_EndPlateMaterial {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndPlateMaterial); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndPlateMaterial); }
         }
             
             [Property(223, "LABEL_SER_00000007", typeof(ENStrings), OrderIndex = 10, Html = "TeeSlottedEN", IsLeading = false)]
@@ -382,7 +382,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(223)]
 		    public bool IsVisibleULBrace_DC_EndFlangePlateThickness {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndFlangePlateThickness); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndFlangePlateThickness); }
         }
             
             [Property(224, "LABEL_SCR_000001B5", typeof(ENStrings), OrderIndex = 11, Html = "TeeSlottedEN", IsLeading = false)]
@@ -403,7 +403,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(224)]
 		    public bool IsVisibleULBrace_DC_EndPlateThickness {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndPlateThickness); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndPlateThickness); }
         }
             
             /// <summary>
@@ -427,7 +427,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(225)]
 		    public bool IsVisibleULBrace_DC_EndWeld {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndWeld); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndWeld); }
         }
             
             /// <summary>
@@ -452,7 +452,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(226)]
 		    public bool IsVisibleULBrace_DC_EndWeldSize {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_EndWeldSize); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_EndWeldSize); }
         }
             
             [Property(227, "LABEL_SCR_000001B6", typeof(ENStrings), OrderIndex = 14, IsLeading = false)]
@@ -473,7 +473,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(227)]
 		    public bool IsVisibleULBraceDirectlyBoltedEndPlateSlottedWeldLength {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBraceDirectlyBoltedEndPlateSlottedWeldLength); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBraceDirectlyBoltedEndPlateSlottedWeldLength); }
         }
             
             /// <summary>
@@ -497,7 +497,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(228)]
 		    public bool IsVisibleULBrace_DC_Bolts_bolt {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_bolt); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_bolt); }
         }
             
             [Property(229, "LABEL_SCR_0000012A", typeof(ENStrings), OrderIndex = 16, Html = "HoleSlotEN", IsLeading = false)]
@@ -534,7 +534,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(229)]
 		    public bool IsVisibleULBrace_DC_Bolts_bolt_HT {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_bolt_HT); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_bolt_HT); }
         }
             
             [Property(230, "LABEL_SCR_0000012B", typeof(ENStrings), OrderIndex = 17, Html = "HoleSlotEN", IsLeading = false)]
@@ -569,7 +569,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(230)]
 		    public bool IsVisibleULBrace_DC_Bolts_bolt_VertSlot {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_bolt_VertSlot); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_bolt_VertSlot); }
         }
             
             /// <summary>
@@ -593,7 +593,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(231)]
 		    public bool IsVisibleULBrace_DC_Bolts_ncol {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_ncol); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_ncol); }
         }
             
             [Property(232, "LABEL_SCR_000001B7", typeof(ENStrings), OrderIndex = 19, Html = "BoltGroupEN", IsLeading = false)]
@@ -613,7 +613,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(232)]
 		    public bool IsVisibleULBrace_DC_Bolts_nrow {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_nrow); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_nrow); }
         }
             
             [Property(233, "LABEL_SCR_00000116", typeof(ENStrings), OrderIndex = 20, Html = "BoltGroupEN", IsLeading = false)]
@@ -634,7 +634,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(233)]
 		    public bool IsVisibleULBrace_DC_Bolts_spaH {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_spaH); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_spaH); }
         }
             
             [Property(234, "LABEL_SCR_000001B8", typeof(ENStrings), OrderIndex = 21, Html = "BoltGroupEN", IsLeading = false)]
@@ -655,7 +655,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(234)]
 		    public bool IsVisibleULBrace_DC_Bolts_spaV {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Bolts_spaV); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Bolts_spaV); }
         }
             
             [Property(235, "LABEL_SCR_000001B9", typeof(ENStrings), OrderIndex = 22, Html = "BoltGroupEN", IsLeading = false)]
@@ -676,7 +676,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(235)]
 		    public bool IsVisibleULBrace_DC_Leh {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Leh); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Leh); }
         }
             
             [Property(236, "LABEL_SCR_000001BA", typeof(ENStrings), OrderIndex = 23, Html = "BoltGroupEN", IsLeading = false)]
@@ -697,7 +697,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(236)]
 		    public bool IsVisibleULBrace_DC_Lev {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Lev); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Lev); }
         }
             
             [Property(237, "LABEL_SCR_000001BB", typeof(ENStrings), OrderIndex = 24, Html = "FilletWeldEN", IsLeading = false)]
@@ -718,7 +718,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(237)]
 		    public bool IsVisibleULBrace_DC_Toe_L {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Toe_L); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Toe_L); }
         }
             
             [Property(238, "LABEL_SCR_000001BC", typeof(ENStrings), OrderIndex = 25, Html = "FilletWeldEN", IsLeading = false)]
@@ -739,7 +739,7 @@ namespace ENConnectionDesignVM.Connections
 
 		    [PropertyVisible(238)]
 		    public bool IsVisibleULBrace_DC_Heel_L {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Heel_L); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Heel_L); }
         }
             
             /// <summary>
@@ -762,7 +762,7 @@ namespace ENConnectionDesignVM.Connections
             }
 		    [PropertyVisible(239)]
 		    public bool IsVisibleULBrace_DC_Weld {get
-            { return ((IConnection)mConnection).IsActive((int)ENStringIDs.ULBrace_DC_Weld); }
+            { return mConnection.IsActive((int)ENStringIDs.ULBrace_DC_Weld); }
         }
         }
     }

@@ -67,7 +67,7 @@ public partial class GPlateCBB_VM :
     {
       // Visibility uses the same data index as the property's attribute. If one number is changed
       // without the other, the field is shown or hidden by another property's state.
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(159);
+      get => mConnection.IsActive(159);
     }
 
     [PropertyAttribute(160 /*0xA0*/, "LABEL_SCR_000000C2", typeof (ENStrings), OrderIndex = 24, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -87,7 +87,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(160 /*0xA0*/)]
     public bool IsVisibleLeftColumnInnerTopBoltBeamFlangeDistance
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(160 /*0xA0*/);
+      get => mConnection.IsActive(160 /*0xA0*/);
     }
 
     [PropertyAttribute(161, "LABEL_SCR_000000C3", typeof (ENStrings), OrderIndex = 25, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -107,7 +107,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(161)]
     public bool IsVisibleLeftColumnInnerTopBoltSpaV
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(161);
+      get => mConnection.IsActive(161);
     }
 
     [PropertyAttribute(162, "LABEL_SCR_000000C4", typeof (ENStrings), OrderIndex = 26, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -149,7 +149,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(162)]
     public bool IsVisibleLeftColumnInnerBottomBoltRow
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(162);
+      get => mConnection.IsActive(162);
     }
 
     [PropertyAttribute(163, "LABEL_SCR_000000C5", typeof (ENStrings), OrderIndex = 27, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -169,7 +169,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(163)]
     public bool IsVisibleLeftColumnInnerBottomBoltBeamFlangeDistance
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(163);
+      get => mConnection.IsActive(163);
     }
 
     [PropertyAttribute(164, "LABEL_SCR_000000C6", typeof (ENStrings), OrderIndex = 28, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -189,7 +189,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(164)]
     public bool IsVisibleLeftColumnInnerBottomBoltSpaV
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(164);
+      get => mConnection.IsActive(164);
     }
 
     [PropertyAttribute(165, "LABEL_SCR_000001A8", typeof (ENStrings), OrderIndex = 29, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -227,7 +227,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(165)]
     public bool IsVisibleLeftColumnOuterBottomBoltRow
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(165);
+      get => mConnection.IsActive(165);
     }
 
     [PropertyAttribute(166, "LABEL_SCR_000001A9", typeof (ENStrings), OrderIndex = 30, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -247,7 +247,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(166)]
     public bool IsVisibleLeftColumnOuterBottomBoltSpaV
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(166);
+      get => mConnection.IsActive(166);
     }
 
     [PropertyAttribute(167, "LABEL_SCR_000000C7", typeof (ENStrings), OrderIndex = 31, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
@@ -267,7 +267,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(167)]
     public bool IsVisibleLeftColumnOuterBottomBeamFlangeDistance
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(167);
+      get => mConnection.IsActive(167);
     }
   }
 
@@ -317,7 +317,7 @@ public partial class GPlateCBB_VM :
         175
       })
       {
-        if (((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(inZoneDataIndex))
+        if (mConnection.IsActive(inZoneDataIndex))
           return true;
       }
       // This is reached only when none of the eight indices is active.
@@ -345,7 +345,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(168)]
     public bool IsVisibleURBrace_GussetPlate_t
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(168);
+      get => mConnection.IsActive(168);
     }
 
     /// <summary>
@@ -380,7 +380,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(169)]
     public bool IsVisibleURBrace_GussetPlate_Material
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(169);
+      get => mConnection.IsActive(169);
     }
 
     [PropertyAttribute(170, "LABEL_SCR_000001AB", typeof (ENStrings), OrderIndex = 2, Html = "GussetEN", IsLeading = false)]
@@ -400,7 +400,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(170)]
     public bool IsVisibleURBrace_GussetPlate_VerLength
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(170);
+      get => mConnection.IsActive(170);
     }
 
     [PropertyAttribute(171, "LABEL_SCR_000001AC", typeof (ENStrings), OrderIndex = 3, Html = "GussetEN", IsLeading = false)]
@@ -420,7 +420,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(171)]
     public bool IsVisibleURBrace_GussetPlate_HorLength
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(171);
+      get => mConnection.IsActive(171);
     }
 
     /// <summary>
@@ -448,7 +448,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(172)]
     public bool IsVisibleURColCnx_DW_BP_welds_Weld
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(172);
+      get => mConnection.IsActive(172);
     }
 
     [PropertyAttribute(173, "LABEL_SCR_000001AE", typeof (ENStrings), OrderIndex = 5, Html = "FilletWeldEN", IsLeading = false)]
@@ -468,7 +468,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(173)]
     public bool IsVisibleURColCnx_DW_BP_welds_Weld_Size
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(173);
+      get => mConnection.IsActive(173);
     }
 
     /// <summary>
@@ -497,7 +497,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(174)]
     public bool IsVisibleURBeamCnx_DW_BP_welds_Weld
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(174);
+      get => mConnection.IsActive(174);
     }
 
     [PropertyAttribute(175, "LABEL_SCR_000001AF", typeof (ENStrings), OrderIndex = 7, Html = "FilletWeldEN", IsLeading = false)]
@@ -517,7 +517,7 @@ public partial class GPlateCBB_VM :
     [PropertyVisible(175)]
     public bool IsVisibleURBeamCnx_DW_BP_welds_Weld_Size
     {
-      get => ((ConnectionDesignFramework.Framework.IConnection) mConnection).IsActive(175);
+      get => mConnection.IsActive(175);
     }
   }
 

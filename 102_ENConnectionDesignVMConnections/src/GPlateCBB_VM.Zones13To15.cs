@@ -41,7 +41,7 @@ namespace ENConnectionDesignVM.Connections
             /// </summary>
             [PropertyVisible(196)]
             public bool IsVisibleURBrace_DC_Bolts_spaH
-            { get { return (mConnection as IConnection).IsActive(196); } }
+            { get { return mConnection.IsActive(196); } }
 
             [Property(197, "LABEL_SCR_000001B8", typeof(ENStrings), OrderIndex = 21, Html = "BoltGroupEN", IsLeading = false), QuantitySpecifications("70 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Bolts_spaV
@@ -57,7 +57,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(197)]
             public bool IsVisibleURBrace_DC_Bolts_spaV
-            { get { return (mConnection as IConnection).IsActive(197); } }
+            { get { return mConnection.IsActive(197); } }
 
             [Property(198, "LABEL_SCR_000001B9", typeof(ENStrings), OrderIndex = 22, Html = "BoltGroupEN", IsLeading = false), QuantitySpecifications("40 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Leh
@@ -73,7 +73,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(198)]
             public bool IsVisibleURBrace_DC_Leh
-            { get { return (mConnection as IConnection).IsActive(198); } }
+            { get { return mConnection.IsActive(198); } }
 
             [Property(199, "LABEL_SCR_000001BA", typeof(ENStrings), OrderIndex = 23, Html = "BoltGroupEN", IsLeading = false), QuantitySpecifications("40 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Lev
@@ -89,7 +89,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(199)]
             public bool IsVisibleURBrace_DC_Lev
-            { get { return (mConnection as IConnection).IsActive(199); } }
+            { get { return mConnection.IsActive(199); } }
 
             [Property(200, "LABEL_SCR_000001BB", typeof(ENStrings), OrderIndex = 24, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("200 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Toe_L
@@ -105,7 +105,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(200)]
             public bool IsVisibleURBrace_DC_Toe_L
-            { get { return (mConnection as IConnection).IsActive(200); } }
+            { get { return mConnection.IsActive(200); } }
 
             [Property(201, "LABEL_SCR_000001BC", typeof(ENStrings), OrderIndex = 25, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("200 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Heel_L
@@ -121,7 +121,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(201)]
             public bool IsVisibleURBrace_DC_Heel_L
-            { get { return (mConnection as IConnection).IsActive(201); } }
+            { get { return mConnection.IsActive(201); } }
 
             /// <summary>
             /// Unlike its neighbours this is a name string, not a Quantity, so it carries no
@@ -143,7 +143,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(202)]
             public bool IsVisibleURBrace_DC_Weld
-            { get { return (mConnection as IConnection).IsActive(202); } }
+            { get { return mConnection.IsActive(202); } }
 
             [Property(203, "LABEL_SCR_0000005E", typeof(ENStrings), OrderIndex = 27, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("6 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_Weld_Size
@@ -159,7 +159,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(203)]
             public bool IsVisibleURBrace_DC_Weld_Size
-            { get { return (mConnection as IConnection).IsActive(203); } }
+            { get { return mConnection.IsActive(203); } }
 
             [Property(204, "LABEL_SCR_000001BE", typeof(ENStrings), OrderIndex = 28, Html = "GussetDistBetweenWeldAndPlateEnd", IsLeading = false), QuantitySpecifications("25 mm")]
             public Bentley.Structural.Units.Quantity URBrace_DC_s
@@ -175,7 +175,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(204)]
             public bool IsVisibleURBrace_DC_s
-            { get { return (mConnection as IConnection).IsActive(204); } }
+            { get { return mConnection.IsActive(204); } }
 
         }
 
@@ -232,7 +232,7 @@ namespace ENConnectionDesignVM.Connections
                 // The ids are checked in order, and the loop stops at the first active one.
                 foreach (var c in criteria)
                 {
-                    if((mConnection as IConnection).IsActive(c))
+                    if(mConnection.IsActive(c))
                         return true;
                 }
 
@@ -279,7 +279,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(205)]
             public bool IsVisibleULBrace_GussetPlate_t
-            { get { return (mConnection as IConnection).IsActive(205); } }
+            { get { return mConnection.IsActive(205); } }
 
             /// <summary>
             /// The setter stores any name it is given. Only the choice list from id 206 is
@@ -299,7 +299,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(206)]
             public bool IsVisibleULBrace_GussetPlate_Material
-            { get { return (mConnection as IConnection).IsActive(206); } }
+            { get { return mConnection.IsActive(206); } }
 
             [Property(207, "LABEL_SCR_000001AB", typeof(ENStrings), OrderIndex = 2, Html = "GussetEN", IsLeading = false), QuantitySpecifications("400 mm")]
             public Bentley.Structural.Units.Quantity ULBrace_GussetPlate_VerLength
@@ -315,7 +315,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(207)]
             public bool IsVisibleULBrace_GussetPlate_VerLength
-            { get { return (mConnection as IConnection).IsActive(207); } }
+            { get { return mConnection.IsActive(207); } }
 
             [Property(208, "LABEL_SCR_000001AC", typeof(ENStrings), OrderIndex = 3, Html = "GussetEN", IsLeading = false), QuantitySpecifications("400 mm")]
             public Bentley.Structural.Units.Quantity ULBrace_GussetPlate_HorLength
@@ -331,7 +331,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(208)]
             public bool IsVisibleULBrace_GussetPlate_HorLength
-            { get { return (mConnection as IConnection).IsActive(208); } }
+            { get { return mConnection.IsActive(208); } }
 
             /// <summary>
             /// The weld name chosen here sits next to its own size, id 210. The two are stored
@@ -351,7 +351,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(209)]
             public bool IsVisibleULColCnx_DW_BP_welds_Weld
-            { get { return (mConnection as IConnection).IsActive(209); } }
+            { get { return mConnection.IsActive(209); } }
 
             [Property(210, "LABEL_SCR_000001AE", typeof(ENStrings), OrderIndex = 5, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("6 mm")]
             public Bentley.Structural.Units.Quantity ULColCnx_DW_BP_welds_Weld_Size
@@ -367,7 +367,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(210)]
             public bool IsVisibleULColCnx_DW_BP_welds_Weld_Size
-            { get { return (mConnection as IConnection).IsActive(210); } }
+            { get { return mConnection.IsActive(210); } }
 
             [Property(211, "LABEL_SCR_0000014E", typeof(ENStrings), OrderIndex = 6, Html = "FilletWeldEN", IsLeading = false)]
             public string ULBeamCnx_DW_BP_welds_Weld
@@ -383,7 +383,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(211)]
             public bool IsVisibleULBeamCnx_DW_BP_welds_Weld
-            { get { return (mConnection as IConnection).IsActive(211); } }
+            { get { return mConnection.IsActive(211); } }
 
             [Property(212, "LABEL_SCR_000001AF", typeof(ENStrings), OrderIndex = 7, Html = "FilletWeldEN", IsLeading = false), QuantitySpecifications("6 mm")]
             public Bentley.Structural.Units.Quantity ULBeamCnx_DW_BP_welds_Weld_Size
@@ -399,7 +399,7 @@ namespace ENConnectionDesignVM.Connections
 
             [PropertyVisible(212)]
             public bool IsVisibleULBeamCnx_DW_BP_welds_Weld_Size
-            { get { return (mConnection as IConnection).IsActive(212); } }
+            { get { return mConnection.IsActive(212); } }
 
         }
 
@@ -472,7 +472,7 @@ namespace ENConnectionDesignVM.Connections
             };
                 foreach (var c in criteria)
                 {
-                    if((mConnection as IConnection).IsActive(c))
+                    if(mConnection.IsActive(c))
                         return true;
                 }
 
