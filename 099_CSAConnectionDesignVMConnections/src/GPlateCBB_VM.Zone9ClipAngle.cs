@@ -258,7 +258,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.RColCnx_CA_Angle = (string)value;
+                    mConnection.RColCnx_CA_Angle = value;
                     base.NotifyPropertiesChanged();
                 }
             }
@@ -277,7 +277,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.RColCnx_CA_Material = (string)value;
+                    mConnection.RColCnx_CA_Material = value;
                     base.NotifyPropertiesChanged();
                 }
             }
@@ -380,7 +380,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.RColCnx_CA_SP_bolts_bolt = (string)value;
+                    mConnection.RColCnx_CA_SP_bolts_bolt = value;
                     base.NotifyPropertiesChanged();
                 }
             }
@@ -556,7 +556,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.RColCnx_CA_SP_welds_Weld = (string)value;
+                    mConnection.RColCnx_CA_SP_welds_Weld = value;
                     base.NotifyPropertiesChanged();
                 }
             }
@@ -630,7 +630,7 @@ namespace CSAConnectionDesignVM.Connections
                     {
                         return;
                     }
-                    mConnection.RColCnx_CA_BP_bolts_bolt = (string)value;
+                    mConnection.RColCnx_CA_BP_bolts_bolt = value;
                     base.NotifyPropertiesChanged();
                 }
             }

@@ -94,8 +94,8 @@ namespace CSAConnectionDesignVM.Connections
                 {
                     // The equality check means writing back the current value changes nothing and
                     // raises no notification.
-                    if (mConnection.LRColCnx_CA_BP_bolts_nrow == (Int32)value) { return; }
-                    mConnection.LRColCnx_CA_BP_bolts_nrow = (Int32)value;
+                    if (mConnection.LRColCnx_CA_BP_bolts_nrow == value) { return; }
+                    mConnection.LRColCnx_CA_BP_bolts_nrow = value;
                     NotifyPropertiesChanged();
                 }
             }
@@ -112,8 +112,8 @@ namespace CSAConnectionDesignVM.Connections
                 get { return mConnection.LRColCnx_CA_BP_bolts_ncol; }
                 set
                 {
-                    if (mConnection.LRColCnx_CA_BP_bolts_ncol == (Int32)value) { return; }
-                    mConnection.LRColCnx_CA_BP_bolts_ncol = (Int32)value;
+                    if (mConnection.LRColCnx_CA_BP_bolts_ncol == value) { return; }
+                    mConnection.LRColCnx_CA_BP_bolts_ncol = value;
                     NotifyPropertiesChanged();
                 }
             }
