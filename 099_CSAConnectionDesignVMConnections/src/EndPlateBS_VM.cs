@@ -665,7 +665,7 @@ namespace CSAConnectionDesignVM.Connections
         {
             // The callback creates the zone on demand. The zone shares mConnection and mDatabase
             // with the other zones, so all zones edit the same connection.
-            RegionZonesControl.Region vTemp = new RegionZonesControl.Region(CSAStrings.LABEL_DEP_00000052, true, (aZones, aOwner, aParent) =>
+            return new RegionZonesControl.Region(CSAStrings.LABEL_DEP_00000052, true, (aZones, aOwner, aParent) =>
             {
                 EndPlateBS_VM_Zone0 vRZVM = new EndPlateBS_VM_Zone0(mConnection, mDatabase);
                 vRZVM.DataValueChanged += PonDataValueChanged;
@@ -675,11 +675,10 @@ namespace CSAConnectionDesignVM.Connections
                 mZones.Add(vRZVM);
                 aZones.AddData(aOwner, aParent, vRZVM);
             });
-            return vTemp;
         }
         private RegionZonesControl.IRegion CreateRegion1()
         {
-            RegionZonesControl.Region vTemp = new RegionZonesControl.Region(CSAStrings.LABEL_DEP_00000053, true, (aZones, aOwner, aParent) =>
+            return new RegionZonesControl.Region(CSAStrings.LABEL_DEP_00000053, true, (aZones, aOwner, aParent) =>
             {
                 EndPlateBS_VM_Zone1 vRZVM = new EndPlateBS_VM_Zone1(mConnection, mDatabase);
                 vRZVM.DataValueChanged += PonDataValueChanged;
@@ -688,19 +687,17 @@ namespace CSAConnectionDesignVM.Connections
                 // that takes an extra label string.
                 aZones.AddData(CSAStrings.LABEL_DEP_0000000D, aOwner, aParent, vRZVM);
             });
-            return vTemp;
         }
 
         private RegionZonesControl.IRegion CreateRegion2()
         {
-            RegionZonesControl.Region vTemp = new RegionZonesControl.Region(CSAStrings.LABEL_DEP_00000110, true, (aZones, aOwner, aParent) =>
+            return new RegionZonesControl.Region(CSAStrings.LABEL_DEP_00000110, true, (aZones, aOwner, aParent) =>
             {
                 EndPlateBS_VM_Zone2 vRZVM = new EndPlateBS_VM_Zone2(mConnection, mDatabase);
                 vRZVM.DataValueChanged += PonDataValueChanged;
                 mZones.Add(vRZVM);
                 aZones.AddData(aOwner, aParent, vRZVM);
             });
-            return vTemp;
         }
         private void PonDataValueChanged(object Sender, EventArgs e)
         {
