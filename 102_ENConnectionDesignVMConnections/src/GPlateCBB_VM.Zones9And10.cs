@@ -184,8 +184,7 @@ namespace ENConnectionDesignVM.Connections
                 {
                     // Convert.ToInt32 yields the enum's underlying number. That is the same key
                     // the dropdown list uses, so the getter and the list agree.
-                    int value = Convert.ToInt32(mConnection.RightColumnBEPlateType);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnBEPlateType);
                 }
                 set
                 {
@@ -301,8 +300,7 @@ new DisplayedKeyValuePair<int>((int)ExtendedPlateConfiguration.BottomFlangeExten
             {
                 get
                 {
-                    int value = Convert.ToInt32(mConnection.RightColumnBeamTopFlangeWeldType);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnBeamTopFlangeWeldType);
                 }
                 set
                 {
@@ -374,8 +372,7 @@ new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full_groove, LanguageStrings.EN
             {
                 get
                 {
-                    int value = Convert.ToInt32(mConnection.RightColumnBeamBottomFlangeWeldType);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnBeamBottomFlangeWeldType);
                 }
                 set
                 {
@@ -508,8 +505,7 @@ new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full_groove, LanguageStrings.EN
             {
                 get
                 {
-                    int value = Convert.ToInt32(mConnection.RightColumnColumnPlateBoltsBoltHT);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnColumnPlateBoltsBoltHT);
                 }
                 set
                 {
@@ -547,8 +543,7 @@ new DisplayedKeyValuePair<int>((int)WeldTypeDraw.Full_groove, LanguageStrings.EN
             {
                 get
                 {
-                    int value = Convert.ToInt32(mConnection.RightColumnColumnPlateBoltsBoltVertSlot);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnColumnPlateBoltsBoltVertSlot);
                 }
                 set
                 {
@@ -583,8 +578,7 @@ new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.ENSt
             {
                 get
                 {
-                    int value = Convert.ToInt32(mConnection.RightColumnEndPlateBoltsBoltHT);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnEndPlateBoltsBoltHT);
                 }
                 set
                 {
@@ -623,8 +617,7 @@ new DisplayedKeyValuePair<int>((int)SlotDirection.Vertical, LanguageStrings.ENSt
             {
                 get
                 {
-                    int value = Convert.ToInt32(mConnection.RightColumnEndPlateBoltsBoltVertSlot);
-                    return value;
+                    return Convert.ToInt32(mConnection.RightColumnEndPlateBoltsBoltVertSlot);
                 }
                 set
                 {
