@@ -373,7 +373,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                         return null;
                     // Past Lr the elastic stress uses rt and Cb. Between Lp and Lr the stress is
                     // interpolated from Lp and Lr.
-                    if (((double)Lb(PositiveMoment)).IsGreaterThan((double)Lr))
+                    if (Lb(PositiveMoment).IsGreaterThan((double)Lr))
                         return mDesignCode.LTBCriticalStressCaseCForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(GetMaterialFy(), GetMaterialE(), Lb(PositiveMoment), (double)Rt, (double)Cb);
                     return mDesignCode.LTBCriticalStressCaseBForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(GetMaterialFy(), Lb(PositiveMoment), (double)Lp, (double)Lr, (double)Cb);
             }

@@ -142,9 +142,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             switch (WebClassification)
             {
                 case EFlexureSlendernessClassification.ClassCompact:
-                    return mDesignCode.RpcCompactWebPlastificationFactor((double)MpPlasticBendingMomentCompressionx(PositiveMoment), (double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
+                    return mDesignCode.RpcCompactWebPlastificationFactor((double)MpPlasticBendingMomentCompressionx(PositiveMoment), MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
                 case EFlexureSlendernessClassification.ClassNonCompact:
-                    return mDesignCode.RpcNonCompactWebPlastificationFactor((double)MpPlasticBendingMomentCompressionx(PositiveMoment), (double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), GetWebSlendernessLambda(PositiveMoment), GetWebSlendernessLambdap(PositiveMoment), GetWebSlendernessLambdar(PositiveMoment));
+                    return mDesignCode.RpcNonCompactWebPlastificationFactor((double)MpPlasticBendingMomentCompressionx(PositiveMoment), MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), GetWebSlendernessLambda(PositiveMoment), GetWebSlendernessLambdap(PositiveMoment), GetWebSlendernessLambdar(PositiveMoment));
                 default:
                     return null;
             }
@@ -264,11 +264,11 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
             }
             else if (MathEx.IsLessThan((double)Lp, Lb(PositiveMoment)) && MathEx.IsLessOrEqualThan(Lb(PositiveMoment), (double)Lr))
             {
-                return mDesignCode.NominalLTBForOtherIShapedMembersCaseB((double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), (double)Rpc, (double)Cb, (double)FL, CompressionSectionModulusx(PositiveMoment), Lb(PositiveMoment), (double)Lp, (double)Lr);
+                return mDesignCode.NominalLTBForOtherIShapedMembersCaseB(MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), (double)Rpc, (double)Cb, (double)FL, CompressionSectionModulusx(PositiveMoment), Lb(PositiveMoment), (double)Lp, (double)Lr);
             }
             else
             {
-                return mDesignCode.NominalLTBForOtherIShapedMembersCaseC((double)Fcr, CompressionSectionModulusx(PositiveMoment), (double)Rpc, (double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
+                return mDesignCode.NominalLTBForOtherIShapedMembersCaseC((double)Fcr, CompressionSectionModulusx(PositiveMoment), (double)Rpc, MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
             }
         }
 
@@ -283,7 +283,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                 switch (FlangeClassification)
                 {
                     case EFlexureSlendernessClassification.ClassNonCompact:
-                        return mDesignCode.FLBCriticalStressForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithNonCompactFlanges((double)GetMaterialFy(), GetFlangeSlendernessLambda(PositiveMoment), GetFlangeSlendernessLambdap(PositiveMoment), GetFlangeSlendernessLambdar(PositiveMoment));
+                        return mDesignCode.FLBCriticalStressForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithNonCompactFlanges(GetMaterialFy(), GetFlangeSlendernessLambda(PositiveMoment), GetFlangeSlendernessLambdap(PositiveMoment), GetFlangeSlendernessLambdar(PositiveMoment));
                     case EFlexureSlendernessClassification.ClassSlender:
                         // Slender flanges need a non-null Kc.
                         return mDesignCode.FLBCriticalStressForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithSlenderFlanges(GetMaterialE(), mSection.Wbf, mSection.Wtf, (double)Kc);
@@ -333,7 +333,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
                 case EFlexureDesignChapter.F4:
                     if (GetFlangeSlendernessClassification(PositiveMoment) == EFlexureSlendernessClassification.ClassNonCompact)
                     {
-                        return mDesignCode.NominalFLBForOtherIShapedMembersWithNonCompactFlanges((double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), (double)FL, (double)Rpc, CompressionSectionModulusx(PositiveMoment), GetFlangeSlendernessLambda(PositiveMoment), GetFlangeSlendernessLambdap(PositiveMoment), GetFlangeSlendernessLambdar(PositiveMoment));
+                        return mDesignCode.NominalFLBForOtherIShapedMembersWithNonCompactFlanges(MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)), (double)FL, (double)Rpc, CompressionSectionModulusx(PositiveMoment), GetFlangeSlendernessLambda(PositiveMoment), GetFlangeSlendernessLambdap(PositiveMoment), GetFlangeSlendernessLambdar(PositiveMoment));
                     }
                     else // Flange classification is ClassSlender
                     {

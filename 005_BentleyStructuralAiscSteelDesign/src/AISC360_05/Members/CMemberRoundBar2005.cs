@@ -97,12 +97,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override double? MnYieldingx(bool PositiveMoment, double? My)
         {
             // The yield moment must be non-null; the cast throws otherwise.
-            return mDesignCode.NominalYieldingForRectangularBarsAndRounds(GetMaterialFy(), mSection.Zrr, (double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
+            return mDesignCode.NominalYieldingForRectangularBarsAndRounds(GetMaterialFy(), mSection.Zrr, MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
         }
 
         public override double? MnYieldingy(bool PositiveMoment, double? My)
         {
-            return mDesignCode.NominalYieldingForRectangularBarsAndRounds(GetMaterialFy(), mSection.Ztt, (double)MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
+            return mDesignCode.NominalYieldingForRectangularBarsAndRounds(GetMaterialFy(), mSection.Ztt, MycMomentYieldingCompression(CompressionSectionModulusx(PositiveMoment)));
         }
 
         public override bool IsDoublySymmetric()
