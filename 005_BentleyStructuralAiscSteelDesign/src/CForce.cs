@@ -69,7 +69,7 @@ namespace Bentley.Structural.AiscSteelDesign
             }
             else
             {
-                throw (new Exception(String.Format("SetTorqueCount is called with an invalid number {0}.", (int)count)));
+                throw (new Exception(String.Format("SetTorqueCount is called with an invalid number {0}.", count)));
             }
         }
 
@@ -97,7 +97,7 @@ namespace Bentley.Structural.AiscSteelDesign
             }
             else
             {
-                throw (new Exception(String.Format("index {0} is out of bound. Size of the Torque array is {1}.", (int)index, size)));
+                throw (new Exception(String.Format("index {0} is out of bound. Size of the Torque array is {1}.", index, size)));
             }
         }
 
@@ -115,7 +115,7 @@ namespace Bentley.Structural.AiscSteelDesign
             }
             else
             {
-                throw (new Exception(String.Format("Either the index {0} is out of bound or Torque array is not allocated yet. Size of the Torque array is {1}.", (int)index, NumberOfTorques)));
+                throw (new Exception(String.Format("Either the index {0} is out of bound or Torque array is not allocated yet. Size of the Torque array is {1}.", index, NumberOfTorques)));
             }
         }
 
