@@ -155,7 +155,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800LSD
 
                 // The same index is registered with its load case and section number and used as
                 // the key in the forces collection.
-                AddForceIndexDataToTable((int)forceDataStruct.index, forceDataStruct.iLoadCaseNo, forceDataStruct.iSectionNo);
+                AddForceIndexDataToTable(forceDataStruct.index, forceDataStruct.iLoadCaseNo, forceDataStruct.iSectionNo);
                 var force = ((Structural.SteelDesign.CForces<Structural.IS800SteelDesignLibrary.CForce>)m_Forces)
                     .Add(forceDataStruct.index);
 
