@@ -205,7 +205,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
             // When AllowTensileStressYielding is null, _criticalForce keeps its -1 default until a
             // later check takes the slot.
             if (results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressYielding != null)
-                this._criticalForce = (int)results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressYielding.CriticalForce;
+                this._criticalForce = results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressYielding.CriticalForce;
 
             // A NaN ratio never reaches these structures, because every extractor skips NaN
             // entries. A ratio that was never filled stays at zero. So a check that produced no
@@ -217,7 +217,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalTensionResults.iTensileSlendernessCriticalLoadCase;
                 criticalSect = this._criticalTensionResults.dTensileSlendernessCriticalSection;
                 criteria = this._criticalTensionResults.strTensileSlendernessCriteria;
-                this._criticalForce = (int)results2007WSD.AxialTensionCapacitiesWSD.allowTensionSlenderness.CriticalForce;
+                this._criticalForce = results2007WSD.AxialTensionCapacitiesWSD.allowTensionSlenderness.CriticalForce;
             }
             if (this._criticalTensionResults.dTensileRuptCriticalStressRatio > ratio)
             {
@@ -225,7 +225,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalTensionResults.TensileRuptCriticalLoadCase;
                 criticalSect = this._criticalTensionResults.dTensileRuptCriticalSect;
                 criteria = this._criticalTensionResults.strTensileRuptCriteria;
-                this._criticalForce = (int)results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressRupture.CriticalForce;
+                this._criticalForce = results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressRupture.CriticalForce;
             }
             if (this._criticalTensionResults.dTensileBlckShrCriticalStressRatio > ratio)
             {
@@ -233,7 +233,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalTensionResults.TensileBlckShrCriticalLoadCase;
                 criticalSect = this._criticalTensionResults.dTensileBlckShrCriticalSect;
                 criteria = this._criticalTensionResults.strTensileBlckShrCriteria;
-                this._criticalForce = (int)results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressBlockShear.CriticalForce;
+                this._criticalForce = results2007WSD.AxialTensionCapacitiesWSD.AllowTensileStressBlockShear.CriticalForce;
             }
 
             if (this._criticalCompressionResults.dCompressionSlendernessRCriticalRatio > ratio)
@@ -242,7 +242,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalCompressionResults.iCompressionSlendernessRCriticalLoadCase;
                 criticalSect = this._criticalCompressionResults.dCompressionSlendernessRCriticalSection;
                 criteria = this._criticalCompressionResults.strCompressionSlendernessRCriteria;
-                this._criticalForce = (int)results2007WSD.AxialCompressionCapacitiesWSD.allowCompressionSlendernessR.CriticalForce;
+                this._criticalForce = results2007WSD.AxialCompressionCapacitiesWSD.allowCompressionSlendernessR.CriticalForce;
             }
             if (this._criticalCompressionResults.dMajorCompressionCriticalStressRatio > ratio)
             {
@@ -250,7 +250,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalCompressionResults.dMajorCompressionCriticalLoadCase;
                 criticalSect = this._criticalCompressionResults.dMajorCompressionCriticalSect;
                 criteria = this._criticalCompressionResults.strMajorCompressionCriticalReference;
-                this._criticalForce = (int)results2007WSD.AxialCompressionCapacitiesWSD.AllowCompStressR.CriticalForce;
+                this._criticalForce = results2007WSD.AxialCompressionCapacitiesWSD.AllowCompStressR.CriticalForce;
             }
             if (this._criticalCompressionResults.dCompressionSlendernessTCriticalRatio > ratio)
             {
@@ -258,7 +258,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalCompressionResults.iCompressionSlendernessTCriticalLoadCase;
                 criticalSect = this._criticalCompressionResults.dCompressionSlendernessTCriticalSection;
                 criteria = this._criticalCompressionResults.strCompressionSlendernessTCriteria;
-                this._criticalForce = (int)results2007WSD.AxialCompressionCapacitiesWSD.allowCompressionSlendernessT.CriticalForce;
+                this._criticalForce = results2007WSD.AxialCompressionCapacitiesWSD.allowCompressionSlendernessT.CriticalForce;
             }
             if (this._criticalCompressionResults.dMinorCompressionCriticalStressRatio > ratio)
             {
@@ -266,7 +266,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalCompressionResults.dMinorCompressionCriticalLoadCase;
                 criticalSect = this._criticalCompressionResults.dMinorCompressionCriticalSect;
                 criteria = this._criticalCompressionResults.strMinorCompressionCriticalReference;
-                this._criticalForce = (int)results2007WSD.AxialCompressionCapacitiesWSD.AllowCompStressT.CriticalForce;
+                this._criticalForce = results2007WSD.AxialCompressionCapacitiesWSD.AllowCompStressT.CriticalForce;
             }
             if (this._criticalCompressionResults.dCompFTBCriticalStressRatio > ratio)
             {
@@ -274,7 +274,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalCompressionResults.dCompFTBCriticalLoadCase;
                 criticalSect = this._criticalCompressionResults.dCompFTBCriticalSect;
                 criteria = this._criticalCompressionResults.strdCompFTBCriticalReference;
-                this._criticalForce = (int)results2007WSD.AxialCompressionCapacitiesWSD.AllowCompStress_FTB.CriticalForce;
+                this._criticalForce = results2007WSD.AxialCompressionCapacitiesWSD.AllowCompStress_FTB.CriticalForce;
             }
             if (this._criticalShearResults.ShearMajorCriticalStressRatio > ratio)
             {
@@ -282,7 +282,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalShearResults.ShearMajorCriticalLoadCase;
                 criticalSect = this._criticalShearResults.ShearMajorCriticalSect;
                 criteria = this._criticalShearResults.strShearMajorCriteria;
-                this._criticalForce = (int)results2007WSD.ShearCapacitiesWSD.AllowShearStressR.CriticalForce;
+                this._criticalForce = results2007WSD.ShearCapacitiesWSD.AllowShearStressR.CriticalForce;
             }
             if (this._criticalShearResults.ShearMinorCriticalStressRatio > ratio)
             {
@@ -290,7 +290,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalShearResults.ShearMinorCriticalLoadCase;
                 criticalSect = this._criticalShearResults.ShearMinorCriticalSect;
                 criteria = this._criticalShearResults.strShearMinorCriteria;
-                this._criticalForce = (int)results2007WSD.ShearCapacitiesWSD.AllowShearStressT.CriticalForce;
+                this._criticalForce = results2007WSD.ShearCapacitiesWSD.AllowShearStressT.CriticalForce;
             }
             if (this._criticalInteractionResults.TenBendInteractionCriticalStressRatio > ratio)
             {
@@ -298,7 +298,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalInteractionResults.TenBendInteractionCriticalLoadCase;
                 criticalSect = this._criticalInteractionResults.TenBendInteractionCriticalSect;
                 criteria = this._criticalInteractionResults.strCombTenBendCriteria;
-                this._criticalForce = (int)results2007WSD.CombinedForcesCapacitiesWSD.AxialTensionAndBendingInteractionWSD.CriticalForce;
+                this._criticalForce = results2007WSD.CombinedForcesCapacitiesWSD.AxialTensionAndBendingInteractionWSD.CriticalForce;
             }
             if (this._criticalInteractionResults.CompBendMembStabilityEq1_CriticalRatio > ratio)
             {
@@ -306,7 +306,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalInteractionResults.CompBendMembStabilityEq1_CriticalLoadCase;
                 criticalSect = this._criticalInteractionResults.CompBendMembStabilityEq1_CriticalSect;
                 criteria = this._criticalInteractionResults.strCombCompBendMembStablityCriteria1;
-                this._criticalForce = (int)results2007WSD.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1.CriticalForce;
+                this._criticalForce = results2007WSD.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStabilityRequirementWSD_eq1.CriticalForce;
             }
             if (this._criticalInteractionResults.CompBendMembStabilityEq2_CriticalRatio > ratio)
             {
@@ -314,7 +314,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalInteractionResults.CompBendMembStabilityEq2_CriticalLoadCase;
                 criticalSect = this._criticalInteractionResults.CompBendMembStabilityEq2_CriticalSect;
                 criteria = this._criticalInteractionResults.strCombCompBendMembStablityCriteria2;
-                this._criticalForce = (int)results2007WSD.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStabilityRequirementWSD_eq2.CriticalForce;
+                this._criticalForce = results2007WSD.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStabilityRequirementWSD_eq2.CriticalForce;
             }
             if (this._criticalInteractionResults.CompBendMembStrengthCriticalRatio > ratio)
             {
@@ -322,7 +322,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalInteractionResults.CompBendMembStrengthCriticalLoadCase;
                 criticalSect = this._criticalInteractionResults.CompBendMembStrengthCriticalSect;
                 criteria = this._criticalInteractionResults.strCombCompBendMembStrengthCriteria;
-                this._criticalForce = (int)results2007WSD.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStrengthRequirementWSD.CriticalForce;
+                this._criticalForce = results2007WSD.CombinedForcesCapacitiesWSD.AxialCompressionAndBendingMemberStrengthRequirementWSD.CriticalForce;
             }
             if (this._criticalFlexureResults.MajorBendingTensileCriticalStressRatio > ratio)
             {
@@ -330,7 +330,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalFlexureResults.MajorBendingTensileCriticalLoadCase;
                 criticalSect = this._criticalFlexureResults.MajorBendingTensileCriticalSect;
                 criteria = this._criticalFlexureResults.strMajorBendingTensileCriteria;
-                this._criticalForce = (int)results2007WSD.BendingCapacitiesWSD.AllowBendTenStressR.CriticalForce;
+                this._criticalForce = results2007WSD.BendingCapacitiesWSD.AllowBendTenStressR.CriticalForce;
             }
             if (this._criticalFlexureResults.MinorBendingTensileCriticalStressRatio > ratio)
             {
@@ -338,7 +338,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalFlexureResults.MinorBendingTensileCriticalLoadCase;
                 criticalSect = this._criticalFlexureResults.MinorBendingTensileCriticalSect;
                 criteria = this._criticalFlexureResults.strMinorBendingTensileCriteria;
-                this._criticalForce = (int)results2007WSD.BendingCapacitiesWSD.AllowBendTenStressT.CriticalForce;
+                this._criticalForce = results2007WSD.BendingCapacitiesWSD.AllowBendTenStressT.CriticalForce;
             }
             if (this._criticalFlexureResults.MajorBendingCompressiveCriticalStressRatio > ratio)
             {
@@ -346,7 +346,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalFlexureResults.MajorBendingCompressiveCriticalLoadCase;
                 criticalSect = this._criticalFlexureResults.MajorBendingCompressiveCriticalSect;
                 criteria = this._criticalFlexureResults.strMajorBendingCompressiveCriteria;
-                this._criticalForce = (int)results2007WSD.BendingCapacitiesWSD.AllowBendCompStressR.CriticalForce;
+                this._criticalForce = results2007WSD.BendingCapacitiesWSD.AllowBendCompStressR.CriticalForce;
             }
             if (this._criticalFlexureResults.MinorBendingCompressiveCriticalStressRatio > ratio)
             {
@@ -354,7 +354,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.IS800.IS800WSD
                 criticalloadCase = this._criticalFlexureResults.MinorBendingCompressiveCriticalLoadCase;
                 criticalSect = this._criticalFlexureResults.MinorBendingCompressiveCriticalSect;
                 criteria = this._criticalFlexureResults.strMinorBendingCompressiveCriteria;
-                this._criticalForce = (int)results2007WSD.BendingCapacitiesWSD.AllowBendCompStressT.CriticalForce;
+                this._criticalForce = results2007WSD.BendingCapacitiesWSD.AllowBendCompStressT.CriticalForce;
             }
 
             this._criticalResults.Ratio = ratio;
