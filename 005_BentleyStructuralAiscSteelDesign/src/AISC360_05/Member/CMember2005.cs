@@ -856,12 +856,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			get
 			{
-				double? num = this.mLbPos;
-				if (num == null)
-				{
-					return this.mLength;
-				}
-				return num.GetValueOrDefault();
+				return this.mLbPos ?? this.mLength;
 			}
 			set
 			{
@@ -876,12 +871,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			get
 			{
-				double? num = this.mLbNeg;
-				if (num == null)
-				{
-					return this.mLength;
-				}
-				return num.GetValueOrDefault();
+				return this.mLbNeg ?? this.mLength;
 			}
 			set
 			{
@@ -1584,32 +1574,17 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		/// </summary>
 		public double UnbracedLengthx()
 		{
-			double? num = this.mUnbracedLengthCompressionx;
-			if (num == null)
-			{
-				return this.Length;
-			}
-			return num.GetValueOrDefault();
+			return this.mUnbracedLengthCompressionx ?? this.Length;
 		}
 
 		public double UnbracedLengthy()
 		{
-			double? num = this.mUnbracedLengthCompressiony;
-			if (num == null)
-			{
-				return this.Length;
-			}
-			return num.GetValueOrDefault();
+			return this.mUnbracedLengthCompressiony ?? this.Length;
 		}
 
 		public double UnbracedLengthz()
 		{
-			double? num = this.mUnbracedLengthTorsionz;
-			if (num == null)
-			{
-				return this.Length;
-			}
-			return num.GetValueOrDefault();
+			return this.mUnbracedLengthTorsionz ?? this.Length;
 		}
 
 		/// <summary>
@@ -1618,22 +1593,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		/// </summary>
 		public double Kx()
 		{
-			double? num = this.mKx;
-			if (num == null)
-			{
-				return this.mDesignCode.EffectiveLengthFactors(this.mFrameTypet, this.mCompressionEndConditionsx, this.mEffectiveLengthFactorValueType);
-			}
-			return num.GetValueOrDefault();
+			return this.mKx ?? this.mDesignCode.EffectiveLengthFactors(this.mFrameTypet, this.mCompressionEndConditionsx, this.mEffectiveLengthFactorValueType);
 		}
 
 		public double Ky()
 		{
-			double? num = this.mKy;
-			if (num == null)
-			{
-				return this.mDesignCode.EffectiveLengthFactors(this.mFrameTyper, this.mCompressionEndConditionsy, this.mEffectiveLengthFactorValueType);
-			}
-			return num.GetValueOrDefault();
+			return this.mKy ?? this.mDesignCode.EffectiveLengthFactors(this.mFrameTyper, this.mCompressionEndConditionsy, this.mEffectiveLengthFactorValueType);
 		}
 
 		/// <summary>
@@ -1641,12 +1606,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		/// </summary>
 		public double Kz()
 		{
-			double? num = this.mKz;
-			if (num == null)
-			{
-				return 1.0;
-			}
-			return num.GetValueOrDefault();
+			return this.mKz ?? 1.0;
 		}
 
 		public virtual bool SimplifiedProcedureApply(double Kx, double Ky, double Lx, double Ly)
@@ -2144,13 +2104,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Member
 		{
 			if (this.mfactorForAe != null)
 			{
-				double? num = this.mfactorForAe;
-				double num2 = base.GetSectionArea();
-				if (num == null)
-				{
-					return default(double?);
-				}
-				return num.GetValueOrDefault() * num2;
+				return this.mfactorForAe * base.GetSectionArea();
 			}
 			else
 			{
