@@ -16,19 +16,19 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double BetabForPlasticAndCompactSection()
         {
-            m_calculator.AddReference(401, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_2, EPriority.Low);
             return 1.0;
         }
 
         public virtual double BetabForSemiCompactAndSlenderSection(double Ze, double Zp)
         {
-            m_calculator.AddReference(401, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_2, EPriority.Low);
             return Ze / Zp;
         }
 
         public virtual double EffectiveElasticSectionModulusMajorExcludingShearArea(SteelSectionsLibrary.EShape shape, double Ze, double d, double tw, double cgy)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             // Zef starts as Ze, so shapes without a case keep the full modulus.
             double Zef = Ze;
             double I_eff = 0.0;
@@ -74,7 +74,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         public virtual double EffectiveElasticSectionModulusMinorExcludingShearArea(SteelSectionsLibrary.EShape shape, double Ze, double bf1, double bf2, double tf1, double tf2,
                                                                                              double bf_topPlate, double bf_botPlate, double tf_topPlate, double tf_botPlate, double s, double cgz)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             // Zef starts as Ze, so unlisted shapes keep the full modulus.
             double Zef = Ze;
             switch (shape)
@@ -125,7 +125,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         public virtual double EffectiveElasticSectionModulusMinorForAngleSectionExcludingShearArea(double Ze, double b, double d, double t, double alpha, double CGz, double CGy)
         {
             // alpha is in radians, as Math.Sin and Math.Cos take it.
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             //LongLeg
             double h1 = CGy / Math.Cos(alpha);
             double x1 = h1 * Math.Sin(alpha);
@@ -150,7 +150,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double EffectiveElasticSectionModulusMajorForAngleSectionExcludingShearArea(double Ze, double b, double d, double t, double alpha, double CGz, double CGy)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             //LongLeg
             double h1 = CGz / Math.Cos(alpha);
             double x1 = CGz * Math.Tan(alpha);
@@ -173,7 +173,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         // Plastic
         public virtual double EffectivePlasticSectionModulusMajorExcludingShearArea(SteelSectionsLibrary.EShape shape, double Zp, double d, double tf1, double tf2, double tw, double pnaDepth)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             double Zpf = Zp;
             switch (shape)
             {
@@ -233,7 +233,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         public virtual double EffectivePlasticSectionModulusMinorExcludingShearArea(SteelSectionsLibrary.EShape shape, double Zp, double bf1, double bf2, double tf1,
                                                                                               double tf2, double bf_topPlate, double bf_botPlate, double tf_topPlate, double tf_botPlate, double s, double cgz)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             double Zpf = Zp;
             switch (shape)
             {
@@ -273,7 +273,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double EffectivePlasticSectionModulusMajorForAngleSectionExcludingShearArea(double Ze, double b, double d, double t, double alpha, double CGz, double CGy)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             double h1 = CGy / Math.Cos(alpha);
             double x1 = h1 * Math.Sin(alpha);
             double y1 = (b - CGz - x1) * Math.Sin(alpha);
@@ -296,7 +296,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double EffectivePlasticSectionModulusMinorForAngleSectionExcludingShearArea(double Ze, double b, double d, double t, double alpha, double CGz, double CGy)
         {
-            m_calculator.AddReference(400, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_1_a, EPriority.Medium);
             //LongLeg
             double h1 = CGz / Math.Cos(alpha);
             double x1 = CGz * Math.Tan(alpha);
@@ -314,7 +314,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         }
         public virtual double DesignBendingStrengthForLaterallySupported(double beta_b, double Ze, double Zp, double fy, IS_800_07LSD.Member.EMemberType memberType)
         {
-            m_calculator.AddReference(401, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_2, EPriority.High);
             double Mrd = 0.0;
             // memberType selects a cap on the plastic strength: 1.5·Ze·fy/GetGammaYielding() for
             // General members (the cantilever limit) and 1.2·Ze·fy/GetGammaYielding() for simply supported members.
@@ -346,14 +346,14 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         public virtual double ElasticLateralBucklingMomentMcr(double E, double Iy, double L_LT, double G, double It, double Iw)
         {
             double pi = Math.PI;
-            m_calculator.AddReference(404, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2_1, EPriority.Medium);
             // L_LT of zero divides by zero in both terms.
             return Math.Pow(((pi * pi * E * Iy) / (L_LT * L_LT)) * ((G * It) + (pi * pi * E * Iw) / (L_LT * L_LT)), 0.5);
         }
 
         public virtual double NondimentionalSlendernessRatioLambdaLT(double beta_b, double Zp, double Ze, double fy, double Mcr)
         {
-            m_calculator.AddReference(403, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2, EPriority.Medium);
             // λLT is the smaller of the βb·Zp form and the 1.2·Ze form, so the Ze form governs
             // whenever 1.2·Ze < βb·Zp. Mcr of zero gives infinity.
             return Math.Min(Math.Pow((beta_b * Zp * fy / Mcr), 0.5), Math.Pow((1.2 * Ze * fy / Mcr), 0.5));
@@ -361,7 +361,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double ImperfectionParameterAlphaLT(bool isRolled)
         {
-            m_calculator.AddReference(403, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2, EPriority.Medium);
             if (isRolled)
             {
                 return 0.21;
@@ -372,14 +372,14 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double PhiLT(double alphaLT, double lambdaLT)
         {
-            m_calculator.AddReference(403, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2, EPriority.Low);
             // At λLT = 0.2 the imperfection term vanishes, giving φLT = 0.5·(1 + 0.04) = 0.52.
             return 0.5 * (1 + alphaLT * (lambdaLT - 0.2) + lambdaLT * lambdaLT);
         }
 
         public virtual double BendingStressReductionFactorChiLT(double phiLT, double lambdaLT)
         {
-            m_calculator.AddReference(403, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2, EPriority.Low);
             // χLT is capped at 1. For λLT = 0.2 and αLT = 0.21, φLT = 0.52 and χLT = 1.0. For λLT
             // = 1.0, φLT = 1.084 and χLT ≈ 0.666. φLT is at least λLT for any non-negative λLT
             // with these α values, so the square root stays real.
@@ -388,27 +388,27 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double DesignBendingCompressiveStress(double chiLT, double fy)
         {
-            m_calculator.AddReference(403, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2, EPriority.Low);
             return chiLT * fy / GetGammaYielding();
         }
 
         public virtual double DesignBendingStrengthMajorForLaterallyUnsupported(double beta_b, double Zp, double fbd)
         {
-            m_calculator.AddReference(403, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_2, EPriority.High);
             return (beta_b * Zp * fbd);
         }
         // Shear 
 
         public virtual double ShearRatio(double V, double Vd)
         {
-            m_calculator.AddReference(402, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_2_1_3, EPriority.Medium);
             // Signs of V and Vd are dropped. Vd of zero gives infinity.
             return Math.Abs(V / Vd);
         }
 
         public virtual double Beta(double V, double Vd)
         {
-            m_calculator.AddReference(405, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_2_2_a, EPriority.Low);
             // β is (2|V/Vd| − 1)² capped at 1. A ratio of 0.6 gives 0.04, 0.8 gives 0.36, and 1.0
             // or more gives 1. The value is zero at 0.5 and rises again below it, so it grows with
             // shear only for ratios of at least 0.5.
@@ -417,7 +417,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double DesignBendingStrengthForHighShearConditionPlasticAndCompact(double Md, double beta, double Mfd, double Ze, double fy)
         {
-            m_calculator.AddReference(405, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_2_2_a, EPriority.Low);
             // The reduced moment Md − β(Md − Mfd) is held between Mfd and
             // 1.2·Ze·fy/GetGammaYielding(). β = 0 gives Md, subject to that cap, and β = 1 gives
             // Mfd.
@@ -426,7 +426,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double DesignBendingStrengthForHighShearConditionSemicompact(double Ze, double fy)
         {
-            m_calculator.AddReference(406, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_2_2_b, EPriority.Low);
             return Ze * fy / GetGammaYielding();
         }
 
@@ -438,7 +438,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         {
             if (frameType == Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(604, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_2_6, EPriority.High);
                 // For braces in ordinary or special concentrically braced frames, tensionCapacity
                 // is ignored and recomputed as the smaller of gross yielding and net rupture.
                 // alpha of zero or less becomes 0.8.
@@ -446,13 +446,13 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             }
             else if (frameType == Member.SeismicFrameType.SpecialConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(610, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_7, EPriority.High);
                 return Math.Min(((Ag * fy / GetGammaYielding())), ((alpha <= 0.0 ? 0.8 : alpha) * An * fu / GetGammaRupture()));
             }
             else
             {
                 // All other combinations pass tensionCapacity through unchanged.
-                m_calculator.AddReference(100, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_6_1, EPriority.High);
                 return tensionCapacity;
             }
         }
@@ -461,17 +461,17 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         {
             if (frameType == Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(604, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_2_6, EPriority.High);
                 return (alpha <= 0.0 ? 0.8 : alpha) * An * fu / GetGammaRupture();
             }
             else if (frameType == Member.SeismicFrameType.SpecialConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(610, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_7, EPriority.High);
                 return (alpha <= 0.0 ? 0.8 : alpha) * An * fu / GetGammaRupture();
             }
             else
             {
-                m_calculator.AddReference(102, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_6_3, EPriority.High);
                 // All three branches use the same rupture expression. Only the recorded id
                 // differs.
                 return (alpha <= 0.0 ? 0.8 : alpha) * An * fu / GetGammaRupture();
@@ -482,19 +482,19 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         {
             if (frameType == Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(602, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_2_2, EPriority.High);
                 // Braces in ordinary concentrically braced frames keep 80% of the capacity. Every
                 // other case keeps it in full.
                 return 0.8 * compressionCapacity;
             }
             else if (frameType == Member.SeismicFrameType.SpecialConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(608, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_3, EPriority.High);
                 return compressionCapacity;
             }
             else
             {
-                m_calculator.AddReference(202, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2, EPriority.High);
                 return compressionCapacity;
             }
         }
@@ -506,7 +506,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             // the remaining cases.
             if ((frameType == Member.SeismicFrameType.SpecialConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace))
             {
-                m_calculator.AddReference(606, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_1, EPriority.High);
                 // Below 20 gives 250, 20 to 40 inclusive gives 240, and above 40 gives 230. For
                 // example, thickness 25 gives 240.
                 if (thickness < 20.0)
@@ -524,7 +524,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             }
             else if (frameType == Member.SeismicFrameType.SpecialMomentResistingFrame)
             {
-                m_calculator.AddReference(613, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_11_1, EPriority.High);
                 if (thickness < 20.0)
                 {
                     return 250;
@@ -540,7 +540,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             }
             else
             {
-                m_calculator.AddReference(701, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.IS_2062, EPriority.High);
                 return fy;
             }
         }
@@ -549,18 +549,18 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         {
             if ((frameType == Member.SeismicFrameType.SpecialConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace))
             {
-                m_calculator.AddReference(606, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_1, EPriority.High);
                 // This follows the same frame and member rule as the yield minimum.
                 return 410.0;
             }
             else if (frameType == Member.SeismicFrameType.SpecialMomentResistingFrame)
             {
-                m_calculator.AddReference(613, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_11_1, EPriority.High);
                 return 410.0;
             }
             else
             {
-                m_calculator.AddReference(701, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.IS_2062, EPriority.High);
                 return fu;
             }
         }
@@ -571,17 +571,17 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             // braced frames.
             if (frameType == Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(601, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_2_1, EPriority.High);
                 return 120.0;
             }
             else if (frameType == Member.SeismicFrameType.SpecialConcentricallyBracedFrame && memberType == Member.MemberFunctionalType.Brace)
             {
-                m_calculator.AddReference(607, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_2, EPriority.High);
                 return 160.0;
             }
             else
             {
-                m_calculator.AddReference(802, EPriority.High);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_8_Table3_VI, EPriority.High);
                 return SlendernessLimit;
             }
         }
@@ -593,22 +593,22 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             switch (frameType)
             {
                 case Member.SeismicFrameType.NotASeismicResistingFrame:
-                    m_calculator.AddReference(616, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.IS_1893, EPriority.High);
                     return 5.0;
                 case Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame:
-                    m_calculator.AddReference(600, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_1_1, EPriority.High);
                     return 3.0;
                 case Member.SeismicFrameType.SpecialConcentricallyBracedFrame:
-                    m_calculator.AddReference(605, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_1_1, EPriority.High);
                     return 5.0;
                 case Member.SeismicFrameType.OrdinaryMomentResistingFrame:
-                    m_calculator.AddReference(612, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_10_1_1, EPriority.High);
                     return 3.0;
                 case Member.SeismicFrameType.SpecialMomentResistingFrame:
-                    m_calculator.AddReference(614, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_11_1_1, EPriority.High);
                     return 5.0;
                 default:
-                    m_calculator.AddReference(616, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.IS_1893, EPriority.High);
                     return 5.0;
             }
         }
@@ -618,40 +618,40 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             switch (frameType)
             {
                 case Member.SeismicFrameType.NotASeismicResistingFrame:
-                    m_calculator.AddReference(616, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.IS_1893, EPriority.High);
                     return 1.5;
                 case Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame:
                     // Only zone exactly 3 gives 1.0. Any other zone gets 1.5 and records 616.
                     if (seismicZone == 3)
                     {
-                        m_calculator.AddReference(600, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_1_1, EPriority.High);
                         return 1.0;
                     }
                     else
                     {
-                        m_calculator.AddReference(616, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.IS_1893, EPriority.High);
                         return 1.5;
                     }
                 case Member.SeismicFrameType.SpecialConcentricallyBracedFrame:
-                    m_calculator.AddReference(605, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_1_1, EPriority.High);
                     return 1.5;
                 case Member.SeismicFrameType.OrdinaryMomentResistingFrame:
                     // Only zone exactly 3 gives 1.0. Any other zone gets 1.5 and records 616.
                     if (seismicZone == 3)
                     {
-                        m_calculator.AddReference(612, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_10_1_1, EPriority.High);
                         return 1.0;
                     }
                     else
                     {
-                        m_calculator.AddReference(616, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.IS_1893, EPriority.High);
                         return 1.5;
                     }
                 case Member.SeismicFrameType.SpecialMomentResistingFrame:
-                    m_calculator.AddReference(614, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_11_1_1, EPriority.High);
                     return 1.5;
                 default:
-                    m_calculator.AddReference(616, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.IS_1893, EPriority.High);
                     return 1.5;
             }
         }
@@ -663,17 +663,17 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             switch (frameType)
             {
                 case Member.SeismicFrameType.NotASeismicResistingFrame:
-                    m_calculator.AddReference(900, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_7_2, EPriority.High);
                     return 4.0;
                 case Member.SeismicFrameType.OrdinaryConcentricallyBracedFrame:
                     if (memberType == Member.MemberFunctionalType.Brace)
                     {
-                        m_calculator.AddReference(603, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_2_4, EPriority.High);
                         return 3.0;
                     }
                     else
                     {
-                        m_calculator.AddReference(603, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_7_2_4, EPriority.High);
                         return 4.0;
                     }
                 case Member.SeismicFrameType.SpecialConcentricallyBracedFrame:
@@ -681,72 +681,72 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
                     switch (memberType)
                     {
                         case Member.MemberFunctionalType.Column:
-                            m_calculator.AddReference(611, EPriority.High);
+                            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_4_1, EPriority.High);
                             return 1.0;
                         case Member.MemberFunctionalType.Brace:
-                            m_calculator.AddReference(609, EPriority.High);
+                            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_8_2_5, EPriority.High);
                             return 1.0;
                         case Member.MemberFunctionalType.Beam:
                         default:
-                            m_calculator.AddReference(900, EPriority.High);
+                            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_7_2, EPriority.High);
                             return 4.0;
                     }
                 case Member.SeismicFrameType.SpecialMomentResistingFrame:
                     if ((memberType == Member.MemberFunctionalType.Column) || (memberType == Member.MemberFunctionalType.Brace))
                     {
-                        m_calculator.AddReference(615, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_12_11_3_1, EPriority.High);
                         return 1.0;
                     }
                     else
                     {
-                        m_calculator.AddReference(900, EPriority.High);
+                        m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_7_2, EPriority.High);
                         return 4.0;
                     }
                 default:
-                    m_calculator.AddReference(900, EPriority.High);
+                    m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_7_2, EPriority.High);
                     return 4.0;
             }
         }
 
         public virtual double NominalPlasticShearStrength(double Av, double fyw)
         {
-            m_calculator.AddReference(301, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1, EPriority.Low);
             return Av * (fyw) / Math.Sqrt(3.0);
         }
 
         public virtual double ShearAreaMajorForIandChannelSectionsRolled(double h, double tw)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return (h * tw);
         }
 
         public virtual double ShearAreaMinorForIandChannelSectionsRolled(double b, double tf)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return (2 * b * tf);
         }
 
         public virtual double ShearAreaMinorForIandChannelSectionsWithCoverPlate(double bf, double b1, double b2, double tf, double t1, double t2)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return (2 * bf * tf) + (b1 * t1) + (b2 * t2);
         }
 
         public virtual double ShearAreaMajorForIandChannelSectionsWelded(double d, double tw)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return d * tw;
         }
 
         public virtual double ShearAreaMinorForIandChannelSectionsWelded(double b1, double tf1, double b2, double tf2)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return ((b1 * tf1) + (b2 * tf2));
         }
 
         public virtual double ShearAreaMajorForRectangularHollowSections(double A, double h, double b)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             // The area is shared in proportion to depth. A = 4000, h = 200 and b = 100 give 2667
             // major and 1333 minor, and the two always sum to A.
             return (A * h / (b + h));
@@ -754,32 +754,32 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double ShearAreaMinorForRectangularHollowSections(double A, double h, double b)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return (A * b / (b + h));
         }
 
         public virtual double ShearAreaForCircularHollowSections(double A)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             // 2A/π ≈ 0.637A, so A = 3000 gives about 1910.
             return (2.0 * A / Math.PI);
         }
 
         public virtual double ShearAreaForCircularSolidSections(double A)
         {
-            m_calculator.AddReference(302, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1_1, EPriority.Low);
             return A;
         }
 
         public virtual double NominalShearStrenthCorrenspondingToWebBucklingBySimplePostCriticalMethod(double Av, double Tau_b)
         {
-            m_calculator.AddReference(304, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_a, EPriority.Low);
             return Av * Tau_b;
         }
 
         public virtual double NominalShearStressCorrespondingToWebBuckling(double lambdaW, double fyw)
         {
-            m_calculator.AddReference(304, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_a, EPriority.Low);
             // Up to λw = 0.8 the full shear yield stress fyw/√3 applies, then a linear drop up to
             // 1.2, then an inverse-square drop. λw = 1.0 gives 0.84·fyw/√3, and λw = 1.22 gives
             // about 0.67·fyw/√3.
@@ -799,7 +799,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double NonDimensionalWebSlendernessRatio(double fyw, double Tau_cre)
         {
-            m_calculator.AddReference(304, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_a, EPriority.Low);
             // fyw = 250 MPa with τcr,e = 96.7 MPa gives λw ≈ 1.22, which lands in the last branch
             // of the web-buckling stress method.
             return Math.Sqrt(fyw / (Math.Sqrt(3.0) * Tau_cre));
@@ -807,14 +807,14 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double ElasticCriticalShearStressOfWeb(double Kv, double E, double Mu, double d, double tw)
         {
-            m_calculator.AddReference(304, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_a, EPriority.Low);
             // Kv = 5.35, E = 200 000 MPa, Mu = 0.3 and d/tw = 100 give τcr,e ≈ 96.7 MPa.
             return Kv * Math.Pow(Math.PI, 2) * E / (12.0 * (1 - (Math.Pow(Mu, 2))) * Math.Pow(d / tw, 2.0));
         }
 
         public virtual double ShearBucklingCoefficientKv(double c, double d, double length)
         {
-            m_calculator.AddReference(304, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_a, EPriority.Low);
             // The 0.005 tolerance is absolute, in the units of c and length. A panel this close to
             // the member length counts as unstiffened, giving Kv = 5.35.
             if (Math.Abs(c - length) < 0.005) //if c is equal to or nearly equal to the length of the member or element
@@ -838,47 +838,47 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double NominalShearStrengthCorrespondingToWebBucklingByTensionFieldMethod(double Av, double Tau_b, double wtf, double tw, double fv, double phi, double Vp)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             // The tension field strength is capped at Vp. phi is in radians.
             return Math.Min((Av * Tau_b + 0.9 * wtf * tw * fv * Math.Sin(phi)), Vp);
         }
 
         public virtual double YieldStrengthOfTensionField(double fyw, double Tau_b, double psi)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             // If fyw² − 3τb² + psi² is negative, Math.Sqrt returns NaN.
             return (Math.Sqrt(Math.Pow(fyw, 2) - 3.0 * Math.Pow(Tau_b, 2) + Math.Pow(psi, 2)) - psi);
         }
 
         public virtual double CalculatePsi(double Tau_b, double phi)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             return (1.5 * Tau_b * Math.Sin(2.0 * phi));
         }
 
         public virtual double InclinationAngleOfTensionField(double c, double d)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             // Positive c and d give an angle in (0, π/2). c of zero gives π/2.
             return Math.Atan(d / c);
         }
 
         public virtual double WidthOfTensionField(double d, double phi, double c, double sc, double st)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             return d * Math.Cos(phi) + (c - sc - st) * Math.Sin(phi);
         }
 
         public virtual double AnchorageLengthOfTensionField(double phi, double Mfr, double fyw, double tw, double c)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             // The anchorage length is capped at the panel length c.
             return (Math.Min(((2.0) / (Math.Sin(phi)) * Math.Sqrt(Mfr / (fyw * tw))), c));
         }
 
         public virtual double ReducedPlasticMomentCapacityOfTheRespectiveFlangePlate(double bf, double tf, double fyf, double Nf)
         {
-            m_calculator.AddReference(305, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_b, EPriority.Low);
             // The reduction is 1 − (Nf/Nfy)² with Nfy = bf·tf·fyf/GetGammaYielding(). Nf equal to
             // Nfy gives zero, and half of Nfy gives 0.75 of the full value.
             return (0.25 * bf * Math.Pow(tf, 2) * fyf * (1.0 - Math.Pow((Nf / (bf * tf * fyf / (GetGammaYielding()))), 2)));
@@ -891,7 +891,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns> The design shear strength. </returns>
         public double DesignShearStrength(double Vn)
         {
-            m_calculator.AddReference(300, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4, EPriority.High);
             // With GetGammaYielding() at 1.1, Vn = 1100 kN gives 1000 kN.
             return Vn / GetGammaYielding();
         }
@@ -907,12 +907,12 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
             // A tie goes to Vp. The recorded id shows which strength governed.
             if (Vp <= Vcr)
             {
-                m_calculator.AddReference(301, EPriority.Low);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1, EPriority.Low);
                 return Vp;
             }
             else
             {
-                m_calculator.AddReference(304, EPriority.Low);
+                m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_2_2_a, EPriority.Low);
                 return Vcr;
             }
         }
@@ -927,7 +927,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         public virtual void MaximumWidthToThicknessRatioLimit(SteelSectionsLibrary.EShape sectionType, EElementType elementType, double E, double fy, bool isBendingPresent,
                                                                        bool isRolled, double r1, double r2, out double plasticLimit, out double compactLimit, out double semicompactLimit)
         {
-            m_calculator.AddReference(203, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_2, EPriority.Low);
             // ε scales every limit in this method. fy of 250 MPa gives 1.0, and fy of 350 MPa
             // gives about 0.845, so the rolled-flange plastic limit 9.4ε becomes about 7.94. fy
             // must be non-zero and in the unit system of UnitConversions.Stress.MPa.
@@ -1099,7 +1099,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double ImperfectionFactor(EBucklingClass bucklingClass)
         {
-            m_calculator.AddReference(201, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_7, EPriority.Low);
             // Unlisted classes fall back to 0.49, the class C value.
             double alpha = 0.49;
             switch (bucklingClass)
@@ -1122,7 +1122,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double EffectiveLengthFactors(IS_800_07LSD.Member.ECompressionEndConditions EndConditions)
         {
-            m_calculator.AddReference(201, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_7, EPriority.Medium);
             switch (EndConditions)
             {
                 case Member.ECompressionEndConditions.Fixed_Free:
@@ -1145,32 +1145,32 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double KL_r(double KL, double r)
         {
-            m_calculator.AddReference(200, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2_1, EPriority.Medium);
             return KL / r;
         }
 
         public virtual double EulerBucklingStress(double E, double slenderness)
         {
-            m_calculator.AddReference(200, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2_1, EPriority.Medium);
             // Zero slenderness divides by zero.
             return Math.Pow(Math.PI, 2) * E / Math.Pow(slenderness, 2);
         }
 
         public virtual double NondimensionalEffectiveSlendernessRatio(double fy, double fcc)
         {
-            m_calculator.AddReference(200, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2_1, EPriority.Low);
             return Math.Sqrt(fy / fcc);
         }
 
         public virtual double phiCoefficient(double alpha, double lambda)
         {
-            m_calculator.AddReference(200, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2_1, EPriority.Low);
             return 0.5 * (1 + alpha * (lambda - 0.2) + Math.Pow(lambda, 2));
         }
 
         public virtual double DesignCompressiveStress(double fy, double phi, double lambda)
         {
-            m_calculator.AddReference(200, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2_1, EPriority.Low);
             // fcd is capped at fy/GetGammaYielding(). λ = 1.0 and α = 0.34 give φ = 1.136 and a
             // factor of about 0.597, so fy = 250 MPa yields about 135.7 MPa.
             return Math.Min(fy / (phi + Math.Pow(Math.Pow(phi, 2) - Math.Pow(lambda, 2), 0.5)) / GetGammaYielding(), fy / GetGammaYielding());
@@ -1184,7 +1184,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns> The compressive strength.</returns>
         public virtual double DesignCompressiveStrength(double Ae, double fcd)
         {
-            m_calculator.AddReference(202, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_7_1_2, EPriority.High);
             return Ae * fcd;
         }
 
@@ -1195,7 +1195,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns> The slenderness.</returns>
         public virtual double DesignCompressionSlendernessLimit(double compressionSlendernessLimit)
         {
-            m_calculator.AddReference(801, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_8_Table3_I, EPriority.High);
             return compressionSlendernessLimit;
         }
 
@@ -1210,7 +1210,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double K1(int nBoltsEachEnd, double endFixity)
         {
-            m_calculator.AddReference(205, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_12, EPriority.Low);
             // endFixity is clamped to [0, 1], so out-of-range input takes the nearer bound. NaN
             // fails the first comparison and becomes 0.0.
             endFixity = endFixity > 0.0 ? endFixity : 0.0;
@@ -1236,7 +1236,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double K2(int nBoltsEachEnd, double endFixity)
         {
-            m_calculator.AddReference(205, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_12, EPriority.Low);
             endFixity = endFixity > 0.0 ? endFixity : 0.0;
             endFixity = endFixity < 1.0 ? endFixity : 1.0;
 
@@ -1259,7 +1259,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double K3(int nBoltsEachEnd, double endFixity)
         {
-            m_calculator.AddReference(205, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_12, EPriority.Low);
             endFixity = endFixity > 0.0 ? endFixity : 0.0;
             endFixity = endFixity < 1.0 ? endFixity : 1.0;
 
@@ -1282,21 +1282,21 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double Lambda_vv(double Length, double rvv, double fy, double E)
         {
-            m_calculator.AddReference(206, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.Sec_7_5_1_2, EPriority.Low);
             double eps = Math.Sqrt(250 * UnitConversions.Stress.MPa / fy);
             return Length / rvv / (eps * Math.Sqrt(Math.PI * Math.PI * E / 250.0));
         }
 
         public virtual double Lambda_phi(double b1, double b2, double t, double fy, double E)
         {
-            m_calculator.AddReference(206, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.Sec_7_5_1_2, EPriority.Low);
             double eps = Math.Sqrt(250 * UnitConversions.Stress.MPa / fy);
             return (b1 + b2) / (2.0 * t) / (eps * Math.Sqrt(Math.PI * Math.PI * E / 250.0));
         }
 
         public virtual double Lambda_e(double k1, double k2, double k3, double lambda_vv, double lambda_phi)
         {
-            m_calculator.AddReference(206, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.Sec_7_5_1_2, EPriority.Low);
             // k1 = 0.45, k2 = 0.475 and k3 = 12.5 with λvv = 1 and λφ = 0.1 give sqrt(0.45 + 0.475
             // + 0.125) ≈ 1.025.
             return Math.Sqrt(k1 + k2 * lambda_vv * lambda_vv + k3 * lambda_phi * lambda_phi);
@@ -1307,27 +1307,27 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         // Tension
         public virtual double DesignTensionStrengthDueToYieldingOfGrossSection(double Ag, double fy)
         {
-            m_calculator.AddReference(101, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_6_2, EPriority.High);
             return Ag * fy / GetGammaYielding();
         }
 
         public virtual double An(double NSF, double Ag)
         {
-            m_calculator.AddReference(102, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_6_3, EPriority.High);
             // NSF of exactly 0 is read as 1, giving An = Ag.
             return (NSF == 0.0 ? 1.0 : NSF) * Ag;
         }
 
         public virtual double DesignTensileStrengthDueToRuptureOfNetSection(double alpha, double An, double fu)
         {
-            m_calculator.AddReference(102, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_6_3, EPriority.High);
             // Only an alpha of exactly 0 is replaced by 0.8 here.
             return (alpha == 0.0 ? 0.8 : alpha) * An * fu / GetGammaRupture();
         }
 
         public virtual double DesignTensileStrengthDueToBlockShear(double Avg, double Avn, double Atg, double Atn, double fy, double fu)
         {
-            m_calculator.AddReference(103, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_6_4, EPriority.High);
             double B1 = Avg * fy / (Math.Sqrt(3.0) * GetGammaYielding()) + 0.9 * Atn * fu / GetGammaRupture();
             double B2 = 0.9 * Avn * fu / (Math.Sqrt(3.0) * GetGammaRupture()) + Atg * fy / GetGammaYielding();
             // The smaller of two patterns governs: shear yield with tension rupture, or shear
@@ -1337,7 +1337,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double DesignTensionSlendernessLimit(double tensionSlenderenessLimit)
         {
-            m_calculator.AddReference(802, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_3_8_Table3_VI, EPriority.High);
             return tensionSlenderenessLimit;
         }
         #endregion
@@ -1346,7 +1346,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         // Combined Axial and Bending Strength - Plastic and Compact sections
         public virtual double CombinedAxialBendingSectionStrengthForPlasticCompactEqn1(double Mz, double My, double Mndz, double Mndy, double alpha1, double alpha2)
         {
-            m_calculator.AddReference(500, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_1, EPriority.High);
             // α1 goes with the y-axis ratio and α2 with the z-axis ratio. Moments enter as
             // absolute values.
             return Math.Pow(Math.Abs(My) / Mndy, alpha1) + Math.Pow(Math.Abs(Mz) / Mndz, alpha2);
@@ -1354,7 +1354,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double Alpha1(double n, SteelSectionsLibrary.EShape shape)
         {
-            m_calculator.AddReference(509, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_17, EPriority.High);
             switch (shape)
             {
                 case SteelSectionsLibrary.EShape.I:
@@ -1385,7 +1385,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double Alpha2(double n, SteelSectionsLibrary.EShape shape)
         {
-            m_calculator.AddReference(509, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.TABLE_17, EPriority.High);
             switch (shape)
             {
                 case SteelSectionsLibrary.EShape.I:
@@ -1409,7 +1409,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double Nd(bool isCompressionCritical, double Ag, double fy, double Td)
         {
-            m_calculator.AddReference(500, EPriority.Medium);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_1, EPriority.Medium);
             // Compression-critical members use Ag·fy/GetGammaYielding(). Otherwise the given Td is
             // used.
             return isCompressionCritical ? (Ag * fy / GetGammaYielding()) : Td;
@@ -1417,21 +1417,21 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double CombinedAxialBendingSectionStrengthForPlasticCompactEqn2(double N, double Nd, double Mz, double My, double Mdz, double Mdy)
         {
-            m_calculator.AddReference(500, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_1, EPriority.High);
             // The ratios are absolute. Zero Nd, Mdy or Mdz divides by zero.
             return Math.Abs(N / Nd) + Math.Abs(My / Mdy) + Math.Abs(Mz / Mdz);
         }
         // Bending Strength Reduction in Presence of Axial Stress- Plastic and Compact Sections
         public virtual double MndForPlates(double Md, double n)
         {
-            m_calculator.AddReference(501, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_a, EPriority.High);
             // n = 0.5 leaves 0.75·Md.
             return Md * (1.0 - n * n);
         }
 
         public virtual double MndzForWeldedIorH(double Mdz, double n, double a)
         {
-            m_calculator.AddReference(502, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_b, EPriority.High);
             // The result is capped at Mdz. n = 0.3 and a = 0.4 give 0.875·Mdz, while n = 0.1 and a
             // = 0.4 give 1.125 and hit the cap.
             return Math.Min(Mdz * (1.0 - n) / (1.0 - 0.5 * a), Mdz);
@@ -1439,7 +1439,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double MndyForWeldedIorH(double Mdy, double n, double a)
         {
-            m_calculator.AddReference(502, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_b, EPriority.High);
             // There is no reduction until n reaches a. n = 0.7 and a = 0.4 give 0.75·Mdy.
             if (n >= a)
                 return Math.Min(Mdy * (1.0 - Math.Pow((n - a) / (1.0 - a), 2)), Mdy);
@@ -1449,14 +1449,14 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double MndzForStandardIorH(double Mdz, double n)
         {
-            m_calculator.AddReference(503, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_c, EPriority.High);
             // 1.11·(1 − n) stays at the cap until n ≈ 0.099. n = 0.3 gives 0.777·Mdz.
             return Math.Min(1.11 * Mdz * (1 - n), Mdz);
         }
 
         public virtual double MndyForStandardIorH(double Mdy, double n)
         {
-            m_calculator.AddReference(503, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_c, EPriority.High);
             if (n <= 0.2)   // no check required for this case.
                 return Mdy;
             // At n = 0.2 this gives 0.998·Mdy, and n = 0.5 gives 0.858·Mdy.
@@ -1465,20 +1465,20 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
 
         public virtual double MndForHSSRectAndBox(double Md, double n, double a)
         {
-            m_calculator.AddReference(504, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_d, EPriority.High);
             return Math.Min(Md * (1.0 - n) / (1.0 - 0.5 * a), Md);
         }
 
         public virtual double MndForHSSRoundAndPipe(double Md, double n)
         {
-            m_calculator.AddReference(505, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_2_e, EPriority.High);
             // n = 0.5 gives 1.04·(1 − 0.308) ≈ 0.720·Md.
             return Math.Min(1.04 * Md * (1.0 - Math.Pow(n, 1.7)), Md);
         }
 
         public virtual double CalculateMeff(double M, double psi, double T, double Zec, double A, double Md)
         {
-            m_calculator.AddReference(507, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_2_1, EPriority.Low);
             // The sign of M is dropped, and the result never falls below 0.
             return Math.Max(Math.Abs(M) - psi * T * Zec / A, 0.0);
         }
@@ -1486,7 +1486,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         // Combined Axial and Bending Strength - Semi Compact Sections
         public virtual double CombinedAxialBendingSectionStrengthForSemiCompact(double N, double Nd, double Mz, double My, double Mdz, double Mdy)
         {
-            m_calculator.AddReference(506, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_1_3, EPriority.High);
             return Math.Abs(N / Nd) + Math.Abs(My / Mdy) + Math.Abs(Mz / Mdz);
         }
 
@@ -1501,7 +1501,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <param name="Md">The design bending strength, IS 800:2007 Clause 8.2.1.2</param>
         public virtual double CombinedAxialTensionBendingOverallMemberStrength(double Meff, double Md)
         {
-            m_calculator.AddReference(507, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_2_1, EPriority.High);
             return Math.Abs(Meff) / Md;
         }
         /// <summary>
@@ -1520,7 +1520,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns>Returns the Overall Member Strength based on Clause No. 9.3.2.2 of the IS 800:2007 Code</returns>
         public virtual double CombinedAxialCompressionBendingOverallMemberStrength2(double P, double Pdz, double Ky, double Kz, double Cmy, double Cmz, double My, double Mz, double Mdy, double Mdz)
         {
-            m_calculator.AddReference(508, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_2_2, EPriority.High);
             // Only the y-axis moment term carries the 0.6 factor. P, My and Mz enter as absolute
             // values.
             return Math.Abs(P / Pdz) + (0.6 * Ky * Cmy * Math.Abs(My) / Mdy) + Kz * Cmz * Math.Abs(Mz) / Mdz;
@@ -1540,7 +1540,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns>Returns the Overall Member Strength based on Clause No. 9.3.2.3 of the IS 800:2007 Code</returns>
         public virtual double CombinedAxialCompressionBendingOverallMemberStrength1(double P, double Pdy, double Ky, double K_LT, double Cmy, double My, double Mz, double Mdy, double Mdz)
         {
-            m_calculator.AddReference(508, EPriority.High);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_2_2, EPriority.High);
             return Math.Abs(P / Pdy) + Ky * Cmy * Math.Abs(My) / Mdy + K_LT * Math.Abs(Mz) / Mdz;
         }
         /// <summary>
@@ -1552,7 +1552,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns>Returns K</returns>
         public virtual double K(double Lambda, double n)
         {
-            m_calculator.AddReference(508, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_2_2, EPriority.Low);
             // The min caps (Lambda − 0.2) at 0.8, so Lambda above 1.0 changes nothing. Lambda =
             // 0.6 with n = 0.5 gives 1.2. Lambda = 1.5 gives 1.4, not 1.65.
             return Math.Min(1.0 + (Lambda - 0.2) * n, 1.0 + 0.8 * n);
@@ -1567,7 +1567,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.DesignCode
         /// <returns>Returns K_LT</returns>
         public virtual double K_LT(double LambdaLT, double ny, double CmLT)
         {
-            m_calculator.AddReference(508, EPriority.Low);
+            m_calculator.AddReference(ReferencesIS_800_07LSD.SEC_9_3_2_2, EPriority.Low);
             // The larger term is kept, which is the λLT term whenever λLT < 1 and CmLT > 0.25.
             // CmLT = 0.75, ny = 0.5 and λLT = 0.6 give 0.94 against 0.90, so 0.94 is returned.
             // CmLT of 0.25 divides by zero.

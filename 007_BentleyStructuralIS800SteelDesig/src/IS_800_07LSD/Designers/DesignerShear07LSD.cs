@@ -160,7 +160,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
 
             // Without web buckling the nominal strength falls back to the plastic value Vp, and
             // reference 301 is recorded with the result.
-            m_resultCalculator.AddReference(301 , EPriority.Low);
+            m_resultCalculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1 , EPriority.Low);
             return m_Vpr.Value;
         }
         private double? GetVnt()
@@ -172,7 +172,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
                 return GetMember().NominalShearStrengthVn(m_Vpt.Value, m_Vcrt.Value);
             }
 
-            m_resultCalculator.AddReference(301, EPriority.Low);
+            m_resultCalculator.AddReference(ReferencesIS_800_07LSD.SEC_8_4_1, EPriority.Low);
             return m_Vpt.Value;
         }
         private void CalculateNominalShearStrength()
