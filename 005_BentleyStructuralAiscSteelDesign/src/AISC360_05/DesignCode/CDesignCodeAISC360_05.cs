@@ -530,7 +530,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TorsionalStiffness(double E, double WarpingConstant, double G, double J)
         {
-            m_calculator.AddReference(824, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_2_5, EPriority.Low);
             return Math.Sqrt(E * WarpingConstant / (G * J));
         }
 
@@ -542,7 +542,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double PureShearTorsionShapeIandChannelandTee(double? PhiOneDash, double thickness, double G)
         {
-            m_calculator.AddReference(825, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_1, EPriority.High);
             if (PhiOneDash.HasValue) { return G * thickness * PhiOneDash.Value; }
             else return 0;
         }
@@ -552,7 +552,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearTorsionShapeHollowCircular(double Ms, double InnerRadius, double J)
         {
-            m_calculator.AddReference(715, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_TAB_4_1, EPriority.High);
             return Ms * InnerRadius / J;
         }
 
@@ -561,7 +561,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearTorsionShapeAngle(double Torsion, double thickness, double J)
         {
-            m_calculator.AddReference(715, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_TAB_4_1, EPriority.High);
             return Torsion * thickness / J;
         }
 
@@ -570,7 +570,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearTorsionShapeHollowRect(double Ms, double Width, double Depth, double thickness)
         {
-            m_calculator.AddReference(715, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_TAB_4_1, EPriority.High);
             return Ms / (2 * Width * Depth * thickness);
         }
 
@@ -579,7 +579,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearTorsionShapeCircularBars(double Ms, double Radius, double J)
         {
-            m_calculator.AddReference(715, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_TAB_4_1, EPriority.High);
             return Ms * Radius / J;
         }
 
@@ -588,7 +588,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearTorsionShapeRectangularBars(double Ms, double Depth, double J)
         {
-            m_calculator.AddReference(715, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_TAB_4_1, EPriority.High);
             return Ms * Depth / J;
         }
 
@@ -600,7 +600,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double PureShearStressTypeA(double StaticalMomentA, double StaticalMomentB, double IrrP, double IttP, double thicknessA, double thicknessB, double Vr, double Vt)
         {
-            m_calculator.AddReference(826, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_6, EPriority.High);
             return Vt * StaticalMomentA / (IrrP * thicknessA) + Vr * StaticalMomentB / (IttP * thicknessB);
         }
 
@@ -609,7 +609,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearStressTypeB(double StaticalMomentA, double StaticalMomentB, double IrrP, double IttP, double thicknessA, double thicknessB, double Vr, double Vt)
         {
-            m_calculator.AddReference(826, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_6, EPriority.High);
             return Vt * StaticalMomentA / (IrrP * thicknessA) + Vr * StaticalMomentB / (2 * IttP * thicknessB);
         }
 
@@ -618,7 +618,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PureShearStressTypeC(double StaticalMomentA, double StaticalMomentB, double IrrP, double IttP, double thicknessA, double thicknessB, double Vr, double Vt)
         {
-            m_calculator.AddReference(826, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_6, EPriority.High);
             return Vt * StaticalMomentA / (2 * IrrP * thicknessA) + Vr * StaticalMomentB / (2 * IttP * thicknessB);
         }
 
@@ -631,7 +631,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double PureShearStressForAngle(double MajorPrincipalStaticalMoment, double MinorPrincipalStaticalMoment, double MajorGeometricStaticalMoment, double MinorGeometricStaticalMoment, double IrrP, double IttP, double Irr, double Itt, double thickness, double Vr, double Vt, double Alpha)
         {
-            m_calculator.AddReference(826, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_6, EPriority.High);
             double MainElements = Vt * MajorPrincipalStaticalMoment / (IrrP * thickness) + Vr * MinorPrincipalStaticalMoment / (IttP * thickness);
             double LegWise = Vt * MajorGeometricStaticalMoment / (Irr * thickness) + Vr * MinorGeometricStaticalMoment / (Itt * thickness);
             if (Math.Abs(MainElements) > Math.Abs(LegWise)) { return MainElements; }
@@ -646,7 +646,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double PureShearStressForHollowCircular(double StaticalMomentY, double StaticalMomentX)
         {
-            m_calculator.AddReference(826, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_6, EPriority.High);
             return StaticalMomentY + StaticalMomentX;
         }
 
@@ -659,7 +659,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double WarpingShearTorsion(double? PhiThreeDash, double thickness, double Sws, double E)
         {
-            m_calculator.AddReference(829, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_2_A, EPriority.High);
             if (PhiThreeDash.HasValue) { return -Sws * PhiThreeDash.Value * E / thickness; }
             else return 0;
         }
@@ -669,7 +669,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WarpingNormalTorsion(double? PhiTwoDash, double Wns, double E)
         {
-            m_calculator.AddReference(830, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_3_A, EPriority.High);
             if (PhiTwoDash.HasValue) { return E * Wns * PhiTwoDash.Value; }
             else return 0;
         }
@@ -684,7 +684,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double AxialBendingForShapeIandHollowRect(double IrrP, double IttP, double d, double bf, double Area, double Mr, double Mt, double Ps)
         {
-            m_calculator.AddReference(827, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_5_4_7, EPriority.High);
             double Axial = Ps / Area;
             double Y = Mr / (IrrP / (d / 2));
             double Z = Mt / (IttP / (bf / 2));
@@ -700,7 +700,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double AxialBendingShapeChannel(double IrrP, double IttP, double d, double bf, double Area, double Mr, double Mt, double Ps, double CentroidX)
         {
-            m_calculator.AddReference(827, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_5_4_7, EPriority.High);
             double Axial = Ps / Area;
             double Y = Mr / (IrrP / (d / 2));
             double Z = Mt / (IttP / (bf - CentroidX));
@@ -712,7 +712,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double AxialBendingShapeTee(double IrrP, double IttP, double d, double bf, double Area, double Mr, double Mt, double Ps, double CentroidY)
         {
-            m_calculator.AddReference(827, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_5_4_7, EPriority.High);
             double Axial = Ps / Area;
             double Y = Mr / (IrrP / (d - CentroidY));
             double Z = Mt / (IttP / (bf / 2));
@@ -728,7 +728,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double AxialBendingShapeHollowCircular(double MOI, double diameter, double Area, double Mr, double Mt, double Ps)
         {
-            m_calculator.AddReference(827, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_5_4_7, EPriority.High);
             double AxialBendingIxy = MOI / (diameter / 2);
             return Ps / Area + Mr / AxialBendingIxy + Mt / AxialBendingIxy;
         }
@@ -741,7 +741,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double AxialBendingShapeAngle(double Irr, double Itt, double Area, double b, double d, double Mr, double Mt, double Ps, double CentroidX, double CentroidY)
         {
-            m_calculator.AddReference(827, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_5_4_7, EPriority.High);
             double Axial = Ps / Area;
             double Y = Mr / (Irr / (d - CentroidY));
             double Z = Mt / (Itt / (b - CentroidX));
@@ -757,7 +757,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TotalShearStressShapeITeeHollowRectLocA(double? PureShearA, double? WarpShearA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearA.GetValueOrDefault()) + Math.Abs(WarpShearA.GetValueOrDefault());
         }
 
@@ -766,7 +766,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeITeeHollowRectLocB(double? PureShearB, double? WarpShearA, double? PureTorsionShearLocA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearB.GetValueOrDefault()) + Math.Abs(WarpShearA.GetValueOrDefault()) + Math.Abs(PureTorsionShearLocA.GetValueOrDefault());
         }
 
@@ -775,7 +775,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeITeeHollowRectLocC(double? PureShearC, double? PureTorsionShearLocB)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearC.GetValueOrDefault()) + Math.Abs(PureTorsionShearLocB.GetValueOrDefault());
         }
 
@@ -784,7 +784,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeSolidRectBar(double? PureShearA, double? PureTorsionShearLocA, double? WarpShearA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearA.GetValueOrDefault()) + Math.Abs(PureTorsionShearLocA.GetValueOrDefault()) + Math.Abs(WarpShearA.GetValueOrDefault());
         }
 
@@ -793,7 +793,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeChannelLocA(double? PureShearA, double? WarpShearB)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearA.GetValueOrDefault()) + Math.Abs(WarpShearB.GetValueOrDefault());
         }
 
@@ -802,7 +802,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeChannelLocB(double? PureShearB, double? WarpShearB, double? PureTorsionShearLocA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearB.GetValueOrDefault()) + Math.Abs(WarpShearB.GetValueOrDefault()) + Math.Abs(PureTorsionShearLocA.GetValueOrDefault());
         }
 
@@ -811,7 +811,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeChannelLocC(double? PureShearC, double? WarpShearC, double? PureTorsionShearLocB)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearC.GetValueOrDefault()) + Math.Abs(WarpShearC.GetValueOrDefault()) + Math.Abs(PureTorsionShearLocB.GetValueOrDefault());
         }
 
@@ -820,7 +820,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeChannelLocD(double? PureShearD, double? WarpShearA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearD.GetValueOrDefault()) + Math.Abs(WarpShearA.GetValueOrDefault());
         }
 
@@ -829,7 +829,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalShearStressShapeAngleHollowCircularLocA(double? PureShearA, double? PureTorsionShearLocA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(PureShearA.GetValueOrDefault()) + Math.Abs(PureTorsionShearLocA.GetValueOrDefault());
         }
 
@@ -838,7 +838,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalNormalStressShapeIChannelLocA(double? DirectAxialBending, double? WarpNormalA)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(DirectAxialBending.GetValueOrDefault()) + Math.Abs(WarpNormalA.GetValueOrDefault());
         }
 
@@ -847,7 +847,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TotalNormalStressShapeChannelLocB(double? DirectAxialBending, double? WarpNormalB)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return Math.Abs(DirectAxialBending.GetValueOrDefault()) + Math.Abs(WarpNormalB.GetValueOrDefault());
         }
 
@@ -859,7 +859,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TotalNormalStressShapeTeeAngleHollowCirAndRect(double? DirectAxialBending)
         {
-            m_calculator.AddReference(717, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.High);
             return DirectAxialBending.GetValueOrDefault();
         }
 
@@ -872,7 +872,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double DesignShearStressCapacity(double Fy)
         {
-            m_calculator.AddReference(712, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_8, EPriority.High);
             return PhiOmegaShear * 0.6 * Fy;
         }
 
@@ -885,8 +885,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double DesignHSSShearStressCapacity(double Fy)
         { 
-            if(mDesignMethod == EDesignMethod.ASD) { m_calculator.AddReference(839, EPriority.High); }
-            else { m_calculator.AddReference(841, EPriority.High); }
+            if(mDesignMethod == EDesignMethod.ASD) { m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_13, EPriority.High); }
+            else { m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_18, EPriority.High); }
             return PhiOmegaShear * 0.6 * Fy;
         }
 
@@ -895,7 +895,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignNormalStressCapacity(double Fy)
         {
-            m_calculator.AddReference(711, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_7, EPriority.High);
             return PhiOmegaTorsion * Fy;
         }
 
@@ -908,8 +908,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double DesignHSSNormalStressCapacity(double Fy)
         {
-            if (mDesignMethod == EDesignMethod.ASD) { m_calculator.AddReference(838, EPriority.High); }
-            else { m_calculator.AddReference(840, EPriority.High); }
+            if (mDesignMethod == EDesignMethod.ASD) { m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_12, EPriority.High); }
+            else { m_calculator.AddReference(ReferencesAISC360_05.DG_9_4_17, EPriority.High); }
             return PhiOmegaTorsion * Fy;
         }
 
@@ -921,7 +921,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double CalculateWarpingStaticalMomentShapeI(double bf, double tf, double d)
         {
-            m_calculator.AddReference(832, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_8, EPriority.Medium);
             return (d - tf) * Math.Pow(bf, 2) * tf / 16;
         }
 
@@ -933,7 +933,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double CalculateNormalizedWarpFunctionShapeI(double bf, double tf, double d)
         {
-            m_calculator.AddReference(831, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_7, EPriority.Medium);
             return (d - tf) * bf / 4;
         }
 
@@ -942,7 +942,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CalculateWarpingStaticalMomentChannelA(double U, double d, double tf)
         {
-            m_calculator.AddReference(835, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_15, EPriority.Medium);
             return (Math.Pow(U, 2) * (d - tf) * tf / 4);
         }
 
@@ -956,7 +956,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         {
             double WarpingArg1 = bf - tw / 2;
             double WarpingArg2 = d - tf;
-            m_calculator.AddReference(836, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_16, EPriority.Medium);
             return Math.Abs(WarpingArg2 * WarpingArg1 * tf * (WarpingArg1 - 2 * Eo) / 4);
         }
 
@@ -970,7 +970,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         public virtual double CalculateWarpingStaticalMomentChannelC(double WarpingStaticalB, double Eo, double d, double tf, double tw)
         {
             double WarpingArg = d - tf;
-            m_calculator.AddReference(837, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_17, EPriority.Medium);
             return Math.Abs(WarpingStaticalB - (Eo * Math.Pow(WarpingArg, 2) * tw / 8));
         }
 
@@ -979,7 +979,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CalculateNormalizedWarpFunctionChannelA(double U, double d, double tf)
         {
-            m_calculator.AddReference(833, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_13, EPriority.Medium);
             return U * (d - tf) / 2;
         }
 
@@ -988,7 +988,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CalculateNormalizedWarpFunctionChannelB(double Eo, double d, double tf)
         {
-            m_calculator.AddReference(834, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_3_14, EPriority.Medium);
             return Eo * (d - tf) / 2;
         }
 
@@ -997,7 +997,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignTorsionalStrength(double Tn)
         {
-            m_calculator.AddReference(704, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_1, EPriority.High);
             return PhiOmegaTorsion * Tn;
         }
 
@@ -1011,8 +1011,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double FlexureAndAxialForDoublyAndSinglySymmetricMember(double Pr, double Pc, double Mrx, double Mcx, double Mry, double Mcy)
         {
-            if (Pr / Pc < 0.2) { m_calculator.AddReference(701, EPriority.High); return (Pr / (2 * Pc) + (Mrx / Mcx + Mry / Mcy)); }
-            else { m_calculator.AddReference(700, EPriority.High); return (Pr / Pc + (8d / 9) * (Mrx / Mcx + Mry / Mcy)); }
+            if (Pr / Pc < 0.2) { m_calculator.AddReference(ReferencesAISC360_05.H_1_1_b, EPriority.High); return (Pr / (2 * Pc) + (Mrx / Mcx + Mry / Mcy)); }
+            else { m_calculator.AddReference(ReferencesAISC360_05.H_1_1_a, EPriority.High); return (Pr / Pc + (8d / 9) * (Mrx / Mcx + Mry / Mcy)); }
         }
 
         #endregion
@@ -1023,8 +1023,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double InPlaneFlexureAndCompressionForDoublySymmetricMemberInSingleAxisFlexure(double Pr, double Pc, double Mr, double Mc)
         {
-            if (Pr / Pc < 0.2) { m_calculator.AddReference(701, EPriority.High); return Pr / (2 * Pc) + Mr / Mc; }
-            else { m_calculator.AddReference(700, EPriority.High); return Pr / Pc + (8d / 9) * (Mr / Mc); }
+            if (Pr / Pc < 0.2) { m_calculator.AddReference(ReferencesAISC360_05.H_1_1_b, EPriority.High); return Pr / (2 * Pc) + Mr / Mc; }
+            else { m_calculator.AddReference(ReferencesAISC360_05.H_1_1_a, EPriority.High); return Pr / Pc + (8d / 9) * (Mr / Mc); }
         }
 
         #endregion
@@ -1036,7 +1036,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double OutOfPlaneFlexureAndCompressionForDoublySymmetricMemberInSingleAxisFlexure(double Pr, double Pco, double Mrx, double Mcx, double Cb)
         {
-            m_calculator.AddReference(702, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_1_2, EPriority.High);
             return Pr / Pco + Math.Pow(Mrx / Mcx, 2);
         }
 
@@ -1049,7 +1049,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double FlexureAndAxialForUnsymmetricMember(double fa, double Fa, double fbw, double Fbw, double fbz, double Fbz)
         {
-            m_calculator.AddReference(703, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_2_1, EPriority.High);
             return Math.Abs((fa / Fa) + (fbw / Fbw) + (fbz / Fbz));
         }
 
@@ -1065,9 +1065,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
             var LbetweenFlangesThickness = ClearDistanceBetweenFlanges / Thickness;
             var lr = SlendernessStressRatio(E, Fy);
 
-            if (LbetweenFlangesThickness <= 2.45 * lr) { m_calculator.AddReference(707, EPriority.Medium); return 0.6 * Fy; }
-            if (LbetweenFlangesThickness < 3.04 * lr) { m_calculator.AddReference(708, EPriority.Medium); return 0.6 * Fy * (2.45 * lr / LbetweenFlangesThickness); }
-            else { m_calculator.AddReference(709, EPriority.Medium); return (0.458 * (Math.Pow(Math.PI, 2) * E) / Math.Pow(LbetweenFlangesThickness, 2)); }
+            if (LbetweenFlangesThickness <= 2.45 * lr) { m_calculator.AddReference(ReferencesAISC360_05.H_3_3, EPriority.Medium); return 0.6 * Fy; }
+            if (LbetweenFlangesThickness < 3.04 * lr) { m_calculator.AddReference(ReferencesAISC360_05.H_3_4, EPriority.Medium); return 0.6 * Fy * (2.45 * lr / LbetweenFlangesThickness); }
+            else { m_calculator.AddReference(ReferencesAISC360_05.H_3_5, EPriority.Medium); return (0.458 * (Math.Pow(Math.PI, 2) * E) / Math.Pow(LbetweenFlangesThickness, 2)); }
         }
 
         #endregion
@@ -1078,7 +1078,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double Fcr1RoundHSS(double E, double Length, double Diameter, double Thickness)
         {
-            m_calculator.AddReference(705, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_2_a, EPriority.Medium);
             return 1.23 * E / (Math.Sqrt(Length / Diameter) * Math.Pow(Diameter / Thickness, 1.25));
         }
 
@@ -1087,7 +1087,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double Fcr2RoundHSS(double E, double Diameter, double Thickness)
         {
-            m_calculator.AddReference(706, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_2_b, EPriority.Medium);
             return 0.6 * E / Math.Pow(Diameter / Thickness, 1.5);
         }
 
@@ -1100,7 +1100,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TorsionalFcrCircularHollowSection(double Fcr1, double Fcr2, double Fy)
         {
-            m_calculator.AddReference(731, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_H_3_1_i, EPriority.High);
             return Math.Min(Math.Max(Fcr1, Fcr2), 0.6 * Fy);
         }
 
@@ -1109,7 +1109,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalTorsionalStrengthHollowSection(double Fcr, double TorsionalConstant)
         {
-            m_calculator.AddReference(704, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_1, EPriority.High);
             return Fcr * TorsionalConstant;
         }
 
@@ -1123,7 +1123,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TorsionShearFlexureAndAxialForHSSMember(double Pr, double Pc, double Mrx, double Mry, double Mcx, double Mcy, double Vrx, double Vry, double Vcx, double Vcy, double Tr, double Tc)
         {
-            m_calculator.AddReference(710, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_6, EPriority.High);
             return (Pr / Pc + Mrx / Mcx + Mry / Mcy + Math.Pow(Vry / Vcy + Vrx / Vcx + Tr / Tc, 2));
         }
 
@@ -1136,7 +1136,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TorsionShearFlexureAndAxialForCircularHSSMember(double Pr, double Pc, double Mrx, double Mry, double Mc, double Vrx, double Vry, double Vc, double Tr, double Tc)
         {
-            m_calculator.AddReference(710, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_6, EPriority.High);
             double Msquare = Math.Sqrt(Math.Pow(Mrx, 2) + Math.Pow(Mry, 2));
             double Vsquare = Math.Sqrt(Math.Pow(Vrx, 2) + Math.Pow(Vry, 2));
             return (Pr / Pc + Msquare / Mc + Math.Pow(Vsquare / Vc + Tr / Tc, 2));
@@ -1147,7 +1147,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalTorsionalStrength(double Fy, double C)
         {
-            m_calculator.AddReference(730, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_H_3, EPriority.High);
             return 0.6 * Fy * C;
         }
 
@@ -1159,7 +1159,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double SingleAngleTorsionalMomentDueToEccentricShear(double Vux, double ey, double Vuy, double ex, double Tor)
         {
-            m_calculator.AddReference(718, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.MCNULTY_SEC_2_2, EPriority.Low);
             return -Vux * ey + Vuy * ex + Tor;
         }
 
@@ -1168,7 +1168,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double SingleAngleShearStressDueToFlexure(double Vu, double Aw)
         {
-            m_calculator.AddReference(719, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MCNULTY_SEC_2_3, EPriority.Medium);
             return Vu / Aw;
         }
 
@@ -1177,7 +1177,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double SingleAngleMomentDueToEccentricCompression(double Pu, double Eccentricity)
         {
-            m_calculator.AddReference(720, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MCNULTY_EX_3_2, EPriority.Medium);
             return Pu * Eccentricity;
         }
 
@@ -1189,7 +1189,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double ShearStressDueToStVenantsTorsion(double Tu, double t, double J)
         {
-            m_calculator.AddReference(715, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_TAB_4_1, EPriority.Low);
             return Math.Abs(Tu * t / J);
         }
 
@@ -1198,7 +1198,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignCombinedShearStress(double Fy)
         {
-            m_calculator.AddReference(712, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.H_3_8, EPriority.High);
             return PhiOmegaShear * 0.6 * Fy;
         }
 
@@ -1210,7 +1210,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double CombinedShearStress(double TauFlexurex, double TauFlexurey, double TauTorsion)
         {
-            m_calculator.AddReference(717, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.DG_9_SEC_4_6, EPriority.Medium);
             return Math.Abs(TauFlexurex) + Math.Abs(TauTorsion) + Math.Abs(TauFlexurey);
         }
 
@@ -1241,7 +1241,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignCompressiveStrength(double Pn)
         {
-            m_calculator.AddReference(440, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_E_1, EPriority.High);
             return PhiOmegaCompression * Pn;
         }
 
@@ -1250,7 +1250,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFlexuralBucklingStrengthForNonSlenderElements(double Fcr, double Ag)
         {
-            m_calculator.AddReference(400, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.E_3_1, EPriority.High);
             return Fcr * Ag;
         }
 
@@ -1261,8 +1261,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         {
             // Fy 50 and Fe 28.62 give a ratio of 1.747 and Fcr = 0.658^1.747 * 50 = 24.1. At a
             // ratio of exactly 2.25 both expressions give 0.39 Fy, so the switch is continuous.
-            if (Fy / Fe <= 2.25) { m_calculator.AddReference(401, EPriority.Medium); return Math.Pow(0.658, Fy / Fe) * Fy; }
-            else { m_calculator.AddReference(402, EPriority.Medium); return (0.877 * Fe); }
+            if (Fy / Fe <= 2.25) { m_calculator.AddReference(ReferencesAISC360_05.E_3_2, EPriority.Medium); return Math.Pow(0.658, Fy / Fe) * Fy; }
+            else { m_calculator.AddReference(ReferencesAISC360_05.E_3_3, EPriority.Medium); return (0.877 * Fe); }
         }
 
         #endregion
@@ -1270,7 +1270,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double EffectiveSlendernessRatio(double K, double L, double r)
         {
-            m_calculator.AddReference(445, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.E_3_4_i, EPriority.Low);
             return K * L / r;
         }
 
@@ -1279,7 +1279,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ElasticBucklingStress(double E, double KL_r)
         {
-            m_calculator.AddReference(403, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_3_4, EPriority.Medium);
             return BasicElasticCriticalBucklingStress(E, KL_r);
         }
 
@@ -1292,7 +1292,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual bool CheckCompressionSlendernessLimit(double SlendernessRatio)
         {
-            m_calculator.AddReference(443, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.E_2, EPriority.High);
             return MathEx.IsGreaterThan(SlendernessRatio, 200); //E3-1.IP11
         }
 
@@ -1359,7 +1359,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignFlexuralTorsionalBucklingStrength(double Pn)
         {
-            m_calculator.AddReference(442, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_E_4, EPriority.High);
             return PhiOmegaCompression * Pn;
         }
 
@@ -1368,7 +1368,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFlexuralTorsionalBucklingStrengthForNonSlenderSection(double Fcr, double Ag)
         {
-            m_calculator.AddReference(404, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_1, EPriority.High);
             return Fcr * Ag;
         }
 
@@ -1382,7 +1382,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double FlexuralBucklingCriticalStressForDoubleAnglesAndTeeMembers(double Fcry, double Fcrz, double H)
         {
-            m_calculator.AddReference(405, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_2, EPriority.Medium);
             return ((Fcry + Fcrz) / (2 * H)) * (1 - Math.Sqrt(1 - (4 * Fcry * Fcrz * H / Math.Pow(Fcry + Fcrz, 2))));
         }
         #endregion
@@ -1390,7 +1390,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CriticalTorsionalBucklingStress(double G, double J, double Ag, double SquareRo)
         {
-            m_calculator.AddReference(406, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_3, EPriority.Low);
             return G * J / (Ag * SquareRo);
         }
         #endregion
@@ -1401,7 +1401,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double SquarePolarRadiusOfGyrationAboutShearCenter(double xo, double yo, double Ag, double Ix, double Iy)
         {
-            m_calculator.AddReference(410, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_7, EPriority.Low);
             return Math.Pow(xo, 2) + Math.Pow(yo, 2) + ((Ix + Iy) / Ag);
         }
 
@@ -1414,7 +1414,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double FlexuralConstant(double xo, double yo, double SquareRo)
         {
-            m_calculator.AddReference(411, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_8, EPriority.Low);
             return 1 - (Math.Pow(xo, 2) + Math.Pow(yo, 2)) / SquareRo;
         }
 
@@ -1423,7 +1423,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FlexuralTorsionalElasticBucklingStressForDoublySymmetricMembers(double E, double G, double J, double Cw, double Ix, double Iy, double Kz, double L)
         {
-            m_calculator.AddReference(407, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_4, EPriority.Medium);
             return ((Math.Pow(Math.PI, 2) * E * Cw / Math.Pow(Kz * L, 2)) + G * J) * (1 / (Ix + Iy));
         }
 
@@ -1432,7 +1432,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FlexuralTorsionalElasticBucklingStressForSinglySymmetricMembers(double Fey, double Fez, double H)
         {
-            m_calculator.AddReference(408, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_5, EPriority.Medium);
             return ((Fey + Fez) / (2 * H)) * (1 - Math.Sqrt(1 - (4 * Fey * Fez * H / Math.Pow(Fey + Fez, 2))));
         }
 
@@ -1445,7 +1445,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TorsionalElasticBucklingStress(double E, double G, double Ag, double J, double Cw, double SquareRo, double Kz, double L)
         {
-            m_calculator.AddReference(414, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_11, EPriority.Medium);
             return ((Math.Pow(Math.PI, 2) * E * Cw / Math.Pow(Kz * L, 2)) + G * J) * (1 / (Ag * SquareRo));
         }
 
@@ -1454,7 +1454,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FlexuralTorsionalElasticBucklingStressForUnsymmetricMembers(double Fex, double Fey, double Fez, double xo, double yo, double ro)
         {
-            m_calculator.AddReference(409, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_4_6, EPriority.Medium);
             // Cubic in Fe with the leading coefficient H, as in FlexuralConstant. The solver hands
             // back one real root, and which root it picks is up to the solver.
             double A = 1 - Math.Pow(xo / ro, 2) - Math.Pow(yo / ro, 2);
@@ -1524,8 +1524,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double EffectiveSlendernessRatioForAnglesMembersOfPlanarTrusses(double K, double rx, double L)
         {
-            if (L / rx <= 80) { m_calculator.AddReference(415, EPriority.Medium); return (72 + 0.75 * L / rx); }
-            else { m_calculator.AddReference(416, EPriority.Medium); return (32 + 1.25 * L / rx); }
+            if (L / rx <= 80) { m_calculator.AddReference(ReferencesAISC360_05.E_5_1, EPriority.Medium); return (72 + 0.75 * L / rx); }
+            else { m_calculator.AddReference(ReferencesAISC360_05.E_5_2, EPriority.Medium); return (32 + 1.25 * L / rx); }
         }
 
         #endregion
@@ -1536,8 +1536,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double EffectiveSlendernessRatioForAnglesMembersOfSpaceTrusses(double K, double rx, double L)
         {
-            if (L / rx <= 75) { m_calculator.AddReference(417, EPriority.Medium); return (60 + 0.8 * L / rx); }
-            else { m_calculator.AddReference(418, EPriority.Medium); return (45 + L / rx); }
+            if (L / rx <= 75) { m_calculator.AddReference(ReferencesAISC360_05.E_5_3, EPriority.Medium); return (60 + 0.8 * L / rx); }
+            else { m_calculator.AddReference(ReferencesAISC360_05.E_5_4, EPriority.Medium); return (45 + L / rx); }
         }
         #endregion
         #region Equation E3-7 (E3-7,E3-3.IP12)
@@ -1547,7 +1547,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double ModifiedColumnSlendernessForBuiltUpSectionsWithSnugTightBolts(double K, double L, double r, double a, double ri)
         {
-            m_calculator.AddReference(419, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_6_1, EPriority.Medium);
             return Math.Sqrt(Math.Pow(K * L / r, 2) + Math.Pow(a / ri, 2));
         }
 
@@ -1560,7 +1560,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double ModifiedColumnSlendernessForBuiltUpSectionsWithWeldsOrPretensionedBolts(double K, double L, double r, double a, double rib, double alpha)
         {
-            m_calculator.AddReference(420, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_6_2, EPriority.Medium);
             return Math.Sqrt(Math.Pow(K * L / r, 2) + 0.82 * Math.Pow(alpha, 2) * Math.Pow(a / rib, 2) / (1 + Math.Pow(alpha, 2)));
         }
 
@@ -1569,7 +1569,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double SeparationRatio(double h, double rib)
         {
-            m_calculator.AddReference(444, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.E_6_2_i, EPriority.Low);
             return h / (2 * rib);
         }
 
@@ -1578,7 +1578,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalCompressiveStrengthForMembersWithSlenderElements(double Fcr, double Ag)
         {
-            m_calculator.AddReference(421, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.E_7_1, EPriority.High);
             return Fcr * Ag;
         }
 
@@ -1588,8 +1588,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         public virtual double CriticalStressForSlenderSection(double Fy, double Fe, double Q)
         {
             // With Q = 1 this is the same as CriticalStressForNonSlenderSection.
-            if (Q * Fy / Fe <= 2.25) { m_calculator.AddReference(422, EPriority.Medium); return Q * Math.Pow(0.658, Q * Fy / Fe) * Fy; }
-            else { m_calculator.AddReference(423, EPriority.Medium); return (0.877 * Fe); }
+            if (Q * Fy / Fe <= 2.25) { m_calculator.AddReference(ReferencesAISC360_05.E_7_2, EPriority.Medium); return Q * Math.Pow(0.658, Q * Fy / Fe) * Fy; }
+            else { m_calculator.AddReference(ReferencesAISC360_05.E_7_3, EPriority.Medium); return (0.877 * Fe); }
         }
 
         #endregion
@@ -1597,7 +1597,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NetReductionFactor(double Qs, double Qa)
         {
-            m_calculator.AddReference(441, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_E_7, EPriority.Medium);
             return Qs * Qa;
         }
 
@@ -1608,12 +1608,12 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         {
             // The limits scale with sqrt(E/Fy). With E 29000 and Fy 50 that is 24.08, so the
             // bounds are 13.49 and 24.8. Slenderness 20 gives 1.415 - 0.74 * 20 / 24.08 = 0.80.
-            if (Slenderness <= 0.56 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(424, EPriority.Medium); return 1; } //Equation E7-5
-            if (Slenderness < 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(425, EPriority.Medium); return 1.415 - 0.74 * Slenderness * Math.Sqrt(Fy / E); } //Equation E7-6
+            if (Slenderness <= 0.56 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_4, EPriority.Medium); return 1; } //Equation E7-5
+            if (Slenderness < 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_5, EPriority.Medium); return 1.415 - 0.74 * Slenderness * Math.Sqrt(Fy / E); } //Equation E7-6
             // The final else is reached only by a NaN slenderness, because every comparison with
             // NaN is false. It returns 0 with no reference recorded. The same holds in Cases B to
             // D.
-            if (Slenderness >= 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(426, EPriority.Medium); return 0.69 * E / Fy / Math.Pow(Slenderness, 2); } //Equation E7-7
+            if (Slenderness >= 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_6, EPriority.Medium); return 0.69 * E / Fy / Math.Pow(Slenderness, 2); } //Equation E7-7
             else { return 0; }
         }
 
@@ -1623,9 +1623,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         public virtual double QsReductionFactorCaseB(double Fy, double E, double Slenderness, double kc)
         {
             // kc multiplies E inside every limit and formula of this case.
-            if (Slenderness <= 0.64 * Math.Sqrt(E * kc / Fy)) { m_calculator.AddReference(427, EPriority.Medium); return 1; } //Equation E7-8
-            if (Slenderness <= 1.17 * Math.Sqrt(E * kc / Fy)) { m_calculator.AddReference(428, EPriority.Medium); return 1.415 - 0.65 * Slenderness * Math.Sqrt(Fy / (E * kc)); } //Equation E7-9
-            if (Slenderness > 1.17 * Math.Sqrt(E * kc / Fy)) { m_calculator.AddReference(429, EPriority.Medium); return 0.9 * E * kc / Fy / Math.Pow(Slenderness, 2); } //Equation E7-10
+            if (Slenderness <= 0.64 * Math.Sqrt(E * kc / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_7, EPriority.Medium); return 1; } //Equation E7-8
+            if (Slenderness <= 1.17 * Math.Sqrt(E * kc / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_8, EPriority.Medium); return 1.415 - 0.65 * Slenderness * Math.Sqrt(Fy / (E * kc)); } //Equation E7-9
+            if (Slenderness > 1.17 * Math.Sqrt(E * kc / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_9, EPriority.Medium); return 0.9 * E * kc / Fy / Math.Pow(Slenderness, 2); } //Equation E7-10
             else { return 0; }
         }
 
@@ -1634,9 +1634,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double QsReductionFactorCaseC(double Fy, double E, double Slenderness)
         {
-            if (Slenderness <= 0.45 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(430, EPriority.Medium); return 1; } //Equation E7-11
-            if (Slenderness <= 0.91 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(431, EPriority.Medium); return 1.34 - 0.76 * Slenderness * Math.Sqrt(Fy / E); } //Equation E7-12
-            if (Slenderness > 0.91 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(432, EPriority.Medium); return 0.53 * E / Fy / Math.Pow(Slenderness, 2); } //Equation E7-13
+            if (Slenderness <= 0.45 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_10, EPriority.Medium); return 1; } //Equation E7-11
+            if (Slenderness <= 0.91 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_11, EPriority.Medium); return 1.34 - 0.76 * Slenderness * Math.Sqrt(Fy / E); } //Equation E7-12
+            if (Slenderness > 0.91 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_12, EPriority.Medium); return 0.53 * E / Fy / Math.Pow(Slenderness, 2); } //Equation E7-13
             else { return 0; }
         }
 
@@ -1645,9 +1645,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double QsReductionFactorCaseD(double Fy, double E, double Slenderness)
         {
-            if (Slenderness <= 0.75 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(433, EPriority.Medium); return 1; } //Equation E7-14
-            if (Slenderness <= 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(434, EPriority.Medium); return 1.908 - 1.22 * Slenderness * Math.Sqrt(Fy / E); } //Equation E7-15
-            if (Slenderness > 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(435, EPriority.Medium); return 0.69 * E / Fy / Math.Pow(Slenderness, 2); } //Equation E7-16
+            if (Slenderness <= 0.75 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_13, EPriority.Medium); return 1; } //Equation E7-14
+            if (Slenderness <= 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_14, EPriority.Medium); return 1.908 - 1.22 * Slenderness * Math.Sqrt(Fy / E); } //Equation E7-15
+            if (Slenderness > 1.03 * Math.Sqrt(E / Fy)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_15, EPriority.Medium); return 0.69 * E / Fy / Math.Pow(Slenderness, 2); } //Equation E7-16
             else { return 0; }
         }
 
@@ -1656,7 +1656,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double QaReductionFactor(double A, double Aeff)
         {
-            m_calculator.AddReference(436, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.E_7_16, EPriority.Medium);
             return Aeff / A;
         }
 
@@ -1669,7 +1669,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double EffectiveWidthForUniformlyCompressedSlenderElement(double E, double f, double t, double b)
         {
-            if (b / t >= 1.49 * Math.Sqrt(E / f)) { m_calculator.AddReference(437, EPriority.Low); return Math.Min(1.92 * t * Math.Sqrt(E / f) * (1 - 0.34 * Math.Sqrt(E / f) / (b / t)), b); }
+            if (b / t >= 1.49 * Math.Sqrt(E / f)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_17, EPriority.Low); return Math.Min(1.92 * t * Math.Sqrt(E / f) * (1 - 0.34 * Math.Sqrt(E / f) / (b / t)), b); }
             else return b;
         }
 
@@ -1678,7 +1678,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double EffectiveWidthForFlangesOfSquareOrRectangularSlenderElement(double E, double f, double t, double b)
         {
-            if (b / t >= 1.4 * Math.Sqrt(E / f)) { m_calculator.AddReference(438, EPriority.Low); return Math.Min(1.92 * t * Math.Sqrt(E / f) * (1 - 0.38 * Math.Sqrt(E / f) / (b / t)), b); }
+            if (b / t >= 1.4 * Math.Sqrt(E / f)) { m_calculator.AddReference(ReferencesAISC360_05.E_7_18, EPriority.Low); return Math.Min(1.92 * t * Math.Sqrt(E / f) * (1 - 0.38 * Math.Sqrt(E / f) / (b / t)), b); }
             else { return b; }
         }
 
@@ -1690,7 +1690,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
             // 2d / 3 keeps the division in double. With E/Fy 580 the band is 63.8 to 261. D/t 100
             // gives 0.038 * 580 / 100 + 0.667 = 0.887. Outside the band the factor is 1 and no
             // reference is recorded.
-            if (Slenderness > 0.11 * E / Fy && Slenderness < 0.45 * E / Fy) { m_calculator.AddReference(439, EPriority.Medium); return 0.038 * E / Fy / Slenderness + 2d / 3; } //E7-22.CE10
+            if (Slenderness > 0.11 * E / Fy && Slenderness < 0.45 * E / Fy) { m_calculator.AddReference(ReferencesAISC360_05.E_7_19, EPriority.Medium); return 0.038 * E / Fy / Slenderness + 2d / 3; } //E7-22.CE10
             return 1; //E7-23.CE11
         }
 
@@ -1700,7 +1700,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedNominalInPlaneElasticBucklingStrength(double E, double ModifiedInertia, double L)
         {
-            m_calculator.AddReference(803, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_4_5_4, EPriority.Medium);
             return ((Math.Pow(Math.PI, 2) * E * ModifiedInertia) / (Math.Pow(L, 2)));
         }
 
@@ -1709,7 +1709,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedModifiedInertiaLocation(double L, double Ismall, double Ilarge)
         {
-            m_calculator.AddReference(803, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_4_5_4, EPriority.Medium);
             return ((0.5 * L) * (Ismall / Ilarge));
         }
 
@@ -1718,7 +1718,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedElasticBucklingStress(double Pe, double Area)
         {
-            m_calculator.AddReference(816, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_SEC_5_3, EPriority.Medium);
             return (Pe / Area);
         }
 
@@ -1727,7 +1727,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedCompressiveStressForStiffenedElementReductionFactor(double NominalBucklingStrengthMultiplier, double CompressiveStress)
         {
-            m_calculator.AddReference(804, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_3, EPriority.Low);
             return (NominalBucklingStrengthMultiplier * CompressiveStress);
         }
 
@@ -1736,7 +1736,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedNominalBucklingStrengthMultiplier(double Fn1, double frmax)
         {
-            m_calculator.AddReference(809, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_3_22, EPriority.Medium);
             // A zero frmax returns 0 instead of dividing.
             if (!MathEx.IsZero(frmax)) { return (Fn1 / frmax); }
             else return 0;
@@ -1747,7 +1747,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedNominalOutOfPlaneElasticBucklingStrength(double E, double Iy, double Ky, double Ly)
         {
-            m_calculator.AddReference(805, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_3_11, EPriority.Medium);
             return ((Math.Pow(Math.PI, 2) * E * Iy) / (Math.Pow(Ky * Ly, 2)));
         }
 
@@ -1756,7 +1756,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedNominalTorsionalBucklingStrength(double Kz, double Lz, double E, double Cw, double G, double J, double rx, double ry)
         {
-            m_calculator.AddReference(806, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_3_12, EPriority.Medium);
             return (((Math.Pow(Math.PI, 2) * E * Cw) / (Math.Pow(Kz * Lz, 2)) + G * J) / (Math.Pow(rx, 2) + Math.Pow(ry, 2)));
         }
 
@@ -1765,7 +1765,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedNominalFlexuralTorsionalBucklingStrength(double Ag, double Fey, double Fez, double H)
         {
-            m_calculator.AddReference(807, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_3_14, EPriority.Medium);
             return ((Ag * ((Fey + Fez) / (2 * H )) * (1 - Math.Sqrt(1 - (4 * Fey * Fez * H / Math.Pow(Fey + Fez, 2))))));
         }
 
@@ -1777,7 +1777,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double TaperedNominalConstrainedAxisTorsionalBuckling(double ElasticityModulus,double G,double Cw,double Iy,double J,double ac,double y0,double rx,double ry, double Lbinside)
         {
-            m_calculator.AddReference(808, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_3_15, EPriority.Medium);
             double b = ac - y0;
             return (((Math.Pow(Math.PI, 2) * ElasticityModulus * (Cw + (Iy * Math.Pow(b, 2))) /(Math.Pow(Lbinside, 2))) + (G*J))/(Math.Pow(rx,2)+Math.Pow(ry,2)+Math.Pow(ac,2)));
         }
@@ -1873,7 +1873,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double LateralTorsionalBucklingModificationFactorCb(double Mmax, double Ma, double Mb, double Mc, double Rm, double ModificationFactor)
         {
-            m_calculator.AddReference(500, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_1_1, EPriority.Medium);
             double den = 2.5 * Mmax + 3 * Ma + 4 * Mb + 3 * Mc;
             if (!MathEx.IsZero(den)) { return ModificationFactor * Math.Min((12.5 * Mmax) / (den) * Rm, 3.0); }
             else { return 1; }
@@ -1902,7 +1902,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForDoublySymmetricIShapedAndChannelsWithCompactSection(double Fy, double Zx)
         {
-            m_calculator.AddReference(501, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_1, EPriority.Medium);
             return Fy * Zx;
         }
 
@@ -1911,7 +1911,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForDoublySymmetricIShapedNoCompactAndSinglySymmetricCompactSection(double Fy, double Zx, double Sxc)
         {
-            m_calculator.AddReference(586, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_4_2, EPriority.Low);
             return Math.Min(Fy * Zx, 1.6 * Sxc * Fy);
         }
 
@@ -1920,7 +1920,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForDoublySymmetricIShapedAndChannelsCompactSectionCaseB(double Cb, double Mp, double Fy, double Sx, double Lb, double Lp, double Lr)
         {
-            m_calculator.AddReference(502, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_2, EPriority.High);
             // Linear from Mp at Lp to 0.7 Fy Sx at Lr, times Cb, capped at Mp. Mp 1000 and 0.7 Fy
             // Sx 600 give 800 * Cb halfway. Lr equal to Lp divides by zero.
             return Math.Min(Cb * (Mp - (Mp - 0.7 * Fy * Sx) * ((Lb - Lp) / (Lr - Lp))), Mp);
@@ -1931,7 +1931,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForDoublySymmetricIShapedAndChannelsCompactSectionCaseC(double Fcr, double Sx, double Mp)
         {
-            m_calculator.AddReference(503, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_3, EPriority.High);
             return Math.Min(Fcr * Sx, Mp);
         }
 
@@ -1940,7 +1940,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LTBCriticalStressForDoublySymmetricIShapedAndChannelsCompactSection(double E, double Sx, double J, double c, double ho, double rts, double Cb, double Lb)
         {
-            m_calculator.AddReference(504, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_4, EPriority.Medium);
             return (Cb * Math.Pow(Math.PI, 2) * E * Math.Sqrt(1 + 0.078 * (J * c / (Sx * ho)) * Math.Pow(Lb / rts, 2))) / Math.Pow(Lb / rts, 2);
         }
 
@@ -1949,7 +1949,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LpLimitingLengthForDoublySymmetricIShapedAndChannelsCompactSection(double Fy, double E, double ry)
         {
-            m_calculator.AddReference(505, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_5, EPriority.Low);
             // ry 2 and sqrt(E/Fy) 24.08 give 84.8.
             return (1.76 * ry * Math.Sqrt(E / Fy));
         }
@@ -1959,7 +1959,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LrLimitingLengthForDoublySymmetricIShapedAndChannelsCompactSection(double Fy, double E, double Sx, double J, double ho, double rts, double c)
         {
-            m_calculator.AddReference(506, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_6, EPriority.Low);
             return (1.95 * rts * (E / (0.7 * Fy)) * Math.Sqrt(J * c / (Sx * ho)) * Math.Sqrt(1 + Math.Sqrt(1 + 6.76 * Math.Pow(((0.7 * Fy * Sx * ho) / (E * J * c)), 2))));
         }
 
@@ -1968,7 +1968,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RtsEffectiveRadiusOfGyration(double Iy, double Sx, double Cw)
         {
-            m_calculator.AddReference(507, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_7, EPriority.Low);
             return (Math.Sqrt(Math.Sqrt(Iy * Cw) / Sx));
         }
 
@@ -1977,7 +1977,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CcoefficientForDoublySymmetricIShape()
         {
-            m_calculator.AddReference(508, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_8_a, EPriority.Low);
             return 1;
         }
 
@@ -1986,7 +1986,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CcoefficientForChannels(double Iy, double Cw, double ho)
         {
-            m_calculator.AddReference(509, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_2_8_b, EPriority.Low);
             return (ho / 2.0 * Math.Sqrt(Iy / Cw));
         }
 
@@ -1998,7 +1998,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForDoublySymmetricIShapedWithCompactWebsAndNonCompactFlanges(double Mp, double Fy, double Sx, double Lambda, double Lambdapf, double Lambdarf)
         {
-            m_calculator.AddReference(510, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_3_1, EPriority.High);
             // Not capped: λ at λpf gives Mp and λ at λrf gives 0.7 Fy Sx. Outside that band it
             // extrapolates.
             return Mp - (Mp - 0.7 * Fy * Sx) * ((Lambda - Lambdapf) / (Lambdarf - Lambdapf));
@@ -2009,7 +2009,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForDoublySymmetricIShapedWithCompactWebsAndSlenderFlanges(double E, double Sx, double kc, double Lambda)
         {
-            m_calculator.AddReference(511, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_3_2, EPriority.High);
             return 0.9 * E * kc * Sx / MathEx.Sqr(Lambda);
         }
 
@@ -2034,7 +2034,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalCompressionFlangeYieldingForOtherIShapedMembers(double Fy, double Sxc, double Rpc)
         {
-            m_calculator.AddReference(512, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_1, EPriority.High);
             return Rpc * Fy * Sxc;
         }
 
@@ -2043,7 +2043,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForOtherIShapedMembersCaseB(double Myc, double Rpc, double Cb, double FL, double Sxc, double Lb, double Lp, double Lr)
         {
-            m_calculator.AddReference(513, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_2, EPriority.High);
             return Math.Min(Cb * (Rpc * Myc - (Rpc * Myc - FL * Sxc) * ((Lb - Lp) / (Lr - Lp))), Rpc * Myc);
         }
 
@@ -2052,7 +2052,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForOtherIShapedMembersCaseC(double Fcr, double Sxc, double Rpc, double Myc)
         {
-            m_calculator.AddReference(514, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_3, EPriority.High);
             return Math.Min(Fcr * Sxc, Rpc * Myc);
         }
 
@@ -2061,7 +2061,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double MomentAtYieldingOfTheExtremeFiberInCompression(double Fy, double Sxc)
         {
-            m_calculator.AddReference(515, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_4, EPriority.Medium);
             return Fy * Sxc;
         }
 
@@ -2070,7 +2070,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LTBCriticalStressForOtherIShapedMembers(double E, double Sxc, double J, double rt, double ho, double Cb, double Lb)
         {
-            m_calculator.AddReference(516, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_5, EPriority.Medium);
             return Cb * Math.Pow(Math.PI, 2) * E * Math.Sqrt(1 + 0.078 * (J / (Sxc * ho)) * Math.Pow(Lb / rt, 2)) / Math.Pow(Lb / rt, 2);
         }
 
@@ -2081,10 +2081,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         {
             // Sxt/Sxc 0.6 gives max(0.6, 0.5) * Fy = 0.6 Fy. Ratios of 0.7 or more give 0.7 Fy.
             if (Sxt / Sxc >= 0.7)
-            { m_calculator.AddReference(517, EPriority.Medium); return 0.7 * Fy; } //Equation F4-9
+            { m_calculator.AddReference(ReferencesAISC360_05.F_4_6_a, EPriority.Medium); return 0.7 * Fy; } //Equation F4-9
             else  //Equation F8-10
             {
-                m_calculator.AddReference(518, EPriority.Medium);
+                m_calculator.AddReference(ReferencesAISC360_05.F_4_6_b, EPriority.Medium);
                 return Math.Max(Fy * Sxt / Sxc, 0.5 * Fy);
             }
         }
@@ -2094,7 +2094,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LpLimitingLengthForOtherIShapedMembers(double Fy, double E, double rt)
         {
-            m_calculator.AddReference(519, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_7, EPriority.Low);
             return 1.1 * rt * Math.Sqrt(E / Fy);
         }
 
@@ -2103,7 +2103,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LrLimitingLengthForOtherIShapedMembers(double FL, double E, double Sxc, double J, double ho, double rt)
         {
-            m_calculator.AddReference(520, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_8, EPriority.Low);
             return 1.95 * rt * E / FL * Math.Sqrt(J / (Sxc * ho)) * Math.Sqrt(1 + Math.Sqrt(1 + 6.76 * MathEx.Sqr(FL * Sxc * ho / (E * J))));
         }
 
@@ -2113,7 +2113,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RpcCompactWebPlastificationFactor(double Mp, double Myc)
         {
-            m_calculator.AddReference(521, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_9_a, EPriority.Low);
             return Mp / Myc;
         }
 
@@ -2122,7 +2122,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RpcNonCompactWebPlastificationFactor(double Mp, double Myc, double Lambda, double Lambdapw, double Lambdarw)
         {
-            m_calculator.AddReference(522, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_9_b, EPriority.Low);
             // Linear from Mp/Myc at λpw to 1 at λrw, never above Mp/Myc.
             return Math.Min((Mp / Myc) - ((Mp / Myc) - 1) * (Lambda - Lambdapw) / (Lambdarw - Lambdapw), Mp / Myc);
         }
@@ -2133,7 +2133,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double EffectiveRadiusOfGyrationForIShapesWithRectangularCompressionFlange(double bfc, double d, double h, double ho, double aw)
         {
-            m_calculator.AddReference(523, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_10, EPriority.Low);
             return bfc / Math.Sqrt(12 * (ho / d + aw / 6 * MathEx.Sqr(h) / (ho * d)));
         }
 
@@ -2142,13 +2142,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TwoTimesWebFlangeRatio(double hc, double tw, double bfc, double tfc)
         {
-            m_calculator.AddReference(524, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_11, EPriority.Low);
             return (hc * tw) / (bfc * tfc);
         }
 
         public virtual double TwoTimesWebFlangeRatio(double WebArea, double FlangeArea)
         {
-            m_calculator.AddReference(586, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_4_2, EPriority.Low);
             return 2 * WebArea / FlangeArea;
         }
         #endregion
@@ -2157,7 +2157,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         public virtual double TwoTimesWebFlangeRatioForCoverPlate(double hc, double tw, double bfc, double tfc, double bcp, double tcp)
         {
             //Remember: hc=d-2(tfc+tcp)
-            m_calculator.AddReference(524, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_11, EPriority.Low);
             return ((hc * tw) / (bfc * tfc + bcp * tcp)); //Equation F4-17
         }
 
@@ -2166,7 +2166,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RtForIWithCoverPlate(double moment_of_inertia_flange_elements, double area_flange_elements, double moment_of_inertia_of_compression_web, double area_web_elements)
         {
-            m_calculator.AddReference(523, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_10, EPriority.Low);
             // 1d / 3 keeps the one-third in double.
             double A = area_flange_elements + (1d / 3) * area_web_elements;
             return (Math.Sqrt((moment_of_inertia_flange_elements + (1d / 3) * moment_of_inertia_of_compression_web) / A));
@@ -2178,7 +2178,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForOtherIShapedMembersWithNonCompactFlanges(double Myc, double FL, double Rpc, double Sxc, double Lambda, double Lambdapf, double Lambdarf)
         {
-            m_calculator.AddReference(525, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_12, EPriority.High);
             return Rpc * Myc - (Rpc * Myc - FL * Sxc) * ((Lambda - Lambdapf) / (Lambdarf - Lambdapf));
         }
 
@@ -2187,7 +2187,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForOtherIShapedMembersWithSlenderFlanges(double E, double Sxc, double kc, double Lambda)
         {
-            m_calculator.AddReference(526, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_13, EPriority.High);
             return 0.9 * E * kc * Sxc / MathEx.Sqr(Lambda);
         }
 
@@ -2196,7 +2196,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalTensionFlangeForOtherIShapedMembers(double Rpt, double Myt)
         {
-            m_calculator.AddReference(527, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_14, EPriority.High);
             return Rpt * Myt;
         }
 
@@ -2214,7 +2214,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RptCompactWebPlastificationFactor(double Mp, double Myt)
         {
-            m_calculator.AddReference(528, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_15_a, EPriority.Low);
             return (Mp / Myt);
         }
 
@@ -2223,7 +2223,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RptNonCompactWebPlastificationFactor(double Mp, double Myt, double Lambda, double Lambdapw, double Lambdarw)
         {
-            m_calculator.AddReference(529, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_4_15_b, EPriority.Medium);
             return Math.Min(Mp / Myt - (Mp / Myt - 1) * (Lambda - Lambdapw) / (Lambdarw - Lambdapw), Mp / Myt);
         }
 
@@ -2235,7 +2235,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFlangeYieldingForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(double Fy, double Rpg, double Sxc)
         {
-            m_calculator.AddReference(530, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_1, EPriority.High);
             return Rpg * Fy * Sxc;
         }
 
@@ -2244,7 +2244,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(double Fcr, double Rpg, double Sxc)
         {
-            m_calculator.AddReference(531, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_2, EPriority.High);
             return Rpg * Fcr * Sxc;
         }
 
@@ -2253,7 +2253,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LTBCriticalStressCaseBForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(double Fy, double Lb, double Lp, double Lr, double Cb)
         {
-            m_calculator.AddReference(532, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_3, EPriority.Medium);
             // Linear from Fy at Lp to 0.7 Fy at Lr, times Cb, capped at Fy.
             return Math.Min(Cb * (Fy - 0.3 * Fy * (Lb - Lp) / (Lr - Lp)), Fy);
         }
@@ -2261,7 +2261,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LTBCriticalStressCaseCForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(double Fy, double E, double Lb, double rt, double Cb)
         {
-            m_calculator.AddReference(533, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_4, EPriority.Medium);
             // Capped at Fy.
             return Math.Min(Cb * Math.Pow(Math.PI, 2) * E / Math.Pow(Lb / rt, 2), Fy);
         }
@@ -2271,7 +2271,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LrLimitingLengthForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(double Fy, double E, double rt)
         {
-            m_calculator.AddReference(534, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_5, EPriority.Low);
             return Math.PI * rt * Math.Sqrt(E / (0.7 * Fy));
         }
 
@@ -2280,7 +2280,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double BendingStrengthReductionFactorRpg(double Fy, double E, double hc, double tw, double aw)
         {
-            m_calculator.AddReference(535, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_6, EPriority.Medium);
             // aw above 10 is held at 10, and the result is capped at 1. aw 2, hc/tw 150 and
             // sqrt(E/Fy) 24.08 give 1 - (2/1800) * 12.7 = 0.986.
             var ArgAw = Math.Min(aw, 10.0);
@@ -2292,7 +2292,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebs(double Fcr, double Sxc, double Rpg)
         {
-            m_calculator.AddReference(536, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_7, EPriority.High);
             return Rpg * Fcr * Sxc;
         }
 
@@ -2302,7 +2302,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FLBCriticalStressForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithNonCompactFlanges(double Fy, double Lambda, double Lambdapf, double Lambdarf)
         {
-            m_calculator.AddReference(537, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_8, EPriority.Medium);
             return Fy - 0.3 * Fy * (Lambda - Lambdapf) / (Lambdarf - Lambdapf);
         }
 
@@ -2311,7 +2311,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FLBCriticalStressForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithSlenderFlanges(double E, double bf, double tf, double kc)
         {
-            m_calculator.AddReference(538, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_9, EPriority.Medium);
             return 0.9 * E * kc / MathEx.Sqr(bf / (2 * tf));
         }
 
@@ -2320,7 +2320,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalTensionFlangeYieldingForDoublyAndSinglySymmetricIShapedMembersWithSlenderWebsWithSlenderFlanges(double Fy, double Sxt)
         {
-            m_calculator.AddReference(539, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_5_10, EPriority.High);
             return Fy * Sxt;
         }
 
@@ -2333,7 +2333,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForIShapedMembersAndChannelsBentAboutMinorAxis(double Fy, double Zy, double Sy)
         {
-            m_calculator.AddReference(540, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_6_1, EPriority.High);
             // Capped at 1.6 Fy Sy.
             return Math.Min(Fy * Zy, 1.6 * Fy * Sy);
         }
@@ -2343,7 +2343,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForIShapedMembersAndChannelsBentAboutMinorAxisWithNonCompactFlanges(double Mp, double Fy, double Sy, double Lambda, double Lambdapf, double Lambdarf)
         {
-            m_calculator.AddReference(541, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_6_2, EPriority.High);
             return Mp - (Mp - 0.7 * Fy * Sy) * ((Lambda - Lambdapf) / (Lambdarf - Lambdapf));
         }
 
@@ -2352,7 +2352,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForIShapedMembersAndChannelsBentAboutMinorAxisWithSlenderFlanges(double Fcr, double Sy)
         {
-            m_calculator.AddReference(542, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_6_3, EPriority.High);
             return Fcr * Sy;
         }
 
@@ -2361,7 +2361,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FLBCriticalStressForIShapedMembersAndChannelsBentAboutMinorAxisWithSlenderFlanges(double E, double bf, double tf)
         {
-            m_calculator.AddReference(543, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_6_4, EPriority.Medium);
             return 0.69 * E / MathEx.Sqr(bf / (2 * tf));
         }
 
@@ -2374,7 +2374,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForSquareAndRectangularHSSAndBoxShapedMembers(double Fy, double Z)
         {
-            m_calculator.AddReference(544, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_7_1, EPriority.High);
             return Fy * Z;
         }
 
@@ -2382,7 +2382,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 #region Using equation F7-1
         public virtual double NominalFLBForSquareAndRectangularHSSAndBoxShapedMembersWithNonCompactFlanges(double Mp, double Fy, double E, double S, double b, double t)
         {
-            m_calculator.AddReference(545, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_7_2, EPriority.High);
             // b/t 30 with sqrt(Fy/E) 0.0415 gives a factor of 0.448, so Mn = Mp - 0.448 (Mp - Fy
             // S), never above Mp.
             return Math.Min(Mp - ((Mp - Fy * S) * (3.57 * (b / t) * Math.Sqrt(Fy / E) - 4)), Mp);
@@ -2394,7 +2394,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForSquareAndRectangularHSSAndBoxShapedMembersWithSlenderFlanges(double Fy, double Seff)
         {
-            m_calculator.AddReference(546, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_7_3, EPriority.High);
             return Fy * Seff;
         }
 
@@ -2403,7 +2403,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double EffectiveWidthOfTheCompressionFlange(double Fy, double E, double b, double t)
         {
-            m_calculator.AddReference(547, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.F_7_4, EPriority.Low);
             var res = 1.92 * t * Math.Sqrt(E / Fy) * (1 - 0.38 / (b / t) * Math.Sqrt(E / Fy));
             // A negative width, which occurs for very narrow flanges, is clamped to 0. The result
             // is never wider than b.
@@ -2415,7 +2415,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 #region Using equations F7-1 and F7-2
         public virtual double NominalWLBForSquareAndRectangularHSSAndBoxShapedMembersWithNonCompactWebs(double Mp, double Fy, double E, double Sx, double h, double tw)
         {
-            m_calculator.AddReference(548, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_7_5, EPriority.High);
             // h/tw 100 with sqrt(Fy/E) 0.0415 gives a factor of 0.529. Capped at Mp.
             return Math.Min(Mp - (Mp - Fy * Sx) * (0.305 * (h / tw) * Math.Sqrt(Fy / E) - 0.738), Mp);
         }
@@ -2429,7 +2429,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForRoundHSS(double Fy, double Z)
         {
-            m_calculator.AddReference(549, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_8_1, EPriority.High);
             return Fy * Z;
         }
 
@@ -2438,7 +2438,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LocalBucklingForTeeShapedMembers(double E, double J, double G, double d)
         {
-            m_calculator.AddReference(585, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.C_F_9_1, EPriority.High);
             return Math.PI * E * J * Math.Sqrt(G / E) / (4.6 * d);
         }
 
@@ -2447,7 +2447,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLocalBucklingForRoundHSSWithNonCompactSections(double Fy, double E, double S, double D, double t)
         {
-            m_calculator.AddReference(550, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_8_2, EPriority.High);
             return (0.021 * E / (D / t) + Fy) * S;
         }
 
@@ -2456,7 +2456,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLocalBucklingForRoundHSSWithSlenderWalls(double Fcr, double S)
         {
-            m_calculator.AddReference(551, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_8_3, EPriority.High);
             return Fcr * S;
         }
 
@@ -2465,7 +2465,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LBCriticalStressForRoundHSSWithSlenderWalls(double E, double D, double t)
         {
-            m_calculator.AddReference(552, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_8_4, EPriority.Medium);
             return 0.33 * E / (D / t);
         }
 
@@ -2478,7 +2478,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForTeesAndDoubleAnglesLoadedInThePlaneOfSymmetry(double Mp)
         {
-            m_calculator.AddReference(553, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_1, EPriority.High);
             return Mp;
         }
 
@@ -2490,7 +2490,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double PlasticMomentForStemsInTension(double Fy, double Zx, double My)
         {
-            m_calculator.AddReference(554, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_2, EPriority.Medium);
             return Math.Min(Fy * Zx, 1.6 * My);
         }
 
@@ -2499,7 +2499,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double PlasticMomentForStemsInCompression(double Fy, double Zx, double My)
         {
-            m_calculator.AddReference(555, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_3, EPriority.Medium);
             return Math.Min(Fy * Zx, My);
         }
 
@@ -2509,7 +2509,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForTeesAndDoubleAnglesLoadedInThePlaneOfSymmetry(double E, double G, double Iy, double J, double Lb, double B)
         {
-            m_calculator.AddReference(556, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_4, EPriority.High);
             // B enters with its sign, so a negative B lowers the moment.
             return (Math.PI * Math.Sqrt(E * Iy * G * J) / Lb) * (B + Math.Sqrt(1 + MathEx.Sqr(B)));
         }
@@ -2519,7 +2519,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FactorForLTBInTeesAndDoubleAngles(double Iy, double J, double d, double Lb)
         {
-            m_calculator.AddReference(557, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_5, EPriority.Medium);
             return (2.3 * (d / Lb) * Math.Sqrt(Iy / J));
         }
 
@@ -2528,7 +2528,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFLBForTeesLoadedInThePlaneOfSymmetry(double Fcr, double Sxc)
         {
-            m_calculator.AddReference(558, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_6, EPriority.High);
             return Fcr * Sxc;
         }
 
@@ -2537,7 +2537,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FLBCriticalStressForTeesLoadedInThePlaneOfSymmetryWithNonCompactSections(double Fy, double E, double bf, double tf)
         {
-            m_calculator.AddReference(559, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_7, EPriority.Medium);
             return Fy * (1.19 - 0.5 * (bf / (2 * tf)) * Math.Sqrt(Fy / E));
         }
 
@@ -2546,7 +2546,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FLBCriticalStressForTeesLoadedInThePlaneOfSymmetryWithSlenderSections(double E, double bf, double tf)
         {
-            m_calculator.AddReference(560, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_9_8, EPriority.Medium);
             return 0.69 * E / MathEx.Sqr(bf / (2 * tf));
         }
 
@@ -2559,7 +2559,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForSingleAngles(double My)
         {
-            m_calculator.AddReference(561, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_1, EPriority.High);
             return 1.5 * My;
         }
 
@@ -2568,7 +2568,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double YieldMoment(double Fy, double S)
         {
-            m_calculator.AddReference(580, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_10_1, EPriority.Medium);
             return Fy * S;
         }
 
@@ -2577,7 +2577,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CbForAngles(double Cb)
         {
-            m_calculator.AddReference(581, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_10_2, EPriority.Low);
             return Math.Min(Cb, 1.5);
         }
 
@@ -2588,8 +2588,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         {
             // Both branches give 0.75 My at Me = My, so the switch is continuous. The upper branch
             // is capped at 1.5 My.
-            if (Me <= My) { m_calculator.AddReference(562, EPriority.High); return (0.92 - 0.17 * Me / My) * Me; }
-            else { m_calculator.AddReference(563, EPriority.High); return Math.Min((1.92 - 1.17 * Math.Sqrt(My / Me)) * My, 1.5 * My); }
+            if (Me <= My) { m_calculator.AddReference(ReferencesAISC360_05.F_10_2, EPriority.High); return (0.92 - 0.17 * Me / My) * Me; }
+            else { m_calculator.AddReference(ReferencesAISC360_05.F_10_3, EPriority.High); return Math.Min((1.92 - 1.17 * Math.Sqrt(My / Me)) * My, 1.5 * My); }
         }
 
         #endregion
@@ -2598,7 +2598,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ReducedYieldMoment(double My)
         {
-            m_calculator.AddReference(582, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_10_2_i, EPriority.Medium);
             return 0.8 * My;
         }
         #endregion
@@ -2609,7 +2609,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double ElasticLateralTorsionalBucklingMomentCaseIa(double E, double b, double t, double L, double Cb)
         {
-            m_calculator.AddReference(564, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_4_a, EPriority.Medium);
             return 0.66 * E * Math.Pow(b, 4) * t * Cb / (Math.Pow(L, 2)) * (Math.Sqrt(1 + 0.78 * (Math.Pow(L * t / Math.Pow(b, 2), 2))) - 1);
         }
 
@@ -2618,7 +2618,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ElasticLateralTorsionalBucklingMomentCaseIb(double E, double b, double t, double L, double Cb)
         {
-            m_calculator.AddReference(565, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_4_b, EPriority.Medium);
             return 0.66 * E * Math.Pow(b, 4) * t * Cb / (Math.Pow(L, 2)) * (Math.Sqrt(1 + 0.78 * (Math.Pow(L * t / Math.Pow(b, 2), 2))) + 1);
         }
 
@@ -2627,7 +2627,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ElasticLateralTorsionalBucklingMomentCaseII(double Me)
         {
-            m_calculator.AddReference(583, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_10_2_ii, EPriority.Medium);
             return 1.25 * Me;
         }
 
@@ -2636,7 +2636,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ElasticLateralTorsionalBucklingMomentCaseIII(double E, double b, double t, double L, double Cb)
         {
-            m_calculator.AddReference(566, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_5, EPriority.Medium);
             return 0.46 * E * Math.Pow(b, 2) * Math.Pow(t, 2) * Cb / L;
         }
 
@@ -2646,7 +2646,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ElasticLateralTorsionalBucklingMomentCaseIV(double E, double t, double Iz, double rz, double Bw, double L, double Cb)
         {
-            m_calculator.AddReference(567, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_6, EPriority.Medium);
             return 4.9 * E * Iz * Cb / Math.Pow(L, 2) * (Math.Sqrt(Math.Pow(Bw, 2) + 0.052 * (Math.Pow(L * t / rz, 2))) + Bw);
         }
 
@@ -2655,7 +2655,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ReducedElasticSectionModulus(double S)
         {
-            m_calculator.AddReference(582, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_10_2_i, EPriority.Medium);
             return 0.8 * S;
         }
         #endregion
@@ -2664,7 +2664,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLLBForSingleAnglesWithNonCompactLegs(double Fy, double E, double b, double t, double Sc)
         {
-            m_calculator.AddReference(568, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_7, EPriority.High);
             return Fy * Sc * (2.43 - 1.72 * ((b / t) * (Math.Sqrt(Fy / E))));
         }
 
@@ -2673,7 +2673,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLLBForSingleAnglesWithSlenderLegs(double Fcr, double Sc)
         {
-            m_calculator.AddReference(569, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_8, EPriority.High);
             return Fcr * Sc;
         }
 
@@ -2682,7 +2682,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double CriticalStressForSingleAnglesWithSlenderLegs(double E, double b, double t)
         {
-            m_calculator.AddReference(570, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_10_9, EPriority.Medium);
             return 0.71 * E / MathEx.Sqr(b / t);
         }
 
@@ -2694,7 +2694,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalYieldingForRectangularBarsAndRounds(double Fy, double Z, double My)
         {
-            m_calculator.AddReference(571, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_11_1, EPriority.High);
             return Math.Min(Fy * Z, 1.6 * My);
         }
 
@@ -2703,7 +2703,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForRectangularBarsCaseA(double My, double Mp, double Fy, double E, double d, double t, double Lb, double Cb)
         {
-            m_calculator.AddReference(572, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_11_2, EPriority.High);
             return Math.Min(Cb * (1.52 - 0.274 * (Lb * d / MathEx.Sqr(t)) * (Fy / E)) * My, Mp);
         }
 
@@ -2712,7 +2712,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBForRectangularBarsCaseB(double Mp, double Fcr, double Sx)
         {
-            m_calculator.AddReference(573, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_11_3, EPriority.High);
             return Math.Min(Fcr * Sx, Mp);
         }
 
@@ -2722,7 +2722,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double LTBCriticalStressForRectangularBars(double E, double d, double t, double Lb, double Cb)
         {
-            m_calculator.AddReference(574, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_11_4, EPriority.Medium);
             return 1.9 * E * Cb / (Lb * d / MathEx.Sqr(t));
         }
         #endregion
@@ -2734,7 +2734,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalFlexureStrengthForUnsymmetricalShapes(double Fn, double S)
         {
-            m_calculator.AddReference(575, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.F_12_1, EPriority.High);
             return Fn * S;
         }
 
@@ -2743,7 +2743,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalStressForUnsymmetricalShapesYielding(double Fy)
         {
-            m_calculator.AddReference(576, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_12_2, EPriority.Medium);
             return Fy;
         }
 
@@ -2752,7 +2752,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalStressForUnsymmetricalShapesLTB(double Fcr, double Fy)
         {
-            m_calculator.AddReference(577, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_12_3, EPriority.Medium);
             return Math.Min(Fcr, Fy);
         }
 
@@ -2761,7 +2761,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalStressForUnsymmetricalShapesLocalBuckling(double Fcr, double Fy)
         {
-            m_calculator.AddReference(578, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.F_12_4, EPriority.Medium);
             return Math.Min(Fcr, Fy);
         }
 
@@ -2786,7 +2786,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignMomentStrength(double Mn)
         {
-            m_calculator.AddReference(579, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_F_1, EPriority.Medium);
             return PhiOmegaFlexure * Mn;
         }
 
@@ -2813,7 +2813,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBGalambosDoublySymmetric(double E, double Cw, double G, double J, double Kz, double Lb, double Cbr, double Itt, double Ky)
         {
-            m_calculator.AddReference(587, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.Galambos_1998_5_9, EPriority.Medium);
             double Rad = Math.Sqrt(1 + MathEx.Sqr(Math.PI) * E * Cw / (G * J * MathEx.Sqr(Kz * Lb)));
             return Cbr * Math.PI * Math.Sqrt(E * Itt * G * J) / (Ky * Lb) * Rad;
         }
@@ -2823,7 +2823,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBGalambosMonoSymmetric(double MonoSymmFactor, double Cw, double Ky, double Itt, double Kz, double G, double J, double Lb, double E, bool PositiveMoment, double Cbr)
         {
-            m_calculator.AddReference(588, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.Galambos_1998_5_10, EPriority.Medium);
             double Rad = Math.Sqrt(1 + (4 / MathEx.Sqr(MonoSymmFactor)) * ((Cw * MathEx.Sqr(Ky) / (Itt * MathEx.Sqr(Kz))) + G * J * MathEx.Sqr(Kz * Lb) / (MathEx.Sqr(Math.PI) * E * (Itt))));
             if (!PositiveMoment) { Rad = -Rad; }
             // For a negative moment the root changes sign, and Math.Abs keeps the moment positive.
@@ -2836,7 +2836,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalLTBGalambosAsymmetrical(double MonoSymmFactor, double Cw, double Itt, double G, double J, double Lb, double E, bool PositiveMoment)
         {
-            m_calculator.AddReference(589, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.Galambos_1968_3_53, EPriority.Medium);
             double Rad = Math.Sqrt(1 + (4 / MathEx.Sqr(MonoSymmFactor)) * ((Cw / Itt) + G * J * MathEx.Sqr(Lb) / (MathEx.Sqr(Math.PI) * E * (Itt))));
             if (!PositiveMoment) { Rad = -Rad; }
             // Same sign handling as the monosymmetric form, without Cbr or K factors.
@@ -2886,7 +2886,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double LateralTorsionalBucklingModificationFactorCbAASHTO(double fAtMinSection, double fAtMaxSection, double fmid)
         {
-            m_calculator.AddReference(800, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_4_1, EPriority.Medium);
             //Grabing bending moments absolute values and it sign from analysis and set it in a referential manner
             double bendingMomentAtEndA, bendingMomentAtEndB, bendingMomentMid;
             // End B always gets the end value with the larger magnitude; ties go to fAtMinSection.
@@ -2917,7 +2917,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedFlexureNominalBucklingStrengthMultiplier(double Fe, double fr)
         {
-            m_calculator.AddReference(801, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_4_13, EPriority.Medium);
             // No zero guard on fr, unlike TaperedNominalBucklingStrengthMultiplier.
             return Fe / fr;
         }
@@ -2927,7 +2927,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedFlexuralStressForLateralTorsionalBuckling(double NominalBucklingStrengthMultiplier, double FlexuralStress)
         {
-            m_calculator.AddReference(802, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_SEC_5_4_3_b, EPriority.Low);
             return NominalBucklingStrengthMultiplier * FlexuralStress;
         }
 
@@ -2937,7 +2937,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedLateralTorsionalBucklingInelasticLimit()
         {
-            m_calculator.AddReference(819, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_SEC_5_4_3_b_i, EPriority.Medium);
             return MathEx.Sqr(2.855993321445266);
         }
 
@@ -2946,7 +2946,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedLateralTorsionalBucklingElasticLimit(double FL, double Fy)
         {
-            m_calculator.AddReference(820, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_SEC_5_4_3_b_ii, EPriority.Medium);
             return FL / Fy;
         }
 
@@ -2955,7 +2955,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedLateralTorsionalBucklingInelasticNominalMoment(double Cb, double Rpg, double Rpc, double Myc, double FL, double Fy, double Fe)
         {
-            m_calculator.AddReference(821, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_4_19, EPriority.Medium);
             // Never above Rpg Rpc Myc.
             return Math.Min(Rpg*Rpc*Myc, (Cb*Rpg*Rpc*Myc)*(1-(1-FL/(Rpc*Fy))*((Math.PI*Math.Sqrt(Fy/Fe) - 1.1)/(Math.PI*Math.Sqrt(Fy/FL) - 1.1))));
         }
@@ -2965,7 +2965,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedSlenderWebLateralTorsionalBucklingElasticNominalMoment(double Cb, double Rpg, double Fe, double Sxc, double Myc)
         {
-            m_calculator.AddReference(822, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_4_20, EPriority.Medium);
             return Math.Min(Cb*Rpg*Fe*Sxc, Rpg*Myc);
         }
 
@@ -2974,7 +2974,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TaperedNonSlenderWebLateralTorsionalBucklingElasticNominalMoment(double Cb, double Rpc, double Fe, double Sxc, double Myc)
         {
-            m_calculator.AddReference(823, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_4_21, EPriority.Medium);
             return Math.Min(Cb*Fe*Sxc, Rpc*Myc);
         }
 
@@ -2984,7 +2984,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RpcSlenderTaperedWebPlastificationFactor(double Mp, double Myc)
         { 
-            m_calculator.AddReference(817,EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_SEC_5_4_1,EPriority.Medium);
             // Rpc never exceeds 1 here, unlike the untapered Rpc.
             return Math.Min(1.0,Mp/Myc); 
         }
@@ -2994,7 +2994,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RptSlenderTaperedWebPlastificationFactor(double Mp, double Myt)
         {
-            m_calculator.AddReference(817, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_SEC_5_4_1, EPriority.Medium);
             return Math.Min(1.0, Mp / Myt); 
         }
 
@@ -3074,7 +3074,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double FL(double Fy, double Sxt, double Sxc, EFlexureSlendernessClassification WebClassification, bool PositiveMoment, EAxis Axis)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             double SRatio = PositiveMoment ? Sxc / Sxt : Sxt / Sxc;
 
             // && binds tighter than ||, so this reads: Axis is T, or Axis is NA with either a
@@ -3092,7 +3092,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double Kc(double WidhtToThicknessRatioOfWeb)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             return Math.Min(Math.Max(4.0 / Math.Sqrt(WidhtToThicknessRatioOfWeb), 0.35), 0.76);
         }
         #endregion
@@ -3100,7 +3100,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         #region
         public virtual double NonCompactSlendernessStressRatioBuiltUpIFlexure(double E, double Fy, double Sxc, double Sxt, double WidthToThicknessRatioWeb, EFlexureSlendernessClassification WebClassification, bool PositiveMoment, EAxis Axis)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             return SlendernessStressRatio(E, FL(Fy, Sxt, Sxc, WebClassification, PositiveMoment, Axis)) * Math.Sqrt(Kc(WidthToThicknessRatioWeb));
         }
         #endregion
@@ -3109,7 +3109,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double SlendernessStressRatioBuiltUpICompression(double E, double Fy, double WebSlenderness)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             return SlendernessStressRatio(E, Fy) * Math.Sqrt(Kc(WebSlenderness));
         }
 
@@ -3118,7 +3118,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         #region Equation F4-7
         public virtual double SinglySymmetricICompactFactor(bool PositiveMoment, double hc, double hp, double Sxt, double Sxc, double Zx, double Fy, double E)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             // A positive moment uses Sxt and a negative one uses Sxc. Zxmin is the plastic moment
             // capped at 1.6 My.
             double Arg = PositiveMoment?Sxt:Sxc;
@@ -3130,19 +3130,19 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double SlendernessRatio(double Width, double Thickness)
         {
-            m_calculator.AddReference(101, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_B_4, EPriority.Low);
             return Width / Thickness;
         }
 
         public virtual double SlendernessStressRatioCircularHollow(double E, double Fy)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             return E / Fy;
         }
 
         public virtual double SlendernessStressRatio(double E, double Fy)
         {
-            m_calculator.AddReference(100, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1, EPriority.Low);
             return Math.Sqrt(E / Fy);
         }
 
@@ -3155,37 +3155,37 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
             switch (GetCompressionCase(SegmentType))
             {
                 case ECase.Case3:
-                    m_calculator.AddReference(104, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_3, EPriority.High);
                     Lambdar = 0.56 * SlendernessStressRatio(E, Fy);
                     break;
                 case ECase.Case4:
-                    m_calculator.AddReference(105, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_4, EPriority.High);
                     Lambdar = 0.64 * SlendernessStressRatioBuiltUpICompression(E, Fy, WebSlenderness);
                     break;
                 case ECase.Case5:
-                    m_calculator.AddReference(106, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_5, EPriority.High);
                     Lambdar = 0.45 * SlendernessStressRatio(E, Fy);
                     break;
                 case ECase.Case8:
-                    m_calculator.AddReference(109, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_8, EPriority.High);
                     Lambdar = 0.75 * SlendernessStressRatio(E, Fy);
                     break;
                 case ECase.Case10:
                 case ECase.Case14:
-                    if (SegmentType == ESegmentType.Web_I_C) { m_calculator.AddReference(111, EPriority.High); }
-                    else { m_calculator.AddReference(115, EPriority.High); }
+                    if (SegmentType == ESegmentType.Web_I_C) { m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_10, EPriority.High); }
+                    else { m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_14, EPriority.High); }
                     Lambdar = 1.49 * SlendernessStressRatio(E, Fy);
                     break;
                 case ECase.Case12:
-                    m_calculator.AddReference(113, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_12, EPriority.High);
                     Lambdar = 1.4 * SlendernessStressRatio(E, Fy);
                     break;
                 case ECase.Case15a:
-                    m_calculator.AddReference(116, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_15a, EPriority.High);
                     Lambdar = 0.11 * SlendernessStressRatioCircularHollow(E, Fy);
                     break;
                 default:
-                    m_calculator.AddReference(104, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_3, EPriority.High);
                     Lambdar = 0.56 * SlendernessStressRatio(E, Fy);
                     break;
             }
@@ -3202,50 +3202,50 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
                     Lambdap = 0.38 * SlendernessStressRatio(E, Fy);
                     Lambdar = 1 * SlendernessStressRatio(E, Fy);
                     if (SegmentType == ESegmentType.Flange_I_C)
-                    { m_calculator.AddReference(102, EPriority.High); }
+                    { m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_1, EPriority.High); }
                     else if (SegmentType == ESegmentType.Flange_Tee || SegmentType == ESegmentType.Stem_Tee)
-                    { m_calculator.AddReference(108, EPriority.High); }
+                    { m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_7, EPriority.High); }
                     break;
                 case ECase.Case2:
                     Lambdap = 0.38 * SlendernessStressRatio(E, Fy);
                     Lambdar = 0.95 * NonCompactSlendernessStressRatioBuiltUpIFlexure(E, Fy, BuiltUpProperties.Sxc, BuiltUpProperties.Sxt, WebSlenderness, WebClassification, PositiveMoment, Axis);
-                    m_calculator.AddReference(103, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_2, EPriority.High);
                     break;
                 case ECase.Case6:
                     Lambdap = 0.54 * SlendernessStressRatio(E, Fy);
                     Lambdar = 0.91 * SlendernessStressRatio(E, Fy);
-                    m_calculator.AddReference(107, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_6, EPriority.High);
                     break;
                 case ECase.Case9:
                     Lambdap = 3.76 * SlendernessStressRatio(E, Fy);
                     Lambdar = 5.7 * SlendernessStressRatio(E, Fy);
-                    m_calculator.AddReference(110, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_9, EPriority.High);
                     break;
                 case ECase.Case11:
                     Lambdar = 5.7 * SlendernessStressRatio(E, Fy);
                     // Lambdar is computed first so that Lambdap can be capped at it.
                     Lambdap = Math.Min(SinglySymmetricICompactFactor(PositiveMoment, BuiltUpProperties.hc, BuiltUpProperties.hp, BuiltUpProperties.Sxt, BuiltUpProperties.Sxc, BuiltUpProperties.Zx, Fy, E), Lambdar);
-                    m_calculator.AddReference(112, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_11, EPriority.High);
                     break;
                 case ECase.Case12:
                     Lambdap = 1.12 * SlendernessStressRatio(E, Fy);
                     Lambdar = 1.4 * SlendernessStressRatio(E, Fy);
-                    m_calculator.AddReference(113, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_12, EPriority.High);
                     break;
                 case ECase.Case13:
                     Lambdap = 2.42 * SlendernessStressRatio(E, Fy);
                     Lambdar = 5.7 * SlendernessStressRatio(E, Fy);
-                    m_calculator.AddReference(114, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_13, EPriority.High);
                     break;
                 case ECase.Case15b:
                     Lambdap = 0.07 * SlendernessStressRatioCircularHollow(E, Fy);
                     Lambdar = 0.31 * SlendernessStressRatioCircularHollow(E, Fy);
-                    m_calculator.AddReference(117, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_15b, EPriority.High);
                     break;
                 default:
                     Lambdap = 0.38 * SlendernessStressRatio(E, Fy);
                     Lambdar = 1 * SlendernessStressRatio(E, Fy);
-                    m_calculator.AddReference(102, EPriority.High);
+                    m_calculator.AddReference(ReferencesAISC360_05.TAB_B_4_1_Case_1, EPriority.High);
                     break;
             }
         }
@@ -3257,7 +3257,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebSlendernessRatio(double ClearDistanceBetweenFlanges, double Thickness)
         {
-            m_calculator.AddReference(610, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2, EPriority.Medium);
             return ClearDistanceBetweenFlanges / Thickness;
         }
 
@@ -3275,7 +3275,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalShearStrength(double Fy, double Aw, double Cv)
         {
-            m_calculator.AddReference(600, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_2_1, EPriority.High);
             return 0.6 * Fy * Aw * Cv;
         }
 
@@ -3284,7 +3284,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignShearStrength(double Vn)
         {
-            m_calculator.AddReference(622, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_1, EPriority.High);
             return PhiOmegaShear * Vn;
         }
 
@@ -3293,7 +3293,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignShearStrengthForRolledIShapes(double Vn)
         {
-            m_calculator.AddReference(611, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_a, EPriority.High);
             return PhiOmegaShearForG21a * Vn;
         }
 
@@ -3302,7 +3302,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RolledIShapeWebSlendernessLimit(double Fy, double E)
         {
-            m_calculator.AddReference(611, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_a, EPriority.High);
             return 2.24 * SlendernessStressRatio(E, Fy);
         }
 
@@ -3311,7 +3311,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearWebBucklingSlendernessFactor(double Fy, double E, double Kv)
         {
-            m_calculator.AddReference(612, EPriority.Low);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_b, EPriority.Low);
             return Math.Sqrt(Kv * E / Fy);
         }
 
@@ -3320,7 +3320,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearWebBucklingSlendernessLowerLimit(double WebSlendernessFactor)
         {
-            m_calculator.AddReference(618, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_b_i, EPriority.Medium);
             return 1.1 * WebSlendernessFactor;
         }
 
@@ -3329,7 +3329,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearWebBucklingSlendernessUpperLimit(double WebSlendernessFactor)
         {
-            m_calculator.AddReference(619, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_b_ii, EPriority.Medium);
             return 1.37 * WebSlendernessFactor;
         }
 
@@ -3339,7 +3339,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebShearCoefficientCvForRolledIShapes()
         {
-            m_calculator.AddReference(601, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_2_2, EPriority.High);
             return 1;
         }
 
@@ -3357,9 +3357,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
             double ShearWebBucklingLowerLimit = ShearWebBucklingSlendernessLowerLimit(WebShearCoefficient);
             double ShearWebBucklingUpperLimit = ShearWebBucklingSlendernessUpperLimit(WebShearCoefficient);
 
-            if (MathEx.IsLessOrEqualThan(WebSlenderness, ShearWebBucklingLowerLimit)) { m_calculator.AddReference(602, EPriority.High); return 1; }
-            else if (MathEx.IsLessOrEqualThan(WebSlenderness, ShearWebBucklingUpperLimit)) { m_calculator.AddReference(603, EPriority.High); return ShearWebBucklingLowerLimit / WebSlenderness; }
-            else { m_calculator.AddReference(604, EPriority.High); return MathEx.Sqr(WebShearCoefficient / WebSlenderness) * 1.51; }
+            if (MathEx.IsLessOrEqualThan(WebSlenderness, ShearWebBucklingLowerLimit)) { m_calculator.AddReference(ReferencesAISC360_05.G_2_3, EPriority.High); return 1; }
+            else if (MathEx.IsLessOrEqualThan(WebSlenderness, ShearWebBucklingUpperLimit)) { m_calculator.AddReference(ReferencesAISC360_05.G_2_4, EPriority.High); return ShearWebBucklingLowerLimit / WebSlenderness; }
+            else { m_calculator.AddReference(ReferencesAISC360_05.G_2_5, EPriority.High); return MathEx.Sqr(WebShearCoefficient / WebSlenderness) * 1.51; }
         }
 
         #endregion
@@ -3367,7 +3367,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebShearCoefficientCvAngles() 
         {
-            m_calculator.AddReference(614, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_4, EPriority.High);
             return 1.0; 
         }
         #endregion
@@ -3379,7 +3379,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double? WebBucklingCoefficient(double WebSlenderness, double WebPanelHeigth, double? DistanceBetweenStiffeners)
         {
-            m_calculator.AddReference(612, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_b, EPriority.High);
             if (!DistanceBetweenStiffeners.HasValue)
             {
                 if (MathEx.IsLessThan(WebSlenderness, 260)) { return 5; }
@@ -3398,7 +3398,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebBucklingCoefficientTeeShapes()
         {
-            m_calculator.AddReference(620, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_1_b_2, EPriority.High);
             return 1.2;
         }
         #endregion
@@ -3406,7 +3406,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebBucklingCoefficientAngles()
         {
-            m_calculator.AddReference(614, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_4, EPriority.High);
             return 1.2;
         }
 
@@ -3415,7 +3415,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebBucklingCoefficientHollowSections()
         {
-            m_calculator.AddReference(615, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_5, EPriority.High);
             return 5.0;
         }
 
@@ -3424,7 +3424,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double WebBucklingCoefficientWeakAxis()
         {
-            m_calculator.AddReference(617, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_7, EPriority.High);
             return 1.2;
         }
 
@@ -3433,7 +3433,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual bool TransverseStiffenersRequired(double E, double Fy, double WebSlenderness)
         {
-            m_calculator.AddReference(613, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_G_2_2, EPriority.High);
             // True when the web slenderness is within 2.46 * sqrt(E/Fy), which is 59.2 for E/Fy
             // 580.
             return MathEx.IsLessOrEqualThan(WebSlenderness, 2.46 * SlendernessStressRatio(E, Fy));
@@ -3481,7 +3481,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double TensionFieldActionFactor(double Cv, double WebPanelAspectRatio)
         {
-            m_calculator.AddReference(621, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_3_2_i, EPriority.High);
             // Cv 0.5 and aspect ratio 1 give 0.5 + 0.5 / (1.15 * 1.414) = 0.807.
             return Cv + ((1 - Cv) / (1.15 * (Math.Sqrt(1 + MathEx.Sqr(WebPanelAspectRatio)))));
         }
@@ -3491,14 +3491,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearStrengthTensionFieldAction(double Fy, double E, double Aw, double Cv, double kv, double WebSlenderness, double WebPanelAspectRatio)
         {
-            m_calculator.AddReference(605, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_3_1, EPriority.High);
             // Yielding uses Cv = 1. The tension-field factor applies only above 1.1 sqrt(kv E/Fy).
             double NominalShearYielding = NominalShearStrength(Fy, Aw, 1);
             double ShearWebBucklingFactor = ShearWebBucklingSlendernessFactor(Fy, E, kv);
             double ShearWebBucklingLowerLimitConst = ShearWebBucklingSlendernessLowerLimit(ShearWebBucklingFactor);
             if (MathEx.IsGreaterThan(WebSlenderness, ShearWebBucklingLowerLimitConst))
             {
-                m_calculator.AddReference(606, EPriority.High);
+                m_calculator.AddReference(ReferencesAISC360_05.G_3_2, EPriority.High);
                 return NominalShearYielding * TensionFieldActionFactor(Cv, WebPanelAspectRatio);
             }
             else return NominalShearYielding;
@@ -3510,7 +3510,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double NominalShearStrengthOfRoundHSS(double Fcr, double Ag)
         {
-            m_calculator.AddReference(607, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_6_1, EPriority.High);
             // Half the gross area resists shear.
             return Fcr * Ag / 2;
         }
@@ -3520,7 +3520,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearRoundHollowSectionFcr1(double E, double Lv, double D, double t, double Fy)
         {
-            m_calculator.AddReference(608, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_6_2_a, EPriority.High);
             return 1.60 * E / (Math.Sqrt(Lv / D) * Math.Pow(D / t, 1.25));
         }
 
@@ -3529,7 +3529,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearRoundHollowSectionFcr2(double E, double D, double t, double Fy)
         {
-            m_calculator.AddReference(609, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.G_6_2_b, EPriority.High);
             return 0.78 * E / Math.Pow((D / t), 1.5);
         }
 
@@ -3538,7 +3538,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double ShearFcrRoundHollowSection(double Fcr1, double Fcr2, double Fy)
         {
-            m_calculator.AddReference(713, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_H_3_1, EPriority.High);
             return Math.Min(Math.Max(Fcr1, Fcr2), 0.6 * Fy);
         }
 
@@ -3568,7 +3568,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public double TaperedWebAverageArea(double tw, double davg)
         {
-            m_calculator.AddReference(813, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_6_9, EPriority.High);
             return davg * tw;
         }
         #endregion
@@ -3576,7 +3576,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public double TaperedStiffenedWebBucklingCoefficient(double AverageWebHeight, double? DistanceBetweenStiffeners)
         {
-            m_calculator.AddReference(810, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_6_6, EPriority.High);
             // Value throws InvalidOperationException when no spacing is given; this overload has
             // no default. A spacing of twice the average height gives 5 + 5 / 4 = 6.25.
             return 5 + 5 / MathEx.Sqr(DistanceBetweenStiffeners.Value / (AverageWebHeight));
@@ -3616,7 +3616,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public double TaperedShearStrengthTensionFieldAction(double Fy, double Aw, double Cv, double MinimumWebPanelAspectRatio)
         {
-            m_calculator.AddReference(812, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_6_8, EPriority.High);
             //Basler Tension Field Action Shear Strength Calculation in the aw area or at midle pannel
             return NominalShearStrength(Fy, Aw, 1) * (Cv + (1 - Cv) / (1.15 * (Math.Sqrt(1 + MathEx.Sqr(MinimumWebPanelAspectRatio)))));
         }
@@ -3632,13 +3632,13 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
             double ShearWebBucklingLowerLimitConst = ShearWebBucklingSlendernessLowerLimit(ShearWebBucklingFactor);
             if (MathEx.IsGreaterThan(AverageWebSlenderness, ShearWebBucklingLowerLimitConst))
             {
-                m_calculator.AddReference(815, EPriority.High);
+                m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_6_11, EPriority.High);
                 //Shear Tension Field Action Capacity
                 return NominalShearYielding * BaslerTensionFieldActionFactor(Cv, MinimumWebPanelAspectRatio);
             }
             else
             {
-                m_calculator.AddReference(814, EPriority.High);
+                m_calculator.AddReference(ReferencesAISC360_05.MBMA_5_6_10, EPriority.High);
                 //Shear Strenth
                 return NominalShearYielding;
             }
@@ -3661,32 +3661,32 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double DesignTensileYieldingStrength(double Pn)
         {
-            m_calculator.AddReference(300, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_D_2, EPriority.High);
             return PhiOmegaTensileYielding * Pn;
         }
 
         public virtual double TensileYieldingInGrossSection(double Fy, double Ag)
         {
-            m_calculator.AddReference(301, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.D_2_1, EPriority.High);
             return Fy * Ag;
         }
 
         public virtual bool CheckTensionSlendernessLimit(double SlendernessRatio)
         {
-            m_calculator.AddReference(302, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.D_1, EPriority.High);
             // True means the ratio exceeds 300, the same sense as the compression check.
             return MathEx.IsGreaterThan(SlendernessRatio, 300);
         }
 
         public virtual double TensileRuptureInNetSection(double Fu, double Ae)
         {
-            m_calculator.AddReference(303, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.D_2_2, EPriority.High);
             return Fu * Ae;
         }
 
         public virtual double DesignTensileRuptureStrength(double Pn)
         {
-            m_calculator.AddReference(300, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_D_2, EPriority.High);
             return PhiOmegaTensileRupture * Pn;
         }
 
@@ -3707,7 +3707,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RequiredSecondOrderFlexuralStrength(double B1, double B2, double Mnt, double Mlt)
         {
-            m_calculator.AddReference(200, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_1_a, EPriority.High);
             // At B1 up to 1.05, B2 amplifies both moments. B1 1.02, B2 1.1, Mnt 100 and Mlt 20
             // give 132. Above 1.05, B1 and B2 act on their own parts.
             if (MathEx.IsLessOrEqualThan(B1, 1.05)) { return B2 * (Mnt + Mlt); }
@@ -3719,7 +3719,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double RequiredSecondOrderAxialStrength(double B2, double Pnt, double Plt)
         {
-            m_calculator.AddReference(201, EPriority.High);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_1_b, EPriority.High);
             return Pnt + B2 * Plt;
         }
 
@@ -3728,7 +3728,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double AmplifierFactorB1(double Cm, double Pr, double Pe1)
         {
-            m_calculator.AddReference(202, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_2, EPriority.Medium);
             // Cm 0.85 with Pr/Pe1 0.3 and an adjustment factor of 1 gives 1.214. Results below 1
             // are raised to 1. When the adjusted ratio reaches 1 exactly, the quotient is positive
             // infinity. Above 1 it is negative and Math.Max returns 1.
@@ -3740,7 +3740,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double AmplifierFactorB2(double SumPnt, double SumPe2)
         {
-            m_calculator.AddReference(203, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_3, EPriority.Medium);
             // Same floor of 1 and the same infinity or negative behaviour as B1 when the adjusted
             // ratio reaches 1.
             return Math.Max(1 / (1 - AlphaAdjustmentFactor * SumPnt / SumPe2), 1.0);
@@ -3754,7 +3754,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double CmWithoutTransverseLoading(double M1, double M2)
         {
-            m_calculator.AddReference(204, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_4, EPriority.Medium);
             // A zero larger end moment returns 1 instead of dividing by it.
             if (MathEx.IsZero(M2)) { return 1; }
             else { return .6 - 0.4 * EndBendingMomentsRatio(M1, M2); }
@@ -3767,7 +3767,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double Cm(double M1, double M2, bool TransverseLoading)
         {
-            m_calculator.AddReference(208, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_C_2_1_b, EPriority.Medium);
             if (TransverseLoading) { return 1; }
             else
             {
@@ -3786,14 +3786,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
 
         public virtual double Pe1(double E, double I, double L, double K1)
         {
-            m_calculator.AddReference(205, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_5, EPriority.Medium);
             return Math.Pow(Math.PI, 2) * E * I / Math.Pow(K1 * L, 2);
         }
 
 
         public virtual double Pestory(double Rm, double SumH, double L, double DeltaH)
         {
-            m_calculator.AddReference(207, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.C_2_6_b, EPriority.Medium);
             // A zero DeltaH gives infinity.
             return Rm * SumH * L / DeltaH;
         }
@@ -3803,7 +3803,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
         /// </summary>
         public virtual double RmFactor(EFrameType FrameType)
         {
-            m_calculator.AddReference(208, EPriority.Medium);
+            m_calculator.AddReference(ReferencesAISC360_05.SEC_C_2_1_b, EPriority.Medium);
             switch (FrameType)
             {
                 case EFrameType.MomentFrame: return 0.85;
