@@ -173,7 +173,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC341_10.DesignCode
       public void LimitingWidthToThicknessRatiosAISC341_10(ESegmentType SegmentType, EShape SectionShape, EMemberType MemberType, bool IsCombinedFlexureAndAxial, double E, double Fy, double Pu, double Ag, out double Lambdamd, out double Lambdahd)
       {
          // The reference is recorded once per call, before any case is chosen.
-         m_calculator.AddReference(3411001);
+         m_calculator.AddReference(ReferencesAISC341_10.TAB_D_1_1);
          // ClassificationCase takes shape before segment, so the first two arguments swap places
          // here.
          switch (ClassificationCase(SectionShape, SegmentType, MemberType, IsCombinedFlexureAndAxial))

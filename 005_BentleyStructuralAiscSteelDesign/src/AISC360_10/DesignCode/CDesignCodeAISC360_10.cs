@@ -315,7 +315,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		{
 			// The clause is recorded before the zero test, so it appears in the trail even when
 			// the 1.0 fallback is returned.
-			m_calculator.AddReference(590);
+			m_calculator.AddReference(ReferencesAISC360_10.F_1_1);
 			double denominator = 2.5 * Mmax + 3 * Ma + 4 * Mb + 3 * Mc;
 			if (!MathEx.IsZero(denominator))
 			{
@@ -335,7 +335,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		public virtual double FactorCbForSingleSymmetricMembersInReverseCurvature(double Mmax, double Ma, double Mb, double Mc,
 			double Rm)
 		{
-			m_calculator.AddReference(591);
+			m_calculator.AddReference(ReferencesAISC360_10.C_F_1_3);
 			double denominator = 2.5 * Mmax + 3 * Ma + 4 * Mb + 3 * Mc;
 			if (!MathEx.IsZero(denominator))
 			{
@@ -351,7 +351,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double RpcWebPlastificationFactorCaseII()
 		{
-			m_calculator.AddReference(592);
+			m_calculator.AddReference(ReferencesAISC360_10.F_4_10);
 			return 1.0;
 		}
 
@@ -365,7 +365,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		public virtual double NominalFLBForTeesLoadedInThePlaneOfSymmetryWithNonCompactFlange(double Mp, double My, double Fy,
 			double Sxc, double Lambda, double Lambdapf, double Lambdarf)
 		{
-			m_calculator.AddReference(593, EPriority.High);
+			m_calculator.AddReference(ReferencesAISC360_10.F_9_6, EPriority.High);
 			return Math.Min(Mp - (Mp - 0.7 * Fy * Sxc) * ((Lambda - Lambdapf) / (Lambdarf - Lambdapf)), 1.6 * My);
 		}
 
@@ -376,7 +376,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double NominalFLBForTeesLoadedInThePlaneOfSymmetryWithSlenderFlange(double Sxc, double E, double bf, double tf)
 		{
-			m_calculator.AddReference(594, EPriority.High);
+			m_calculator.AddReference(ReferencesAISC360_10.F_9_7, EPriority.High);
 			return 0.7 * E * Sxc / MathEx.Sqr(bf / (2.0 * tf));
 		}
 
@@ -386,7 +386,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double NominalTeeStemLocalBuckling(double Fcr, double Sx)
 		{
-			m_calculator.AddReference(595, EPriority.High);
+			m_calculator.AddReference(ReferencesAISC360_10.F_9_8, EPriority.High);
 			return Fcr * Sx;
 		}
 
@@ -396,7 +396,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double CriticalStreesForCompactTeeStemLocalBuckling(double Fy)
 		{
-			m_calculator.AddReference(596);
+			m_calculator.AddReference(ReferencesAISC360_10.F_9_9);
 			return Fy;
 		}
 
@@ -408,7 +408,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double CriticalStreesForNonCompactTeeStemLocalBuckling(double Fy, double E, double d, double tw)
 		{
-			m_calculator.AddReference(597);
+			m_calculator.AddReference(ReferencesAISC360_10.F_9_10);
 			return (2.55 - 1.84 * d / tw * Math.Sqrt(Fy / E)) * Fy;
 		}
 
@@ -418,7 +418,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double CriticalStreesForSlenderTeeStemLocalBuckling(double E, double d, double tw)
 		{
-			m_calculator.AddReference(598);
+			m_calculator.AddReference(ReferencesAISC360_10.F_9_11);
 			return 0.69 * E / MathEx.Sqr(d / tw);
 		}
 
@@ -1270,7 +1270,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		public virtual double OutOfPlaneFlexureAndCompressionForDoublySymmetricMemberInSingleAxisFlexure(double Pr, double Pco,
 			double Mrx, double Mcx, double Cb)
 		{
-			m_calculator.AddReference(702, EPriority.High);
+			m_calculator.AddReference(ReferencesAISC360_10.H_1_2, EPriority.High);
 			return Pr / Pco * (1.5 - 0.5 * (Pr / Pco)) + MathEx.Sqr(Mrx / (Cb * Mcx));
 		}
 
@@ -1383,14 +1383,14 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		{
 			if (MathEx.IsLessOrEqualThan(a / ri, 40))
 			{
-				m_calculator.AddReference(452);
+				m_calculator.AddReference(ReferencesAISC360_10.E_6_2_a);
 				return K * L / r;
 			}
 			else
 			{
 				// Each branch records its own clause, so the reference trail shows which of the
 				// two rules governed.
-				m_calculator.AddReference(453);
+				m_calculator.AddReference(ReferencesAISC360_10.E_6_2_b);
 
 				// The argument order here is (Ki, ri, a). The 2005 overload further down takes (a,
 				// rib, alpha), so arguments cannot be passed positionally from one to the other
@@ -1795,19 +1795,19 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 			{
 				case ECase2010.Case1:
 					Lambdar = 0.56 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(105, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_1, EPriority.High);
 					break;
 				case ECase2010.Case2:
 					Lambdar = 0.64 * mDesignCode360_05.SlendernessStressRatioBuiltUpICompression(E, Fy, WebSlenderness);
-					m_calculator.AddReference(106, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_2, EPriority.High);
 					break;
 				case ECase2010.Case3:
 					Lambdar = 0.45 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(107, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_3, EPriority.High);
 					break;
 				case ECase2010.Case4:
 					Lambdar = 0.75 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(108, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_4, EPriority.High);
 					break;
 				case ECase2010.Case5:
 				// Case5 and Case8 share the 1.49 factor but record different clauses: 109 for Tee
@@ -1816,34 +1816,34 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					Lambdar = 1.49 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					if (SegmentType == ESegmentType.Web_I_C)
 					{
-						m_calculator.AddReference(109, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_5, EPriority.High);
 					}
 					else
-						m_calculator.AddReference(112, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_8, EPriority.High);
 					break;
 				case ECase2010.Case6:
 				case ECase2010.Case7:
 					Lambdar = 1.4 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					if (SegmentType == ESegmentType.Web_RectangularHSS || SegmentType == ESegmentType.Flange_RectangularHSS)
 					{
-						m_calculator.AddReference(110, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_6, EPriority.High);
 					}
 					else if (SegmentType == ESegmentType.Cover_Plate)
 					{
-						m_calculator.AddReference(111, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_7, EPriority.High);
 					}
 					break;
 				case ECase2010.Case9:
 					// The round bar case uses the circular-hollow ratio with 0.11, not
 					// SlendernessStressRatio.
 					Lambdar = 0.11 * mDesignCode360_05.SlendernessStressRatioCircularHollow(E, Fy);
-					m_calculator.AddReference(113, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_9, EPriority.High);
 					break;
 				// Reached only if an override of GetCompressionCase2010 returns a case not listed
 				// above. The Case1 limit and clause then apply.
 				default:
 					Lambdar = 0.56 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(105, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_a_Case_1, EPriority.High);
 					break;
 			}
 		}
@@ -1867,10 +1867,10 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					Lambdar = 1.0 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					if (SegmentType == ESegmentType.Flange_I_C || SegmentType == ESegmentType.Flange_Tee)
 					{
-						m_calculator.AddReference(114, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_10, EPriority.High);
 					}
 					else
-						m_calculator.AddReference(117, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_13, EPriority.High);
 
 					break;
 				case ECase2010.Case11:
@@ -1880,22 +1880,22 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					// uses the ordinary 0.38 factor.
 					Lambdar = 0.95 * mDesignCode360_05.NonCompactSlendernessStressRatioBuiltUpIFlexure(E, Fy, BuiltUpProperties.Sxc,
 						BuiltUpProperties.Sxt, WebSlenderness, WebClassification, PositiveMoment, Axis);
-					m_calculator.AddReference(115, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_11, EPriority.High);
 					break;
 				case ECase2010.Case12:
 					Lambdap = 0.54 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 0.91 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(116, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_12, EPriority.High);
 					break;
 				case ECase2010.Case14:
 					Lambdap = 0.84 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 1.03 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(118, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_14, EPriority.High);
 					break;
 				case ECase2010.Case15:
 					Lambdap = 3.76 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 5.70 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(119, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_15, EPriority.High);
 					break;
 				case ECase2010.Case16:
 					// Lambdar is set first because Lambdap is clamped to it. This keeps the
@@ -1905,7 +1905,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					Lambdap = Math.Min(
 						mDesignCode360_05.SinglySymmetricICompactFactor(PositiveMoment, BuiltUpProperties.hc, BuiltUpProperties.hp,
 							BuiltUpProperties.Sxt, BuiltUpProperties.Sxc, BuiltUpProperties.Zx, Fy, E), Lambdar);
-					m_calculator.AddReference(120, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_16, EPriority.High);
 					break;
 				case ECase2010.Case17:
 				case ECase2010.Case18:
@@ -1913,29 +1913,29 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 					Lambdar = 1.4 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					if (SegmentType == ESegmentType.Flange_RectangularHSS)
 					{
-						m_calculator.AddReference(121, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_17, EPriority.High);
 					}
 					else if (SegmentType == ESegmentType.Cover_Plate)
 					{
-						m_calculator.AddReference(122, EPriority.High);
+						m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_18, EPriority.High);
 					}
 					break;
 				case ECase2010.Case19:
 					Lambdap = 2.42 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 5.70 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(123, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_19, EPriority.High);
 					break;
 				case ECase2010.Case20:
 					// Case20 uses the circular-hollow ratio for both limits.
 					Lambdap = 0.07 * mDesignCode360_05.SlendernessStressRatioCircularHollow(E, Fy);
 					Lambdar = 0.31 * mDesignCode360_05.SlendernessStressRatioCircularHollow(E, Fy);
-					m_calculator.AddReference(124, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_20, EPriority.High);
 					break;
 				// Mirrors Case10, including the I-shape clause 114.
 				default:
 					Lambdap = 0.38 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
 					Lambdar = 1.0 * mDesignCode360_05.SlendernessStressRatio(E, Fy);
-					m_calculator.AddReference(114, EPriority.High);
+					m_calculator.AddReference(ReferencesAISC360_10.TAB_B_4_1_b_Case_10, EPriority.High);
 					break;
 			}
 		}
@@ -1997,7 +1997,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		{
 			// Recorded before the switch, so the clause is logged for every frame type, at low
 			// priority.
-			m_calculator.AddReference(208, EPriority.Low);
+			m_calculator.AddReference(ReferencesAISC360_10.AP_A_8_8, EPriority.Low);
 			switch (FrameType)
 			{
 				case EFrameType.MomentFrame:
@@ -2015,7 +2015,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_10.DesignCode
 		/// </summary>
 		public virtual double RequiredSecondOrderFlexuralStrength(double B1, double B2, double Mnt, double Mlt)
 		{
-			m_calculator.AddReference(200, EPriority.Low);
+			m_calculator.AddReference(ReferencesAISC360_10.AP_A_8_1, EPriority.Low);
 			return B1 * Mnt + B2 * Mlt;
 		}
 
