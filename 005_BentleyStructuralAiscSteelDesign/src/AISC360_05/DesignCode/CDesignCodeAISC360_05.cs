@@ -1325,7 +1325,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
                             return 2; //check diagram AD7
                         case ECompressionEndConditions.Pin_Pin:
                             // Pin_Pin in a moment frame records warning 201 and still returns 1.
-                            m_calculator.AddWarning(201);
+                            m_calculator.AddWarning(WarningsConstants2005.WNG_COMPRESSION_PIN_PIN_END_RESTRAINT_IN_MOMENT_FRAME_MEMBER);
                             return 1; //check diagram AD7
                         case ECompressionEndConditions.Fixed_Free:
                             switch (EffectiveLengthValueType) { case EEffectiveLengthFactorValueType.Theoretical: { return 2; }
@@ -1345,7 +1345,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
                             return 1; //check diagram AD7
                         case ECompressionEndConditions.Fixed_Free:
                             // Fixed_Free in a braced frame records warning 200 and returns 1.
-                            m_calculator.AddWarning(200);
+                            m_calculator.AddWarning(WarningsConstants2005.WNG_COMPRESSION_FIXED_FREE_END_CONDITION_IN_BRACED_FRAME_MEMBERS);
                             return 1;
                         default: { return 1; }
                     }
@@ -3383,7 +3383,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.DesignCode
             if (!DistanceBetweenStiffeners.HasValue)
             {
                 if (MathEx.IsLessThan(WebSlenderness, 260)) { return 5; }
-                m_calculator.AddWarning(300);
+                m_calculator.AddWarning(WarningsConstants2005.WNG_CASE_NOT_COVERED_DUE_TO_VERY_HIGH_WEB_SLENDERNESS);
                 return null;
             }
             var arg = DistanceBetweenStiffeners.Value / WebPanelHeigth;
