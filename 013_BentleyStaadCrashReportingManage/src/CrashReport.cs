@@ -25,13 +25,13 @@ namespace Bentley.Staad.CrashReporting.Managed
             // Recursing before appending writes the deepest cause first. For a chain A→B→C this
             // gives "Inner Exception 2" (C), then 1 (B), and GetDiagnosticString adds A last.
             AddInnerExceptionsToStringBuilder(msgBuilder, innerExceptionOrdinal, innerEx);
-            var innerMsg = innerExceptionOrdinal.ToString();
+            var ordinalText = innerExceptionOrdinal.ToString();
 
-            msgBuilder.AppendFormat("Inner Exception {0} Message : ", innerMsg);
+            msgBuilder.AppendFormat("Inner Exception {0} Message : ", ordinalText);
             msgBuilder.Append(innerEx.Message);
-            msgBuilder.AppendFormat("\nInner Exception {0} Type: ", innerMsg);
+            msgBuilder.AppendFormat("\nInner Exception {0} Type: ", ordinalText);
             msgBuilder.Append(innerEx.GetType().ToString());
-            msgBuilder.AppendFormat("\nInner Exception {0} Managed call stack:\n", innerMsg);
+            msgBuilder.AppendFormat("\nInner Exception {0} Managed call stack:\n", ordinalText);
             msgBuilder.Append(innerEx.StackTrace);
             msgBuilder.Append("\n\n");
         }
@@ -121,20 +121,20 @@ namespace Bentley.Staad.CrashReporting.Managed
 
         public static bool Create(System.Exception ex)
         {
-            string diagFilePath = null;
+            string diagnosticText = null;
             string callStack = null;
 
             // A null exception still reaches the native reporter, with both strings null.
             if (ex != null)
             {
-                diagFilePath = GetDiagnosticString(ex);
+                diagnosticText = GetDiagnosticString(ex);
                 callStack = GetExceptionStackTrace(ex);
             }
 
             // Marshal.GetExceptionPointers gives native details only while an exception is being
             // handled, so call Create from within a catch. The result is true only when the native
             // call returns exactly 1.
-            return (1 == ProcessManaged(Marshal.GetExceptionPointers(), diagFilePath, callStack));
+            return (1 == ProcessManaged(Marshal.GetExceptionPointers(), diagnosticText, callStack));
         }
     }
 }
