@@ -78,8 +78,7 @@ namespace Bentley.Staad.Gui.CloudAnalysis.Managers
         /// </summary>
         private static bool DoesTextContainsVersion(string textToCheck)
         {
-            var temp = string.Empty;
-            return ExtractVersionFromText(textToCheck, out temp);
+            return ExtractVersionFromText(textToCheck, out _);
         }
 
         /// <summary>
