@@ -159,7 +159,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07LSD.Designers
             {
                 // The casts to object force a reference null test on the alpha results, and a
                 // missing alpha is passed as 0.
-                return GetMember().AxialAndBendingSectionStrengthInteraction(m_N.Value, m_Nd.Value, m_Mz.Value, m_My.Value, m_Mdz.Value, m_Mdy.Value, m_Mndz.Value, m_Mndy.Value, (object)m_alpha1 == null ? 0 : m_alpha1.Value, (object)m_alpha2 == null ? 0 : m_alpha2.Value);
+                return GetMember().AxialAndBendingSectionStrengthInteraction(m_N.Value, m_Nd.Value, m_Mz.Value, m_My.Value, m_Mdz.Value, m_Mdy.Value, m_Mndz.Value, m_Mndy.Value, m_alpha1 == null ? 0 : m_alpha1.Value, m_alpha2 == null ? 0 : m_alpha2.Value);
             }
             return m_designCode.CombinedAxialBendingSectionStrengthForSemiCompact(m_N.Value, m_Nd.Value, m_Mz.Value, m_My.Value, m_Mdz.Value, m_Mdy.Value);
         }
