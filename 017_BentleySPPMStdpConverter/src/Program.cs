@@ -21,8 +21,8 @@ namespace Bentley.SPPM.StdpConverter
 
 			BaseUnitSystem.Set("StdpConverter", UnitSystems.English);
 			var cmdLine = new CommandLineParameters();
-			var fileName = (string) null;
-			var outputFile = (string) null;
+			string fileName = null;
+			string outputFile = null;
 			var pauseEnabled = false;
 			if (cmdLine.Contains("F"))
 				fileName = cmdLine.Parameter("F");
