@@ -31,10 +31,10 @@ namespace CalvitorManagedUtilities
                 // A set, so a file referenced several times is copied only once.
                 var relativePaths = new HashSet<string>();
 
-                var xd = XDocument.Load(srcXmlPath);
+                var reportDoc = XDocument.Load(srcXmlPath);
                 // The report must start with an xml-stylesheet processing instruction; the XML
                 // declaration is not a node, so it may come before it.
-                if (!(xd.FirstNode is XProcessingInstruction xpi) || xpi.Target != "xml-stylesheet") return false;
+                if (!(reportDoc.FirstNode is XProcessingInstruction xpi) || xpi.Target != "xml-stylesheet") return false;
 
                 // For instruction data type="text/xsl" href="Pages/report.xsl", the value group is
                 // Pages/report.xsl.
@@ -48,10 +48,10 @@ namespace CalvitorManagedUtilities
 
                 relativePaths.Add(htmlRelativePath); //add the main html file
 
-                var xd2 = XDocument.Load(htmlFullPath);
+                var htmlDoc = XDocument.Load(htmlFullPath);
 
                 //find images referenced
-                var imageElements = xd2.Root.XPathSelectElements("//*[@src]");
+                var imageElements = htmlDoc.Root.XPathSelectElements("//*[@src]");
                 // References whose file does not exist under rootFolder are skipped without error.
                 foreach (var ie in imageElements)
                 {
@@ -64,7 +64,7 @@ namespace CalvitorManagedUtilities
                 }
 
                 //css references
-                var cssReferences = xd2.Root.XPathSelectElements("//link[@href]");
+                var cssReferences = htmlDoc.Root.XPathSelectElements("//link[@href]");
                 foreach (var linkEle in cssReferences)
                 {
                     var value = linkEle.Attribute(XName.Get("href")).Value;
