@@ -203,8 +203,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
     {
       // A null stress gives a null effective area without calling EffectiveArea. The stress
       // depends on this mode's multiplier, so the multiplier must be computed before Ae.
-      double? local1 = GetMember().TaperedCompressiveStressForStiffenedElementReductionFactor(mMultiplierFlexuralBucklingx.Value, GetForcePsCompression()); 
-      return local1.HasValue ? GetMember().EffectiveArea(local1.Value) : (double?)null; 
+      double? stress = GetMember().TaperedCompressiveStressForStiffenedElementReductionFactor(mMultiplierFlexuralBucklingx.Value, GetForcePsCompression()); 
+      return stress.HasValue ? GetMember().EffectiveArea(stress.Value) : (double?)null; 
     }
 
     private double? GetQaFlexuralBucklingx()
@@ -274,8 +274,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 
     private double? GetAeFlexuralBucklingy()
     {
-      double? local1 = GetMember().TaperedCompressiveStressForStiffenedElementReductionFactor(mMultiplierFlexuralBucklingy.Value, GetForcePsCompression()); 
-      return local1.HasValue ? GetMember().EffectiveArea(local1.Value) : (double?)null;
+      double? stress = GetMember().TaperedCompressiveStressForStiffenedElementReductionFactor(mMultiplierFlexuralBucklingy.Value, GetForcePsCompression()); 
+      return stress.HasValue ? GetMember().EffectiveArea(stress.Value) : (double?)null;
     }
 
     private double? GetQaFlxuralBucklingy()
@@ -344,8 +344,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Designer
 
     private double? GetAeFlexuralTorsionalBuckling()
     {
-       double? local1 = GetMember().TaperedCompressiveStressForStiffenedElementReductionFactor(mMultiplierFlexuralTorsionalBuckling.Value, GetForcePsCompression());
-      return local1.HasValue ? GetMember().EffectiveArea(local1.Value) : (double?)null;
+       double? stress = GetMember().TaperedCompressiveStressForStiffenedElementReductionFactor(mMultiplierFlexuralTorsionalBuckling.Value, GetForcePsCompression());
+      return stress.HasValue ? GetMember().EffectiveArea(stress.Value) : (double?)null;
     }
 
     private double? GetQaFlexuralTorsionalBuckling()
