@@ -124,7 +124,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
                     throw new Exception(string.Format("The section type {0} is not supported by the current IS 800 Design.  Unsupported sections must be entered as custom", section.Shape.ToString()));
             }
             // This method is passed on as the factory for creating further members.
-            return new MemberDesign07LSD(m_designCode, m_resultCalculator, member, CreateMember);
+            return new MemberDesign07WSD(m_designCode, m_resultCalculator, member, CreateMember);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
     /// Implementation of <see cref="CMemberDesign{TMemberBase, TDesignCriteria, TCForce, TCForces, TMemberDesignResults}"/>
     /// Defines the member design object for code IS-800 2007 Working stress Design (<see cref="Member07WSD"/>, <see cref="CForce"/> ))
     /// </summary>
-    internal class MemberDesign07LSD : CMemberDesign<Member07WSD, IMemberDesignCriteria07WSD, CForce, CForces, IMemberDesignResults07WSD>, IMemberDesign07WSD
+    internal class MemberDesign07WSD : CMemberDesign<Member07WSD, IMemberDesignCriteria07WSD, CForce, CForces, IMemberDesignResults07WSD>, IMemberDesign07WSD
     {
         #region Constructor
 
@@ -23,7 +23,7 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
         /// <param name="resultCalculator">A reference to the object used for calculation of partial result amounts</param>
         /// <param name="member">A reference to the member being designed</param>
         /// <param name="createMemberMethod">A callback function that may be used by the design process to replace the current member with one of a different <see cref="ISection"/></param>
-        public MemberDesign07LSD(IDesignCode07WSD designCode, CResultCalculator resultCalculator, Member07WSD member, CreateMember createMemberMethod)
+        public MemberDesign07WSD(IDesignCode07WSD designCode, CResultCalculator resultCalculator, Member07WSD member, CreateMember createMemberMethod)
             :
             base(member)
         {
@@ -99,9 +99,9 @@ namespace Bentley.Structural.IS800SteelDesignLibrary.IS_800_07WSD
             // The callback receives only section, material and length, so any other design
             // settings are copied over below.
             CMemberDesign<Member07WSD, IMemberDesignCriteria07WSD, CForce, CForces, IMemberDesignResults07WSD> newMember = m_CreateMember(newSection, m_member.Material, m_member.Length) as CMemberDesign<Member07WSD, IMemberDesignCriteria07WSD, CForce, CForces, IMemberDesignResults07WSD>;
-            // The callback must return a MemberDesign07LSD to reach its private member. Any other
+            // The callback must return a MemberDesign07WSD to reach its private member. Any other
             // type leaves this null and the next line throws.
-            MemberDesign07LSD castedNewMember = newMember as MemberDesign07LSD;
+            MemberDesign07WSD castedNewMember = newMember as MemberDesign07WSD;
 
             // Design criteria set on this member are carried to the new member, so a section swap
             // keeps the same design settings.
