@@ -63,8 +63,8 @@ namespace Bentley.LorneRia.StaadImportExport
 						// The third argument is the depth minus the flange thickness, so it is the
 						// stem depth alone. For example, a depth of 300 with TF 20 gives 280. The
 						// depth is read under D or YD, and the flange width under BF or WF.
-						double propertyValue = section.GetPropertyValue("D", "YD");
-						return m_openStaadHandler.CreatePrismaticTeePhysicalProperty(propertyValue, section.GetPropertyValue("BF", "WF"), propertyValue - section.GetPropertyValue("TF"), section.GetPropertyValue("TW"));
+						double depth = section.GetPropertyValue("D", "YD");
+						return m_openStaadHandler.CreatePrismaticTeePhysicalProperty(depth, section.GetPropertyValue("BF", "WF"), depth - section.GetPropertyValue("TF"), section.GetPropertyValue("TW"));
 					}
 
 				case SectionShape.Trapezoid:
@@ -112,12 +112,12 @@ namespace Bentley.LorneRia.StaadImportExport
 
 				case SectionShape.Circle:
 					{
-						double propertyValue5 = section.GetPropertyValue("YD");
+						double yd = section.GetPropertyValue("YD");
 						if (isPhysical)
 						{
-							return m_openStaadHandler.CreatePrismaticCirclePhysicalProperty(propertyValue5);
+							return m_openStaadHandler.CreatePrismaticCirclePhysicalProperty(yd);
 						}
-						return m_openStaadHandler.CreatePrismaticCircleProperty(propertyValue5);
+						return m_openStaadHandler.CreatePrismaticCircleProperty(yd);
 					}
 
 				case SectionShape.Pipe:
@@ -150,13 +150,13 @@ namespace Bentley.LorneRia.StaadImportExport
 						{
 							return CreateUPTSectionProperty_SPro(section, UserTableType.PrismaticTable, isPhysical);
 						}
-						double propertyValue3 = section.GetPropertyValue("YD");
-						double propertyValue2 = section.GetPropertyValue("ZD");
+						double yd = section.GetPropertyValue("YD");
+						double zd = section.GetPropertyValue("ZD");
 						if (isPhysical)
 						{
-							return m_openStaadHandler.CreatePrismaticRectanglePhysicalProperty(propertyValue3, propertyValue2);
+							return m_openStaadHandler.CreatePrismaticRectanglePhysicalProperty(yd, zd);
 						}
-						return m_openStaadHandler.CreatePrismaticRectangleProperty(propertyValue3, propertyValue2);
+						return m_openStaadHandler.CreatePrismaticRectangleProperty(yd, zd);
 					}
 
 				case SectionShape.Tee:
@@ -168,29 +168,29 @@ namespace Bentley.LorneRia.StaadImportExport
 						{
 							return CreateUPTSectionProperty_SPro(section, UserTableType.TeeTable, isPhysical);
 						}
-						double propertyValue = section.GetPropertyValue("D", "YD");
+						double depth = section.GetPropertyValue("D", "YD");
 						// Same tee depth values as the non-SPro path. For example, D 300 and TF 20
 						// give a stem depth of 280.
-						double propertyValue6 = section.GetPropertyValue("BF", "WF");
-						double propertyValue7 = propertyValue - section.GetPropertyValue("TF");
-						double propertyValue4 = section.GetPropertyValue("TW");
+						double flangeWidth = section.GetPropertyValue("BF", "WF");
+						double stemDepth = depth - section.GetPropertyValue("TF");
+						double webThickness = section.GetPropertyValue("TW");
 						if (isPhysical)
 						{
-							return m_openStaadHandler.CreatePrismaticTeePhysicalProperty(propertyValue, propertyValue6, propertyValue7, propertyValue4);
+							return m_openStaadHandler.CreatePrismaticTeePhysicalProperty(depth, flangeWidth, stemDepth, webThickness);
 						}
-						return m_openStaadHandler.CreatePrismaticTeeProperty(propertyValue, propertyValue6, propertyValue7, propertyValue4);
+						return m_openStaadHandler.CreatePrismaticTeeProperty(depth, flangeWidth, stemDepth, webThickness);
 					}
 
 				case SectionShape.Trapezoid:
 					{
-						double propertyValue3 = section.GetPropertyValue("YD");
-						double propertyValue2 = section.GetPropertyValue("ZD");
-						double propertyValue = section.GetPropertyValue("ZB");
+						double yd = section.GetPropertyValue("YD");
+						double zd = section.GetPropertyValue("ZD");
+						double zb = section.GetPropertyValue("ZB");
 						if (isPhysical)
 						{
-							return m_openStaadHandler.CreatePrismaticTrapezoidalPhysicalProperty(propertyValue3, propertyValue2, propertyValue);
+							return m_openStaadHandler.CreatePrismaticTrapezoidalPhysicalProperty(yd, zd, zb);
 						}
-						return m_openStaadHandler.CreatePrismaticTrapezoidalProperty(propertyValue3, propertyValue2, propertyValue);
+						return m_openStaadHandler.CreatePrismaticTrapezoidalProperty(yd, zd, zb);
 					}
 
 				case SectionShape.Diamond:
@@ -256,8 +256,8 @@ namespace Bentley.LorneRia.StaadImportExport
 		private int CreateExternalSectionProperty(Section section, ref Dictionary<string, int> externalUPTDirectory)
 		{
 			SectionProfile sectionProfile = section.SectionProfile;
-			string value = section.Properties.Get<string>("FilePath");
-			if (string.IsNullOrEmpty(value))
+			string filePath = section.Properties.Get<string>("FilePath");
+			if (string.IsNullOrEmpty(filePath))
 			{
 				// Returns -1 when there is no file path or the table cannot be created. The
 				// user-table paths return 0 instead.
@@ -266,51 +266,51 @@ namespace Bentley.LorneRia.StaadImportExport
 			// If the stored path does not exist and the model has a file path, the same file name
 			// is looked for in the model file's folder. For example, a missing "T.txt" is taken
 			// from the folder holding the model file.
-			if (!string.IsNullOrEmpty(m_modelFilePath) && !File.Exists(value))
+			if (!string.IsNullOrEmpty(m_modelFilePath) && !File.Exists(filePath))
 			{
-				value = Path.Combine(Path.GetDirectoryName(m_modelFilePath), Path.GetFileName(value));
+				filePath = Path.Combine(Path.GetDirectoryName(m_modelFilePath), Path.GetFileName(filePath));
 			}
-			int num;
+			int tableNumber;
 			// The cache is keyed on the resolved path, so each external file becomes only one
 			// table however many sections use it. Only new tables go into
 			// m_usedUserProvidedTables.
-			if (externalUPTDirectory.ContainsKey(value))
+			if (externalUPTDirectory.ContainsKey(filePath))
 			{
-				num = externalUPTDirectory[value];
+				tableNumber = externalUPTDirectory[filePath];
 			}
 			else
 			{
 				// A result of 0 or less means the file could not be read into a table, and nothing
 				// is cached for it.
-				num = m_openStaadHandler.CreateUPTTableFromExternalFile(value);
-				if (num <= 0)
+				tableNumber = m_openStaadHandler.CreateUPTTableFromExternalFile(filePath);
+				if (tableNumber <= 0)
 				{
 					return -1;
 				}
-				externalUPTDirectory.Add(value, num);
-				m_usedUserProvidedTables.Add(num);
+				externalUPTDirectory.Add(filePath, tableNumber);
+				m_usedUserProvidedTables.Add(tableNumber);
 			}
-			if (num <= 0)
+			if (tableNumber <= 0)
 			{
 				return -1;
 			}
-			return m_openStaadHandler.CreatePMemberPropertyFromUPTTable(num, section.Name);
+			return m_openStaadHandler.CreatePMemberPropertyFromUPTTable(tableNumber, section.Name);
 		}
 
 		private int CreateGenericSectionProperty(Section section)
 		{
-			double value = section.Properties.GetValue("AX");
-			double value2 = section.Properties.GetValue("AY");
-			double value3 = section.Properties.GetValue("AZ");
-			double value4 = section.Properties.GetValue("IX");
-			double value5 = section.Properties.GetValue("IY");
-			double value6 = section.Properties.GetValue("IZ");
-			double value7 = section.Properties.GetValue("YD");
-			double value8 = section.Properties.GetValue("ZD");
-			double value9 = section.Properties.GetValue("YB");
-			double value10 = section.Properties.GetValue("ZB");
+			double ax = section.Properties.GetValue("AX");
+			double ay = section.Properties.GetValue("AY");
+			double az = section.Properties.GetValue("AZ");
+			double ix = section.Properties.GetValue("IX");
+			double iy = section.Properties.GetValue("IY");
+			double iz = section.Properties.GetValue("IZ");
+			double yd = section.Properties.GetValue("YD");
+			double zd = section.Properties.GetValue("ZD");
+			double yb = section.Properties.GetValue("YB");
+			double zb = section.Properties.GetValue("ZB");
 			// The order AX, AY, AZ, IX, IY, IZ, YD, ZD, YB, ZB is positional and must not change.
-			double[] inPropertyarr = new double[10] { value, value2, value3, value4, value5, value6, value7, value8, value9, value10 };
+			double[] inPropertyarr = new double[10] { ax, ay, az, ix, iy, iz, yd, zd, yb, zb };
 			return m_openStaadHandler.CreatePrismaticGeneralPhysicalProperty(inPropertyarr);
 		}
 
@@ -321,23 +321,23 @@ namespace Bentley.LorneRia.StaadImportExport
 		/// </summary>
 		private void ResetMaterials()
 		{
-			int[] source = (from member in m_modelData.Model.Members
+			int[] beamIds = (from member in m_modelData.Model.Members
 							select m_reader.GetBeamInfo(member).ID).ToArray();
-			int[] array = (from member in m_stdpModel.Members
+			int[] pMemberIds = (from member in m_stdpModel.Members
 						   select m_reader.GetPhysicalMemberInfo(member).ID).ToArray();
-			int[] source2 = (from plate in m_modelData.Model.Surfaces
+			int[] plateIds = (from plate in m_modelData.Model.Surfaces
 							 select m_reader.GetPlateInfo(plate).ID).ToArray();
-			if (source.Length != 0)
+			if (beamIds.Length != 0)
 			{
-				m_openStaadHandler.RemoveMaterialFromEntity(STAADEntityType.MemberEntity, source);
+				m_openStaadHandler.RemoveMaterialFromEntity(STAADEntityType.MemberEntity, beamIds);
 			}
-			if (array.Length != 0)
+			if (pMemberIds.Length != 0)
 			{
-				m_openStaadHandler.RemoveMaterialFromEntity(STAADEntityType.PhysicalMemberEntity, array);
+				m_openStaadHandler.RemoveMaterialFromEntity(STAADEntityType.PhysicalMemberEntity, pMemberIds);
 			}
-			if (source2.Length != 0)
+			if (plateIds.Length != 0)
 			{
-				m_openStaadHandler.RemoveMaterialFromEntity(STAADEntityType.PlateEntity, source2);
+				m_openStaadHandler.RemoveMaterialFromEntity(STAADEntityType.PlateEntity, plateIds);
 			}
 		}
 
@@ -365,12 +365,12 @@ namespace Bentley.LorneRia.StaadImportExport
 					}
 				}
 			}
-			foreach (Member member2 in m_stdpModel.Members)
+			foreach (Member physicalMember in m_stdpModel.Members)
 			{
 				m_runner.Ping();
-				if (member2.Material?.MaterialProfile?.Properties != null && member2.MemberType != MemberType.PhysicalGenericBeam)
+				if (physicalMember.Material?.MaterialProfile?.Properties != null && physicalMember.MemberType != MemberType.PhysicalGenericBeam)
 				{
-					m_materials.Add(member2.Material, 0, m_reader.GetPhysicalMemberInfo(member2).ID);
+					m_materials.Add(physicalMember.Material, 0, m_reader.GetPhysicalMemberInfo(physicalMember).ID);
 				}
 			}
 			MeshedModelData modelData2 = m_modelData;
@@ -382,11 +382,11 @@ namespace Bentley.LorneRia.StaadImportExport
 					m_materials.Add(surface.Material, 1, m_reader.GetPlateInfo(surface).ID);
 				}
 			}
-			int num = 1;
+			int materialNumber = 1;
 			int count = m_materials.Count;
 			foreach (KeyValuePair<Material, Dictionary<int, List<int>>> material in m_materials)
 			{
-				m_runner.ShowMessage(string.Format(Resources.Import.MESSAGE_CreatingMaterialCount, num++, count));
+				m_runner.ShowMessage(string.Format(Resources.Import.MESSAGE_CreatingMaterialCount, materialNumber++, count));
 				Material key = material.Key;
 				IPropertySet materialProfile = key.MaterialProfile?.Properties;
 				if (materialProfile == null)
@@ -426,14 +426,14 @@ namespace Bentley.LorneRia.StaadImportExport
 				}
 				// The name created here must match the one AssignMaterials uses, and both come
 				// from STAADName.
-				string text = key.STAADName();
+				string staadName = key.STAADName();
 				if (m_useSProDatabase)
 				{
-					CreateMaterialProperties_SPro(materialProfile, text, materialType, true);
+					CreateMaterialProperties_SPro(materialProfile, staadName, materialType, true);
 				}
 				else
 				{
-					CreateMaterialProperties(materialProfile, text, materialType, true);
+					CreateMaterialProperties(materialProfile, staadName, materialType, true);
 				}
 			}
 		}
@@ -444,11 +444,11 @@ namespace Bentley.LorneRia.StaadImportExport
 		/// </summary>
 		private void AssignMaterials()
 		{
-			int num = 1;
+			int materialNumber = 1;
 			int count = m_materials.Count;
 			foreach (KeyValuePair<Material, Dictionary<int, List<int>>> material in m_materials)
 			{
-				m_runner.ShowMessage(string.Format(Resources.Import.MESSAGE_AssigningMaterialCount, num++, count));
+				m_runner.ShowMessage(string.Format(Resources.Import.MESSAGE_AssigningMaterialCount, materialNumber++, count));
 				string materialName = material.Key.STAADName();
 				if (material.Value.TryGetValue(0, out List<int> value))
 				{
