@@ -348,9 +348,7 @@ namespace Bentley.LorneRia.StaadImportExport
 			m_materials = new Dictionary<Material, Dictionary<int, List<int>>>();
 			foreach (Member member in m_stdpModel.Members)
 			{
-				MeshedModelData modelData = m_modelData;
-				IEnumerable<MemberMap> enumerable = modelData.MeshModelMap.MemberToBeams.MemberMapAttachedTo(member);
-				foreach (MemberMap item in enumerable)
+				foreach (MemberMap item in m_modelData.MeshModelMap.MemberToBeams.MemberMapAttachedTo(member))
 				{
 					foreach (Member beam in item.Beams)
 					{
@@ -373,8 +371,7 @@ namespace Bentley.LorneRia.StaadImportExport
 					m_materials.Add(physicalMember.Material, 0, m_reader.GetPhysicalMemberInfo(physicalMember).ID);
 				}
 			}
-			MeshedModelData modelData2 = m_modelData;
-			foreach (Surface surface in modelData2.Model.Surfaces)
+			foreach (Surface surface in m_modelData.Model.Surfaces)
 			{
 				m_runner.Ping();
 				if (surface.Material?.MaterialProfile?.Properties != null)
