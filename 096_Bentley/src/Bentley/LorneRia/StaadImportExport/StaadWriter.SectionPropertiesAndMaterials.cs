@@ -358,7 +358,7 @@ namespace Bentley.LorneRia.StaadImportExport
 						// 0, so no member is listed under both keys.
 						if (beam.Material?.MaterialProfile?.Properties != null && beam.MemberType == MemberType.PhysicalGenericBeam)
 						{
-							m_materials.Add(beam.Material, 2, m_reader.GetBeamInfo(beam).ID);
+							m_materials.Add(beam.Material, MEMBER, m_reader.GetBeamInfo(beam).ID);
 						}
 					}
 				}
@@ -368,7 +368,7 @@ namespace Bentley.LorneRia.StaadImportExport
 				m_runner.Ping();
 				if (physicalMember.Material?.MaterialProfile?.Properties != null && physicalMember.MemberType != MemberType.PhysicalGenericBeam)
 				{
-					m_materials.Add(physicalMember.Material, 0, m_reader.GetPhysicalMemberInfo(physicalMember).ID);
+					m_materials.Add(physicalMember.Material, PMEMBER, m_reader.GetPhysicalMemberInfo(physicalMember).ID);
 				}
 			}
 			foreach (Surface surface in m_modelData.Model.Surfaces)
@@ -376,7 +376,7 @@ namespace Bentley.LorneRia.StaadImportExport
 				m_runner.Ping();
 				if (surface.Material?.MaterialProfile?.Properties != null)
 				{
-					m_materials.Add(surface.Material, 1, m_reader.GetPlateInfo(surface).ID);
+					m_materials.Add(surface.Material, PLATE, m_reader.GetPlateInfo(surface).ID);
 				}
 			}
 			int materialNumber = 1;
@@ -447,15 +447,15 @@ namespace Bentley.LorneRia.StaadImportExport
 			{
 				m_runner.ShowMessage(string.Format(Resources.Import.MESSAGE_AssigningMaterialCount, materialNumber++, count));
 				string materialName = material.Key.STAADName();
-				if (material.Value.TryGetValue(0, out List<int> value))
+				if (material.Value.TryGetValue(PMEMBER, out List<int> value))
 				{
 					m_openStaadHandler.AssignMaterialToPMember(materialName, value.ToArray());
 				}
-				if (material.Value.TryGetValue(2, out value))
+				if (material.Value.TryGetValue(MEMBER, out value))
 				{
 					m_openStaadHandler.AssignMaterialToMember(materialName, value.ToArray());
 				}
-				if (material.Value.TryGetValue(1, out value))
+				if (material.Value.TryGetValue(PLATE, out value))
 				{
 					m_openStaadHandler.AssignMaterialToPlate(materialName, value.ToArray());
 				}
