@@ -101,10 +101,10 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             // The int array is sized from the count and passed as an object by ref so the number
             // list can be written back into it.
-            object str = new int[m_openStaadHandler.GetReferenceLoadCaseCount()];
-            m_openStaadHandler.GetReferenceLoadCaseNumbers(ref str);
+            object referenceLoadNumbers = new int[m_openStaadHandler.GetReferenceLoadCaseCount()];
+            m_openStaadHandler.GetReferenceLoadCaseNumbers(ref referenceLoadNumbers);
             // Reference loads are deleted one number at a time.
-            foreach (int i in (int[])str)
+            foreach (int i in (int[])referenceLoadNumbers)
                 m_openStaadHandler.DeleteReferenceLoadCases(i);
         }
 
@@ -176,11 +176,11 @@ namespace Bentley.LorneRia.StaadImportExport
         {
             // All primary load numbers are fetched into a count-sized array and deleted in one
             // call. Check is applied to the returned status.
-            object num = new int[m_openStaadHandler.GetPrimaryLoadCaseCount()];
-            m_openStaadHandler.GetPrimaryLoadCaseNumbers(ref num);
+            object loadCaseNumbers = new int[m_openStaadHandler.GetPrimaryLoadCaseCount()];
+            m_openStaadHandler.GetPrimaryLoadCaseNumbers(ref loadCaseNumbers);
 
             ImportExportExtensions.Check(
-                m_openStaadHandler.DeletePrimaryLoadCases(num, (int)DeletionFlags.NONE));
+                m_openStaadHandler.DeletePrimaryLoadCases(loadCaseNumbers, (int)DeletionFlags.NONE));
         }
 
         /// <summary>
@@ -188,11 +188,11 @@ namespace Bentley.LorneRia.StaadImportExport
         /// </summary>
         private void DeleteLoadCombinations()
         {
-            object num = new int[m_openStaadHandler.GetLoadCombinationCaseCount()];
-            m_openStaadHandler.GetLoadCombinationCaseNumbers(ref num);
+            object combinationNumbers = new int[m_openStaadHandler.GetLoadCombinationCaseCount()];
+            m_openStaadHandler.GetLoadCombinationCaseNumbers(ref combinationNumbers);
 
             ImportExportExtensions.Check(
-                m_openStaadHandler.DeletePrimaryLoadCases(num, (int)DeletionFlags.NONE));
+                m_openStaadHandler.DeletePrimaryLoadCases(combinationNumbers, (int)DeletionFlags.NONE));
         }
 
         /// <summary>
