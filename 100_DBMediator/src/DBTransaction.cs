@@ -541,9 +541,9 @@ namespace DBMediator
                     if (IsTableExist(tableIdentifier))
                     {
                         string query = sqlcreationHelper.DeleteTableData(tableIdentifier);
-                        bool flag = ExecuteQuery(query);
+                        bool deleted = ExecuteQuery(query);
 
-                        if (!flag)
+                        if (!deleted)
                         {
                             return false;
                         }
@@ -577,9 +577,9 @@ namespace DBMediator
                 }
 
                 string query = sqlcreationHelper.DeleteTableData(tableIdentifier);
-                bool flag = ExecuteQuery(query);
+                bool deleted = ExecuteQuery(query);
                
-                if (!flag)
+                if (!deleted)
                 {
                     return false;
                 }
