@@ -14,25 +14,25 @@ namespace Bentley.LorneRia.Services.ISM
 
 		public bool Keep(Bentley.Structural.Ism.Api_9_0.IIsmCurveForceMemberLoad CurveLoad)
 		{
-			bool flag;
+			bool keep;
 			try
 			{
 				if (CurveLoad.Location.ControlPointCount == 2)
 				{
-					flag = true;
+					keep = true;
 				}
 				else
 				{
                     Omission.Add(EOmission.DistributedLoadsLocationMoreThanTwoPoints);
-					flag = false;
+					keep = false;
 				}
 			}
 			catch
 			{
                 Omission.Add(EOmission.CurveLoadForceMemberInvalid);
-				flag = false;
+				keep = false;
 			}
-			return flag;
+			return keep;
 		}
 	}
 }

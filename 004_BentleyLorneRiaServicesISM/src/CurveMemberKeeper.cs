@@ -10,13 +10,13 @@ namespace Bentley.LorneRia.Services.ISM
 	{
 		internal bool Keep(IIsmCurveMember Member)
 		{
-			bool flag;
+			bool keep;
 			try
 			{
 				// A null member is rejected without an omission entry.
 				if (Member == null)
 				{
-					flag = false;
+					keep = false;
 				}
 				else
 				{
@@ -24,12 +24,12 @@ namespace Bentley.LorneRia.Services.ISM
 					if (curveType != IsmCurve3DType.LineSegment && curveType != IsmCurve3DType.Polyline)
 					{
                         Omission.Add(EOmission.CurveMemberLocationMoreThan2Points);
-						flag = false;
+						keep = false;
 					}
 					else if (curveType == IsmCurve3DType.Polyline && Member.Location.ControlPointCount > 2)
 					{
                         Omission.Add(EOmission.CurveMemberLocationMoreThan2Points);
-						flag = false;
+						keep = false;
 					}
 					else
 					{
@@ -39,21 +39,21 @@ namespace Bentley.LorneRia.Services.ISM
 						if (loadResistance.HasValue && loadResistance.GetValueOrDefault() == IsmLoadResistance.Unset)
 						{
                             Omission.Add(EOmission.CurveMemberLoadResistanceInvalid);
-							flag = false;
+							keep = false;
 						}
 						else if (((IIsmMember)Member).Nodes.Count >= 2 && ((IIsmObject)Member.FirstNode).Id == ((IIsmObject)Member.LastNode).Id)
 						{
                             Omission.Add(EOmission.CurveMemberZeroLength);
-							flag = false;
+							keep = false;
 						}
 						else if (!Member.Location.StartPoint.Equals(Member.Location.EndPoint))
 						{
-							flag = true;
+							keep = true;
 						}
 						else
 						{
                             Omission.Add(EOmission.CurveMemberZeroLength);
-							flag = false;
+							keep = false;
 						}
 					}
 				}
@@ -61,9 +61,9 @@ namespace Bentley.LorneRia.Services.ISM
 			catch
 			{
                 Omission.Add(EOmission.CurveMemberInvalid);
-				flag = false;
+				keep = false;
 			}
-			return flag;
+			return keep;
 		}
 	}
 }
