@@ -129,10 +129,10 @@ namespace Bentley.Structural.ConcreteDesignCore
             IConcreteSectionProperties props = concreteSection.SectionProperties;
             double maxDim = Math.Max((props.MaxX - props.MinX), (props.MaxY - props.MinY));
             double layerThickness = 0.001 * maxDim;
-            int num = rebarSection.LongitudinalBars.Count();
+            int barCount = rebarSection.LongitudinalBars.Count();
             // One flag per bar location, set once that location has been assigned to a component.
-            var rebarLocationDictionary = new List<List<bool>>(num);
-            for (int i = 0; i < num; i++)
+            var rebarLocationDictionary = new List<List<bool>>(barCount);
+            for (int i = 0; i < barCount; i++)
             {
                 bool[] emptyArray = new bool[rebarSection.LongitudinalBars[i].BarLocations().Count];
                 rebarLocationDictionary.Add(emptyArray.ToList());
@@ -143,7 +143,7 @@ namespace Bentley.Structural.ConcreteDesignCore
             {
                 BiaxialInteraction.Materials.IMaterial concreteMaterial = CreateBiaxialComponentConcreteMaterial(concreteComponent.Concrete, curveType);
                 List<Rebar> rebarsInComponent = new List<Rebar>();
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < barCount; i++)
                 {
                     IRebarSectionComponent bar = rebarSection.LongitudinalBars[i];
                     ISteelMaterial rebarMaterial = CreateBiaxialComponentRebarMaterial(bar.RebarType.Material, curveType);
@@ -178,7 +178,7 @@ namespace Bentley.Structural.ConcreteDesignCore
 
             // Second pass: collects locations that lie inside no component.
             List<Rebar> rebarsOutOfConcreteComponents = new List<Rebar>();
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < barCount; i++)
             {
                 if (rebarLocationDictionary[i].Contains(false))
                 {

@@ -375,16 +375,16 @@ namespace Bentley.Structural.ConcreteDesignCore
         /// </summary>
         public int NumBarLocationsWithinRegion(double geometricStartRatio, double geometricEndRatio)
         {
-            int num = 0;
+            int locationCount = 0;
             for (int index = 0; index < m_barLocationRatios.Count(); ++index)
             {
                 double ratio = m_barLocationRatios[index];
                 if (ratio > geometricEndRatio)
                     break;
                 if (ratio >= geometricStartRatio)
-                    num++;
+                    locationCount++;
             }
-            return num;
+            return locationCount;
         }
 
         /// <summary>
