@@ -84,14 +84,14 @@ using Bentley.Structural.Geometry;
                 // Stops at the shorter sequence, so extra loops on either end get no side faces.
                 while (enumerator1.MoveNext() && enumerator2.MoveNext())
                 {
-                    var list1 = enumerator1.Current;
-                    var list2 = enumerator2.Current;
+                    var initLoop = enumerator1.Current;
+                    var finalLoop = enumerator2.Current;
                     // Each end loop needs at least as many points as its start loop.
-                    for (var i = 0; i < list1.Count; i++)
+                    for (var i = 0; i < initLoop.Count; i++)
                     {
                         // Wraps around to close the loop: with 4 points, i = 3 gives j = 0.
-                        var j = (i+ 1) % list1.Count;
-                        m_gc.DrawShape(new[]{list1[i],list2[i],list2[j],list1[j] });
+                        var j = (i+ 1) % initLoop.Count;
+                        m_gc.DrawShape(new[]{initLoop[i],finalLoop[i],finalLoop[j],initLoop[j] });
                     }
                 }
             }
