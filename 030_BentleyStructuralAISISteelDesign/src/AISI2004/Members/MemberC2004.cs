@@ -304,13 +304,13 @@ namespace Bentley.Structural.AISISteelDesign.AISI2004.Members
             var t = m_section.t;
             var b = m_section.B;
             var w = GetFlatDimensionOfFlange();
-            var value1 = m_material.Fy;
-            var value2 = m_material.Fu;
+            var fy = m_material.Fy;
+            var fu = m_material.Fu;
             // Passes whether the flange counts as stiffened, as determined by the presence of
             // lips.
-            var value3 = FlangeStiffnessCondition() == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened;
+            var stiffenedFlange = FlangeStiffnessCondition() == EFlangeStiffenessCondition.StiffenedOrPartiallyStiffened;
 
-            return m_designCode.BendingReductionFactorConditionLimitsApply( d, t,  b,  w,  value1,  value2, value3);
+            return m_designCode.BendingReductionFactorConditionLimitsApply( d, t,  b,  w,  fy,  fu, stiffenedFlange);
         }
 
 
