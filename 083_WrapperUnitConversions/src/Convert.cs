@@ -14,7 +14,7 @@ namespace WrapperUnitConversions
         /// value throws before anything is set. Each get wraps the current object in a new
         /// CIValueUnits, so identity checks between reads fail; null comes back as null.
         /// </summary>
-        public IValueUnits ValueUnit { set => UnitConversions.Convert.ValueUnit = value.GetInterface(); get { var abc = UnitConversions.Convert.ValueUnit; return abc != null ? new CIValueUnits(abc) : null; } }
+        public IValueUnits ValueUnit { set => UnitConversions.Convert.ValueUnit = value.GetInterface(); get { var valueUnits = UnitConversions.Convert.ValueUnit; return valueUnits != null ? new CIValueUnits(valueUnits) : null; } }
         /// <summary>
         /// The factors below are read from the library on every access and nothing is cached here,
         /// so they follow any change to ValueUnit.

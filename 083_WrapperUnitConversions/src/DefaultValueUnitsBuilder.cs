@@ -12,8 +12,8 @@ namespace WrapperUnitConversions
         /// <summary>
         /// Each call returns a new wrapper. A null preset is passed on as null, never wrapped.
         /// </summary>
-        public IValueUnits CreateUnitsSI() { var abc = UnitConversions.DefaultValueUnitsBuilder.CreateUnitsSI(); return abc != null ? new CIValueUnits(abc) : null; }
-        public IValueUnits CreateUnitsMetric() { var abc = UnitConversions.DefaultValueUnitsBuilder.CreateUnitsMetric(); return abc != null ? new CIValueUnits(abc) : null; }
-        public IValueUnits CreateUnitsUS() { var abc = UnitConversions.DefaultValueUnitsBuilder.CreateUnitsUS(); return abc != null ? new CIValueUnits(abc) : null; }
+        public IValueUnits CreateUnitsSI() { var valueUnits = UnitConversions.DefaultValueUnitsBuilder.CreateUnitsSI(); return valueUnits != null ? new CIValueUnits(valueUnits) : null; }
+        public IValueUnits CreateUnitsMetric() { var valueUnits = UnitConversions.DefaultValueUnitsBuilder.CreateUnitsMetric(); return valueUnits != null ? new CIValueUnits(valueUnits) : null; }
+        public IValueUnits CreateUnitsUS() { var valueUnits = UnitConversions.DefaultValueUnitsBuilder.CreateUnitsUS(); return valueUnits != null ? new CIValueUnits(valueUnits) : null; }
     }
 }
