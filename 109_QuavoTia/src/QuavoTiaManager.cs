@@ -265,16 +265,14 @@ namespace QuavoTia
                 // pages also end in null.
                 response = request.GetResponse();
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
                 return null;
             }
 
             Stream stream = null;
             try
             {
-                MemoryStream memContents = new MemoryStream();
                 stream = response.GetResponseStream();
                 if (stream != null)
                 {
