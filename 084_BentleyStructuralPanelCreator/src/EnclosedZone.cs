@@ -22,8 +22,8 @@ namespace Bentley.Structural.PanelCreator
         private List<Panel> m_panelList = new List<Panel>();
 
         private int m_nodeId;
-        private int m_sEdgeId;
-        private int m_sOpeningId;
+        private int m_edgeId;
+        private int m_openingId;
 
         private bool m_discretize;
 
@@ -288,12 +288,12 @@ namespace Bentley.Structural.PanelCreator
 
         private string GetNextEdgeId()
         {
-            return m_sEdgePrefix + ++m_sEdgeId;
+            return m_sEdgePrefix + ++m_edgeId;
         }
 
         private string GetNextOpeningId()
         {
-            return m_sOpeningPrefix + ++m_sOpeningId;
+            return m_sOpeningPrefix + ++m_openingId;
         }
 
         /// <summary>
@@ -420,10 +420,10 @@ namespace Bentley.Structural.PanelCreator
             m_orderedStarOfVertexDartMap.Clear();
             var unorderedStarOfVertexDartMap = GetUnorderedStarPolygonDartMap();
 
-            foreach (var edge in unorderedStarOfVertexDartMap)
+            foreach (var vertexStar in unorderedStarOfVertexDartMap)
             {
                 List<PolygonOrderedDart> orderedDartList = new List<PolygonOrderedDart>();
-                foreach (var dart in edge.Value)
+                foreach (var dart in vertexStar.Value)
                 {
                     // Nodes are rotated into the XY plane before measuring angles, so zones lying
                     // in a sloped or vertical plane still get distinct directions. Without this, a
@@ -443,7 +443,7 @@ namespace Bentley.Structural.PanelCreator
                 // We define the interior of the polygon as lying to our left as we traverse the edges of the polygon in their listed order.  
                 // In this situation, for each vertex v, the first edge of the list in the star of vertex v is the edge that minimizes the angle v0 − v − u  where v0 is any point lying directly behind v and u is the other endpoint 
                 orderedDartList.Sort((o1, o2) => o1.AngleWithPositiveXAxis.CompareTo(o2.AngleWithPositiveXAxis));
-                m_orderedStarOfVertexDartMap.Add(edge.Key, orderedDartList);
+                m_orderedStarOfVertexDartMap.Add(vertexStar.Key, orderedDartList);
             }
         }
 
@@ -588,7 +588,7 @@ namespace Bentley.Structural.PanelCreator
             // The largest region is taken to be the outer face traced around the whole zone
             // boundary, so it is skipped below unless it is the only region. Areas are absolute,
             // so trace direction does not affect this order.
-            var sortedDict = from dictSubPolyListOfNodeRef in subPolyAreaMap orderby dictSubPolyListOfNodeRef.Value descending select dictSubPolyListOfNodeRef;
+            var sortedDict = from areaEntry in subPolyAreaMap orderby areaEntry.Value descending select areaEntry;
 
 
 

@@ -55,11 +55,11 @@ namespace Bentley.Structural.PanelCreator
     #endregion
 
     #region Private methods
-    int m_sEdgeId;
+    int m_edgeId;
     /// <summary>
     /// The counter belongs to each instance and the prefix is shared, so the first id is "ZE1".
     /// </summary>
-    private string GetNextEdgeId() => m_sEdgePrefix + (++m_sEdgeId).ToString();
+    private string GetNextEdgeId() => m_sEdgePrefix + (++m_edgeId).ToString();
     #endregion
   }
 }

@@ -11,13 +11,13 @@ namespace Bentley.Structural.PanelCreator
     /// <summary>
     /// Stores the caller's list itself, so later changes to that list show up in NodesOfOpening.
     /// </summary>
-    List<string> m_boundignNodes;
+    List<string> m_boundingNodes;
     #endregion
 
     #region Constructor
     public ZoneOpening(List<string> boundingNodes)
     {
-      m_boundignNodes = boundingNodes;
+      m_boundingNodes = boundingNodes;
     }
     #endregion
 
@@ -26,7 +26,7 @@ namespace Bentley.Structural.PanelCreator
     /// <summary>
     /// A null list passed to the constructor throws here on access, not at construction.
     /// </summary>
-    public IReadOnlyList<string> NodesOfOpening => m_boundignNodes.ToList();
+    public IReadOnlyList<string> NodesOfOpening => m_boundingNodes.ToList();
 
     #endregion
   }
