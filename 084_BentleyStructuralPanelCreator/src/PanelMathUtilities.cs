@@ -15,7 +15,6 @@ namespace Bentley.Structural.PanelCreator
         {
             DVector3d vecA = new DVector3d(firstNode, secondNode);
             DVector3d vecB = new DVector3d(firstNode, thirdNode);
-            DVector3d vecC = new DVector3d(0, 0, 0);
             double tolerance = 0.001;
 
 
