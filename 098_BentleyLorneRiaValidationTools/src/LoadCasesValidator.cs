@@ -123,21 +123,21 @@ namespace Bentley.LorneRia.ValidationTools
 			// Only the active sets reach here. Cable members without a cable analysis give a
 			// warning. A cable analysis without cable members is an error, and its message carries
 			// an empty member list.
-			bool flag = analysisSets.Any((AnalysisSet x) => x.AnalysisType == Bentley.LorneRia.Services.AnalysisCommands.AnalysisType.Cable);
-			IEnumerable<Bentley.LorneRia.Services.ModelData.Member> source = members.Where((Bentley.LorneRia.Services.ModelData.Member x) => x.AxialRigidity == MemberAxialRigidity.Cable);
-			bool flag2 = source.Any();
-			if (!flag && flag2)
+			bool hasCableAnalysis = analysisSets.Any((AnalysisSet x) => x.AnalysisType == Bentley.LorneRia.Services.AnalysisCommands.AnalysisType.Cable);
+			IEnumerable<Bentley.LorneRia.Services.ModelData.Member> cableMembers = members.Where((Bentley.LorneRia.Services.ModelData.Member x) => x.AxialRigidity == MemberAxialRigidity.Cable);
+			bool hasCableMembers = cableMembers.Any();
+			if (!hasCableAnalysis && hasCableMembers)
 			{
 				m_status.Check(ValidationStatus.Warnings);
-				m_configuration.Message.Add(MessageType.Warning, Analysis.WARNING_CABLE_ANALYSIS, source, delegate
+				m_configuration.Message.Add(MessageType.Warning, Analysis.WARNING_CABLE_ANALYSIS, cableMembers, delegate
 				{
 					RunAction("Worksheet.Member.AxialBehavior");
 				});
 			}
-			if (flag && !flag2)
+			if (hasCableAnalysis && !hasCableMembers)
 			{
 				m_status.Check(ValidationStatus.Failed);
-				m_configuration.Message.Add(MessageType.Error, Analysis.ERROR_CABLE_ANALYSIS, source, OpenAnalysisDialog);
+				m_configuration.Message.Add(MessageType.Error, Analysis.ERROR_CABLE_ANALYSIS, cableMembers, OpenAnalysisDialog);
 			}
 		}
 		private void ValidateAnalysisSets(IEnumerable<AnalysisSet> activeAnalysis)
@@ -167,16 +167,16 @@ namespace Bentley.LorneRia.ValidationTools
 		}
 		/// <summary>
 		/// Warns when a seismic case follows a non-seismic one anywhere in the active sets, taken
-		/// in order with each set's cases sorted by LoadCaseSelector. num counts only seismic cases
-		/// seen before the first non-seismic case and is not reset between sets. For example, set A
-		/// [seismic, dead] then set B [seismic] gives num 1 and num2 2, so the warning fires. No
-		/// active sets gives 0 and 0, so no warning.
+		/// in order with each set's cases sorted by LoadCaseSelector. leadingSeismicCount counts only
+		/// seismic cases seen before the first non-seismic case and is not reset between sets. For
+		/// example, set A [seismic, dead] then set B [seismic] gives leadingSeismicCount 1 and
+		/// seismicCount 2, so the warning fires. No active sets gives 0 and 0, so no warning.
 		/// </summary>
 		private void ValidateAnalysisSetSeismicLoadCases(IEnumerable<AnalysisSet> activeAnalysis)
 		{
-			bool result = true;
-			int num = 0;
-			int num2 = 0;
+			bool beforeFirstNonSeismic = true;
+			int leadingSeismicCount = 0;
+			int seismicCount = 0;
 			foreach (AnalysisSet item in activeAnalysis)
 			{
 				foreach (LoadCase item2 in from x in item.LoadCases
@@ -185,19 +185,19 @@ namespace Bentley.LorneRia.ValidationTools
 				{
 					if (item2.IsSeismicType())
 					{
-						if (result)
+						if (beforeFirstNonSeismic)
 						{
-							num++;
+							leadingSeismicCount++;
 						}
-						num2++;
+						seismicCount++;
 					}
 					else
 					{
-						result = false;
+						beforeFirstNonSeismic = false;
 					}
 				}
 			}
-			if (num != num2)
+			if (leadingSeismicCount != seismicCount)
 			{
 				m_status.Check(ValidationStatus.Warnings);
 				m_configuration.Message.Add(MessageType.Warning, Analysis.WARING_SeismicLoadCaseAreOnlyAllowedInFirstAnalysisSet);
