@@ -25,7 +25,7 @@ namespace Bentley.LorneRia.DesktopControls.PropertyTree
 
         private double GetPixelsPerDip()
         {
-            return (double)1.0;
+            return 1.0;
         }
 
         public FormattedDrawingText(Typeface typeFace)
