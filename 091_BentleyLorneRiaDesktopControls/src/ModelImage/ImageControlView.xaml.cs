@@ -8,7 +8,7 @@ using System.Windows.Media.Imaging;
 using System.Drawing;
 using Bentley.GeometryNET;
 using System.Diagnostics;
-//TR#134322 - Remove polling and incorporate timestamping to disable mouse move select.
+//Remove polling and incorporate timestamping to disable mouse move select.
 namespace Bentley.LorneRia.DesktopControls.ModelImage
 {    
     public partial class ImageControlView : UserControl
@@ -239,7 +239,7 @@ namespace Bentley.LorneRia.DesktopControls.ModelImage
             InitializeComponent();
         }
 
-        //TR#144716 - Cursor for rotate action was updated as per external feedback.
+        //Cursor for rotate action was updated as per external feedback.
         private static readonly Cursor m_panCursor = new Cursor(System.Windows.Application.GetResourceStream(new Uri("/Bentley.SXP.DesktopControls;component/ModelImage/ImageControl/Resources/Pan.cur", System.UriKind.RelativeOrAbsolute)).Stream);
         
         private static readonly Cursor m_rotateCursor = new Cursor(System.Windows.Application.GetResourceStream(new Uri("/Bentley.SXP.DesktopControls;component/ModelImage/ImageControl/Resources/Rotate.cur", System.UriKind.RelativeOrAbsolute)).Stream);
@@ -313,7 +313,7 @@ namespace Bentley.LorneRia.DesktopControls.ModelImage
         private bool m_contextRightClick;
 
         private bool m_mouseDownPressed;
-        //TR#144716 - Cursor for rotate action was updated as per external feedback.
+        //Cursor for rotate action was updated as per external feedback.
         private void AssignCursor(Cursor cursor)
         {
             // Only one override applies at a time, so the saved cursor is always the one in place
@@ -328,7 +328,7 @@ namespace Bentley.LorneRia.DesktopControls.ModelImage
         private Cursor m_previousCursor;
 
         private bool m_cursorAssigned;
-        //TR#144716 - Cursor for rotate action was updated as per external feedback.
+        //Cursor for rotate action was updated as per external feedback.
         private void RestoreCursor()
         {
             if (!m_cursorAssigned)
@@ -458,7 +458,7 @@ namespace Bentley.LorneRia.DesktopControls.ModelImage
             }
             m_contextRightClick = false;
 
-            //TR#134322 - Remove polling and incorporate timestamping to disable mouse move select.
+            //Remove polling and incorporate timestamping to disable mouse move select.
             if (m_mouseDownPressed 
                 && m_mouseMoveTimer.ElapsedMilliseconds > MOUSE_MOVE_MAX_ELAPSED_TIME)
             {
