@@ -413,11 +413,11 @@ namespace AltaRel.DrawingControl2d
         public void TestQuadEdges(Guide guide, PointF[] coords, int firstDivision, int secondDivision)
         {
             int bestGuidePointIndex = this.TestPoints(coords, false);
-            bool flag = false;
+            bool pointFound = false;
             if (bestGuidePointIndex != -1)
             {
                 this.SetResult(new GuidedPoint(guide, coords[bestGuidePointIndex]));
-                flag = true;
+                pointFound = true;
             }
             // May not be flat quad, but otherwise, continue
 
@@ -427,18 +427,18 @@ namespace AltaRel.DrawingControl2d
             if (firstDivision > 1)
             {
                 this.SubDivideBox(firstDivision, coords);
-                bestGuidePointIndex = this.TestPoints(coords, flag);
+                bestGuidePointIndex = this.TestPoints(coords, pointFound);
                 if (bestGuidePointIndex != -1)
                 {
                     this.SetResult(new GuidedPoint(guide, coords[bestGuidePointIndex]));
-                    flag = true;
+                    pointFound = true;
                 }
                 if (coords[0] == coords[3]) { return; } // a line has been passed
             }
             if (secondDivision > 1)
             {
                 this.SubDivideBox(secondDivision, coords);
-                bestGuidePointIndex = this.TestPoints(coords, flag);
+                bestGuidePointIndex = this.TestPoints(coords, pointFound);
                 if (bestGuidePointIndex != -1)
                 {
                     this.SetResult(new GuidedPoint(guide, coords[bestGuidePointIndex]));
