@@ -43,7 +43,7 @@ namespace Bentley.Structural.SteelDesign
                 CMemberDesignResults<F, FS> designResultsInternal = (CMemberDesignResults<F, FS>)(object)designResults;
                 // This is set before the loop because RemoveResultsAt below depends on it.
                 designResultsInternal.CanRemoveNonCriticalCapacities = m_canRemoveNonCriticalCapacities;
-                var defferedRemovals = new List<int>();
+                var deferredRemovals = new List<int>();
 
                 for (int c = 0; c < Forces.Count; ++c)
                 {
@@ -66,14 +66,14 @@ namespace Bentley.Structural.SteelDesign
                         }
                         else
                         {
-                            defferedRemovals.Add(c);
+                            deferredRemovals.Add(c);
                         }
                     }
                 }
 
                 // Second pass, run once every case is in. Earlier-critical indices that no longer
                 // govern are removed.
-                foreach (int i in defferedRemovals)
+                foreach (int i in deferredRemovals)
                 {
                     if (!designResultsInternal.IsIndexCritical(i))
                     {
@@ -81,8 +81,8 @@ namespace Bentley.Structural.SteelDesign
                     }
                 }
 
-                defferedRemovals.Clear();
-                defferedRemovals = null;
+                deferredRemovals.Clear();
+                deferredRemovals = null;
 
                 // Warnings must be set before FinishedBuilding, because SetWarnings requires the
                 // results to be still building.
@@ -122,7 +122,7 @@ namespace Bentley.Structural.SteelDesign
                 MDR designResults = CreateResults(Forces);
                 CMemberDesignResults<F, FS> designResultsInternal = (CMemberDesignResults<F, FS>)(object)designResults;
                 designResultsInternal.CanRemoveNonCriticalCapacities = m_canRemoveNonCriticalCapacities;
-                var defferedRemovals = new List<int>();
+                var deferredRemovals = new List<int>();
 
                 for (int c = 0; c < Forces.Count; ++c)
                 {
@@ -145,12 +145,12 @@ namespace Bentley.Structural.SteelDesign
                         }
                         else
                         {
-                            defferedRemovals.Add(c);
+                            deferredRemovals.Add(c);
                         }
                     }
                 }
 
-                foreach (int i in defferedRemovals)
+                foreach (int i in deferredRemovals)
                 {
                     if (!designResultsInternal.IsIndexCritical(i))
                     {
@@ -158,8 +158,8 @@ namespace Bentley.Structural.SteelDesign
                     }
                 }
 
-                defferedRemovals.Clear();
-                defferedRemovals = null;
+                deferredRemovals.Clear();
+                deferredRemovals = null;
 
                 designResultsInternal.SetWarnings(WarningList.UniqueWarnings());
                 designResultsInternal.FinishedBuilding();
