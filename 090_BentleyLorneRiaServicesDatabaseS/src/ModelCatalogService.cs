@@ -101,9 +101,9 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 return null;
 
             GetSectionProfileBoundaries(section, out var boundaries);
-            GetSectionProperties(section, out var inputProperties, out var properties2);
+            GetSectionProperties(section, out var inputProperties, out var otherProperties);
 
-            return new SectionProfile(inputProperties, properties2, boundaries);
+            return new SectionProfile(inputProperties, otherProperties, boundaries);
         }
 
         /// <summary>
@@ -184,9 +184,9 @@ namespace Bentley.LorneRia.Services.DatabaseSPro
                 return null;
 
             GetSectionProfileBoundaries(section, out var boundaries);
-            GetSectionProperties(section, out var inputProperties, out var properties2);
+            GetSectionProperties(section, out var inputProperties, out var otherProperties);
 
-            return new SectionProfile(inputProperties, properties2, boundaries);
+            return new SectionProfile(inputProperties, otherProperties, boundaries);
         }
 
         /// <summary>
