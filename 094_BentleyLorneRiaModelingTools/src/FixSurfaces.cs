@@ -133,21 +133,21 @@ namespace Bentley.LorneRia.ModelingTools
         private void LineUpNodes(Surface surface, Node firstNode)
         {
             var newSequence = new List<Node>();
-            var list1 = new List<Node>();
-            var list2 = new List<Node>();
+            var fromFirstNode = new List<Node>();
+            var beforeFirstNode = new List<Node>();
             var index = surface.Nodes.ToList().IndexOf(firstNode);
             for (var i = 0; i < surface.Nodes.Count; i++)
             {
                 if (i < index)
                 {
-                    list2.Add(surface.Nodes[i]);
+                    beforeFirstNode.Add(surface.Nodes[i]);
                 }
                 else
                     if (i >= index)
-                    list1.Add(surface.Nodes[i]);
+                    fromFirstNode.Add(surface.Nodes[i]);
             }
-            newSequence.AddRange(list1);
-            newSequence.AddRange(list2);
+            newSequence.AddRange(fromFirstNode);
+            newSequence.AddRange(beforeFirstNode);
             surface.Nodes = newSequence;
         }
         private readonly Guid m_guid = new Guid(0xE6A9056E, 0x5D21, 0x4A55, 0xB4, 0x3C, 0xDA, 0x19, 0x6B, 0xF5, 0x9B, 0xC8);
