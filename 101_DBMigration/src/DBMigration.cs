@@ -174,12 +174,12 @@ namespace DBMigration
                         listOfValues.Clear();
                         for (int i = 0; i < columnsNameAndValues.Count; i++)
                         {
-                            string str = Convert.ToString(reader[columnsNameAndValues[i].Key], System.Globalization.CultureInfo.InvariantCulture);
+                            string columnText = Convert.ToString(reader[columnsNameAndValues[i].Key], System.Globalization.CultureInfo.InvariantCulture);
                             // DBNull reads back as an empty string. Empty Double, Int16/Int32 and
                             // String values become 0, 0 and an empty string so the INSERT text has
                             // something in that position. Empty values of any other type are
                             // written as NULL.
-                            if (str.Length == 0)
+                            if (columnText.Length == 0)
                             {
                                 if (columnsNameAndValues[i].Value == "Double") listOfValues.Add(df_zero.ToString());
                                 else if (columnsNameAndValues[i].Value == "Int16" || columnsNameAndValues[i].Value == "Int32")
@@ -190,7 +190,7 @@ namespace DBMigration
                                     listOfValues.Add(null);
                             }
                             else
-                                listOfValues.Add(str);
+                                listOfValues.Add(columnText);
                         }
 
                         string insertQuery = getInsertSQL(columnsNameAndValues, listOfValues, tableIndex, tableName);
@@ -230,8 +230,8 @@ namespace DBMigration
                     listOfValues.Clear();
                     for (int i = 0; i < columnsNameAndValues.Count; i++)
                     {
-                        string str = Convert.ToString(reader[columnsNameAndValues[i].Key], System.Globalization.CultureInfo.InvariantCulture);
-                        if (str.Length == 0)
+                        string columnText = Convert.ToString(reader[columnsNameAndValues[i].Key], System.Globalization.CultureInfo.InvariantCulture);
+                        if (columnText.Length == 0)
                         {
                             if (columnsNameAndValues[i].Value == "Double") listOfValues.Add(df_zero.ToString());
                             else if (columnsNameAndValues[i].Value == "Int16" || columnsNameAndValues[i].Value == "Int32")
@@ -242,7 +242,7 @@ namespace DBMigration
                                 listOfValues.Add(null);
                         }
                         else
-                            listOfValues.Add(str);
+                            listOfValues.Add(columnText);
                     }
 
                     string insertQuery = getInsertSQL(columnsNameAndValues, listOfValues, tableIndex, tableName);
@@ -711,14 +711,14 @@ namespace DBMigration
             {
                 using (StreamReader reader = new StreamReader(dataHolderFilePath))
                 {
-                    string temp;
-                    while ((temp = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
                         object newObject = callingAssembly.CreateInstance(type.FullName);
 
                         PropertyInfo[] propertyInfos = type.GetProperties();
 
-                        List<string> objectValues = new List<string>(temp.Split(','));
+                        List<string> objectValues = new List<string>(line.Split(','));
 
                         for (int j = 0; j < listOfpropertyNames.Count; j++)
                         {

@@ -87,8 +87,8 @@ namespace DBMigration
                         // take a slot in each row below.
                         if (tableColumnNames.Contains(columnName))
                         {
-                            string str = string.Format("{0}.[{1}]",tableName, columnName);
-                            columnNames += str;
+                            string qualifiedColumn = string.Format("{0}.[{1}]",tableName, columnName);
+                            columnNames += qualifiedColumn;
                             if (i != TableColumnProperty[tableName].Count - 1)
                             {
                                 columnNames = columnNames + ",";
@@ -157,10 +157,10 @@ namespace DBMigration
                     foreach (string tableKey in TableValues.Keys)
                     {
                         int colCount = TableColumnProperty[tableKey].Count;
-                        var temp1 = TableValues[tableKey];
+                        var flatValues = TableValues[tableKey];
                         for (int j = (i * colCount); j < ((i + 1) * colCount); j++)
                         {
-                            tmpValue.Add(temp1[j]);
+                            tmpValue.Add(flatValues[j]);
                         }
                     }
                     objectValues.Add(tmpValue);
@@ -203,8 +203,8 @@ namespace DBMigration
 
                         if (tableColumnNames.Contains(columnName))
                         {
-                            string str = string.Format("{0}.[{1}]", tableName, columnName);
-                            columnNames += str;
+                            string qualifiedColumn = string.Format("{0}.[{1}]", tableName, columnName);
+                            columnNames += qualifiedColumn;
                             if (i != TableColumnProperty[tableName].Count - 1)
                             {
                                 columnNames = columnNames + ",";
@@ -260,10 +260,10 @@ namespace DBMigration
                     foreach (string tableKey in TableValues.Keys)
                     {
                         int colCount = TableColumnProperty[tableKey].Count;
-                        var temp1 = TableValues[tableKey];
+                        var flatValues = TableValues[tableKey];
                         for (int j = (i * colCount); j < ((i + 1) * colCount); j++)
                         {
-                            tmpValue.Add(temp1[j]);
+                            tmpValue.Add(flatValues[j]);
                         }
                     }
                     objectValues.Add(tmpValue);
@@ -319,8 +319,8 @@ namespace DBMigration
 
                         if (tableColumnNames.Contains(columnName))
                         {
-                            string str = string.Format("{0}.[{1}]", tableName, columnName);
-                            columnNames += str;
+                            string qualifiedColumn = string.Format("{0}.[{1}]", tableName, columnName);
+                            columnNames += qualifiedColumn;
                             if (i != TableColumnProperty[tableName].Count - 1)
                             {
                                 columnNames = columnNames + ",";
