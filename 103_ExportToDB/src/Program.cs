@@ -234,41 +234,41 @@ namespace ExportToDB
         /// </summary>
         public static void ProcessDirectory(string sourceDirectory)
         {
-            int l = 0;
+            int matchingFiles = 0;
             foreach (String f in Directory.GetFiles(sourceDirectory))
             {
                 if (Path.GetExtension(f).Equals("." + comp, StringComparison.OrdinalIgnoreCase))
                 {
-                    l++;
-                    string strname, ext;
+                    matchingFiles++;
+                    string strname, outputPath;
                     string componentname = Path.GetFileName(f);
-                    int num = componentname.IndexOf('.');
+                    int firstDot = componentname.IndexOf('.');
                     // The name is cut at the first dot, so "beam.v2.mdb" becomes "beam" and its
                     // output is "beam.db".
-                    strname = componentname.Substring(0, num);
+                    strname = componentname.Substring(0, firstDot);
                     // A trailing backslash is added once so TargetDir can be joined by plain
                     // concatenation. This assumes TargetDir is not empty.
                     if (TargetDir[TargetDir.Length - 1] != '\\')
                     {
                         TargetDir += "\\";
                     }
-                    ext = TargetDir + strname + "." + compt;
+                    outputPath = TargetDir + strname + "." + compt;
                     if (Export == 1)
                     {
                         GenerateSQLite sql = new GenerateSQLite();
-                        sql.Export(f, ext, typecheck);
+                        sql.Export(f, outputPath, typecheck);
                     }
                     else if (Export == 2)
                     {
                         GenerateMDB mdb = new GenerateMDB();
-                        mdb.Export(f, ext, typecheck);
+                        mdb.Export(f, outputPath, typecheck);
                     }
                 }
 
             }
-            // l counts matching files only, so the message also appears when the folder holds
-            // files of other types.
-            if (l == 0)
+            // Only files that match are counted, so the message also appears when the folder
+            // holds files of other types.
+            if (matchingFiles == 0)
             {
                 Console.WriteLine("No matching file found to convert");
             }
