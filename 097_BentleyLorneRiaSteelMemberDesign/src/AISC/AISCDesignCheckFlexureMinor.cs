@@ -91,7 +91,7 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
         /// </summary>
         protected override IEnumerable<CCapacityList> GetSignificantCapacities(IAISCDesignResults Results)
         {
-            var temp = new List<CCapacityList>
+            return new List<CCapacityList>
             {
                 // Phi bending
                 // Base axis
@@ -107,8 +107,6 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISC
                 Results.DesignResults.FlexureCapacitiesLocal.PhiMnLateralTorsionalBucklingt,
                 Results.DesignResults.FlexureCapacitiesLocal.PhiMnLegLocalBucklingt
             };
-
-            return temp;
         }
 
 
