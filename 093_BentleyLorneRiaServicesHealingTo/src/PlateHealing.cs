@@ -329,7 +329,7 @@ namespace Bentley.LorneRia.Services.HealingTools
             EdgeDefinition nextEdge = edgeRoute;
             int N1 = 0;
             int N2 = 0;
-            int temp = 0;
+            int otherNode = 0;
 
             // this variable holds a route of second node 
             int prevRoute = currentNode;
@@ -343,27 +343,27 @@ namespace Bentley.LorneRia.Services.HealingTools
 
                 if (currentNode == N1)
                 {
-                    temp = N2;
+                    otherNode = N2;
                 }
                 if (currentNode == N2)
                 {
-                    temp = N1;
+                    otherNode = N1;
                 }
 
                 // check if closure nodes matches with start node.
-                if (temp == firstNode)
+                if (otherNode == firstNode)
                 {
                     closed = true;
                     return true;
                 }
 
                 // break
-                if (temp == prevRoute)
+                if (otherNode == prevRoute)
                 {
                     return false;
                 }
 
-                nextEdge = GetNextEdge(edges, temp, prevRoute) ?? nextEdge;
+                nextEdge = GetNextEdge(edges, otherNode, prevRoute) ?? nextEdge;
 
             } while (closed);
 
