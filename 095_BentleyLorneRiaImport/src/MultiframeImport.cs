@@ -2339,9 +2339,9 @@ namespace Bentley.LorneRia.Import
                 // bytes. Other cases instead carry 16 more name characters, appended to the name.
                 if (loadCaseKind == LoadCaseKind.SelfWtLc)
                 {
-                    accX = (float)reader.ReadSingle();
-                    accY = (float)reader.ReadSingle();
-                    accZ = (float)reader.ReadSingle();
+                    accX = reader.ReadSingle();
+                    accY = reader.ReadSingle();
+                    accZ = reader.ReadSingle();
                     reader.ReadBytes(4);
                 }
                 else
