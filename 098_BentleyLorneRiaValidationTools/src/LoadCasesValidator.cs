@@ -335,7 +335,7 @@ namespace Bentley.LorneRia.ValidationTools
 				// (1, 0, 0) passes and (1, 1, 0) fails. A component of exactly 0.00001 counts as
 				// neither zero nor non-zero, so it fails. A zero vector returns true above, so it
 				// is reported only by the no-direction check.
-				return (Math.Abs(loadCase.X) > 0.00001 && Math.Abs(loadCase.Y) < 0.00001 && Math.Abs(loadCase.Z) < 0.00001) || (Math.Abs(loadCase.X) < 0.00001 && Math.Abs(loadCase.Y) > 0.00001 && Math.Abs(loadCase.Z) < 0.00001) || (Math.Abs(loadCase.X) < 0.00001 && Math.Abs(loadCase.Y) < 0.00001 && Math.Abs(loadCase.Z) > 0.00001);
+				return (Math.Abs(loadCase.X) > ZERO && Math.Abs(loadCase.Y) < ZERO && Math.Abs(loadCase.Z) < ZERO) || (Math.Abs(loadCase.X) < ZERO && Math.Abs(loadCase.Y) > ZERO && Math.Abs(loadCase.Z) < ZERO) || (Math.Abs(loadCase.X) < ZERO && Math.Abs(loadCase.Y) < ZERO && Math.Abs(loadCase.Z) > ZERO);
 			}, loadCaseToValidate.LoadCases.SeismicLoadCases, Analysis.ERROR_SEISMIC_LOADCASE_MORE_THAN_ONE_DIRECTION, MessageType.Error, delegate
 			{
 				RunAction("Worksheet.Seismic.LoadCases");
