@@ -1606,8 +1606,8 @@ namespace AltaRel.DrawingControl2d
     public AddItemFeedback( )
     {
 			m_state				              = null;
-      m_trackPointStyle           = new PointItemFeedbackStyle( DotStyle.LargeCircle, -10, /*isEnabled*/true);
-      m_addedPointStyle           = new PointItemFeedbackStyle( DotStyle.MediumRect, -11, /*isEnabled*/true);
+      m_trackPointStyle           = new PointItemFeedbackStyle( DotStyle.LargeCircle, BrushSet.TrackPoint, /*isEnabled*/true);
+      m_addedPointStyle           = new PointItemFeedbackStyle( DotStyle.MediumRect, BrushSet.AddedPoint, /*isEnabled*/true);
       // Pen 0 draws the connecting lines, and a negative MainPen turns them off.
       m_penId                     = 0;
       m_drawOverride              = new AddItemFeedbackDrawer( BasicDraw );

@@ -39,8 +39,8 @@ namespace AltaRel.DrawingControl2d
         /// Default feedback styles shared by every guide. Point-field guides take their own point
         /// styles from these when built.
         /// </summary>
-        private static PointItemFeedbackStyle m_activePointStyle = new PointItemFeedbackStyle(DotStyle.SmallCircle, -12, true);
-        private static PointItemFeedbackStyle m_inactivePointStyle = new PointItemFeedbackStyle(DotStyle.SmallCircle, -13, true);
+        private static PointItemFeedbackStyle m_activePointStyle = new PointItemFeedbackStyle(DotStyle.SmallCircle, BrushSet.ActiveGuidePoint, true);
+        private static PointItemFeedbackStyle m_inactivePointStyle = new PointItemFeedbackStyle(DotStyle.SmallCircle, BrushSet.InactiveGuidePoint, true);
         private static LinearItemFeedbackStyle m_activeLinearStyle = new LinearItemFeedbackStyle(0, true);
         private static LinearItemFeedbackStyle m_inactiveLinearStyle = new LinearItemFeedbackStyle(0, true);
         private static AreaItemFeedbackStyle m_activeAreaStyle = new AreaItemFeedbackStyle(0, false);
