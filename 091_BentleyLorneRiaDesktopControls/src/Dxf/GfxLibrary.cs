@@ -17,7 +17,7 @@ namespace Bentley.LorneRia.DesktopControls.Dxf
     {
         private const double UNITARY_SCALE = 1.0;
         private readonly GraphicsDrawer m_GraphicsDrawer = new GraphicsDrawer();
-        private double m_ScaleFactor = 1.0;
+        private double m_ScaleFactor = UNITARY_SCALE;
         /// <summary>
         /// Only read when the factor is not 1.0. The factor starts at 1.0, so the matrix is unused
         /// until ScaleFactor is set.

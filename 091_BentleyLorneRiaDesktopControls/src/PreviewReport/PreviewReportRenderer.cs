@@ -1790,7 +1790,7 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
             // is shown as a short date in the current culture.
             DateTime dt = DateTime.Now;
             var dateSize = new Size(150, 30);
-            var datePt = new Point(1, 1);
+            var datePt = new Point(1, FooterTextTop);
             string dateText = "Date: " + dt.ToString("d");
             XRLabel xrDateLabel = CreateLabel(smallFont, datePt, "", dateSize, dateText, TextAlignment.TopLeft,
                                               false, true, StyleManager.DefaultText.BackColor,
@@ -1798,7 +1798,7 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
 
             var xrPageInfo = new XRPageInfo
             {
-                Location = new System.Drawing.Point(docWidth - 150, 1),
+                Location = new System.Drawing.Point(docWidth - 150, FooterTextTop),
                 Size = new System.Drawing.Size(150, 30),
                 TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight,
                 Font = smallFont,
@@ -1814,7 +1814,7 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
             // footer text fills the gap and starts 2 past the date. On a 750 printable width, the
             // text is 450 wide and starts at 153.
             Size textSize = new Size(docWidth - (2 * dateSize.Width), 30);
-            var textPt = new Point(datePt.X + dateSize.Width + 2, 1);
+            var textPt = new Point(datePt.X + dateSize.Width + 2, FooterTextTop);
             var xrTextLabel = CreateLabel(smallFont, textPt, "textLabel", textSize, StyleManager.DefaultGeneral.FooterText, TextAlignment.TopCenter, false, true, StyleManager.DefaultText.BackColor, StyleManager.DefaultText.ForeColor);
 
             xrTextLabel.BeforePrint -= textLabel_OnBeforePrint;
@@ -1836,11 +1836,11 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
             if (label != null)
             {
                 int docWidth = m_report.PageWidth - (m_report.Margins.Left + m_report.Margins.Right);
-                var datePt = new Point(1, 1);
+                var datePt = new Point(1, FooterTextTop);
                 var dateSize = new Size(150, 30);
                 
                 var textSize = new Size(docWidth - (2 * dateSize.Width), 30);
-                var textPt = new Point(datePt.X + dateSize.Width + 2, 1);
+                var textPt = new Point(datePt.X + dateSize.Width + 2, FooterTextTop);
                 label.Width = textSize.Width;
                 label.Location = textPt;
             }
@@ -1854,7 +1854,7 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
             if (label != null)
             {
                 int docWidth = m_report.PageWidth - (m_report.Margins.Left + m_report.Margins.Right);
-                label.Location = new Point(docWidth - 150, 1);
+                label.Location = new Point(docWidth - 150, FooterTextTop);
             }
         }
 
