@@ -1090,7 +1090,7 @@ namespace Bentley.LorneRia.DesktopControls.PreviewReport
         {
             // This is a fixed diagram type, so the check below for the separate-page type is
             // decided by its value.
-            const int dgType = 1; //fixed horizontal group. See BandDiagram enum
+            const int dgType = (int)BandDiagram.FixedHorizontal; //fixed horizontal group. See BandDiagram enum
 
             var ownerBand = FindOwnerDetailBand(id);
             string bandName = header + id;
