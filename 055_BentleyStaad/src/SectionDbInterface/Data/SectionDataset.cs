@@ -25,7 +25,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
     public void Dispose()
     {
       this.Dispose(true);
-      GC.SuppressFinalize((object)this);
+      GC.SuppressFinalize(this);
     }
 
     /// <summary>
@@ -193,7 +193,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
         {
           if (sectionTableDef.mSectionFields.Count != 0)
           {
-            string columnDefs = (string)null;
+            string columnDefs = null;
             foreach (SectionFieldInfo sectionField in sectionTableDef.mSectionFields.Values)
             {
               columnDefs = columnDefs + sectionField.GetSqlColumnDef() + ", ";
@@ -378,7 +378,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
     /// </summary>
     public string GetTableName(int index)
     {
-      string tableName = (string)null;
+      string tableName = null;
       List<string> tableList = this.GetTableList();
       if (index < tableList.Count)
         tableName = tableList[index];
@@ -475,7 +475,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
 
     internal string GetTableSqlDefinition(string tableName)
     {
-      string str = (string)null;
+      string str = null;
       using (SQLiteCommand sqLiteCommand = new SQLiteCommand((SQLiteConnection)this.m_dbConnObj))
       {
         try
@@ -562,7 +562,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
     /// </summary>
     internal void CopyTable(string srcTableName, string dstTableName)
     {
-      string columns = (string)null;
+      string columns = null;
       foreach (string fieldName in this.GetFieldList(dstTableName))
       {
         columns = columns + fieldName + ", ";

@@ -48,13 +48,13 @@ namespace Bentley.Staad.SectionDbInterface.Helpers
         case DbProviderTypes.SqlLite:
           // Every SQLite connection string built here carries Read Only=True, so the provider
           // opens the file read-only.
-          connectionString = string.Format("Version=3;New=False;Compress=True;Read Only=True;Data Source={0}", (object)sourceFile);
+          connectionString = string.Format("Version=3;New=False;Compress=True;Read Only=True;Data Source={0}", sourceFile);
           break;
         case DbProviderTypes.MsAccess:
-          connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}", (object)sourceFile);
+          connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}", sourceFile);
           break;
         case DbProviderTypes.SqlServer:
-          connectionString = string.Format("Server=;User Id=;Password=;Database={0}", (object)sourceFile);
+          connectionString = string.Format("Server=;User Id=;Password=;Database={0}", sourceFile);
           break;
       }
       return connectionString;
