@@ -242,7 +242,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
 
     private bool findTable(string tableName)
     {
-      var flag = false;
+      var found = false;
       using (var sqLiteCommand = new SQLiteCommand((SQLiteConnection)this.m_dbConnObj))
       {
         sqLiteCommand.CommandText = "SELECT name FROM sqlite_master WHERE type='table'";
@@ -256,7 +256,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
               // "Wshapes".
               if (tableName.Equals((string)sqLiteDataReader[0]))
               {
-                flag = true;
+                found = true;
                 break;
               }
             }
@@ -268,7 +268,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
         }
       }
 
-      return flag;
+      return found;
     }
 
     /// <summary>
@@ -475,7 +475,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
 
     internal string GetTableSqlDefinition(string tableName)
     {
-      string str = null;
+      string sqlDefinition = null;
       using (SQLiteCommand sqLiteCommand = new SQLiteCommand((SQLiteConnection)this.m_dbConnObj))
       {
         try
@@ -484,14 +484,14 @@ namespace Bentley.Staad.SectionDbInterface.Data
           sqLiteCommand.Parameters.AddWithValue("@tableName", tableName ?? string.Empty);
           // For a missing table ExecuteScalar returns null, so ToString throws and surfaces as the
           // wrapped exception.
-          str = sqLiteCommand.ExecuteScalar().ToString();
+          sqlDefinition = sqLiteCommand.ExecuteScalar().ToString();
         }
         catch (Exception ex)
         {
           throw new SectionDbInterfaceException(ex.Message + " Cannot retrieve the SQL definition of the table specified");
         }
       }
-      return str;
+      return sqlDefinition;
     }
 
     public void Execute(string actionQuery, int option)
@@ -609,12 +609,12 @@ namespace Bentley.Staad.SectionDbInterface.Data
     /// </summary>
     public bool HasMultipleTables(string sqlText)
     {
-      int num = 0;
+      int tablesNamed = 0;
       foreach (string table in this.GetTableList())
       {
         if (sqlText.Contains("[" + table + "]"))
-          ++num;
-        if (num > 1)
+          ++tablesNamed;
+        if (tablesNamed > 1)
           return true;
       }
       return false;
