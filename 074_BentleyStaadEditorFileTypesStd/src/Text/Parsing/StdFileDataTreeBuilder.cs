@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ActiproSoftware.Text;
 using Bentley.Staad.Editor.FileTypes.Std.Data;
+using Bentley.Staad.Editor.FileTypes.Std.Text.Lexing;
 using Bentley.Staad.Editor.FileTypes.Std.Text.Outlining;
 using Bentley.Staad.Editor.Shared.FileTypes;
 using Bentley.Staad.Editor.Shared.FileTypes.Text;
@@ -357,7 +358,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
                 case StdFileLineTypes.FinishLine:
                     // Records the FINISH line in the finish lookup whether or not parsing stops
                     // here.
-                    DataManager.LexicalData.FinishCommandLookup.SetTokenInformation(TheReader.Position.Line, 11005);
+                    DataManager.LexicalData.FinishCommandLookup.SetTokenInformation(TheReader.Position.Line, StdFileTokenIdProvider.FinishCommandKeyword);
                     // A FINISH inside an open command is skipped; it ends parsing only once no
                     // command remains open.
                     if (IsProcessingCommand())

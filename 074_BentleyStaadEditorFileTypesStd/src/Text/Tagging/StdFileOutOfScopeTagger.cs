@@ -4,6 +4,7 @@ using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Text.Utility;
 using System.Collections.Generic;
 using System;
+using Bentley.Staad.Editor.FileTypes.Std.Text.Lexing;
 
 namespace Bentley.Staad.Editor.FileTypes.Std.Text.Tagging
 {
@@ -49,7 +50,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Tagging
                     int tokenKeyId = language.TokenIdProvider.GetKeyId(tokenTagRange.Tag.Token.Key);
                     // StdFileTokenTagger classifies these ids as document end, whitespace and line
                     // terminator, so they are never greyed out.
-                    if ((tokenKeyId == -1) || (tokenKeyId == 10001) || (tokenKeyId == 10002))
+                    if ((tokenKeyId == StdFileTokenIdProvider.DocumentEnd) || (tokenKeyId == StdFileTokenIdProvider.Whitespace) || (tokenKeyId == StdFileTokenIdProvider.LineTerminator))
                         continue;
 
                     //If token starts at or after the 80th position mark it as out of scope Text
