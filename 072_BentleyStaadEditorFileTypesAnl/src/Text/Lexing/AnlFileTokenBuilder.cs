@@ -167,7 +167,7 @@ namespace Bentley.Staad.Editor.FileTypes.Anl.Text.Lexing
     private void ParseLine(AnlFileLineTypes lineType)
     {
       // Lines of any other type keep this default id.
-      int tokenType = 10301;
+      int tokenType = AnlFileTokenIdProvider.Text;
 
       switch (lineType)
       {
@@ -233,7 +233,7 @@ namespace Bentley.Staad.Editor.FileTypes.Anl.Text.Lexing
 
         this.BeginCreateStdFileToken();
         this.TheReader.ReadCharacter();
-        this.CreateStdFileToken(10002, this.TokenIdProvider.GetKey(10002));
+        this.CreateStdFileToken(AnlFileTokenIdProvider.LineTerminator, this.TokenIdProvider.GetKey(AnlFileTokenIdProvider.LineTerminator));
       }
     }
 
