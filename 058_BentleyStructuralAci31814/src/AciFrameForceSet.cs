@@ -19,7 +19,7 @@ namespace Bentley.Structural.Aci318_14
             (string name, 
              IEnumerable<AciFrameForce> forces,
              IEnumerable<AciDesignRule> applicableDesignRules)
-            : base(name, forces.ToList(), ((IEnumerable<AciDesignRule>)applicableDesignRules).Cast<int>().ToList())
+            : base(name, forces.ToList(), applicableDesignRules.Cast<int>().ToList())
         {
         }
 

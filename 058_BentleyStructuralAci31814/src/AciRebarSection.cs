@@ -22,7 +22,7 @@ namespace Bentley.Structural.Aci318_14
             double shearMaxSpacingY,
             IEnumerable<TransverseRebarType> transverseTypeX,
             IEnumerable<TransverseRebarType> transverseTypeY)
-            : base((IEnumerable<IRebarSectionComponent>)longitudinalRebar, transverseRebarMaterialX, transverseRebarMaterialY, AsvDensityX, AsvDensityY,
+            : base(longitudinalRebar, transverseRebarMaterialX, transverseRebarMaterialY, AsvDensityX, AsvDensityY,
                     shearMaxSpacingX, shearMaxSpacingY, transverseTypeX.ToList().Cast<int>(), transverseTypeY.ToList().Cast<int>()) { }
 
         /// <summary>
