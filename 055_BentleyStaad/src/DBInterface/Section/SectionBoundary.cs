@@ -17,9 +17,9 @@ namespace Bentley.Staad.DBInterface.Section
         }
         private readonly Polygon3D m_outerBoundary;
         /// <summary>Outer boundary of section.</summary>
-        public Polygon3D OuterBoundary => ((object)m_outerBoundary != null) ? m_outerBoundary : null;
+        public Polygon3D OuterBoundary => m_outerBoundary;
         private readonly IList<Polygon3D> m_innerBoundaries;
         /// <summary>Inner boundaries of section.</summary>
-        public IList<Polygon3D> InnerBoundaries => (m_innerBoundaries != null) ? m_innerBoundaries : null;
+        public IList<Polygon3D> InnerBoundaries => m_innerBoundaries;
     }
 }
