@@ -176,7 +176,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
     /// </summary>
     public SectionTableDef GetTableDef(string tableName)
     {
-      return !this.mSectionTableDefs.ContainsKey(tableName) ? (SectionTableDef)null : this.mSectionTableDefs[tableName];
+      return !this.mSectionTableDefs.ContainsKey(tableName) ? null : this.mSectionTableDefs[tableName];
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
     /// </summary>
     public void AppendTableDef(string tableName)
     {
-      SectionTableDef sectionTableDef = this.mSectionTableDefs.ContainsKey(tableName) ? this.mSectionTableDefs[tableName] : (SectionTableDef)null;
+      SectionTableDef sectionTableDef = this.mSectionTableDefs.ContainsKey(tableName) ? this.mSectionTableDefs[tableName] : null;
       if (sectionTableDef != null)
       {
         if (sectionTableDef._bIsTemp)
@@ -312,7 +312,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
         // is rolled back.
         if (this.m_dbTransObj.Connection != null)
           this.m_dbTransObj.Rollback();
-        this.m_dbTransObj = (IDbTransaction)null;
+        this.m_dbTransObj = null;
       }
       if (this.m_dbConnObj == null)
         return;
