@@ -167,17 +167,17 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                     force.Mr = stru.dMr;
                     force.MMaxr = stru.dMMaxr;
                     force.MMaxt = stru.dMMaxt;
-                    force.Cbt = (double)stru.dCBt;
-                    force.Cbr = (double)stru.dCBr;
-                    force.Cmr = (double)stru.dCmr;
-                    force.Cmt = (double)stru.dCmt;
+                    force.Cbt = stru.dCBt;
+                    force.Cbr = stru.dCBr;
+                    force.Cmr = stru.dCmr;
+                    force.Cmt = stru.dCmt;
                     // The native data carries one restraint flag, which is used for both axes.
                     force.IsAngleRestrainedOnlyAtMaximumMomentR= stru.bIsAngleRestrainedAtMaxMoment;
                     force.IsAngleRestrainedOnlyAtMaximumMomentT =stru.bIsAngleRestrainedAtMaxMoment;
                     force.StationLocation= stru.dSectionLoc;
-                    force.PhiOneDash = (double)stru.PhiOneDash;
-                    force.PhiTwoDash = (double)stru.PhiTwoDash;
-                    force.PhiThreeDash= (double)stru.PhiThreeDash;
+                    force.PhiOneDash = stru.PhiOneDash;
+                    force.PhiTwoDash = stru.PhiTwoDash;
+                    force.PhiThreeDash= stru.PhiThreeDash;
                 }
             }
             catch (Exception ex)
@@ -329,17 +329,17 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 {
                     memberObj.Criteria.SingleAngleMemberDesignCriteria.LoadPointOfApplication = ELoadPointOfApplication.CenterOfGravity;
                 }
-                memberObj.Criteria.factorForAe = (double)criteriaStruct.FactorEffectiveAreaForTensileRupture;
-                memberObj.Criteria.UnbracedLengthCompressionr = (double)criteriaStruct.MajorUnbracedCompressionLength;
-                memberObj.Criteria.UnbracedLengthCompressiont = (double)criteriaStruct.MinorUnbracedCompressionLength;
-                memberObj.Criteria.UnbracedLengthTorsions = (double)criteriaStruct.UnbracedLengthTorsion;
+                memberObj.Criteria.factorForAe = criteriaStruct.FactorEffectiveAreaForTensileRupture;
+                memberObj.Criteria.UnbracedLengthCompressionr = criteriaStruct.MajorUnbracedCompressionLength;
+                memberObj.Criteria.UnbracedLengthCompressiont = criteriaStruct.MinorUnbracedCompressionLength;
+                memberObj.Criteria.UnbracedLengthTorsions = criteriaStruct.UnbracedLengthTorsion;
                 // Native x, y and z factors go to s, t and r. Here r is the major axis and t the
                 // minor, as the unbraced compression lengths show.
-                memberObj.Criteria.Ks = (double)criteriaStruct.Kex; 
-                memberObj.Criteria.Kt = (double)criteriaStruct.Key; 
-                memberObj.Criteria.Kr = (double)criteriaStruct.Kez;
-                memberObj.Criteria.LbNeg = (double)criteriaStruct.Unb;
-                memberObj.Criteria.LbPos = (double)criteriaStruct.Unt;
+                memberObj.Criteria.Ks = criteriaStruct.Kex; 
+                memberObj.Criteria.Kt = criteriaStruct.Key; 
+                memberObj.Criteria.Kr = criteriaStruct.Kez;
+                memberObj.Criteria.LbNeg = criteriaStruct.Unb;
+                memberObj.Criteria.LbPos = criteriaStruct.Unt;
 
                 // Zero means no stiffener spacing was given, so null is passed instead of a zero
                 // distance.
@@ -349,7 +349,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISC.AISC360_10
                 }
                 else
                 {
-                    memberObj.Criteria.ClearDistanceBetweenStiffeners = (double)criteriaStruct.DistanceBetweenStiffners;
+                    memberObj.Criteria.ClearDistanceBetweenStiffeners = criteriaStruct.DistanceBetweenStiffners;
                 }
                 memberObj.Criteria.CombinedForceMethod = (CombinedForcesMethod)criteriaStruct.RuleToSaveInteractionChecks;
                 memberObj.Criteria.StartBoundaryCondtion = (Bentley.Structural.AiscSteelDesign.AISC360_05.Member.BoundaryCondition)criteriaStruct.StartBoundaryCondtion; 
