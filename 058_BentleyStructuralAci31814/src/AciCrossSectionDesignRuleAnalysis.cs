@@ -35,7 +35,7 @@ namespace Bentley.Structural.Aci318_14
         public new AciDesignRule DesignRule => (AciDesignRule)base.DesignRule;
 
         public AciCrossSectionDesignRuleAnalysis WithAnalysisIncorporated(AciCrossSectionDesignRuleAnalysis otherAnalysis)
-            => (AciCrossSectionDesignRuleAnalysis)base.WithAnalysisIncorporated((CrossSectionDesignRuleAnalysis)otherAnalysis);
+            => (AciCrossSectionDesignRuleAnalysis)base.WithAnalysisIncorporated(otherAnalysis);
 
         public bool ContainsResult(AciResultName resultName) => base.ContainsResult((int)resultName);
 

@@ -41,7 +41,7 @@ namespace Bentley.Structural.Aci318_14
         public static List<AciCrossSectionDesigner> GetDesigners(IEnumerable<AciCriterion> criteria)
         {
             return criteria.Where(m_designers.ContainsKey).Select(c => m_designers[c])
-                           .OrderBy(d => (CrossSectionDesigner)d, new CrossSectionDesignerComparer()).ToList();
+                           .OrderBy(d => d, new CrossSectionDesignerComparer()).ToList();
         }
     }
 }

@@ -83,7 +83,7 @@ namespace Bentley.Structural.Aci318_14
                 if (workingDesign != null)
                     workingSpanDesign = workingDesign.SpanDesigns[spanIndex];
 
-                var designSpan = (AciSpanDesignSpec)designSpec.SpanDesignSpecAt(spanIndex);
+                var designSpan = designSpec.SpanDesignSpecAt(spanIndex);
                 var designSpanData = (AciTempSpanDesignSpecData)designData.SpanDesignData(spanIndex);
 
                 // These two lists run in parallel: the ratio at index i places section i along the
@@ -189,10 +189,10 @@ namespace Bentley.Structural.Aci318_14
 
                 // Errors and warnings come back as raw integer codes and are converted to the ACI
                 // enums below.
-                SpanAnalysisData((ISpan)frame.Spans[spanIndex], (ISpanDesign)frameRebar.SpanDesigns[spanIndex], (IReadOnlyList<ISpanForce>)spanForces, includeEquations, out csAnalyses, out rawErrors, out warningCodes);
+                SpanAnalysisData(frame.Spans[spanIndex], frameRebar.SpanDesigns[spanIndex], spanForces, includeEquations, out csAnalyses, out rawErrors, out warningCodes);
                 // The section ratios go in alongside the analyses so that each analysis stays tied
                 // to its section position.
-                var spanAnalysis = new AciSpanAnalysis(csAnalyses.Cast<AciCrossSectionAnalysis>().ToList(), frame.Spans[spanIndex].SectionSpanRatios, ((List<int>)rawErrors).CastToAciError(), warningCodes.CastToAciWarning());
+                var spanAnalysis = new AciSpanAnalysis(csAnalyses.Cast<AciCrossSectionAnalysis>().ToList(), frame.Spans[spanIndex].SectionSpanRatios, rawErrors.CastToAciError(), warningCodes.CastToAciWarning());
                 spanAnalysisCollection.Add(spanAnalysis);
             }
 

@@ -99,7 +99,7 @@ namespace Bentley.Structural.Aci318_14
             designers.RemoveAll(o => o == null);
 
             //Order by criterion's sort method which defines the order they must run in
-            designers = designers.OrderBy(x => x as IFrameDesigner, new FrameDesignerComparer()).ToList();
+            designers = designers.OrderBy(x => x, new FrameDesignerComparer()).ToList();
 
             return designers;
         }

@@ -41,7 +41,7 @@ namespace Bentley.Structural.Aci318_14
             // The as casts turn core criteria or bar types that are not ACI ones into null
             // arguments for the component.
             return new AciRebarSectionComponent(reinforcedGeometric, AsDevTension, criteriaDevTension as AciCriteria, AsRaw, criteriaRaw as AciCriteria,
-                                                barType as AciIndividualRebarSection, (BarPosition)barPosition, this as IInternalAciRebarDesignSpec,
+                                                barType as AciIndividualRebarSection, (BarPosition)barPosition, this,
                                                 minNumBars, maxCenterSpacing, skipStartBar, skipEndBar, fixedBarLocationRatios, designable);
         }
 

@@ -70,9 +70,9 @@ namespace Bentley.Structural.Aci318_14
         /// incorporation. Each result is null if CombineRebar does not return an AciRebarSection.
         /// </summary>
         public override IRebarSection WithOtherRebarAddedNoMerge(IRebarSection otherRebarSection) => CombineRebar(this, otherRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.AdditionWithoutMerging) as AciRebarSection;
-        public AciRebarSection WithOtherRebarAddedNoMerge(AciRebarSection otherRebarSection) => CombineRebar(this as IRebarSection, otherRebarSection as IRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.AdditionWithoutMerging) as AciRebarSection;
-        public IAciRebarSection WithOtherRebarAdded(IAciRebarSection otherRebarSection) => CombineRebar(this as IRebarSection, otherRebarSection as IRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.AdditionWithMerging) as AciRebarSection;
-        public IAciRebarSection WithOtherRebarIncorporated(IAciRebarSection otherRebarSection) => CombineRebar(this as IRebarSection, otherRebarSection as IRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.Incorporation) as AciRebarSection;
+        public AciRebarSection WithOtherRebarAddedNoMerge(AciRebarSection otherRebarSection) => CombineRebar(this, otherRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.AdditionWithoutMerging) as AciRebarSection;
+        public IAciRebarSection WithOtherRebarAdded(IAciRebarSection otherRebarSection) => CombineRebar(this, otherRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.AdditionWithMerging) as AciRebarSection;
+        public IAciRebarSection WithOtherRebarIncorporated(IAciRebarSection otherRebarSection) => CombineRebar(this, otherRebarSection, (ConcreteDesignCore.RebarCombinationType)RebarCombinationType.Incorporation) as AciRebarSection;
         /// <summary>
         /// An argument that is not an IAciRebarSection reaches CombineRebar as null.
         /// </summary>
@@ -93,7 +93,7 @@ namespace Bentley.Structural.Aci318_14
         /// <summary>
         /// Hides the base Scaled; the criteria are passed through unchanged.
         /// </summary>
-        public new AciRebarSection Scaled(double scaleFactor, AciCriteria addedCriteria) => base.Scaled(scaleFactor, addedCriteria as ICriteria) as AciRebarSection;
+        public new AciRebarSection Scaled(double scaleFactor, AciCriteria addedCriteria) => base.Scaled(scaleFactor, addedCriteria) as AciRebarSection;
 
         public new AciRebarSection WithNormalizedAsRawAndClearedAsDev() => base.WithNormalizedAsRawAndClearedAsDev() as AciRebarSection;
 
