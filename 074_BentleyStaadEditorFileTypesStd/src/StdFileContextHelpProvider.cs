@@ -83,7 +83,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std
         {
             while (string.IsNullOrEmpty(currentCommand.HelpUri))
             {
-                var parentNode = currentNode.Parent as StdFileDataTreeNode;
+                var parentNode = currentNode.Parent;
                 if (parentNode == null)
                 {
                     return;

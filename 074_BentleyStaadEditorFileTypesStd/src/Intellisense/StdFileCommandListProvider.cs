@@ -135,9 +135,9 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Intellisense
                     if (prevCommand.HasDefinedEndCommand)
                         break;
                     else if (prevCommand.IsEndOfCommand)
-                        currentCommand = currentCommand.Parent.Parent as StdFileDataTreeNode;
+                        currentCommand = currentCommand.Parent.Parent;
                     else
-                        currentCommand = currentCommand.Parent as StdFileDataTreeNode;
+                        currentCommand = currentCommand.Parent;
                 }
             }
 

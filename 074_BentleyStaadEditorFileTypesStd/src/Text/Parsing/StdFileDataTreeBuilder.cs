@@ -180,7 +180,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
 
         private static void ReportParsingProgress(ITextSnapshotReader reader, StdFileTypeModule fileTypeModule, ProgressReport progressReport)
         {
-            progressReport.PercentComplete = (int)(reader.Position.Line * 100 / reader.Snapshot.Lines.Count);
+            progressReport.PercentComplete = reader.Position.Line * 100 / reader.Snapshot.Lines.Count;
             progressReport.CurrentStatus = string.Format("Parsing line {0} of {1}", reader.Position.Line, reader.Snapshot.Lines.Count);
             fileTypeModule?.ReportProgressStatus(progressReport);
         }
@@ -666,7 +666,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
             // This method helps process the END or FINISH command lines
             // If such a command is found currently in process... then END or FINISH the entire command tree
 
-            var parentNode = PeekCommandNodeInfo().Parent as StdFileDataTreeNode;
+            var parentNode = PeekCommandNodeInfo().Parent;
 
             // Closes open nodes innermost first until the one whose Name equals the END node's
             // parent's Name has been closed; if none matches, every open node is closed. All of
@@ -835,7 +835,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
 
             var immediateParentCommandMatched = IsSubCommandLine(lineToMatch, currentTreeNode.CommandName, out commandMatched, out wordsMatched);
 
-            var grandParentCommand = currentTreeNode.Parent as StdFileDataTreeNode;
+            var grandParentCommand = currentTreeNode.Parent;
 
             var topWordCount = 0;
             StdFileCommand topFoundCommand = null;
@@ -872,7 +872,7 @@ namespace Bentley.Staad.Editor.FileTypes.Std.Text.Parsing
                     break;
                 }
 
-                grandParentCommand = grandParentCommand.Parent as StdFileDataTreeNode;
+                grandParentCommand = grandParentCommand.Parent;
             }
 
             if (immediateParentCommandMatched && (topFoundCommand == null))
