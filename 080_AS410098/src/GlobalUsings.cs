@@ -1,6 +1,6 @@
-// The result function delegate is the framework's (part 085).
+// The result function delegate is the framework's (Bentley.Structural.SteelDesign).
 global using DResultFunction = Bentley.Structural.SteelDesign.DResultFunction;
-// The enums AS 4100 shares with NZS 3404 (part 048) are that part's: same names, same members.
+// The enums AS 4100 shares with NZS 3404 (Bentley.Str.NzsSteelDesign) are that library's: same names, same members.
 global using EStressDistribution = Bentley.Str.NzsSteelDesign.EStressDistribution;
 global using ETransverseLoad = Bentley.Str.NzsSteelDesign.ETransverseLoad;
 global using EAnalysisType = Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode.EAnalysisType;
