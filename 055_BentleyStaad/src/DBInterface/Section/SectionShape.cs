@@ -45,7 +45,7 @@ namespace  Bentley.Staad.DBInterface.Section
         CF_Z = 19,
         /// <summary>Холодногнутая трубчатая секция.</summary>
         CF_TUBE = 20,
-        // The names the catalogue service (090) gives the shapes this database has no member of its own
+        // The names the catalogue service (Bentley.LorneRia.Services.DatabaseSPro) gives the shapes this database has no member of its own
         // for: no profile is built for them.
         S, M, HP, MC, L2, SQBAR, TA, ISAL, ISAS, TAL, STAR, CHANSA,
         Tapered, FlatBar, RoundedRectangleHollow, Angle3, Angle4, Hexagon, SolidSquare
