@@ -58,7 +58,7 @@ namespace Bentley.Staad.Gui.Shared.Helpers
 
         /// <summary>
         /// Values double as indices. PopulateUnitTable reads every value below utLAST, so each
-        /// needs a name in s_UnitTypeToNameTable.
+        /// needs a name in m_UnitTypeToNameTable.
         /// </summary>
         public enum UnitTypes
         {
@@ -99,7 +99,7 @@ namespace Bentley.Staad.Gui.Shared.Helpers
         /// Section name stems in the settings file. The base-unit suffix is appended, e.g.
         /// "Length-English".
         /// </summary>
-        private readonly Dictionary<UnitTypes, string> s_UnitTypeToNameTable = new Dictionary<UnitTypes, string>()
+        private readonly Dictionary<UnitTypes, string> m_UnitTypeToNameTable = new Dictionary<UnitTypes, string>()
             {
                 { UnitTypes.utLength, "Length" },
                 { UnitTypes.utArea, "Area" },
@@ -159,7 +159,7 @@ namespace Bentley.Staad.Gui.Shared.Helpers
         /// 6. Name is the key looked up in the USER_UNITS section, so its spelling must match the
         /// settings file.
         /// </summary>
-        private readonly Dictionary<DisplayUnitTypes, DisplayUnit> s_DisplayUnitTable =
+        private readonly Dictionary<DisplayUnitTypes, DisplayUnit> m_DisplayUnitTable =
             new Dictionary<DisplayUnitTypes, DisplayUnit>()
             {
                 { DisplayUnitTypes.dutDimension, new DisplayUnit() { Name = "Dimension",
@@ -210,7 +210,7 @@ namespace Bentley.Staad.Gui.Shared.Helpers
 
         public Dictionary<DisplayUnitTypes, DisplayUnit> DisplayUnitTable
         {
-            get { return s_DisplayUnitTable; }
+            get { return m_DisplayUnitTable; }
         }
 
         public class DisplayUnit
@@ -287,11 +287,11 @@ namespace Bentley.Staad.Gui.Shared.Helpers
             UnitTable.Clear();
 
             var sectionTable = new Dictionary<string, string>();
-            // Every value below utLAST needs an entry in s_UnitTypeToNameTable, or the lookup
+            // Every value below utLAST needs an entry in m_UnitTypeToNameTable, or the lookup
             // throws.
             for (var utIndex = (int)UnitTypes.utLength; utIndex < (int)UnitTypes.utLAST; utIndex++)
             {
-                var sectionName = s_UnitTypeToNameTable[(UnitTypes)utIndex] + strSuffix;
+                var sectionName = m_UnitTypeToNameTable[(UnitTypes)utIndex] + strSuffix;
                 var nRead = reader.GetKeyValuePairListBySection(sectionName, ref sectionTable);
                 if (nRead == 0)
                     continue;
