@@ -50,9 +50,9 @@ namespace Bentley.Staad.Gui.Shared.Helpers
         /// </summary>
         private static bool HasUnicodeChars(string fileName)
         {
-            var count = Encoding.ASCII.GetByteCount(fileName);
-            var count2 = Encoding.UTF8.GetByteCount(fileName);
-            return count != count2;
+            var asciiByteCount = Encoding.ASCII.GetByteCount(fileName);
+            var utf8ByteCount = Encoding.UTF8.GetByteCount(fileName);
+            return asciiByteCount != utf8ByteCount;
         }
     }
 }
