@@ -53,7 +53,6 @@ namespace SteelDesignHost
             List<KeyValuePair<string, string>> input = ReadInput(args[0]);
             int code = ParseInt<MemberDesignEnums.DesignCodeTypes>(Value(input, "code", null));
             int method = ParseInt<MemberDesignEnums.DesignMethodsTypes>(Value(input, "method", "LRFD"));
-            int mode = ParseInt<MemberDesignEnums.DesignModeTypes>(Value(input, "mode", "CodeCheckMode"));
             int seismic = int.Parse(Value(input, "seismic", "0"), CultureInfo.InvariantCulture);
 
             try
