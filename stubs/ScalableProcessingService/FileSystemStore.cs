@@ -321,7 +321,7 @@ namespace ScalableProcessingService
 
         private (int, JToken) DeleteFolder(Guid id, bool forced)
         {
-            var folder = Folder(id);
+            Folder(id);
             if (!forced && Children(id, false).Any())
             {
                 throw new ServiceError(409, "FolderNotEmpty", $"Folder {id} is not empty.");
