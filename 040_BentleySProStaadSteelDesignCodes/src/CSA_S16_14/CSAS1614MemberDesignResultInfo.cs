@@ -316,13 +316,13 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			_criticalResults.Capacity = critical[index].Capacity;
 			_criticalResults.Ratio = critical[index].Ratio;
 			_criticalResults.Force = critical[index].Demand;
-			int num2 = -1;
-			int num3 = -1;
+			int criticalLoadCase = -1;
+			int criticalSection = -1;
 			// Splits the flat force index into the load case and section it belongs to. Both stay
 			// -1 if the call leaves them unchanged.
-			base.OwnerMember.GetSectionForceInfoFromIndex(index, ref num2, ref num3);
-			_criticalResults.CriticalLoadCase = num2;
-			_criticalResults.CriticalSection = num3;
+			base.OwnerMember.GetSectionForceInfoFromIndex(index, ref criticalLoadCase, ref criticalSection);
+			_criticalResults.CriticalLoadCase = criticalLoadCase;
+			_criticalResults.CriticalSection = criticalSection;
 			// The local s, t, r axes map to the host's x, y, z. For example, Vt goes to Fy and Mr
 			// goes to Mz.
 			_criticalResults.Fx = results.Forces[index].Ps;
@@ -444,60 +444,60 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (axialCompressionCapacities.CrFlexuralBucklingr == null)
 			{
 				return;
 			}
-			num = axialCompressionCapacities.CrFlexuralBucklingr.CriticalForce;
-			if (num <= -1)
+			criticalForce = axialCompressionCapacities.CrFlexuralBucklingr.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(axialCompressionCapacities.CrFlexuralBucklingr[num].Ratio))
+			if (!double.IsNaN(axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalCompressionResults.MajorCompressionLoadCase = criticalLoadCase;
 				_criticalCompressionResults.MajorCompressionSection = criticalSection;
-				_criticalCompressionResults.MajorCompressionRatio = axialCompressionCapacities.CrFlexuralBucklingr[num].Ratio;
-				_criticalCompressionResults.MajorCompressionForce = axialCompressionCapacities.CrFlexuralBucklingr[num].Demand;
-				_criticalCompressionResults.MajorCompressionCapacity = axialCompressionCapacities.CrFlexuralBucklingr[num].Capacity;
-				if (axialCompressionIntermediateResults.Ae[num] != null)
+				_criticalCompressionResults.MajorCompressionRatio = axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].Ratio;
+				_criticalCompressionResults.MajorCompressionForce = axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].Demand;
+				_criticalCompressionResults.MajorCompressionCapacity = axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].Capacity;
+				if (axialCompressionIntermediateResults.Ae[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorCompArea = axialCompressionIntermediateResults.Ae[num].Value;
+					_criticalCompressionResults.MajorCompArea = axialCompressionIntermediateResults.Ae[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Fer[num] != null)
+				if (axialCompressionIntermediateResults.Fer[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorElasticBuckStress = axialCompressionIntermediateResults.Fer[num].Value;
+					_criticalCompressionResults.MajorElasticBuckStress = axialCompressionIntermediateResults.Fer[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Kr[num] != null)
+				if (axialCompressionIntermediateResults.Kr[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorEffectiveLenFact = axialCompressionIntermediateResults.Kr[num].Value;
+					_criticalCompressionResults.MajorEffectiveLenFact = axialCompressionIntermediateResults.Kr[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.lambdaFlexuralBucklingr[num] != null)
+				if (axialCompressionIntermediateResults.lambdaFlexuralBucklingr[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorLambdaFlexBuckling = axialCompressionIntermediateResults.lambdaFlexuralBucklingr[num].Value;
+					_criticalCompressionResults.MajorLambdaFlexBuckling = axialCompressionIntermediateResults.lambdaFlexuralBucklingr[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Lr[num] != null)
+				if (axialCompressionIntermediateResults.Lr[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorUnbracedLen = axialCompressionIntermediateResults.Lr[num].Value;
+					_criticalCompressionResults.MajorUnbracedLen = axialCompressionIntermediateResults.Lr[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.SlendernessRatior[num] != null)
+				if (axialCompressionIntermediateResults.SlendernessRatior[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorCompSlendernessRatio = axialCompressionIntermediateResults.SlendernessRatior[num].Value;
+					_criticalCompressionResults.MajorCompSlendernessRatio = axialCompressionIntermediateResults.SlendernessRatior[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.nFlexuralBuckling[num] != null)
+				if (axialCompressionIntermediateResults.nFlexuralBuckling[criticalForce] != null)
 				{
-					_criticalCompressionResults.MajorFactFlex = axialCompressionIntermediateResults.nFlexuralBuckling[num].Value;
+					_criticalCompressionResults.MajorFactFlex = axialCompressionIntermediateResults.nFlexuralBuckling[criticalForce].Value;
 				}
 				// The stored compression class is 2 for a Class 4 section and 1 for every other
 				// class; for example, Class 3 is stored as 1.
 				Bentley.Structural.CSASteelDesign.SectionClassifier.IAxialCompressionClass[] sectionClassification = axialCompressionIntermediateResults.SectionClassification;
 				if (sectionClassification != null)
 				{
-					if (sectionClassification[num].SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class4)
+					if (sectionClassification[criticalForce].SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class4)
 					{
 						_criticalCompressionResults.iCompSectionClass = 2;
 					}
@@ -508,9 +508,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (axialCompressionCapacities.CrFlexuralBucklingr[num].References != null)
+				if (axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].References != null)
 				{
-					empty = axialCompressionCapacities.CrFlexuralBucklingr[num].References.HigherReferenceToText(converter);
+					empty = axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -532,58 +532,58 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (axialCompressionCapacities.CrFlexuralBucklingt == null)
 			{
 				return;
 			}
-			num = axialCompressionCapacities.CrFlexuralBucklingt.CriticalForce;
-			if (num <= -1)
+			criticalForce = axialCompressionCapacities.CrFlexuralBucklingt.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(axialCompressionCapacities.CrFlexuralBucklingt[num].Ratio))
+			if (!double.IsNaN(axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalCompressionResults.MinorCompressionLoadCase = criticalLoadCase;
 				_criticalCompressionResults.MinorCompressionSection = criticalSection;
-				_criticalCompressionResults.MinorCompressionRatio = axialCompressionCapacities.CrFlexuralBucklingt[num].Ratio;
-				_criticalCompressionResults.MinorCompressionForce = axialCompressionCapacities.CrFlexuralBucklingt[num].Demand;
-				_criticalCompressionResults.MinorCompressionCapacity = axialCompressionCapacities.CrFlexuralBucklingt[num].Capacity;
-				if (axialCompressionIntermediateResults.Ae[num] != null)
+				_criticalCompressionResults.MinorCompressionRatio = axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].Ratio;
+				_criticalCompressionResults.MinorCompressionForce = axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].Demand;
+				_criticalCompressionResults.MinorCompressionCapacity = axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].Capacity;
+				if (axialCompressionIntermediateResults.Ae[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorCompArea = axialCompressionIntermediateResults.Ae[num].Value;
+					_criticalCompressionResults.MinorCompArea = axialCompressionIntermediateResults.Ae[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Fet[num] != null)
+				if (axialCompressionIntermediateResults.Fet[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorElasticBuckStress = axialCompressionIntermediateResults.Fet[num].Value;
+					_criticalCompressionResults.MinorElasticBuckStress = axialCompressionIntermediateResults.Fet[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Kt[num] != null)
+				if (axialCompressionIntermediateResults.Kt[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorEffectiveLenFact = axialCompressionIntermediateResults.Kt[num].Value;
+					_criticalCompressionResults.MinorEffectiveLenFact = axialCompressionIntermediateResults.Kt[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.lambdaFlexuralBucklingt[num] != null)
+				if (axialCompressionIntermediateResults.lambdaFlexuralBucklingt[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorLambdaFlexBuckling = axialCompressionIntermediateResults.lambdaFlexuralBucklingt[num].Value;
+					_criticalCompressionResults.MinorLambdaFlexBuckling = axialCompressionIntermediateResults.lambdaFlexuralBucklingt[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Lt[num] != null)
+				if (axialCompressionIntermediateResults.Lt[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorUnbracedLen = axialCompressionIntermediateResults.Lt[num].Value;
+					_criticalCompressionResults.MinorUnbracedLen = axialCompressionIntermediateResults.Lt[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.SlendernessRatiot[num] != null)
+				if (axialCompressionIntermediateResults.SlendernessRatiot[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorCompSlendernessRatio = axialCompressionIntermediateResults.SlendernessRatiot[num].Value;
+					_criticalCompressionResults.MinorCompSlendernessRatio = axialCompressionIntermediateResults.SlendernessRatiot[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.nFlexuralBuckling[num] != null)
+				if (axialCompressionIntermediateResults.nFlexuralBuckling[criticalForce] != null)
 				{
-					_criticalCompressionResults.MinorFactFlex = axialCompressionIntermediateResults.nFlexuralBuckling[num].Value;
+					_criticalCompressionResults.MinorFactFlex = axialCompressionIntermediateResults.nFlexuralBuckling[criticalForce].Value;
 				}
 				Bentley.Structural.CSASteelDesign.SectionClassifier.IAxialCompressionClass[] sectionClassification = axialCompressionIntermediateResults.SectionClassification;
 				if (sectionClassification != null)
 				{
-					if (sectionClassification[num].SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class4)
+					if (sectionClassification[criticalForce].SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class4)
 					{
 						_criticalCompressionResults.iCompSectionClass = 2;
 					}
@@ -594,9 +594,9 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (axialCompressionCapacities.CrFlexuralBucklingt[num].References != null)
+				if (axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].References != null)
 				{
-					empty = axialCompressionCapacities.CrFlexuralBucklingt[num].References.HigherReferenceToText(converter);
+					empty = axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -618,51 +618,51 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (axialCompressionCapacities.CrFlexuralTorsionalBuckling == null)
 			{
 				return;
 			}
-			num = axialCompressionCapacities.CrFlexuralTorsionalBuckling.CriticalForce;
-			if (num <= -1)
+			criticalForce = axialCompressionCapacities.CrFlexuralTorsionalBuckling.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(axialCompressionCapacities.CrFlexuralTorsionalBuckling[num].Ratio))
+			if (!double.IsNaN(axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalCompressionResults.FTBCompCriticalLoadCase = criticalLoadCase;
 				_criticalCompressionResults.FTBCompCriticalSect = criticalSection;
-				_criticalCompressionResults.FTBCompCriticalRatio = axialCompressionCapacities.CrFlexuralTorsionalBuckling[num].Ratio;
-				_criticalCompressionResults.FTBCompForce = axialCompressionCapacities.CrFlexuralTorsionalBuckling[num].Demand;
-				_criticalCompressionResults.FTBCompCapacity = axialCompressionCapacities.CrFlexuralTorsionalBuckling[num].Capacity;
-				if (axialCompressionIntermediateResults.FeFlexuralTorsionalBuckling[num] != null)
+				_criticalCompressionResults.FTBCompCriticalRatio = axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].Ratio;
+				_criticalCompressionResults.FTBCompForce = axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].Demand;
+				_criticalCompressionResults.FTBCompCapacity = axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].Capacity;
+				if (axialCompressionIntermediateResults.FeFlexuralTorsionalBuckling[criticalForce] != null)
 				{
-					_criticalCompressionResults.dElasticBuckStressS = axialCompressionIntermediateResults.FeFlexuralTorsionalBuckling[num].Value;
+					_criticalCompressionResults.dElasticBuckStressS = axialCompressionIntermediateResults.FeFlexuralTorsionalBuckling[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Ls[num] != null)
+				if (axialCompressionIntermediateResults.Ls[criticalForce] != null)
 				{
-					_criticalCompressionResults.dUnbracedLenS = axialCompressionIntermediateResults.Ls[num].Value;
+					_criticalCompressionResults.dUnbracedLenS = axialCompressionIntermediateResults.Ls[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.Ks[num] != null)
+				if (axialCompressionIntermediateResults.Ks[criticalForce] != null)
 				{
-					_criticalCompressionResults.dEffectiveLenFactS = axialCompressionIntermediateResults.Ks[num].Value;
+					_criticalCompressionResults.dEffectiveLenFactS = axialCompressionIntermediateResults.Ks[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.lambdaFlexuralTorsionalBuckling[num] != null)
+				if (axialCompressionIntermediateResults.lambdaFlexuralTorsionalBuckling[criticalForce] != null)
 				{
-					_criticalCompressionResults.dLambdaFlexTorBuckling = axialCompressionIntermediateResults.lambdaFlexuralTorsionalBuckling[num].Value;
+					_criticalCompressionResults.dLambdaFlexTorBuckling = axialCompressionIntermediateResults.lambdaFlexuralTorsionalBuckling[criticalForce].Value;
 				}
-				if (axialCompressionIntermediateResults.nFlexuralTorsionalBuckling[num] != null)
+				if (axialCompressionIntermediateResults.nFlexuralTorsionalBuckling[criticalForce] != null)
 				{
-					_criticalCompressionResults.dnFactFlexTorBuckling = axialCompressionIntermediateResults.nFlexuralTorsionalBuckling[num].Value;
+					_criticalCompressionResults.dnFactFlexTorBuckling = axialCompressionIntermediateResults.nFlexuralTorsionalBuckling[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (axialCompressionCapacities.CrFlexuralTorsionalBuckling[num].References != null)
+				if (axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].References != null)
 				{
-					empty = axialCompressionCapacities.CrFlexuralTorsionalBuckling[num].References.HigherReferenceToText(converter);
+					empty = axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -684,51 +684,51 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (shearCapacities.Vrt == null)
 			{
 				return;
 			}
-			num = shearCapacities.Vrt.CriticalForce;
-			if (num <= -1)
+			criticalForce = shearCapacities.Vrt.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(shearCapacities.Vrt[num].Ratio))
+			if (!double.IsNaN(shearCapacities.Vrt[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalShearResults.ShearMajorCriticalLoadCase = criticalLoadCase;
 				_criticalShearResults.ShearMajorCriticalSect = criticalSection;
-				_criticalShearResults.ShearMajorCriticalRatio = shearCapacities.Vrt[num].Ratio;
-				_criticalShearResults.ShearMajorForce = shearCapacities.Vrt[num].Demand;
-				_criticalShearResults.ShearMajorCapacity = shearCapacities.Vrt[num].Capacity;
-				if (shearIntermediateResults.Fcret[num] != null)
+				_criticalShearResults.ShearMajorCriticalRatio = shearCapacities.Vrt[criticalForce].Ratio;
+				_criticalShearResults.ShearMajorForce = shearCapacities.Vrt[criticalForce].Demand;
+				_criticalShearResults.ShearMajorCapacity = shearCapacities.Vrt[criticalForce].Capacity;
+				if (shearIntermediateResults.Fcret[criticalForce] != null)
 				{
-					_criticalShearResults.FcreT = shearIntermediateResults.Fcret[num].Value;
+					_criticalShearResults.FcreT = shearIntermediateResults.Fcret[criticalForce].Value;
 				}
-				if (shearIntermediateResults.Fcrit[num] != null)
+				if (shearIntermediateResults.Fcrit[criticalForce] != null)
 				{
-					_criticalShearResults.FcriT = shearIntermediateResults.Fcrit[num].Value;
+					_criticalShearResults.FcriT = shearIntermediateResults.Fcrit[criticalForce].Value;
 				}
-				if (shearIntermediateResults.Fst[num] != null)
+				if (shearIntermediateResults.Fst[criticalForce] != null)
 				{
-					_criticalShearResults.FsT = shearIntermediateResults.Fst[num].Value;
+					_criticalShearResults.FsT = shearIntermediateResults.Fst[criticalForce].Value;
 				}
-				if (shearIntermediateResults.kat[num] != null)
+				if (shearIntermediateResults.kat[criticalForce] != null)
 				{
-					_criticalShearResults.KaT = shearIntermediateResults.kat[num].Value;
+					_criticalShearResults.KaT = shearIntermediateResults.kat[criticalForce].Value;
 				}
-				if (shearIntermediateResults.kvt[num] != null)
+				if (shearIntermediateResults.kvt[criticalForce] != null)
 				{
-					_criticalShearResults.KvT = shearIntermediateResults.kvt[num].Value;
+					_criticalShearResults.KvT = shearIntermediateResults.kvt[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (shearCapacities.Vrt[num].References != null)
+				if (shearCapacities.Vrt[criticalForce].References != null)
 				{
-					empty = shearCapacities.Vrt[num].References.HigherReferenceToText(converter);
+					empty = shearCapacities.Vrt[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -750,31 +750,31 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (shearCapacities.Vrr == null)
 			{
 				return;
 			}
-			num = shearCapacities.Vrr.CriticalForce;
-			if (num <= -1)
+			criticalForce = shearCapacities.Vrr.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(shearCapacities.Vrr[num].Ratio))
+			if (!double.IsNaN(shearCapacities.Vrr[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalShearResults.ShearMinorCriticalLoadCase = criticalLoadCase;
 				_criticalShearResults.ShearMinorCriticalSect = criticalSection;
-				_criticalShearResults.ShearMinorCriticalRatio = shearCapacities.Vrr[num].Ratio;
-				_criticalShearResults.ShearMinorForce = shearCapacities.Vrr[num].Demand;
-				_criticalShearResults.ShearMinorCapacity = shearCapacities.Vrr[num].Capacity;
+				_criticalShearResults.ShearMinorCriticalRatio = shearCapacities.Vrr[criticalForce].Ratio;
+				_criticalShearResults.ShearMinorForce = shearCapacities.Vrr[criticalForce].Demand;
+				_criticalShearResults.ShearMinorCapacity = shearCapacities.Vrr[criticalForce].Capacity;
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (shearCapacities.Vrr[num].References != null)
+				if (shearCapacities.Vrr[criticalForce].References != null)
 				{
-					empty = shearCapacities.Vrr[num].References.HigherReferenceToText(converter);
+					empty = shearCapacities.Vrr[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -796,47 +796,47 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (bendingCapacities.MrLaterallySupportedr == null)
 			{
 				return;
 			}
-			num = bendingCapacities.MrLaterallySupportedr.CriticalForce;
-			if (num <= -1)
+			criticalForce = bendingCapacities.MrLaterallySupportedr.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(bendingCapacities.MrLaterallySupportedr[num].Ratio))
+			if (!double.IsNaN(bendingCapacities.MrLaterallySupportedr[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalFlexureResults.BendMajorLatSuppCriticalLoadCase = criticalLoadCase;
 				_criticalFlexureResults.BendMajorLatSuppCriticalSect = criticalSection;
-				_criticalFlexureResults.BendMajorLatSuppCapacity = bendingCapacities.MrLaterallySupportedr[num].Capacity;
-				_criticalFlexureResults.BendMajorLatSuppForce = bendingCapacities.MrLaterallySupportedr[num].Demand;
-				_criticalFlexureResults.BendMajorLatSuppCriticalRatio = bendingCapacities.MrLaterallySupportedr[num].Ratio;
-				if (bendingIntermediateResults.Mpr[num] != null)
+				_criticalFlexureResults.BendMajorLatSuppCapacity = bendingCapacities.MrLaterallySupportedr[criticalForce].Capacity;
+				_criticalFlexureResults.BendMajorLatSuppForce = bendingCapacities.MrLaterallySupportedr[criticalForce].Demand;
+				_criticalFlexureResults.BendMajorLatSuppCriticalRatio = bendingCapacities.MrLaterallySupportedr[criticalForce].Ratio;
+				if (bendingIntermediateResults.Mpr[criticalForce] != null)
 				{
-					_criticalFlexureResults.PlasticMomentResistanceR = bendingIntermediateResults.Mpr[num].Value;
+					_criticalFlexureResults.PlasticMomentResistanceR = bendingIntermediateResults.Mpr[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Myer[num] != null)
+				if (bendingIntermediateResults.Myer[criticalForce] != null)
 				{
-					_criticalFlexureResults.YieldMomentResistanceR = bendingIntermediateResults.Myer[num].Value;
+					_criticalFlexureResults.YieldMomentResistanceR = bendingIntermediateResults.Myer[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Ser[num] != null)
+				if (bendingIntermediateResults.Ser[criticalForce] != null)
 				{
-					_criticalFlexureResults.EffectiveSectionModR = bendingIntermediateResults.Ser[num].Value;
+					_criticalFlexureResults.EffectiveSectionModR = bendingIntermediateResults.Ser[criticalForce].Value;
 				}
-				GetFlexureClass(bendingIntermediateResults, num);
+				GetFlexureClass(bendingIntermediateResults, criticalForce);
 			}
 			// In the bending checks the clause text is stored even when the ratio is NaN. Only a
 			// null list or a CriticalForce of -1 or below skips it.
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
 			string empty;
-			if (bendingCapacities.MrLaterallySupportedr[num].References != null)
+			if (bendingCapacities.MrLaterallySupportedr[criticalForce].References != null)
 			{
-				empty = bendingCapacities.MrLaterallySupportedr[num].References.HigherReferenceToText(converter);
+				empty = bendingCapacities.MrLaterallySupportedr[criticalForce].References.HigherReferenceToText(converter);
 			}
 			else
 			{
@@ -857,69 +857,69 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (bendingCapacities.MrLaterallyUnsupported == null)
 			{
 				return;
 			}
-			num = bendingCapacities.MrLaterallyUnsupported.CriticalForce;
-			if (num <= -1)
+			criticalForce = bendingCapacities.MrLaterallyUnsupported.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(bendingCapacities.MrLaterallyUnsupported[num].Ratio))
+			if (!double.IsNaN(bendingCapacities.MrLaterallyUnsupported[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalFlexureResults.BendMajorLatUnsuppCriticalLoadCase = criticalLoadCase;
 				_criticalFlexureResults.BendMajorLatUnsuppCriticalSect = criticalSection;
-				_criticalFlexureResults.BendMajorLatUnsuppCapacity = bendingCapacities.MrLaterallyUnsupported[num].Capacity;
-				_criticalFlexureResults.BendMajorLatUnsuppForce = bendingCapacities.MrLaterallyUnsupported[num].Demand;
-				_criticalFlexureResults.BendMajorLatUnsuppCriticalRatio = bendingCapacities.MrLaterallyUnsupported[num].Ratio;
-				if (bendingIntermediateResults.omega2[num] != null)
+				_criticalFlexureResults.BendMajorLatUnsuppCapacity = bendingCapacities.MrLaterallyUnsupported[criticalForce].Capacity;
+				_criticalFlexureResults.BendMajorLatUnsuppForce = bendingCapacities.MrLaterallyUnsupported[criticalForce].Demand;
+				_criticalFlexureResults.BendMajorLatUnsuppCriticalRatio = bendingCapacities.MrLaterallyUnsupported[criticalForce].Ratio;
+				if (bendingIntermediateResults.omega2[criticalForce] != null)
 				{
-					_criticalFlexureResults.Omega2 = bendingIntermediateResults.omega2[num].Value;
+					_criticalFlexureResults.Omega2 = bendingIntermediateResults.omega2[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.omega3[num] != null)
+				if (bendingIntermediateResults.omega3[criticalForce] != null)
 				{
-					_criticalFlexureResults.Omega3 = bendingIntermediateResults.omega3[num].Value;
+					_criticalFlexureResults.Omega3 = bendingIntermediateResults.omega3[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Mu[num] != null)
+				if (bendingIntermediateResults.Mu[criticalForce] != null)
 				{
-					_criticalFlexureResults.Mu = bendingIntermediateResults.Mu[num].Value;
+					_criticalFlexureResults.Mu = bendingIntermediateResults.Mu[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.rt[num] != null)
+				if (bendingIntermediateResults.rt[criticalForce] != null)
 				{
-					_criticalFlexureResults.rt = bendingIntermediateResults.rt[num].Value;
+					_criticalFlexureResults.rt = bendingIntermediateResults.rt[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Lu[num] != null)
+				if (bendingIntermediateResults.Lu[criticalForce] != null)
 				{
-					_criticalFlexureResults.Lu = bendingIntermediateResults.Lu[num].Value;
+					_criticalFlexureResults.Lu = bendingIntermediateResults.Lu[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Lyr[num] != null)
+				if (bendingIntermediateResults.Lyr[criticalForce] != null)
 				{
-					_criticalFlexureResults.Lyr = bendingIntermediateResults.Lyr[num].Value;
+					_criticalFlexureResults.Lyr = bendingIntermediateResults.Lyr[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Myr[num] != null)
+				if (bendingIntermediateResults.Myr[criticalForce] != null)
 				{
-					_criticalFlexureResults.Myr = bendingIntermediateResults.Myr[num].Value;
+					_criticalFlexureResults.Myr = bendingIntermediateResults.Myr[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Itc[num] != null)
+				if (bendingIntermediateResults.Itc[criticalForce] != null)
 				{
-					_criticalFlexureResults.ICompFlange = bendingIntermediateResults.Itc[num].Value;
+					_criticalFlexureResults.ICompFlange = bendingIntermediateResults.Itc[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.betax[num] != null)
+				if (bendingIntermediateResults.betax[criticalForce] != null)
 				{
-					_criticalFlexureResults.Betax = bendingIntermediateResults.betax[num].Value;
+					_criticalFlexureResults.Betax = bendingIntermediateResults.betax[criticalForce].Value;
 				}
-				GetFlexureClass(bendingIntermediateResults, num);
+				GetFlexureClass(bendingIntermediateResults, criticalForce);
 			}
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
 			string empty;
-			if (bendingCapacities.MrLaterallyUnsupported[num].References != null)
+			if (bendingCapacities.MrLaterallyUnsupported[criticalForce].References != null)
 			{
-				empty = bendingCapacities.MrLaterallyUnsupported[num].References.HigherReferenceToText(converter);
+				empty = bendingCapacities.MrLaterallyUnsupported[criticalForce].References.HigherReferenceToText(converter);
 			}
 			else
 			{
@@ -940,45 +940,45 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (bendingCapacities.MrLaterallySupportedt == null)
 			{
 				return;
 			}
-			num = bendingCapacities.MrLaterallySupportedt.CriticalForce;
-			if (num <= -1)
+			criticalForce = bendingCapacities.MrLaterallySupportedt.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(bendingCapacities.MrLaterallySupportedt[num].Ratio))
+			if (!double.IsNaN(bendingCapacities.MrLaterallySupportedt[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalFlexureResults.BendMinorLatSuppCriticalLoadCase = criticalLoadCase;
 				_criticalFlexureResults.BendMinorLatSuppCriticalSect = criticalSection;
-				_criticalFlexureResults.BendMinorLatSuppCapacity = bendingCapacities.MrLaterallySupportedt[num].Capacity;
-				_criticalFlexureResults.BendMinorLatSuppForce = bendingCapacities.MrLaterallySupportedt[num].Demand;
-				_criticalFlexureResults.BendMinorLatSuppCriticalRatio = bendingCapacities.MrLaterallySupportedt[num].Ratio;
-				if (bendingIntermediateResults.Mpt[num] != null)
+				_criticalFlexureResults.BendMinorLatSuppCapacity = bendingCapacities.MrLaterallySupportedt[criticalForce].Capacity;
+				_criticalFlexureResults.BendMinorLatSuppForce = bendingCapacities.MrLaterallySupportedt[criticalForce].Demand;
+				_criticalFlexureResults.BendMinorLatSuppCriticalRatio = bendingCapacities.MrLaterallySupportedt[criticalForce].Ratio;
+				if (bendingIntermediateResults.Mpt[criticalForce] != null)
 				{
-					_criticalFlexureResults.PlasticMomentResistanceT = bendingIntermediateResults.Mpt[num].Value;
+					_criticalFlexureResults.PlasticMomentResistanceT = bendingIntermediateResults.Mpt[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Myet[num] != null)
+				if (bendingIntermediateResults.Myet[criticalForce] != null)
 				{
-					_criticalFlexureResults.YieldMomentResistanceT = bendingIntermediateResults.Myet[num].Value;
+					_criticalFlexureResults.YieldMomentResistanceT = bendingIntermediateResults.Myet[criticalForce].Value;
 				}
-				if (bendingIntermediateResults.Set[num] != null)
+				if (bendingIntermediateResults.Set[criticalForce] != null)
 				{
-					_criticalFlexureResults.EffectiveSectionModT = bendingIntermediateResults.Set[num].Value;
+					_criticalFlexureResults.EffectiveSectionModT = bendingIntermediateResults.Set[criticalForce].Value;
 				}
-				GetFlexureClass(bendingIntermediateResults, num);
+				GetFlexureClass(bendingIntermediateResults, criticalForce);
 			}
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
 			string empty;
-			if (bendingCapacities.MrLaterallySupportedt[num].References != null)
+			if (bendingCapacities.MrLaterallySupportedt[criticalForce].References != null)
 			{
-				empty = bendingCapacities.MrLaterallySupportedt[num].References.HigherReferenceToText(converter);
+				empty = bendingCapacities.MrLaterallySupportedt[criticalForce].References.HigherReferenceToText(converter);
 			}
 			else
 			{
@@ -998,92 +998,92 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.AxialCompressionAndBendingCrossSectional == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexCompCrosSecInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexCompCrosSecInterCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexCompCrosSecInterCriticalRatio = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[num].Ratio;
+				_criticalInteractionResults.FlexCompCrosSecInterCriticalRatio = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].Ratio;
 				// -1 marks beta as unavailable when BetaCrossSection has no entry. The other
 				// intermediates are not reset and keep older values instead.
 				_criticalInteractionResults.BetaCS = -1.0;
-				if (combinedForcesIntermediateResults.BetaCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.BetaCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.BetaCS = combinedForcesIntermediateResults.BetaCrossSection[num].Value;
+					_criticalInteractionResults.BetaCS = combinedForcesIntermediateResults.BetaCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Cf[num] != null)
+				if (combinedForcesIntermediateResults.Cf[criticalForce] != null)
 				{
-					_criticalInteractionResults.CfCS = combinedForcesIntermediateResults.Cf[num].Value;
+					_criticalInteractionResults.CfCS = combinedForcesIntermediateResults.Cf[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Mfr[num] != null)
+				if (combinedForcesIntermediateResults.Mfr[criticalForce] != null)
 				{
-					_criticalInteractionResults.MfRCS = combinedForcesIntermediateResults.Mfr[num].Value;
+					_criticalInteractionResults.MfRCS = combinedForcesIntermediateResults.Mfr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Mft[num] != null)
+				if (combinedForcesIntermediateResults.Mft[criticalForce] != null)
 				{
-					_criticalInteractionResults.MfTCS = combinedForcesIntermediateResults.Mft[num].Value;
+					_criticalInteractionResults.MfTCS = combinedForcesIntermediateResults.Mft[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.CrCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.CrCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.CrCS = combinedForcesIntermediateResults.CrCrossSection[num].Value;
+					_criticalInteractionResults.CrCS = combinedForcesIntermediateResults.CrCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrrCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrrCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrRCS = combinedForcesIntermediateResults.MrrCrossSection[num].Value;
+					_criticalInteractionResults.MrRCS = combinedForcesIntermediateResults.MrrCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrtCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrtCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrTCS = combinedForcesIntermediateResults.MrtCrossSection[num].Value;
+					_criticalInteractionResults.MrTCS = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.U1rCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.U1rCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.U1RCS = combinedForcesIntermediateResults.U1rCrossSection[num].Value;
+					_criticalInteractionResults.U1RCS = combinedForcesIntermediateResults.U1rCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.U1tCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.U1tCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.U1TCS = combinedForcesIntermediateResults.U1tCrossSection[num].Value;
+					_criticalInteractionResults.U1TCS = combinedForcesIntermediateResults.U1tCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Omega1r[num] != null)
+				if (combinedForcesIntermediateResults.Omega1r[criticalForce] != null)
 				{
-					_criticalInteractionResults.Omega1RCS = combinedForcesIntermediateResults.Omega1r[num].Value;
+					_criticalInteractionResults.Omega1RCS = combinedForcesIntermediateResults.Omega1r[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Omega1t[num] != null)
+				if (combinedForcesIntermediateResults.Omega1t[criticalForce] != null)
 				{
-					_criticalInteractionResults.Omega1TCS = combinedForcesIntermediateResults.Omega1t[num].Value;
+					_criticalInteractionResults.Omega1TCS = combinedForcesIntermediateResults.Omega1t[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Cer[num] != null)
+				if (combinedForcesIntermediateResults.Cer[criticalForce] != null)
 				{
-					_criticalInteractionResults.CeRCS = combinedForcesIntermediateResults.Cer[num].Value;
+					_criticalInteractionResults.CeRCS = combinedForcesIntermediateResults.Cer[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Cet[num] != null)
+				if (combinedForcesIntermediateResults.Cet[criticalForce] != null)
 				{
-					_criticalInteractionResults.CeTCS = combinedForcesIntermediateResults.Cet[num].Value;
+					_criticalInteractionResults.CeTCS = combinedForcesIntermediateResults.Cet[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.kr[num] != null)
+				if (combinedForcesIntermediateResults.kr[criticalForce] != null)
 				{
-					_criticalInteractionResults.KRCS = combinedForcesIntermediateResults.kr[num].Value;
+					_criticalInteractionResults.KRCS = combinedForcesIntermediateResults.kr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.kt[num] != null)
+				if (combinedForcesIntermediateResults.kt[criticalForce] != null)
 				{
-					_criticalInteractionResults.KTCS = combinedForcesIntermediateResults.kt[num].Value;
+					_criticalInteractionResults.KTCS = combinedForcesIntermediateResults.kt[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[num].References != null)
+				if (combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1101,79 +1101,79 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.AxialCompressionAndBendingMember == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.AxialCompressionAndBendingMember.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.AxialCompressionAndBendingMember.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.AxialCompressionAndBendingMember[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexCompMembInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexCompMembInterCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexCompMembInterCriticalRatio = combinedForcesCapacities.AxialCompressionAndBendingMember[num].Ratio;
+				_criticalInteractionResults.FlexCompMembInterCriticalRatio = combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].Ratio;
 				// Same -1 marker for the member check's beta when Beta has no entry.
 				_criticalInteractionResults.BetaMemb = -1.0;
-				if (combinedForcesIntermediateResults.Beta[num] != null)
+				if (combinedForcesIntermediateResults.Beta[criticalForce] != null)
 				{
-					_criticalInteractionResults.BetaMemb = combinedForcesIntermediateResults.Beta[num].Value;
+					_criticalInteractionResults.BetaMemb = combinedForcesIntermediateResults.Beta[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.U1rMember[num] != null)
+				if (combinedForcesIntermediateResults.U1rMember[criticalForce] != null)
 				{
-					_criticalInteractionResults.U1RMemb = combinedForcesIntermediateResults.U1rMember[num].Value;
+					_criticalInteractionResults.U1RMemb = combinedForcesIntermediateResults.U1rMember[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.U1tMember[num] != null)
+				if (combinedForcesIntermediateResults.U1tMember[criticalForce] != null)
 				{
-					_criticalInteractionResults.U1TMemb = combinedForcesIntermediateResults.U1tMember[num].Value;
+					_criticalInteractionResults.U1TMemb = combinedForcesIntermediateResults.U1tMember[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.CrMember[num] != null)
+				if (combinedForcesIntermediateResults.CrMember[criticalForce] != null)
 				{
-					_criticalInteractionResults.CrMemb = combinedForcesIntermediateResults.CrMember[num].Value;
+					_criticalInteractionResults.CrMemb = combinedForcesIntermediateResults.CrMember[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Omega1r[num] != null)
+				if (combinedForcesIntermediateResults.Omega1r[criticalForce] != null)
 				{
-					_criticalInteractionResults.Omega1RMemb = combinedForcesIntermediateResults.Omega1r[num].Value;
+					_criticalInteractionResults.Omega1RMemb = combinedForcesIntermediateResults.Omega1r[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Omega1t[num] != null)
+				if (combinedForcesIntermediateResults.Omega1t[criticalForce] != null)
 				{
-					_criticalInteractionResults.Omega1TMemb = combinedForcesIntermediateResults.Omega1t[num].Value;
+					_criticalInteractionResults.Omega1TMemb = combinedForcesIntermediateResults.Omega1t[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Cer[num] != null)
+				if (combinedForcesIntermediateResults.Cer[criticalForce] != null)
 				{
-					_criticalInteractionResults.CeRMemb = combinedForcesIntermediateResults.Cer[num].Value;
+					_criticalInteractionResults.CeRMemb = combinedForcesIntermediateResults.Cer[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Cet[num] != null)
+				if (combinedForcesIntermediateResults.Cet[criticalForce] != null)
 				{
-					_criticalInteractionResults.CeTMemb = combinedForcesIntermediateResults.Cet[num].Value;
+					_criticalInteractionResults.CeTMemb = combinedForcesIntermediateResults.Cet[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.kr[num] != null)
+				if (combinedForcesIntermediateResults.kr[criticalForce] != null)
 				{
-					_criticalInteractionResults.KRMemb = combinedForcesIntermediateResults.kr[num].Value;
+					_criticalInteractionResults.KRMemb = combinedForcesIntermediateResults.kr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.kt[num] != null)
+				if (combinedForcesIntermediateResults.kt[criticalForce] != null)
 				{
-					_criticalInteractionResults.KTMemb = combinedForcesIntermediateResults.kt[num].Value;
+					_criticalInteractionResults.KTMemb = combinedForcesIntermediateResults.kt[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrrCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrrCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrRMemb = combinedForcesIntermediateResults.MrrCrossSection[num].Value;
+					_criticalInteractionResults.MrRMemb = combinedForcesIntermediateResults.MrrCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrtCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrtCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrTMemb = combinedForcesIntermediateResults.MrtCrossSection[num].Value;
+					_criticalInteractionResults.MrTMemb = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.AxialCompressionAndBendingMember[num].References != null)
+				if (combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialCompressionAndBendingMember[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1195,55 +1195,55 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.AxialCompressionAndBendingLTB == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.AxialCompressionAndBendingLTB.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.AxialCompressionAndBendingLTB.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.AxialCompressionAndBendingLTB[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexCompLTBInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexCompLTBInterCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexCompLTBInterCriticalRatio = combinedForcesCapacities.AxialCompressionAndBendingLTB[num].Ratio;
+				_criticalInteractionResults.FlexCompLTBInterCriticalRatio = combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].Ratio;
 				// Same -1 marker for the LTB check's beta.
 				_criticalInteractionResults.BetaLTB = -1.0;
-				if (combinedForcesIntermediateResults.Beta[num] != null)
+				if (combinedForcesIntermediateResults.Beta[criticalForce] != null)
 				{
-					_criticalInteractionResults.BetaLTB = combinedForcesIntermediateResults.Beta[num].Value;
+					_criticalInteractionResults.BetaLTB = combinedForcesIntermediateResults.Beta[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.U1rLTB[num] != null)
+				if (combinedForcesIntermediateResults.U1rLTB[criticalForce] != null)
 				{
-					_criticalInteractionResults.U1RLTB = combinedForcesIntermediateResults.U1rLTB[num].Value;
+					_criticalInteractionResults.U1RLTB = combinedForcesIntermediateResults.U1rLTB[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.U1tLTB[num] != null)
+				if (combinedForcesIntermediateResults.U1tLTB[criticalForce] != null)
 				{
-					_criticalInteractionResults.U1TLTB = combinedForcesIntermediateResults.U1tLTB[num].Value;
+					_criticalInteractionResults.U1TLTB = combinedForcesIntermediateResults.U1tLTB[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.CrLTB[num] != null)
+				if (combinedForcesIntermediateResults.CrLTB[criticalForce] != null)
 				{
-					_criticalInteractionResults.CrLTB = combinedForcesIntermediateResults.CrLTB[num].Value;
+					_criticalInteractionResults.CrLTB = combinedForcesIntermediateResults.CrLTB[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrrLTB[num] != null)
+				if (combinedForcesIntermediateResults.MrrLTB[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrRLTB = combinedForcesIntermediateResults.MrrLTB[num].Value;
+					_criticalInteractionResults.MrRLTB = combinedForcesIntermediateResults.MrrLTB[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrtCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrtCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrTLTB = combinedForcesIntermediateResults.MrtCrossSection[num].Value;
+					_criticalInteractionResults.MrTLTB = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.AxialCompressionAndBendingLTB[num].References != null)
+				if (combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialCompressionAndBendingLTB[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1265,53 +1265,53 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.AxialTensionAndBendingCrossSection == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.AxialTensionAndBendingCrossSection.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.AxialTensionAndBendingCrossSection.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.AxialTensionAndBendingCrossSection[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexTenRCrosSecInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexTenRCrosSecInterCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexTenRCrosSecInterCriticalRatio = combinedForcesCapacities.AxialTensionAndBendingCrossSection[num].Ratio;
-				if (combinedForcesIntermediateResults.Tf[num] != null)
+				_criticalInteractionResults.FlexTenRCrosSecInterCriticalRatio = combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].Ratio;
+				if (combinedForcesIntermediateResults.Tf[criticalForce] != null)
 				{
-					_criticalInteractionResults.Tf = combinedForcesIntermediateResults.Tf[num].Value;
+					_criticalInteractionResults.Tf = combinedForcesIntermediateResults.Tf[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Tr[num] != null)
+				if (combinedForcesIntermediateResults.Tr[criticalForce] != null)
 				{
-					_criticalInteractionResults.Tr = combinedForcesIntermediateResults.Tr[num].Value;
+					_criticalInteractionResults.Tr = combinedForcesIntermediateResults.Tr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Mfr[num] != null)
+				if (combinedForcesIntermediateResults.Mfr[criticalForce] != null)
 				{
-					_criticalInteractionResults.Mfz = combinedForcesIntermediateResults.Mfr[num].Value;
+					_criticalInteractionResults.Mfz = combinedForcesIntermediateResults.Mfr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrrCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrrCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.Mrz = combinedForcesIntermediateResults.MrrCrossSection[num].Value;
+					_criticalInteractionResults.Mrz = combinedForcesIntermediateResults.MrrCrossSection[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Mft[num] != null)
+				if (combinedForcesIntermediateResults.Mft[criticalForce] != null)
 				{
-					_criticalInteractionResults.Mfy = combinedForcesIntermediateResults.Mft[num].Value;
+					_criticalInteractionResults.Mfy = combinedForcesIntermediateResults.Mft[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrtCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrtCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.Mry = combinedForcesIntermediateResults.MrtCrossSection[num].Value;
+					_criticalInteractionResults.Mry = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.AxialTensionAndBendingCrossSection[num].References != null)
+				if (combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialTensionAndBendingCrossSection[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1333,29 +1333,29 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.AxialTensionAndBendingMember == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.AxialTensionAndBendingMember.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.AxialTensionAndBendingMember.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.AxialTensionAndBendingMember[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexTenMembInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexTenMembInterCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexTenMembInterCriticalRatio = combinedForcesCapacities.AxialTensionAndBendingMember[num].Ratio;
+				_criticalInteractionResults.FlexTenMembInterCriticalRatio = combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].Ratio;
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.AxialTensionAndBendingMember[num].References != null)
+				if (combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialTensionAndBendingMember[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1377,45 +1377,45 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.ShearAndBending == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.ShearAndBending.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.ShearAndBending.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.ShearAndBending[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.ShearAndBending[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexShearInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexShearInterCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexShearInterCriticalRatio = combinedForcesCapacities.ShearAndBending[num].Ratio;
-				if (combinedForcesIntermediateResults.Mfr[num] != null)
+				_criticalInteractionResults.FlexShearInterCriticalRatio = combinedForcesCapacities.ShearAndBending[criticalForce].Ratio;
+				if (combinedForcesIntermediateResults.Mfr[criticalForce] != null)
 				{
-					_criticalInteractionResults.MfRFlexTen = combinedForcesIntermediateResults.Mfr[num].Value;
+					_criticalInteractionResults.MfRFlexTen = combinedForcesIntermediateResults.Mfr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrrBiaxial[num] != null)
+				if (combinedForcesIntermediateResults.MrrBiaxial[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrRFlexTen = combinedForcesIntermediateResults.MrrBiaxial[num].Value;
+					_criticalInteractionResults.MrRFlexTen = combinedForcesIntermediateResults.MrrBiaxial[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Vft[num] != null)
+				if (combinedForcesIntermediateResults.Vft[criticalForce] != null)
 				{
-					_criticalInteractionResults.VfTFlexTen = combinedForcesIntermediateResults.Vft[num].Value;
+					_criticalInteractionResults.VfTFlexTen = combinedForcesIntermediateResults.Vft[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Vrt[num] != null)
+				if (combinedForcesIntermediateResults.Vrt[criticalForce] != null)
 				{
-					_criticalInteractionResults.VrTFlexTen = combinedForcesIntermediateResults.Vrt[num].Value;
+					_criticalInteractionResults.VrTFlexTen = combinedForcesIntermediateResults.Vrt[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.ShearAndBending[num].References != null)
+				if (combinedForcesCapacities.ShearAndBending[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.ShearAndBending[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.ShearAndBending[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1437,45 +1437,45 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.BiaxialBending == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.BiaxialBending.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.BiaxialBending.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.BiaxialBending[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.BiaxialBending[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.BiaxialFlexInterCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.BiaxialFlexInterCriticalSect = criticalSection;
-				_criticalInteractionResults.BiaxialFlexInterCriticalRatio = combinedForcesCapacities.BiaxialBending[num].Ratio;
-				if (combinedForcesIntermediateResults.Mfr[num] != null)
+				_criticalInteractionResults.BiaxialFlexInterCriticalRatio = combinedForcesCapacities.BiaxialBending[criticalForce].Ratio;
+				if (combinedForcesIntermediateResults.Mfr[criticalForce] != null)
 				{
-					_criticalInteractionResults.MfRBiaxial = combinedForcesIntermediateResults.Mfr[num].Value;
+					_criticalInteractionResults.MfRBiaxial = combinedForcesIntermediateResults.Mfr[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrrBiaxial[num] != null)
+				if (combinedForcesIntermediateResults.MrrBiaxial[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrRBiaxial = combinedForcesIntermediateResults.MrrBiaxial[num].Value;
+					_criticalInteractionResults.MrRBiaxial = combinedForcesIntermediateResults.MrrBiaxial[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.Mft[num] != null)
+				if (combinedForcesIntermediateResults.Mft[criticalForce] != null)
 				{
-					_criticalInteractionResults.MfTBiaxial = combinedForcesIntermediateResults.Mft[num].Value;
+					_criticalInteractionResults.MfTBiaxial = combinedForcesIntermediateResults.Mft[criticalForce].Value;
 				}
-				if (combinedForcesIntermediateResults.MrtCrossSection[num] != null)
+				if (combinedForcesIntermediateResults.MrtCrossSection[criticalForce] != null)
 				{
-					_criticalInteractionResults.MrTBiaxial = combinedForcesIntermediateResults.MrtCrossSection[num].Value;
+					_criticalInteractionResults.MrTBiaxial = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.BiaxialBending[num].References != null)
+				if (combinedForcesCapacities.BiaxialBending[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.BiaxialBending[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.BiaxialBending[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
@@ -1497,31 +1497,31 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int num = -1;
+			int criticalForce = -1;
 			if (combinedForcesCapacities.BendingAndTorsionNormalStressStrength == null)
 			{
 				return;
 			}
-			num = combinedForcesCapacities.BendingAndTorsionNormalStressStrength.CriticalForce;
-			if (num <= -1)
+			criticalForce = combinedForcesCapacities.BendingAndTorsionNormalStressStrength.CriticalForce;
+			if (criticalForce <= -1)
 			{
 				return;
 			}
 			int criticalLoadCase = -1;
 			int criticalSection = -1;
-			if (!double.IsNaN(combinedForcesCapacities.BendingAndTorsionNormalStressStrength[num].Ratio))
+			if (!double.IsNaN(combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(num, ref criticalLoadCase, ref criticalSection);
+				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce, ref criticalLoadCase, ref criticalSection);
 				_criticalInteractionResults.FlexTorCriticalLoadCase = criticalLoadCase;
 				_criticalInteractionResults.FlexTorCriticalSect = criticalSection;
-				_criticalInteractionResults.FlexTorCriticalRatio = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[num].Ratio;
-				_criticalInteractionResults.FlexTorForce = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[num].Demand;
-				_criticalInteractionResults.FlexTorCapacity = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[num].Capacity;
+				_criticalInteractionResults.FlexTorCriticalRatio = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].Ratio;
+				_criticalInteractionResults.FlexTorForce = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].Demand;
+				_criticalInteractionResults.FlexTorCapacity = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].Capacity;
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
 				string empty;
-				if (combinedForcesCapacities.BendingAndTorsionNormalStressStrength[num].References != null)
+				if (combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[num].References.HigherReferenceToText(converter);
+					empty = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
