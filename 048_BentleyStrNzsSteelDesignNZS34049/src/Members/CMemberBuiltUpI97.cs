@@ -194,9 +194,9 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         /// </summary>
         public override double? AlphaVUnstiffenedWebx(double FlangeFy)
         {
-            double num = mDesignCode.AlphaVUnstiffenedWeb(FlangeFy, mSection.bfTop, mSection.tfTop);
-            double num2 = mDesignCode.AlphaVUnstiffenedWeb(FlangeFy, mSection.bfBot, mSection.tfBot);
-            return Math.Min(num, num2);
+            double topFlangeAlphaV = mDesignCode.AlphaVUnstiffenedWeb(FlangeFy, mSection.bfTop, mSection.tfTop);
+            double bottomFlangeAlphaV = mDesignCode.AlphaVUnstiffenedWeb(FlangeFy, mSection.bfBot, mSection.tfBot);
+            return Math.Min(topFlangeAlphaV, bottomFlangeAlphaV);
         }
 
         public override double? AlphaD(double WebFy)
@@ -225,9 +225,9 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         /// </summary>
         public override double? LambdaWpx(double FlangeFy)
         {
-            double num = mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfBot - mSection.tw) / 2.0, mSection.tfBot);
-            double num2 = mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfTop - mSection.tw) / 2.0, mSection.tfTop);
-            return Math.Max(num, num2);
+            double bottomFlangeSlenderness = mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfBot - mSection.tw) / 2.0, mSection.tfBot);
+            double topFlangeSlenderness = mDesignCode.PanelSlenderness(FlangeFy, (mSection.bfTop - mSection.tw) / 2.0, mSection.tfTop);
+            return Math.Max(bottomFlangeSlenderness, topFlangeSlenderness);
         }
 
         /// <summary>
@@ -280,30 +280,30 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Members
         public override bool IsAlternativeMethodApplicable(ESlendernessClassification sectionClass, ESlendernessClassification sectionClassTable_8_1,
             bool IsAxialTension, double kf, double N, double phiNs)
         {
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool IsConditionASatisfied = false;
+            bool IsConditionBSatisfied = false;
+            bool IsConditionCSatisfied = false;
             if (GetSectionSymmetry() == ESectionSymmetry.DoublySymmetric)
             {
-                flag = true;
+                IsConditionASatisfied = true;
             }
             if (sectionClass == ESlendernessClassification.Compact || sectionClassTable_8_1 != ESlendernessClassification.Slender)
             {
-                flag2 = true;
+                IsConditionBSatisfied = true;
             }
             if (IsAxialTension)
             {
-                flag3 = true;
+                IsConditionCSatisfied = true;
             }
             if (Math.Abs(kf - 1.0) < 0.001)
             {
-                flag3 = true;
+                IsConditionCSatisfied = true;
             }
             if (mDesignCode.IsCheck_8_1_5_c_iii_Pass(N, phiNs, ClearDepthOfWeb(), WebThickness(), GetWebFy().Value))
             {
-                flag3 = true;
+                IsConditionCSatisfied = true;
             }
-            return flag & flag2 & flag3;
+            return IsConditionASatisfied & IsConditionBSatisfied & IsConditionCSatisfied;
         }
 
         public override double? PhiMryAlternativeMethod(double Msy, double N, double PhiNs)
