@@ -123,9 +123,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
         private bool GetSectionObjectFromTable(string sectionName, ref ISection sectionObj)
         {
             object collectedObj = null;
-            // The cast throws if SectionInfoTable is not a string-keyed object dictionary; a
-            // missing key returns false and leaves sectionObj untouched.
-            if (((Dictionary<string, object>)SectionInfoTable).TryGetValue(sectionName, out collectedObj))
+            // A missing key returns false and leaves sectionObj untouched.
+            if (SectionInfoTable.TryGetValue(sectionName, out collectedObj))
             {
                 sectionObj = collectedObj as ISection;
 
@@ -166,9 +165,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_09
         private bool GetMaterialObjectFromTable(string materialName, ref CMaterial materialObj)
         {
             object collectedObj = null;
-            // The same rules hold as for sections: the cast throws on another table type, and a
-            // missing key leaves materialObj untouched.
-            if (((Dictionary<string, object>)MaterialInfoTable).TryGetValue(materialName, out collectedObj))
+            // The same rule holds as for sections: a missing key leaves materialObj untouched.
+            if (MaterialInfoTable.TryGetValue(materialName, out collectedObj))
             {
                 // A stored entry that is not a CMaterial sets materialObj to null, and the method
                 // returns false.

@@ -104,7 +104,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
         {
             object obj = null;
             // An entry of another type counts as not found.
-            if (((Dictionary<string, object>)SectionInfoTable).TryGetValue(sectionName, out obj))
+            if (SectionInfoTable.TryGetValue(sectionName, out obj))
             {
                 sectionObj = obj as ISection;
                 return sectionObj != null;
@@ -146,7 +146,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_19
         private bool GetMaterialObjectFromTable(string materialName, ref CMaterial materialObj)
         {
             object obj = null;
-            if (((Dictionary<string, object>)MaterialInfoTable).TryGetValue(materialName, out obj))
+            if (MaterialInfoTable.TryGetValue(materialName, out obj))
             {
                 materialObj = obj as CMaterial;
                 return materialObj != null;
