@@ -94,8 +94,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
 		private bool GetSectionObjectFromTable(string sectionName, ref SteelSectionsLibrary.ISection sectionObj)
 		{
 			object value = null;
-			bool flag = base.SectionInfoTable.TryGetValue(sectionName, out value);
-			if (flag)
+			if (base.SectionInfoTable.TryGetValue(sectionName, out value))
 			{
 				sectionObj = value as SteelSectionsLibrary.ISection;
 				return sectionObj != null;
@@ -137,8 +136,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
 		private bool GetMaterialObjectFromTable(string materialName, ref Material materialObj)
 		{
 			object value = null;
-			bool flag = base.MaterialInfoTable.TryGetValue(materialName, out value);
-			if (flag)
+			if (base.MaterialInfoTable.TryGetValue(materialName, out value))
 			{
 				materialObj = value as Material;
 				return materialObj != null;
