@@ -188,11 +188,11 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
         private void ExtractCriticalResultDataStruct(IMemberDesignResults2016 results2016)
         {
             // With no Critical list, index 0 is used, so Forces must hold at least one entry.
-            CCapacityList list2 = results2016.Critical;
+            CCapacityList criticalList = results2016.Critical;
             int critical = 0;
-            if (list2 != null)
+            if (criticalList != null)
             {
-                critical = list2.CriticalForce;
+                critical = criticalList.CriticalForce;
             }
             // The force components map Ps, Vt and Vr to Fx, Fy and Fz, and Ms, Mt and Mr to Mx, My
             // and Mz.
@@ -202,7 +202,7 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
             m_criticalResults.Mx = results2016.Forces[critical].Ms;
             m_criticalResults.My = results2016.Forces[critical].Mt;
             m_criticalResults.Mz = results2016.Forces[critical].Mr;
-            m_criticalResults.CriticalClause = (list2 != null) ? GetMiscellaneousReferences(list2[critical].References) : string.Empty;
+            m_criticalResults.CriticalClause = (criticalList != null) ? GetMiscellaneousReferences(criticalList[critical].References) : string.Empty;
 
 
             // The governing pick is a running maximum seeded with tensile yielding, not a
