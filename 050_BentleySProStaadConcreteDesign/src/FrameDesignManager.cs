@@ -91,18 +91,18 @@ namespace Bentley.SProStaad.ConcreteDesign
                 // The add-on is looked up beside this assembly's own file, not in the working
                 // directory.
                 string directoryName = Path.GetDirectoryName(assembly.Location);
-                string str1 = string.Empty;
-                string str2 = string.Empty;
+                string dllName = string.Empty;
+                string dllPath = string.Empty;
                 // Only ACI maps to an add-on file. Any other code leaves the path empty, so
                 // nothing is loaded and CreateFrameDesignDriver returns 0.
                 if (DesignCodeTypes == FrameDesignEnums.DesignCodeTypes.ACI_318_14)
                 {
-                    str1 = "Bentley.SProStaad.ConcreteDesign.Codes.ACI.dll";
-                    str2 = Path.Combine(directoryName, str1);
+                    dllName = "Bentley.SProStaad.ConcreteDesign.Codes.ACI.dll";
+                    dllPath = Path.Combine(directoryName, dllName);
                 }
-                if (!string.IsNullOrEmpty(str2))
+                if (!string.IsNullOrEmpty(dllPath))
                 {
-                    return Assembly.LoadFrom(str2);
+                    return Assembly.LoadFrom(dllPath);
                 }
             }
             return null;
