@@ -591,12 +591,12 @@ namespace General.Core
             {
                 get
                 {
-                    int num = 0;
+                    int count = 0;
                     foreach (List<XmlElement> list in mChilds.Values)
                     {
-                        num += list.Count;
+                        count += list.Count;
                     }
-                    return num;
+                    return count;
                 }
             }
         }
