@@ -385,7 +385,7 @@ namespace Bentley.Structural.Geometry
         /// <returns></returns>
         public bool UnitVectorEquals(Vector2D otherVector, double vectorTolerance)
         {
-            if (this.Equals((object)otherVector))
+            if (this.Equals(otherVector))
                 return true;
             // Both vectors are treated as unit vectors, so the dot product is the cosine between
             // them. Opposite directions, with a negative cosine, are never equal.
