@@ -1309,7 +1309,7 @@ namespace SharePointPlugin
             string responseString = string.Empty;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.CreateHttp(Url);
+                HttpWebRequest request = WebRequest.CreateHttp(Url);
                 request.Method = "GET";
                 if (AddCookies)
                 {
@@ -1351,7 +1351,7 @@ namespace SharePointPlugin
             string statusCode = string.Empty;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.CreateHttp(Url);
+                HttpWebRequest request = WebRequest.CreateHttp(Url);
                 request.Method = method;
 
                 if (AddCookies)
