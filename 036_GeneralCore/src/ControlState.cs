@@ -107,11 +107,11 @@ namespace General.Core {
         }
 
         void IControlStateWriter.WriteAttribute(string Name, int Value) {
-            this.GetTopElement().AddAttribute(new AttributeData(Name, (object) Value));
+            this.GetTopElement().AddAttribute(new AttributeData(Name, Value));
         }
 
         void IControlStateWriter.WriteAttribute(string Name, double Value) {
-            this.GetTopElement().AddAttribute(new AttributeData(Name, (object) Value));
+            this.GetTopElement().AddAttribute(new AttributeData(Name, Value));
         }
     }
 
