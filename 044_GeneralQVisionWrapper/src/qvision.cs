@@ -800,7 +800,7 @@ namespace General.QVisionWrapper
         {
 
             CsQvStatus ret = cs_qv_paintFrame(hView, selectMask, origin, extent);
-            hBitmap = (IntPtr)m_hbitmap;
+            hBitmap = m_hbitmap;
             return ret;
         }
 
@@ -962,7 +962,7 @@ namespace General.QVisionWrapper
         {
 
             CsQvStatus ret = cs_qvi_endPaint(hView);
-            hBitmap = (IntPtr)m_hbitmap;
+            hBitmap = m_hbitmap;
             return ret;
         }
         public unsafe CsQvStatus cs_qvi_endPaint(System.IntPtr hView)
