@@ -2386,7 +2386,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 {
                     case FrameDesignEnums.BarPositions.TopBars:
                         GroupInfo.BarNumber = Data[0].BarNo;
-                        GroupInfo.Spacing = (double)(Data[1].dx - Data[0].dx);
+                        GroupInfo.Spacing = Data[1].dx - Data[0].dx;
                         GroupInfo.EndHookType = (int)Data[0].EndHookType;
                         GroupInfo.StartHookType = (int)Data[0].StartHookType;
                         GroupInfo.EndRatio = Data[0].EndRatio;
@@ -2398,7 +2398,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             if(FrameDesignInfo.GetSectionType() != FrameDesignEnums.SectionType.LSection)
                             {
                                 GroupInfo.BarNumber = Data[0].BarNo;
-                                GroupInfo.Spacing = (double)(Data[1].dy - Data[0].dy);
+                                GroupInfo.Spacing = Data[1].dy - Data[0].dy;
                                 GroupInfo.EndHookType = (int)Data[0].EndHookType;
                                 GroupInfo.StartHookType = (int)Data[0].StartHookType;
                                 GroupInfo.EndRatio = Data[0].EndRatio;
@@ -2412,7 +2412,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                             if (FrameDesignInfo.GetSectionType() != FrameDesignEnums.SectionType.LSection)
                             {
                                 GroupInfo.BarNumber = Data[0].BarNo;
-                                GroupInfo.Spacing = (double)(Data[1].dy - Data[0].dy);
+                                GroupInfo.Spacing = Data[1].dy - Data[0].dy;
                                 GroupInfo.EndHookType = (int)Data[0].EndHookType;
                                 GroupInfo.StartHookType = (int)Data[0].StartHookType;
                                 GroupInfo.EndRatio = Data[0].EndRatio;
@@ -2424,7 +2424,7 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                     case FrameDesignEnums.BarPositions.BottomBars:
                         {
                             GroupInfo.BarNumber = Data[0].BarNo;
-                            GroupInfo.Spacing = (double)(Data[1].dx - Data[0].dx);
+                            GroupInfo.Spacing = Data[1].dx - Data[0].dx;
                             GroupInfo.EndHookType = (int)Data[0].EndHookType;
                             GroupInfo.StartHookType = (int)Data[0].StartHookType;
                             GroupInfo.EndRatio = Data[0].EndRatio;
