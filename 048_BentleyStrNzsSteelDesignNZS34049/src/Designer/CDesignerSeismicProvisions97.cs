@@ -216,9 +216,8 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.Designer
             mAxialForceLim_a = mResultCalculator.CalculateCapacity(() => GetMaxAxialLoadRatioLimit_a(), mAxialCompression.PhiNs.Ratio);
             mAxialForceLim_b = mResultCalculator.CalculateCapacity(() => GetMaxAxialLoadRatioLimit_b(), mAxialCompression.PhiNs.Ratio);
             // Limit c compares against Ng divided by phiNs rather than phiNs.Ratio. For example,
-            // Ng = 300 and phiNs = 1200 give 0.25. The cast throws if PhiNs is not a
-            // CIntermediateResult.
-            mAxialForceLim_c = mResultCalculator.CalculateCapacity(() => GetMaxAxialLoadRatioLimit_c(), GetForce().Ng / ((CIntermediateResult)mAxialCompression.PhiNs).Value);
+            // Ng = 300 and phiNs = 1200 give 0.25.
+            mAxialForceLim_c = mResultCalculator.CalculateCapacity(() => GetMaxAxialLoadRatioLimit_c(), GetForce().Ng / mAxialCompression.PhiNs.Value);
             // The design moment is checked against the moment capacity reduced by shear, about the
             // same axis.
             mPhiMsvx = mResultCalculator.CalculateCapacity(() => GetPhiMsvx(), GetForceMr());
