@@ -129,10 +129,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 		/// </summary>
 		private void GetFlexureClass(IBendingIntermediateResults14 FlexureIntermediate, int LoadID)
 		{
-			Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass[] webClassification = FlexureIntermediate.WebClassification;
-			if (webClassification != null)
+			Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass[] classifications = FlexureIntermediate.WebClassification;
+			if (classifications != null)
 			{
-				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = webClassification[LoadID];
+				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = classifications[LoadID];
 				if (iFlexuralCompressionClass != null)
 				{
 					if (iFlexuralCompressionClass.SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class1)
@@ -154,12 +154,12 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					}
 				}
 			}
-			// The variable named webClassification is reused for each later array; only the target
+			// The classifications variable is reused for each later array; only the target
 			// field changes from block to block.
-			webClassification = FlexureIntermediate.FlangeClassificationrr;
-			if (webClassification != null)
+			classifications = FlexureIntermediate.FlangeClassificationrr;
+			if (classifications != null)
 			{
-				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = webClassification[LoadID];
+				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = classifications[LoadID];
 				if (iFlexuralCompressionClass != null)
 				{
 					if (iFlexuralCompressionClass.SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class1)
@@ -180,10 +180,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					}
 				}
 			}
-			webClassification = FlexureIntermediate.FlangeClassificationtt;
-			if (webClassification != null)
+			classifications = FlexureIntermediate.FlangeClassificationtt;
+			if (classifications != null)
 			{
-				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = webClassification[LoadID];
+				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = classifications[LoadID];
 				if (iFlexuralCompressionClass != null)
 				{
 					if (iFlexuralCompressionClass.SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class1)
@@ -204,10 +204,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					}
 				}
 			}
-			webClassification = FlexureIntermediate.SectionClassificationrr;
-			if (webClassification != null)
+			classifications = FlexureIntermediate.SectionClassificationrr;
+			if (classifications != null)
 			{
-				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = webClassification[LoadID];
+				Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass = classifications[LoadID];
 				if (iFlexuralCompressionClass != null)
 				{
 					if (iFlexuralCompressionClass.SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class1)
@@ -228,14 +228,14 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					}
 				}
 			}
-			webClassification = FlexureIntermediate.SectionClassificationtt;
+			classifications = FlexureIntermediate.SectionClassificationtt;
 			// The last array ends the method when it is null instead of skipping a block; the
 			// outcome is the same as for the other arrays.
-			if (webClassification == null)
+			if (classifications == null)
 			{
 				return;
 			}
-			Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass2 = webClassification[LoadID];
+			Bentley.Structural.CSASteelDesign.SectionClassifier.IFlexuralCompressionClass iFlexuralCompressionClass2 = classifications[LoadID];
 			if (iFlexuralCompressionClass2 != null)
 			{
 				if (iFlexuralCompressionClass2.SectionClass == Bentley.Structural.CSASteelDesign.SectionClassifier.ESectionClass.Class1)
@@ -332,18 +332,18 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			_criticalResults.My = results.Forces[index].Mt;
 			_criticalResults.Mz = results.Forces[index].Mr;
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
-			string empty;
+			string referenceText;
 			// A missing reference list gives an empty clause instead of calling
 			// HigherReferenceToText on null.
 			if (results.Critical[index].References != null)
 			{
-				empty = results.Critical[index].References.HigherReferenceToText(converter);
+				referenceText = results.Critical[index].References.HigherReferenceToText(converter);
 			}
 			else
 			{
-				empty = string.Empty;
+				referenceText = string.Empty;
 			}
-			_criticalResults.strCriticalClause = empty;
+			_criticalResults.strCriticalClause = referenceText;
 		}
 
 		/// <summary>
@@ -379,16 +379,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 						// read from Capacity.
 						_criticalTensionResults.TensileYldCapacity = axialTensionCapacities.TrYielding[criticalForce].Value;
 						IReferenceConverter converter = new CReferencesCSA_S16_14();
-						string empty;
+						string referenceText;
 						if (axialTensionCapacities.TrYielding[criticalForce].References != null)
 						{
-							empty = axialTensionCapacities.TrYielding[criticalForce].References.HigherReferenceToText(converter);
+							referenceText = axialTensionCapacities.TrYielding[criticalForce].References.HigherReferenceToText(converter);
 						}
 						else
 						{
-							empty = string.Empty;
+							referenceText = string.Empty;
 						}
-						_criticalTensionResults.strTensileYieldingCriteria = empty;
+						_criticalTensionResults.strTensileYieldingCriteria = referenceText;
 					}
 				}
 			}
@@ -396,38 +396,38 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			{
 				return;
 			}
-			int criticalForce2 = axialTensionCapacities.TrRupture.CriticalForce;
-			if (criticalForce2 <= -1)
+			int ruptureCriticalForce = axialTensionCapacities.TrRupture.CriticalForce;
+			if (ruptureCriticalForce <= -1)
 			{
 				return;
 			}
-			int criticalLoadCase2 = -1;
-			int criticalSection2 = -1;
-			if (!double.IsNaN(axialTensionCapacities.TrRupture[criticalForce2].Ratio))
+			int ruptureCriticalLoadCase = -1;
+			int ruptureCriticalSection = -1;
+			if (!double.IsNaN(axialTensionCapacities.TrRupture[ruptureCriticalForce].Ratio))
 			{
-				base.OwnerMember.GetSectionForceInfoFromIndex(criticalForce2, ref criticalLoadCase2, ref criticalSection2);
-				_criticalTensionResults.TensileRuptCritLoadCase = criticalLoadCase2;
-				_criticalTensionResults.TensileRuptCritSect = criticalSection2;
-				_criticalTensionResults.TensileRuptCritRatio = axialTensionCapacities.TrRupture[criticalForce2].Ratio;
-				_criticalTensionResults.TensileRuptForce = axialTensionCapacities.TrRupture[criticalForce2].Demand;
-				_criticalTensionResults.TensileRuptCap = axialTensionCapacities.TrRupture[criticalForce2].Capacity;
+				base.OwnerMember.GetSectionForceInfoFromIndex(ruptureCriticalForce, ref ruptureCriticalLoadCase, ref ruptureCriticalSection);
+				_criticalTensionResults.TensileRuptCritLoadCase = ruptureCriticalLoadCase;
+				_criticalTensionResults.TensileRuptCritSect = ruptureCriticalSection;
+				_criticalTensionResults.TensileRuptCritRatio = axialTensionCapacities.TrRupture[ruptureCriticalForce].Ratio;
+				_criticalTensionResults.TensileRuptForce = axialTensionCapacities.TrRupture[ruptureCriticalForce].Demand;
+				_criticalTensionResults.TensileRuptCap = axialTensionCapacities.TrRupture[ruptureCriticalForce].Capacity;
 				// Net effective area is optional. A null entry leaves the previous Ane in place.
-				if (axialTensionIntermediateResults.Ane[criticalForce2] != null)
+				if (axialTensionIntermediateResults.Ane[ruptureCriticalForce] != null)
 				{
-					_criticalTensionResults.Ane = axialTensionIntermediateResults.Ane[criticalForce2].Value;
+					_criticalTensionResults.Ane = axialTensionIntermediateResults.Ane[ruptureCriticalForce].Value;
 				}
-				_criticalTensionResults.SlendernessRatio = axialTensionIntermediateResults.SlendernessRatio[criticalForce2].Value;
-				IReferenceConverter converter2 = new CReferencesCSA_S16_14();
-				string empty2;
-				if (axialTensionCapacities.TrRupture[criticalForce2].References != null)
+				_criticalTensionResults.SlendernessRatio = axialTensionIntermediateResults.SlendernessRatio[ruptureCriticalForce].Value;
+				IReferenceConverter ruptureConverter = new CReferencesCSA_S16_14();
+				string ruptureReferenceText;
+				if (axialTensionCapacities.TrRupture[ruptureCriticalForce].References != null)
 				{
-					empty2 = axialTensionCapacities.TrRupture[criticalForce2].References.HigherReferenceToText(converter2);
+					ruptureReferenceText = axialTensionCapacities.TrRupture[ruptureCriticalForce].References.HigherReferenceToText(ruptureConverter);
 				}
 				else
 				{
-					empty2 = string.Empty;
+					ruptureReferenceText = string.Empty;
 				}
-				_criticalTensionResults.strTensileRuptCriteria = empty2;
+				_criticalTensionResults.strTensileRuptCriteria = ruptureReferenceText;
 			}
 		}
 
@@ -507,16 +507,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					}
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].References != null)
 				{
-					empty = axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = axialCompressionCapacities.CrFlexuralBucklingr[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalCompressionResults.strMajorCompressionCriticalReference = empty;
+				_criticalCompressionResults.strMajorCompressionCriticalReference = referenceText;
 			}
 		}
 
@@ -593,16 +593,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					}
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].References != null)
 				{
-					empty = axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = axialCompressionCapacities.CrFlexuralBucklingt[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalCompressionResults.strMinorCompressionCriticalReference = empty;
+				_criticalCompressionResults.strMinorCompressionCriticalReference = referenceText;
 			}
 		}
 
@@ -659,16 +659,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalCompressionResults.dnFactFlexTorBuckling = axialCompressionIntermediateResults.nFlexuralTorsionalBuckling[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].References != null)
 				{
-					empty = axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = axialCompressionCapacities.CrFlexuralTorsionalBuckling[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalCompressionResults.strFlexTorBuckCriticalReference = empty;
+				_criticalCompressionResults.strFlexTorBuckCriticalReference = referenceText;
 			}
 		}
 
@@ -725,16 +725,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalShearResults.KvT = shearIntermediateResults.kvt[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (shearCapacities.Vrt[criticalForce].References != null)
 				{
-					empty = shearCapacities.Vrt[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = shearCapacities.Vrt[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalShearResults.strShearMajorCriteria = empty;
+				_criticalShearResults.strShearMajorCriteria = referenceText;
 			}
 		}
 
@@ -771,16 +771,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				_criticalShearResults.ShearMinorForce = shearCapacities.Vrr[criticalForce].Demand;
 				_criticalShearResults.ShearMinorCapacity = shearCapacities.Vrr[criticalForce].Capacity;
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (shearCapacities.Vrr[criticalForce].References != null)
 				{
-					empty = shearCapacities.Vrr[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = shearCapacities.Vrr[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalShearResults.strShearMinorCriteria = empty;
+				_criticalShearResults.strShearMinorCriteria = referenceText;
 			}
 		}
 
@@ -833,16 +833,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 			// In the bending checks the clause text is stored even when the ratio is NaN. Only a
 			// null list or a CriticalForce of -1 or below skips it.
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
-			string empty;
+			string referenceText;
 			if (bendingCapacities.MrLaterallySupportedr[criticalForce].References != null)
 			{
-				empty = bendingCapacities.MrLaterallySupportedr[criticalForce].References.HigherReferenceToText(converter);
+				referenceText = bendingCapacities.MrLaterallySupportedr[criticalForce].References.HigherReferenceToText(converter);
 			}
 			else
 			{
-				empty = string.Empty;
+				referenceText = string.Empty;
 			}
-			_criticalFlexureResults.strBendMajorLatSuppCriteria = empty;
+			_criticalFlexureResults.strBendMajorLatSuppCriteria = referenceText;
 		}
 
 		/// <summary>
@@ -916,16 +916,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				GetFlexureClass(bendingIntermediateResults, criticalForce);
 			}
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
-			string empty;
+			string referenceText;
 			if (bendingCapacities.MrLaterallyUnsupported[criticalForce].References != null)
 			{
-				empty = bendingCapacities.MrLaterallyUnsupported[criticalForce].References.HigherReferenceToText(converter);
+				referenceText = bendingCapacities.MrLaterallyUnsupported[criticalForce].References.HigherReferenceToText(converter);
 			}
 			else
 			{
-				empty = string.Empty;
+				referenceText = string.Empty;
 			}
-			_criticalFlexureResults.strBendMajorLatUnsuppCriteria = empty;
+			_criticalFlexureResults.strBendMajorLatUnsuppCriteria = referenceText;
 		}
 
 		/// <summary>
@@ -975,16 +975,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				GetFlexureClass(bendingIntermediateResults, criticalForce);
 			}
 			IReferenceConverter converter = new CReferencesCSA_S16_14();
-			string empty;
+			string referenceText;
 			if (bendingCapacities.MrLaterallySupportedt[criticalForce].References != null)
 			{
-				empty = bendingCapacities.MrLaterallySupportedt[criticalForce].References.HigherReferenceToText(converter);
+				referenceText = bendingCapacities.MrLaterallySupportedt[criticalForce].References.HigherReferenceToText(converter);
 			}
 			else
 			{
-				empty = string.Empty;
+				referenceText = string.Empty;
 			}
-			_criticalFlexureResults.strBendMinorLatSuppCriteria = empty;
+			_criticalFlexureResults.strBendMinorLatSuppCriteria = referenceText;
 		}
 
 		/// <summary>
@@ -1080,16 +1080,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalInteractionResults.KTCS = combinedForcesIntermediateResults.kt[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.AxialCompressionAndBendingCrossSectional[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexCompCrosSecInterCriteria = empty;
+				_criticalInteractionResults.strFlexCompCrosSecInterCriteria = referenceText;
 			}
 		}
 
@@ -1170,16 +1170,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalInteractionResults.MrTMemb = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.AxialCompressionAndBendingMember[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexCompMembInterCriteria = empty;
+				_criticalInteractionResults.strFlexCompMembInterCriteria = referenceText;
 			}
 		}
 
@@ -1240,16 +1240,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalInteractionResults.MrTLTB = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.AxialCompressionAndBendingLTB[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexCompLTBInterCriteria = empty;
+				_criticalInteractionResults.strFlexCompLTBInterCriteria = referenceText;
 			}
 		}
 
@@ -1308,16 +1308,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalInteractionResults.Mry = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.AxialTensionAndBendingCrossSection[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexTenRCrosSecInterCriteria = empty;
+				_criticalInteractionResults.strFlexTenRCrosSecInterCriteria = referenceText;
 			}
 		}
 
@@ -1352,16 +1352,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				_criticalInteractionResults.FlexTenMembInterCriticalSect = criticalSection;
 				_criticalInteractionResults.FlexTenMembInterCriticalRatio = combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].Ratio;
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.AxialTensionAndBendingMember[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexTenMembInterCriteria = empty;
+				_criticalInteractionResults.strFlexTenMembInterCriteria = referenceText;
 			}
 		}
 
@@ -1412,16 +1412,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalInteractionResults.VrTFlexTen = combinedForcesIntermediateResults.Vrt[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.ShearAndBending[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.ShearAndBending[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.ShearAndBending[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexShearInterCriteria = empty;
+				_criticalInteractionResults.strFlexShearInterCriteria = referenceText;
 			}
 		}
 
@@ -1472,16 +1472,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 					_criticalInteractionResults.MrTBiaxial = combinedForcesIntermediateResults.MrtCrossSection[criticalForce].Value;
 				}
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.BiaxialBending[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.BiaxialBending[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.BiaxialBending[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strBiaxialFlexInterCriteria = empty;
+				_criticalInteractionResults.strBiaxialFlexInterCriteria = referenceText;
 			}
 		}
 
@@ -1518,16 +1518,16 @@ namespace Bentley.SProStaad.SteelDesign.Codes.CSA_S16_14
 				_criticalInteractionResults.FlexTorForce = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].Demand;
 				_criticalInteractionResults.FlexTorCapacity = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].Capacity;
 				IReferenceConverter converter = new CReferencesCSA_S16_14();
-				string empty;
+				string referenceText;
 				if (combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].References != null)
 				{
-					empty = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].References.HigherReferenceToText(converter);
+					referenceText = combinedForcesCapacities.BendingAndTorsionNormalStressStrength[criticalForce].References.HigherReferenceToText(converter);
 				}
 				else
 				{
-					empty = string.Empty;
+					referenceText = string.Empty;
 				}
-				_criticalInteractionResults.strFlexTorInterCriteria = empty;
+				_criticalInteractionResults.strFlexTorInterCriteria = referenceText;
 			}
 		}
 
