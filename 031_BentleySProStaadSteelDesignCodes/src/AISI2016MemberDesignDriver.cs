@@ -69,11 +69,10 @@ namespace Bentley.SProStaad.SteelDesign.Codes.AISI2016
 
 		public override int GetPermanentBytesPerMember()
 		{
-			int num = 0;
 			// This temporary object, built with null arguments, serves only to report the fixed
 			// per-member byte count.
 			AISI2016MemberDesignResultInfo aISI2016MemberDesignResultInfo = new AISI2016MemberDesignResultInfo(null, null);
-			return num + aISI2016MemberDesignResultInfo.GetPermanentBytesPerMemberResult();
+			return aISI2016MemberDesignResultInfo.GetPermanentBytesPerMemberResult();
 		}
 
 		/// <summary>
