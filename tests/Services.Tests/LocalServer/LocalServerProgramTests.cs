@@ -29,9 +29,9 @@ namespace Services.Tests.LocalWebServer
         {
             string repo = RepositoryRoot();
             string configuration = typeof(LocalServerProgramTests).Assembly.Location.Contains("/Release/") ? "Release" : "Debug";
-            CopyFolder(Path.Combine(repo, "009_BentleyiTwinServicesAddInLocalSe", "bin", configuration, "net10.0"), Path.Combine(m_root, "LocalServer"));
+            CopyFolder(Path.Combine(repo, "Bentley.iTwinServicesAddIn.LocalServer", "bin", configuration, "net10.0"), Path.Combine(m_root, "LocalServer"));
             string helperFolder = Path.Combine(m_root, "ConnectClientCommunication");
-            CopyFolder(Path.Combine(repo, "057_BentleyiTwinServicesAddInConnect", "bin", configuration, "net48"), Path.Combine(helperFolder, "bin"));
+            CopyFolder(Path.Combine(repo, "Bentley.iTwinServicesAddIn.ConnectClientCommunication.App", "bin", configuration, "net48"), Path.Combine(helperFolder, "bin"));
             string launcher = Path.Combine(helperFolder, HelperExe);
             File.WriteAllText(launcher, "#!/bin/sh\nexec mono \"$(dirname \"$0\")/bin/" + HelperExe + "\" \"$@\"\n");
             Process.Start("chmod", "+x \"" + launcher + "\"").WaitForExit();
