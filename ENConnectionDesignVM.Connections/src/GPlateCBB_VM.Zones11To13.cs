@@ -18,7 +18,7 @@ public partial class GPlateCBB_VM :
     /// Data indices 159 to 167 run in step with OrderIndex 23 to 31 in this zone. A property
     /// inserted in between needs both numbers shifted to keep the order.
     /// </summary>
-    [PropertyAttribute(159, "LABEL_SCR_000000C1", typeof (ENStrings), OrderIndex = 23 /*0x17*/, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
+    [PropertyAttribute(159, "LABEL_SCR_000000C1", typeof (ENStrings), OrderIndex = 23, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
     public int LeftColumnInnerTopBoltRow
     {
       // The model stores the row count as a double, and Convert.ToInt32 rounds it to the nearest
@@ -70,7 +70,7 @@ public partial class GPlateCBB_VM :
       get => mConnection.IsActive(159);
     }
 
-    [PropertyAttribute(160 /*0xA0*/, "LABEL_SCR_000000C2", typeof (ENStrings), OrderIndex = 24, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
+    [PropertyAttribute(160, "LABEL_SCR_000000C2", typeof (ENStrings), OrderIndex = 24, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
     [QuantitySpecifications("60 mm")]
     public global::Bentley.Structural.Units.Quantity LeftColumnInnerTopBoltBeamFlangeDistance
     {
@@ -84,10 +84,10 @@ public partial class GPlateCBB_VM :
       }
     }
 
-    [PropertyVisible(160 /*0xA0*/)]
+    [PropertyVisible(160)]
     public bool IsVisibleLeftColumnInnerTopBoltBeamFlangeDistance
     {
-      get => mConnection.IsActive(160 /*0xA0*/);
+      get => mConnection.IsActive(160);
     }
 
     [PropertyAttribute(161, "LABEL_SCR_000000C3", typeof (ENStrings), OrderIndex = 25, Html = "BoltedEndPlateBoltsEN", IsLeading = false)]
