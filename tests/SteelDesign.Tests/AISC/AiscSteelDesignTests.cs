@@ -261,5 +261,30 @@ namespace SteelDesign.Tests.AISC
             double mn = mp - (mp - 0.7 * 345 * 976827.7778) * (15 - 0.38 * root) / (root - 0.38 * root);
             Assert.Equal(0.9 * mn, r.FlexureCapacities.PhiMnFlangeLocalBucklingr[0].Capacity, 0);
         }
+
+        /// <summary>
+        /// 360-05 flexure of two channels back to back (d 940, bf 150, tw 10, tf 25), L = 1000:
+        /// the web is classified on its clear depth, h/tw = (940 − 2·25)/10 = 89 ≤ λpw = 3.76√(E/Fy)
+        /// = 90.53, so the web is compact and F2-1 gives φMn = 0.9·Fy·Zx (d/tw = 94 would make it
+        /// noncompact and send the member to F4).
+        /// </summary>
+        [Fact]
+        public void Aisc360_05_I2C_Flexure_ClassifiesTheWebOnItsClearDepth()
+        {
+            IAISC360_05Code code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.LRFD);
+            CMaterial m = code.CreateMaterial("A992");
+            Steel(m);
+            ISectionI2C section = Shape(Sections.CreateI2C("2C", 940, 150, 10, 25, 25, 25, 0), CustomSections.CreateI2C("2C", 940, 150, 10, 25, 0));
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Mr = 2.0e8;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+
+            IMemberDesignResults2005 r = code.CreateMember(section, m, 1000).Check(forces);
+
+            Assert.Equal(89.0, r.FlexureIntermediateResults.StiffenedElementLambda[0].Value, 9);
+            Assert.Equal(0.9 * 345 * section.ZrrP, r.FlexureCapacities.PhiMnYieldingr[0].Capacity, 0);
+        }
     }
 }

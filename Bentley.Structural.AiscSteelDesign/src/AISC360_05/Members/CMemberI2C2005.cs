@@ -97,9 +97,8 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         public override void AssignFlexureClassificationInformation(CFlexureSectionClassifier SectionClassifier, bool PositiveMoment)
         {
             SectionClassifier.AddFlexureSegment(ESegmentType.Flange_I_C, mSection.bf, mSection.tf);
-            // Flexure classification uses the overall depth d for the web, while compression and
-            // seismic classification use the clear depth.
-            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, mSection.d, mSection.tw);
+            // The web takes the clear depth, as in compression and seismic classification.
+            SectionClassifier.AddFlexureSegment(ESegmentType.Web_I_C, GetClearDepth(), mSection.tw);
         }
 
         /// <summary>
