@@ -363,7 +363,7 @@ namespace AISCConnectionDesignVM.Connections
                                 return ((ConnectionDesignFramework.Database.TArticleList
                                 <ConnectionDesignFramework.Database.Section,
                                 ConnectionDesignFramework.Database.SectionFilter>)Database.Sections)
-                                    [Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Channel;
+                                    [Item].Shape == ConnectionDesignFramework.Database.SectionShapes.Angle;
                             }
                     );
 

@@ -94,6 +94,27 @@ namespace ConnectionDesign.Tests.ViewModels
         }
 
         /// <summary>
+        /// Each end tee list offers the tee and each angle list the angle of a catalogue that
+        /// holds one of each.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(HorizontalGussetCBB_VM), "HorizontalGussetCBB_VM_Zone7", "RightBeamToGussetAngleSection", "L4X4X3/8")]
+        [InlineData(typeof(GPlateCBB_VM), "GPlateCBB_VM_Zone24", "LRBrace_Claw_Angle", "L4X4X3/8")]
+        public void AngleAndTeeListsOfferTheirShape(Type ViewModel, string Zone, string Property, string Offered)
+        {
+            var database = new TestDatabase();
+            database.Sections.Add(new Section("L4X4X3/8", SectionShapes.Angle));
+            database.Sections.Add(new Section("WT6X13", SectionShapes.Tee));
+            Type connection = ViewModel.GetConstructors().Single().GetParameters()[0].ParameterType;
+            var vm = (IConnectionViewModel)Activator.CreateInstance(ViewModel, typeof(ConnectionFactory).GetMethod("Create").MakeGenericMethod(connection).Invoke(null, new object[] { new int[0] }), database);
+            object zone = DataZones(vm.Assemble()).Single(item => item.GetType().Name == Zone);
+
+            var sections = (NameImagePair[])zone.GetType().GetMethod(Property + "ArticleContent").Invoke(zone, new object[] { null });
+
+            Assert.Equal(new[] { Offered }, sections.Select(item => item.Caption));
+        }
+
+        /// <summary>
         /// Every list of the four hole-type texts, in every AISC editor, keys each text by the
         /// declared hole type it names.
         /// </summary>
