@@ -180,9 +180,9 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryULBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryULBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
-                // Only wide-flange sections are offered for the end tee.
+                // Only tee sections are offered for the end tee.
                 mArticleFactoryULBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (string Item)
-                { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam ; });
+                { return mDatabase.Sections[Item].Shape == SectionShapes.Tee ; });
                 mArticleFactoryULBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)
                 { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryULBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (string Item)

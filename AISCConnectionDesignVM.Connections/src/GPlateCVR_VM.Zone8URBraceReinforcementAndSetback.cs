@@ -34,9 +34,9 @@ namespace AISCConnectionDesignVM.Connections
                 mArticleFactoryURBrace_DC_TieRod_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURBrace_DC_Weld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
                 mArticleFactoryURBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
-                // End tee sections are limited to the WF shape, and every other shape is filtered
+                // End tee sections are limited to the Tee shape, and every other shape is filtered
                 // out of this list.
-                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; }));
+                mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Sections[Item].Shape == SectionShapes.Tee; }));
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBrace_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, new IsActiveArticleItemDelegate((string Item) => { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; }));
                 mArticleFactoryURBrace_DC_EndWeld = new ArticleCollectionFactory<Weld, WeldFilter>(mDatabase.Welds, null);
@@ -547,7 +547,7 @@ namespace AISCConnectionDesignVM.Connections
                 "LABEL_SCR_00000275", typeof(AISCConnectionDesign.LanguageStrings.AISCStrings))]
             public Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[] URBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
             {
-                // Only WF sections are offered for the end tee.
+                // Only Tee sections are offered for the end tee.
                 if (Criteria == null) return mArticleFactoryURBrace_DC_EndTeeSection.CreateCollection();
                 else if (Criteria.Length <= 1) return mArticleFactoryURBrace_DC_EndTeeSection.CreateCollection(Criteria[0]);
                 else return mArticleFactoryURBrace_DC_EndTeeSection.CreateCollection(Criteria[0], Criteria[1]);

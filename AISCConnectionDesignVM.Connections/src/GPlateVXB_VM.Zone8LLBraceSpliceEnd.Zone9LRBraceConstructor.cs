@@ -195,10 +195,10 @@ namespace AISCConnectionDesignVM.Connections
 				mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial =
 					new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 						Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
-				// End tee sections are limited to the WWFShape shape only.
+				// End tee sections are limited to the Tee shape only.
 				mArticleFactoryLRBrace_DC_EndTeeSection =
 					new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections,
-						Item => mDatabase.Sections[Item].Shape == SectionShapes.IBeam);
+						Item => mDatabase.Sections[Item].Shape == SectionShapes.Tee);
 				mArticleFactoryLRBrace_DC_EndPlateMaterial =
 					new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials,
 						Item => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
@@ -316,7 +316,7 @@ namespace AISCConnectionDesignVM.Connections
 			private ArticleCollectionFactory<Section, SectionFilter> mArticleFactoryLRBrace_DC_EndTeeSection;
 
 			/// <summary>
-			/// Criteria are handed to a factory already limited to WWFShape sections, so criteria
+			/// Criteria are handed to a factory already limited to Tee sections, so criteria
 			/// can only narrow that set further.
 			/// </summary>
 			[PropertyArticleItemsValues(297, "LABEL_SCR_00000275", typeof (LanguageStrings.AISCStrings))]

@@ -36,8 +36,8 @@ namespace AISCConnectionDesignVM.Connections
                 // item name and reads its type back from mDatabase.Materials through this object's
                 // field.
                 mArticleFactoryLBranch_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
-                // Only wide flange sections are offered for the end tee section list.
-                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
+                // Only tee sections are offered for the end tee section list.
+                mArticleFactoryLBranch_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate(String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Tee; });
                 mArticleFactoryLBranch_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 mArticleFactoryLBranch_DC_CoverPlatesMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate(String Item) { return mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel; });
                 // Weld and bolt factories are built without a predicate, so every weld and bolt in
@@ -390,7 +390,7 @@ namespace AISCConnectionDesignVM.Connections
             #endregion
             #region 290 : LBranch_DC_EndTeeSection
             /// <summary>
-            /// Names offered here come from the wide-flange-only section list that shares id 290.
+            /// Names offered here come from the tee-only section list that shares id 290.
             /// </summary>
             [Property(290, "LABEL_SCR_00000028", typeof(AISCStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
             public String LBranch_DC_EndTeeSection

@@ -98,6 +98,13 @@ namespace ConnectionDesign.Tests.ViewModels
         /// holds one of each.
         /// </summary>
         [Theory]
+        [InlineData(typeof(GPlateVXB_VM), "GPlateVXB_VM_Zone9", "LRBrace_DC_EndTeeSection", "WT6X13")]
+        [InlineData(typeof(GPlateVXB_VM), "GPlateVXB_VM_Zone8", "LLBrace_DC_EndTeeSection", "WT6X13")]
+        [InlineData(typeof(GPlateBP_VM), "GPlateBP_VM_Zone7", "URBrace_DC_EndTeeSection", "WT6X13")]
+        [InlineData(typeof(GPlateCBB_VM), "GPlateCBB_VM_Zone12", "URBrace_DC_EndTeeSection", "WT6X13")]
+        [InlineData(typeof(GPlateCBB_VM), "GPlateCBB_VM_Zone16", "ULBrace_DC_EndTeeSection", "WT6X13")]
+        [InlineData(typeof(GPlateCVR_VM), "GPlateCVR_VM_Zone8", "URBrace_DC_EndTeeSection", "WT6X13")]
+        [InlineData(typeof(GussetPlateTGB_VM), "GussetPlateTGB_VM_Zone15", "LBranch_DC_EndTeeSection", "WT6X13")]
         [InlineData(typeof(HorizontalGussetCBB_VM), "HorizontalGussetCBB_VM_Zone7", "RightBeamToGussetAngleSection", "L4X4X3/8")]
         [InlineData(typeof(GPlateCBB_VM), "GPlateCBB_VM_Zone24", "LRBrace_Claw_Angle", "L4X4X3/8")]
         public void AngleAndTeeListsOfferTheirShape(Type ViewModel, string Zone, string Property, string Offered)
