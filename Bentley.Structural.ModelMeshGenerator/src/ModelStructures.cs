@@ -60,8 +60,8 @@ namespace Bentley.Structural.ModelMeshGenerator
         protected IEnumerable<ModelNode> m_boundingNodes;
         protected List<ModelEmbeddedPolygon> m_embeddedPolygons = new List<ModelEmbeddedPolygon>();
         /// <summary>
-        /// boundingNodes may be null, as ModelCircularOpening passes. Area and point tests then
-        /// fail in Select with ArgumentNullException.
+        /// boundingNodes may be null, as ModelCircularOpening passes. It takes its area and point
+        /// tests from its circle instead.
         /// </summary>
         public ModelElementClosed(string id, ModelElementType elementType, IEnumerable<ModelNode> boundingNodes) :
            base(id, elementType)
@@ -270,12 +270,23 @@ namespace Bentley.Structural.ModelMeshGenerator
     {
         private CircleData m_circleData;
         /// <summary>
-        /// Passes no bounding nodes, so the base area and point tests have no boundary to read. The
-        /// geometry lives only in circleData.
+        /// Passes no bounding nodes: the geometry lives only in circleData, which the area and point
+        /// tests below read.
         /// </summary>
         public ModelCircularOpening(string id, CircleData circleData) : base(id, null)
         {
             m_circleData = circleData;
+        }
+
+        public override double GetEnclosedArea()
+        {
+            return Math.PI * m_circleData.Radius * m_circleData.Radius;
+        }
+
+        public override bool IsPointWithinBoundary(double xCoord, double yCoord, double zCoord, double tolerance, bool considerOnEdgeAsIn)
+        {
+            var distance = m_circleData.Center.Distance(new DPoint3d(xCoord, yCoord, zCoord));
+            return considerOnEdgeAsIn ? distance <= m_circleData.Radius + tolerance : distance < m_circleData.Radius - tolerance;
         }
     }
 

@@ -192,5 +192,23 @@ pressure 1 1 GlobalZ -0.000003
             var refused = Assert.Throws<Exception>(() => mesher.GenerateMesh(ModelMeshType.QuadsOnly, 0.5, 0.001));
             Assert.Equal("Error while generating mesh : MeshingResources.ERROR_MeshingPolygon", refused.Message);
         }
+
+        /// <summary>
+        /// A circular opening's area and point test come from its circle: a 4 x 3 plate less a circle
+        /// of radius 1 at (2, 1.5); its edge passes through (3, 1.5).
+        /// </summary>
+        [Fact]
+        public void CircularOpeningTakesItsAreaAndPointTestFromItsCircle()
+        {
+            var plate = new ModelPolygon("1", new List<ModelNode> { new ModelNode("1", 0, 0, 0), new ModelNode("2", 4, 0, 0), new ModelNode("3", 4, 3, 0), new ModelNode("4", 0, 3, 0) });
+            plate.AddOpening(new ModelCircularOpening("2", new Bentley.Structural.Geometry.CircleData(new DPoint3d(2, 1.5, 0), 1, 16)));
+            var opening = plate.Openings.Single();
+
+            Assert.Equal(12 - Math.PI, plate.GetEnclosedArea() - plate.Openings.Sum(o => o.GetEnclosedArea()), 9);
+            Assert.True(opening.IsPointWithinBoundary(2.5, 1.5, 0, 0.001, false));
+            Assert.False(opening.IsPointWithinBoundary(3.5, 1.5, 0, 0.001, true));
+            Assert.True(opening.IsPointWithinBoundary(new ModelNode("5", 3, 1.5, 0), 0.001, true));
+            Assert.False(opening.IsPointWithinBoundary(new ModelNode("5", 3, 1.5, 0), 0.001, false));
+        }
     }
 }
