@@ -45,7 +45,7 @@ namespace Bentley.LorneRia.Meshing
             get { return m_guid; }
         }
 
-        private static Guid m_guid = new Guid("0B768E04-C0A9-4600-8F46-310F33DE9278");
+        private static Guid m_guid = new Guid("DF2E7622-EE77-4629-9CF5-A89C699231F1");
 
         /// <summary>
         /// The name of the service.
