@@ -179,7 +179,7 @@ namespace CSAConnectionDesignVM.Connections
 				// fails here rather than later. The predicate looks up each item name in
 				// mDatabase.Materials when the filter runs, so only steel materials are listed.
 				mArticleFactoryLLBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item) { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel; });
-				mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.IBeam; });
+				mArticleFactoryLLBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, delegate (String Item) { return mDatabase.Sections[Item].Shape == SectionShapes.Tee; });
 				// Same steel-only predicate as the tee connector material. Each material factory
 				// has its own copy, so changing one rule leaves the others as they are.
 				mArticleFactoryLLBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, delegate (String Item) { return mDatabase.Materials[Item].MaterialType == ConnectionDesignFramework.Database.MaterialTypes.Steel; });

@@ -85,6 +85,19 @@ namespace ConnectionDesign.Tests.ViewModels
             Assert.Equal(new[] { true, false, true }, zones.Select(zone => ((RegionZoneViewModel)zone).IsAnyDataActive()));
         }
 
+        [Fact]
+        public void LowerLeftBraceEndTeeListOffersTees()
+        {
+            var database = new TestDatabase();
+            database.Sections.Add(new ConnectionDesignFramework.Database.Section("W12X26", ConnectionDesignFramework.Database.SectionShapes.IBeam));
+            database.Sections.Add(new ConnectionDesignFramework.Database.Section("WT6X13", ConnectionDesignFramework.Database.SectionShapes.Tee));
+            object zone = DataZones(new GPlateCBB_VM(ConnectionFactory.Create<IGPlateCBB>(), database)).Single(item => item.GetType().Name == "GPlateCBB_VM_Zone20");
+
+            var tees = (NameImagePair[])zone.GetType().GetMethod("LLBrace_DC_EndTeeSectionArticleContent").Invoke(zone, new object[] { null });
+
+            Assert.Equal(new[] { "WT6X13" }, tees.Select(item => item.Caption));
+        }
+
         public static IEnumerable<object[]> ViewModels()
         {
             var database = new TestDatabase();
