@@ -132,11 +132,11 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services
         /// </summary>
         public void SleepThreadBackendAccessTokenRequested()
         {
-            // The event is manual-reset and stays set until cleared. Clearing it here makes each
-            // call wait for a request raised after this point, instead of returning at once on one
-            // already handled.
-            RequestBackendAccessTokenWait.Reset();
+            // The event is manual-reset and stays set until cleared. Clearing it once woken takes
+            // this request as handled, while a request raised before this call, even one raised
+            // while the previous was being handled, still wakes it.
             RequestBackendAccessTokenWait.WaitOne();
+            RequestBackendAccessTokenWait.Reset();
             m_logger.LogDebug("Access token was requested.");
         }
 
@@ -145,8 +145,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services
         /// </summary>
         public void SleepThreadFrontendAccessTokenRequested()
         {
-            RequestFrontendAccessTokenWait.Reset();
             RequestFrontendAccessTokenWait.WaitOne();
+            RequestFrontendAccessTokenWait.Reset();
             m_logger.LogDebug("Access token was requested.");
         }
 

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Bentley.iTwinServicesAddIn.Helpers;
@@ -24,6 +25,7 @@ namespace Services.Tests.LocalWebServer
         private const string HelperExe = "Bentley.iTwinServicesAddIn.ConnectClientCommunication.App.exe";
         private readonly string m_root = Path.Combine(Path.GetTempPath(), "localserver-" + Guid.NewGuid().ToString("N"));
         private Process m_server;
+        private HttpListener m_hub;
 
         public LocalServerProgramTests()
         {
@@ -44,6 +46,7 @@ namespace Services.Tests.LocalWebServer
                 m_server.Kill();
                 m_server.WaitForExit();
             }
+            m_hub?.Close();
             Directory.Delete(m_root, true);
         }
 
@@ -64,7 +67,7 @@ namespace Services.Tests.LocalWebServer
 
         private string LogText => File.ReadAllText(Path.Combine(m_root, "Bentley", "Logs", "iTwinServicesAddIn", "Bentley.LocalServer.log"));
 
-        private void StartServer(string arguments)
+        private void StartServer(string arguments, string settings = null)
         {
             var startInfo = new ProcessStartInfo("dotnet", "\"" + Path.Combine(m_root, "LocalServer", ServerDll) + "\" " + arguments)
             {
@@ -74,7 +77,60 @@ namespace Services.Tests.LocalWebServer
             // The server writes its log under %LocalAppData%.
             startInfo.EnvironmentVariables.Remove("LOCALAPPDATA");
             startInfo.EnvironmentVariables["LocalAppData"] = m_root;
+            if (settings != null)
+            {
+                startInfo.EnvironmentVariables["CONNECT_CLIENT_SETTINGS"] = settings;
+            }
             m_server = Process.Start(startInfo);
+        }
+
+        /// <summary>
+        /// Starts a stand-in iModel hub on 127.0.0.1 whose changeset query answers one changeset
+        /// with no SkipToken header (the last page) and whose other queries answer none; returns a
+        /// sign-in client settings file that points the hub's address at it.
+        /// </summary>
+        private string StartHub()
+        {
+            int port = PortManager.FreeTcpPort();
+            m_hub = new HttpListener();
+            m_hub.Prefixes.Add($"http://127.0.0.1:{port}/");
+            m_hub.Start();
+            Task.Run(() =>
+            {
+                while (m_hub.IsListening)
+                {
+                    var context = m_hub.GetContext();
+                    byte[] body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath.EndsWith("/ChangeSet")
+                        ? "{\"instances\":[{\"instanceId\":\"c1\",\"properties\":{\"description\":\"first\",\"index\":1}}]}" : "{\"instances\":[]}");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            string settings = Path.Combine(m_root, "ConnectClient.settings");
+            File.WriteAllText(settings, $"IMSOpenID = http://127.0.0.1:{port}/ims\niModelHubApi = http://127.0.0.1:{port}/hub\n");
+            return settings;
+        }
+
+        /// <summary>
+        /// Does the add-in's part of the backend token stream: answers each authority the server
+        /// sends with the token "abc".
+        /// </summary>
+        private static async Task AnswerTokenRequests(Channel channel)
+        {
+            using (var tokens = new GlobalEventMethods.GlobalEventMethodsClient(channel).BackendAccessTokenStream())
+            {
+                while (await tokens.ResponseStream.MoveNext())
+                {
+                    await tokens.RequestStream.WriteAsync(new AccessTokenRequest { AccessToken = "abc" });
+                }
+            }
+        }
+
+        private string HistoryUrl(Channel channel, int grpcPort)
+        {
+            string landingPage = ConnectUrls(channel, grpcPort).GetLandingPageUrl(new EmptyMessage()).Value;
+            PortManager.SleepUntilPortOpen("localhost", new Uri(landingPage).Port);
+            return landingPage + "api/Model/GetIModelHistory/1?id=m1";
         }
 
         private UrlMethods.UrlMethodsClient ConnectUrls(Channel channel, int grpcPort)
@@ -123,6 +179,33 @@ namespace Services.Tests.LocalWebServer
             try
             {
                 Assert.Equal($"http://127.0.0.1:{webPort}/", ConnectUrls(channel, grpcPort).GetLandingPageUrl(new EmptyMessage()).Value);
+            }
+            finally
+            {
+                await channel.ShutdownAsync();
+            }
+        }
+
+        [Fact]
+        public async Task AHubCallMadeBeforeTheAddInListensForTokenRequestsGetsItsToken()
+        {
+            int grpcPort = PortManager.FreeTcpPort();
+            StartServer($"--grpc_port={grpcPort}", StartHub());
+            var channel = new Channel($"127.0.0.1:{grpcPort}", ChannelCredentials.Insecure);
+            try
+            {
+                var history = new WebClient().DownloadStringTaskAsync(HistoryUrl(channel, grpcPort));
+                // The call asks for its token right after logging its request; only then does the
+                // add-in start listening for token requests.
+                while (!LogText.Contains("Making request to:"))
+                {
+                    await Task.Delay(50);
+                }
+                await Task.Delay(200);
+
+                _ = AnswerTokenRequests(channel);
+                Assert.True(history.Wait(TimeSpan.FromSeconds(5)), "the token request was lost");
+                Assert.Contains("first", history.Result);
             }
             finally
             {
