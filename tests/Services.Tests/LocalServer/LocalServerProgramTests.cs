@@ -214,6 +214,27 @@ namespace Services.Tests.LocalWebServer
         }
 
         [Fact]
+        public async Task TheLastHistoryPageHasNoSkipToken()
+        {
+            int grpcPort = PortManager.FreeTcpPort();
+            StartServer($"--grpc_port={grpcPort}", StartHub());
+            var channel = new Channel($"127.0.0.1:{grpcPort}", ChannelCredentials.Insecure);
+            try
+            {
+                string history = HistoryUrl(channel, grpcPort);
+                _ = AnswerTokenRequests(channel);
+                using (var web = new WebClient())
+                {
+                    Assert.Contains("\"skip\":null", web.DownloadString(history + "&skip=page2"));
+                }
+            }
+            finally
+            {
+                await channel.ShutdownAsync();
+            }
+        }
+
+        [Fact]
         public void WithoutAGrpcPortStartUpFails()
         {
             StartServer($"--parent_process={Process.GetCurrentProcess().Id}");

@@ -114,11 +114,8 @@ namespace Bentley.iTwinServicesAddIn.LocalServer.Services.Http
             string stringResponse = await response.Content.ReadAsStringAsync();
 
             // The response token is read before the status check. If the response carries no
-            // SkipToken header, Skip holds the token that was passed in.
-            if (response.Headers.TryGetValues("SkipToken", out var headerValues))
-            {
-                skip = headerValues.First();
-            }
+            // SkipToken header, this was the last page and Skip is null.
+            skip = response.Headers.TryGetValues("SkipToken", out var headerValues) ? headerValues.First() : null;
 
             if (response.IsSuccessStatusCode)
             {
