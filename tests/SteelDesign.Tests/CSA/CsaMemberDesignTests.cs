@@ -542,5 +542,41 @@ namespace SteelDesign.Tests.CSA
             Assert.Equal(1687500.0, r.AxialTensionCapacities.TrRupture[0].Capacity, 0);
             Assert.Equal(1.0e6 / 1687500.0, r.MaxRatio, 5);
         }
+
+        /// <summary>
+        /// S16-19, truss angle L 150 x 100 x 10 (A = 2400, rr = 47.87, rt = 28.87) in the simplified
+        /// procedure (planar truss, no eccentricity, 2000 long): the ratio is taken about the axis
+        /// of the connected leg, as the procedure's own test and limit take it. Long leg: t, 72 +
+        /// 0.75·L/rt; short leg: r, 72 + 0.75·L/rr + 4·(1.5² − 1); the other axis has none.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void S16_19_TrussAngle_SlendernessAboutTheConnectedLegsAxis(bool shortLegConnected)
+        {
+            ICSA_S16_19Code code = CSASteelDesign.CreateCSA_S16_19Code();
+            ISectionL s = Sections.CreateL("L", 150, 100, 10, 20);
+            s.Area = 2400; s.Irr = 5.5e6; s.Itt = 2.0e6; s.IrrP = 6.3e6; s.IttP = 1.2e6; s.J = 8e4; s.r0 = 60;
+            s.SrrPos = s.SrrNeg = s.SrrPPos = s.SrrPNeg = 5.5e4;
+            s.SttPos = s.SttNeg = s.SttPPos = s.SttPNeg = 2.5e4;
+            s.Zrr = s.ZrrP = 9e4; s.Ztt = s.ZttP = 4e4;
+            IMemberDesign19 member = code.CreateMember(s, NewMaterial(code.CreateMaterial("350W")), 2000);
+            member.Criteria.TrussType = Bentley.Structural.CSASteelDesign.CSA_S16_19.Member.ETrussType.PlanarTruss;
+            member.Criteria.SingleAngleMemberDesignCriteria.ConsiderEccentricity = false;
+            member.Criteria.SingleAngleMemberDesignCriteria.IsShortLegConnected = shortLegConnected;
+
+            var ir = member.Check(Forces(code.CreateForces(), -1.0e5, 0)).AxialCompressionIntermediateResults;
+
+            if (shortLegConnected)
+            {
+                Assert.Equal(72 + 0.75 * 2000 / s.Rrr + 5, ir.SlendernessRatior[0].Value, 6);
+                Assert.Null(ir.SlendernessRatiot[0]);
+            }
+            else
+            {
+                Assert.Equal(72 + 0.75 * 2000 / s.Rtt, ir.SlendernessRatiot[0].Value, 6);
+                Assert.Null(ir.SlendernessRatior[0]);
+            }
+        }
     }
 }

@@ -195,7 +195,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
                 !GetSimplifiedProcedureApply()) return base.SlendernessRatiox(Kr, HasMoments);
             else
             {
-                if (SingleAngleMemberDesignCriteria.IsShortLegConnected)
+                if (!SingleAngleMemberDesignCriteria.IsShortLegConnected)
                     return null;
                 else
                     return GetModifiedEffectiveSlendernessx(Kr);
@@ -208,7 +208,7 @@ namespace Bentley.Structural.CSASteelDesign.CSA_S16_19.Members
                 return base.SlendernessRatioy(Kt, HasMoments);
             else
             {
-                if (!SingleAngleMemberDesignCriteria.IsShortLegConnected)
+                if (SingleAngleMemberDesignCriteria.IsShortLegConnected)
                     return null;
                 else
                     return GetModifiedEffectiveSlendernesst(Kt);
