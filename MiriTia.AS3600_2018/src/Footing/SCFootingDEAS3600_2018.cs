@@ -32,7 +32,7 @@ namespace MiriTia.AS3600_2018.Footing
             double[,,] StepCritical;
 
             int dummy;
-            bool FailF, SizFail, ShearTrue;
+            bool FailF, SizFail, ShearTrue, DeepenFail = false;
             bool ProvideShearReinf = false;
 
             // Steps is used 1-based, and row 0 and column 0 stay unused. Row 1 holds the plan
@@ -230,7 +230,7 @@ namespace MiriTia.AS3600_2018.Footing
             double fraction = 0.4d;
             try
             {
-                while (FailF | SizFail)
+                while ((FailF | SizFail) & !DeepenFail)
                 {
                     FailF = false;
                     SizFail = false;
@@ -1088,20 +1088,27 @@ namespace MiriTia.AS3600_2018.Footing
                             // from 0.4 to 0.6, which moves more depth into the lower steps. If
                             // that also fails, D grows by wReinforceValue[5] and fraction goes
                             // back to 0.4. So every D is tried with both splits before the footing
-                            // gets deeper.
+                            // gets deeper. Deepening cures neither a failure at dmaxhold with shear
+                            // reinforcement on nor the plan area (a deeper footing only weighs
+                            // more), so then DeepenFail ends the loop with these steps, which the
+                            // caller checks again and reports as failing.
                             if (FailF | SizFail)
                             {
                                 if (fraction == 0.4d)
                                 {
                                     fraction = 0.6d;
                                 }
+                                else if (SizFail | D >= dmaxhold & dmaxhold > 0d & ProvideShearReinf)
+                                {
+                                    DeepenFail = true;
+                                }
                                 else
                                 {
                                     D = D + wReinforceValue[5];
                                     // D is capped at dmaxhold only when dmaxhold is positive. Zero
                                     // or a negative value means there is no cap. Once D is held at
-                                    // dmaxhold it stays there, and later passes vary only
-                                    // fraction, with shear reinforcement switched on.
+                                    // dmaxhold it stays there, and the next pass tries both
+                                    // fractions once more with shear reinforcement switched on.
                                     if (D > dmaxhold & dmaxhold > 0d)
                                     {
                                         D = dmaxhold;
@@ -1117,7 +1124,8 @@ namespace MiriTia.AS3600_2018.Footing
                                 DratioB = D / ProjB;
                                 // This break leaves only the load-case loop. The check at the end
                                 // of the step loop then leaves that loop as well, and the while
-                                // loop rebuilds the steps with the new D and fraction.
+                                // loop rebuilds the steps with the new D and fraction unless
+                                // DeepenFail is set.
                                 break;
                             }
                         }
@@ -1133,8 +1141,8 @@ namespace MiriTia.AS3600_2018.Footing
                     }
                 }
 
-                // Once the loop exits, every check has passed at this D, and the last step always
-                // holds it.
+                // Once the loop exits, every check has passed at this D unless DeepenFail ended
+                // it, and the last step always holds it.
                 D = Steps[3, (int)steps];
                 dblLoadSteps = new double[6];
                 dblLoadSteps[0] = Bf;

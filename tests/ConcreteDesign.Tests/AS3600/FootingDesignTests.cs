@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Threading.Tasks;
 using ConcreteElementDesignHost;
 using LanvoMex;
 using scisde;
@@ -122,6 +123,32 @@ namespace ConcreteDesign.Tests.AS3600
 
             // phi Vu (NaN while the term divided by the column's zero shear).
             Assert.Equal(Math.Round(r.StepCritical[8, 5, 1], 2), report.DsgnFrTwoWyShr[30]);
+        }
+
+        /// <summary>
+        /// The pad stepped (type 3, steps set in by 300): under a 300 cap it fails flexure at the
+        /// cap; with no cap (no largest depth, founded at ground level) 6000 kN factored deepens it
+        /// until the plan's bearing fails, which a deeper footing only makes worse.
+        /// </summary>
+        [Theory]
+        [InlineData(300, 1, 1320, "Flexure")]
+        [InlineData(0, 0, 6000, "Bearing pressure")]
+        public void ASteppedFootingThatDeepeningCannotCureEndsAsFailing(double maxDepth, double foundingDepth, double ultimate, string check)
+        {
+            Footing footing = Pad();
+            footing.MaxDepth = maxDepth;
+            footing.FoundingDepth = foundingDepth;
+            footing.Ultimate[0][1] = ultimate;
+            clswInsertDesignManagerparm input = footing.DesignInput();
+            input.FootingType = 3;
+            input.FootingValues[3] = 300;
+            modGeneral.CodeID = 15;
+            clswReturnCollectionparm r = null;
+            var design = Task.Run(() => r = new ScFootingDesManager(1, 1, 1, 1, 0).AutoDesignFootings(input));
+
+            Assert.True(design.Wait(TimeSpan.FromSeconds(30)), "the design still runs");
+            Assert.True(r.FoundFail);
+            Assert.Equal(check, r.FailedCheck);
         }
 
         [Fact]
