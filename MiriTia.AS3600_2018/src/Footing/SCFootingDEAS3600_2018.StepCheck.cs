@@ -630,6 +630,7 @@ public partial class SCFootingDEAS3600_2018 : SCFootingDE
                             designDtls[0].Vu = VuD;
                             designDtls[0].iLCType = 0;
                             tcD = clsAS3600_2018.ShearDesign(12, designDtls[0], SxnProp[0], true, wPtd, wStepValD, false, false, null, 1).Tc;
+                            repval = clsAS3600_2018.ReportParam;
                             vuMaxD = repval.VumaxBybv;
                             stressD = repval.stressduetoV;
                             if (shearDistance >= (stepdata[3, s] - effcovL))

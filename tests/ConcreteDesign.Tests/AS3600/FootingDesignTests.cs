@@ -4,6 +4,7 @@ using System.Data;
 using System.Threading.Tasks;
 using ConcreteElementDesignHost;
 using LanvoMex;
+using MiriTia.AS3600_2018.Footing;
 using scisde;
 using Xunit;
 
@@ -123,6 +124,31 @@ namespace ConcreteDesign.Tests.AS3600
 
             // phi Vu (NaN while the term divided by the column's zero shear).
             Assert.Equal(Math.Round(r.StepCritical[8, 5, 1], 2), report.DsgnFrTwoWyShr[30]);
+        }
+
+        /// <summary>
+        /// The one-way shear check along D (the element's StepCheck) of a 1500 × 4400 pad, 400
+        /// deep, 2000 mm² each way, under 1320 kN: V* passes phi Vuc there, so the check sets the
+        /// D steel ratio from the D section's shear report. A moment about the other axis
+        /// (MomentY, bending along B) changes only the B section's.
+        /// </summary>
+        [Fact]
+        public void TheOneWayShearCheckAlongDTakesTheDSectionsOwnReport()
+        {
+            Func<double, double> ptd = momentY =>
+            {
+                Footing footing = Pad();
+                footing.Ultimate[0] = new double[] { 2, 1320, 0, momentY, 0, 0 };
+                clswInsertDesignManagerparm input = footing.DesignInput();
+                var steps = new double[6, 6];
+                steps[1, 1] = 4400;
+                steps[2, 1] = 1500;
+                steps[3, 1] = 400;
+                return new SCFootingDEAS3600_2018().StepCheck(input.FootingOptionArray, input.DsgnLcForce, new double[] { 1500, 4400, 1, 0.5, 0.5, 74, 58, 2000, 2000 }, steps, false, 4, input).Ptd;
+            };
+
+            Assert.NotEqual(0.5, ptd(0));
+            Assert.Equal(ptd(0), ptd(50), 12);
         }
 
         /// <summary>
