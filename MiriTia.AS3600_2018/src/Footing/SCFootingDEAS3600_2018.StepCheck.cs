@@ -625,8 +625,8 @@ public partial class SCFootingDEAS3600_2018 : SCFootingDE
                             SxnProp[0].SteelGrade = fcv;
                             SxnProp[0].Width = wDx / 1000;
                             designDtls[0].ID = j;
-                            designDtls[0].Mu = 0.0D;
-                            designDtls[0].Tu = Mz;
+                            designDtls[0].Mu = Mz;
+                            designDtls[0].Tu = 0.0D;
                             designDtls[0].Vu = VuD;
                             designDtls[0].iLCType = 0;
                             tcD = clsAS3600_2018.ShearDesign(12, designDtls[0], SxnProp[0], true, wPtd, wStepValD, false, false, null, 1).Tc;

@@ -152,6 +152,26 @@ namespace ConcreteDesign.Tests.AS3600
         }
 
         /// <summary>
+        /// The user's 2300 square pad, 300 deep, under 1320 kN and Mz* 500 kN·m, checked as given:
+        /// punching fails. The one-way check along D takes Mz* as the bending moment on its
+        /// section, as the check along B takes My*, not as a torsion that crushes the section.
+        /// </summary>
+        [Fact]
+        public void TheOneWayShearCheckAlongDTakesMzAsBending()
+        {
+            Footing footing = Pad();
+            footing.Ultimate[0] = new double[] { 2, 1320, 500, 0, 0, 0 };
+            clswInsertDesignManagerparm input = footing.DesignInput();
+            input.FootingValues = new double[] { 2300, 2300, 300, 0 };
+            modGeneral.CodeID = 15;
+
+            clswReturnCollectionparm r = new ScFootingDesManager(1, 1, 1, 1, 0).RedesignPadFooting(input);
+
+            Assert.True(r.FoundFail);
+            Assert.Equal("Punching shear", r.FailedCheck);
+        }
+
+        /// <summary>
         /// The pad stepped (type 3, steps set in by 300): under a 300 cap it fails flexure at the
         /// cap; with no cap (no largest depth, founded at ground level) 6000 kN factored deepens it
         /// until the plan's bearing fails, which a deeper footing only makes worse.
