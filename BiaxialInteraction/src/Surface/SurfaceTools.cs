@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using BiaxialInteraction.Calculator;
+using BiaxialInteraction.Materials;
 using BiaxialInteraction.Sections;
 using MathExtensions;
 using MathExtensions.XYZ;
@@ -298,7 +300,7 @@ namespace BiaxialInteraction.Surface
         {
             Section[] sections = null;
 
-            var binaryFormatter = new BinaryFormatter();
+            var binaryFormatter = new BinaryFormatter { Binder = new SectionsBinder() };
             var fileStream = new FileStream(fileName, FileMode.Open);
             try
             {
@@ -309,6 +311,24 @@ namespace BiaxialInteraction.Surface
                 fileStream.Close();
             }
             return sections;
+        }
+
+        /// <summary>
+        /// Admits only the types a sections file holds: sections, bars, points and materials, and
+        /// arrays of them. Any other type named in the file is refused before it is built.
+        /// </summary>
+        private sealed class SectionsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string elementName = typeName.Replace("[]", string.Empty);
+                Type type = elementName == typeof(xyz).FullName ? typeof(xyz) : typeof(Section).Assembly.GetType(elementName);
+                if (type == null || type != typeof(xyz) && type != typeof(Section) && type != typeof(Rebar) && type != typeof(Bar) && !typeof(IMaterial).IsAssignableFrom(type))
+                    throw new SerializationException("A sections file holds no " + typeName + ".");
+                for (int rank = (typeName.Length - elementName.Length) / 2; rank > 0; rank--)
+                    type = type.MakeArrayType();
+                return type;
+            }
         }
 
         #endregion IO

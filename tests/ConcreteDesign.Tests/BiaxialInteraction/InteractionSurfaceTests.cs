@@ -1,5 +1,10 @@
 using System;
+using System.Collections;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using BiaxialInteraction;
 using BiaxialInteraction.Calculator;
 using BiaxialInteraction.DesignCode.ACI_318;
@@ -135,6 +140,34 @@ namespace ConcreteDesign.Tests.BiaxialInteractionTests
             // The capped axial load with e = 1.0 in lies on the unlimited surface.
             double ratio = surface.CalculateRatios(new[] { new ForceData("e = h/20", pLimit, pLimit * 1.0, 0) })[0];
             Assert.Equal(1.0, ratio, 1);
+        }
+
+        /// <summary>
+        /// A sections file (SurfaceTools, internal) reads back what SaveToFile wrote: a section of
+        /// ACI 318 concrete, here with no rings or bars. A file that holds anything else is
+        /// refused before its contents are built.
+        /// </summary>
+        [Fact]
+        public void SectionsFile_ReadsSectionsAndRefusesOtherContents()
+        {
+            Type tools = typeof(Section).Assembly.GetType("BiaxialInteraction.Surface.SurfaceTools");
+            Func<string, object> load = path =>
+            {
+                try { return tools.GetMethod("LoadFromFile").Invoke(null, new object[] { path }); }
+                catch (TargetInvocationException e) { throw e.InnerException; }
+            };
+            var args = new object[] { new[] { new Section(new xyz[0][], new ConcreteMaterialRectangularACI_318(0.003, 4), new Rebar[0]) }, Path.GetTempFileName() };
+            File.Delete((string)args[1]);
+            tools.GetMethod("SaveToFile", new[] { typeof(Section[]), typeof(string).MakeByRefType() }).Invoke(null, args);
+            string other = Path.GetTempFileName();
+            using (var stream = File.Create(other))
+                new BinaryFormatter().Serialize(stream, new ArrayList { "not a section" });
+
+            var sections = (Section[])load((string)args[1]);
+            Assert.IsType<ConcreteMaterialRectangularACI_318>(sections.Single().Material);
+            Assert.Throws<SerializationException>(() => load(other));
+            File.Delete((string)args[1]);
+            File.Delete(other);
         }
 
         /// <summary>
