@@ -5,6 +5,7 @@ namespace MathExtensions.XYZ
     /// <summary>
     /// A point or vector in 3-D space. Equality is within MathEx.ZERO per coordinate.
     /// </summary>
+    [Serializable]
     public struct xyz
     {
         public static readonly xyz ZERO = new xyz(0.0, 0.0, 0.0);

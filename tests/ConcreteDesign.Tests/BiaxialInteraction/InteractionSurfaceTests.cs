@@ -144,8 +144,8 @@ namespace ConcreteDesign.Tests.BiaxialInteractionTests
 
         /// <summary>
         /// A sections file (SurfaceTools, internal) reads back what SaveToFile wrote: a section of
-        /// ACI 318 concrete, here with no rings or bars. A file that holds anything else is
-        /// refused before its contents are built.
+        /// ACI 318 concrete with one ring. A file that holds anything else is refused before its
+        /// contents are built.
         /// </summary>
         [Fact]
         public void SectionsFile_ReadsSectionsAndRefusesOtherContents()
@@ -156,7 +156,7 @@ namespace ConcreteDesign.Tests.BiaxialInteractionTests
                 try { return tools.GetMethod("LoadFromFile").Invoke(null, new object[] { path }); }
                 catch (TargetInvocationException e) { throw e.InnerException; }
             };
-            var args = new object[] { new[] { new Section(new xyz[0][], new ConcreteMaterialRectangularACI_318(0.003, 4), new Rebar[0]) }, Path.GetTempFileName() };
+            var args = new object[] { new[] { new Section(new[] { new[] { new xyz(0, 0), new xyz(10, 0), new xyz(10, 20) } }, new ConcreteMaterialRectangularACI_318(0.003, 4), new Rebar[0]) }, Path.GetTempFileName() };
             File.Delete((string)args[1]);
             tools.GetMethod("SaveToFile", new[] { typeof(Section[]), typeof(string).MakeByRefType() }).Invoke(null, args);
             string other = Path.GetTempFileName();
@@ -165,6 +165,7 @@ namespace ConcreteDesign.Tests.BiaxialInteractionTests
 
             var sections = (Section[])load((string)args[1]);
             Assert.IsType<ConcreteMaterialRectangularACI_318>(sections.Single().Material);
+            Assert.Equal(new xyz(10, 20), sections.Single().Curves[0][2]);
             Assert.Throws<SerializationException>(() => load(other));
             File.Delete((string)args[1]);
             File.Delete(other);
