@@ -173,6 +173,28 @@ namespace Database.Tests.Catalog
             manager.CloseWS();
         }
 
+        [Theory]
+        [InlineData("VARCHAR(50)", "Name VARCHAR(50)")]
+        [InlineData("TEXT(20)", "Name TEXT(20)")]
+        public void TableDefKeepsTheTypeAndLengthOfASizedColumn(string declared, string columnDef)
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + file))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = "CREATE TABLE T (ID INTEGER, Name " + declared + ");";
+                command.ExecuteNonQuery();
+            }
+            var manager = new Bentley.Staad.SectionDbInterface.SectionDbInterfaceManager();
+            manager.OpenDataset(file);
+            var dataset = manager.GetDataset(file);
+            dataset.OpenTableDef("T");
+
+            Assert.Equal(columnDef, dataset.GetTableDef("T").GetFieldInfo("Name").GetSqlColumnDef());
+            manager.CloseWS();
+        }
+
         [Fact]
         public void StandardMaterialComesFromTheMaterialListOfTheUnitSystem()
         {

@@ -24,13 +24,13 @@ namespace Bentley.Staad.SectionDbInterface.Data
     public string _strDefaultValue = null;
 
     /// <summary>
-    /// Parses "SQLITE_" plus the first word, case-sensitively. On failure TryParse sets the result
-    /// to the enum's zero value, not SQLITE_DEFAULT. "TEXT(50)" becomes "SQLITE_TEXT(50)", which
-    /// does not parse.
+    /// Parses "SQLITE_" plus the first word, case-sensitively, with any declared length left out:
+    /// "TEXT(50)" parses as "SQLITE_TEXT". On failure TryParse sets the result to the enum's zero
+    /// value, not SQLITE_DEFAULT.
     /// </summary>
     internal short StringToFieldType(string strFieldType)
     {
-      var type = strFieldType.Split(' ').First();
+      var type = strFieldType.Split(' ', '(').First();
       FieldType fieldType = FieldType.SQLITE_DEFAULT;
       Enum.TryParse<FieldType>("SQLITE_" + type, out fieldType);
       return (short)fieldType;
