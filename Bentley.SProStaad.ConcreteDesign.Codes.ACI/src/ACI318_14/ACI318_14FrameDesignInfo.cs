@@ -596,9 +596,9 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         }
 
         /// <summary>
-        /// Stores the per-load-case dictionaries themselves, not copies, under the span number. An
-        /// empty table adds no entry, so a span with no service cases is absent from
-        /// m_SpanServiceForcesTable.
+        /// Stores the per-load-case dictionaries themselves, not copies, under the span number, and
+        /// starts new ones for the next span. An empty table adds no entry, so a span with no
+        /// service cases is absent from m_SpanServiceForcesTable.
         /// </summary>
         public override void SetSpanForces(long SpanNo)
         {
@@ -625,6 +625,8 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
                 {
                     ACI318Driver.DesignError = ErrorList.ErrorInCreatingForces;
                 }
+                m_SpanForceForEachServiceLoadCaseTable = new Dictionary<long, IAciSpanForce>();
+                m_SpanForceForEachStrengthLoadCaseTable = new Dictionary<long, IAciSpanForce>();
             }
         }
 

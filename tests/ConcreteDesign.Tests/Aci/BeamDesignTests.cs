@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
+using Bentley.SProStaad.ConcreteDesign;
+using Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14;
 using Bentley.SProStaad.ConcreteDesign.Common;
 using Bentley.Structural.Aci318_14;
 using Bentley.Structural.Geometry;
@@ -73,6 +77,100 @@ namespace ConcreteDesign.Tests.Aci
             Assert.Equal("9.3.3.1", result.Analysis.CriticalClause);
             Assert.True(result.Effects.Single(e => e.Effect == (int)ExternalResults.AnalysisResultEffectId.Flexure).Ratio > 1);
         }
+        /// <summary>
+        /// Two spans of the frame carry the same load case 1: span 1 the simple beam at half load
+        /// (Mu 900), span 2 at full load (Mu 1800). Each span keeps its own forces, so the frame is
+        /// designed and span 2 gets the 4 #6 bottom bars of its 1800 kip-in.
+        /// </summary>
+        [Fact]
+        public void TwoSpansWithTheSameLoadCaseEachKeepTheirForces()
+        {
+            Beam half = SimpleBeam(12, 24), full = SimpleBeam(12, 24);
+            half.Forces = half.Forces.Select(f => new[] { f[0], f[1] / 2, f[2] / 2 }).ToList();
+            var pointers = new List<IntPtr>();
+            IntPtr Struct<T>(T value)
+            {
+                IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(T)));
+                Marshal.StructureToPtr(value, p, false);
+                pointers.Add(p);
+                return p;
+            }
+
+            using (var manager = new FrameDesignManager())
+            {
+                manager.CreateFrameDesignDriver((int)FrameDesignEnums.DesignCodeTypes.ACI_318_14, (int)FrameDesignEnums.UnitSystem.ImperialSystem);
+                FrameDesignDriverBase driver = manager.DesignDriver;
+                driver.SetTotalFramesInModel(1);
+                driver.SetTotalLoadCasesInModel(1);
+                try
+                {
+                    FrameDesignInfoBase info = driver.GetFrameInfo(1);
+                    info.TotalSpansInCurrentFrame = 2;
+                    var props = new double[(int)FrameDesignEnums.SectionProperties.SectionPropertyLast];
+                    props[(int)FrameDesignEnums.SectionProperties.B_Rect] = 12;
+                    props[(int)FrameDesignEnums.SectionProperties.T_Rect] = 24;
+                    IntPtr section = Struct(new FrameDesignInputStructs.ConcreteSectionParameters { iSectionType = (int)FrameDesignEnums.SectionType.Rectangular, daSectionProps = props, strSectionName = "RECT" });
+                    IntPtr designParams = Struct(new FrameDesignInputStructs.ConcreteDesignParameters { IsMemberBeam = 1, IsSectionPlanar = 1, MemberLength = 480 });
+                    IntPtr rebarDesign = Struct(new ACI318_14InputDataStructs.ACI318_14RebarDesignStruct
+                    {
+                        TopBarDesignOptions = ACI318_14InputDataStructs.ACIDesignOptions.Beam_Increase_BarNums_And_ThenSize_And_ThenLayers,
+                        SideBarDesignOptions = ACI318_14InputDataStructs.ACIDesignOptions.Beam_Increase_BarNums_And_ThenSize_And_ThenLayers,
+                        BottomBarDesignOptions = ACI318_14InputDataStructs.ACIDesignOptions.Beam_Increase_BarNums_And_ThenSize_And_ThenLayers,
+                        ClearCoverSideRebar = 2.5, ClearCoverTopRebar = 2.5, ClearCoverBottomRebar = 2.5
+                    });
+                    info.SetFrameLoadCaseName(1);
+                    for (long span = 1; span <= 2; span++)
+                    {
+                        Beam beam = span == 1 ? half : full;
+                        info.SetSpanNamesForCurrentFrame(span);
+                        info.SetSpanDivisionInfoForCurrentFrame(span, beam.Forces.Count);
+                        info.SetSpanLengthsForEachSpanInCurrentFrame(span, beam.Span);
+                        info.SetConcreteMaterialForCurrentSpanInFrame(span, Struct(new FrameDesignInputStructs.ConcreteMaterialDataStructs
+                        {
+                            ConcreteCompressiveStrength = 4, ConcreteDensity = 150 / 32.174049 / 1728.0, AggregateSize = 0.75, MaxAggregateSize = 0.75
+                        }));
+                        info.SetSpanDataForCurrentSpanInFrame(span, Struct(new FrameDesignInputStructs.SupportInformation { IsStartSpan = span == 1 ? 1 : 0, IsEndSpan = span == 2 ? 1 : 0 }), designParams);
+                        info.SetSpanSegmentDataForCurrentSpanInFrame(span, designParams);
+                        info.SetConcreteSectionComponentDataForCurrentSpanInFrame(span, section);
+                        info.SetConcreteSectionDataForCurrentSpanInFrame(span, rebarDesign);
+                        info.SetCurrentSpan(span);
+                        foreach (double[] f in beam.Forces)
+                            info.SetSpanCrossSectionForces(1, span, Struct(new FrameDesignInputStructs.SectionForces { Fy = f[1], Mz = f[2] }));
+                        info.SetSpanForceForEachLoadCase(span, 1, false, false);
+                        info.SetSpanForces(span);
+                        info.SetRebarNumbers(span, Struct(new FrameDesignInputStructs.BasicRebarInformation
+                        {
+                            NumberOfTopBars = 4, NumberOfBottomBars = 4, NumberOfTransverseBars = 1, RebarYieldStrength = 60, RebarElasticModulus = 29000, TransverseSteelFy = 60
+                        }));
+                        info.SetRebarSizes(span, 0.11, new double[0], new double[0], beam.Bars, beam.Bars, new double[0]);
+                        info.SetIndividualBarTypeInformation(span);
+                        info.SetDesignSpecification(span, section, rebarDesign, Struct(new FrameDesignInputStructs.RebarBoundaryGeometryInfo()));
+                        info.SetCriteriaInfo(span);
+                    }
+                    info.CreateFrameData();
+                    info.CreateFrameForce();
+                    info.CreateFrameDesignSpecification();
+
+                    Assert.Empty(info.ErrorsList);
+                    driver.PerformFrameDesign();
+                    Assert.True(info.IsDesignCompleted);
+
+                    IntPtr pDesign = Struct(new ExternalResults.SpanDesignResult { ErrorCodes = new int[50], WarningCodes = new int[50] });
+                    IntPtr pAnalysis = Struct(new ExternalResults.SpanAnalysisResult { ErrorCodes = new int[50], WarningCodes = new int[50], CriticalClause = "", OtherFailureCriteria = "" });
+                    driver.GetFrameDesignResultInfo(1).GetSpanDesignResult(2, pDesign, pAnalysis);
+                    var analysis = Marshal.PtrToStructure<ExternalResults.SpanAnalysisResult>(pAnalysis);
+                    var flexure = Enumerable.Range(0, analysis.AnalysisResultForEffectsCount)
+                        .Select(k => Marshal.PtrToStructure<ExternalResults.AnalysisResultsForEffect>(analysis.CriticalResultsForEachEffect + k * Marshal.SizeOf(typeof(ExternalResults.AnalysisResultsForEffect))))
+                        .Single(e => e.Effect == (int)ExternalResults.AnalysisResultEffectId.Flexure);
+                    Assert.Equal(1800, flexure.Force, 1);
+                }
+                finally
+                {
+                    pointers.ForEach(Marshal.FreeHGlobal);
+                }
+            }
+        }
+
         /// <summary>
         /// The ACI 318-14 calculator, working in inches and kips.
         /// </summary>
