@@ -36,14 +36,14 @@ namespace Bentley.Staad.Editor.FileTypes.Std.DbData
         {
             get
             {
-                if (IsNull("SetCommandDesc"))
+                if (IsNull("SetCommandCommandDesc"))
                 {
                     return string.Empty;
                 }
 
-                return (string)this["SetCommandDesc"];
+                return (string)this["SetCommandCommandDesc"];
             }
-            set => this["SetCommandDesc"] = value;
+            set => this["SetCommandCommandDesc"] = value;
         }
 
         /// <summary>

@@ -48,6 +48,35 @@ namespace Editor.Tests.Std
         }
 
         [Fact]
+        public void SetCommandDescriptionIsReadFromAndWrittenToTheLanguageDatabase()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".s3db");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(StdFileTests).Assembly.Location), "Data", "StdFileLanguageDb.s3db"), file);
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                using (var command = new System.Data.SQLite.SQLiteCommand("INSERT INTO SetCommandTable VALUES (1, 'SET NL', 'Number of load cases', 0)", connection))
+                {
+                    command.ExecuteNonQuery();
+                }
+                var table = new Bentley.Staad.Editor.FileTypes.Std.DbData.StdFileSetCommandTable();
+                using (var adapter = Bentley.Staad.Editor.FileTypes.Std.DbData.StdFileSetCommandTable.GetDataAdapter(connection))
+                {
+                    adapter.Fill(table);
+                    var row = table.Rows.OfType<Bentley.Staad.Editor.FileTypes.Std.DbData.StdFileSetCommandTableRow>().Single();
+                    Assert.Equal("Number of load cases", row.SetCommandDesc);
+
+                    row.SetCommandDesc = "Largest load case count";
+                    adapter.Update(table);
+                }
+                using (var command = new System.Data.SQLite.SQLiteCommand("SELECT SetCommandCommandDesc FROM SetCommandTable", connection))
+                {
+                    Assert.Equal("Largest load case count", command.ExecuteScalar());
+                }
+            }
+        }
+
+        [Fact]
         public void DataLinesCommentsAndTextAfterFinishGetTheirTokenIds()
         {
             var editor = StdLanguage.Open(Frame);
