@@ -81,8 +81,8 @@ namespace General.Core
         }
 
         /// <summary>
-        /// Metric and SI treat mass alike: PoundMass becomes Slug and ShortTonMass becomes
-        /// MetricTonMass. In English the direction is reversed.
+        /// Metric and SI treat mass alike: PoundMass becomes Kilograms and ShortTonMass becomes
+        /// MetricTonMass. English turns Slug into PoundMass and MetricTonMass into ShortTonMass.
         /// </summary>
         private UniversalUnit ConvertMass(UniversalUnit unit)
         {
@@ -104,7 +104,7 @@ namespace General.Core
                     switch (unit)
                     {
                         case UniversalUnit.PoundMass:
-                            return UniversalUnit.Slug;
+                            return UniversalUnit.Kilograms;
                         case UniversalUnit.ShortTonMass:
                             return UniversalUnit.MetricTonMass;
                         default:

@@ -103,6 +103,23 @@ namespace Foundation.Tests.GeneralCore
             Assert.Equal("m", QuantityExtensions.Units(DataType.Length));
         }
 
+        [Theory]
+        [InlineData(UnitSystems.Metric)]
+        [InlineData(UnitSystems.SI)]
+        public void PoundMassIsShownInKilogramsOnceTheSystemIsMetric(UnitSystems system)
+        {
+            // Mass chosen in lbm while in English, then the system switched: 1 lbm is 0.4536 kg.
+            BaseUnitSystem.Set(OWNER, UnitSystems.English);
+            BaseUnitSystem.SetDataType(DataType.Mass, Quantity.FromM(0, MassUnit.LB), 4, false);
+            Assert.Equal("lbm", QuantityExtensions.Units(DataType.Mass));
+
+            BaseUnitSystem.Set(OWNER, system);
+            Assert.Equal("kg", QuantityExtensions.Units(DataType.Mass));
+            BaseUnitSystem.SetDataType(DataType.Mass, Quantity.FromM(0, MassUnit.LB), 4, false);
+            Assert.Equal("kg", QuantityExtensions.Units(DataType.Mass));
+            BaseUnitSystem.SetDataType(DataType.Mass, Quantity.FromM(0, MassUnit.Kilograms), 4, true);
+        }
+
         public class Frame
         {
             public string Name;
