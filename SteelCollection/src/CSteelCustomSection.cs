@@ -1233,7 +1233,7 @@ namespace SteelCollection
             }
         }
         /// <summary>
-        /// Any segment that does not start at OldPoint gets its end point replaced.
+        /// The end that is OldPoint is replaced; a segment no longer at OldPoint is left as it is.
         /// </summary>
         private void ReconnectPoint(CCustomSectionSegment Segment, CPoint OldPoint, CPoint NewPoint)
         {
@@ -1241,7 +1241,7 @@ namespace SteelCollection
             {
                 Segment.StartPoint = NewPoint;
             }
-            else
+            else if (System.Object.ReferenceEquals(Segment.EndPoint, OldPoint))
             {
                 Segment.EndPoint = NewPoint;
             }

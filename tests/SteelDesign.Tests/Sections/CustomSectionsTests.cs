@@ -129,6 +129,33 @@ namespace SteelDesign.Tests.SectionProperties
             public double Thickness { get; }
         }
 
+        /// <summary>
+        /// Plates (0,0)–(100,0)–(100,100) with a fillet of radius 20 at the corner, where a join
+        /// from the corner to (150,−50) is attached. Smoothing moves the join's corner end to the
+        /// arc's first point, (80,0) on the leg toward (0,0); its far end stays where it was.
+        /// </summary>
+        [Fact]
+        public void Smooth_KeepsTheFarEndOfAJoinAtAFilletedCorner()
+        {
+            ISectionCustom section = CustomSections.CreateCustom("J", false, ESectionType.eOpenThinWalled);
+            IPoint a = section.AddPoint(0, 0);
+            IPoint corner = section.AddPoint(100, 0);
+            IPoint c = section.AddPoint(100, 100);
+            IPoint far = section.AddPoint(150, -50);
+            corner.FilletRadious = 20;
+            section.AddSegment(a, corner, 5);
+            section.AddSegment(corner, c, 5);
+            section.AddSegment(corner, far, 0.0001).IsJoin = true;
+
+            section.Smooth(5);
+
+            ISectionCustomSegment join = Assert.Single(section.Segments, s => s.IsJoin);
+            Assert.Equal(80.0, join.StartPoint.R, 6);
+            Assert.Equal(0.0, join.StartPoint.T, 6);
+            Assert.Equal(150.0, join.EndPoint.R, 6);
+            Assert.Equal(-50.0, join.EndPoint.T, 6);
+        }
+
         [Fact]
         public void AddSegment_WithPointOfAnotherSection_AddsNothing()
         {
