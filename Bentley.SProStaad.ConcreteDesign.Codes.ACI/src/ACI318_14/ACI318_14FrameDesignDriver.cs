@@ -583,13 +583,13 @@ namespace Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14
         {
             RebarBoundaryGeometryInfo rebarGeometry = (RebarBoundaryGeometryInfo)Marshal.PtrToStructure(RebarGeometryData, typeof(RebarBoundaryGeometryInfo));
             
-            // As coded, beams get Ties. Columns get Stirrups, or Spirals when the section is
+            // Beams get open stirrups. Columns get closed ties, or Spirals when the section is
             // circular and columnLinkType is positive. The circular test reads m_sectionType, so
             // GetConcreteSectionComponent must have run for this member.
-            TransverseRebarType rebarType = TransverseRebarType.Closed;
+            TransverseRebarType rebarType = TransverseRebarType.Open;
             if (!GetMemberType())
             {
-                rebarType = TransverseRebarType.Open;
+                rebarType = TransverseRebarType.Closed;
                 if (columnLinkType > 0 && m_sectionType == SectionType.CircularSection)
                 {
                     rebarType = TransverseRebarType.Spiral;

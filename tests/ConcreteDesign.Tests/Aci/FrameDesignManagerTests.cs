@@ -1,7 +1,11 @@
 using Bentley.SProStaad.ConcreteDesign;
 using Bentley.SProStaad.ConcreteDesign.Codes.ACI.ACI318_14;
 using Bentley.SProStaad.ConcreteDesign.Common;
+using Bentley.Structural.Aci318_14;
+using Bentley.Structural.ConcreteDesignCore;
+using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using LanvoMex;
 using Xunit;
 
@@ -33,6 +37,38 @@ namespace ConcreteDesign.Tests.Aci
 
                 Assert.False(driver.bHasDesignFailed);
                 Assert.NotNull(driver.GetACICalculatorObject());
+            }
+        }
+
+        [Theory]
+        [InlineData(1, Bentley.Structural.Aci318_14.TransverseRebarType.Open)]
+        [InlineData(0, Bentley.Structural.Aci318_14.TransverseRebarType.Closed)]
+        public void BeamsGetStirrupsAndColumnsGetTies(int isMemberBeam, Bentley.Structural.Aci318_14.TransverseRebarType expected)
+        {
+            // A rectangular section: the beam's transverse bars are open stirrups, the column's
+            // closed ties (10.7.6.1.2 counts only closed ties and hoops).
+            using (var manager = new FrameDesignManager())
+            {
+                manager.CreateFrameDesignDriver((int)FrameDesignEnums.DesignCodeTypes.ACI_318_14, (int)FrameDesignEnums.UnitSystem.ImperialSystem);
+                var driver = (ACI318_14FrameDesignDriver)manager.DesignDriver;
+                IntPtr designParams = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(FrameDesignInputStructs.ConcreteDesignParameters)));
+                IntPtr geometry = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(FrameDesignInputStructs.RebarBoundaryGeometryInfo)));
+                try
+                {
+                    Marshal.StructureToPtr(new FrameDesignInputStructs.ConcreteDesignParameters { IsMemberBeam = isMemberBeam, MemberLength = 120 }, designParams, false);
+                    Marshal.StructureToPtr(new FrameDesignInputStructs.RebarBoundaryGeometryInfo(), geometry, false);
+                    driver.GetSpanSegmentData(designParams);
+                    var tie = driver.GetACICalculatorObject().CreateIndividualRebarSection(0.11, driver.GetRebarMaterial(60, 29000));
+
+                    var spec = (CrossSectionDesignSpec)driver.GetCrossSectionDesignSpecification(geometry, new List<IAciRebarDesignSpec>(), tie, 0);
+
+                    Assert.Equal(expected, (Bentley.Structural.Aci318_14.TransverseRebarType)spec.TransverseBarType);
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(designParams);
+                    Marshal.FreeHGlobal(geometry);
+                }
             }
         }
 
