@@ -80,8 +80,27 @@ namespace Bentley.LorneRia.SteelMemberDesign.AISI
             {                
                 return;
             }
-            m_results = results;
+            // Design fills the same results object again at each station, so this call's results
+            // are kept.
+            m_results = new CheckedResults(results);
             m_criticalCapacity = criticalCapacity;  
         }              
+
+        /// <summary>
+        /// The results of one Design call as they stood when checked.
+        /// </summary>
+        private class CheckedResults : IAISIDesignResults
+        {
+            public CheckedResults(IAISIDesignResults results)
+            {
+                DesignResults = results.DesignResults;
+                Warnings = results.Warnings;
+                Forces = results.Forces;
+            }
+
+            public Bentley.Structural.AISISteelDesign.AISI2004.IMemberDesignResults2004 DesignResults { get; }
+            public IReadOnlyList<int> Warnings { get; }
+            public Forces Forces { get; }
+        }
     }
 }

@@ -174,6 +174,30 @@ namespace SteelDesign.Tests.MemberDesign
         [Fact]
         public void Aisi_ReportsItsChecks()
         {
+            var reporter = new Recorder();
+            var member = Aisi(reporter, 2.0e4);
+
+            Assert.Equal(7, reporter.Checks.Count);
+            Assert.Equal(member.MaxRatio, reporter.Largest, 9);
+        }
+
+        /// <summary>
+        /// The larger compression at the first of two stations: each check's lines are that station's.
+        /// </summary>
+        [Fact]
+        public void Aisi_ReportsTheLinesOfTheCriticalStation()
+        {
+            var reporter = new Recorder();
+            Aisi(reporter, 2.0e4, 1.0e4);
+
+            Assert.Empty(reporter.LinesOfAnotherStation);
+        }
+
+        /// <summary>
+        /// A lipped channel with the compression ps[i] at station i (50 % apart) through the AISI report.
+        /// </summary>
+        private static AISIMemberData Aisi(Recorder reporter, params double[] ps)
+        {
             AISISteelDesign.Configuration.CurrentUnits = UnitConversions.EUnits.N_mm;
             var code = AISISteelDesign.CreateAISI_2004Code(Bentley.Structural.AISISteelDesign.EDesignMethod.LRFD);
             ISection section = Sections.CreateColdFormedCWithLips("C200", 200, 75, 20, 2.5, 4);
@@ -181,18 +205,18 @@ namespace SteelDesign.Tests.MemberDesign
             Material steel = code.CreateMaterial("ZAR-345");
             steel.Fy = 345; steel.Fu = 430; steel.E = 200000; steel.G = 77000; steel.Mu = 0.3;
             steel.FinishedBuilding();
-            Forces forces = code.CreateForces();
-            Force force = forces.Add(1);
-            force.Ps = -2.0e4;
-            force.FinishedBuilding();
-            forces.FinishedBuilding();
-            var member = new AISIMemberData(new[] { new DesignStationAISI { Section = section, Material = steel, Forces = forces } }, Quantity.FromL(1500, LengthUnit.mm));
-            var reporter = new Recorder();
-
+            DesignStationAISI Station(int i)
+            {
+                Forces forces = code.CreateForces();
+                Force force = forces.Add(1);
+                force.Ps = -ps[i];
+                force.FinishedBuilding();
+                forces.FinishedBuilding();
+                return new DesignStationAISI { Section = section, Material = steel, Forces = forces, AtPercentage = 50 * i };
+            }
+            var member = new AISIMemberData(ps.Select((p, i) => Station(i)).ToArray(), Quantity.FromL(1500, LengthUnit.mm));
             new MemberDesignAISIReport(Bentley.LorneRia.SteelMemberDesign.AISI.DesignCode.DESIGNCODE_AISI_04_LRFD, reporter).Run(member);
-
-            Assert.Equal(7, reporter.Checks.Count);
-            Assert.Equal(member.MaxRatio, reporter.Largest, 9);
+            return member;
         }
     }
 }
