@@ -42,19 +42,19 @@ namespace Bentley.LorneRia.Services.Database
             // A null input returns null. Nothing is saved and nothing is validated.
             if (null == properties) return null;
 
-            // Save values if database type
-            if (m_baseIsolatorsDB != null)
-                m_baseIsolatorsDB.Save(properties);
-
             // Get the key values
             var baseIsolatorTypeName = properties.Get<string>(BASE_ISOLATOR_TYPE_NAME_PROP);
             // ReSharper disable once UnusedVariable
             var baseIsolatorName = properties.Get<string>(BASE_ISOLATOR_NAME_PROP);
 
             // The type must be one of the browser's Types(). A missing, empty or unknown type
-            // throws an ArgumentException.
+            // throws an ArgumentException, and nothing is saved.
             if (string.IsNullOrEmpty(baseIsolatorTypeName) || !BaseIsolators.Types().Contains(baseIsolatorTypeName))
                 throw new ArgumentException(Bentley.LorneRia.Resources.Database.ERROR_BASE_ISOLATOR_NOT_AVAILABLE);
+
+            // Save values if database type
+            if (m_baseIsolatorsDB != null)
+                m_baseIsolatorsDB.Save(properties);
 
             // The type's default property set decides which keys are kept. Keys it lacks are
             // dropped without error.
@@ -85,19 +85,19 @@ namespace Bentley.LorneRia.Services.Database
         {
             if (null == properties) return null;
 
-            // Save values if database type
-            if (m_uniaxialElementsDB != null)
-                m_uniaxialElementsDB.Save(properties);
-
             // Get the key values
             var uniaxialElementTypeName = properties.Get<string>(UNIAXIAL_ELEMENT_TYPE_NAME_PROP);
             // ReSharper disable once UnusedVariable
             var uniaxialElementName = properties.Get<string>(UNIAXIAL_ELEMENT_NAME_PROP);
 
             // Same rule as for base isolators: the type must be listed by the uniaxial browser, or
-            // an ArgumentException is thrown.
+            // an ArgumentException is thrown and nothing is saved.
             if (string.IsNullOrEmpty(uniaxialElementTypeName) || !UniaxialElements.Types().Contains(uniaxialElementTypeName))
                 throw new ArgumentException(Bentley.LorneRia.Resources.Database.ERROR_UNIAXIAL_NOT_AVAILABLE);
+
+            // Save values if database type
+            if (m_uniaxialElementsDB != null)
+                m_uniaxialElementsDB.Save(properties);
 
             var uniaxialElementTypeDescriptor = UniaxialElements.Properties(uniaxialElementTypeName);
             var newProperties = new PropertyList();

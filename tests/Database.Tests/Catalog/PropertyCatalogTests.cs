@@ -134,5 +134,21 @@ namespace Database.Tests.Catalog
             Assert.Equal(new[] { "Pad 1" }, service.BaseIsolators.BaseIsolators("LRB"));
             Assert.Throws<ArgumentException>(() => service.CreateBaseIsolator(Set("BaseIsolatorType", "Spring", "BaseIsolatorName", "Pad 2")));
         }
+
+        [Fact]
+        public void ABaseIsolatorOrUniaxialElementOfAMissingOrUnknownTypeIsNotStored()
+        {
+            var folder = Folder();
+            var service = new AdvancedCatalogService(Path.Combine(folder, "B.db"), Path.Combine(folder, "U.db"));
+
+            Assert.Throws<ArgumentException>(() => service.CreateBaseIsolator(Set("BaseIsolatorType", "Spring", "BaseIsolatorName", "Pad 2", "A", 0.5)));
+            Assert.Throws<ArgumentException>(() => service.CreateBaseIsolator(Set("BaseIsolatorName", "Pad 3", "A", 0.5)));
+            Assert.Throws<ArgumentException>(() => service.CreateUniaxialElement(Set("UniaxialElementType", "Spring", "UniaxialElementName", "Link 1", "A", 0.5)));
+            Assert.Throws<ArgumentException>(() => service.CreateUniaxialElement(Set("UniaxialElementName", "Link 2", "A", 0.5)));
+
+            var reopened = new AdvancedCatalogService(Path.Combine(folder, "B.db"), Path.Combine(folder, "U.db"));
+            Assert.Empty(reopened.BaseIsolators.Tables());
+            Assert.Empty(reopened.UniaxialElements.Tables());
+        }
     }
 }
