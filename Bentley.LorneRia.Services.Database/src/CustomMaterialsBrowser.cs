@@ -114,9 +114,9 @@ namespace Bentley.LorneRia.Services.Database
                 case "Rho":
                     return (Quantity)initValue > Quantity.FromM_PER_L3(100.0, MassUnit.Kilograms, LengthUnit.Meters);
 
-                // Gamma is a weight density, so it is compared with 100 kN/m³.
+                // Gamma is a weight density, so it is compared with the weight of 100 kg/m³.
                 case "Gamma":
-                    return (Quantity)initValue > Quantity.FromF_PER_L3(100.0, ForceUnit.KILONEWTONS, LengthUnit.Meters);
+                    return (Quantity)initValue > Quantity.FromF_PER_L3(100.0, ForceUnit.KilogramsForce, LengthUnit.Meters);
 
                 default:
                     if (initValue is Quantity)

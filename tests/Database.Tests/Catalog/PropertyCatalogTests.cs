@@ -7,6 +7,7 @@ using Bentley.LorneRia.Data;
 using Bentley.LorneRia.Services.Database;
 using Bentley.LorneRia.Services.ModelData;
 using Bentley.Structural.Geometry;
+using Bentley.Structural.PropertyCatalog.Client;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
 using General.Core;
@@ -97,6 +98,43 @@ namespace Database.Tests.Catalog
             Assert.Equal((200 + 2 * 80) * 5, profile.OtherProperties.Get<Quantity>("A").ToDouble(), 6);
             // Without templates connected there is no custom section.
             Assert.Null(Service(folder).CreateCustomSection(Set("Template", "Lipped channel", "SectionName", "C2")));
+        }
+
+        /// <summary>
+        /// A catalogue material's weight density (in pcf, as the catalogue gives it) is kept: steel
+        /// 480 pcf is about 75 kN/m³ and concrete 145 pcf about 23 kN/m³. The material gives no
+        /// mass density, whose default would otherwise give 490 or 150 pcf.
+        /// </summary>
+        [Theory]
+        [InlineData("STEEL-TEMPLATE", 480.0)]
+        [InlineData("CONCRETE-TEMPLATE", 145.0)]
+        public void ACatalogueWeightDensityIsKeptAsGiven(string template, double gamma)
+        {
+            var folder = Folder();
+            File.WriteAllText(Path.Combine(folder, "test.catalog"),
+                "data|test\n" +
+                "property|Name|UnitLess||input|string|Name\n" +
+                "property|Rho|MassDensity|lb/ft3|result|double|Mass density\n" +
+                "property|Gamma|Density|pcf|result|double|Weight density\n" +
+                "materialtemplate|" + template + "|Name,Rho,Gamma|\n" +
+                "materialtype|M|M|" + template + "|Country=US:United States\n" +
+                "material|M|M1|Gamma=" + gamma + "\n");
+            var previous = Environment.GetEnvironmentVariable("PropertyCatalogFolder");
+            Environment.SetEnvironmentVariable("PropertyCatalogFolder", folder);
+            try
+            {
+                var catalog = SpcConnection.Connect(SpcConnection.RegisterClient("Database.Tests", "en-US"), "test", "in", "kip", "second", "F", "rad");
+                var material = catalog.GetMaterials("M", null, null).Single();
+                var value = (Quantity)typeof(ModelCatalogService).Assembly.GetType("Bentley.LorneRia.Services.Database.CustomMaterialsBrowser")
+                    .GetMethod("GetCalculatedValue").Invoke(null, new object[] { material.Properties, material.Template.ID, "Gamma" });
+
+                var pcf = new UnitSystemSpec { Force = ForceUnit.POUNDS, Mass = MassUnit.LB, Length = LengthUnit.Feet };
+                Assert.Equal(gamma, value.ConvertTo(pcf).Value, 9);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PropertyCatalogFolder", previous);
+            }
         }
 
         [Fact]
