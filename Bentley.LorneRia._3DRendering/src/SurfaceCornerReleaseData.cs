@@ -58,21 +58,24 @@ namespace Bentley.LorneRia._3DRendering
             get
             {
                 // The colour is derived from RestraintType on every read and is never stored. Each
-                // released axis gets a fixed colour.
+                // restraint the drawer draws (free, pinned, fixed) and each released axis gets a
+                // fixed colour.
                 switch (RestraintType)
                 {
+                    case SurfaceCornerRestraint.Free:
                     case SurfaceCornerRestraint.ReleasedByX:
                         // This case uses an explicit RGB triple, while the other two use named
                         // colours.
                         return RGBAColor.FromRGB(0, 104, 52);
+                    case SurfaceCornerRestraint.Pinned:
                     case SurfaceCornerRestraint.ReleasedByY:
                         return RGBAColor.Maroon;
+                    case SurfaceCornerRestraint.Fixed:
                     case SurfaceCornerRestraint.ReleasedByZ:
                         return RGBAColor.Navy;
                     default:
-                        // Restraint values other than the three released axes throw on every read
-                        // of Color. Callers that read the colour must first filter those values
-                        // out.
+                        // Any other restraint value throws on every read of Color. Callers that
+                        // read the colour must first filter those values out.
                         throw new ArgumentException();
                 }
             }

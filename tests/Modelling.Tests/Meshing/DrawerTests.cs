@@ -3,6 +3,7 @@ using System.Linq;
 using Bentley.GeometryNET;
 using Bentley.LorneRia._3DRendering;
 using Bentley.LorneRia.Services;
+using Bentley.LorneRia.Services.ModelData;
 using Bentley.Staad.GraphicsCore;
 using General.Core.Drawing;
 using Xunit;
@@ -60,6 +61,23 @@ namespace Modelling.Tests.Meshing
             // translation, one for the fixed rotation.
             Assert.Equal(3, calls.Count(c => c.StartsWith("DrawBlock")));
             Assert.Equal(3, calls.Count(c => c.StartsWith("CreateBlock")));
+        }
+
+        /// <summary>
+        /// Each restraint the corner release drawer draws has its colour, partly transparent, on
+        /// both copies of its symbol.
+        /// </summary>
+        [Theory]
+        [InlineData(SurfaceCornerRestraint.Free, "rgba(0, 104, 52, 200)")]
+        [InlineData(SurfaceCornerRestraint.Pinned, "rgba(128, 0, 0, 200)")]
+        [InlineData(SurfaceCornerRestraint.Fixed, "rgba(0, 0, 128, 200)")]
+        public void SurfaceCornerReleaseDrawerDrawsEachRestraintInItsColour(SurfaceCornerRestraint restraint, string color)
+        {
+            var calls = Draw(gc => new SurfaceCornerReleaseDrawer(gc, 0.5),
+                new SurfaceCornerReleaseData(new DPoint3d(10, 0, 0), DPoint3d.Zero, DVector3d.UnitY, restraint));
+
+            Assert.Equal(2, calls.Count(c => c.StartsWith("DrawBlock")));
+            Assert.Equal(2, calls.Count(c => c == "SetMaterial " + color + " " + color + " 3 Solid"));
         }
 
         /// <summary>
