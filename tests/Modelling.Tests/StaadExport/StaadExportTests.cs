@@ -1,9 +1,23 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization;
 using System.Threading;
+using Bentley.LorneRia.Data;
+using Bentley.LorneRia.Services.AnalysisCommands;
+using Bentley.LorneRia.Services.ModelData;
 using Bentley.LorneRia.StaadImportExport;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using General.Core;
 using ModelHost;
 using Modelling.Tests.ModelHostTests;
 using Xunit;
@@ -143,6 +157,102 @@ namespace Modelling.Tests.StaadExport
             getDof.Invoke(writer, free);
 
             Assert.Equal(new[] { free[2], free[3] }, new[] { spring[2], spring[3] });
+        }
+
+        /// <summary>
+        /// The automation server's objects, recording each call ("Command.PerformAnalysis …") and
+        /// answering 0; the server's properties give its objects.
+        /// </summary>
+        private class RecordingServer : RealProxy
+        {
+            private readonly string m_name;
+            private readonly List<string> m_calls;
+
+            private RecordingServer(Type type, string name, List<string> calls)
+                : base(type)
+            {
+                m_name = name;
+                m_calls = calls;
+            }
+
+            public static STAADLibBentley.OpenSTAAD Create(List<string> calls)
+            {
+                return (STAADLibBentley.OpenSTAAD)new RecordingServer(typeof(STAADLibBentley.OpenSTAAD), "OpenSTAAD", calls).GetTransparentProxy();
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                var method = (MethodInfo)call.MethodBase;
+                if (method.ReturnType.IsInterface)
+                {
+                    var part = new RecordingServer(method.ReturnType, method.Name.Replace("get_", string.Empty), m_calls);
+                    return new ReturnMessage(part.GetTransparentProxy(), null, 0, call.LogicalCallContext, call);
+                }
+                m_calls.Add(m_name + "." + method.Name + " " + string.Join(" ", call.Args.Select(a => a is IEnumerable e && !(a is string) ? "{" + string.Join(" ", e.Cast<object>()) + "}" : a)));
+                return new ReturnMessage(method.ReturnType == typeof(int) ? (object)0 : null, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>
+        /// A direct analysis of 5 iterations, tolerances 0.001 and 0.01 m, with the given design
+        /// option.
+        /// </summary>
+        private static IPropertySet DirectAnalysis(DesignOption design)
+        {
+            var options = new PropertyList();
+            options.Add("AnalysisType", AnalysisType.DirectAnalysis);
+            options.Add("PrintOption", PrintOption.PrintNone);
+            options.Add("DesignOptions", design);
+            options.Add("DirectAnalysisIterationCount", 5);
+            options.Add("DirectAnalysisPDeltaIterationCount", 2);
+            options.Add("DirectAnalysisReducedEI", true);
+            options.Add("DirectAnalysisTauBIterations", false);
+            options.Add("DirectAnalysisTauTolerance", 0.001);
+            options.Add("DirectAnalysisDisplacementTolerance", Quantity.FromL(0.01, Bentley.Structural.UnitsApi1.LengthUnit.Meters));
+            return PropertySet.New(options);
+        }
+
+        /// <summary>
+        /// The writer's analysis commands for a model with these options, sent to a recording
+        /// server in the given unit system (the model host's, as the model files set it).
+        /// </summary>
+        private static List<string> WriteAnalysisCommands(string method, IPropertySet options, UnitSystems units)
+        {
+            BaseUnitSystem.Set("ModelHost", units);
+            var calls = new List<string>();
+            var handler = new StaadHandler();
+            typeof(StaadHandler).GetField("m_openstaad", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(handler, RecordingServer.Create(calls));
+            var model = (StdpModel)FormatterServices.GetUninitializedObject(typeof(StdpModel));
+            model.AnalysisOptions = options;
+            var writer = FormatterServices.GetUninitializedObject(typeof(StaadWriter));
+            typeof(StaadWriter).GetField("m_openStaadHandler", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, handler);
+            typeof(StaadWriter).GetField("m_stdpModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, model);
+            var write = typeof(StaadWriter).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                write.Invoke(writer, write.GetParameters().Length == 0 ? null : new object[] { options, false });
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+            return calls;
+        }
+
+        /// <summary>
+        /// Both of the writer's analysis command writers send a direct analysis without design as
+        /// LRFD and with design as ASD.
+        /// </summary>
+        [Theory]
+        [InlineData(DesignOption.NoDesign, STAADLibBentley.DirectAnalysisOption.LRFD)]
+        [InlineData(DesignOption.NoDesignPerformed, STAADLibBentley.DirectAnalysisOption.ASD)]
+        public void TheDirectAnalysisIsSentWithTheOptionOfItsDesign(DesignOption design, STAADLibBentley.DirectAnalysisOption expected)
+        {
+            var command = "Command.PerformDirectAnalysis " + expected + " {0.001 ";
+
+            Assert.StartsWith(command, WriteAnalysisCommands("SetAnalysisOptions", DirectAnalysis(design), UnitSystems.English).Single(c => c.StartsWith("Command.PerformDirectAnalysis")));
+            Assert.StartsWith(command, WriteAnalysisCommands("SetAnalysisCommands", DirectAnalysis(design), UnitSystems.English).Single(c => c.StartsWith("Command.PerformDirectAnalysis")));
         }
 
         [Fact]

@@ -595,7 +595,7 @@ namespace Bentley.LorneRia.StaadImportExport
 
                 case AnalysisType.DirectAnalysis:
                     {
-                        var staadDirectAnalysisOption = m_stdpModel.AnalysisOptions.Get<DesignOption>("DesignOptions") == DesignOption.NoDesignPerformed ? DirectAnalysisOption.LRFD : DirectAnalysisOption.ASD;
+                        var staadDirectAnalysisOption = m_stdpModel.AnalysisOptions.Get<DesignOption>("DesignOptions") == DesignOption.NoDesign ? DirectAnalysisOption.LRFD : DirectAnalysisOption.ASD;
                         var iterations = m_stdpModel.AnalysisOptions.Get<int>("DirectAnalysisIterationCount");
                         var additionalPDeltaIterations = m_stdpModel.AnalysisOptions.Get<int>("DirectAnalysisPDeltaIterationCount");
                         var applyReducedEstiffnesses = m_stdpModel.AnalysisOptions.Get<bool>("DirectAnalysisReducedEI");
