@@ -255,6 +255,18 @@ namespace Modelling.Tests.StaadExport
             Assert.StartsWith(command, WriteAnalysisCommands("SetAnalysisCommands", DirectAnalysis(design), UnitSystems.English).Single(c => c.StartsWith("Command.PerformDirectAnalysis")));
         }
 
+        /// <summary>
+        /// The export program sets the Metric unit system for a metric export (-u 1); the
+        /// displacement tolerance goes in metres.
+        /// </summary>
+        [Fact]
+        public void TheAnalysisCommandsOfAMetricExportAreWrittenInMetres()
+        {
+            var calls = WriteAnalysisCommands("SetAnalysisCommands", DirectAnalysis(DesignOption.NoDesign), UnitSystems.Metric);
+
+            Assert.Equal("Command.PerformDirectAnalysis LRFD {0.001 0.01 5 2} {True False} NoPrint", calls.Last());
+        }
+
         [Fact]
         public void AHandlerWithoutAuthorizationCreatesAndOpensNoModel()
         {

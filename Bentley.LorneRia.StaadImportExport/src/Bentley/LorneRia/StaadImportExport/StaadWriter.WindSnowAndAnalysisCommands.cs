@@ -516,12 +516,13 @@ namespace Bentley.LorneRia.StaadImportExport
                 return;
             }
 
-            // Quantities in the analysis options are converted to m, s and kN for SI, or to ft, s
-            // and kip for US and Imperial. Any other unit system throws.
+            // Quantities in the analysis options are converted to m, s and kN for SI and Metric,
+            // or to ft, s and kip for US and Imperial. Any other unit system throws.
             UnitSystemSpec rUnits;
             switch (BaseUnitSystem.UnitSystem)
             {
                 case UnitSystems.SI:
+                case UnitSystems.Metric:
                     rUnits = new UnitSystemSpec
                     {
                         Length = LengthUnit.Meters,
