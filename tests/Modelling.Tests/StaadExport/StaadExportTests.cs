@@ -267,6 +267,50 @@ namespace Modelling.Tests.StaadExport
             Assert.Equal("Command.PerformDirectAnalysis LRFD {0.001 0.01 5 2} {True False} NoPrint", calls.Last());
         }
 
+        /// <summary>
+        /// The writer's direct analysis member parameters for a meshed model of two members (ids 10
+        /// and 20, tau-b 1 and 0.8) written to a new model file, whose beams the reader numbers 1
+        /// and 2.
+        /// </summary>
+        private static List<string> WriteDirectAnalysisParameters(params object[] arguments)
+        {
+            var calls = new List<string>();
+            var handler = new StaadHandler();
+            typeof(StaadHandler).GetField("m_openstaad", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(handler, RecordingServer.Create(calls));
+            var runner = new ProcessRunner(false, new List<string>());
+            var reader = new StaadReader(handler, runner);
+            reader.SetTolerance(0.001);
+            var meshed = new Bentley.LorneRia.Services.Meshing.MeshedModel(null);
+            var nodes = new[] { 1, 2, 3 }.Select(id => meshed.Nodes.Add(new Node { ID = id, Point3D = new Bentley.GeometryNET.DPoint3d(id, 0, 0) })).ToList();
+            var first = meshed.Members.Add(new Member { ID = 10, N1 = nodes[0], N2 = nodes[1] });
+            var second = meshed.Members.Add(new Member { ID = 20, N1 = nodes[1], N2 = nodes[2] });
+            second.DirectAnalysisAttrsTauB = 0.8;
+            var model = (StdpModel)FormatterServices.GetUninitializedObject(typeof(StdpModel));
+            model.AnalysisOptions = DirectAnalysis(DesignOption.NoDesign);
+            var writer = FormatterServices.GetUninitializedObject(typeof(StaadWriter));
+            foreach (var field in new[] { Tuple.Create("m_openStaadHandler", (object)handler), Tuple.Create("m_stdpModel", (object)model), Tuple.Create("m_reader", (object)reader),
+                Tuple.Create("m_runner", (object)runner), Tuple.Create("m_modelData", (object)new Bentley.LorneRia.Services.Meshing.MeshedModelData(meshed, null)) })
+            {
+                typeof(StaadWriter).GetField(field.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, field.Item2);
+            }
+            typeof(StaadWriter).GetMethod("SetDirectAnalysisParameters", BindingFlags.NonPublic | BindingFlags.Instance, null, arguments.Select(a => a.GetType().GetInterface(nameof(IPropertySet)) ?? a.GetType()).ToArray(), null)
+                .Invoke(writer, arguments);
+            return calls;
+        }
+
+        /// <summary>
+        /// Both of the writer's direct analysis parameter writers give each member's tau-b to the
+        /// beam the model file numbers for it.
+        /// </summary>
+        [Fact]
+        public void TheTauBOfEachMemberGoesToItsBeam()
+        {
+            var expected = new[] { "Load.AddDirectAnalysisDefinitionParameter FLEX {1} 1", "Load.AddDirectAnalysisDefinitionParameter FLEX {2} 0.8" };
+
+            Assert.Equal(expected, WriteDirectAnalysisParameters(DirectAnalysis(DesignOption.NoDesign)).Where(c => c.Contains("FLEX")));
+            Assert.Equal(expected, WriteDirectAnalysisParameters().Where(c => c.Contains("FLEX")));
+        }
+
         [Fact]
         public void AHandlerWithoutAuthorizationCreatesAndOpensNoModel()
         {

@@ -781,13 +781,12 @@ namespace Bentley.LorneRia.StaadImportExport
             }
 
             // Tau-b follows the same pattern. Values below 0.0001 are skipped, and members sharing
-            // an exact value go out in one call. These members are identified by the model member
-            // ID rather than by the ID from GetBeamInfo.
+            // an exact value go out in one call, identified by the ID from GetBeamInfo as above.
             var grouping = m_modelData.Model.Members.Where(x => x.DirectAnalysisAttrsTauB >= 0.0001)
                 .GroupBy(member => member.DirectAnalysisAttrsTauB);
             foreach (var item in grouping)
             {
-                m_openStaadHandler.AddDirectAnalysisDefinitionParameterTauB(item.Select(x => x.ID).ToArray(),
+                m_openStaadHandler.AddDirectAnalysisDefinitionParameterTauB(item.Select(x => m_reader.GetBeamInfo(x).ID).ToArray(),
                     item.Key);
             }
             // The axial parameter is only added when at least one member has the flag.
