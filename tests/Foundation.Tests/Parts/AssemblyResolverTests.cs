@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
+using Bentley.iTwinServicesAddIn.Api_1_1;
 using Bentley.iTwinServicesAddIn.AssemblyResolver;
 using Xunit;
 
@@ -34,6 +35,47 @@ namespace Foundation.Tests.Parts
             finally
             {
                 AppDomain.CurrentDomain.AssemblyResolve -= CommonAssembliesResolver.AssemblyResolve;
+            }
+        }
+
+        /// <summary>
+        /// 063's CreateServer loads the implementation from the install folder and runs its factory;
+        /// a library the factory uses, beside the implementation, loads only then and is still found
+        /// there.
+        /// </summary>
+        [Fact]
+        public void ServerCreatedThroughTheApiFindsTheImplementationDependenciesInTheInstallFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "itsai-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var dependencyName = new AssemblyName("ServerDependency" + Guid.NewGuid().ToString("N"));
+            AssemblyBuilder dependency = AppDomain.CurrentDomain.DefineDynamicAssembly(dependencyName, AssemblyBuilderAccess.Save, folder);
+            TypeBuilder marker = dependency.DefineDynamicModule(dependencyName.Name, dependencyName.Name + ".dll").DefineType("Marker", TypeAttributes.Public);
+            marker.CreateType();
+            dependency.Save(dependencyName.Name + ".dll");
+
+            // The implementation's factory takes Marker's type handle and, standing in for the server,
+            // returns none.
+            var implementationName = new AssemblyName("Bentley.iTwinServicesAddIn");
+            AssemblyBuilder implementation = AppDomain.CurrentDomain.DefineDynamicAssembly(implementationName, AssemblyBuilderAccess.Save, folder);
+            TypeBuilder server = implementation.DefineDynamicModule(implementationName.Name, "Bentley.iTwinServicesAddIn.dll").DefineType("Bentley.iTwinServicesAddIn.LocalServer", TypeAttributes.Public);
+            ILGenerator il = server.DefineMethod("CreateInstance", MethodAttributes.Public | MethodAttributes.Static, typeof(ILocalServer), Type.EmptyTypes).GetILGenerator();
+            il.Emit(OpCodes.Ldtoken, marker);
+            il.Emit(OpCodes.Pop);
+            il.Emit(OpCodes.Ldnull);
+            il.Emit(OpCodes.Ret);
+            server.CreateType();
+            implementation.Save("Bentley.iTwinServicesAddIn.dll");
+
+            Environment.SetEnvironmentVariable("ITSAI_DEPENDENCY_DIR", folder);
+            try
+            {
+                Assert.Null(EntryPoint.CreateServer());
+                Assert.Contains(AppDomain.CurrentDomain.GetAssemblies(), assembly => !assembly.IsDynamic && assembly.GetName().Name == dependencyName.Name);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ITSAI_DEPENDENCY_DIR", null);
             }
         }
     }
