@@ -214,6 +214,32 @@ namespace Modelling.Tests.StaadExport
         }
 
         /// <summary>
+        /// A handler whose automation server records its calls in the given list.
+        /// </summary>
+        private static StaadHandler Handler(List<string> calls)
+        {
+            var handler = new StaadHandler();
+            typeof(StaadHandler).GetField("m_openstaad", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(handler, RecordingServer.Create(calls));
+            return handler;
+        }
+
+        /// <summary>
+        /// A writer, not constructed, holding the handler, a model with these analysis options and
+        /// the other given fields.
+        /// </summary>
+        private static object Writer(StaadHandler handler, IPropertySet options, params Tuple<string, object>[] fields)
+        {
+            var model = (StdpModel)FormatterServices.GetUninitializedObject(typeof(StdpModel));
+            model.AnalysisOptions = options;
+            var writer = FormatterServices.GetUninitializedObject(typeof(StaadWriter));
+            foreach (var field in new[] { Tuple.Create("m_openStaadHandler", (object)handler), Tuple.Create("m_stdpModel", (object)model) }.Concat(fields))
+            {
+                typeof(StaadWriter).GetField(field.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, field.Item2);
+            }
+            return writer;
+        }
+
+        /// <summary>
         /// The writer's analysis commands for a model with these options, sent to a recording
         /// server in the given unit system (the model host's, as the model files set it).
         /// </summary>
@@ -221,13 +247,7 @@ namespace Modelling.Tests.StaadExport
         {
             BaseUnitSystem.Set("ModelHost", units);
             var calls = new List<string>();
-            var handler = new StaadHandler();
-            typeof(StaadHandler).GetField("m_openstaad", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(handler, RecordingServer.Create(calls));
-            var model = (StdpModel)FormatterServices.GetUninitializedObject(typeof(StdpModel));
-            model.AnalysisOptions = options;
-            var writer = FormatterServices.GetUninitializedObject(typeof(StaadWriter));
-            typeof(StaadWriter).GetField("m_openStaadHandler", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, handler);
-            typeof(StaadWriter).GetField("m_stdpModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, model);
+            var writer = Writer(Handler(calls), options);
             var write = typeof(StaadWriter).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
             try
             {
@@ -275,8 +295,7 @@ namespace Modelling.Tests.StaadExport
         private static List<string> WriteDirectAnalysisParameters(params object[] arguments)
         {
             var calls = new List<string>();
-            var handler = new StaadHandler();
-            typeof(StaadHandler).GetField("m_openstaad", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(handler, RecordingServer.Create(calls));
+            var handler = Handler(calls);
             var runner = new ProcessRunner(false, new List<string>());
             var reader = new StaadReader(handler, runner);
             reader.SetTolerance(0.001);
@@ -285,14 +304,8 @@ namespace Modelling.Tests.StaadExport
             var first = meshed.Members.Add(new Member { ID = 10, N1 = nodes[0], N2 = nodes[1] });
             var second = meshed.Members.Add(new Member { ID = 20, N1 = nodes[1], N2 = nodes[2] });
             second.DirectAnalysisAttrsTauB = 0.8;
-            var model = (StdpModel)FormatterServices.GetUninitializedObject(typeof(StdpModel));
-            model.AnalysisOptions = DirectAnalysis(DesignOption.NoDesign);
-            var writer = FormatterServices.GetUninitializedObject(typeof(StaadWriter));
-            foreach (var field in new[] { Tuple.Create("m_openStaadHandler", (object)handler), Tuple.Create("m_stdpModel", (object)model), Tuple.Create("m_reader", (object)reader),
-                Tuple.Create("m_runner", (object)runner), Tuple.Create("m_modelData", (object)new Bentley.LorneRia.Services.Meshing.MeshedModelData(meshed, null)) })
-            {
-                typeof(StaadWriter).GetField(field.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(writer, field.Item2);
-            }
+            var writer = Writer(handler, DirectAnalysis(DesignOption.NoDesign), Tuple.Create("m_reader", (object)reader),
+                Tuple.Create("m_runner", (object)runner), Tuple.Create("m_modelData", (object)new Bentley.LorneRia.Services.Meshing.MeshedModelData(meshed, null)));
             typeof(StaadWriter).GetMethod("SetDirectAnalysisParameters", BindingFlags.NonPublic | BindingFlags.Instance, null, arguments.Select(a => a.GetType().GetInterface(nameof(IPropertySet)) ?? a.GetType()).ToArray(), null)
                 .Invoke(writer, arguments);
             return calls;
