@@ -401,10 +401,10 @@ namespace CSAConnectionDesignVM.Connections
             {
                  mConnection = Connection;
                  mDatabase = Database;
-                // Only sections whose Shape is SectionSHS are offered for the beam, and only
-                // ConnMaterial materials for the plate. Each predicate looks the item up again in
+                // Only I-shaped sections are offered for the beam, and only
+                // Steel materials for the plate. Each predicate looks the item up again in
                 // the database by its key every time it runs.
-                mArticleFactoryBeamSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular) );
+                mArticleFactoryBeamSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.IBeam) );
                 mArticleFactoryBeamPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel) );
             }
 
@@ -592,9 +592,9 @@ namespace CSAConnectionDesignVM.Connections
             {
                  mConnection = Connection;
                  mDatabase = Database;
-                // The support member uses the same SHS-only section filter and ConnMaterial
+                // The support member uses the same I-shape-only section filter and Steel
                 // material filter as the beam in Zone2.
-                mArticleFactorySupportSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.Rectangular) );
+                mArticleFactorySupportSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections, Item => (mDatabase.Sections[Item].Shape == SectionShapes.IBeam) );
                 mArticleFactorySupportPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials, Item => (mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel) );
             }
 

@@ -98,6 +98,27 @@ namespace ConnectionDesign.Tests.ViewModels
             Assert.Equal(new[] { "WT6X13" }, tees.Select(item => item.Caption));
         }
 
+        /// <summary>
+        /// Each section list offers the shape its field takes, from a catalogue of I-shapes,
+        /// tubes, a pipe, an angle and a tee.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(FlangePlateBCW_VM), "FlangePlateBCW_VM_Zone2", "BeamSection", new[] { "W12X26", "W16X31" })]
+        [InlineData(typeof(FlangePlateBCW_VM), "FlangePlateBCW_VM_Zone3", "SupportSection", new[] { "W12X26", "W16X31" })]
+        public void SectionListsOfferTheShapeOfTheirField(System.Type ViewModel, string Zone, string Property, string[] Offered)
+        {
+            var database = new TestDatabase();
+            database.Sections.Add(new ConnectionDesignFramework.Database.Section("L4X4X3/8", ConnectionDesignFramework.Database.SectionShapes.Angle));
+            database.Sections.Add(new ConnectionDesignFramework.Database.Section("WT6X13", ConnectionDesignFramework.Database.SectionShapes.Tee));
+            System.Type connection = ViewModel.GetConstructors().Single().GetParameters()[0].ParameterType;
+            var vm = (IConnectionViewModel)System.Activator.CreateInstance(ViewModel, typeof(ConnectionFactory).GetMethod("Create").MakeGenericMethod(connection).Invoke(null, new object[] { new int[0] }), database);
+            object zone = DataZones(vm).Single(item => item.GetType().Name == Zone);
+
+            var sections = (NameImagePair[])zone.GetType().GetMethod(Property + "ArticleContent").Invoke(zone, new object[] { null });
+
+            Assert.Equal(Offered, sections.Select(item => item.Caption));
+        }
+
         public static IEnumerable<object[]> ViewModels()
         {
             var database = new TestDatabase();
