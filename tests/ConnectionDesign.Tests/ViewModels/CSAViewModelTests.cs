@@ -105,6 +105,8 @@ namespace ConnectionDesign.Tests.ViewModels
         [Theory]
         [InlineData(typeof(FlangePlateBCW_VM), "FlangePlateBCW_VM_Zone2", "BeamSection", new[] { "W12X26", "W16X31" })]
         [InlineData(typeof(FlangePlateBCW_VM), "FlangePlateBCW_VM_Zone3", "SupportSection", new[] { "W12X26", "W16X31" })]
+        [InlineData(typeof(GPlateCBB_VM), "GPlateCBB_VM_Zone18", "ULBeamCnx_CA_Angle", new[] { "L4X4X3/8" })]
+        [InlineData(typeof(GPlateCBB_VM), "GPlateCBB_VM_Zone26", "LRBeamCnx_CA_Angle", new[] { "L4X4X3/8" })]
         public void SectionListsOfferTheShapeOfTheirField(System.Type ViewModel, string Zone, string Property, string[] Offered)
         {
             var database = new TestDatabase();
