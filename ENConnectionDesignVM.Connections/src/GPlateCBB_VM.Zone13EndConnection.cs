@@ -31,7 +31,7 @@ namespace ENConnectionDesignVM.Connections
                 // Only structural materials are offered. The filter looks each item up by name in
                 // mDatabase.Materials each time it runs, not once here.
                 mArticleFactoryURBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
-                // The tee section list offers only sections whose Shape is eHollow.
+                // The tee section list offers only sections whose Shape is Tee.
                 mArticleFactoryURBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section, SectionFilter>(mDatabase.Sections, (string Item) => mDatabase.Sections[Item].Shape == SectionShapes.Tee);
                 mArticleFactoryURBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material, MaterialFilter>(mDatabase.Materials, (string Item) => mDatabase.Materials[Item].MaterialType == MaterialTypes.Steel);
                 // The weld and bolt factories get no filter predicate, unlike the material and
@@ -86,7 +86,7 @@ namespace ENConnectionDesignVM.Connections
 			
 			#region EndTeeConnector Section
             /// <summary>
-            /// Choices for property 183, the tee section. They come from the hollow-shape factory.
+            /// Choices for property 183, the tee section. They come from the tee-shape factory.
             /// </summary>
             [PropertyArticleItemsValues(183, "LABEL_SCR_0000008A", typeof(ENStrings))]
             public NameImagePair[] URBrace_DC_EndTeeSectionArticleContent(string[] Criteria)
@@ -434,7 +434,7 @@ namespace ENConnectionDesignVM.Connections
 
             /// <summary>
             /// This is a section name string. Its choices come from the article method for id 183,
-            /// so they are limited to hollow shapes.
+            /// so they are limited to tee shapes.
             /// </summary>
             [Property(183, "LABEL_SCR_00000048", typeof(ENStrings), OrderIndex = 7, Html = "SectionTEN", IsLeading = false)]
             public string URBrace_DC_EndTeeSection

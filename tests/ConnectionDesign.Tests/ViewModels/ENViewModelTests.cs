@@ -81,6 +81,24 @@ namespace ConnectionDesign.Tests.ViewModels
             Assert.Empty((IEnumerable)Get(zones[0], "Loads"));
         }
 
+        /// <summary>
+        /// Each brace end tee list offers the tee of a catalogue of I-shapes, tubes, a pipe, an
+        /// angle and a tee.
+        /// </summary>
+        [Theory]
+        [InlineData("GPlateCBB_VM_Zone13", "URBrace_DC_EndTeeSection")]
+        public void GussetPlateEndTeeListsOfferTees(string Zone, string Property)
+        {
+            var database = new TestDatabase();
+            database.Sections.Add(new ConnectionDesignFramework.Database.Section("L4X4X3/8", ConnectionDesignFramework.Database.SectionShapes.Angle));
+            database.Sections.Add(new ConnectionDesignFramework.Database.Section("WT6X13", ConnectionDesignFramework.Database.SectionShapes.Tee));
+            object zone = AllZones(new GPlateCBB_VM(ConnectionFactory.Create<IGPlateCBB>(), database).Assemble().SelectMany(region => region.Zones)).Select(item => item.Data).Single(data => data != null && data.GetType().Name == Zone);
+
+            var tees = (Bentley.LorneRia.DesktopControls.PropertyEditor.NameImagePair[])zone.GetType().GetMethod(Property + "ArticleContent").Invoke(zone, new object[] { null });
+
+            Assert.Equal(new[] { "WT6X13" }, tees.Select(item => item.Caption));
+        }
+
         [Fact]
         public void EveryTextOfTheEnEditorsResolves()
         {
