@@ -239,7 +239,7 @@ namespace ENConnectionDesignVM.Connections
                 // each call, keeping only ISteel materials. The end plate material factory below
                 // uses the same rule.
                 mArticleFactoryLRBrace_DC_EndTeeConnectorMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
-                // Section choices are limited to the HR_Rectangle shape.
+                // Section choices are limited to the Tee shape.
                 mArticleFactoryLRBrace_DC_EndTeeSection = new ArticleCollectionFactory<Section,SectionFilter>(mDatabase.Sections,(item) => mDatabase.Sections[item].Shape == SectionShapes.Tee);
                 mArticleFactoryLRBrace_DC_EndPlateMaterial = new ArticleCollectionFactory<Material,MaterialFilter>(mDatabase.Materials,(item) => mDatabase.Materials[item].MaterialType == MaterialTypes.Steel);
                 // The weld and bolt factories get null in place of a predicate, unlike the
@@ -286,7 +286,7 @@ namespace ENConnectionDesignVM.Connections
                 }
             } 
             /// <summary>
-            /// Feeds field 294, whose choices come from the factory limited to HR_Rectangle
+            /// Feeds field 294, whose choices come from the factory limited to Tee
             /// sections.
             /// </summary>
             [PropertyArticleItemsValuesAttribute(294 , "LABEL_SCR_0000008A", typeof(ENStrings))]

@@ -87,6 +87,7 @@ namespace ConnectionDesign.Tests.ViewModels
         /// </summary>
         [Theory]
         [InlineData("GPlateCBB_VM_Zone13", "URBrace_DC_EndTeeSection")]
+        [InlineData("GPlateCBB_VM_Zone19", "LRBrace_DC_EndTeeSection")]
         public void GussetPlateEndTeeListsOfferTees(string Zone, string Property)
         {
             var database = new TestDatabase();
