@@ -636,9 +636,10 @@ namespace DBMediator
         {
             try
             {
-                // CleanTable is called with only the table name, so it is given no JobID. It runs
-                // before the insert so the new rows survive.
-                this.dbTransaction.CleanTable("SectionDisp");
+                // Only the rows of the jobs being saved are removed, so other jobs' rows stay. It
+                // runs before the insert so the new rows survive.
+                foreach (int jobID in pSectionDispM.Select(disp => disp.JobID).Distinct())
+                    this.dbTransaction.CleanTableForJob("SectionDisp", jobID);
                 // If this insert fails after the clear, false is returned and the cleared rows are
                 // not put back by this method.
                 this.dbTransaction.MakeDBTransactionForManagedObjects(pSectionDispM, DBOperationType.Insert);

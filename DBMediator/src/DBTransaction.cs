@@ -594,6 +594,40 @@ namespace DBMediator
         }
 
         /// <summary>
+        /// Deletes only the rows of one job, the JobID given as a parameter. False when the table
+        /// does not exist.
+        /// </summary>
+        public bool CleanTableForJob(string tableIdentifier, int jobID)
+        {
+            try
+            {
+                if (!IsTableExist(tableIdentifier))
+                {
+                    return false;
+                }
+
+                sqlConnection.Open();
+                using (SQLiteCommand cmd = sqlConnection.CreateCommand())
+                {
+                    cmd.CommandText = "DELETE FROM " + tableIdentifier + " WHERE JobID = @JobID";
+                    cmd.Parameters.AddWithValue("@JobID", jobID);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteLogFile.Log(ex.Message);
+                return false;
+            }
+            finally
+            {
+                sqlConnection.Close();
+            }
+
+            return true;
+        }
+
+        /// <summary>
         /// A null table list creates nothing.
         /// </summary>
         private void createRelatedTablesIfNotExistInDB(string objectIdentifier)

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using DataManaged;
 using DataManaged.Common;
+using DataManaged.MatJob;
 using DBMediator;
 using Xunit;
 
@@ -63,6 +64,35 @@ namespace Database.Tests.DBMediator
                 Assert.True(wrapper.CleanDataForGeneralModeLoads());
 
                 Assert.Empty(wrapper.ReadPointLoadDetails());
+            }
+            finally
+            {
+                wrapper.CloseDatabase();
+            }
+        }
+
+        /// <summary>
+        /// Analysis results of several jobs share one table; saving one job's rows again replaces
+        /// that job's rows and keeps the others.
+        /// </summary>
+        [Fact]
+        public void SavingSectionResultsOfOneJobKeepsTheOtherJobs()
+        {
+            var wrapper = new DBInteractionWrapper();
+            wrapper.CloseDatabase();
+            wrapper.OpenDatabase(NewJobFile());
+            try
+            {
+                Assert.True(wrapper.SaveSectionDisp(new[]
+                {
+                    new SectionDisp { JobID = 1, SecDispID = 1, LoadCase = 1, fY = -0.5f },
+                    new SectionDisp { JobID = 1, SecDispID = 2, LoadCase = 1, fY = -0.75f }
+                }));
+                Assert.True(wrapper.SaveSectionDisp(new[] { new SectionDisp { JobID = 2, SecDispID = 1, LoadCase = 1, fY = -2 } }));
+                Assert.True(wrapper.SaveSectionDisp(new[] { new SectionDisp { JobID = 2, SecDispID = 1, LoadCase = 1, fY = -3 } }));
+
+                Assert.Equal(new[] { -0.5f, -0.75f }, wrapper.ReadSectionDisp("SELECT * FROM SectionDisp WHERE JobID = 1").OrderBy(d => d.SecDispID).Select(d => d.fY));
+                Assert.Equal(-3f, Assert.Single(wrapper.ReadSectionDisp("SELECT * FROM SectionDisp WHERE JobID = 2")).fY);
             }
             finally
             {
