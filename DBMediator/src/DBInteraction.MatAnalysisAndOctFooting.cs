@@ -784,8 +784,9 @@ namespace DBMediator
             try
             {
                 // The clear comes first so that the insert that follows is not wiped out by it.
-                // CleanTable is given no JobID.
-                this.dbTransaction.CleanTable("SectionForce");
+                // Only the rows of the jobs being saved are removed, so other jobs' rows stay.
+                foreach (int jobID in pSectionForceM.Select(force => force.JobID).Distinct())
+                    this.dbTransaction.CleanTableForJob("SectionForce", jobID);
                 // A failure here leaves the result of the clear in place, and the method only
                 // reports false.
                 this.dbTransaction.MakeDBTransactionForManagedObjects(pSectionForceM, DBOperationType.Insert);

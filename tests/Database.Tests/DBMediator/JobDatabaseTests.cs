@@ -93,6 +93,11 @@ namespace Database.Tests.DBMediator
 
                 Assert.Equal(new[] { -0.5f, -0.75f }, wrapper.ReadSectionDisp("SELECT * FROM SectionDisp WHERE JobID = 1").OrderBy(d => d.SecDispID).Select(d => d.fY));
                 Assert.Equal(-3f, Assert.Single(wrapper.ReadSectionDisp("SELECT * FROM SectionDisp WHERE JobID = 2")).fY);
+
+                Assert.True(wrapper.SaveSectionForce(new[] { new SectionForce { JobID = 1, SecForceID = 1, LoadCase = 1, fY = 10 } }));
+                Assert.True(wrapper.SaveSectionForce(new[] { new SectionForce { JobID = 2, SecForceID = 1, LoadCase = 1, fY = 20 } }));
+
+                Assert.Equal(10f, Assert.Single(wrapper.ReadSectionForce("SELECT * FROM SectionForce WHERE JobID = 1")).fY);
             }
             finally
             {
