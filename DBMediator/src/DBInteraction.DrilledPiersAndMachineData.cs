@@ -531,14 +531,14 @@ namespace DBMediator
 			// The seven tables are written one after another from the flattened arrays.
 			// ReadMachineData rebuilds each machine only by matching keys, so the JobID, BlockID
 			// and MachineID values on the child rows must already point at their base block.
-			SaveMachineBaseData(lMachineBaseBlock.ToArray());
-			SaveMachinePiers(lMachinePier.ToArray());
-			SaveMachineOpenings(lMachineOpening.ToArray());
-			SaveMachineLoadBaseData(lMachineLof.ToArray());
-			SaveMachineAxialLoads(lMachineAxialForce.ToArray());
-			SaveMachineDynamicForces(lMachineDynamicForce.ToArray());
-			SaveMachineSoilParameters(lMachineSoilParameterData.ToArray());
-			return false;
+			bool saved = SaveMachineBaseData(lMachineBaseBlock.ToArray());
+			saved &= SaveMachinePiers(lMachinePier.ToArray());
+			saved &= SaveMachineOpenings(lMachineOpening.ToArray());
+			saved &= SaveMachineLoadBaseData(lMachineLof.ToArray());
+			saved &= SaveMachineAxialLoads(lMachineAxialForce.ToArray());
+			saved &= SaveMachineDynamicForces(lMachineDynamicForce.ToArray());
+			saved &= SaveMachineSoilParameters(lMachineSoilParameterData.ToArray());
+			return saved;
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using DataManaged;
 using DataManaged.Common;
+using DataManaged.GeneralMode.MachineFoundation;
 using DataManaged.MatJob;
 using DBMediator;
 using Xunit;
@@ -98,6 +99,30 @@ namespace Database.Tests.DBMediator
                 Assert.True(wrapper.SaveSectionForce(new[] { new SectionForce { JobID = 2, SecForceID = 1, LoadCase = 1, fY = 20 } }));
 
                 Assert.Equal(10f, Assert.Single(wrapper.ReadSectionForce("SELECT * FROM SectionForce WHERE JobID = 1")).fY);
+            }
+            finally
+            {
+                wrapper.CloseDatabase();
+            }
+        }
+
+        [Fact]
+        public void SavingMachineDataReportsSuccessAndReadsBack()
+        {
+            var wrapper = new DBInteractionWrapper();
+            wrapper.CloseDatabase();
+            wrapper.OpenDatabase(NewJobFile());
+            try
+            {
+                var machine = new MachineData { geometryData = new MachineGeometryData(), loadData = new MachineLoadData(), soilData = new MachineSoilParameterData { JobID = 4, BlockID = 1 } };
+                machine.geometryData.PopulateBaseBlockGeometry(4, 1, 1, "Pump", 0, 0, 0, 0, 0, 0, 0.5, "m", "m", 6, 3, 1.5, 0, 0, 0, 20);
+                machine.geometryData.AddPier(new MachinePier());
+
+                Assert.True(wrapper.SaveMachineData(new[] { machine }));
+
+                var read = Assert.Single(wrapper.ReadMachineData(4));
+                Assert.Equal(6, read.geometryData.MachineBaseBlockGeometry.BaseLength);
+                Assert.Single(read.geometryData.ListOfPiers);
             }
             finally
             {
