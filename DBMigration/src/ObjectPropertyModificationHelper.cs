@@ -214,7 +214,8 @@ namespace DBMigration
         {
             for (int i = 0; i < _allObjectsToModify.Count; i++)
             {
-                if (_allObjectsToModify[i].relatedObjects[0].GetType().FullName == classNameFromWhereDataToExtract)
+                if (_allObjectsToModify[i].relatedObjects.Count() > 0
+                    && _allObjectsToModify[i].relatedObjects[0].GetType().FullName == classNameFromWhereDataToExtract)
                 {
                     return _allObjectsToModify[i];
                 }

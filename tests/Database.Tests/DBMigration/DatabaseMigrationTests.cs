@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using DataManaged;
 using DataManaged.PlantMode;
@@ -68,6 +69,28 @@ namespace Database.Tests.DBMigration
             Assert.Equal(new[] { 2, 3 }, built.Select(g => g.TableID));
             Assert.Equal(new[] { 1.25, 2.5 }, built.Select(g => g.FootDiaMin));
             Assert.Equal(new[] { "m", null }, built.Select(g => g.DimUnit));
+        }
+
+        /// <summary>
+        /// A copy step of the map (ValueOfSelect naming a source class) finds its source list
+        /// past an empty list. The embedded map holds no copy step, so the step is called itself.
+        /// </summary>
+        [Fact]
+        public void CopiedValueIsFoundPastAnEmptyList()
+        {
+            var sources = new CustomizedList<object>();
+            sources.Add(new OctFootGeometry { TableID = 2, FootDiaMin = 1.25 });
+            var all = new CustomizedList<CustomizedList<object>>();
+            all.Add(new CustomizedList<object>());
+            all.Add(sources);
+            var helper = new ObjectPropertyModificationHelper();
+            helper.ModifyAllObjects(all);
+            var target = new OctFootGeometry { TableID = 2 };
+
+            typeof(ObjectPropertyModificationHelper).GetMethod("setObjectPropertyByFilter", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(helper, new object[] { target, "DataManaged.PlantMode.OctFootGeometry.FootDiaMin", "TableID" });
+
+            Assert.Equal(1.25, target.FootDiaMin);
         }
 
         [Fact]
