@@ -202,7 +202,7 @@ namespace LanvoMex
                         oRowSingleA = pDataTable.Select("GR_BeamNo =" + Convert.ToString(pBeamNo) + " And Location >= " + Convert.ToString(points[i], CultureInfo.InvariantCulture), " Location Asc");
                         // The row with the larger magnitude plus torsion governs. On a tie, the
                         // else branch picks the row after the point.
-                        if (Math.Abs(Convert.ToDouble(oRowSingle[0]["MomentBottom"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["TorsionBottom"])) <
+                        if (Math.Abs(Convert.ToDouble(oRowSingle[0]["MomentBottom"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["TorsionBottom"])) >
                             Math.Abs(Convert.ToDouble(oRowSingleA[0]["MomentBottom"])) + Math.Abs(Convert.ToDouble(oRowSingleA[0]["TorsionBottom"])))
                         {
                             oMomentBottomRow = oRowSingle[0];
@@ -212,7 +212,7 @@ namespace LanvoMex
                             oMomentBottomRow = oRowSingleA[0];
                         }
 
-                        if (Math.Abs(Convert.ToDouble(oRowSingle[0]["MomentTop"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["TorsionTop"])) <
+                        if (Math.Abs(Convert.ToDouble(oRowSingle[0]["MomentTop"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["TorsionTop"])) >
                             Math.Abs(Convert.ToDouble(oRowSingleA[0]["MomentTop"])) + Math.Abs(Convert.ToDouble(oRowSingleA[0]["TorsionTop"])))
                         {
                             oMomentTopRow = oRowSingle[0];
@@ -223,7 +223,7 @@ namespace LanvoMex
                         }
 
 
-                        if (Math.Abs(Convert.ToDouble(oRowSingle[0]["Shear"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["Torsion"])) <
+                        if (Math.Abs(Convert.ToDouble(oRowSingle[0]["Shear"])) + Math.Abs(Convert.ToDouble(oRowSingle[0]["Torsion"])) >
                             Math.Abs(Convert.ToDouble(oRowSingleA[0]["Shear"])) + Math.Abs(Convert.ToDouble(oRowSingleA[0]["Torsion"])))
                         {
                             oShearRow = oRowSingle[0];
