@@ -7,7 +7,7 @@ namespace ConcreteDesign.Tests.AS3600
     /// <summary>
     /// A beam's design rows reduced to its reporting points at every twelfth of its length
     /// (GetFATable): 14 rows at 0, 1, ..., 13 m, so the point at 13/12 lies between the rows at
-    /// 1 and 2.
+    /// 1 and 2, and the point at 4 × 13/12 between the rows at 4 and 5.
     /// </summary>
     public class BeamReportingPointTests
     {
@@ -69,6 +69,22 @@ namespace ConcreteDesign.Tests.AS3600
             Assert.Equal(400.0, point["AstTop"]);
             Assert.Equal(60.0, point["Shear"]);
             Assert.Equal(300.0, point["AsvCalc"]);
+        }
+
+        [Fact]
+        public void EachFaceTakesTheRowThatGovernsIt()
+        {
+            // Sagging governs at 4 m and hogging at 5 m.
+            DataTable beam = Beam();
+            Set(beam, 4, -50, 500, 8, 80);
+            Set(beam, 5, -10, 100, 40, 400);
+
+            DataRow point = ReportingPoint(beam, 4);
+
+            Assert.Equal(-50.0, point["MomentBottom"]);
+            Assert.Equal(500.0, point["AstBottom"]);
+            Assert.Equal(40.0, point["MomentTop"]);
+            Assert.Equal(400.0, point["AstTop"]);
         }
     }
 }
