@@ -598,6 +598,7 @@ namespace Bentley.LorneRia.Meshing
 
         public void Dispose()
         {
+            MeshInterop.deletemeshgeneratorhandle(out m_phnd);
             m_phnd = IntPtr.Zero;
         }
     }
