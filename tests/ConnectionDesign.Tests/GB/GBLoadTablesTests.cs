@@ -1,0 +1,53 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Design;
+using GBConnectionDesign.Connections;
+using GBConnectionDesign.Loads;
+using Xunit;
+
+namespace ConnectionDesign.Tests.GB
+{
+    /// <summary>
+    /// Part 104's load tables and the builders' conversion of them into design loads. Lengths in
+    /// mm, forces in N.
+    /// </summary>
+    public class GBLoadTablesTests : IDisposable
+    {
+        public GBLoadTablesTests()
+        {
+            GBConnectionDesignTests.SetUnits(LengthUnit.mm, ForceUnit.Newtons);
+        }
+
+        public void Dispose()
+        {
+            GBConnectionDesignTests.SetUnits(LengthUnit.Meters, ForceUnit.Newtons);
+        }
+
+        private static Quantity Value(string Text)
+        {
+            return Quantity.Parse(Text, Quantity.ParseOptions.Default, "G", CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void ShearAndMomentTableConvertsItsMomentAsTheInPlaneMoment()
+        {
+            var sheet = new LoadsV2M3("Loads");
+            int row = sheet.Append();
+            sheet.Description[row] = "LC1";
+            sheet.V2[row] = Value("50 kN");
+            sheet.M33[row] = Value("30 kN*m");
+            var cursor = new LoadsCursor();
+            cursor.Add(0, "LC1");
+
+            MethodInfo convert = typeof(LoadsV2M3).Assembly.GetType("GBConnectionDesign.Builders.GBLoadConversor").GetMethod("ConvertLoadsV2M3");
+            var loads = (SupportBeamDesignLoadsGB)convert.Invoke(null, new object[] { cursor, sheet, 0.0, false });
+
+            Assert.Equal(50000, loads.Rup(), 6);
+            Assert.Equal(30e6, loads.InPlaneMoment(), 3);
+            Assert.Equal(0, loads.OutOfPlaneMoment());
+        }
+    }
+}
