@@ -85,9 +85,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsAxV2M3 target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsAxV2M3Record record in this)
                 {
                     int row = target.Append();

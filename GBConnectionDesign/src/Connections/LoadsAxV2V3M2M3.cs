@@ -109,9 +109,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsAxV2V3M2M3 target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsAxV2V3M2M3Record record in this)
                 {
                     int row = target.Append();

@@ -133,9 +133,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsCAxCV2CV3CM2CM3BrAx1BrAx2 target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsCAxCV2CV3CM2CM3BrAx1BrAx2Record record in this)
                 {
                     int row = target.Append();

@@ -193,9 +193,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsCBB target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsCBBRecord record in this)
                 {
                     int row = target.Append();

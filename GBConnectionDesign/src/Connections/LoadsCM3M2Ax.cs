@@ -85,9 +85,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsCM3M2Ax target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsCM3M2AxRecord record in this)
                 {
                     int row = target.Append();

@@ -61,9 +61,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsCV2 target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsCV2Record record in this)
                 {
                     int row = target.Append();

@@ -73,9 +73,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsM3Ax target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsM3AxRecord record in this)
                 {
                     int row = target.Append();

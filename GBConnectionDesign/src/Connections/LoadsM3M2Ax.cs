@@ -85,9 +85,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsM3M2Ax target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsM3M2AxRecord record in this)
                 {
                     int row = target.Append();

@@ -133,9 +133,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsStiffenerE target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsStiffenerERecord record in this)
                 {
                     int row = target.Append();

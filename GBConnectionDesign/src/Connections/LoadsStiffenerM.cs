@@ -121,9 +121,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsStiffenerM target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsStiffenerMRecord record in this)
                 {
                     int row = target.Append();

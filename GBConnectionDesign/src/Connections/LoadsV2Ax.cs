@@ -73,9 +73,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsV2Ax target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsV2AxRecord record in this)
                 {
                     int row = target.Append();

@@ -73,9 +73,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsV2M3 target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 foreach (LoadsV2M3Record record in this)
                 {
                     int row = target.Append();

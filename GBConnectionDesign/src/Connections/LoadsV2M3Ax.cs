@@ -110,9 +110,9 @@ namespace GBConnectionDesign.Connections
         /// </summary>
         public void CopyDataTo(LoadsV2M3Ax target)
         {
+            target.Clear();
             if (Count != 0)
             {
-                target.Clear();
                 // This enumerator loop with a finally that disposes the enumerator behaves the
                 // same as a foreach over this table.
                 IEnumerator enumerator = GetEnumerator();

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using Bentley.Structural.Units;
 using Bentley.Structural.UnitsApi1;
@@ -48,6 +49,21 @@ namespace ConnectionDesign.Tests.GB
             Assert.Equal(50000, loads.Rup(), 6);
             Assert.Equal(30e6, loads.InPlaneMoment(), 3);
             Assert.Equal(0, loads.OutOfPlaneMoment());
+        }
+
+        [Fact]
+        public void CopyingAnEmptyTableEmptiesTheTarget()
+        {
+            var tables = typeof(LoadsV2M3Ax).Assembly.GetTypes()
+                .Where(t => t.Namespace == typeof(LoadsV2M3Ax).Namespace && t.Name.StartsWith("Loads") && t.GetMethod("CopyDataTo", new[] { t }) != null).ToList();
+            Assert.Equal(14, tables.Count);
+            foreach (Type table in tables)
+            {
+                object target = Activator.CreateInstance(table, "Target");
+                table.GetMethod("Append").Invoke(target, null);
+                table.GetMethod("CopyDataTo", new[] { table }).Invoke(Activator.CreateInstance(table, "Source"), new object[] { target });
+                Assert.True((int)table.GetProperty("Count").GetValue(target) == 0, table.Name + " kept its old rows");
+            }
         }
     }
 }
