@@ -173,7 +173,7 @@ namespace GBConnectionDesign.Connections
                     if (this.mDatabase.Sections[this.ColumnSection] == null)
                         return 41;
 
-                    if (!this.MatchesShape(this.ColumnSection, SectionShapes.Pipe))
+                    if (!this.MatchesShape(this.ColumnSection, SectionShapes.Rectangular, SectionShapes.Pipe))
                         return 20;
                     break;
                 case 4:
@@ -328,15 +328,15 @@ namespace GBConnectionDesign.Connections
         /// <inheritdoc/>
         public override bool IsActive(int ID)
         {
-            // Column count, horizontal spacing and vertical edge distance apply only to I-shaped
-            // columns, and the bolt count only to circular ones. The default NoSlottedHole leaves
-            // the slot direction inactive.
+            // Column count, horizontal spacing and vertical edge distance apply only to rectangular
+            // hollow columns, and the bolt count only to circular ones. The default NoSlottedHole
+            // leaves the slot direction inactive.
             switch (ID)
             {
-                case 10: return MatchesShape(ColumnSection, SectionShapes.IBeam);
+                case 10: return MatchesShape(ColumnSection, SectionShapes.Rectangular);
                 case 11: return MatchesShape(ColumnSection, SectionShapes.Pipe);
-                case 12: return MatchesShape(ColumnSection, SectionShapes.IBeam);
-                case 13: return MatchesShape(ColumnSection, SectionShapes.IBeam);
+                case 12: return MatchesShape(ColumnSection, SectionShapes.Rectangular);
+                case 13: return MatchesShape(ColumnSection, SectionShapes.Rectangular);
                 case 17:
                     return (EndPlateBoltHT == HoleTypes.LongSlot || EndPlateBoltHT == HoleTypes.ShortSlot);
                 default:
@@ -615,11 +615,11 @@ namespace GBConnectionDesign.Connections
         }
 
         /// <summary>
-        /// The I-shape splice view is shown for I-shaped column sections.
+        /// The rectangular splice view is shown for rectangular hollow column sections.
         /// </summary>
         public Boolean GBEndPlateColumnSplice_Visible()
         {
-            return MatchesShape(this.ColumnSection, SectionShapes.IBeam);
+            return MatchesShape(this.ColumnSection, SectionShapes.Rectangular);
         }
 
         /// <summary>
