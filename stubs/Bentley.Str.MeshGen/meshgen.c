@@ -62,6 +62,22 @@ static void refuse(MeshGenerator *gen, int *success)
 
 void getmeshgeneratorhandle(void **handle) { *handle = calloc(1, sizeof(MeshGenerator)); }
 
+/* Frees what the generator was given and the generator itself; a null handle frees nothing. */
+void deletemeshgeneratorhandle(void **handle)
+{
+    MeshGenerator *gen = *handle;
+    if (gen != NULL)
+    {
+        free(gen->points.items);
+        free(gen->edges.items);
+        free(gen->openings.items);
+        free(gen->lines.items);
+        free(gen->circles.items);
+        free(gen);
+    }
+    *handle = NULL;
+}
+
 void setmeshpoints(MeshGenerator *gen, int *count, MeshPoint *points) { append(&gen->points, points, *count, sizeof(MeshPoint)); }
 void setmeshedges(MeshGenerator *gen, int *count, MeshEdge *edges) { append(&gen->edges, edges, *count, sizeof(MeshEdge)); }
 void setopenings(MeshGenerator *gen, int *count, MeshEdge *edges) { append(&gen->openings, edges, *count, sizeof(MeshEdge)); }
