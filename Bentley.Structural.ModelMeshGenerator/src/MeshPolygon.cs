@@ -654,6 +654,7 @@ namespace Bentley.Structural.ModelMeshGenerator
 
         public void Dispose()
         {
+            MeshInterop.deletemeshgeneratorhandle(out m_phnd);
             m_phnd = IntPtr.Zero;
         }
 

@@ -28,11 +28,13 @@ namespace Bentley.Structural.ModelMeshGenerator
 				var lines = m_intersections.Lines(polygon.Source).ToList();
 				var linesMeshSize = m_intersections.LinesMeshSize(polygon.Source).ToList();
 
-				MeshPolygon meshPolygon = new MeshPolygon(polygon.Border, polygon.Openings, polygon.CircularOpenings, ipoints, lines, polygon.MeshSize, linesMeshSize, polygon.MeshParameters);
-				meshPolygon.Run();
+				using (MeshPolygon meshPolygon = new MeshPolygon(polygon.Border, polygon.Openings, polygon.CircularOpenings, ipoints, lines, polygon.MeshSize, linesMeshSize, polygon.MeshParameters))
+				{
+					meshPolygon.Run();
 
-				MeshPoints = meshPolygon.MeshPoints;
-				MeshSegments = meshPolygon.MeshSegments;
+					MeshPoints = meshPolygon.MeshPoints;
+					MeshSegments = meshPolygon.MeshSegments;
+				}
 			}
 
 			IncreaseProgress();
