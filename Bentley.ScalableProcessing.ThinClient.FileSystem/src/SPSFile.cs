@@ -74,7 +74,7 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem
         /// SPSApiParameterValidationFailException carrying the validation results. Only the listed
         /// fields go in the body, so Name and ParentId are not changed here.
         /// </summary>
-        public void UpdateMetadata()
+        public SPSFile UpdateMetadata()
         {
             // Validate input parameters
             var validator = new ValidateVirtualFile();
@@ -107,7 +107,7 @@ namespace Bentley.ScalableProcessing.ThinClient.FileSystem
             HttpStatusCode _;
             SpsApiError error;
 
-            var res = SPSApiCaller.EXCEPTION_HANDLED_PUT<SPSFile>(_spsAuthManager, requestUrl, requestContent, out _, out error);
+            return SPSApiCaller.EXCEPTION_HANDLED_PUT<SPSFile>(_spsAuthManager, requestUrl, requestContent, out _, out error);
         }
 
         [Obsolete("This function will be removed in March 2018, please use [GetAzureBlobSharedAccessURL]")]

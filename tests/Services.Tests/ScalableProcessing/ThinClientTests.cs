@@ -217,6 +217,19 @@ namespace Services.Tests.ScalableProcessing
         }
 
         [Fact]
+        public void RefusedMetadataUpdateIsReported()
+        {
+            var drive = NewDrive();
+            var file = SPSFile.CreateFile(_auth, new VFileSystemObject { Name = "frame.std", DriveId = drive.Id.Value });
+            file.Description = "frame model";
+            Assert.Equal("frame model", file.UpdateMetadata().Description);
+
+            Assert.True(SPSFile.DeleteFile(_auth, drive.Id.Value, file.Id));
+            Assert.Null(file.UpdateMetadata());
+            SPSDrive.DeleteDrive(_auth, drive.Id.Value, DeleteSPSDriveOption.DeleteAllContents);
+        }
+
+        [Fact]
         public void InvalidParametersAreRefusedBeforeAnyCall()
         {
             var ex = Assert.Throws<SPSApiParameterValidationFailException>(() => SPSDrive.CreateDrive(_auth, new VDrive(null, "drive", "a--b")));
