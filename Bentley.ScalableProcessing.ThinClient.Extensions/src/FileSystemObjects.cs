@@ -56,7 +56,10 @@ namespace Bentley.ScalableProcessing.ThinClient.Extensions
             var blob = new CloudBlockBlob(new Uri(virtualFile.SharedAccessKey));
             blob.UploadFromFile(localFilePathName, null, null, null);
             virtualFile.IsPermanent = true;
-            virtualFile.UpdateMetadata();
+            if (virtualFile.UpdateMetadata() == null)
+            {
+                throw new SPSApiServerExceptions("The service refused the metadata update of file " + virtualFile.Name);
+            }
         }
 
         public static void Download(this SPSFile virtualFile, string localFilePathName)
@@ -485,7 +488,10 @@ namespace Bentley.ScalableProcessing.ThinClient.Extensions
 
             //Update to IsPermanent. This is very important
             spsFile.IsPermanent = true;
-            spsFile.UpdateMetadata();
+            if (spsFile.UpdateMetadata() == null)
+            {
+                throw new SPSApiServerExceptions("The service refused the metadata update of file " + spsFile.Name);
+            }
         }
 
         /// <summary>

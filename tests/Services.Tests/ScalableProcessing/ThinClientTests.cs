@@ -226,6 +226,7 @@ namespace Services.Tests.ScalableProcessing
 
             Assert.True(SPSFile.DeleteFile(_auth, drive.Id.Value, file.Id));
             Assert.Null(file.UpdateMetadata());
+            Assert.Throws<SPSApiServerExceptions>(() => file.Upload(LocalFile("frame.std", Encoding.ASCII.GetBytes("STAAD SPACE\n"))));
             SPSDrive.DeleteDrive(_auth, drive.Id.Value, DeleteSPSDriveOption.DeleteAllContents);
         }
 
