@@ -143,14 +143,14 @@ namespace GBConnectionDesign.GB50017_2013.Design.EndPlateCS
         {
             return new SmallDimensionCheckConstrains(
                 GetEdgeDistance(m_bolts.Diameter, m_endPlate.HorizontalEdgeDistance,
-                m_endPlate.HoleType, SlotDirection.Horizontal),
+                m_endPlate.HoleType, m_endPlate.SlotDirection),
                 m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false),
                 m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, this.EndPlateThickness));
         }
         SmallDimensionCheckConstrains CheckVerticalEdgeDistance()
         {
             return new SmallDimensionCheckConstrains(
-                GetEdgeDistance(m_bolts.Diameter, m_endPlate.VerticalEdgeDistance, m_endPlate.HoleType, SlotDirection.Horizontal),
+                GetEdgeDistance(m_bolts.Diameter, m_endPlate.VerticalEdgeDistance, m_endPlate.HoleType, m_endPlate.SlotDirection),
                 m_designCode.MinimumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, false),
                 m_designCode.MaximumEdgeDistance(m_endPlate.HoleType, m_bolts.Diameter, this.EndPlateThickness));
         }

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using Bentley.Structural.Units;
+using Bentley.Structural.UnitsApi1;
+using ConnectionDesignFramework.Database;
+using ConnectionDesignFramework.Design;
+using ConnectionDesignFramework.Framework;
+using ConnectionDesignFramework.Joint;
+using ConnectionDesignFramework.Registry;
+using GBConnectionDesign.Connections;
+using GBConnectionDesign.LanguageStrings;
+using GBConnectionDesign.Loads;
+using SteelFrameConnectionElements;
+using SteelFrameConnectionElements.Loads;
+using Xunit;
+using Capacity = GBConnectionDesign.LanguageStrings.CapacityDescriptors;
+
+namespace ConnectionDesign.Tests.GB
+{
+    /// <summary>
+    /// GB 50017-2013 (104): the checks and capacities a design reports, the load peaks they rest
+    /// on and the captions the report and dropdowns show. Lengths in mm, forces in N.
+    /// </summary>
+    public class GBDesignChecksTests : IDisposable
+    {
+        public GBDesignChecksTests()
+        {
+            GBConnectionDesignTests.SetUnits(LengthUnit.mm, ForceUnit.Newtons);
+        }
+
+        public void Dispose()
+        {
+            GBConnectionDesignTests.SetUnits(LengthUnit.Meters, ForceUnit.Newtons);
+        }
+
+        private static TestDatabase Catalogue()
+        {
+            TestDatabase database = GBConnectionDesignTests.Catalogue();
+            database.Sections.Add(new Section("P219X8", SectionShapes.Pipe) { d = 219, T = 8, Area = 5303 });
+            database.Materials.Add(new Material("Q345", MaterialTypes.Steel) { Fy = 345, Fu = 470, E = 206000 });
+            database.Bolts.Add(new Bolt("M20HS", 20, BoltGrade.S88A325) { Area = 245, SlipClass = BoltSlipClass.Class_A, IsPreStressed = true, MinimumPretension = 155000 });
+            return database;
+        }
+
+        private static Quantity Value(string Text)
+        {
+            return Quantity.Parse(Text, Quantity.ParseOptions.Default, "G", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Fills the joint the connection's [Design] attribute names, designs and reports it
+        /// through the builder the component registered for the connection.
+        /// </summary>
+        private static Results Design(CDFConnection Connection)
+        {
+            var registry = new GBConnectionDesignTests.Registry();
+            ((IConnectionDesignComponent)new GBConnectionDesign.GBConnectionDesign()).RegisterTypes(registry);
+            var joint = (Joint)Activator.CreateInstance(Connection.GetType().GetCustomAttribute<DesignAttribute>().JointType);
+            var parameters = new DesignParametersGB();
+            Connection.AssingData(joint, parameters);
+            var results = new Results();
+            object loads = Connection.GetType().GetProperty("Loads").GetValue(Connection);
+            ((IDesign)((Delegate)registry.Designs[Connection.GetType()]).DynamicInvoke(new DesignConfiguration { ResultsCollector = results }, loads, joint, parameters)).Report();
+            return results;
+        }
+
+        [Fact]
+        public void EndPlateSlotsLengthenTheEdgeDistanceOnlyWhenVertical()
+        {
+            Func<SlotDirection, RCheck> edge = (Slot) =>
+            {
+                var connection = new EndPlateCS(Guid.NewGuid(), Catalogue())
+                {
+                    ColumnSection = "P219X8", ColumnMaterial = "Q235", tp = Value("20 mm"), EndPlateMaterial = "Q235", EndPlateWeldsWeld = "E43",
+                    Bolt = "M20", Nbolts = 6, DistanceToColumn = Value("40 mm"), Leh = Value("40 mm"),
+                    EndPlateBoltHT = HoleTypes.LongSlot, EndPlateBoltVertSlot = Slot
+                };
+                int row = connection.Loads.Append();
+                connection.Loads.Description[row] = "LC1";
+                connection.Loads.Axial[row] = Value("100 kN");
+                return Design(connection).Checks.First(c => c.Text == LanguageReport.HorizontalEdgeDistance);
+            };
+
+            // The long slot of an M20 bolt is l = 20 + 17 mm: with vertical slots the plate's edge
+            // distance counts as e = e_1 + l/2, with horizontal ones as given.
+            Assert.Equal(40 + 37 / 2.0, edge(SlotDirection.Vertical).Value, 6);
+            Assert.Equal(40, edge(SlotDirection.Horizontal).Value, 6);
+        }
+
+        /// <summary>
+        /// Every capacity and check a design reports, in order.
+        /// </summary>
+        private class Results : IDesignResultsCollector
+        {
+            public readonly List<RCapacity> Capacities = new List<RCapacity>();
+
+            public readonly List<RCheck> Checks = new List<RCheck>();
+
+            public void AddCapacity(RCapacity Capacity)
+            {
+                Capacities.Add(Capacity);
+            }
+
+            public void AddCheck(RCheck Check)
+            {
+                Checks.Add(Check);
+            }
+
+            public void AddWarning(int Warning, WarningTypes Type, bool Critical)
+            {
+            }
+
+            public void AddNote(string Note)
+            {
+            }
+        }
+    }
+}
