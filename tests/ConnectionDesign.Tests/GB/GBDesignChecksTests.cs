@@ -90,6 +90,26 @@ namespace ConnectionDesign.Tests.GB
             Assert.Equal(40, edge(SlotDirection.Horizontal).Value, 6);
         }
 
+        [Fact]
+        public void SeismicFlangeCoverPlateDemandIsTheBeamsPlasticMoment()
+        {
+            var connection = new FlangeCoverPlateBS(Guid.NewGuid(), Catalogue())
+            {
+                Section = "HN400X200X8X13", BeamPlateMaterial = "Q345", TopFPlateMaterial = "Q235", FPlatedBeamPlateBoltsBolt = "M20", SeismicProvisions = true
+            };
+            int row = connection.Loads.Append();
+            connection.Loads.Description[row] = "LC1";
+            connection.Loads.M33[row] = Value("100 kN*m");
+
+            RCapacity ultimate = Design(connection).Capacities.First(c => c.CapacityID == Capacity.CoverPlateUltimateMomentBearing);
+
+            // The splice's ultimate moment is checked against the beam's plastic moment
+            // M_p = W_p f_y, W_p = b_f t_f (h − t_f) + t_w (h − 2 t_f)²/4, at the beam's f_y (Q345),
+            // whatever the cover plates' steel (Q235).
+            double wp = 200 * 13 * (400 - 13) + 0.25 * 8 * (400 - 26) * (400 - 26);
+            Assert.Equal(wp * 345, ultimate.Solicitation, 0);
+        }
+
         /// <summary>
         /// Every capacity and check a design reports, in order.
         /// </summary>

@@ -630,7 +630,7 @@ namespace GBConnectionDesign.GB50017_2013.Design.FlangeCoverPlate
     private double GetSectionPlasticBearingCapacity()
     {
       double Wp = m_designCode.GetHSectionWp(m_member.BfTop, m_member.TfTop, m_member.Depth, m_member.Tw);
-      double Fy = GetPlateFy();
+      double Fy = m_member.Fyn;
       return m_designCode.GetSectionPlasticMomentBearingCapacity(Wp, Fy);
     }
 
