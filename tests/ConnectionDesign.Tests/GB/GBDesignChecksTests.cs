@@ -110,6 +110,31 @@ namespace ConnectionDesign.Tests.GB
             Assert.Equal(wp * 345, ultimate.Solicitation, 0);
         }
 
+        [Fact]
+        public void SinglePlateBeamBearingIsCheckedForBearingTypeBolts()
+        {
+            Func<string, List<RCapacity>> run = (Bolt) =>
+            {
+                var connection = new SPlateBG(Guid.NewGuid(), Catalogue())
+                {
+                    BeamSection = "HN400X200X8X13", BeamPlateMaterial = "Q235", SupportSection = "HN400X200X8X13", SupportPlateMaterial = "Q235",
+                    PlateMaterial = "Q235", plateTp = Value("8 mm"), Bolt = Bolt, Nrow = 3, SpaV = Value("70 mm"), Lev = Value("40 mm"), Weld = "E43", WeldSize = Value("6 mm")
+                };
+                int row = connection.Loads.Append();
+                connection.Loads.Description[row] = "LC1";
+                connection.Loads.V2[row] = Value("90 kN");
+                return Design(connection).Capacities;
+            };
+
+            // Bearing-type bolts: N_c^b = d Σt f_c^b (GB 50017-2013 11.4.1-3) for each of the three
+            // bolts, on the thinner of the 8 mm plate and the 8 mm web, f_c^b = 470 for f_u = 370.
+            RCapacity bearing = run("M20").Single(c => c.CapacityID == Capacity.ConnectorBeamBearing);
+            Assert.Equal(3 * 20 * 8 * 470.0, bearing.Capacity, 3);
+            Assert.Equal(90000, bearing.Solicitation, 3);
+            // Friction-type bolts carry the shear by friction: no bearing check.
+            Assert.DoesNotContain(run("M20HS"), c => c.CapacityID == Capacity.ConnectorBeamBearing);
+        }
+
         /// <summary>
         /// Every capacity and check a design reports, in order.
         /// </summary>

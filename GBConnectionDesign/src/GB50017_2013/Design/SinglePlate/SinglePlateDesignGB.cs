@@ -399,8 +399,8 @@ namespace GBConnectionDesign.GB50017_2013.Design.SinglePlate
                 try
                 {
                     ReportPlateBeamBoltShearCapacity();
-                    // Bearing at the beam is reported only for SC bolts.
-                    if (m_boltInfo.Bolt.SlipClass == BoltSlipClass.Class_A)
+                    // Bearing at the beam is reported only for bearing-type bolts.
+                    if (m_boltInfo.Bolt.SlipClass == BoltSlipClass.Bearing)
                         ReportPlateBeamBoltBearingCapacity();
                 }
                 finally
