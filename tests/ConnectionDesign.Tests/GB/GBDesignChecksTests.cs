@@ -135,6 +135,32 @@ namespace ConnectionDesign.Tests.GB
             Assert.DoesNotContain(run("M20HS"), c => c.CapacityID == Capacity.ConnectorBeamBearing);
         }
 
+        [Fact]
+        public void BraceRuptureTakesTheFrictionFormOnlyForFrictionBolts()
+        {
+            Func<string, RCapacity> rupture = (Bolt) =>
+            {
+                TestDatabase database = Catalogue();
+                database.Sections.Add(new Section("T100X200", SectionShapes.Tee) { d = 100, bf = 200, tf = 12, tw = 8, Area = 3177 });
+                var connection = new GBConnectionDesign.Connections.GPlateCBB(Guid.NewGuid(), database)
+                {
+                    Column_Section = "HW300X300X10X15", RightBeam_Section = "HN400X200X8X13", LeftBeam_Section = "HN400X200X8X13", URBrace_Section = "HN400X200X8X13",
+                    URBrace_WithAngles = true, URBrace_Claw_Bolts_bolt = Bolt, URBrace_Claw_Bolts_nrow = 6,
+                    URBrace_WithPlates = true, URBrace_Splice_Bolts_bolt = Bolt, URBrace_Splice_Bolts_nrow = 2, URBrace_Splice_Bolts_ncol = 2
+                };
+                int row = connection.Loads.Append();
+                connection.Loads.Description[row] = "LC1";
+                connection.Loads.Brace1Axial[row] = Value("300 kN");
+                return Design(connection).Capacities.Single(c => c.CapacityID == Capacity.BraceAxialRupture);
+            };
+
+            // The brace's net section, bolted by claw angles (6 bolts in a line) and splice plates
+            // (2 by 2): N = 0.7 f_u A_n for bearing-type bolts, and 0.7 f_u A_n / (1 − 0.5 n_1/n)
+            // for friction-type ones, n_1 = 6 + 2 bolts at the section of n = 6 + 4
+            // (GB 50017-2013 7.1.1-2, 7.1.1-3).
+            Assert.Equal(rupture("M20HS").Capacity * (1 - 0.5 * 8 / 10), rupture("M20").Capacity, 3);
+        }
+
         /// <summary>
         /// Every capacity and check a design reports, in order.
         /// </summary>

@@ -649,10 +649,10 @@ namespace GBConnectionDesign.GB50017_2013.Design
             int nCol = supportPlate.ncol + beamPlate.ncol;
             int nBoltTot = supportPlate.nrow* supportPlate.ncol + beamPlate.nrow* beamPlate.ncol;
 
-            // Only the splice plate bolt's slip class selects the formula. Class A uses plain
-            // net-section rupture, and any other class uses the friction-connection form, which
-            // takes the bolt counts.
-            if (supportPlate.Bolt.SlipClass == BoltSlipClass.Class_A)
+            // Only the splice plate bolt's slip class selects the formula. Bearing-type bolts use
+            // plain net-section rupture, and friction bolts of any class use the friction-connection
+            // form, which takes the bolt counts.
+            if (supportPlate.Bolt.SlipClass == BoltSlipClass.Bearing)
                 return  m_designCode.TensileRupture(m_brace.Material.Fu, Ae);
             else 
                 return m_designCode.TensileRuptureFrictionConnection(m_brace.Material.Fu, Ae, nCol, nBoltTot);
