@@ -161,6 +161,38 @@ namespace ConnectionDesign.Tests.GB
             Assert.Equal(rupture("M20HS").Capacity * (1 - 0.5 * 8 / 10), rupture("M20").Capacity, 3);
         }
 
+        [Fact]
+        public void SinglePlateSpliceReportsEachBeamsBoltShear()
+        {
+            var connection = new SPlateBSBS(Guid.NewGuid(), Catalogue())
+            {
+                LMemberSection = "HN400X200X8X13", LMemberPlateMaterial = "Q235", RMemberSection = "HN400X200X8X13", RMemberPlateMaterial = "Q235",
+                LPlateMaterial = "Q235", LMemberPlateBoltsBolt = "M20", RMemberPlateBoltsBolt = "M20", LMemberPlateBoltsNrow = 3, RMemberPlateBoltsNrow = 3
+            };
+            int row = connection.Loads.Append();
+            connection.Loads.Description[row] = "LC1";
+            connection.Loads.V2[row] = Value("60 kN");
+
+            var joint = new BSShearPlateJoint();
+            var parameters = new DesignParametersGB();
+            connection.AssingData(joint, parameters);
+            // A beam splice's joint (the connection leaves its position unset).
+            joint.SupportPositionType = JointType.BeamSplice;
+            var results = new Results();
+            // The component's builder designs the splice as a pair of single plates.
+            Type builder = typeof(GBConnectionDesign.GBConnectionDesign).Assembly.GetType("GBConnectionDesign.Builders.GB50017_2013_Builder");
+            var design = (IDesign)builder.GetMethod("DesignSinglePlateBeamSplice").Invoke(Activator.CreateInstance(builder, true),
+                new object[] { new DesignConfiguration { ResultsCollector = results }, connection.Loads, joint, parameters });
+
+            design.Report();
+
+            List<RCapacity> boltShear = results.Capacities.Where(c => c.CapacityID == Capacity.ConnectorBeamBoltShear).ToList();
+            // Each beam's side of the plate (left 1, right 2) is bolted: its bolts' shear against
+            // N_v^b = π d²/4 f_v^b (GB 50017-2013 11.4.1-1).
+            Assert.Equal(new[] { 1, 2 }, boltShear.Select(c => c.Location));
+            Assert.All(boltShear, c => Assert.Equal(Math.PI * 20 * 20 / 4 * 140, c.Capacity, 3));
+        }
+
         /// <summary>
         /// Every capacity and check a design reports, in order.
         /// </summary>

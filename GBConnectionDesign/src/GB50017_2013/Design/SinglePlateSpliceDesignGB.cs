@@ -30,15 +30,15 @@ namespace GBConnectionDesign.GB50017_2013.Design
 
         /// <summary>
         /// The heading is closed in finally so report nesting stays balanced even if capacity
-        /// reporting throws. Only shear tabs report bolt shear; other plate types leave an empty
-        /// heading.
+        /// reporting throws. Only a bolted beam side reports bolt shear; a welded one leaves an
+        /// empty heading.
         /// </summary>
         protected override void ReportConnectorBeamSideCapacities()
         {
             m_designer.ReportBegin(EParagraphType.Heading3, ShearPlate);
             try
             {
-                if (m_connector.BeamPlate.PlateType == ConnectionTypes.ShearTab)
+                if (m_plateInfo.BeamSideConnectionType == ConnectionTypes.Bolted)
                 {
                     ReportPlateBeamBoltShearCapacity();
                 }
