@@ -204,9 +204,9 @@ namespace GBConnectionDesign.LanguageStrings
                 case ConnectionPosition.Left:
                     return GBStrings.DROPDOWN_RCL_00000016;
                 case ConnectionPosition.Right:
-                    return GBStrings.DROPDOWN_RCL_0000000C;
-                case ConnectionPosition.Both:
                     return GBStrings.DROPDOWN_RCL_00000017;
+                case ConnectionPosition.Both:
+                    return GBStrings.DROPDOWN_RCL_0000000C;
                 default:
                     return string.Empty;
             }

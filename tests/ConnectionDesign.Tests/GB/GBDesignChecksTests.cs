@@ -193,6 +193,15 @@ namespace ConnectionDesign.Tests.GB
             Assert.All(boltShear, c => Assert.Equal(Math.PI * 20 * 20 / 4 * 140, c.Capacity, 3));
         }
 
+        [Fact]
+        public void ConnectionPositionCaptionsNameTheirSide()
+        {
+            // Left and right as a stiffener's sides, both as a base plate's "both".
+            Assert.Equal(TransverseStiffenerLocation.LeftSide.Description(), ConnectionPosition.Left.Description());
+            Assert.Equal(TransverseStiffenerLocation.RightSide.Description(), ConnectionPosition.Right.Description());
+            Assert.Equal(BasePlateLocationOnSupport.Both.Description(), ConnectionPosition.Both.Description());
+        }
+
         /// <summary>
         /// Every capacity and check a design reports, in order.
         /// </summary>
