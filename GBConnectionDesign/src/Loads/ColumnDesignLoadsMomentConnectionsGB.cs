@@ -110,7 +110,7 @@ namespace GBConnectionDesign.Loads
 			// Reads the stored axial, so seismic combinations count toward the maxima even though
 			// Axial() zeroes them.
 			new AxialMaximumValuesCalculator(mLoadsCursor.Count).CalculateMaximumValues(loadIndex => GetTension(this.mLoads[loadIndex].Axial), loadIndex =>
-			                                                                            GetCompression(mLoads[loadIndex].Axial), out this.mMaxAxialTension, out this.mMaxAxialCompression);
+			                                                                            Math.Abs(GetCompression(mLoads[loadIndex].Axial)), out this.mMaxAxialTension, out this.mMaxAxialCompression);
 		}
 		
 		private double GetTension(double value)

@@ -94,11 +94,11 @@ namespace GBConnectionDesign.Loads
 			if (mMaxAxialCompression.HasValue && mMaxAxialTension.HasValue)
 				return;
 
-			// Compression keeps its sign here: axial -25 gives compression -25 and tension 0,
+			// Compression is taken as a magnitude here: axial -25 gives compression 25 and tension 0,
 			// while axial 40 gives tension 40 and compression 0.
 			new AxialMaximumValuesCalculator(mLoadsCursor.Count).CalculateMaximumValues(
 				(loadIndex) => GetTension(mLoads[loadIndex].Axial),
-				(loadIndex) => GetCompression(mLoads[loadIndex].Axial),
+				(loadIndex) => Math.Abs(GetCompression(mLoads[loadIndex].Axial)),
 				out mMaxAxialTension,
 				out mMaxAxialCompression
 				);

@@ -144,7 +144,7 @@ namespace GBConnectionDesign.Loads
 
         /// <summary>
         /// Peaks come from the raw stored axial of every case with no load-type filtering, and
-        /// GetCompression hands negative values to the calculator.
+        /// the calculator takes the magnitude of GetCompression, so axial -30 counts as 30.
         /// </summary>
         private void CalculateMaxAxial()
         {
@@ -156,7 +156,7 @@ namespace GBConnectionDesign.Loads
             var calculator = new AxialMaximumValuesCalculator( this.mLoadsCursor.Count );
             calculator.CalculateMaximumValues(
                                               loadIndex => this.GetTension( this.mLoads[loadIndex].Axial ),
-                                              loadIndex => this.GetCompression( this.mLoads[loadIndex].Axial ),
+                                              loadIndex => Math.Abs( this.GetCompression( this.mLoads[loadIndex].Axial ) ),
                                               out this.mMaxAxialTension,
                                               out this.mMaxAxialCompression );
         }

@@ -202,6 +202,34 @@ namespace ConnectionDesign.Tests.GB
             Assert.Equal(BasePlateLocationOnSupport.Both.Description(), ConnectionPosition.Both.Description());
         }
 
+        [Fact]
+        public void PeakAxialCompressionIsTheLargestCompressiveMagnitude()
+        {
+            var cursor = new LoadsCursor();
+            cursor.Add(0, "LC1");
+            cursor.Add(1, "LC2");
+            cursor.Add(2, "LC3");
+            double[] axial = { -30000, -50000, 20000 };
+            var singlePlate = new SupportBeamDesignLoadsSinglePlateGB(cursor);
+            var directlyWelded = new SupportBeamDesignLoadsDWPlateGB(cursor);
+            var column = new ColumnDesignLoadsMomentConnectionsGB(cursor, false);
+            for (int i = 0; i < axial.Length; i++)
+            {
+                singlePlate.Assign(i, cursor.Description(i), 10000, axial[i], 0, 0, 0, DesignLoadType.Design);
+                directlyWelded.Assign(i, cursor.Description(i), 10000, axial[i], 0, 0, 0, 0, DesignLoadType.Design);
+                column.Assign(i, cursor.Description(i), 10000, axial[i], 0, 0, 0, 0, DesignLoadType.Design);
+            }
+
+            // Compression is negative in the loads; its peak is the largest magnitude, 50 kN, as
+            // the peak tension is 20 kN.
+            foreach (IDesignLoads loads in new IDesignLoads[] { singlePlate, directlyWelded })
+            {
+                Assert.Equal(50000, loads.MaxAxialCompression(), 6);
+                Assert.Equal(20000, loads.MaxAxialTension(), 6);
+            }
+            Assert.Equal(50000, column.MaxAxialCompression(), 6);
+        }
+
         /// <summary>
         /// Every capacity and check a design reports, in order.
         /// </summary>
