@@ -34,7 +34,7 @@ namespace ConnectionDesign.Tests.GB
             GBConnectionDesignTests.SetUnits(LengthUnit.Meters, ForceUnit.Newtons);
         }
 
-        private static TestDatabase Catalogue()
+        internal static TestDatabase Catalogue()
         {
             TestDatabase database = GBConnectionDesignTests.Catalogue();
             database.Sections.Add(new Section("HW200X200X8X12", SectionShapes.IBeam) { d = 200, bf = 200, tf = 12, tw = 8, k = 26, Area = 6353 });
@@ -46,7 +46,7 @@ namespace ConnectionDesign.Tests.GB
             return database;
         }
 
-        private static Quantity Value(string Text)
+        internal static Quantity Value(string Text)
         {
             return Quantity.Parse(Text, Quantity.ParseOptions.Default, "G", CultureInfo.InvariantCulture);
         }
@@ -57,15 +57,23 @@ namespace ConnectionDesign.Tests.GB
         /// </summary>
         private static Dictionary<int, RCapacity> Design(CDFConnection Connection, IDesignReporterCallback Reporter = null)
         {
+            var results = new GBConnectionDesignTests.Results();
+            Design(Connection, results, Reporter);
+            return results.Capacities;
+        }
+
+        /// <summary>
+        /// The same, into the given collector.
+        /// </summary>
+        internal static void Design(CDFConnection Connection, IDesignResultsCollector Results, IDesignReporterCallback Reporter = null)
+        {
             var registry = new GBConnectionDesignTests.Registry();
             ((IConnectionDesignComponent)new GBConnectionDesign.GBConnectionDesign()).RegisterTypes(registry);
             var joint = (Joint)Activator.CreateInstance(Connection.GetType().GetCustomAttribute<DesignAttribute>().JointType);
             var parameters = new DesignParametersGB();
             Connection.AssingData(joint, parameters);
-            var results = new GBConnectionDesignTests.Results();
             object loads = Connection.GetType().GetProperty("Loads").GetValue(Connection);
-            ((IDesign)((Delegate)registry.Designs[Connection.GetType()]).DynamicInvoke(new DesignConfiguration { ResultsCollector = results, DesignReporter = Reporter }, loads, joint, parameters)).Report();
-            return results.Capacities;
+            ((IDesign)((Delegate)registry.Designs[Connection.GetType()]).DynamicInvoke(new DesignConfiguration { ResultsCollector = Results, DesignReporter = Reporter }, loads, joint, parameters)).Report();
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Bentley.Structural.Units;
@@ -9,13 +8,13 @@ using ConnectionDesignFramework.Database;
 using ConnectionDesignFramework.Design;
 using ConnectionDesignFramework.Framework;
 using ConnectionDesignFramework.Joint;
-using ConnectionDesignFramework.Registry;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.LanguageStrings;
 using GBConnectionDesign.Loads;
 using SteelFrameConnectionElements;
 using SteelFrameConnectionElements.Loads;
 using Xunit;
+using static ConnectionDesign.Tests.GB.GBConnectionFaultsTests;
 using Capacity = GBConnectionDesign.LanguageStrings.CapacityDescriptors;
 
 namespace ConnectionDesign.Tests.GB
@@ -38,16 +37,10 @@ namespace ConnectionDesign.Tests.GB
 
         private static TestDatabase Catalogue()
         {
-            TestDatabase database = GBConnectionDesignTests.Catalogue();
-            database.Sections.Add(new Section("P219X8", SectionShapes.Pipe) { d = 219, T = 8, Area = 5303 });
+            TestDatabase database = GBConnectionFaultsTests.Catalogue();
             database.Materials.Add(new Material("Q345", MaterialTypes.Steel) { Fy = 345, Fu = 470, E = 206000 });
             database.Bolts.Add(new Bolt("M20HS", 20, BoltGrade.S88A325) { Area = 245, SlipClass = BoltSlipClass.Class_A, IsPreStressed = true, MinimumPretension = 155000 });
             return database;
-        }
-
-        private static Quantity Value(string Text)
-        {
-            return Quantity.Parse(Text, Quantity.ParseOptions.Default, "G", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -56,14 +49,8 @@ namespace ConnectionDesign.Tests.GB
         /// </summary>
         private static Results Design(CDFConnection Connection)
         {
-            var registry = new GBConnectionDesignTests.Registry();
-            ((IConnectionDesignComponent)new GBConnectionDesign.GBConnectionDesign()).RegisterTypes(registry);
-            var joint = (Joint)Activator.CreateInstance(Connection.GetType().GetCustomAttribute<DesignAttribute>().JointType);
-            var parameters = new DesignParametersGB();
-            Connection.AssingData(joint, parameters);
             var results = new Results();
-            object loads = Connection.GetType().GetProperty("Loads").GetValue(Connection);
-            ((IDesign)((Delegate)registry.Designs[Connection.GetType()]).DynamicInvoke(new DesignConfiguration { ResultsCollector = results }, loads, joint, parameters)).Report();
+            GBConnectionFaultsTests.Design(Connection, results);
             return results;
         }
 

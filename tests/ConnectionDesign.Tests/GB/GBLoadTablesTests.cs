@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Bentley.Structural.Units;
@@ -8,6 +7,7 @@ using ConnectionDesignFramework.Design;
 using GBConnectionDesign.Connections;
 using GBConnectionDesign.Loads;
 using Xunit;
+using static ConnectionDesign.Tests.GB.GBConnectionFaultsTests;
 
 namespace ConnectionDesign.Tests.GB
 {
@@ -25,11 +25,6 @@ namespace ConnectionDesign.Tests.GB
         public void Dispose()
         {
             GBConnectionDesignTests.SetUnits(LengthUnit.Meters, ForceUnit.Newtons);
-        }
-
-        private static Quantity Value(string Text)
-        {
-            return Quantity.Parse(Text, Quantity.ParseOptions.Default, "G", CultureInfo.InvariantCulture);
         }
 
         [Fact]
