@@ -599,32 +599,8 @@ namespace DBMediator
         /// </summary>
         public bool CleanTableForJob(string tableIdentifier, int jobID)
         {
-            try
-            {
-                if (!IsTableExist(tableIdentifier))
-                {
-                    return false;
-                }
-
-                sqlConnection.Open();
-                using (SQLiteCommand cmd = sqlConnection.CreateCommand())
-                {
-                    cmd.CommandText = "DELETE FROM " + tableIdentifier + " WHERE JobID = @JobID";
-                    cmd.Parameters.AddWithValue("@JobID", jobID);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            catch (Exception ex)
-            {
-                WriteLogFile.Log(ex.Message);
-                return false;
-            }
-            finally
-            {
-                sqlConnection.Close();
-            }
-
-            return true;
+            return IsTableExist(tableIdentifier)
+                && ExecuteQuery("DELETE FROM " + tableIdentifier + " WHERE JobID = @JobID", jobID);
         }
 
         /// <summary>
@@ -776,9 +752,9 @@ namespace DBMediator
         /// Empty text returns false without touching the connection. Otherwise the connection is
         /// opened for this one statement and closed in finally, so each call commits on its own.
         /// The connection must be closed on entry: calling this while another method holds it open
-        /// makes Open throw. Errors are logged, not rethrown.
+        /// makes Open throw. Errors are logged, not rethrown. A jobID given is passed as @JobID.
         /// </summary>
-        private bool ExecuteQuery(string txtQuery)
+        private bool ExecuteQuery(string txtQuery, int? jobID = null)
         {
             if (txtQuery == string.Empty)
             {
@@ -792,6 +768,8 @@ namespace DBMediator
                 using (SQLiteCommand cmd = sqlConnection.CreateCommand())
                 {
                     cmd.CommandText = txtQuery;
+                    if (jobID.HasValue)
+                        cmd.Parameters.AddWithValue("@JobID", jobID.Value);
 
                     cmd.ExecuteNonQuery();
                 }
