@@ -825,8 +825,8 @@ namespace SteelCollection
         }
         /// <summary>
         /// Open segments add L·t³/3. Closed segments feed Bredt's formula J += 4A²/Σ(L/t). The
-        /// enclosed area A is summed from triangles between the coordinate origin and each segment:
-        /// the perpendicular distance xSg times L/2.
+        /// enclosed area A is summed from signed triangles between the coordinate origin and each
+        /// segment: the perpendicular distance xSg times L/2, so an origin outside the cell cancels.
         /// </summary>
         private void CalculateThinWalledJandTormod()
         {
@@ -841,7 +841,7 @@ namespace SteelCollection
                 {
                     MathExtensions.XYZ.xyz oLine = oSegment.EndPoint.XYZ - oSegment.StartPoint.XYZ;
                     double xSg = (oSegment.StartPoint.XYZ.x * oLine.y - oSegment.StartPoint.XYZ.y * oLine.x) / (oLine.Length());
-                    xSecondSum = xSecondSum + Math.Abs(xSg * oLine.Length() / 2.0);
+                    xSecondSum = xSecondSum + xSg * oLine.Length() / 2.0;
                     xFirstSum = xFirstSum + oSegment.Length / oSegment.Thickness;
                     xMinT = Math.Min(xMinT, oSegment.Thickness);
                 }
@@ -851,6 +851,7 @@ namespace SteelCollection
                     mJ = mJ + 1.0 / 3.0 * oSegment.Length * Math.Pow(oSegment.Thickness, 3.0);
                 }
             }
+            xSecondSum = Math.Abs(xSecondSum);
             mTormod = 0.0;
             // Skips the closed-cell term entirely when no segment is flagged Closed.
             if (xFirstSum > MathExtensions.MathEx.ZERO)

@@ -156,6 +156,24 @@ namespace SteelDesign.Tests.SectionProperties
             Assert.Equal(-50.0, join.EndPoint.T, 6);
         }
 
+        /// <summary>
+        /// A closed square cell of midline 100 x 100, t = 10, lying at (100..200, 100..200), away
+        /// from the origin. Bredt: J = 4·A²/Σ(L/t) = 4·10000²/40 = 1e7.
+        /// </summary>
+        [Fact]
+        public void ClosedCell_AwayFromTheOrigin_TakesItsOwnEnclosedArea()
+        {
+            ISectionCustom section = CustomSections.CreateCustom("Box", false, ESectionType.eClosedThinWalled);
+            IPoint[] p = { section.AddPoint(100, 100), section.AddPoint(200, 100), section.AddPoint(200, 200), section.AddPoint(100, 200) };
+            for (int i = 0; i < 4; i++)
+            {
+                section.AddSegment(p[i], p[(i + 1) % 4], 10).Closed = true;
+            }
+            section.CalculateProperties();
+
+            Assert.Equal(1e7, section.J, 0);
+        }
+
         [Fact]
         public void AddSegment_WithPointOfAnotherSection_AddsNothing()
         {
