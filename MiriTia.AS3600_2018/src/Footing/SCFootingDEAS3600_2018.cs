@@ -193,14 +193,12 @@ namespace MiriTia.AS3600_2018.Footing
             if (wData[7] > 0d)
             {
                 steps++;
-                // When the first step depth is fixed, add at least one step for every 500 of
-                // remaining depth. Example: DInitial 1500 and wData[7] 500 give 1000/500 + 2 = 4
-                // steps. The result can be fractional, for example 3.4 when DInitial is 1200.
-                // Integer casts then truncate it, while comparisons such as j < steps still use
-                // the fraction.
+                // When the first step depth is fixed, add at least one step for every whole 500
+                // of remaining depth. Example: DInitial 1500 and wData[7] 500 give 1000/500 + 2 =
+                // 4 steps; DInitial 1200 gives 700/500, truncated to 1, + 2 = 3.
                 if ((DInitial - wData[7]) / 500d + 1d > steps - 1d)
                 {
-                    steps = (DInitial - wData[7]) / 500d + 2d;
+                    steps = Math.Truncate((DInitial - wData[7]) / 500d) + 2d;
                 }
             }
             // This cap from wReinforceValue[6] also has to keep the step count within the 6x6

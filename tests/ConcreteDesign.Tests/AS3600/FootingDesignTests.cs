@@ -197,6 +197,32 @@ namespace ConcreteDesign.Tests.AS3600
             Assert.Equal(check, r.FailedCheck);
         }
 
+        /// <summary>
+        /// The pad stepped under an 800 column and 10000 kN factored, 1200 deep with its first
+        /// step fixed at 500: the 700 left holds one whole 500, so 3 steps, and the top one is
+        /// punched round the column, u = 4 (800 + 1134), where phi Vuo passes.
+        /// </summary>
+        [Fact]
+        public void AFixedFirstStepLeavesAWholeNumberOfSteps()
+        {
+            Footing footing = Pad();
+            footing.ColumnL = footing.ColumnB = 800;
+            footing.Start[2] = 1200;
+            footing.Ultimate[0][1] = 10000;
+            clswInsertDesignManagerparm input = footing.DesignInput();
+            input.FootingType = 3;
+            input.FootingValues[3] = 300;
+            input.FootingOptionArray[7] = 500;
+            modGeneral.CodeID = 15;
+
+            clswReturnCollectionparm r = new ScFootingDesManager(1, 1, 1, 1, 0).AutoDesignFootings(input);
+
+            Assert.False(r.FoundFail);
+            Assert.Equal(3, r.Steps);
+            Assert.Equal(1200, r.D);
+            Assert.Equal(4 * (800 + 1134), r.punchingperimeter, 6);
+        }
+
         [Fact]
         public void AFootingPushedSidewaysFailsTheSlidingCheck()
         {
