@@ -35,16 +35,15 @@ namespace LanvoMex
                             ast = tmpAs.Replace("-", "").Split('T');
                             dia[nDiaRow + 0, nDia] = ast[0].Trim();
                             dia[nDiaRow + 1, nDia] = ast[1].Trim();
-                            // A third "+" group would index row 4 and throw, which sends control
-                            // to the catch with the total still 0.
+                            // A third "+" group would index row 4 and throw.
                             nDiaRow = nDiaRow + 2;
                         }
                         nDia = (nDia + 1);
                     }
                 }
                 AstTotal = 0d;
-                // With no entry containing T, column 0 stays null, the dictionary lookup on null
-                // throws, and 0 is returned.
+                // With no entry containing T, column 0 stays null and the dictionary lookup on
+                // null throws.
                 int loopTo = (dia.GetLength(1) - 1);
                 for (nDia = 0; nDia <= loopTo; nDia = (nDia + 1))
                 {
@@ -62,10 +61,10 @@ namespace LanvoMex
 
             catch (Exception ex)
             {
+                throw;
             }
             
-            // Any parse or lookup failure is swallowed here, and the method returns the total
-            // reached so far.
+            // Any parse or lookup failure is passed on to the caller.
             return AstTotal;
         }
         public scisde.clsOutputCrackWidth getWorstCrackCollection(Microsoft.VisualBasic.Collection CrackColl)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using ConcreteElementDesignHost;
 using LanvoMex;
@@ -158,6 +159,17 @@ namespace ConcreteDesign.Tests.AS3600
             string[] bars = new ScBeamDesManager().getFlexureReinforcementTop(2000, 3, 300, MainBars(), 4, 20, 40, 100);
 
             Assert.Equal(new[] { "2060", "4T16", "4T16", "4T12" }, bars);
+        }
+
+        [Fact]
+        public void AProvidedBarMarkMissingFromTheAreaTableIsAnError()
+        {
+            modGeneral.CodeID = 15;
+            var manager = new ScBeamDesManager();
+            var areas = new Dictionary<string, string> { { "16", "201" } };
+
+            Assert.Equal(6 * 201, manager.getAstProv(new[] { "0", "4T16+2T16" }, areas));
+            Assert.Throws<KeyNotFoundException>(() => manager.getAstProv(new[] { "0", "4T20" }, areas));
         }
 
         [Fact]
