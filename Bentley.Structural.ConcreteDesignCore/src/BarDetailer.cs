@@ -54,10 +54,11 @@ namespace Bentley.Structural.ConcreteDesignCore
                 public void ExtendBarToMemberEnd()
                 {
                     if (m_fullyBuilt) throw new Exception("BarEndDetailingOrder building methods must be called before calling FinishedBuilding()");
-                    // The stored index is the entry count plus one. Example: with two hooks added
-                    // before this call it becomes 3. Options at or past it are treated as having
-                    // additional space by CalculateDevAndExtensionLengths.
-                    m_firstFullyExtendedIndex = m_barHookIndex.Count + 1;
+                    // The stored index is the entry count, the index of the first hook added
+                    // after this call. Example: with two hooks added before this call it becomes 2.
+                    // Options at or past it are treated as having additional space by
+                    // CalculateDevAndExtensionLengths.
+                    m_firstFullyExtendedIndex = m_barHookIndex.Count;
                 }
 
                 /// <summary>

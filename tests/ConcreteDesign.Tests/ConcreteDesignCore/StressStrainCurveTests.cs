@@ -128,5 +128,21 @@ namespace ConcreteDesign.Tests.ConcreteDesignCoreTests
             Assert.NotEmpty(design.Rebar.LongitudinalBars);
             Assert.All(design.Rebar.LongitudinalBars, c => Assert.InRange(c.MaxCenterSpacing(), 0, 12.0));
         }
+
+        /// <summary>
+        /// The hooks added after ExtendBarToMemberEnd are the fully extended ones, as in the ACI
+        /// order: straight, extend, straight, ... makes the second straight (index 1) the first.
+        /// </summary>
+        [Fact]
+        public void TheFirstHookAddedAfterExtendingIsFullyExtended()
+        {
+            var order = new BarDetailer.BarEndDetailingOrder();
+            order.AddBarHook(1);
+            order.ExtendBarToMemberEnd();
+            order.AddBarHook(1);
+            order.FinishedBuilding();
+
+            Assert.Equal(1, order.FirstFullyExtendedDetailingOrderIndex);
+        }
     }
 }
