@@ -202,8 +202,8 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
                 }
                 else
                 {
-                    if (SectionShape == SteelSectionsLibrary.EShape.I || SectionShape == SteelSectionsLibrary.EShape.BuiltUpI
-                        && SecSymmetry == ESectionSymmetry.SinglySymmetric )
+                    if ((SectionShape == SteelSectionsLibrary.EShape.I || SectionShape == SteelSectionsLibrary.EShape.BuiltUpI)
+                        && SecSymmetry == ESectionSymmetry.DoublySymmetric )
                         mDesignCode.SlendernessLimits(mEdgesSupported, mStressDistribution, ResidualStressCategory, mSegmentType,
                                                       true, out lambdaey, out lambdaep, out lambdaer);
                     else
@@ -273,8 +273,8 @@ namespace Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier
                 }
                 else
                 {
-                    if (SectionShape == SteelSectionsLibrary.EShape.I || SectionShape == SteelSectionsLibrary.EShape.BuiltUpI
-                        && SecSymmetry == ESectionSymmetry.SinglySymmetric)
+                    if ((SectionShape == SteelSectionsLibrary.EShape.I || SectionShape == SteelSectionsLibrary.EShape.BuiltUpI)
+                        && SecSymmetry == ESectionSymmetry.DoublySymmetric)
                         mDesignCode.SlendernessLimits(mEdgesSupported, mStressDistribution, ResidualStressCategory, mSegmentType,
                                                       true, out lambdaey, out lambdaep, out lambdaer);
                     else

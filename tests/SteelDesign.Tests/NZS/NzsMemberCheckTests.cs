@@ -2,6 +2,7 @@ using System;
 using Bentley.Str.NzsSteelDesign;
 using Bentley.Str.NzsSteelDesign.NZS3404_97;
 using Bentley.Str.NzsSteelDesign.NZS3404_97.DesignCode;
+using Bentley.Str.NzsSteelDesign.NZS3404_97.SectionClassifier;
 using CCapacity = Bentley.Structural.SteelDesign.CCapacity;
 using SteelSectionsLibrary;
 using Xunit;
@@ -241,6 +242,35 @@ namespace SteelDesign.Tests.NZS
 
             Assert.Equal(95.5846, results.AxialCompressionIntermediateResults.Lambdant[0].Value, 3);
             Assert.Equal(0.547622, results.MaxRatio, 5);
+        }
+
+        /// <summary>
+        /// Table 5.2, web in bending: a doubly symmetric I takes lambda_ey = 180 (others 130), so the
+        /// 960 x 6 web of an equal-flange built-up I 1000 x 300 x 6 x 20 (lambda_e = 160) is
+        /// non-compact, not slender.
+        /// </summary>
+        [Fact]
+        public void Check_DoublySymmetricBuiltUpI_WebTakesDoublySymmetricLimit()
+        {
+            INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
+            ISectionBuiltUpI section = Sections.CreateBuiltUpI("BU1000", 1000.0, 300.0, 300.0, 6.0, 20.0, 20.0);
+            ISection plates = PlateI(1000, 300, 6, 20);
+            section.Area = plates.Area;
+            section.Irr = section.IrrP = plates.IrrP;
+            section.Itt = section.IttP = plates.IttP;
+            section.SrrPPos = section.SrrPNeg = plates.SrrPPos;
+            section.SttPPos = section.SttPNeg = plates.SttPPos;
+            section.ZrrP = plates.ZrrP;
+            section.ZttP = plates.ZttP;
+            section.J = plates.J;
+            section.Cw = plates.Cw;
+            IMemberDesign97 member = Braced(code.CreateMember(section, Grade(code, 250, 410), 3000.0));
+            member.Criteria.FullLateralRestraint = true;
+
+            IMemberDesignResults97 results = member.Check(OneForce(code, 0.0, 100e6));
+
+            Assert.Equal(180.0, results.BendingIntermediateResults.Lambdasyr[0].Value, 9);
+            Assert.Equal(ESlendernessClassification.NonCompact, results.BendingIntermediateResults.SlendernessClassificationr[0]);
         }
 
         /// <summary>
