@@ -779,74 +779,73 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                     if (refNewMemberResult._criticalSeismicResults.dMaxElemSlenZCriticalRatio >
                         refLatestMemberResult._criticalSeismicResults.dMaxElemSlenZCriticalRatio && iSectionIndex > 0)
                     {
-                        // iSectionIndex is reassigned here to the section number stored in the
-                        // result (the Sect value cast to int), and that value is what every later
-                        // test and Fill call in this iteration sees, including the iSectionIndex >
-                        // 0 guards and the overall critical result.
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxElemSlenZCriticalSect;
+                        // These seismic checks pass the section number stored in the result (the
+                        // Sect value cast to int); iSectionIndex keeps the position for the later
+                        // guards and the overall critical result.
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxElemSlenZCriticalSect;
                         refCollateResults.FillSeismicElementSlendernessZResults(refNewMemberResult,
-                          refLatestMemberResult, iSectionIndex);
+                          refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMaxElemSlenYCriticalRatio >
                         refLatestMemberResult._criticalSeismicResults.dMaxElemSlenYCriticalRatio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxElemSlenYCriticalSect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxElemSlenYCriticalSect;
                         refCollateResults.FillSeismicElementSlendernessYResults(refNewMemberResult,
-                          refLatestMemberResult, iSectionIndex);
+                          refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMaxFyCriticalRatio >
                         refLatestMemberResult._criticalSeismicResults.dMaxFyCriticalRatio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxFyCriticalSect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxFyCriticalSect;
                         refCollateResults.FillSeismicMaxFyLimitResults(refNewMemberResult,
-                          refLatestMemberResult, iSectionIndex);
+                          refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMaxFyByFuCriticalRatio >
                         refLatestMemberResult._criticalSeismicResults.dMaxFyByFuCriticalRatio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxFyByFuCriticalSect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxFyByFuCriticalSect;
                         refCollateResults.FillSeismicMaxFyByFuLimitResults(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMinWebThkCriticalRatio >
                         refLatestMemberResult._criticalSeismicResults.dMinWebThkCriticalRatio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMinWebThkCriticalSect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMinWebThkCriticalSect;
                         refCollateResults.FillSeismicMinWebThkReqResults(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_a_Ratio >
                         refLatestMemberResult._criticalSeismicResults.dMaxAxialForceRatio_a_Ratio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_a_Sect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_a_Sect;
                         refCollateResults.FillSeismicMaxAxialForceRatio_a_Results(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_b_Ratio >
                         refLatestMemberResult._criticalSeismicResults.dMaxAxialForceRatio_b_Ratio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_b_Sect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_b_Sect;
                         refCollateResults.FillSeismicMaxAxialForceRatio_b_Results(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_c_Ratio >
                         refLatestMemberResult._criticalSeismicResults.dMaxAxialForceRatio_c_Ratio && iSectionIndex > 0)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_c_Sect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMaxAxialForceRatio_c_Sect;
                         refCollateResults.FillSeismicMaxAxialForceRatio_c_Results(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMsvzCritcalRatio > refLatestMemberResult._criticalSeismicResults.dMsvzCritcalRatio)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMsvzCritcalSect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMsvzCritcalSect;
                         refCollateResults.FillSeismicShearYBendZInteractionResults(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     if (refNewMemberResult._criticalSeismicResults.dMsvyCritcalRatio > refLatestMemberResult._criticalSeismicResults.dMsvyCritcalRatio)
                     {
-                        iSectionIndex = (int)refNewMemberResult._criticalSeismicResults.dMsvyCritcalSect;
+                        Int32 iSect = (int)refNewMemberResult._criticalSeismicResults.dMsvyCritcalSect;
                         refCollateResults.FillSeismicShearZBendYInteractionResults(refNewMemberResult,
-                             refLatestMemberResult, iSectionIndex);
+                             refLatestMemberResult, iSect);
                     }
                     // The overall critical result is seeded from the first entry and is replaced
                     // only by a strictly larger Ratio.

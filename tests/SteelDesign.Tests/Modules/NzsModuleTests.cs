@@ -142,5 +142,90 @@ namespace SteelDesign.Tests.Modules
                 Module1.DESTROYSTEELDESIGNDRIVER();
             }
         }
+
+        [Fact]
+        public unsafe void TaperedMember_SeismicCollation_KeepsGoverningSection()
+        {
+            // Tapered I 300 -> 900 deep (200 x 12 flanges, 6 web, fy 300, HW), seismic category 3,
+            // two sections, each given its own forces: 400 kNm at the shallow end, 1 kNm at the deep
+            // end. Shallow end, Cl.8.3.4(b): flange lambda_e 8.855 (non-compact), Ze = 734018 +
+            // (14 - 8.855) / 6 x (805464 - 734018) = 795285, phiMs = 0.9 x 300 x Ze, ratio
+            // (400e6 / phiMs)^1.4 = 2.3891. The deep end's web slenderness ratio (1.5835) is the
+            // larger seismic one, but must not displace the governing shallow end.
+            Assert.Equal(1, Module1.CREATESTEELDESIGNDRIVER((int)MemberDesignEnums.DesignCodeTypes.NZS3404_97, (int)MemberDesignEnums.DesignMethodsTypes.LRFD, 0));
+            try
+            {
+                Module1.SETDESIGNMODE((int)MemberDesignEnums.DesignModeTypes.CodeCheckMode);
+                Module1.SETTOTALMEMBERCOUNT(1);
+                Module1.SETTOTALLOADCASECOUNT(1);
+                Module1.SETMAXMEMBERSECTIONCOUNT(2);
+                Module1.ISMEMBERTAPERED(true);
+                Module1.ISMEMBERPHYSICAL(false);
+                Module1.ISSEISMICPROVISION(true);
+                Module1.SETMEMBERLENGTH(Member, 4000);
+                Module1.SETMEMBERSECTIONCOUNT(Member, 2);
+                var material = new NZS340497DesignInputDataStructs.AS_NZS_MaterialDataSTRUCT
+                {
+                    strMaterialName = "STEEL", dE = 200000, dG = 80000, dMu = 0.3,
+                    dThickness = new double[3], dFy = new double[] { 300, 0, 0 }, dFu = new double[] { 440, 0, 0 }
+                };
+                With(material, p => Module1.SETMEMBERMATERIALPROPERTY(Member, (void*)p));
+                var props = new double[MemberDesignInputStructs.SectionSlotCount];
+                props[(int)SteelSectionDataForMass.d] = 300;
+                props[(int)SteelSectionDataForMass.d_End] = 900;
+                props[(int)SteelSectionDataForMass.bfTop] = props[(int)SteelSectionDataForMass.bfBot] = 200;
+                props[(int)SteelSectionDataForMass.tfTop] = props[(int)SteelSectionDataForMass.tfBot] = 12;
+                props[(int)SteelSectionDataForMass.tw] = 6;
+                var section = new MemberDesignInputStructs.SectionDataSTRUCT
+                {
+                    iSectionType = (int)MemberDesignEnums.SectionTypes.TaperedISection,
+                    iDesignCode = (int)MemberDesignEnums.DesignCodeTypes.NZS3404_97,
+                    nSections = 2, strSectionName = "TAPER", daSectionProps = props
+                };
+                Module1.STARTDEFINESECTIONPROFILETABLE(Member, 1);
+                With(section, p => Module1.SETMEMBERSECTIONPROPERTY(Member, (void*)p));
+                Module1.ENDDEFINESECTIONPROFILETABLE(Member);
+                var criteria = new NZS340497DesignInputDataStructs.NZS340497_DesignCriteriaSTRUCT
+                {
+                    MemberFrameTypeZ = NZS340497DesignInputDataStructs.EMemberFrameType.BracedMember,
+                    MemberFrameTypeY = NZS340497DesignInputDataStructs.EMemberFrameType.BracedMember,
+                    ResidualStressCategory = NZS340497DesignInputDataStructs.EResidualStressCategory.HW,
+                    MemberDuctileCategory = NZS340497DesignInputDataStructs.EMemberDuctileCategory.Category3,
+                    NetSectionFactorTension = 1, NetSectionFactorCompression = 1, KteAxialTension = 1,
+                    Kez = 1, Key = 1, UnbracedLenthCompZ = 4000, UnbracedLenthCompY = 4000,
+                    Ltor = 4000, UNT = 4000, UNB = 4000, IsFullLateralRestrained = true, nLoadCases = 1
+                };
+                With(criteria, p => Module1.SETMEMBERDESIGNCRITERIA(Member, (void*)p));
+                for (int i = 0; i < 2; i++)
+                {
+                    Module1.RESETFORCES(Member);
+                    var force = new NZS340497DesignInputDataStructs.NZS_SectionForceDataSTRUCT
+                    {
+                        index = i, iLoadCaseNo = 1, iSectionNo = i, dSectionLoc = 4000 * i,
+                        dMr = i == 0 ? 400e6 : 1e6, dMMaxr = 400e6, bIsSeismicProvisionApply = true
+                    };
+                    With(force, p => Module1.SETMEMBERSECTIONFORCESBYLOADCASE(Member, (void*)p));
+                    Module1.FILLSECTIONFORCES(Member, i);
+                }
+                Module1.SETMEMBERMAXALLOWABLERATIO(Member, 1.0);
+                Module1.STARTMEMBERDESIGN(Member);
+                Module1.WAITFORDESIGNCOMPLETION();
+                Module1.SETSECTIONPROFILETABLEASCURRENT(Member, 1);
+
+                var critical = new NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT { strCriticalClause = string.Empty };
+                With(critical, p =>
+                {
+                    Module1.GETMEMBERCRITICALRESULTS(Member, (void*)p);
+                    critical = (NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT)Marshal.PtrToStructure(p, typeof(NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT));
+                });
+
+                Assert.Equal(2.38915, critical.Ratio, 5);
+                Assert.Equal(0.0, critical.CriticalSection);
+            }
+            finally
+            {
+                Module1.DESTROYSTEELDESIGNDRIVER();
+            }
+        }
     }
 }
