@@ -68,9 +68,9 @@ namespace Bentley.Staad.Editor.FileTypes.Std
                 GetParentContextSensitiveHelpUrlDetail(cmd, dataNode, ref helpFile, ref helpUrl);
             }
 
-            // The page is always resolved against the help directory, including one taken from a
-            // parent command.
-            helpUrl = Path.Combine(DirectoryConfig.HelpDirectory, helpUrl);
+            // A page found is resolved against the help directory, including one taken from a
+            // parent command; none found leaves the page empty.
+            helpUrl = string.IsNullOrEmpty(helpUrl) ? string.Empty : Path.Combine(DirectoryConfig.HelpDirectory, helpUrl);
 
             return !string.IsNullOrEmpty(helpFile) && !string.IsNullOrEmpty(helpUrl);
         }

@@ -163,6 +163,29 @@ namespace Editor.Tests.Std
         }
 
         [Fact]
+        public void NoPageOnTheCommandOrItsParentsGivesNoHelp()
+        {
+            var help = StdLanguage.Module;
+            var parameter = StdFileDataServiceManager.DataManager.CommandCollection.GetCommand(StdFileCommandNames.ParameterCommand);
+            var code = parameter.SubCommandList["CodeAisc360Command"];
+            string parameterPage = parameter.HelpUri, codePage = code.HelpUri;
+            parameter.HelpUri = code.HelpUri = string.Empty;
+            try
+            {
+                var editor = StdLanguage.Open("STAAD SPACE", "PARAMETER", "CODE AISC", "FYLD 50 ALL", "FINISH");
+                string helpFile, helpUrl;
+                // PARAMETER's page is empty; FYLD's is null, as are its parents' here.
+                Assert.False(help.GetContextSensitiveHelpUrlDetail(editor.Document.CurrentSnapshot.GetReader(StdLanguage.OffsetAt(editor, 1, 0)), editor.ActiveView, out helpFile, out helpUrl));
+                Assert.False(help.GetContextSensitiveHelpUrlDetail(editor.Document.CurrentSnapshot.GetReader(StdLanguage.OffsetAt(editor, 3, 0)), editor.ActiveView, out helpFile, out helpUrl));
+            }
+            finally
+            {
+                parameter.HelpUri = parameterPage;
+                code.HelpUri = codePage;
+            }
+        }
+
+        [Fact]
         public void ErrorFileGivesErrorsWarningsAndInlineDescriptions()
         {
             string errorFile = Path.GetTempFileName();
