@@ -58,6 +58,12 @@ namespace General.Core.Xml
                 m_errorList.Add(new XMLExtensionsException(MessageLogType.Error, e.Message, e.LineNumber, e.LinePosition));
                 return false;
             }
+            catch (XmlSchemaException e)
+            {
+                // So is a well-formed schema that is not valid as a schema.
+                m_errorList.Add(new XMLExtensionsException(MessageLogType.Error, e.Message, e.LineNumber, e.LinePosition));
+                return false;
+            }
         }
 
         public void ValidationEventHandler(object sender, System.Xml.Schema.ValidationEventArgs e)

@@ -158,6 +158,18 @@ namespace Foundation.Tests.GeneralCore
         }
 
         [Fact]
+        public void SchemaThatIsNotAValidSchemaIsRecordedAsAnError()
+        {
+            string schema = Path.GetTempFileName(), document = Path.GetTempFileName();
+            File.WriteAllText(schema, "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element/></xs:schema>");
+            File.WriteAllText(document, "<Frame/>");
+
+            System.Collections.ObjectModel.ObservableCollection<XMLExtensionsException> errors;
+            Assert.False(new General.Core.Xml.XmlValidator(document, schema).Validate(out errors));
+            Assert.Equal(MessageLogType.Error, Assert.Single(errors).MessageType);
+        }
+
+        [Fact]
         public void PointLevelWithAVertexIsInsideTheDiamond()
         {
             var diamond = new[] { DPoint2d.FromXY(0, 1), DPoint2d.FromXY(1, 0), DPoint2d.FromXY(2, 1), DPoint2d.FromXY(1, 2) };
