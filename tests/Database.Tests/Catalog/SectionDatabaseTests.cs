@@ -196,6 +196,26 @@ namespace Database.Tests.Catalog
         }
 
         [Fact]
+        public void FieldOfATwoTableQueryThatTakesNullIsNotRequired()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + file))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = "CREATE TABLE A (ID INTEGER, Name TEXT); CREATE TABLE B (ID INTEGER); INSERT INTO A VALUES (1, NULL); INSERT INTO B VALUES (1);";
+                command.ExecuteNonQuery();
+            }
+            var manager = new Bentley.Staad.SectionDbInterface.SectionDbInterfaceManager();
+            manager.OpenDataset(file);
+            var dataset = manager.GetDataset(file);
+            var recordset = dataset.GetRecordset(dataset.OpenRecordset(2, "SELECT [A].Name FROM [A] JOIN [B] ON [A].ID = [B].ID", string.Empty, string.Empty, 0));
+
+            Assert.False(recordset.GetFieldInfo("Name")._bRequired);
+            manager.CloseWS();
+        }
+
+        [Fact]
         public void StandardMaterialComesFromTheMaterialListOfTheUnitSystem()
         {
             var service = Service();

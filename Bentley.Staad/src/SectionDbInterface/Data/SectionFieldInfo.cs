@@ -176,7 +176,7 @@ namespace Bentley.Staad.SectionDbInterface.Data
       this._strSourceField = this._strName;
       this._strSourceTable = tableName;
       this._nOrdinalPosition = Convert.ToInt16(dataColumn.Ordinal);
-      this._bRequired = dataColumn.AllowDBNull;
+      this._bRequired = !dataColumn.AllowDBNull;
       this._isPrimaryKey = dataColumn.Unique;
       this._strDefaultValue = dataColumn.DefaultValue == DBNull.Value ? null : (string)dataColumn.DefaultValue;
     }
