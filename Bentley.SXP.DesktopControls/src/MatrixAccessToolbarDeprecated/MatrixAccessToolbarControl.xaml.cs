@@ -113,7 +113,8 @@ namespace Bentley.LorneRia.DesktopControls.MatrixAccessToolbarDeprecated
         /// <summary>
         /// Resets the side panel first so that a failed search leaves it hidden and empty. A
         /// top-level command is tested before its group is searched, and the first group whose
-        /// items report a match opens the panel. ItemsSource must already have been set by Build.
+        /// items report a match opens the panel. Before Build has set ItemsSource (no Source yet, or
+        /// one with no items) nothing is found.
         /// </summary>
         private void FindItem(string Command)
         {
@@ -121,7 +122,12 @@ namespace Bentley.LorneRia.DesktopControls.MatrixAccessToolbarDeprecated
             uctrlMatrixControl.Items = null;
             uctrlMatrixControl.Visibility = Visibility.Collapsed;
 
-            foreach (IMatrixItem CurrentItem in libMainToolbar.ItemsSource as MatrixElements)
+            if (!(libMainToolbar.ItemsSource is MatrixElements items))
+            {
+                return;
+            }
+
+            foreach (IMatrixItem CurrentItem in items)
             {
                 if (Command.Equals(CurrentItem.Command))
                 {
