@@ -324,6 +324,21 @@ namespace Modelling.Tests.StaadExport
             Assert.Equal(expected, WriteDirectAnalysisParameters().Where(c => c.Contains("FLEX")));
         }
 
+        /// <summary>
+        /// A model without analysis options, as SetAnalysisCommands takes it, has no direct
+        /// analysis definition.
+        /// </summary>
+        [Fact]
+        public void AModelWithoutAnalysisOptionsHasNoDirectAnalysisParameters()
+        {
+            var calls = new List<string>();
+            var writer = Writer(Handler(calls), null);
+
+            typeof(StaadWriter).GetMethod("SetDirectAnalysisParameters", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(writer, null);
+
+            Assert.Single(calls);
+        }
+
         [Fact]
         public void AHandlerWithoutAuthorizationCreatesAndOpensNoModel()
         {

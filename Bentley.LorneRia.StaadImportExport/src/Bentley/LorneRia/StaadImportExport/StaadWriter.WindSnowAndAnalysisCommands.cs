@@ -706,11 +706,11 @@ namespace Bentley.LorneRia.StaadImportExport
         private void SetDirectAnalysisParameters()
         {
             // The existing definition is deleted before the analysis type is checked. For any
-            // other analysis type, the model therefore ends with no direct analysis definition.
+            // other analysis type, or none, the model therefore ends with no direct analysis definition.
             m_openStaadHandler.DeleteDirectAnalysisDefinition();
             var fydMembers = new Dictionary<double, List<int>>();
             var fxMembers = new List<int>();
-            if (!m_stdpModel.AnalysisOptions.Get<AnalysisType>("AnalysisType")
+            if (m_stdpModel.AnalysisOptions == null || !m_stdpModel.AnalysisOptions.Get<AnalysisType>("AnalysisType")
                                 .Equals(AnalysisType.DirectAnalysis))
                 return;
             foreach (var item in m_modelData.Model.Members)
