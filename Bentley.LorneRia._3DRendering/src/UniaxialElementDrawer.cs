@@ -69,9 +69,9 @@ namespace Bentley.LorneRia._3DRendering
 
 			var dir = element.EndPoint - element.StartPoint;
 			dir.NormalizeInPlace();
-			var length = element.Original.Magnitude;
-			// Direction takes the Original vector's magnitude, not the end-point distance, so all
-			// offsets below follow that length.
+			var length = element.StartPoint.Distance(element.EndPoint);
+			// Direction takes the end-point distance, so all offsets below follow the element's
+			// length.
 			dir *= length;
 
 			DPoint3d pe = element.StartPoint + 0.05 * dir;

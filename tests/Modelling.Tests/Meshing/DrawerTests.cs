@@ -102,5 +102,20 @@ namespace Modelling.Tests.Meshing
             // The load of zero at both ends draws nothing.
             Assert.Equal("EndID", calls.Last());
         }
+
+        /// <summary>
+        /// A uniaxial element 100 long, whatever its unit front vector: holders 4 high, the body
+        /// from 9 to 71 at 2.4, then to 91 at 2.
+        /// </summary>
+        [Fact]
+        public void UniaxialElementDrawerFollowsTheElementsLength()
+        {
+            Bentley.Structural.Geometry.OrthogonalAxis.SetVerticalAxis("Vertical Axis Z", DVector3d.UnitZ);
+            var calls = Draw(gc => new UniaxialElementDrawer(gc),
+                new UniaxialElementData(5, DPoint3d.Zero, new DPoint3d(100, 0, 0), DVector3d.UnitY, null, RGBAColor.Blue));
+
+            Assert.Equal(new[] { "DrawCone 2.4 2.4 (9, 0, 0) (71, 0, 0) [0, 0] True", "DrawCone 2 2 (71, 0, 0) (91, 0, 0) [0, 0] False" },
+                calls.Where(c => c.StartsWith("DrawCone")));
+        }
     }
 }
