@@ -47,8 +47,8 @@ namespace Bentley.LorneRia.SteelMemberDesign
 				// Every value below is read at the same combination index as the interaction
 				// ratio, so all lines describe one combination.
 				m_reporter.Check(SteelMemberDesignResources.REPORT_STEEL_NBR_INTERACTION_RATIO_TORSION_FLEXURE_SHEAR_AND_AXIAL, GetCapacities().TorsionTensionBendingAndShearInteraction, criticalCombo, DataType.None);
-				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NCSD, GetIntermediateResults().Ncsd, criticalCombo, DataType.Force);
-				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NCRD, GetIntermediateResults().Ncrd, criticalCombo, DataType.Force);
+				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NTSD, GetIntermediateResults().Ntsd, criticalCombo, DataType.Force);
+				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_NTRD, GetIntermediateResults().Ntrd, criticalCombo, DataType.Force);
 				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXSD, GetIntermediateResults().Mxsd, criticalCombo, DataType.Moment);
 				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MXRD, GetIntermediateResults().Mxrd, criticalCombo, DataType.Moment);
 				m_reporter.SubCheck(SteelMemberDesignResources.REPORT_STEEL_NBR_COMBINED_MYSD, GetIntermediateResults().Mysd, criticalCombo, DataType.Moment);

@@ -35,6 +35,8 @@ namespace SteelDesign.Tests.MemberDesign
             /// <summary>The largest ratio of the capacity lines written under each check.</summary>
             public readonly List<double> LargestLine = new List<double>();
             public int Values;
+            /// <summary>The values of the sub-check lines at their force.</summary>
+            public readonly List<double?> SubValues = new List<double?>();
 
             public void MainCheck(string title, CCapacityList capacityList, DataType dataType)
             {
@@ -58,7 +60,7 @@ namespace SteelDesign.Tests.MemberDesign
             public void Check(string title, ICapacityList capacityList, int criticalForce, DataType dataType) { Line(capacityList?[criticalForce]?.Ratio ?? 0); }
             public void Check(string title) { Values++; }
             public void SubCheck(string title, CIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; }
-            public void SubCheck(string title, IIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; }
+            public void SubCheck(string title, IIntermediateResultList intermediateResults, int criticalForce, DataType dataType) { Values++; SubValues.Add(intermediateResults[criticalForce]?.Value); }
             public void SubCheck(string title, string value) { Values++; }
 
             public double Largest => Checks.Max(c => c.Value ?? 0);
@@ -98,6 +100,31 @@ namespace SteelDesign.Tests.MemberDesign
             Nbr(reporter, 1.5e8, 5.0e7);
 
             Assert.Empty(reporter.LinesOfAnotherStation);
+        }
+
+        /// <summary>
+        /// A member in tension: its torsion, bending and shear interaction (a tube's; set here from
+        /// the bending one, as the library computes none for an I section) lists the tension forces.
+        /// </summary>
+        [Fact]
+        public void Nbr_TheTorsionInteractionInTensionReportsTheTensionForces()
+        {
+            var code = NBRSteelDesign.CreateNBR_8800_08Code();
+            IForces forces = code.CreateForces();
+            IForce force = forces.Add(1);
+            force.Ps = 8.0e5; force.Mr = 5.0e7;
+            var station = new DesignStationNBR { Section = MemberDesignTests.I(300, 200, 10, 20), Material = MemberDesignTests.Steel(code), Forces = forces };
+            var results = new NBR8800Design().CreateMemberDesign(station, Quantity.FromL(4000, LengthUnit.mm), MemberSectionType.Uniform).Design(forces);
+            var combined = results.DesignResults.CombinedForcesCapacities;
+            combined.TorsionTensionBendingAndShearInteraction[0] = combined.BendingAndTensionInteraction[0];
+            var reporter = new Recorder();
+            var check = new NBRDesignCheckCombinedTorsionBendingShearAndTension(reporter);
+
+            check.Check(0, results);
+            check.Report();
+
+            var intermediate = results.DesignResults.CombinedForcesIntermediateResults;
+            Assert.Equal(new double?[] { 8.0e5, intermediate.Ntrd[0].Value }, reporter.SubValues.Take(2));
         }
 
         /// <summary>
