@@ -10,15 +10,15 @@ namespace Bentley.LorneRia.ValidationTools
 {
     /// <summary>
     /// Checks time-history, response-spectrum and wind definitions against the configured damping
-    /// and combination method, and writes the combined status back. m_status is created once, so
-    /// repeated Run calls carry over the highest earlier status.
+    /// and combination method, and writes the combined status back. m_status is created again at
+    /// each Run call, so an earlier call's status is not carried over.
     /// </summary>
     public class DefinitionsValidator : Services.IServiceProvider
     {
         private readonly DefinitionsValidatorConfig m_config;
         private readonly Action<string> m_action;
         private readonly ValidationTools m_tools;
-        private readonly ValidationStatusResult m_status;
+        private ValidationStatusResult m_status;
 
         private readonly Nodes m_nodes;
         private readonly ElementGroups m_groups;
@@ -136,6 +136,7 @@ namespace Bentley.LorneRia.ValidationTools
 
         public void Run(DefinitionsToValidate definitions)
         {
+            m_status = new ValidationStatusResult();
             ValidateTimeHistory(definitions.TimeHistory);
             ValidateResponseSpectrum(definitions.ResponseSpectrum);
             ValidateWind(definitions.Wind);

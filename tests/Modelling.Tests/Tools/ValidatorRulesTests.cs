@@ -84,6 +84,22 @@ namespace Modelling.Tests.Tools
         }
 
         [Fact]
+        public void DefinitionsRunAgainAfterAFailureCanPass()
+        {
+            var validator = new DefinitionsValidator(new DefinitionsValidatorConfig(m_messages, ModalDamping.Constant, ResponseSpectrumCombinationMethod.SRSS), ToolsModel.Read().Nodes, new ElementGroups());
+            var failing = new DefinitionsToValidate(new[] { new TimeHistoryLoadDefinition { CalculateMassSource = false } }, new StaticSeismicLoadDefinition[0],
+                new ResponseSpectrumLoadDefinition[0], new WindLoadDefinition[0]);
+            var clean = new DefinitionsToValidate(new[] { new TimeHistoryLoadDefinition { CalculateMassSource = true } }, new StaticSeismicLoadDefinition[0],
+                new ResponseSpectrumLoadDefinition[0], new WindLoadDefinition[0]);
+
+            validator.Run(failing);
+            validator.Run(clean);
+
+            Assert.Equal(ValidationStatus.Failed, failing.Status);
+            Assert.Equal(ValidationStatus.Passed, clean.Status);
+        }
+
+        [Fact]
         public void SeismicCaseNeedsOneDirectionADefinitionAndMass()
         {
             var model = ToolsModel.Read("loadgroup 1 DEAD Dead load", "loadcase 1 DEAD 1 1.0", "loadcase 2 EQ");
