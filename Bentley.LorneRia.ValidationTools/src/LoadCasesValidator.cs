@@ -19,7 +19,7 @@ namespace Bentley.LorneRia.ValidationTools
 		private readonly LoadValidatorConfiguration m_configuration;
 		private readonly Action<string> m_action;
 		private readonly ValidationTools m_validationTools;
-		private readonly ValidationStatusResult m_status;
+		private ValidationStatusResult m_status;
 		private IEnumerable<Bentley.LorneRia.Services.ModelData.Member> GetMembers(Members members, ElementGroup group)
 		{
 			// The group's elements are copied into a set before the members are filtered. The
@@ -215,6 +215,7 @@ namespace Bentley.LorneRia.ValidationTools
 		}
 		public void Run(LoadCaseToValidate loadCaseToValidate)
 		{
+			m_status = new ValidationStatusResult();
 			if (!CheckExistsLoadGroupMass(loadCaseToValidate.LoadCases, loadCaseToValidate.LoadGroups, loadCaseToValidate.HasEigenSolution))
 			{
 				m_status.Check(ValidationStatus.Warnings);
@@ -368,8 +369,8 @@ namespace Bentley.LorneRia.ValidationTools
 			ValidateAnalysisSets(activeAnalysis);
 			ValidateAnalysisSetSeismicLoadCases(activeAnalysis);
 			ValidateCableMembers(activeAnalysis, loadCaseToValidate.Members);
-			// m_status is created once per validator, so a second Run on the same instance starts
-			// from whatever the earlier run recorded.
+			// m_status is created again at each Run, so a second Run on the same instance does not
+			// start from what the earlier run recorded.
 			loadCaseToValidate.Status = m_status.Value;
 		}
 

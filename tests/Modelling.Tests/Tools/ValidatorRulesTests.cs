@@ -100,6 +100,21 @@ namespace Modelling.Tests.Tools
         }
 
         [Fact]
+        public void LoadCasesRunAgainAfterAWarningCanPass()
+        {
+            var model = ToolsModel.Read();
+            var validator = new LoadCasesValidator(new LoadValidatorConfiguration(m_messages, false, CombinationLoadCasesType.Linear));
+            var eigenWithoutMass = new LoadCaseToValidate(model.LoadCases, model.LoadGroups, model.Members, model.AnalysisSets, true);
+            var clean = new LoadCaseToValidate(model.LoadCases, model.LoadGroups, model.Members, model.AnalysisSets, false);
+
+            validator.Run(eigenWithoutMass);
+            validator.Run(clean);
+
+            Assert.Equal(ValidationStatus.Warnings, eigenWithoutMass.Status);
+            Assert.Equal(ValidationStatus.Passed, clean.Status);
+        }
+
+        [Fact]
         public void SeismicCaseNeedsOneDirectionADefinitionAndMass()
         {
             var model = ToolsModel.Read("loadgroup 1 DEAD Dead load", "loadcase 1 DEAD 1 1.0", "loadcase 2 EQ");
