@@ -6,9 +6,20 @@ namespace Bentley.Structural.AiscSteelDesign.SectionClassifier
     internal class CSeismicSectionClassifierAISC341_05
     {
         private static SteelSectionsLibrary.ESegmentType[] UNSTIFENED_SEGMENT_TYPES_COMPRESSION = new SteelSectionsLibrary.ESegmentType[] {
+             SteelSectionsLibrary.ESegmentType.Flange_I_C,
+             SteelSectionsLibrary.ESegmentType.Flange_BuiltUpI,
+             SteelSectionsLibrary.ESegmentType.Flange_RectangularHSS,
+             SteelSectionsLibrary.ESegmentType.Wall_CircularHSS,
+             SteelSectionsLibrary.ESegmentType.Flange_Tee,
+             SteelSectionsLibrary.ESegmentType.Long_Leg_Angle,
+             SteelSectionsLibrary.ESegmentType.Short_Leg_Angle
         };
 
         private static SteelSectionsLibrary.ESegmentType[] STIFENED_SEGMENT_TYPES_COMPRESSION = new SteelSectionsLibrary.ESegmentType[] {
+             SteelSectionsLibrary.ESegmentType.Web_I_C,
+             SteelSectionsLibrary.ESegmentType.Stem_Tee,
+             SteelSectionsLibrary.ESegmentType.Web_RectangularHSS,
+             SteelSectionsLibrary.ESegmentType.Cover_Plate
         };
 
         /// <summary>

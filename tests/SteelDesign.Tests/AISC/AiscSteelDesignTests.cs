@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Bentley.Structural.AiscSteelDesign;
 using Bentley.Structural.AiscSteelDesign.AISC360_05;
+using Bentley.Structural.AiscSteelDesign.AISC360_05.Member;
 using Bentley.Structural.AiscSteelDesign.AISC360_10;
 using SteelSectionsLibrary;
 using Xunit;
@@ -285,6 +286,33 @@ namespace SteelDesign.Tests.AISC
 
             Assert.Equal(89.0, r.FlexureIntermediateResults.StiffenedElementLambda[0].Value, 9);
             Assert.Equal(0.9 * 345 * section.ZrrP, r.FlexureCapacities.PhiMnYieldingr[0].Capacity, 0);
+        }
+
+        /// <summary>
+        /// 341-05 Table I-8-1 for a beam of a special moment frame (I 300 x 200, tw 10, tf 20,
+        /// bending only, seismic provisions on as 070 asks for them): flange b/t = 100/20 = 5 against
+        /// λps = 0.3√(E/Fy) = 7.2330; web h/tw = 26.
+        /// </summary>
+        [Fact]
+        public void Aisc341_05_SpecialMomentFrame_ClassifiesFlangeAndWeb()
+        {
+            IAISC360_05Code code = new CAISC360_05Code(EDesignMethod.LRFD, true);
+            CMaterial m = code.CreateMaterial("A992");
+            Steel(m);
+            IMemberDesign2005 member = code.CreateMember(I(300, 200, 10, 20), m, 3000);
+            member.Criteria.IncludeSeismicRecommendation = true;
+            member.Criteria.MomentFrameType = EMomentFrameType.SMF;
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Mr = 1.0e8;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+
+            var seismic = member.Check(forces).SeismicProvisionsIntermediateResults;
+
+            Assert.Equal(5.0, seismic.UnstiffenedElementLambda[0].Value, 9);
+            Assert.Equal(0.3 * Math.Sqrt(200000 / 345.0), seismic.UnstiffenedElementLambdaps[0].Value, 9);
+            Assert.Equal(26.0, seismic.StiffenedElementLambda[0].Value, 9);
         }
     }
 }
