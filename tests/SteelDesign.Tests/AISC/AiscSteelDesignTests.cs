@@ -314,5 +314,29 @@ namespace SteelDesign.Tests.AISC
             Assert.Equal(0.3 * Math.Sqrt(200000 / 345.0), seismic.UnstiffenedElementLambdaps[0].Value, 9);
             Assert.Equal(26.0, seismic.StiffenedElementLambda[0].Value, 9);
         }
+
+        /// <summary>
+        /// 360-05 flexure of a channel (C 300 x 150, tw 10, tf 20), L = 1000: the web, h/tw = 26, is
+        /// classified on its clear depth as a channel web (Table B4.1 Case 9), so F2-1 gives
+        /// φMn = 0.9·Fy·Zx.
+        /// </summary>
+        [Fact]
+        public void Aisc360_05_Channel_FlexureYields()
+        {
+            IAISC360_05Code code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.LRFD);
+            CMaterial m = code.CreateMaterial("A992");
+            Steel(m);
+            ISectionC section = Shape(Sections.CreateC("C", 300, 150, 10, 20, 20, 10), CustomSections.CreateC("C", 300, 150, 10, 20));
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Mr = 1.0e8;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+
+            IMemberDesignResults2005 r = code.CreateMember(section, m, 1000).Check(forces);
+
+            Assert.Equal(26.0, r.FlexureIntermediateResults.StiffenedElementLambda[0].Value, 9);
+            Assert.Equal(0.9 * 345 * section.ZrrP, r.FlexureCapacities.PhiMnYieldingr[0].Capacity, 0);
+        }
     }
 }

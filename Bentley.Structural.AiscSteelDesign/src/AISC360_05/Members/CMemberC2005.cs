@@ -74,7 +74,7 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         protected override CFlexureSectionClassifier CreateFlexureClassifier(bool PositiveMoment)
         {
             return new CFlexureSectionClassifier(mDesignCode as IDesignCodeClassification, EShape.Channel,
-                GetMaterialE(), GetMaterialFy(), true, GetResultCalculator());
+                GetMaterialE(), GetMaterialFy(), false, GetResultCalculator());
         }
 
         public CMemberC2005(IDesignCode2005 DesignCode, ISectionC Section, CMaterial Material, double Length) : base(
