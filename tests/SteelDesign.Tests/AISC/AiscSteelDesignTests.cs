@@ -338,5 +338,28 @@ namespace SteelDesign.Tests.AISC
             Assert.Equal(26.0, r.FlexureIntermediateResults.StiffenedElementLambda[0].Value, 9);
             Assert.Equal(0.9 * 345 * section.ZrrP, r.FlexureCapacities.PhiMnYieldingr[0].Capacity, 0);
         }
+
+        /// <summary>
+        /// 360-05 F6-1, two channels back to back (d 300, bf 100, tw 10, tf 15) bent about the minor
+        /// axis: Mn = min(Fy·Zy, 1.6·Fy·Sy) with Zy = 327,750 and Sy = 201,875, so 1.6·Sy governs and
+        /// φMn = 0.9·345·323,000 = 100,291,500.
+        /// </summary>
+        [Fact]
+        public void Aisc360_05_I2C_MinorAxisYielding_CapsAtMinorAxisModulus()
+        {
+            IAISC360_05Code code = AISCSteelDesign.CreateAISC360_05Code(EDesignMethod.LRFD);
+            CMaterial m = code.CreateMaterial("A992");
+            Steel(m);
+            ISectionI2C section = Shape(Sections.CreateI2C("2C", 300, 100, 10, 15, 15, 15, 0), CustomSections.CreateI2C("2C", 300, 100, 10, 15, 0));
+            CForces forces = code.CreateForces();
+            CForce force = forces.Add(1);
+            force.Mt = 1.0e7;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+
+            IMemberDesignResults2005 r = code.CreateMember(section, m, 1000).Check(forces);
+
+            Assert.Equal(0.9 * 345 * 1.6 * section.SttPos, r.FlexureCapacities.PhiMnYieldingt[0].Capacity, 0);
+        }
     }
 }

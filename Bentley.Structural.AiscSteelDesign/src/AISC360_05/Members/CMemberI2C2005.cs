@@ -327,9 +327,9 @@ namespace Bentley.Structural.AiscSteelDesign.AISC360_05.Members
         /// <returns>Plastic Bending Moment.</returns>
         private double MpPlasticBendingMomenty()
         {
-            // Minor-axis plastic moment from Ztt, with SrrPos passed as the section modulus
+            // Minor-axis plastic moment from Ztt, with SttPos passed as the section modulus
             // argument.
-            return mDesignCode.NominalYieldingForIShapedMembersAndChannelsBentAboutMinorAxis(this.GetMaterialFy(), mSection.Ztt, mSection.SrrPos);
+            return mDesignCode.NominalYieldingForIShapedMembersAndChannelsBentAboutMinorAxis(this.GetMaterialFy(), mSection.Ztt, mSection.SttPos);
         }
 
         /// <summary>
