@@ -309,9 +309,9 @@ namespace Bentley.Structural.AISISteelDesign.EffectiveSectionCalculator
 				points[1] = new xyz(seg.StartPoint.R, seg.StartPoint.T);
 				points[2] = new xyz(seg.EndPoint.R, seg.EndPoint.T);
 				if (seg.EndPoint == segmentR.StartPoint)
-					points[3] = new xyz(segmentL.EndPoint.R, segmentL.EndPoint.T);
+					points[3] = new xyz(segmentR.EndPoint.R, segmentR.EndPoint.T);
 				else
-					points[3] = new xyz(segmentL.StartPoint.R, segmentL.StartPoint.T);
+					points[3] = new xyz(segmentR.StartPoint.R, segmentR.StartPoint.T);
 				
 				var axis = AxisBuilder.Create(seg.StartPoint.R, seg.StartPoint.T, seg.EndPoint.R, seg.EndPoint.T);
 				// A degenerate segment with no axis gives zero.

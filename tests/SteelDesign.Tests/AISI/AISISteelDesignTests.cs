@@ -14,10 +14,10 @@ namespace SteelDesign.Tests.AISI
     {
         const double Fy = 50, Fu = 65;
 
-        static ISection LippedChannel(double t)
+        static ISection LippedChannel(double t, double d = 8.0, double b = 2.5)
         {
-            ISection section = Sections.CreateColdFormedCWithLips("C8x2.5", 8.0, 2.5, 0.75, t, 0.1875);
-            ISectionCustom outline = CustomSections.CreateColdFormedCS("C8x2.5", 0.75, 2.5, 8.0, 0.1875, t);
+            ISection section = Sections.CreateColdFormedCWithLips("C8x2.5", d, b, 0.75, t, 0.1875);
+            ISectionCustom outline = CustomSections.CreateColdFormedCS("C8x2.5", 0.75, b, d, 0.1875, t);
             outline.CalculateProperties();
             foreach (var property in typeof(ISection).GetProperties())
                 if (property.CanWrite) property.SetValue(section, property.GetValue(outline));
@@ -153,6 +153,23 @@ namespace SteelDesign.Tests.AISI
             var results = code.CreateMember(LippedChannel(0.1), Steel(code.CreateMaterial("A653")), 100.0).Check(Axial(code.CreateForces(), 100.0));
 
             Assert.True(results.MaxRatio > 1.0);
+        }
+
+        [Fact]
+        public void Bending_WebOutToOutRatio_PicksTheEffectiveWidthPair_B2_3()
+        {
+            // B2.3: a web under stress gradient takes b2 = be/2 when ho/bo <= 4. Lipped channel 8.15 x 2,
+            // t = 0.06: the web's and flange's out-to-out sizes are 8.21 and 2.06 (3.99); taken with the
+            // previous neighbour at both ends of each they were 8.18 and 2.03 (4.03), which cut the web.
+            var code = AISISteelDesign.CreateAISI_2004Code(EDesignMethod.LRFD);
+            Forces forces = code.CreateForces();
+            Force force = forces.Add(1);
+            force.Mr = 10.0;
+            force.FinishedBuilding();
+            forces.FinishedBuilding();
+            var results = code.CreateMember(LippedChannel(0.06, 8.15, 2.0), Steel(code.CreateMaterial("A653")), 10.0).Check(forces);
+
+            Assert.Equal(84.7208, results.BendingCapacities.PhiMnSectionStrengthr[0].Capacity, 4);
         }
     }
 }
