@@ -30,6 +30,39 @@ namespace SteelDesign.Tests.Modules
             }
         }
 
+        /// <summary>
+        /// One member, one load case and two sections, 4000 long, of steel with fy 300 and fu 440.
+        /// </summary>
+        private static unsafe void StartMember(bool tapered, bool seismic)
+        {
+            Module1.SETDESIGNMODE((int)MemberDesignEnums.DesignModeTypes.CodeCheckMode);
+            Module1.SETTOTALMEMBERCOUNT(1);
+            Module1.SETTOTALLOADCASECOUNT(1);
+            Module1.SETMAXMEMBERSECTIONCOUNT(2);
+            Module1.ISMEMBERTAPERED(tapered);
+            Module1.ISMEMBERPHYSICAL(false);
+            Module1.ISSEISMICPROVISION(seismic);
+            Module1.SETMEMBERLENGTH(Member, 4000);
+            Module1.SETMEMBERSECTIONCOUNT(Member, 2);
+            var material = new NZS340497DesignInputDataStructs.AS_NZS_MaterialDataSTRUCT
+            {
+                strMaterialName = "STEEL", dE = 200000, dG = 80000, dMu = 0.3,
+                dThickness = new double[3], dFy = new double[] { 300, 0, 0 }, dFu = new double[] { 440, 0, 0 }
+            };
+            With(material, p => Module1.SETMEMBERMATERIALPROPERTY(Member, (void*)p));
+        }
+
+        private static unsafe NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT Critical()
+        {
+            var critical = new NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT { strCriticalClause = string.Empty };
+            With(critical, p =>
+            {
+                Module1.GETMEMBERCRITICALRESULTS(Member, (void*)p);
+                critical = (NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT)Marshal.PtrToStructure(p, typeof(NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT));
+            });
+            return critical;
+        }
+
         [Fact]
         public unsafe void RolledIColumn_CodeCheck_GovernedByMinorAxisBuckling()
         {
@@ -43,22 +76,7 @@ namespace SteelDesign.Tests.Modules
             Assert.Equal(1, Module1.CREATESTEELDESIGNDRIVER((int)MemberDesignEnums.DesignCodeTypes.NZS3404_97, (int)MemberDesignEnums.DesignMethodsTypes.LRFD, 0));
             try
             {
-                Module1.SETDESIGNMODE((int)MemberDesignEnums.DesignModeTypes.CodeCheckMode);
-                Module1.SETTOTALMEMBERCOUNT(1);
-                Module1.SETTOTALLOADCASECOUNT(1);
-                Module1.SETMAXMEMBERSECTIONCOUNT(2);
-                Module1.ISMEMBERTAPERED(false);
-                Module1.ISMEMBERPHYSICAL(false);
-                Module1.ISSEISMICPROVISION(false);
-                Module1.SETMEMBERLENGTH(Member, 4000);
-                Module1.SETMEMBERSECTIONCOUNT(Member, 2);
-
-                var material = new NZS340497DesignInputDataStructs.AS_NZS_MaterialDataSTRUCT
-                {
-                    strMaterialName = "STEEL", dE = 200000, dG = 80000, dMu = 0.3,
-                    dThickness = new double[3], dFy = new double[] { 300, 0, 0 }, dFu = new double[] { 440, 0, 0 }
-                };
-                With(material, p => Module1.SETMEMBERMATERIALPROPERTY(Member, (void*)p));
+                StartMember(false, false);
 
                 var props = new double[MemberDesignInputStructs.SectionSlotCount];
                 props[(int)SteelSectionDataForMass.d] = 203;
@@ -126,12 +144,7 @@ namespace SteelDesign.Tests.Modules
                 Module1.SETSECTIONPROFILETABLEASCURRENT(Member, 1);
                 Assert.Equal(1, Module1.ISMEMBERRESULTAVAILABLE(Member));
 
-                var critical = new NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT { strCriticalClause = string.Empty };
-                With(critical, p =>
-                {
-                    Module1.GETMEMBERCRITICALRESULTS(Member, (void*)p);
-                    critical = (NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT)Marshal.PtrToStructure(p, typeof(NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT));
-                });
+                var critical = Critical();
 
                 Assert.Equal(800000.0 / 1016341.0, critical.Ratio, 4);
                 Assert.Equal(1, critical.CriticalLoadCase);
@@ -155,21 +168,7 @@ namespace SteelDesign.Tests.Modules
             Assert.Equal(1, Module1.CREATESTEELDESIGNDRIVER((int)MemberDesignEnums.DesignCodeTypes.NZS3404_97, (int)MemberDesignEnums.DesignMethodsTypes.LRFD, 0));
             try
             {
-                Module1.SETDESIGNMODE((int)MemberDesignEnums.DesignModeTypes.CodeCheckMode);
-                Module1.SETTOTALMEMBERCOUNT(1);
-                Module1.SETTOTALLOADCASECOUNT(1);
-                Module1.SETMAXMEMBERSECTIONCOUNT(2);
-                Module1.ISMEMBERTAPERED(true);
-                Module1.ISMEMBERPHYSICAL(false);
-                Module1.ISSEISMICPROVISION(true);
-                Module1.SETMEMBERLENGTH(Member, 4000);
-                Module1.SETMEMBERSECTIONCOUNT(Member, 2);
-                var material = new NZS340497DesignInputDataStructs.AS_NZS_MaterialDataSTRUCT
-                {
-                    strMaterialName = "STEEL", dE = 200000, dG = 80000, dMu = 0.3,
-                    dThickness = new double[3], dFy = new double[] { 300, 0, 0 }, dFu = new double[] { 440, 0, 0 }
-                };
-                With(material, p => Module1.SETMEMBERMATERIALPROPERTY(Member, (void*)p));
+                StartMember(true, true);
                 var props = new double[MemberDesignInputStructs.SectionSlotCount];
                 props[(int)SteelSectionDataForMass.d] = 300;
                 props[(int)SteelSectionDataForMass.d_End] = 900;
@@ -212,12 +211,7 @@ namespace SteelDesign.Tests.Modules
                 Module1.WAITFORDESIGNCOMPLETION();
                 Module1.SETSECTIONPROFILETABLEASCURRENT(Member, 1);
 
-                var critical = new NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT { strCriticalClause = string.Empty };
-                With(critical, p =>
-                {
-                    Module1.GETMEMBERCRITICALRESULTS(Member, (void*)p);
-                    critical = (NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT)Marshal.PtrToStructure(p, typeof(NZS340497LocalDesignResults.NZS340497_CriticalResultLocalSTRUCT));
-                });
+                var critical = Critical();
 
                 Assert.Equal(2.38915, critical.Ratio, 5);
                 Assert.Equal(0.0, critical.CriticalSection);

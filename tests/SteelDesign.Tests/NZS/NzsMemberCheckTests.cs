@@ -65,6 +65,28 @@ namespace SteelDesign.Tests.NZS
             return s;
         }
 
+        /// <summary>
+        /// A built-up I with equal flanges, given the properties of the same plates drawn by
+        /// PlateI.
+        /// </summary>
+        private static ISectionBuiltUpI BuiltUpI(string name, double d, double bf, double tw, double tf)
+        {
+            ISectionBuiltUpI section = Sections.CreateBuiltUpI(name, d, bf, bf, tw, tf, tf);
+            ISection plates = PlateI(d, bf, tw, tf);
+            section.Area = plates.Area;
+            section.Irr = section.IrrP = plates.IrrP;
+            section.Itt = section.IttP = plates.IttP;
+            section.SrrPPos = section.SrrPNeg = plates.SrrPPos;
+            section.SttPPos = section.SttPNeg = plates.SttPPos;
+            section.ZrrP = plates.ZrrP;
+            section.ZttP = plates.ZttP;
+            section.J = plates.J;
+            section.Cw = plates.Cw;
+            section.Awr = plates.Awr;
+            section.Awt = plates.Awt;
+            return section;
+        }
+
         private static IMemberDesign97 Braced(IMemberDesign97 member)
         {
             member.Criteria.FrameTyper = EFrameType.BracedMember;
@@ -218,19 +240,7 @@ namespace SteelDesign.Tests.NZS
         public void CheckTapered_Compression_UsesVaryingSectionSlenderness()
         {
             INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
-            ISectionBuiltUpI section = Sections.CreateBuiltUpI("BU400", 400.0, 200.0, 200.0, 8.0, 12.0, 12.0);
-            ISection plates = PlateI(400, 200, 8, 12);
-            section.Area = plates.Area;
-            section.Irr = section.IrrP = plates.IrrP;
-            section.Itt = section.IttP = plates.IttP;
-            section.SrrPPos = section.SrrPNeg = plates.SrrPPos;
-            section.SttPPos = section.SttPNeg = plates.SttPPos;
-            section.ZrrP = plates.ZrrP;
-            section.ZttP = plates.ZttP;
-            section.J = plates.J;
-            section.Cw = plates.Cw;
-            section.Awr = plates.Awr;
-            section.Awt = plates.Awt;
+            ISectionBuiltUpI section = BuiltUpI("BU400", 400, 200, 8, 12);
             ITaperedMemberDesign97 member = code.CreateTaperedMember(section, Grade(code, 300, 440), 4000.0);
             member.Criteria.FrameTyper = member.Criteria.FrameTypet = EFrameType.BracedMember;
             member.Criteria.ker = member.Criteria.ket = 1.0;
@@ -253,17 +263,7 @@ namespace SteelDesign.Tests.NZS
         public void Check_DoublySymmetricBuiltUpI_WebTakesDoublySymmetricLimit()
         {
             INZS3404_97Code code = NZSSteelDesign.Get3404_97Code();
-            ISectionBuiltUpI section = Sections.CreateBuiltUpI("BU1000", 1000.0, 300.0, 300.0, 6.0, 20.0, 20.0);
-            ISection plates = PlateI(1000, 300, 6, 20);
-            section.Area = plates.Area;
-            section.Irr = section.IrrP = plates.IrrP;
-            section.Itt = section.IttP = plates.IttP;
-            section.SrrPPos = section.SrrPNeg = plates.SrrPPos;
-            section.SttPPos = section.SttPNeg = plates.SttPPos;
-            section.ZrrP = plates.ZrrP;
-            section.ZttP = plates.ZttP;
-            section.J = plates.J;
-            section.Cw = plates.Cw;
+            ISectionBuiltUpI section = BuiltUpI("BU1000", 1000, 300, 6, 20);
             IMemberDesign97 member = Braced(code.CreateMember(section, Grade(code, 250, 410), 3000.0));
             member.Criteria.FullLateralRestraint = true;
 
