@@ -563,7 +563,8 @@ namespace Bentley.SProStaad.SteelDesign.Codes.NZS3404.NZS3404_97
                 try
                 {
                     // The position in the result list, not the section key, is passed to every
-                    // Fill call. The two match only while every earlier section produced a result,
+                    // Fill call but the seismic ones, which take the section stored in their result.
+                    // The two match only while every earlier section produced a result,
                     // because failed sections are left out of the list.
                     Int32 iSectionIndex = m_resultinfo.IndexOf(refNewMemberResult);
                     if (iSectionIndex == 0)
